@@ -1,0 +1,11 @@
+namespace Melsazo.DLMS
+{
+    /// <summary>
+    /// 0 means connected, which is also the value a new instance starts with.
+    /// </summary>
+    public enum StateType
+    {
+        Connected = 0,
+        Disconnected = 1,
+    }
+}

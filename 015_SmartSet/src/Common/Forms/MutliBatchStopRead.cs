@@ -1,0 +1,7 @@
+namespace SmartSet.Common.Forms
+{
+    /// <summary>
+    /// Requests that a batch read stop.
+    /// </summary>
+    public delegate void MutliBatchStopRead();
+}

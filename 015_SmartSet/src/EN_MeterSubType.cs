@@ -1,0 +1,14 @@
+namespace SmartSet
+{
+    /// <summary>
+    /// The values are positional, so inserting one shifts the later ones.
+    /// </summary>
+    public enum EN_MeterSubType
+    {
+        ms_Ivory,
+        ms_Diamond,
+        ms_IvoryHK,
+        ms_DoryHK,
+        ms_SelfDef
+    }
+}

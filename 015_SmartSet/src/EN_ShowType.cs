@@ -1,0 +1,16 @@
+namespace SmartSet
+{
+    /// <summary>
+    /// The access right shown for an item; ST_Set is zero, the default.
+    /// </summary>
+    public enum EN_ShowType
+    {
+        ST_Set,
+        ST_Read,
+        ST_View,
+        ST_All,
+        ST_No,
+        ST_SetAndSaveToBin,
+        ST_AllAndSaveToBin
+    }
+}

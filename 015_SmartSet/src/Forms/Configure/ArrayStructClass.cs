@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using BLL;
+using SmartSet.Common;
+using Melsazo.DLMS;
+
+namespace SmartSet.Forms.Configure
+{
+    /// <summary>
+    /// Describes an array of structures; StructInfo may be null when not given.
+    /// </summary>
+    public class ArrayStructClass : BaseClass
+    {
+        //属性
+        public ushort Classid;
+        public byte AttrIndex;
+        public string name;
+        public string OBIS;
+        public EN_ShowType ShowType;
+        public Dictionary<string, string> StructInfo;
+        //构造方法
+
+        public ArrayStructClass() { }
+        public ArrayStructClass(string obis, string _name, Dictionary<string, string> structInfo = null, ushort classid = 1, byte attrindex = 2)
+        {
+            this.OBIS = obis;
+            this.oBis = Common.Common.OBISCode2Hex(obis);
+            this.name = _name;
+            this.Classid = classid;
+            this.AttrIndex = attrindex;
+            this.StructInfo = structInfo;
+        }
+
+
+        public bool Read(DLMSOperator dlmsOper) 
+        {
+            bool ret = true;
+            try
+            {                
+                // The first returned node is taken and not used yet. An empty result throws, so
+                // the method then fails instead of returning false.
+                XmlNode nodeAttrVal = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, AttrIndex )[0];
+            }
+            catch (Exception exc)
+            {
+                ret = false;
+                // Rethrowing with throw exc resets the stack trace to this line; callers never see
+                // a false result.
+                throw exc;
+            }
+            return ret;
+        }
+
+        public bool Set(DLMSOperator dlmsOper)
+        {
+            bool ret = false;
+            try
+            {
+                XmlDocument docDlms = new XmlDocument();
+                XmlElement xeSet = docDlms.CreateElement("Structure");
+                // The structure sent always declares a count of two and has no child elements
+                // added.
+                xeSet.SetAttribute("Qty", "0002");               
+                if (Global.Set_DirectlySendAndRecvXml(docDlms,dlmsOper,oBis,Classid,AttrIndex,xeSet))
+                {
+                    // Returns false only when the send reports failure; exceptions go to the
+                    // caller.
+                    return true;
+                }
+            }
+            catch(Exception exc)
+            {
+                throw exc;
+            }
+            return ret;
+        }
+
+    }
+}

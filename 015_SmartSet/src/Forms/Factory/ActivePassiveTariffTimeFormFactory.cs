@@ -1,0 +1,15 @@
+namespace SmartSet.Forms.Factory
+{
+	/// <summary>
+	/// 创建ActivePassiveTariffTimeForm
+	/// </summary>
+	public class ActivePassiveTariffTimeFormFactory : FormFactory
+	{
+        public override SmartSet.Common.Forms.BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+			// Opens the form for active and passive tariff times; the data object must be an
+			// ActiveCalendar.
+			return new Configure.ActivePassiveTariffTimeForm(dlmsoper, (ActiveCalendar)baseclass);
+        }
+	}
+}

@@ -1,0 +1,17 @@
+using SmartSet.Forms.Diagram;
+
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// 创建Beryl06PowerQualityDiagramForm
+    /// </summary>
+    public class Beryl06PowerQualityDiagramFormFactory : FormFactory
+    {
+        public override SmartSet.Common.Forms.BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            // The diagram form takes only the operator; the data object passed to the factory is
+            // ignored.
+            return new Beryl06PowerQualityDiagramForm(dlmsoper);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using SmartSet.Forms;
+using System.Windows.Forms;
+using SmartSet.Forms.Common;
+using SmartSet.Forms.Camel;
+using SmartSet.Forms.Velnotix;
+using SmartSet.Forms.ClassTemplate;
+using SmartSet.Forms.ClassTemplate.Cetus02;
+
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Cetus02 PANConnectionStatus 类 的工厂
+    /// </summary>
+    public class Cetus02PANConnectionStatusClassFactory : ClassFactory
+    {
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            // The object is created by class name; nameof keeps that name in step if the class is
+            // renamed.
+            return Global.ObjectCreateByClassName(xmlValue, meterclass, nameof(Cetus02PANConnectionStatusClass));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using SmartSet.Forms;
+using System.Windows.Forms;
+using SmartSet.Forms.Common;
+using SmartSet.Forms.Camel;
+using SmartSet.Forms.Velnotix;
+using SmartSet.Forms.ClassTemplate;
+
+namespace SmartSet.Forms.Factory
+{
+    public class Cetus05LREventObjectClassFactory : ClassFactory
+    {
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            // nameof keeps the class name string in step if the class is renamed.
+            return Global.ObjectCreateByClassName(xmlValue, meterclass, nameof(Cetus05LREventObjectClass));
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace SmartSet.Forms.Factory
+{
+	/// <summary>
+	/// 创建OpalLoadProfileWithResetWithRangeForm
+	/// </summary>
+	public class ConfigAndResetAndRangeLoadProfileFormFactory:FormFactory
+	{
+        public override SmartSet.Common.Forms.BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+			// Adds range selection to the reset form, with the same LoadProfileExtend input.
+			return new SmartSet.Forms.Opal.OpalLoadProfileWithResetWithRangeForm(dlmsoper,(LoadProfileExtend)baseclass);
+        }
+	}
+}

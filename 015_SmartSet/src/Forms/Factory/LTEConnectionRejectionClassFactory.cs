@@ -1,0 +1,18 @@
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Creates the rejection object by class name, and only with a meter.
+    /// </summary>
+    public class LTEConnectionRejectionClassFactory : ClassFactory
+    {
+
+        #region ClassFactory 成员
+
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            return Global.ObjectCreateByClassName(xmlValue, meterclass, "LTEConnectionRejectionClass");
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using SmartSet.Common.Forms;
+using BLL;
+using SmartSet.Forms.ClassTemplate;
+using SmartSet.Forms.Configure;
+
+namespace SmartSet.Forms.Factory
+{
+    public class MBusClientSMR5FormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, DLMSOperator dlmsoper)
+        {
+            // SMR5 variant over the same MBusClientSetupClass; the object is passed first, then
+            // the operator.
+            return new SmartSet.Forms.ClassTemplate.MBusClientSMR5Form((MBusClientSetupClass)baseclass, dlmsoper);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Creates the MAC address object by class name, and only with a meter.
+    /// </summary>
+    public class MacAddressSetupClassFactory : ClassFactory
+    {
+        #region ClassFactory 成员
+
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            return Global.ObjectCreateByClassName(xmlValue, meterclass, "MacAddressSetupClass");
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using SmartSet.Forms.ClassTemplate;
+
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Wraps the parsed DataItem in OpalPublicKeyStructClass for the given meter.
+    /// </summary>
+    public class OpalPublicKeyStructClassFactory : ClassFactory
+    {
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            BaseClass dataItem = Global.ParseXmlToDataItem(xmlValue);
+            // If the parsed object is not a DataItem, the cast passes null to the constructor.
+            return new OpalPublicKeyStructClass(meterclass, dataItem as SmartSet.Forms.Read.DataItem);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Creates the security setup object by class name, and only with a meter.
+    /// </summary>
+    public class SecuritySetupClassFactory : ClassFactory
+    {
+        #region ClassFactory 成员
+
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            return Global.ObjectCreateByClassName(xmlValue, meterclass, "SecuritySetupClass");
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,46 @@
+using SmartSet.Forms;
+using System.Windows.Forms;
+using SmartSet.Forms.Configure;
+using SmartSet.Forms.Configure.HALO;
+using SmartSet.Forms.Configure.NVIDIA;
+using SmartSet.Forms.Configure.Rose;
+using SmartSet.Forms.Configure.Alkali;
+using Utilities;
+using SmartSet.Forms.ClassTemplate;
+using SmartSet.Forms.Common;
+using SmartSet.Forms.IP;
+using SmartSet.Forms.Office;
+using SmartSet.Forms.Read;
+using SmartSet.Common;
+using SmartSet.Forms.Crocus;
+using SmartSet.Forms.Camel;
+using SmartSet.Forms.TCPIP;
+using SmartSet.API;
+using SmartSet.Forms.BatchSetting;
+using SmartSet.Forms.Velnotix;
+
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Builds a Struct2DecListClass holding the items parsed by ParseXml_Struct2DecClass.
+    /// </summary>
+    public class Struct2DecListClassFactory : ClassFactory
+    {
+        public override BaseClass ObjectCreate(string xmlValue)
+        {
+            Struct2DecListClass itemList = new Struct2DecListClass();
+            (itemList as Struct2DecListClass).itemList = Global.ParseXml_Struct2DecClass(xmlValue);
+            return itemList;
+        }
+
+        /// <summary>
+        /// Same result as the overload without a meter; meterclass is not used.
+        /// </summary>
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            Struct2DecListClass itemList = new Struct2DecListClass();
+            (itemList as Struct2DecListClass).itemList = Global.ParseXml_Struct2DecClass(xmlValue);
+            return itemList;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using SmartSet.Common.Forms;
+using SmartSet.Common;
+using Common = SmartSet.Forms.Read.Common;
+using SmartSet.Forms.Read;
+
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Parses the active calendar from XML. The overload without a meter passes null.
+    /// </summary>
+    public class TariffClassFactory : ClassFactory
+    {
+        public override BaseClass ObjectCreate(string xmlValue)
+        {
+            return Global.ParseXml_ActiveCalendar(xmlValue, null);
+        }
+
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            return Global.ParseXml_ActiveCalendar(xmlValue, meterclass);
+        }
+    }
+}

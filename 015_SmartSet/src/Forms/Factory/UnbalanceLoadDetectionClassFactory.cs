@@ -1,0 +1,26 @@
+using Melsazo.DLMS;
+using SmartSet.Forms.FID2;
+
+namespace SmartSet.Forms.Factory
+{
+    public class UnbalanceLoadDetectionClassFactory : ClassFactory
+    {
+        #region ClassFactory 成员
+
+        /// <summary>
+        /// Constructed directly from the parsed name, class id, attribute type and register type,
+        /// bound to the given meter.
+        /// </summary>
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            string lsn;
+            ushort cid;
+            byte attrType;
+            RegisterType type;
+            Global.ParseXml(xmlValue, out lsn, out cid, out attrType, out type);
+            return new SmartSet.Forms.FID2.UnbalanceLoadDetectionClass(meterclass, lsn, cid, attrType, type);
+        }
+
+        #endregion
+    }
+}

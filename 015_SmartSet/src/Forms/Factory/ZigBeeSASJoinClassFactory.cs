@@ -1,0 +1,17 @@
+namespace SmartSet.Forms.Factory
+{
+    /// <summary>
+    /// Builds the plain variant of the join object, not the "_dlms" one.
+    /// </summary>
+    public class ZigBeeSASJoinClassFactory : ClassFactory
+    {
+        #region ClassFactory 成员
+
+        public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
+        {
+            return Global.ObjectCreateByClassName(xmlValue, meterclass, "ZigBeeSASJoinClass");
+        }
+
+        #endregion
+    }
+}

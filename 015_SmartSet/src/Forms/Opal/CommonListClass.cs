@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using GarlaniaFeatures;
+using SmartSet.Forms.Read;
+using Meter.DB;
+
+namespace SmartSet.Forms.Opal
+{
+    /// <summary>
+    /// dataItemList starts empty, never null, so callers can add directly.
+    /// </summary>
+    public class CommonListClass:BaseClass
+    {
+        public List<DataItem> dataItemList = new List<DataItem>();
+    }
+}

@@ -1,0 +1,524 @@
+using System;
+using System.Collections.Generic;
+ 
+using System.Windows.Forms;
+using SmartSet.Forms.Opal;
+using SmartSet.Common.Forms;
+using BLL;
+using System.Xml;
+using System.Data;
+
+namespace SmartSet.Forms.Read
+{
+    public class ReadCamelSelectItemForm : BasicForm
+    {
+        struct Data
+        {
+            public string Name;
+            public string OBIS;
+            public string Value;
+        }
+        protected DLMSOperator dlmsOper;
+        private List<Data> Datas;
+        private System.ComponentModel.IContainer components;
+        protected ListView lv_all;
+        protected ColumnHeader columnHeader3;
+        protected ColumnHeader columnHeader1;
+        private Button bt_right;
+        private Button bt_Read;
+        private Button bt_Save;
+        private CheckBox cb_CheckAll;
+        private Button bt_Export;
+        protected ListView lv_Select;
+        protected ColumnHeader columnHeader2;
+        protected ColumnHeader columnHeader4;
+        private ColumnHeader columnHeader5;
+        private Panel panel1;
+        private Splitter splitter1;
+        private Button bt_InsertToRight;
+        protected List<DataItem> dataItemList = new List<DataItem>();
+        private IniFile inifile = new IniFile(Global.ConfigIniFilePath);
+        public ReadCamelSelectItemForm()
+        {
+            InitializeComponent();
+        }
+
+        public ReadCamelSelectItemForm(CommonListClass commonListClass, DLMSOperator dlms)
+        {
+            InitializeComponent();
+
+            if (commonListClass != null)
+            {
+                dataItemList = commonListClass.dataItemList;
+            }
+
+            dlmsOper = dlms;
+        }
+
+        private void ReadCamelSelectItemForm_Load(object sender, EventArgs e)
+        {
+            if (!DesignMode)
+            {
+                LoadCommList();
+            }
+
+            // Restores the checked rows from the indices that bt_Save_Click stored as a
+            // ";"-separated list such as "0;3;7;". The indices are positions in lv_all, so they
+            // only line up while dataItemList keeps the same order and length.
+            string[] arr = inifile.ReadString("FormInitParam", "SelectIndex", "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+
+            foreach (string str in arr)
+            {
+                // A non-numeric index, or one past the current item count, throws here.
+                lv_all.Items[Convert.ToInt32(str)].Checked = true;
+            }
+
+            // Shows the restored selection on the right at once.
+            bt_right_Click(null, null);
+        }
+        /// <summary>
+        /// Rebuilds lv_Select from scratch. The rows share the DataItem in Tag with lv_all.
+        /// </summary>
+        private void bt_right_Click(object sender, EventArgs e)
+        {
+            lv_Select.Items.Clear();
+            foreach (ListViewItem item in lv_all.Items)
+            {
+                if (item.Checked)
+                {
+                    ListViewItem nitem = new ListViewItem();
+                    nitem.Tag = item.Tag;
+                    nitem.Name = item.Name;
+                    lv_Select.Items.Add(nitem);
+                    FillSelectListItem(nitem);
+                }
+            }
+        }
+        private void bt_Save_Click(object sender, EventArgs e)
+        {
+            string s = "";
+            for (int i = 0; i < lv_all.Items.Count; i++)
+            {
+                if (lv_all.Items[i].Checked)
+                {
+                    // Stores positions, not OBIS codes, so the saved choice depends on the list
+                    // order.
+                    s += i.ToString() + ";";
+                }
+            }
+
+            inifile.WriteString("FormInitParam", "SelectIndex", s);
+        }
+        private void bt_Read_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in lv_Select.Items)
+            {
+                if (item.Tag != null)
+                {
+                    DataItem dataItem = (DataItem)item.Tag;
+                    dataItem.Attribute = 2;
+                    if (dataItem.Read(dlmsOper, true))
+                    {
+                        FillSelectListItem(item);
+                        ShowStatusText("Read " + dataItem.Name + " success", en_state.en_normal);
+                    }
+                    else
+                    {
+                        ShowStatusText("Read " + dataItem.Name + " failed. " + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    }
+                }
+            }
+        }
+        private void LoadCommList()
+        {
+            lv_all.Items.Clear();
+            foreach (DataItem item in dataItemList)
+            {
+                ListViewItem nitem = new ListViewItem();
+                nitem.Tag = item;
+                nitem.Checked = false;
+                lv_all.Items.Add(nitem);
+                FillAllListItem(nitem);
+            }
+        }
+        protected virtual void FillAllListItem(ListViewItem item)
+        {
+            if (item != null && item.Tag != null)
+            {
+                DataItem dataItem = (DataItem)item.Tag;
+                item.SubItems.Clear();
+                item.Text = dataItem.Name;
+                item.SubItems.Add(dataItem.OBIS);
+
+                // Even rows get a stripe colour. Index is only valid once the item is in the list,
+                // so callers add first and fill second.
+                if (item.Index % 2 == 0)
+                {
+                    item.BackColor = System.Drawing.Color.LightYellow;
+                }
+            }
+        }
+
+        protected virtual void FillSelectListItem(ListViewItem item)
+        {
+            if (item != null && item.Tag != null)
+            {
+                DataItem dataItem = (DataItem)item.Tag;
+                item.SubItems.Clear();
+                item.Text = dataItem.Name;
+                item.SubItems.Add(dataItem.OBIS);
+                // Result is shown as the read text, with no unit conversion.
+                item.SubItems.Add(dataItem.Result);
+                item.SubItems.Add(dataItem.Scaler + " (" + dataItem.Unit + ")");
+
+                if (item.Index % 2 == 0)
+                {
+                    item.BackColor = System.Drawing.Color.LightYellow;
+                }
+            }
+        }
+        private void cb_CheckAll_CheckedChanged(object sender, EventArgs e)
+        {
+            foreach (object obj in lv_all.Items)
+            {
+                ((ListViewItem)obj).Checked = cb_CheckAll.Checked;
+            }
+        }
+        private void bt_Export_Click(object sender, EventArgs e)
+        {
+
+            try
+            {
+              
+                ExportExcelClass ex = new ExportExcelClass(onDelegateProgress);
+                     
+               // The file name is the serial number joined to the parent container's text, so a
+               // parent must exist.
+               if( ex.ExportListViewToExcel(lv_Select, dlmsOper.GetClassDLMS.SerialNumberInMeter + "_" + this.Parent.Text))
+                {
+                    ShowStatusText("Export to excel OK");
+                }
+
+              
+            }
+            catch (Exception excp)
+            {
+                ShowStatusText(excp.Message, en_state.en_error);
+            }
+            finally
+            {
+                // Runs even when the export fails. It casts the sender, so it needs a Button
+                // sender.
+                Global.End((Button)sender, this);
+            }
+        }
+
+        /// <summary>
+        /// Appends the checked rows without clearing lv_Select, and skips duplicates found by
+        /// isExist. New rows show only name and OBIS until they are read.
+        /// </summary>
+        private void bt_InsertToRight_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in lv_all.Items)
+            {
+                if (item.Checked)
+                {
+                    ListViewItem nitem = new ListViewItem();
+                    nitem.Tag = item.Tag;
+                    nitem.Name = item.Name;
+                    if (!isExist(nitem))
+                    {
+                        lv_Select.Items.Add(nitem);
+                        FillAllListItem(nitem);
+                    }
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// Matches on OBIS, ClassID and Attribute rather than by reference.
+        /// </summary>
+        private bool isExist(ListViewItem item)
+        {
+            DataItem nitem = (DataItem)item.Tag;
+            foreach (ListViewItem litem in lv_Select.Items)
+            {
+                DataItem ditem = (DataItem)litem.Tag;
+                if (ditem.OBIS == nitem.OBIS && ditem.ClassID == nitem.ClassID && ditem.Attribute == nitem.Attribute)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Batch-mode handler. Read reads every item in dataItemList, not only the ones on screen,
+        /// and keeps the successful ones. Export then writes what Read kept.
+        /// </summary>
+        public override void ReciveMessage(MultiBatchFormMessage message)
+        {
+            switch (message)
+            {
+                case MultiBatchFormMessage.Read:
+                    // A new list is made on each Read, so an Export only carries values from the
+                    // latest batch read. A failed item is left out of the list instead of being
+                    // stored empty.
+                    Datas = new List<Data>();
+                    foreach (DataItem dataItem in dataItemList)
+                    {
+                        // Attribute 2 is forced here the same way as in the interactive read.
+                        dataItem.Attribute = 2;
+                        if (dataItem.Read(dlmsOper, true))
+                        {
+                            Data data = new Data();
+                            data.Name = dataItem.Name;
+                            data.OBIS = dataItem.OBIS;
+                            data.Value = dataItem.Result;
+                            Datas.Add(data);
+                            ShowStatusText("Read " + dataItem.Name + " success", en_state.en_normal);
+                        }
+                        else
+                        {
+                            ShowStatusText("Read " + dataItem.Name + " failed. " + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        }
+                    }
+                    break;
+                case MultiBatchFormMessage.Export: 
+                    if (MultiExportType == en_multiExportType.Xml)
+                    {
+                        // Adds one Data element per export, with one Item child per successful
+                        // read holding Name, OBIS and Value as attributes, under the shared
+                        // ResultElement.
+                        XmlElement XmlData = ResultXml.CreateElement("Data");
+
+                        XmlElement xmlChild;
+
+                        // Datas is null until a Read message has arrived, so an Export sent before
+                        // any Read throws on this loop.
+                        foreach (Data data in Datas)
+                        {
+                            xmlChild = ResultXml.CreateElement("Item");
+                            xmlChild.SetAttribute("Name", data.Name);
+                            xmlChild.SetAttribute("OBIS", data.OBIS);
+                            xmlChild.SetAttribute("Value", data.Value);
+                            
+                            XmlData.AppendChild(xmlChild);
+                        }
+
+                        ResultElement.AppendChild(XmlData);
+                    }
+                    else if (MultiExportType == en_multiExportType.Excel)
+                    {
+                        // Replaces any earlier table, so only the latest export's rows are kept.
+                        ExportDataTable = new DataTable();
+                        ExportDataTable.Columns.Add("Name");
+                        ExportDataTable.Columns.Add("OBIS");
+                        ExportDataTable.Columns.Add("Value");
+
+                        foreach (Data data in Datas)
+                        {
+                            ExportDataTable.Rows.Add(new object[] { data.Name, data.OBIS, data.Value});
+                        }
+                    } 
+                    break;
+                // Set and Import have no meaning for this screen and are ignored.
+                case MultiBatchFormMessage.Set:
+                    break;
+                case MultiBatchFormMessage.Import:
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.bt_Read = new Button();
+            this.bt_right = new Button();
+            this.lv_all = new ListView();
+            this.columnHeader3 = new ColumnHeader();
+            this.columnHeader1 = new ColumnHeader();
+            this.bt_Save = new Button();
+            this.cb_CheckAll = new CheckBox();
+            this.bt_Export = new Button();
+            this.lv_Select = new ListView();
+            this.columnHeader2 = new ColumnHeader();
+            this.columnHeader4 = new ColumnHeader();
+            this.columnHeader5 = new ColumnHeader();
+            this.panel1 = new Panel();
+            this.splitter1 = new Splitter();
+            this.bt_InsertToRight = new Button();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // bt_Read
+            // 
+            this.bt_Read.Location = new System.Drawing.Point(3, 248);
+            this.bt_Read.Name = "bt_Read";
+            this.bt_Read.Size = new System.Drawing.Size(75, 22);
+            this.bt_Read.TabIndex = 4;
+            this.bt_Read.Text = "Read";
+            this.bt_Read.UseVisualStyleBackColor = true;
+            this.bt_Read.Click += new EventHandler(this.bt_Read_Click);
+            // 
+            // bt_right
+            // 
+            this.bt_right.Location = new System.Drawing.Point(3, 115);
+            this.bt_right.Name = "bt_right";
+            this.bt_right.Size = new System.Drawing.Size(75, 22);
+            this.bt_right.TabIndex = 2;
+            this.bt_right.Text = ">>>";
+            this.bt_right.UseVisualStyleBackColor = true;
+            this.bt_right.Click += new EventHandler(this.bt_right_Click);
+            // 
+            // lv_all
+            // 
+            this.lv_all.CheckBoxes = true;
+            this.lv_all.Columns.AddRange(new ColumnHeader[] {
+            this.columnHeader3,
+            this.columnHeader1});
+            this.lv_all.Dock = DockStyle.Left;
+            this.lv_all.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lv_all.GridLines = true;
+            this.lv_all.Location = new System.Drawing.Point(0, 0);
+            this.lv_all.Name = "lv_all";
+            this.lv_all.Size = new System.Drawing.Size(282, 511);
+            this.lv_all.TabIndex = 1;
+            this.lv_all.UseCompatibleStateImageBehavior = false;
+            this.lv_all.View = View.Details;
+            // 
+            // columnHeader3
+            // 
+            this.columnHeader3.Text = "Name";
+            this.columnHeader3.Width = 148;
+            // 
+            // columnHeader1
+            // 
+            this.columnHeader1.Text = "OBIS";
+            this.columnHeader1.Width = 100;
+            // 
+            // bt_Save
+            // 
+            this.bt_Save.Location = new System.Drawing.Point(3, 306);
+            this.bt_Save.Name = "bt_Save";
+            this.bt_Save.Size = new System.Drawing.Size(75, 22);
+            this.bt_Save.TabIndex = 5;
+            this.bt_Save.Text = "Save";
+            this.bt_Save.UseVisualStyleBackColor = true;
+            this.bt_Save.Click += new EventHandler(this.bt_Save_Click);
+            // 
+            // cb_CheckAll
+            // 
+            this.cb_CheckAll.AutoSize = true;
+            this.cb_CheckAll.Location = new System.Drawing.Point(3, 14);
+            this.cb_CheckAll.Name = "cb_CheckAll";
+            this.cb_CheckAll.Size = new System.Drawing.Size(81, 20);
+            this.cb_CheckAll.TabIndex = 6;
+            this.cb_CheckAll.Text = "Check all";
+            this.cb_CheckAll.UseVisualStyleBackColor = true;
+            this.cb_CheckAll.CheckedChanged += new EventHandler(this.cb_CheckAll_CheckedChanged);
+            // 
+            // bt_Export
+            // 
+            this.bt_Export.Location = new System.Drawing.Point(3, 346);
+            this.bt_Export.Name = "bt_Export";
+            this.bt_Export.Size = new System.Drawing.Size(75, 22);
+            this.bt_Export.TabIndex = 7;
+            this.bt_Export.Text = "Export";
+            this.bt_Export.UseVisualStyleBackColor = true;
+            this.bt_Export.Click += new EventHandler(this.bt_Export_Click);
+            // 
+            // lv_Select
+            // 
+            this.lv_Select.Columns.AddRange(new ColumnHeader[] {
+            this.columnHeader2,
+            this.columnHeader4,
+            this.columnHeader5});
+            this.lv_Select.Dock = DockStyle.Fill;
+            this.lv_Select.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lv_Select.GridLines = true;
+            this.lv_Select.Location = new System.Drawing.Point(372, 0);
+            this.lv_Select.Name = "lv_Select";
+            this.lv_Select.Size = new System.Drawing.Size(506, 511);
+            this.lv_Select.TabIndex = 8;
+            this.lv_Select.UseCompatibleStateImageBehavior = false;
+            this.lv_Select.View = View.Details;
+            // 
+            // columnHeader2
+            // 
+            this.columnHeader2.Text = "Name";
+            this.columnHeader2.Width = 173;
+            // 
+            // columnHeader4
+            // 
+            this.columnHeader4.Text = "OBIS";
+            this.columnHeader4.Width = 134;
+            // 
+            // columnHeader5
+            // 
+            this.columnHeader5.Text = "Value";
+            this.columnHeader5.Width = 180;
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.bt_InsertToRight);
+            this.panel1.Controls.Add(this.cb_CheckAll);
+            this.panel1.Controls.Add(this.bt_right);
+            this.panel1.Controls.Add(this.bt_Export);
+            this.panel1.Controls.Add(this.bt_Read);
+            this.panel1.Controls.Add(this.bt_Save);
+            this.panel1.Dock = DockStyle.Left;
+            this.panel1.Location = new System.Drawing.Point(285, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(87, 511);
+            this.panel1.TabIndex = 9;
+            // 
+            // splitter1
+            // 
+            this.splitter1.Location = new System.Drawing.Point(282, 0);
+            this.splitter1.Name = "splitter1";
+            this.splitter1.Size = new System.Drawing.Size(3, 511);
+            this.splitter1.TabIndex = 10;
+            this.splitter1.TabStop = false;
+            // 
+            // bt_InsertToRight
+            // 
+            this.bt_InsertToRight.Location = new System.Drawing.Point(3, 157);
+            this.bt_InsertToRight.Name = "bt_InsertToRight";
+            this.bt_InsertToRight.Size = new System.Drawing.Size(75, 22);
+            this.bt_InsertToRight.TabIndex = 8;
+            this.bt_InsertToRight.Text = ">";
+            this.bt_InsertToRight.UseVisualStyleBackColor = true;
+            this.bt_InsertToRight.Click += new EventHandler(this.bt_InsertToRight_Click);
+            // 
+            // ReadCamelSelectItemForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(878, 511);
+            this.Controls.Add(this.lv_Select);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.splitter1);
+            this.Controls.Add(this.lv_all);
+            this.Name = "ReadCamelSelectItemForm";
+            this.Text = "ReadCamelSelectItemForm";
+            this.Load += new EventHandler(this.ReadCamelSelectItemForm_Load);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+    }
+}

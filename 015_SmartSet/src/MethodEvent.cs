@@ -1,0 +1,8 @@
+namespace SmartSet
+{
+    /// <summary>
+    /// A parameterless callback.
+    /// </summary>
+    public delegate void MethodEvent(); 
+
+}

@@ -116,5 +116,6 @@ namespace AccessRight
         el_LLS,
         el_HLS,
         el_UpGrade,
+        Admin,
     }
 }

@@ -1,0 +1,31 @@
+using System.IO;
+using EncryDecryLib;
+using Licence;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    public class LibraryTests
+    {
+        [Fact]
+        public void EncryDecry_RoundTripsAndLeavesForeignTextAsItIs()
+        {
+            string secret = EncryDecry.EncryptStrToStr("admin");
+            Assert.NotEqual("admin", secret);
+            Assert.Equal("admin", EncryDecry.DecryptStrToStr(secret));
+            Assert.Equal("hello", EncryDecry.AES128Decrypt(EncryDecry.AES128Encrypt("hello")));
+            // Text that is not its own cipher comes back unchanged, as DecryptStrToStr's catch says.
+            Assert.Equal("not*base64", EncryDecry.DecryptStrToStr("not*base64"));
+        }
+
+        [Fact]
+        public void Licence_RefusesMissingAndTamperedFiles()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "smartset_test.lic");
+            File.Delete(path);
+            Assert.Equal(LicState.LIC_NOEXISTED, new LicenceClass().ReadLicenceFile(path));
+            File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
+            Assert.Equal(LicState.LIC_INVALID, new LicenceClass().ReadLicenceFile(path));
+        }
+    }
+}

@@ -1,0 +1,1 @@
+/* cosem: replacement written in its own issue. */

@@ -1,0 +1,1 @@
+/* encrypt: replacement written in its own issue. */

@@ -1,0 +1,1 @@
+/* hdlc: replacement written in its own issue. */

@@ -11,7 +11,6 @@ using Melsazo.DLMS;
 
 using BLL;
 using Utils;
-using Microsoft.Scripting.Hosting;
 using PublicClass;
 using SmartSet.Forms.Configure.Amber;
 

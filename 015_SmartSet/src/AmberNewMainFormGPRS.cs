@@ -1,5 +1,4 @@
 using AccessRight;
-using DlmsMetering;
 using Melsazo.DLMS;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;

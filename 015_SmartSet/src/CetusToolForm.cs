@@ -5,13 +5,10 @@ using System.Xml;
 using Melsazo.DLMS;
 using BLL;
 using Utils;
-using Common;
 using SmartSet.Forms;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Meter;
 using System.Xml.Serialization;
 using SmartSet.Forms.Configure;
-using SmartSet.TallenorMeter;
 using DataExchange_PC;
 
 namespace SmartSet

@@ -8,21 +8,14 @@ using System.ComponentModel;
 using Melsazo.DLMS;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.QueryData;
-using SmartSet.Forms.EDMIMeterSimu;
-using SmartSet.Forms.Settlement;
-using SmartSet.Forms.Search;
-using SmartSet.Forms.Meter;
 using SmartSet.Forms.DbAcs;
 
 
 using Utils;
 using BLL;
 using DAL;
-using DAL.Entity;
 
 
-using DataExchangeLib;
 using DateFormt;
 using AccessRight;
 using SmartSet.Forms.PLCModule;

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using Melsazo.DLMS;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.QueryData;
-using SmartSet.Forms.Meter;
 
 using SmartSet.Forms.DbAcs;
 
@@ -15,14 +13,10 @@ using SmartSet.Forms.DbAcs;
 using Utils;
 using BLL;
 using DAL;
-using DAL.Entity;
-using SmartSet.Forms.OpalMeter;
 
 
-using DataExchangeLib;
 using DateFormt;
 using SmartSet.Forms.PLCModule;
-using SmartSet.Forms.AIDC;
 using SmartSet.Forms.Opal;
 
 namespace SmartSet

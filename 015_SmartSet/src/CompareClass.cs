@@ -7,22 +7,11 @@ using FarsiLibrary.Win;
 
 using BLL;
 using AccessRight;
-using DalDataSetTableAdapters;
-using NEDLMSDataExchange_1_2_8;
 using FarsiLibrary.Utils;
-using SmartSet.Common.Const;
 using SmartSet.Common.Forms;
 
-using sscDLMSUtils;
 using Melsazo.DLMS;
-using DLMS.DLMSXMLConfig.XMLConfig;
-using DLMS.DLMSXMLConfig.XMLConfig.Enumerator;
-using DLMS.DLMSXMLConfig.XMLConfig.EntityParser;
-using DLMS.Entity.Enums;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Utils;
-using SmartSet.Common.Const;
-using SmartSet.Common.HandlerEvent;
 
 namespace SmartSet {
     /// <summary>

@@ -5,19 +5,12 @@ using DAL;
 using Licence;
 using PublicClass;
 using DataExchange_PC;
-using NLog;
 using System.Windows.Forms;
-using Utils.Helper;
-using Dlms;
 using System.Xml.Serialization;
 using SmartSet.Forms;
-using SystemControl;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.TestCom;
-using CS_DEMO;
 using DataExchange_Download;
 using System.Data.SQLite;
-using Dlms.TranseFrame.Meter;
 using EncryDecryLib;
 
 namespace SmartSet

@@ -7,7 +7,6 @@ namespace SmartSet
     using SmartSet.Forms;
     using SmartSet.Forms.Configure;
     using SmartSet.Forms.DbAcs;
-    using SmartSet.Forms.Options;
     using SmartSet.Forms.TUNA;
     using System;
     using System.Collections.Generic;

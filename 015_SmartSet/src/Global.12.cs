@@ -11,7 +11,6 @@ using EncryDecryLib;
 using BLL;
 using SmartSet.VO;
 using SmartSet.Common;
-using SmartSet.Configure;
 using System.Management;
 using System.Net.NetworkInformation;
 using SmartSet.Forms.Configure;

@@ -5,7 +5,6 @@ using System.IO.Compression;
 using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
-using DataExchange;
 using System.Management;
 using System.Data;
 using System.Collections.Generic;

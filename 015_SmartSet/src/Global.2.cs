@@ -15,7 +15,6 @@ using BLL;
 using Utils;
 
 using iTextSharp.text.pdf;
-using DataExchange.DownloadUpload;
 
 namespace SmartSet
 {

@@ -10,15 +10,8 @@ using Microsoft.Win32;
 
 using Melsazo.DLMS;
 using System.Security.Cryptography;
-using SmartSet.UserManager;
 using DbOptType = SmartSet.Log.DbOptType;
-using Gurux.DLMS.Enums;
 using DAL;
-using DlmsWeb.Service;
-using DlmsWeb.Server.WcfServices;
-using DlmsWeb.Server.DataModel;
-using DlmsWeb.Server.Enums;
-using DlmsWeb.Server.Constant; 
 
 namespace SmartSet
 { 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DMOTSampleTool.DataStorage.BLL;
 using SmartSet.Common;
 using System.Xml;
 using System.Xml.Serialization;
@@ -18,7 +17,6 @@ using SmartSet.Forms.Dcu;
 using SmartSet.Forms.ClassTemplate.Jade;
 using SmartSet.Forms.Class1SelfDefine;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.Diagnostic;
 using Utils;
 using SmartSet.Forms.FID2;
 

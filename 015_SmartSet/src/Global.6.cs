@@ -10,7 +10,6 @@ using SmartSet.Forms.Opal;
 using SmartSet.Forms.Camel;
 using SmartSet.BatchSetting;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Rose;
 
 namespace SmartSet
 {

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Xml;
 using BLL;
 using SmartSet.Forms.ClassTemplate;
-using ListViewEx;
 
 
 namespace SmartSet

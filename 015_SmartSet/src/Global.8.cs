@@ -12,7 +12,6 @@ using SmartSet.Forms.ClassTemplate;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Management;
-using SmartSet.EnumClass;
 using BLL;
 
 

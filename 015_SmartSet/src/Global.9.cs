@@ -3,12 +3,10 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
-using BLL.DML;
 using BLL;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.ClassTemplate;
-using DAL.DBFactory;
 using Melsazo.DLMS;
 
 namespace SmartSet

@@ -1,5 +1,4 @@
 using SmartSet.Common.Forms;
-using SmartSet.Forms.ClassForms;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -4,9 +4,7 @@ using BLL;
 using System.Windows.Forms;
 using Melsazo.DLMS;
 using SmartSet.Forms;
-using Melsazo.Communicate;
 using SmartSet.Util;
-using SmartSet.Dialogs;
 using SmartSet.Forms.Read;
 
 namespace SmartSet {

@@ -1,39 +1,16 @@
 namespace SmartSet
 {
     #region
-    using AmberFramework.Configure;
-    using AmberFramework.Forms;
-    using AmberFramework.Forms.OSGuideParamCfg;
-    using AmberFramework.Events.Args;
     using BLL;
-    using BLL.Security;
     using DAL;
-    using DAL.Model.Security;
-    using DataExchange.DataExchangeByFTP;
-    using DataExchange.DataExchangeByHTTP;
-    using DataExchange.DataExchangeByWebSrv;
-    using DataExchange.QueryDataManager;
-    using DataExchange.UpDataManager;
     using Melsazo.DLMS;
-    using DataExchange.DataExchangeByLTE;
-    using DataExchange.DataExchangeByLTE4;
-    using Microsoft.Scripting.Hosting;
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Forms;
     using Utils;
-    using Utils.Logging;
-    using SmartSet.PublicClass;
-    using SmartSet.Forms.UpdateMeterMacAddr;
     using System.Management;
-    using BLL.DownCenter;
-    using DataExchange.DownFile;
-    using SmartSet.Forms.SecuritySet;
-    using SmartSet.Forms.Configure.NumberDisplayStyle;
-    using SmartSet.EnumCommModule;
-    using SmartSet.Forms.StandardDemonstration;
     using AuthorizeDBAccess;
     using FarsiLibrary.Win;
     #endregion

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml;
 using BLL;
 using Melsazo.DLMS;
-using Microsoft.Scripting.Runtime;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;

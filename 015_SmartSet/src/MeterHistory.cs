@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DAMS.Utils;
 
 
-using XTLBase.DLMS;
 namespace SmartSet
 {
     /// <summary>

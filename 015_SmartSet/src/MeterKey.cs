@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DAMS.Utils;
-using XTLBase.DLMS;
 namespace SmartSet
 {
     /// <summary>

@@ -3,18 +3,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
 
-using INVOKE_CTR;
 
 using DAL;
 using BLL;
 
 using DateFormt;
 
-using SmartSet.Mars.Read;
 using SmartSet.Forms;
 using SmartSet.Forms.Mars.Read;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Configure.ReadxmlAll;
 
 namespace SmartSet
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Melsazo.DLMS;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using Melsazo.DLMS.DataExchange;
 namespace SmartSet
 {
     /// <summary>

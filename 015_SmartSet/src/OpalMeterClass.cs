@@ -3,22 +3,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using SmartSet.Common;
-using SmartSet.Record;
-using SmartSet.Configure;
-using SmartSet.DeviceFunc;
 using SmartSet.Forms.Configure;
-using Dlms;
-using SmartSet.Forms.Common;
 using SmartSet.Forms;
-using DataExchange;
 using Utils;
-using SmartSet.Database;
 
 using BLL;
-using DataBase;
-using Common;
-using DataExchange.Common;
-using DataExchange.Properties;
 
 
 namespace SmartSet

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Licence;
-using DataExchange;
-using Transalte;
-using License;
 using SmartSet.Common;
 using SmartSet;
 

@@ -8,21 +8,9 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using SmartSet.Forms;
-using SmartSet.Forms.Operator;
-using SmartSet.Forms.Common;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Clock;
-using SmartSet.Forms.Association;
-using SmartSet.Forms.EventsAlarms;
-using SmartSet.Forms.LoadControl;
-using SmartSet.Forms.Billing;
-using SmartSet.Forms.PQ;
-using SmartSet.Forms.FunsForRead;
-using SmartSet.Forms.AutoConnect;
-using SmartSet.Forms.Power.QualityMonitor;
 
 
-using BaseDLMS.World;
 
 namespace SmartSet.BatchSetting
 {

@@ -9,17 +9,12 @@ using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using SmartSet.Forms.Configure.Amber;
-using SmartSet.Forms.Configure.ClockControl;
-using SmartSet.Forms.MeterTestSets;
-using SmartSet.Forms.HistogramSetting;
 using Melsazo.DLMS;
-using SmartSet.Forms.MomentarySetting;
 
 using EnumCommon = SmartSet.Forms.Configure.Amber.EnumCommon;
 using Boudica = Melsazo.DLMS.Boudica;
 using Melsazo;
 
-using SmartSet.Forms.EnergyforDemands;
 using System.Xml.Serialization;
 
 namespace SmartSet.BatchSetting

@@ -1,10 +1,7 @@
 using BLL;
-using ExportReportMethod;
 using Melsazo;
 using Melsazo.DLMS;
-using SmartSet.DAL;
 using SmartSet.Forms;
-using SmartSet.Forms.ImportData;
 using SmartSet.Forms.Configure;
 using System;
 using System.IO;

@@ -6,10 +6,8 @@ using Melsazo.DLMS;
 using System.Xml.Serialization;
 using System.IO;
 using System.IO.Compression;
-using DAL.DALMeterInfo;
 using System.Data;
 using BLL;
-using Usercontrol.COSEMList;
 using System.Xml;
 using SmartSet.Forms.Configure;
 

@@ -7,7 +7,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using DateFormt;
-using SmartSet.ExportExcle;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ClassTemplate;
 namespace SmartSet.BatchSetting

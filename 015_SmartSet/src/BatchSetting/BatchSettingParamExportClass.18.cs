@@ -13,7 +13,6 @@ using Melsazo.DLMS;
 using BLL;
 using SmartSet.Forms.ClassTemplate;
 using AccessRight;
-using SmartSet.Forms.SystemParameter;
 using SmartSet.Forms.Configure;
 
 #endregion using

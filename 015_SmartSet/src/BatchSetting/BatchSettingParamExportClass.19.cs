@@ -1,14 +1,11 @@
 using BLL;
 using DataExchange_PC;
-using DlmsProtocolProject;
-using DLMSUtil;
 using Melsazo.DLMS;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using OBISCodeControlLib;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Operate;
 using SmartSet.Forms.Read;
 using System;
 using System.Collections.Generic;
@@ -17,10 +14,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using Selmelor.DataExchange.PC;
-using Selmelor.DLMS;
-using Selmelor.DLMS.LNEntry;
-using Selmelor.DLMS.LNObject;
 
 namespace SmartSet.BatchSetting
 {

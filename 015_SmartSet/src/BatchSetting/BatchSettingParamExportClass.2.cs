@@ -3,7 +3,6 @@ using SmartSet.Forms;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.UserControldll;
 using System;
 using System.Data;
 using System.Xml;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.Text;
 using BLL;
 using DAL;
-using Dlms;
 
 namespace SmartSet.BatchSetting
 {

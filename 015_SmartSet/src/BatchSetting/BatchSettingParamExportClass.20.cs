@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using BLL;
-using DAL.DbHelper;
 using Melsazo.DLMS;
 using SmartSet.Forms;
 using SmartSet.Forms.ClassTemplate;

@@ -7,10 +7,8 @@ using System.Xml;
 using BLL;
 using SmartSet.Forms;
 using Melsazo.DLMS;
-using SmartSet.Forms.Tariff;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Profile;
 
 namespace SmartSet.BatchSetting
 {

@@ -7,7 +7,6 @@ using BLL;
 using SmartSet.Forms.Cetus;
 using SmartSet.Forms.Opal;
 using System.Xml.Serialization;
-using SmartSet.PubFunction;
 
 namespace SmartSet.BatchSetting
 {

@@ -6,7 +6,6 @@ using BLL;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using SmartSet.Forms;
-using Basic;
 
 namespace SmartSet.BatchSetting
 {

@@ -3,16 +3,11 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using SmartSet.Forms;
-using SmartSet.Forms.whatm;
 using SmartSet.Forms.Opal;
-using SmartSet.Forms.OpalATM;
-using SmartSet.Forms.Venus;
 using BLL;
 using System.Xml;
 using System.IO;
 using System.Xml.Serialization;
-using DataExchange;
-using ExportParam;
 
 namespace SmartSet.BatchSetting
 {

@@ -1,11 +1,8 @@
 using BLL;
-using Conversion;
-using DataExchange_PC.Common;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Read;
 using Melsazo.DLMS;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Push;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -10,17 +10,7 @@ using SmartSet.Forms.Configure.Rose;
 using System.Drawing;
 using SmartSet.Forms.ClassTemplate;
 using System.Reflection;
-using SmartSet.Forms.FunctionConfig;
-using SmartSet.Forms.Configure.Colt.CommonConfig;
-using SmartSet.Forms.Configure.Beryl;
-using SmartSet.Forms.Configure.Deril;
-using SmartSet.Forms.Configure.Lion;
-using BasicApplication;
-using Forms;
 using System.Security.Cryptography;
-using SmartSet.Forms.Programme;
-using Include;
-using FormCommon.OBIS;
 using AccessRight;
 
 namespace SmartSet.BatchSetting

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SmartSet.Forms.Configure;
 using System.Timers;
 using SmartSet.Forms;
-using Microsoft.Scripting.Hosting;
 using BLL;
 using Utils;
 using SmartSet.Forms.Configure.Amber;

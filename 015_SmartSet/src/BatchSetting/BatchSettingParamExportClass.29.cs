@@ -6,15 +6,12 @@ using BLL;
 using SmartSet;
 using SmartSet.Forms;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.FID2;
-using SmartSet.Forms.Read.ELS;
 using System.Xml;
 using SmartSet.Forms.Commands;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Configure.Beryl06;
-using SmartSet.Forms.BatchSetting;
 
 namespace SmartSet.BatchSetting
 {

@@ -3,34 +3,15 @@ using System.Text;
 using System.Windows.Forms;
 using BLL;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.DairyProfile;
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using Melsazo.DLMS;
-using Dlms;
 using TimeZone = Melsazo.DLMS.TimeZone;
-using SmartSet.Forms.Load;
-using SmartSet.Forms.Alarm;
 using FarsiLibrary.Win.Simplified;
-using Melsazo.DLMS.AllObject;
-using SmartSet.Forms.Class;
-using SmartSet.Forms.HDLC;
 using SmartSet.Forms.Cetus;
-using SmartSet.Forms.NB;
-using SmartSet.Forms.Control.ControlMesg;
-using SmartSet.Forms.Event_Log;
-using SmartSet.Forms.PowerQualities;
-using SmartSet.Forms.PrepayMent;
-using SmartSet.Forms.Short_Disconnect;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.ImageTransfer;
-using SmartSet.Forms.Connect;
-using SmartSet.Forms.TCP_UDP;
-using SmartSet.Forms.StdSecurity;
-using SmartSet.Forms.SpecialObjects;
 using SmartSet.Forms.Commands;
-using SmartSet.Forms.Security;
 
 namespace SmartSet.BatchSetting
 {

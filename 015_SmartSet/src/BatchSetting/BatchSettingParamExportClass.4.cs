@@ -7,11 +7,9 @@ using System.IO;
 using Melsazo;
 using Melsazo.DLMS;
 using SmartSet.Common;
-using SmartSet.Const;
 using SmartSet.Forms;
 using SmartSet.Forms.Commands;
 using System.Xml.Serialization;
-using SmartSet.Forms.TaskManagement;
 using SmartSet.Forms.Configure;
 using BLL;
 

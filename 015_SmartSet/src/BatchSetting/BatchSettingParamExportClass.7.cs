@@ -1,10 +1,8 @@
 using BLL;
-using Common;
 using DAL;
 using Melsazo.DLMS;
 using System.Windows.Forms;
 using System;
-using Cct.DLMS;
 using System.IO;
 using System.Xml.Serialization;
 using System.Xml;

@@ -1,5 +1,4 @@
 using BLL;
-using Carthage;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,7 +7,6 @@ using System.Management;
 using System.Text;
 using System.Windows.Forms;
 using SmartSet.Forms.Read;
-using BelriDor;
 using SmartSet.Forms.Cetus;
 using System.Resources;
 using SmartSet.Forms.Opal;

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using SmartSet.Common.Forms;
-using SmartSet.Online;
 using Utils;
-using DataExchange.CommandClass;
 using System.Xml;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using BLL;
-using Protocol.Data.Def;
 using System.Resources;
-using Protocol;
 using Melsazo.DLMS;
 
 namespace SmartSet.BatchSetting

@@ -3,7 +3,6 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using AccessRight;
 using BLL;
-using Dlms;
 using SmartSet.Forms.Read;
 using Utils;
 

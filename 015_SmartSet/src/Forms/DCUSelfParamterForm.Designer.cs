@@ -1,5 +1,4 @@
 using Melsazo.DLMS;
-using Melsazo.SmartMeterManager.DataItem;
 using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms

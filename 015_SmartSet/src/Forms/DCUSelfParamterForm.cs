@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
-using Melsazo.SmartMeterManager.DataItem;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;

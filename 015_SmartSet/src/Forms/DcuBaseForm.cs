@@ -4,12 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using Dlms;
 using Melsazo.DLMS;
-using Melsazo.DLMS.App;
-using Melsazo.DLMS.Axdr;
-using Melsazo.DLMS.Cosem;
-using Melsazo.DLMS.HDLC;
 using HdlcOption = Melsazo.DLMS.HDLC.HdlcOption;
 
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using SmartSet.PublicClass;
+using PublicClass;
 using Melsazo.DLMS;
 using System.Xml.Serialization;
 namespace SmartSet.Forms

@@ -1,8 +1,6 @@
 using Melsazo.DLMS;
-using SmartSet.BALCommon;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Forms.Amber;
 using SmartSet.Forms.Commands;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Configure.Amber;
@@ -11,23 +9,15 @@ using SmartSet.Forms.Configure.DiB;
 using SmartSet.Forms.Tallenor;
 using SmartSet.Forms.Tallenor.ClassLib;
 using SmartSet.Forms.Dcu;
-using SmartSet.Forms.InstallationMode;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Mars;
 using SmartSet.Forms.Mars.ClassLib;
 using SmartSet.Forms.Mars.Read;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Octopus2;
-using SmartSet.Forms.OnBoardingConfig;
-using SmartSet.Forms.Orbis;
-using SmartSet.Forms.Orbis.Read;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.Read.Amber;
 using SmartSet.Forms.Read.DiB;
 using SmartSet.Forms.TUNA;
-using SmartSet.Forms.TUNA.Configure;
-using SmartSet.Forms.TUNA.Read;
-using SmartSet.Forms.HanReader;
 using SmartSet.Forms.Read.IDIS;
 using System;
 using System.Collections.Generic;
@@ -35,7 +25,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using SmartSet.Utils;
 
 namespace SmartSet.Forms
 {

@@ -5,15 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using BLL;
 using Melsazo;
-using Support;
 using Const = Support.Const;
 using Utils = BLL.Utils;
 using Melsazo.DLMS;
-using Globals;
 using DAL;
 using SmartSet.Forms.Read;
-using ErrorDescriptionBLL;
-using Melsazo.Meter;
 
 namespace SmartSet.Forms
 {

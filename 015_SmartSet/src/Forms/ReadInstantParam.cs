@@ -6,7 +6,6 @@ using Melsazo.DLMS;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
 using Utils;
-using Common;
 
 namespace SmartSet.Forms
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using Util;
-using Dlms;
 using SmartSet.Util;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;

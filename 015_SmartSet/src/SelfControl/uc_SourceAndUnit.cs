@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using Common;
 using Melsazo.DLMS;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;

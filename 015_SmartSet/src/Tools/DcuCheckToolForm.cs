@@ -5,25 +5,16 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using BLL.AuthorizeAccess.Forms;
-using BLL.Globale;
-using DataExchange;
 using FarsiLibrary.Utils;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
-using License;
-using BLL.AuthorizeAccess;
 using System.IO;
 using System.Threading;
 using Melsazo.DLMS;
 using BLL;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Dlms;
-using SmartSet.Enums;
-using Common;
-using SmartSet.Reads;
 
 namespace SmartSet.Tools
 {

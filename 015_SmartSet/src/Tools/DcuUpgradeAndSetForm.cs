@@ -10,15 +10,8 @@ using System.Reflection;
 
 
 
-using DataExchange.PC.Communication;
 using BLL;
-using Common;
-using BLL.Common;
 using DAL;
-using Protocol.DLMS.Resources;
-using Protocol.DLMS;
-using DataExchange.CommonModule.Services.SmartSet.New;
-using DataExchange.CommonModule.Services.SmartSet.New.Model;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using Melsazo.DLMS;

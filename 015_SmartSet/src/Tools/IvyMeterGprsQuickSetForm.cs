@@ -10,7 +10,6 @@ using SmartSet.Forms.Configure;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Usercontrol;
 
 namespace SmartSet.Tools
 {

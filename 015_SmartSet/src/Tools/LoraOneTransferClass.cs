@@ -1,4 +1,3 @@
-using CuskDataModelTools;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Configure;
 

@@ -5,18 +5,11 @@ using System.Windows.Forms;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Dlg;
-using SmartSet.Common.Comm;
 
-using DataFormat;
 
-using Common;
-using Common.Comm;
-using Common.Forms;
 
 using TorveLor;
 using System.Resources;
-using License;
 
 using EncryDecryLib;
 

@@ -1,12 +1,9 @@
 using BLL;
 using DAL;
-using DataExchange_PC.PostOffice;
 using Melsazo.DLMS;
-using SmartSet.Architecture;
 using SmartSet.Common;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Tools.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +11,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using SmartSet.Cryptography;
 using SmartSet.Common.Forms;
 using Utils;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using FormMain;
 using BLL;
 using Utils;
 using AuthorizeDBAccess;

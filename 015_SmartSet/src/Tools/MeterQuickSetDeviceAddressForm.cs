@@ -9,7 +9,6 @@ using Melsazo.DLMS;
 using Utils;
 using SmartSet.Forms.Configure;
 using SmartSet.Common.Forms;
-using SmartSet.FormsComponents;
 using AuthorizeDBAccess;
 
 namespace SmartSet.Tools

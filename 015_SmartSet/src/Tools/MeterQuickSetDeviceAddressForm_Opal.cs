@@ -6,7 +6,6 @@ using System.Threading;
 using Utils;
 using DAL;
 using Melsazo.DLMS;
-using Melsazo.DLMS.Protocol;
 using BLL;
 using System.IO.Ports;
 using System.Data.OleDb;

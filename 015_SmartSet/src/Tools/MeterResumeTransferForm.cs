@@ -14,7 +14,6 @@ using System.Drawing;
 using System.ComponentModel;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Utils;
 
 namespace SmartSet.Tools
 {

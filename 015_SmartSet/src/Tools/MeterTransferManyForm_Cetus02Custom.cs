@@ -11,11 +11,9 @@ using System.IO;
 using SmartSet.Common;
 using Utils;
 using Melsazo.DLMS;
-using SmartSet.DAL;
 using System.Resources;
 using System.Reflection;
 using System.Threading;
-using SmartSet.Global;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Read;
 

@@ -1,4 +1,3 @@
-using CuskDataModelTools;
 
 namespace SmartSet.Tools
 {

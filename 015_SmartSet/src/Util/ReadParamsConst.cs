@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Dlms.Imp;
-using Dlms.OCG;
-using Dlms;
 
 namespace SmartSet.Util
 {

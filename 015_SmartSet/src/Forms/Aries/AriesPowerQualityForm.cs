@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Melsazo.DLMS;
 
-using Comm;
 using BLL;
-using BLL.Common;
 
 using SmartSet.Forms.Read;
 using SmartSet;

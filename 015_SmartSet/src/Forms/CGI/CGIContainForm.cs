@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Melsazo.DLMS;
-using MSComm;
 using BLL;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Configure.GPRS;
-using SmartSet.Forms.CGI.GPRS;
-using SmartSet.Forms.Authority;
-using SmartSet.Forms.Configure.TimeSchedulers;
 
 using SmartSet.Forms.Read;
 

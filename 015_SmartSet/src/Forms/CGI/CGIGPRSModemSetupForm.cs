@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SmartSet.Forms.Read;
 using BLL;
 using SmartSet.Forms.Configure;
-using DataExchange;
 
 namespace SmartSet.Forms.CGI
 {

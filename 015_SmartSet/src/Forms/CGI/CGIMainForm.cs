@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SmartSet.Common;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Utilities;
 using Utils;
 using Melsazo.DLMS;
 

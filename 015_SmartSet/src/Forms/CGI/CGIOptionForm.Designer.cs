@@ -4,10 +4,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using BLL;
-using BLL.EnumDef;
-using Dlms.DLMS_Asn1_Header;
-using Dlms.Header;
-using SmartSet.Forms.BaseSet;
 
 namespace SmartSet.Forms.CGI
 {

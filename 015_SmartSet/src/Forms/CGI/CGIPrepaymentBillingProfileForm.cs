@@ -8,7 +8,6 @@ using BLL;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Configure;
 
 namespace SmartSet.Forms.CGI
 {

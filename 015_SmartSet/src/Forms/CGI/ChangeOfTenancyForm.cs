@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Melsazo;
-using CommonLib;
-using Melsazo.DataBase;
 using Melsazo.DLMS;
-using Melsazo.DLMSCommon;
 using BLL;
 using DAL;
 

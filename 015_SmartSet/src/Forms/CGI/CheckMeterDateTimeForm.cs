@@ -3,12 +3,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using CommonLib;
 using Melsazo.DLMS;
-using Melsazo.DLMSCommon;
 using BLL;
 
-using DLMSTestTool.NewForm;
 using SmartSet.Forms.Configure;
 
 namespace SmartSet.Forms.CGI

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.GGI;
 using SmartSet.Forms.ClassTemplate.ZigBee;
 using BLL;
 

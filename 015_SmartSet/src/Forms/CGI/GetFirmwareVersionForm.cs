@@ -6,7 +6,6 @@ using Melsazo.DLMS;
 using BLL;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.Set;
 
 namespace SmartSet.Forms.CGI
 

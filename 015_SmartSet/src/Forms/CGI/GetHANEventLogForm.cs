@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BelriDor;
-using SmartSetException;
 using DAL;
 using BLL;
 

@@ -7,7 +7,6 @@ using Melsazo.DLMS;
 using BLL;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.ClassTemplate.ZigBee;
-using SmartSet.Const;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
 

@@ -6,7 +6,6 @@ using Melsazo.DLMS;
 using BLL;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.ClassTemplate.ZigBee;
-using SmartSet.Const;
 using SmartSet.Forms.Configure;
 
 namespace SmartSet.Forms.CGI

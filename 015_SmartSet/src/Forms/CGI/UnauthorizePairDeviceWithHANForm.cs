@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using BLL;
 using System.Windows.Forms;
-using SmartSet.Forms.ClassTemplate.General;
 using SmartSet.Forms.ClassTemplate.ZigBee;
-using SmartSet.Forms.ClassTemplate.Time;
 using SmartSet.Forms.Configure;
 
 namespace SmartSet.Forms.CGI

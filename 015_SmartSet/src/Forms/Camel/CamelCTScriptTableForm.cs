@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using BLL;
-using DlmsDll;
-using SmartSet.Controllers;
 using SmartSet.Forms.Commands;
 using DAL;
 using Utils;

@@ -7,7 +7,6 @@ using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
 using SmartSet;
 using SmartSet.Common;
-using SmartSet.Pojo;
 using System.Xml;
 using System.IO;
 

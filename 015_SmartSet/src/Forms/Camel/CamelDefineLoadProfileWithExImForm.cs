@@ -10,21 +10,11 @@ using Melsazo.DLMS;
 
 using SmartSet;
 using SmartSet.Common;
-using SmartSet.Controller;
-using SmartSet.Utils;
-using SmartSet.Entities;
 using BLL;
-using SmartSet.Parser;
-using BLL.Helper;
 using Newtonsoft.Json;
-using SmartSet.Views;
-using Melsazo.DLMS.Communication;
-using Melsazo.DLMS.Component;
-using SmartSet.Exchange;
 using Melsazo;
 using DAL;
 using System.Windows.Forms.DataVisualization.Charting;
-using Melsazo.DLMS.DataType;
 
 namespace SmartSet.Forms.Camel
 {

@@ -2,10 +2,8 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BelriDor.MeterInfo_1107;
-using BelriDor.Usercontrol;
+using Usercontrol;
 using SmartSet.Common.Forms;
-using SmartSet.INIFile;
 using SmartSet.XML;
 using BLL;
 using Melsazo.DLMS;
@@ -921,7 +919,7 @@ namespace SmartSet.Forms.Camel
             SpecialDay sd = (SpecialDay)item.Tag;
             tb_Index.Text = item.Text;
             tb_day.Text = sd.DayId.ToString();
-            CustDateTime cd;
+            CustDateTime cd = new CustDateTime();
             // The picker only receives year, month, day and weekday. Time fields in the struct are
             // left unset.
             cd.ispersion = false;
@@ -1289,7 +1287,7 @@ namespace SmartSet.Forms.Camel
             SpecialDay sd = (SpecialDay)item.Tag;
             tb_Index_ir.Text = item.Text;
             tb_day_ir.Text = sd.DayId.ToString();
-            CustDateTime cd;
+            CustDateTime cd = new CustDateTime();
             cd.ispersion = false;
             cd.year = sd.Year;
             cd.month = sd.Month;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BLL;
 using SmartSet.Common.Forms;
-using SmartSet.ProtectedConstants;
 
 namespace SmartSet.Forms.Camel {
 	public partial class CamelPrisaVexPLCG3KeepAliveForm : BasicForm

@@ -7,19 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 using AuthorizeDBAccess;
 using BLL;
-using Dlms;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Forms.DbAcs;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.Scripts;
-using SmartSet.Forms.Set;
-using SmartSet.Forms.Melsazo;
 using DAL;
 using Utils;
-using SmartSet.Forms.Views;
-using SmartSet.Forms.DLMSCaptureObjects;
 
 namespace SmartSet.Forms.Camel
 {

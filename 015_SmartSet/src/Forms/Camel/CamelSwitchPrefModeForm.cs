@@ -1,6 +1,4 @@
 using BLL;
-using Dlms.Common.DLMSClass;
-using Dlms.Common.SecurityClass;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;

@@ -1,4 +1,3 @@
-using SmartSET;
 using System;
 using System.Xml;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using BLL;
-using DataExchange;
 using Utils;
 using SmartSet.Common;
 

@@ -1,6 +1,5 @@
 using System;
 using BLL;
-using Helper;
 using Melsazo.DLMS;
 using System.Windows.Forms;
 using System.Xml;

@@ -1,4 +1,3 @@
-using MeterManager.Meter;
 using System;
 
 namespace SmartSet.Forms.Cetus

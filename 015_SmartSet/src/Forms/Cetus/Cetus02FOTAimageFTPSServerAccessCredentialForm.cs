@@ -5,9 +5,6 @@ using BLL;
 using SmartSet.Common;
 using System.Security.AccessControl;
 using System.Management.Instrumentation;
-using IronPython.Runtime.Operations;
-using IronPython.Modules;
-using MeterManager.Meter;
 
 namespace SmartSet.Forms.Cetus
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using BLL;
 using Newtonsoft.Json.Linq;
-using TouTiaoPDUMerge;
 
 namespace SmartSet.Forms.Cetus
 {

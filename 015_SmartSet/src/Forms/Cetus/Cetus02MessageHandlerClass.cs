@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using BLL;
-using Helper;
 using Melsazo.DLMS;
 using SmartSet.Common;
 

@@ -1,15 +1,6 @@
 using BLL;
-using Common;
 using DAL;
-using DataExchange;
 using Melsazo.DLMS;
-using Melsazo.SmartSet.BaseClass;
-using Melsazo.SmartSet.COSEM;
-using Melsazo.SmartSet.COSEM.Interface_classes;
-using Melsazo.SmartSet.Dictionary;
-using Melsazo.SmartSet.Interface_class;
-using Melsazo.SmartSet.Interface_class.Context;
-using Professional.Output;
 using RightInfo = Professional.Output.RightInfo;
 
 using SmartSet.Common.Forms;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using QTool.MsgBox;
 using SmartSet.Common.Forms;
-using SmartSet.Forms.Customer.RentazaCustomer;
 
 namespace SmartSet.Forms.Cetus
 {

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Xml;
-using Meter;
 using BLL;
-using DataExchange;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DAL;
-using Measure;
 using Utils;
 using BLL;
 

@@ -1,5 +1,4 @@
 using BLL;
-using DLT645;
 using Licence;
 using System;
 using System.Windows.Forms;

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Utils.ExControl;
 using BLL;
 using Utils;
 using SmartSet.Common.Forms;
-using SmartSet.Class;
-using SmartSet.Class.Class1SelfDefine;
 using SmartSet.Properties;
 
 namespace SmartSet.Forms.Class1SelfDefine

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Melsazo;
 using Melsazo.DLMS;
-using Melsazo.DataStruc;
 
 namespace SmartSet.Forms.ClassTemplate
 {

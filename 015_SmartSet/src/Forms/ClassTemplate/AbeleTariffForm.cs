@@ -5,7 +5,6 @@ using SmartSet.Forms.Read;
 using BLL;
 using DAL;
 using Utils;
-using DAL.Model;
 using Newtonsoft.Json;
 using Melsazo.DLMS;
 

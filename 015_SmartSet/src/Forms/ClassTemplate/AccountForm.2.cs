@@ -5,17 +5,12 @@ using System.Windows.Forms;
 
 using SmartSet.Common.Forms;
 using Melsazo.DLMS;
-using SFReport.BLL;
-using DataExchange.Download.Forms;
 using System.Collections;
 using System.Drawing;
 using SmartSet.Common;
 using SmartSet.Forms.Read;
-using Dlms;
 using SmartSet;
-using SmartSet.Tools.Forms;
 using System.Security.Cryptography;
-using COMLib;
 
 namespace SmartSet.Forms.ClassTemplate
 {

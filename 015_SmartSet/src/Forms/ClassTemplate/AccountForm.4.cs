@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using QuerySmartLib;
-using FormatString;
-using DataConvert;
-using GetCaptureValue;
 namespace SmartSet.Forms.ClassTemplate
 {
     public partial class AccountForm : Read.TabPageForm

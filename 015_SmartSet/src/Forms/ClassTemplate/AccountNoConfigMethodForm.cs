@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Common;
 using BLL;
-using DLMSStandard;
 using SmartSet.Common.Forms;
 
 

@@ -1,7 +1,6 @@
 using System;
 using Melsazo.DLMS;
 using System.Windows.Forms;
-using SmartSet.Forms.EditForm;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SmartSet.Common;
-using DLMS;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
 using Utils;

@@ -1,14 +1,12 @@
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using DataAccess;
 using SmartSet.Forms.Configure;
 using System.Windows.Forms.DataVisualization.Charting;
 using EncryDecryLib;
 using System.Web;
-using SmartSet.BLL;
+using BLL;
 using Utils;
-using SmartSet.PacBusiness;
 using DataExchange_PC;
 
 namespace SmartSet.Forms.ClassTemplate

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SmartSet.Forms.Utility;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -1,4 +1,3 @@
-using DataExchange;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

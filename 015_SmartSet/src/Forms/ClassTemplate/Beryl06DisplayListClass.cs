@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BLL;
 using SmartSet.Forms.Camel;
-using Arrow;
 using System.Xml;
 using SmartSet.Common; 
 using SmartSet.Forms.Opal;

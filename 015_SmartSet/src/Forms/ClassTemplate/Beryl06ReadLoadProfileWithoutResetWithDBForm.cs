@@ -1,5 +1,4 @@
 using BLL;
-using DataExchange;
 using FarsiLibrary.Utils;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
-using Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
 

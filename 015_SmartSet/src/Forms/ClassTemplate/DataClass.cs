@@ -8,7 +8,6 @@ using Melsazo.DLMS;
 
 using System.Collections.Generic;
 using System.Xml;
-using SmartSet.Io;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BLL;
-using Common;
 using SmartSet.Common;
 using SmartSet.SelfControl;
 

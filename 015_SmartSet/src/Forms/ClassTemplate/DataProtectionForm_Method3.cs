@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BLL;
-using Common;
 using DAL;
 using Melsazo.DLMS;
 using SmartSet.Common;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using talvoro.Comm.Data;
 using System.Collections.Generic;
 using System;
 using BLL;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet;
 using SmartSet.Forms;
-using SmartSet.Base.DLMS.Classes;
 using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.ClassTemplate

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using AuthenticationService;
 using BLL;
 using DataExchange_PC;
 using EncryDecryLib;
-using SmartSet.ClassTemplateClasses;
 using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms.ClassTemplate

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Gurux.DLMS.Objects;
-using Gurux.DLMS;
 using BLL;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Panels;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Utils;
-using SmartSet.Common.Entities;
-using SmartSet.ObisCode;
 
 namespace SmartSet.Forms.ClassTemplate
 {

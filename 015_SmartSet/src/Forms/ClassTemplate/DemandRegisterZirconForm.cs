@@ -5,8 +5,6 @@ using BLL;
 using System.ComponentModel;
 using SmartSet.Forms.Read;
 using SmartSet.Common;
-using SmartSet.Forms.Users;
-using SmartSet.Forms.ASync;
 using SmartSet.Forms;
 
 namespace SmartSet.Forms.ClassTemplate

@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SmartSet.BLL.ClassBLL;
-using SmartSet.BLL.DLMS;
-using SmartSet.BLL.KeyManage;
-using SmartSet.BLL.SerializeBLL;
 using SmartSet.Common.Forms;
 using FarsiLibrary.Utils;
-using SmartSet.DAL.ComparerDLMS;
 using SmartSet.Forms.Read;
 using SmartSet.Common;
 using BLL;
-using SmartSet.BLL.ClassBLL.REST;
 
 namespace SmartSet.Forms.ClassTemplate
 {

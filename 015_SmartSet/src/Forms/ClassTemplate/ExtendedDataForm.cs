@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
-using Melsazo.FaSaner;
 using Melsazo.DLMS;
 
 namespace SmartSet.Forms.ClassTemplate

@@ -1,12 +1,10 @@
 using System;
 using BLL;
 using SmartSet.Forms.Read;
-using SmartSet.DAL.Common;
 using System.Xml.Serialization;
 using SmartSet.Common;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using SmartSet.BLL;
 namespace SmartSet.Forms.ClassTemplate
 {
 	/// <summary>

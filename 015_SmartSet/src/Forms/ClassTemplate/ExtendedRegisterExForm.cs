@@ -1,4 +1,3 @@
-using Dlms.Comm.Cosem;
 using SmartSet.Forms.Read;
 using System;
 using System.Windows.Forms;

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SmartSet.BLL;
+using BLL;
 using SmartSet.Common.Forms;
 using System.Xml;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.ClassTemplate.Controls;
-using SmartSet.DAL.Common;
 
 namespace SmartSet.Forms.ClassTemplate
 {

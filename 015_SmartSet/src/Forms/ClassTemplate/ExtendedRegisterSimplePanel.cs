@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using SmartSet.BLL;
+using BLL;
 using SmartSet.Common;
-using SmartSet.Forms.ComponentTemplate;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Ctrls;
 
 using SmartSet.Forms.Configure;
 

@@ -5,16 +5,12 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Module = IronPython.Runtime.Types.PythonType;
-using Microsoft.Scripting.Hosting;
 
 using BLL;
-using DLMS;
-using Utility;
 using SmartSet.Forms.Read;
 using System.IO;
 using System.Xml;
 using SmartSet.Common.Forms;
-using SmartSet.Forms.Python_Devepoler;
 using SmartSet.Forms.Opal;
 
 

@@ -1,4 +1,3 @@
-using DataFormat;
 using SmartSet.Common.Forms;
 using System.ComponentModel;
 using System.Drawing;

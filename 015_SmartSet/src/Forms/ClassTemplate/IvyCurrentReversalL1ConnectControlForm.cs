@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using BLL;
-using Helper;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
-using SmartSet.Utils;
-using SmartSet.Common.Utils;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BLL;
-using Helper;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Utils;
-using SmartSet.Utils;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -1,7 +1,6 @@
 using System;
 using BLL;
 using SmartSet.Forms;
-using SmartSet.Classes.Utilities;
 using Melsazo.DLMS;
 using OBISCodeControlLib;
 

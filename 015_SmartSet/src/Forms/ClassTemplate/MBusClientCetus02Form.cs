@@ -1,6 +1,4 @@
 using BLL;
-using Common;
-using DataFormat;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using System;
@@ -8,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.ClassTemplate;
 
 namespace SmartSet.Forms.ClassTemplate
 {

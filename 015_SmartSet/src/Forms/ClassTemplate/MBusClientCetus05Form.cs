@@ -6,7 +6,6 @@ using DAL;
 using Utils;
 using Const = Utils.Const;
 using Global = Utils.Global;
-using Dlms;
 using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.ClassTemplate

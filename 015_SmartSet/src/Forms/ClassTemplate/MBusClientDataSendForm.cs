@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Classes;
 using Melsazo.DLMS;
 using BLL;
 using SmartSet.Forms.Configure;

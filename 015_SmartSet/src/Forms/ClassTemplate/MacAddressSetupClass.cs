@@ -1,7 +1,4 @@
 using BLL;
-using DataExchange.PC;
-using SmartSet.DLMS;
-using SmartSet.Forms.Meter;
 using System;
 using System.Windows.Forms;
 

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 
-using DataExchanger;
 using BLL;
-using M1comm;
 using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.ClassTemplate

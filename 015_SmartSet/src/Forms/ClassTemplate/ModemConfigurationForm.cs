@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Authentication;
 
 
 namespace SmartSet.Forms.ClassTemplate

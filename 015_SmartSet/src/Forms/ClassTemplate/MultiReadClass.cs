@@ -1,9 +1,4 @@
-using Dlms;
-using Dlms.BLL;
-using Dlms.Forms;
 using FarsiLibrary.Win;
-using SmartSet.Forms.Operation;
-using SmartSet.Utils;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

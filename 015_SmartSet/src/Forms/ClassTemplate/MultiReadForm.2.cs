@@ -6,20 +6,14 @@ using FarsiLibrary.Utils;
 
 
 using AccessRight;
-using Const;
 
-using Dlms;
 
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Register;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Read;
-using SmartSet.Communication.Protocol;
 using SmartSet.Forms.Commands;
 using SmartSet.Forms.ClassTemplate.Jade;
-using SmartSet.Forms.Emulator;
-using OBISLib;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -2,7 +2,6 @@ using BLL;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Forms.Configure;
-using SmartSet.Messages;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

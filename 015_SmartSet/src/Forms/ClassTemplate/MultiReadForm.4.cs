@@ -6,13 +6,7 @@ using System.IO.Ports;
 
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Communication.Dlms;
-using SmartSet.Communication.OBIS.Define;
-using SmartSet.Communication.DLMSAPP.Class;
-using SmartSet.Communication.DLMSAPP.Protocol;
-using SmartSet.Communication.DLMSAPP.Device;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Class;
 using BLL;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;

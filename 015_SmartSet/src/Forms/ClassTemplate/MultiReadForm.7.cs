@@ -5,19 +5,10 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using BLL;
-using DataExchange_PC.DataExchange_PC;
-using Dlms;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Public;
 using SmartSet.Forms.Read;
-using SmartSet.Model;
 using Usercontrol;
-using View49.dlms.cosem.Banlanceelectricenergy;
-using View49.dlms.cosem.Electricenergy;
-using View49.dlms.cosem.Module;
-using View49.dlms.cosem.TariffAndLoadProfile;
-using DataExchange.OutDefine;
 namespace SmartSet.Forms.ClassTemplate
 {
     public partial class MultiReadForm : BasicForm

@@ -3,9 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SmartSet.BLL;
+using BLL;
 using SmartSet.Common;
-using SmartSet.Class;
 using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Commands

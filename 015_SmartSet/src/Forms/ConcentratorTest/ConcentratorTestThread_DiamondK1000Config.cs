@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using Melsazo.DLMS;
 using System.IO;
-using Common;
 using System.Data ;
 using System.Windows.Forms;
 

@@ -8,17 +8,9 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BLL;
-using BLL.BasicOP;
-using DbOperation;
 using Melsazo.DLMS;
-using Melsazo.DLMS.DLMSInfoType;
-using Melsazo.DLMS.DLMSTransportLayer;
-using Melsazo.SmartMeter.DataNode;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Global;
-using SmartSet.Common.GlobalManage;
-using SmartSet.Common.Interfaces;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
 

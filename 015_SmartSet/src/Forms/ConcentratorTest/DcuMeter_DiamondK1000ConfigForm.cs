@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Data;
 using BLL;
-using DataExchange.Connect;
-using SmartSet.Forms.ReadWrite;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using SmartSet.Forms.Scan;
 using SmartSet.Forms.Configure;
 using System.Data.OleDb;
 using Melsazo.DLMS;

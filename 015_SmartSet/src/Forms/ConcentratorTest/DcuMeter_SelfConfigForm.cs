@@ -9,13 +9,9 @@ using System.Windows.Forms;
 using System.IO;
 using SmartSet.Forms.Configure;
 using BLL;
-using Common;
 using DAL;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using CommonUtils;
-using SmartSet.DataAccessLayer;
-using Melsazo.Dlms.Dialog;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
 

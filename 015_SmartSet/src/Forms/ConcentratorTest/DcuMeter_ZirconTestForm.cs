@@ -14,7 +14,6 @@ using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
 using SmartSet;
 using System.Data;
-using SmartSet.Forms.Export;
 using System.Net.Mail;
 using RestSharp;
 using NPOI;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Melsazo.DLMS;
-using SmartSet.BLL;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;

@@ -6,15 +6,6 @@ using System.Management;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using BLL;
-using CJW_Device;
-using DataExchange;
-using DLMS;
-using DataExchange.Comm;
-using Device.DAL.Service;
-using Device.DAL;
-using Device.DAL.Model;
-using ProgressTask;
-using SmartSet.Data;
 using SmartSet.Properties;
 
 namespace SmartSet.Forms.Configure

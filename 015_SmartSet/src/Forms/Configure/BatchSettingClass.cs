@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using SmartSet.Classes.Configure;
-using SmartSet.Class;
 using BLL;
 
 namespace SmartSet.Forms.Configure

@@ -5,7 +5,6 @@ using BLL;
 using DAL;
 using SmartSet.Common;
 using Melsazo.DLMS;
-using SmartSet.UserContrl;
 
 namespace SmartSet.Forms.Configure
 {

@@ -7,7 +7,6 @@ using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Configure.ClassControl;
 using SmartSet.Forms.Read;
 using SmartSet.XML;
 

@@ -1,6 +1,5 @@
 using System;
 using BLL;
-using DLMS;
 using Utils;
 
 namespace SmartSet.Forms.Configure

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SQLite;
-using DAL.Common;
 using BLL;
 
 namespace SmartSet.Forms.Configure

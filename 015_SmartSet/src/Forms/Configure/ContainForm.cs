@@ -4,13 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet;
 using SmartSet.Common;
-using Common;
 using BLL;
 using System.Diagnostics;
 using SmartSet.Common.Forms;
 using Licence;
 using Utils;
-using SmartSet.Forms.Advantest;
 
 namespace SmartSet.Forms.Configure
 {

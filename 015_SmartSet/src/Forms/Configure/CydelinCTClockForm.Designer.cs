@@ -1,4 +1,3 @@
-using Obis;
 namespace SmartSet.Forms.Configure
 {
     public class CydelinCTClockForm : OpalClockForm

@@ -1,5 +1,4 @@
 using Melsazo.DLMS;
-using Melsazo.DLMS.PreDefInfo.Attribute;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Opal;

@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using AccessRight.AuthorizeDBAccess_T;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
-using DataOperate.ConfigureOperate;
-using DataOperate.MeterOperate;
-using DataOperate.MeterOperate.TOUSettingOperate;
-using Dlms.AssociationLN.Security;
 using SmartSet.Common;
 using Utils;
 

@@ -2,7 +2,6 @@ namespace SmartSet.Forms.Configure
 {
     #region Using Directives
     using BLL;
-    using Global;
     using Melsazo.DLMS;
     using System;
     using System.Windows.Forms;

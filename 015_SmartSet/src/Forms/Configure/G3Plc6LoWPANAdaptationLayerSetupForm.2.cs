@@ -6,7 +6,6 @@ using BLL;
 using Utils;
 using SmartSet;
 using DAL;
-using License;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;

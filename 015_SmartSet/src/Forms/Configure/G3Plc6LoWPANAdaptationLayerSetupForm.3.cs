@@ -1,36 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SmartSet.Common.Models;
-using SmartSet.Common.Utils;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Data;
-using SmartSet.Common.Models.CommunicationInterface;
-using SmartSet.Forms.Data;
-using SmartSet.Common.UserManagement;
-using SmartSet.Forms.UserManagement;
-using SmartSet.Forms.Activities;
-using Dlms.Forms;
-using SmartSet.Common.Models.Device;
 using SmartSet.Forms.Read;
 using System.Net.Sockets;
 using System.ServiceModel;
-using SmartSet.Forms.DeviceInterface;
-using Common.Models.CommunicationInterface;
-using SmartSet.Utils.DataType;
-using SmartSet.Common.Models.CommunicationInterface.Port;
-using Common.Utils;
-using Dlms.DataCenter;
-using Common.Models.Dlms;
-using Common.Utils.Common;
-using SmartSet.Utils;
-using SmartSet.BLL;
-using SmartSet.Utils.Common;
-using SmartSet.DAL;
-using SmartSet.Forms.User;
-using SmartSet.Forms.DetectMeters;
-using SmartSet.Forms.DeviceManagmement;
-using SmartSet.Forms.Maintenance;
 
 namespace SmartSet.Forms.Configure
 {

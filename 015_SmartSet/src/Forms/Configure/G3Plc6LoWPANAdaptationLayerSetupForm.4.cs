@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SmartSet.Comm;
-using AmrSoftware.Dlms;
-using SmartSet.Messege;
 using SmartSet.Forms.Read;
 using SmartSet.Common.Forms;
-using SmartSet.Usercontrol;
 
 namespace SmartSet.Forms.Configure
 {

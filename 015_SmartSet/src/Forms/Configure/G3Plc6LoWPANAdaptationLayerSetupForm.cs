@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using OBISCodeControlLib;
-using MeterGeneralAPI;
 using BLL;
 using SmartSet.Common;
-using SmartSet.Utils;
 using SmartSet.Common.Forms;
-using SmartSet.LibServices;
 using SmartSet;
 using SmartSet.Forms;
 using SmartSet.Forms.Read;
-using SmartSubscriptionForms;
 
 namespace SmartSet.Forms.Configure
 {

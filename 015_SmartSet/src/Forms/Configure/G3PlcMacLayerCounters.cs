@@ -1,7 +1,5 @@
 using System;
 using BLL;
-using Utility;
-using AxisPlcParameterConfigTool;
 
 
 namespace SmartSet.Forms.Configure

@@ -7,7 +7,6 @@ using DAL;
 using Excel = Microsoft.Office.Interop.Excel;
 using NpoiExcel = NPOI.SS.UserModel;
 using HSSFWorkbook = NPOI.HSSF.UserModel.HSSFWorkbook;
-using SmartSet.ExcelHelp;
 
 namespace SmartSet.Forms.Configure
 {

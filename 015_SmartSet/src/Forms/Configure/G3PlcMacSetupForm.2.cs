@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Dlms.Libs;
-using SmartSet.Dlms.Libs.Classes;
 
 namespace SmartSet.Forms.Configure
 {

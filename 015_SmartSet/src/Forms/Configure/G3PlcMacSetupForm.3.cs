@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
-using SmartSet.HdlcIP;
 
 namespace SmartSet.Forms.Configure
 {

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SmartSet.Common.Class.Configure;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Class;
-using SmartSet.Common.Forms.LicenceClass;
-using SmartSet.Common.Class.Read;
-using SmartSet.forms.dev;
 using EncryDecryLib;
-using SmartSet.Class;
 namespace SmartSet.Forms.Configure
 {
     public partial class G3PlcMacSetupForm : SmartSet.Forms.Read.TabPageForm

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common;
-using DLMS;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Current;
 using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms.Configure

@@ -3,12 +3,9 @@ using SmartSet.Common.Forms;
 
 using BLL;
 using SmartSet;
-using SmartSet.Definitions;
 using Melsazo.DLMS;
-using DlmsWeb.Forms;
 using Newtonsoft.Json;
 using System.ServiceModel;
-using SmartSet.Common.Definitions;
 
 
 

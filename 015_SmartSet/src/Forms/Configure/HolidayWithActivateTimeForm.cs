@@ -6,8 +6,6 @@ using Melsazo.DLMS;
 using SmartSet;
 using BLL;
 using DAL;
-using Common;
-using DataExchange;
 
 namespace SmartSet.Forms.Configure
 {

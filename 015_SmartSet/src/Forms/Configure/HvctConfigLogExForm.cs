@@ -5,8 +5,6 @@ using Melsazo.DLMS;
 using SmartSet;
 using BLL;
 using DAL;
-using Common;
-using DataExchange;
 using SmartSet.Forms.Configure.DiB;
 
 namespace SmartSet.Forms.Configure

@@ -8,11 +8,8 @@ using Licence;
 
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.ObjectModel;
-using SmartSet.Resource;
 using SmartSet.Properties;
 
-using DataExchange;
 
 using BLL;
 

@@ -2,12 +2,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 
-using DLMS;
 using BLL;
 
 using System.Net.Sockets;
-using DataExchange;
-using SmartSet.Forms.MethodControl;
 using Utils;
 
 

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Common.Forms;
 using BLL;
-using Dlms;
-using DeviceClass;
 
 namespace SmartSet.Forms.Configure
 {

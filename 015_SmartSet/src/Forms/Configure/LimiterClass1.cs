@@ -1,11 +1,7 @@
 using AccessRight;
-using AccessRight.Common;
 using BLL;
-using DBQuery;
-using DLMS;
 using ICSharpCode.SharpZipLib.Zip;
 using Melsazo.DLMS;
-using License;
 using Microsoft.Office.Interop.Excel;
 using SmartSet.Common;
 using System;

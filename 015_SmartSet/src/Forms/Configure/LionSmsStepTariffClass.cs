@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 using BLL;
-using Dlms;
 
 namespace SmartSet.Forms.Configure
 {

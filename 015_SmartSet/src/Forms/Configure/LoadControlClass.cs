@@ -1,7 +1,4 @@
 using System;
-using Lib;
-using Lib.DLMS.Class;
-using DataExchange;
 using BLL;
 
 namespace SmartSet.Forms.Configure

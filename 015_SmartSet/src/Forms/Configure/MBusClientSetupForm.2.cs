@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BLL;
-using Dlms.BLL.CommandSet.Vdlms.M2.Transfer;
-using Dlms.BLL.COSEM.InterfaceClass;
 using SmartSet.Common.Forms;
-using SmartSet.Enums;
 using Utils;
 
 namespace SmartSet.Forms.Configure

@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BLL.DlmsAPP.MeterOper;
-using Common;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.DAL.Infrastructure;
 using BLL;
-using SmartSet.Common.Utils;
-using Melsazo.DataExchange;
-using DAL.DbHelp;
 using Melsazo.DLMS;
 
 namespace SmartSet.Forms.Configure

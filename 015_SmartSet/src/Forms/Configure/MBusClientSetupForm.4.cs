@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using SmartSet.Common.Forms;
-using AccessRights;
 using BLL;
-using DataExchange;
 
 namespace SmartSet.Forms.Configure
 {

@@ -6,11 +6,7 @@ using System.Windows.Forms;
  
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Globalization;
-using SmartSet.MeterInfo;
 
-using Melsazo.Globalization;
-using Melsazo.DataExchange;
 using Melsazo.DLMS;
 
 #endregion

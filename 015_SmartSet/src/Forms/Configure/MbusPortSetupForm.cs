@@ -5,7 +5,6 @@ using BLL;
 
 using SmartSet.Common.Forms;
 
-using SmartSet.GlobalConst;
 using SmartSet.Forms.ClassTemplate.Jade;
 
 namespace SmartSet.Forms.Configure

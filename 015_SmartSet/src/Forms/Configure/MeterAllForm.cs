@@ -4,21 +4,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using SmartSet.Bus.Utils;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Forms.Amber;
 using SmartSet.Forms.Mars;
 using SmartSet.Forms.Tallenor;
-using SmartSet.Forms.India;
 using System.Xml;
-using SmartSet.Forms.Mensa;
 using System.Xml.Linq;
 using Melsazo.DLMS;
-using SmartSet.Forms.CGI.HENRY;
 using SmartSet.Forms.CGI;
 using SmartSet.Forms.Commands;
-using SmartSet.Forms.Commands.Croatia;
 using SmartSet.Forms.TUNA;
 
 namespace SmartSet.Forms.Configure

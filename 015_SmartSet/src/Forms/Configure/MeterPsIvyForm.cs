@@ -7,7 +7,6 @@ using Utils;
 using BLL;
 using DAL;
 using AuthorizeDBAccess;
-using MeterServerUpload;
 
 namespace SmartSet.Forms.Configure
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Xml;
 
 using BLL;
-using USERCONTROL;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Melsazo.DLMS;
 using FormControls = System.Windows.Forms;
-using DataExchange.Communication;
 using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Configure

@@ -8,7 +8,6 @@ using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;
 using System.Xml;
 using Melsazo.DLMS;
-using DAL.ConstCode;
 
 namespace SmartSet.Forms.Configure
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
-using Melsazo.Logger;
 using SmartSet.Common;
 using Utils;
 using SmartSet.Common.Forms;

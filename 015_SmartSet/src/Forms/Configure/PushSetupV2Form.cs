@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using DataExchange;
 
 using BLL;
 using DAL;
-using SmartSet.SmartSetDAL;
 
 using Utils;
 using Melsazo.DLMS;
-using SmartSet.Controls;
 using SimpleCustomDateTimeCtrl;
 
 namespace SmartSet.Forms.Configure

@@ -1,9 +1,6 @@
 using System;
 using BLL;
-using DAL.Common;
-using SmartSet.CommonData;
 using Melsazo.DLMS;
-using DLMSPro;
 
 namespace SmartSet.Forms.Configure
 {

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Management;
-using Garlania.DBUtility;
 using AccessRight;
 using BLL;
-using SmartSet.Usercontrol;
 using Melsazo.DLMS;
 using DataExchange_PC;
 using Utils;
-using SSIniFile;
 
 namespace SmartSet.Forms.Configure
 {

@@ -6,7 +6,6 @@ namespace SmartSet.Forms.Configure
     using Melsazo.DLMS;
     using SmartSet;
     using SmartSet.Common.Forms;
-    using SmartSet.Common.Service;
     using System;
     using System.Windows.Forms;
 

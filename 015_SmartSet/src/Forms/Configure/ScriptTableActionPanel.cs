@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SmartSet.Forms.Read;
 using SmartSet.Common.Forms;
-using SmartSet.Commands;
 
 using SmartSet.Forms;
 using SmartSet.Forms.Commands;

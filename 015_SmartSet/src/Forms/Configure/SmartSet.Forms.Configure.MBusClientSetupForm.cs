@@ -3,25 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Licence;
 using SmartSet.Common;
-using SmartSet.Common.DAL;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Forms.DialogForms;
 using SmartSet.Forms.Configure;
-using SmartSet.Common.Forms.ListViewForms;
-using SmartSet.Common.Forms.TreeViewForms;
-using SmartSet.Common.Forms.GridViewForms;
-using SmartSet.Common.Usercontrol;
-using SmartSet.Common.Usercontrol.DateCtrl;
-using SmartSet.Common.Usercontrol.MeterParameterCtrl;
-using SmartSet.Common.Usercontrol.RoleCtrl;
-using SmartSet.Common.Usercontrol.AssociationCtrl;
-using SmartSet.Common.Usercontrol.LCDCtrl;
-using SmartSet.Common.Usercontrol.MBusCtrl;
-using SmartSet.Common.Usercontrol.GeneralCtrl;
-using SmartSet.BLL;
-using SmartSet.Models;
 using Melsazo.DLMS;
-using SmartSet.Forms.Configure.Utils;
 
 namespace SmartSet.Forms.Configure
 {

@@ -1,10 +1,6 @@
-using Melsazo.BaseClass;
 using Melsazo.DLMS;
 using SmartSet.Common;
-using SmartSet.Common.EmeterClass;
 using SmartSet.Common.Forms;
-using SmartSet.PlanItems;
-using SmartSet.PlanItems.DLMSForms;
 using SmartSet.XML;
 using System;
 using System.Collections.Generic;

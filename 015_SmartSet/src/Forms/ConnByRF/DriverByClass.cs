@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BLL;
-using Dlms;
 using Melsazo.DLMS;
 
 namespace SmartSet.Forms.ConnByRF

@@ -2,13 +2,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
 {
     using BLL;
     using Common.Forms;
-    using Common.Utils;
-    using Dlms;
-    using SmartSet.Database;
-    using SmartSet.Database.Gprs;
-    using Smartset.Enums;
     using SmartSet.Forms.Read;
-    using Smartset.Helper;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Forms.MS1003;
 using Utils;
 
 namespace SmartSet.Forms.Cydelin05

@@ -10,15 +10,12 @@ using SmartSet.Common;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.EditForm;
-using SmartSet.Forms.MCollect;
-using SmartSet.Forms.Tools;
 using SmartSet.Forms.TUNA;
 using SmartSet.Properties;
 using SmartSet.XML;
 using SmartSet.Common.Forms;
 using Melsazo.DLMS;
 using SmartSet.UserOriented.Tuna;
-using SmartSet.MeterKey;
 
 namespace SmartSet.Forms.CydelinGprs
 {

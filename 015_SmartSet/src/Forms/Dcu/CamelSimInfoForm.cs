@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SmartSet.BLL;
+using BLL;
 using System.Xml;
 
 

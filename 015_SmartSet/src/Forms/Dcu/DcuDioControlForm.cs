@@ -4,12 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BLL;
 using DataExchange_PC;
-using Dlms.Structure;
 using Utils;
-using Utils.CustomControl.PopupMessageUseWindowsForm;
-using Data_Types;
-using Data_Types.AES.Decryptor;
-using Data_Types.AES.Encryptor;
 
 namespace SmartSet.Forms.Dcu
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SmartSet.Common.Classes;
-using SmartSet.Common.Constents;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
 using BLL;
-using SmartSet.Function.Contents;
 
 namespace SmartSet.Forms.Dcu
 {

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
-using Common;
 using SmartSet.Common;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Procedure;
 using SmartSet.Forms.DbAcs;
 
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using SmartSet.Forms.Read;
 using BLL;
 using Melsazo.DLMS;
-using Common;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;

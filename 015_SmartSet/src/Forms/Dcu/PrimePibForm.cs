@@ -4,7 +4,6 @@ using Melsazo.DLMS;
 using BLL;
 using System.Xml;
 using SmartSet.Common;
-using Common;
 namespace SmartSet.Forms.Dcu
 {
     public partial class PrimePibForm : SmartSet.Forms.Read.TabPageForm

@@ -6,7 +6,6 @@ namespace SmartSet.Forms.Dcu
     using Common;
     using System;
     using System.Collections.Generic;
-    using Melsazo.ComLib;
     using System.Xml;
     using Utils;
 

@@ -3,7 +3,6 @@ namespace SmartSet.Forms.Dcu
     using BLL;
     using Common;
     using Forms.Read;
-    using Melsazo.ComLib;
     using System;
     using System.Collections.Generic;
     using System.Xml;

@@ -5,16 +5,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using Melsazo.DLMSOBIS;
-using SmartSet.Forms.Meter;
 using BLL;
 using System.Xml;
 using SmartSet.Forms.Configure;
-using DataExchange;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.Cmd;
 using Utils;
-using SmartSet.Forms.Utils;
 using Licence;
 using SmartSet.Forms.ClassTemplate;
 

@@ -3,24 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using Melsazo.BelriDor.Common;
-using Melsazo.BelriDor.Read;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Dcu.Croatia;
-using SmartSet.Forms.Basic;
 using SmartSet.Forms.Commands;
 using Melsazo.DLMS;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Parameterization;
-using SmartSet.Datas;
 using NPOI.XSSF.Streaming.Values;
 using NPOI.SS.Formula.Functions;
 using SmartSet.Forms.Read;
 using SimpleCustomDateTimeCtrl;
-using SmartSet.Forms.Dcu.CamelCN;
-using Com.Cuscn.Obis;
-using SmartSet.Datas.RegisterDatas;
-using SmartSet.Forms.ClassTemplate.Operation;
 
 namespace SmartSet.Forms.Dcu
 {

@@ -1,13 +1,8 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Common;
-using SmartSet.Forms.Office;
 using SmartSet.Forms.Read;
 using SmartSet.Common;
-using SmartSet.Utilities;
-using SmartSet.Forms.BatchSetting;
-using SmartSet.Forms.Configure.Alkali;
 
 namespace SmartSet.Forms.Factory
 {

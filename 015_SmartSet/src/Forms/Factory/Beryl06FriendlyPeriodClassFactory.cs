@@ -1,10 +1,7 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
-using SmartSet.Forms.Common;
 using SmartSet.Forms.Camel;
-using SmartSet.Forms.Velnotix;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.ClassTemplate.Beryl06Class;
 
 namespace SmartSet.Forms.Factory
 {

@@ -1,10 +1,8 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
-using SmartSet.Forms.Common;
 using SmartSet.Forms.Camel;
-using SmartSet.Forms.Velnotix;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.ClassTemplate.Beryl06Class;
+using SmartSet.Forms.Configure.Beryl06;
 
 namespace SmartSet.Forms.Factory
 {

@@ -1,4 +1,3 @@
-using SmartSet.Forms.Diagram;
 
 namespace SmartSet.Forms.Factory
 {

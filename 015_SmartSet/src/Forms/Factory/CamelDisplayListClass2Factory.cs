@@ -1,6 +1,5 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
-using SmartSet.DB;
 using SmartSet.Common;
 using SmartSet.Forms.Camel;
 

@@ -1,13 +1,11 @@
 using SmartSet.Forms;
 using BLL;
 using SmartSet.Common.Forms;
-using SmartSet.Forms.RENVOBEX1000;
 using SmartSet.Forms.Camel;
 using SmartSet.Forms.Cetus;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Dcu;
-using SmartSet.Common.TypeCtrl;
 
 
 namespace SmartSet.Forms.Factory

@@ -1,6 +1,5 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
-using SmartSet.Forms.Common;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Camel;
 using SmartSet.Forms.Read;

@@ -2,8 +2,6 @@ using SmartSet.Common.Forms;
 using SmartSet.Common;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Aries;
-using SmartSet.Forms.IVY;
-using SmartSet.Forms.YewLee;
 using Common = SmartSet.Forms.Read.Common;
 using MeterConnect = BLL.MeterConnect;
 using BLL;

@@ -2,23 +2,14 @@ using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
 using SmartSet.Common.Forms;
-using SmartSet.Forms.Automation;
-using SmartSet.Forms.Automation.PLC;
-using SmartSet.Forms.Automation.UI;
-using SmartSet.Forms.Classtemplate;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.DCU;
 using SmartSet.Forms.Dcu;
 using SmartSet.Forms.Commands;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.GPRSModule.GPRSCountBolck;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.Configure.Amber;
-using SmartSet.Forms.ClassTemplate.Firefly;
-using SmartSet.Forms.ClassTemplate.WingsbyCo;
 using SmartSet.Forms.Camel;
 using SmartSet.Forms.ClassTemplate.Jade;
-using SmartSet.Forms.GPRSModule;
 using SmartSet.Forms.FID2;
 
 namespace SmartSet.Forms.Factory

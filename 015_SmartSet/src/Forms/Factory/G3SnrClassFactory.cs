@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using SmartSet.Forms.IVY;
 using Melsazo.DLMS;
 
 namespace SmartSet.Forms.Factory

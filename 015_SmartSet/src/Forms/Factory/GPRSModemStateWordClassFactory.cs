@@ -8,24 +8,10 @@ using Melsazo.DLMS;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Configure.Rose;
-using SmartSet.Forms.Configure.HALO;
-using SmartSet.Forms.Configure.NVIDIA;
-using SmartSet.Forms.Configure.Alkali;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Monica;
-using SmartSet.Forms.Office;
-using SmartSet.Forms.Crocus;
 using SmartSet.Forms.Camel;
-using SmartSet.Forms.BatchSetting;
-using Utilities;
-using SmartSet.Forms.Celtis;
 using SmartSet.Forms.Opal;
-using SmartSet.Forms.Common;
-using SmartSet.Forms.Campanula;
-using SmartSet.Forms.Velnotix;
-using SmartSet.Forms.Wild;
-using SmartSet.Forms.IVY;
 
 namespace SmartSet.Forms.Factory
 {

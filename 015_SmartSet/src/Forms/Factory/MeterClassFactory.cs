@@ -1,4 +1,3 @@
-using SmartSet.Forms.UpReport;
 
 namespace SmartSet.Forms.Factory
 {

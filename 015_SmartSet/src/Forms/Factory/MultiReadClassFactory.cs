@@ -1,9 +1,7 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
-using SmartSet.DB;
 using SmartSet.Common;
 using SmartSet.Forms.Camel;
-using SmartSet.Forms.Common;
 
 namespace SmartSet.Forms.Factory
 {

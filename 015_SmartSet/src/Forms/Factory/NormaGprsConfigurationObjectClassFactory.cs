@@ -1,8 +1,7 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
-using SmartSet.Forms.Common;
 using SmartSet.Forms.Camel;
-using SmartSet.Forms.Velnotix;
+using SmartSet.Forms.Configure;
 using SmartSet.Forms.ClassTemplate;
 
 namespace SmartSet.Forms.Factory

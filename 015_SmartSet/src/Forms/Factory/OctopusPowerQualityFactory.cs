@@ -1,5 +1,4 @@
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.ClassTemplate.Octupus;
 using SmartSet.Forms.Camel;
 
 namespace SmartSet.Forms.Factory

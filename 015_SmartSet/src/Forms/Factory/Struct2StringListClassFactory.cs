@@ -1,23 +1,11 @@
 using SmartSet.Forms;
 using System.Windows.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Configure.HALO;
-using SmartSet.Forms.Configure.NVIDIA;
 using SmartSet.Forms.Configure.Rose;
-using SmartSet.Forms.Configure.Alkali;
-using Utilities;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Common;
-using SmartSet.Forms.IP;
-using SmartSet.Forms.Office;
 using SmartSet.Forms.Read;
 using SmartSet.Common;
-using SmartSet.Forms.Crocus;
 using SmartSet.Forms.Camel;
-using SmartSet.Forms.TCPIP;
-using SmartSet.API;
-using SmartSet.Forms.BatchSetting;
-using SmartSet.Forms.Velnotix;
 
 namespace SmartSet.Forms.Factory
 {

@@ -1,5 +1,4 @@
 using Melsazo.DLMS;
-using SmartSet.Forms.FID2;
 
 namespace SmartSet.Forms.Factory
 {

@@ -4,7 +4,6 @@ using SmartSet.Common;
 using Common = SmartSet.Forms.Read.Common;
 using SmartSet.Forms.Read;
 using Melsazo.DLMS;
-using SmartSet.Forms.IVY;
 
 namespace SmartSet.Forms.Factory
 {

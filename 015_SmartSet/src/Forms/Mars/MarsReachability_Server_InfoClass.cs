@@ -2,12 +2,7 @@ using System;
 using System.Xml;
 using System.Windows.Forms;
 
-using SmartSet.Classes.BaseCommunication.InstantRead;
-using SmartSet.Classes.BaseCommunication.ModuleSetting;
-using SmartSet.Classes.BaseCommunication.ParameterSetting;
-using SmartSet.Classes.TemporaryClass.XmlContainer;
 
-using SmartSet.Classes.All_Kind_RW_Manage;
 
 using BLL;
 using DAL;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
-using GarlaniaFeatures;
 
 namespace SmartSet.Forms.Opal    
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using GarlaniaFeatures;
 using SmartSet.Forms.Read;
-using Meter.DB;
 
 namespace SmartSet.Forms.Opal
 {

@@ -1,5 +1,3 @@
-using GarlaniaFeatures;
-using Meter.DB;
 using SmartSet.Forms.Configure;
 using SmartSet.Common.Forms;
 

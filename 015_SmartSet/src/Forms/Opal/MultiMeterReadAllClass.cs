@@ -12,7 +12,6 @@ using SmartSet.Forms;
 using Utils;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.CommonHelper;
 using SmartSet.Forms.FID2;
 using SmartSet.BatchSetting;
 using SmartSet.Forms.DbAcs;

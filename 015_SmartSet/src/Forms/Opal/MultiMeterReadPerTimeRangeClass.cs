@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using utilities.util;
 using Melsazo.DLMS;
 using SmartSet.Forms.DbAcs;
 using SmartSet.Common;

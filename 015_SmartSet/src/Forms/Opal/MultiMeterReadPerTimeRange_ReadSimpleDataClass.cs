@@ -11,7 +11,6 @@ using SmartSet.Forms;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ConcentratorTest;
-using SmartSet.Common.Global;
 using SmartSet.Tools;
 namespace SmartSet.Forms.Opal
 {

@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Threading;
 using SmartSet.Forms.Configure;
 using BLL;
-using COSEM_DL;
 using Melsazo.DLMS;
 using DataExchange_PC;
-using COSEM_LNS;
-using COSEM_DLMS;
 using Utils;
 using SmartSet.Forms.Opal;
 

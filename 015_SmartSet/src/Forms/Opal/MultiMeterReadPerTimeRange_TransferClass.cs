@@ -5,7 +5,6 @@ using Melsazo.DLMS;
 using System.IO;
 
 using BLL;
-using SmartSet.AlroBex.ClassTemplate;
 
 namespace SmartSet.Forms.Opal
 {

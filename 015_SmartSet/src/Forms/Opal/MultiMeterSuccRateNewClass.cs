@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BLL;
 
 using SmartSet.Forms.Configure;
-using Entity;
 using System.IO;
 using SmartSet.BatchSetting;
 

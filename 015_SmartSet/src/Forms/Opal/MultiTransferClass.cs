@@ -8,8 +8,6 @@ using Utils;
 using BLL;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.Service;
-using SmartSet.Forms.AbstractModel;
 using System.Drawing;
 using System.Windows;
 using SmartSet.Forms.DbAcs;

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DLMS;
 using BLL;
 using Utils;
-using SmartSet.Controls;
 using SmartSet.Forms.Configure;
 namespace SmartSet.Forms.Opal
 {

@@ -13,7 +13,6 @@ using SmartSet.Forms.Configure;
 using SmartSet.Forms.DbAcs;
 using SmartSet.Forms.CGI;
 using SmartSet.Forms.Dcu;
-using SmartSet.Forms.IVY;
 using SmartSet.Forms.Configure.Amber;
 using SmartSet.Common.Forms;
 using SmartSet.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DLMS;
 using BLL;
 using DAL;
 using SmartSet.Common;

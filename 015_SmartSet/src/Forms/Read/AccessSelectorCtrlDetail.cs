@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DLMS;
 using BLL;
 
 namespace SmartSet.Forms.Read

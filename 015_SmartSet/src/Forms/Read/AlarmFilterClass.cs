@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Misc.Meter.Reading;
 using BLL;
-using Misc.Meter.Config;
 using Utils;
 using Melsazo.DLMS;
 

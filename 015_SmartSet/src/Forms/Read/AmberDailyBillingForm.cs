@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Misc.Meter.Reading;
-using Misc.Meter.Interface;
 using SmartSet.Forms;
 using Utils;
 using SmartSet.Common;

@@ -1,7 +1,6 @@
 using System;
 using BLL;
 using Melsazo.DLMS;
-using Dlms;
 using Newtonsoft.Json;
 using SmartSet.Common;
 using SmartSet.Forms.ClassTemplate;
@@ -9,7 +8,6 @@ using SmartSet.Forms.Configure;
 using System.Collections.Generic;
 using System.Linq;
 using SmartSet.Forms.Opal;
-using SmartSet.Forms.SpecialDaysTable;
 using System.Xml.Serialization;
 
 namespace SmartSet.Forms.Read

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AuthorizeDBAccess.DAL.SyncAccessDB;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using DAL;

@@ -2,20 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Melsazo.MeterUtils.Parse.Common;
-using Melsazo.MeterUtils.Parse;
-using Melsazo.MeterUtils;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using System.Drawing.Imaging;
-using SmartSet.Common.Controls;
-using Melsazo.MeterUtils.Parse.DLMS;
 using Melsazo.DLMS;
 using FarsiLibrary.Utils;
 using BLL;
 using SmartSet.Forms.DbAcs;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Common;
 
 namespace SmartSet.Forms.Read
 {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Melsazo.DLMS;
 using SmartSet.Forms;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.AssociationLN;
 using BLL;
 
 namespace SmartSet.Forms.Read

@@ -10,7 +10,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using SmartSet.Common.Forms;
 using CommonForm = SmartSet.Common.Forms;
 using BLL;
-using SmartSet.Forms.Comp;
 
 namespace SmartSet.Forms.Read
 {

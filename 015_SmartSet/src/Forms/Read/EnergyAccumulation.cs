@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Dlms;
 using BLL;
 using Utils;
 using Licence;
 using Melsazo.DLMS;
-using SmartSet.BLL.Util;
 using CommonForm = SmartSet.Common.Forms;
 using CommonDoalog = SmartSet.Common.Dialog;
 using SmartSet.Forms.DbAcs;

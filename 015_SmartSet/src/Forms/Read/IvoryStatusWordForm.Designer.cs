@@ -1,4 +1,3 @@
-using SmartSet.CustomCtrl;
 namespace SmartSet.Forms.Read
 {
     partial class IvoryStatusWordForm

@@ -4,8 +4,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using Common;
-using DataExchange.Pc.Ami200;
 using SmartSet.Common;
 
 namespace SmartSet.Forms.Read

@@ -1,23 +1,14 @@
 using BLL;
-using DLMS;
-using DLMS.ProfileGeneric;
 using System;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Utility;
-using Utility.CustomControl.FolderBrowseDialog;
-using Utility.CustomControl;
 using System.Collections.Generic;
-using DLMS.DataType;
 using FarsiLibrary.Utils;
 using System.Drawing;
 using System.Security.Permissions;
 using Microsoft.Office.Interop.Excel;
 using System.Data.SQLite;
 using System.Data.Common;
-using Excel_Format_Manage_Business_Project;
-using Utility.NetWork;
-using DLMS.ProfileGeneric.LoadProfileProxy;
 
 
 namespace SmartSet.Forms.Read

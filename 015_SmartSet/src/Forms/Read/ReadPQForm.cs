@@ -1,11 +1,7 @@
 using BLL;
-using DataExchange;
-using DataExchange.Comm;
-using DataExchange.Settings;
 using FarsiLibrary.Resources;
 using FarsiLibrary.Utils;
 using Melsazo.DLMS;
-using SmartSet.Forms.PublicControl;
 using SmartSet.Properties;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using BLL;
 using swx = System.Xml.Serialization;
 using SmartSet.Common;
-using SmartSet.Forms.RENVOBEX1000;
 
 
 namespace SmartSet.Forms.SYLETIA1004

@@ -2,7 +2,6 @@ using BLL;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Common;
 
 namespace SmartSet.Forms.TUNA
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DataFormat;
-using SmartSet.OBISCodeControlLib;
 using BLL;
 using Melsazo.DLMS;
 using SmartSet.Common;

@@ -5,7 +5,6 @@ using System.Xml;
 using BLL;
 using Melsazo;
 using Melsazo.DLMS;
-using SmartSet.AccessRight;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;

@@ -1,5 +1,4 @@
 using SmartSet.Forms.Read;
-using DataExchange;
 
 namespace SmartSet.Forms.TUNA
 {

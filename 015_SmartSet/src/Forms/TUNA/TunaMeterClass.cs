@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using BLL;
 using Const = SmartSet.Forms.Configure.Const;
 using DataExchange_PC;
-using Dlms.Communication;
-using Dlms.DLMSXML;
 using Melsazo;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;

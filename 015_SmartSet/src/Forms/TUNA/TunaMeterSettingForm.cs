@@ -7,15 +7,11 @@ using System.Windows.Forms;
 
 using Melsazo.DLMS;
 using SmartSet.Common;
-using SmartSet.Common.Logs;
-using SmartSet.Common.Windows;
 
 using BLL;
 using Utils;
-using ConfigTool.Controls;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.BLL;
 
 #endregion
 

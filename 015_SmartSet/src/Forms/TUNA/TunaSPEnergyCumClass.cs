@@ -1,6 +1,4 @@
 using BLL;
-using DataExchange;
-using Dlms.DataGBT;
 using SmartSet.Common;
 using SmartSet.Forms.Read;
 using System.Data.SQLite;

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using SmartSet.Common;
-using SmartSet.XmlConfig;
-using SmartSet.Logs;
-using SmartSet.FTP_BLL;
 
 namespace SmartSet.Forms.TUNA
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SmartSet.Common;
-using SmartSet.FTP_BLL;
 
 namespace SmartSet.Forms.TUNA
 {

@@ -5,14 +5,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using BLL;
-using DataExchange;
-using DataExchange.XmlFile;
-using DataExchange.ExcelFile;
-using DataExchange.Download;
 
 using Utils;
-using Usercontrol.DateControl;
-using Usercontrol.LicenceControl;
 using SmartSet.Forms.Tallenor.ClassLib;
 
 namespace SmartSet.Forms.Tallenor {

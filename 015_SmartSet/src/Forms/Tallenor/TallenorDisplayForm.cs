@@ -14,10 +14,8 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using BLL;
-using Dlms;
 using System.Xml;
 using SmartSet.Forms.Read;
-using Utilities;
 using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Tallenor

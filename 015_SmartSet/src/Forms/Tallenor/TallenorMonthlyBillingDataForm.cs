@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Melsazo.DLMS;
-using Melsazo.DLMS.Model;
 using SmartSet.Common;
 using BLL;
 using System.Windows.Forms;

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using SmartSet.Common;
-using SmartSet.Forms.Borad;
 using BLL;
 using Melsazo.DLMS;
-using Melsazo.DLMS.Model;
 using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms.Tallenor

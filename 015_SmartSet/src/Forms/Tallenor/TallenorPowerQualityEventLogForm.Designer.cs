@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using Melsazo.DLMS.ACSE;
-using Settings.Forms.Settings;
 using SmartSet.Common;
-using SmartSet.GXDLMSKP.Objects;
 
 namespace SmartSet.Forms.Tallenor
 {

@@ -4,7 +4,6 @@ using Melsazo.DLMS;
 using BLL;
 using SmartSet.Common;
 using SmartSet.Forms.DbAcs;
-using SmartSet.Forms.GlobalFunc;
 using Usercontrol;
 
 namespace SmartSet.Forms.Tallenor

@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SmartSet.Forms;
 using SmartSet.Common;
-using SmartSet.Forms.Langue;
 using SmartSet.Forms.DbAcs;
 using BLL;
-using SmartSet.MeterData;
 using DataExchange_PC;
 using System.Drawing;
-using SmartSet.Forms.GlobalFunc;
 
 namespace SmartSet.Forms.Tallenor
 {

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using SmartSet.Forms.Langue;
-using SmartSet.Forms.GlobalFunc;
 using SmartSet.Forms.Read;
 using BLL;
 

@@ -3,7 +3,6 @@ namespace SmartSet.Forms.Tallenor
     using BLL;
     using Common.Forms;
     using Melsazo.DLMS;
-    using Ks.Drivers;
     using SmartSet.Forms.Tallenor.ClassLib;
     using SmartSet.Forms.Read;
     using System;

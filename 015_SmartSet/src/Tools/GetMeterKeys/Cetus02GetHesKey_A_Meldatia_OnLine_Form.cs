@@ -13,7 +13,6 @@ using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using BLL;
-using Dlms;
 using EncryDecryLib;
 using Melsazo.DLMS;
 using Newtonsoft.Json.Linq;

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using SmartSet.Common;
-using SmartSet.Forms.DolphinGetMeterKeys;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using SmartSet.BLL;
 using SmartSet.Common;
 using System.Net;
 using RestSharp;
@@ -16,7 +15,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.IO;
 using Melsazo.DLMS;
-using HESInterface_ELTATIA.Model;
 
 namespace SmartSet.Tools.GetMeterKeys
 {

@@ -3,7 +3,6 @@ using System.Xml;
 using BLL;
 using DAL;
 using SmartSet.Forms;
-using SmartSet.BaseControls;
 
 namespace SmartSet.UserOriented.Tuna 
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using BLL;
 using SmartSet.Forms;
-using SmartSet.BaseControls;
 
 namespace SmartSet.UserOriented.Tuna
 {

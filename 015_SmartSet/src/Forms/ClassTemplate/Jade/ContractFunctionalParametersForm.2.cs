@@ -6,8 +6,6 @@ using SmartSet.Common.Forms;
 using Melsazo.DLMS;
 using Melsazo;
 using SmartSet.Forms;
-using SmartSet.Device;
-using BLL.Protocol.DLMS;
 namespace SmartSet.Forms.ClassTemplate.Jade
 {
     public partial class ContractFunctionalParametersForm : BasicForm

@@ -1,10 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Utilities;
 using System.Security.Cryptography;
-using Common.BLL;
-using Common;
 using BLL;
 
 namespace SmartSet.Forms.ClassTemplate.Jade

@@ -5,7 +5,6 @@ using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Common.Language;
 
 namespace SmartSet.Forms.ClassTemplate.Jade
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using Melsazo.DLMS.DataConverter;
 using SmartSet.Common;
 using SmartSet.Forms.Configure;
 

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using SmartSet.Forms.Common;
 
 namespace SmartSet.Forms.ClassTemplate.Jade
 {

@@ -1,6 +1,4 @@
 using System;
-using SmartSet.Forms.Class.ZigBee;
-using SmartSet.Language;
 
 namespace SmartSet.Forms.ClassTemplate.ZigBee
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using BLL;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Classes;
-using SmartSet.LoadProfile;
 
 namespace SmartSet.Forms.ClassTemplate.ZigBee
 {

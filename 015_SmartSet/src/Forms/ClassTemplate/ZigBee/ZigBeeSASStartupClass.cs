@@ -1,5 +1,4 @@
 using System;
-using DataExchange;
 using System.Windows.Forms;
 using BLL;
 using SmartSet.Forms;

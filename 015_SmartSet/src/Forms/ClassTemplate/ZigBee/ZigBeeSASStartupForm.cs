@@ -1,11 +1,8 @@
 using BLL;
-using Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Class;
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using SmartSet.Common.TorveLor;
 
 namespace SmartSet.Forms.ClassTemplate.ZigBee
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MeterPropertyFileLib;
 using BLL;
 
 namespace SmartSet.Forms.Configure.Amber

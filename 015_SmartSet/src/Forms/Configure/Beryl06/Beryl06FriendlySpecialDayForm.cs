@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.DataParser;
 
 namespace SmartSet.Forms.Configure.Beryl06
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using BasicSetting.Configure;
 using BLL;
 using DAL;
 using Excel = Microsoft.Office.Interop.Excel;

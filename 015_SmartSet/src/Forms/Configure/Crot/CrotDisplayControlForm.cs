@@ -7,8 +7,6 @@ using DAL;
 using Utils;
 using AccessRight;
 using AuthorizeDBAccess;
-using Licence.Common;
-using Licence.DAL;
 using SmartSet.Forms.Configure.DiB;
 
 namespace SmartSet.Forms.Configure.Crot

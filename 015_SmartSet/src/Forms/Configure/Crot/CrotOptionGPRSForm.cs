@@ -7,7 +7,6 @@ using BLL;
 using DAL;
 using Utils;
 using System.IO.Ports;
-using SmartSet.MeterConfiguration;
 
 
 namespace SmartSet.Forms.Configure.Crot

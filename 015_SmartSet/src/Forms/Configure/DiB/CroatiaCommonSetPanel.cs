@@ -3,19 +3,9 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using BLL;
-using DataExchange;
-using DLMS;
-using DLMS.Comm;
-using DLMS.ProtocolControl;
 using Excel = Microsoft.Office.Interop.Excel;
-using DataExchangeDLMS;
-using SmartSet.Class;
-using SmartSet.PubCommManage;
-using SmartSet.Forms.CommManage;
 using DAL;
-using Meter;
 using SmartSet.Forms.Read;
-using DataExchange.Classes.DB;
 
 namespace SmartSet.Forms.Configure.DiB
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BLL;
-using Common;
-using Utility;
 using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms.Configure.DiB

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DAL;
 using BLL;
-using BLL.CommandStructure;
 using SmartSet.Forms;
 using SmartSet.Forms.Read;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using SmartSet.Commands;
 using SmartSet.Forms.TUNA;
 using BLL;
-using DLMS;
 using Melsazo.DLMS;
 
 namespace SmartSet.Forms.Configure.DiB

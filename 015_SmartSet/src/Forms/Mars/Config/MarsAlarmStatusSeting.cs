@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
 using SmartSet.Forms.Mars.ClassLib;
-using SmartSet.Forms.Read.Design.NorbeRel;
 using SmartSet.Forms.Read;
 using SmartSet.Properties;
 

@@ -12,7 +12,6 @@ using SmartSet.XML;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.Test;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Mars.ClassLib;
 

@@ -7,7 +7,6 @@ namespace SmartSet.Forms.Mars.Config {
     using Melsazo.DLMS;
     using SmartSet.Forms.Configure;
     using SmartSet.Forms.Read;
-    using SmartSet.Utils;
 
     /// <summary>
     /// Tab page for the modem's APN, PPP PAP login and IPv4 address, reading and writing each one

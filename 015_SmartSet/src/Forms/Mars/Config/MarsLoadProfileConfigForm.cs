@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using BLL;
 using DAL;
 using Utils;
-using DataExchange;
-using Forms;
 using System.Threading;
 using SmartSet.XML;
 using SmartSet.Forms.Configure;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using System.ComponentModel;
-using Forms;
 
 namespace SmartSet.Forms.Mars.Config
 {

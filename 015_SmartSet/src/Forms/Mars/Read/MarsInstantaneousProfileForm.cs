@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SmartSet.Forms.TUNA;
 using BLL;
-using AmberProBLL.Common;
 using SmartSet.XML;
-using SmartSet.Forms.DataExchange;
 using SmartSet.Forms.Read;
 using Melsazo.DLMS;
 

@@ -4,13 +4,10 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml;
 using BLL;
-using DataExchange;
 using Melsazo.DLMS;
 using SmartSet.Common;
-using SmartSet.Utils;
 using SmartSet.XML;
 using SmartSet.Forms.Read;
-using SmartSet.Usercontrol;
 
 namespace SmartSet.Forms.Mars.Read
 {

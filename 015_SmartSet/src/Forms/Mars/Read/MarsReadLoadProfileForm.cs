@@ -6,11 +6,8 @@ using BLL;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Forms.DbAcs;
-using SmartSet.Forms.Read.Amber;
 using SmartSet.Forms.TUNA;
-using SmartSet.Forms.DataExchange;
 using SmartSet.XML;
-using SmartSet.Forms.Usercontrol;
 
 
 namespace SmartSet.Forms.Mars.Read

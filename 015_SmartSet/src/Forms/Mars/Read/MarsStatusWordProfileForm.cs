@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SmartSet.Forms.Mars.ClassLib;
 using SmartSet.Forms.Read;
 using Melsazo.DLMS;
-using Src;
 
 
 namespace SmartSet.Forms.Mars.Read

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using DlmsProtocol;
 using FarsiLibrary.Win;
 using Melsazo.DLMS;
 

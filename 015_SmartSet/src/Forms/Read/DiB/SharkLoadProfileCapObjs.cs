@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SmartSet.Forms.Read;
 using System.Xml;
 using System.Windows.Forms;
-using SmartSet.Forms.Read.Advance;
 using BLL;
 using SmartSet.Common;
 

@@ -1,8 +1,6 @@
 using BLL;
 using SmartSet.Common;
 using AccessRight;
-using SmartSet.Forms.Read.Advance;
-using Organization;
 
 namespace SmartSet.Forms.Read.ZENTATEC
 {

@@ -5,7 +5,6 @@ using System.Xml;
 using BLL;
 using DAL;
 using Melsazo.DLMS;
-using N318.App.Controls;
 using SmartSet.Common;
 using SmartSet.Forms.Read;
 

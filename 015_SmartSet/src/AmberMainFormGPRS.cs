@@ -65,7 +65,7 @@ namespace SmartSet
 
                 // Meter keys use the general MeterPsForm; every other device type uses the Amber
                 // key form.
-                if (deviceType == EN_DeviceType.DT_Meter)
+                if (deviceType == EN_DeviceType.dt_Meter)
                     setKeyToDevForm = new SmartSet.Forms.Configure.MeterPsForm(dlmsOper,((ListObject)CurrentItem.Tag).meter, deviceType);
                 else
                     setKeyToDevForm = new SmartSet.Forms.Configure.AmberMeterPsForm(dlmsOper, ((ListObject)CurrentItem.Tag).meter);
@@ -236,7 +236,7 @@ namespace SmartSet
                         // A serial link closes through the DLMS session, and GPRS drops its link
                         // directly; with any other link type no disconnect call is made, yet the
                         // meter is still marked as disconnected.
-                        if (Global.commType == EN_CommType.ct_COM)
+                        if (Global.commType == EN_CommType.ct_Comport)
                         {
                             dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);  
                         }

@@ -18,13 +18,8 @@ using iTextSharp.text.pdf;
 
 namespace SmartSet
 {
-    public class Global
+    public partial class Global
     {
-        /// <summary>
-        /// 最大假期数量，默认49
-        /// </summary>
-        public const byte MaxHolidayNum = 49;
-
         /// <summary>
         /// 配置文件路径
         /// </summary>

@@ -435,7 +435,7 @@ namespace SmartSet
                     switch (userman.UserLevel)
                     {
                         case 0:
-                            if (connectType == EN_ConnectType.PPP_IP)
+                            if (connectType == EN_ConnectType.ct_Meter)
                             {
                                 ClientMacAddr = MeterPublicMacAddr;
                             }
@@ -445,7 +445,7 @@ namespace SmartSet
                             }
                             break;
                         case 1:
-                            if (connectType == EN_ConnectType.PPP_IP)
+                            if (connectType == EN_ConnectType.ct_Meter)
                             {
                                 ClientMacAddr = MeterLLSMacAddr;
                             }
@@ -455,12 +455,12 @@ namespace SmartSet
                             }
                             break;
                         case 2:
-                            if (connectType == EN_ConnectType.PPP_IP)
+                            if (connectType == EN_ConnectType.ct_Meter)
                             {
                                 if (metertype == EN_MeterType.Mt_Amber)
                                 {
                                     // Amber meters use a fixed address of 1 at this level over
-                                    // PPP_IP, in place of the configured HLS address.
+                                    // ct_Meter, in place of the configured HLS address.
                                     ClientMacAddr = 0x01;
                                 }
                                 else
@@ -474,7 +474,7 @@ namespace SmartSet
                             }
                             break;
                         case 3:
-                            if (connectType == EN_ConnectType.PPP_IP)
+                            if (connectType == EN_ConnectType.ct_Meter)
                             {
                                 ClientMacAddr = MeterUpgradeFwMacAddr;
                             }
@@ -492,7 +492,7 @@ namespace SmartSet
         internal static UInt16 GetPublicAddress()
         {
             UInt16 ClientMacAddr = 0x10;
-            if (connectType == EN_ConnectType.PPP_IP)
+            if (connectType == EN_ConnectType.ct_Meter)
             {
                 ClientMacAddr = MeterPublicMacAddr;
             }

@@ -115,52 +115,52 @@ namespace SmartSet
                             // A DCU always uses its own address table. For other devices, the
                             // connection type chooses between the meter and communication-module
                             // addresses.
-                            if (DeviceType == EN_DeviceType.Dcu)
+                            if (DeviceType == EN_DeviceType.dt_Concentrator)
                             {
                                 addr = DcuPublicMacAddr;
                             }
                             else
                             {
-                                if (connectType == EN_ConnectType.Ct_Meter)
+                                if (connectType == EN_ConnectType.ct_Meter)
                                     addr = MeterPublicMacAddr;
                                 else
                                     addr = CmPublicMacAddr;
                             }
                             break;
                         case (int)EN_UserLevel.LLsLevel:
-                            if (DeviceType == EN_DeviceType.Dcu)
+                            if (DeviceType == EN_DeviceType.dt_Concentrator)
                             {
                                 addr = DcuLLSMacAddr;
                             }
                             else
                             {
-                                if (connectType == EN_ConnectType.Ct_Meter)
+                                if (connectType == EN_ConnectType.ct_Meter)
                                     addr = MeterLLSMacAddr;
                                 else
                                     addr = CmLLSMacAddr;
                             }
                             break;
                         case (int)EN_UserLevel.HLsLevel:
-                            if (DeviceType == EN_DeviceType.Dcu)
+                            if (DeviceType == EN_DeviceType.dt_Concentrator)
                             {
                                 addr = DcuHLSMacAddr;
                             }
                             else
                             {
-                                if (connectType == EN_ConnectType.Ct_Meter)
+                                if (connectType == EN_ConnectType.ct_Meter)
                                     addr = MeterHLSMacAddr;
                                 else
                                     addr = CmHLSMacAddr;
                             }
                             break;
                         case (int)EN_UserLevel.UpgradeFWLevel:
-                            if (DeviceType == EN_DeviceType.Dcu)
+                            if (DeviceType == EN_DeviceType.dt_Concentrator)
                             {
                                 addr = DcuUpgradeFwMacAddr;
                             }
                             else
                             {
-                                if (connectType == EN_ConnectType.Ct_Meter)
+                                if (connectType == EN_ConnectType.ct_Meter)
                                     addr = MeterUpgradeFwMacAddr;
                                 else
                                     addr = CmUpgradeFwMacAddr;
@@ -181,13 +181,13 @@ namespace SmartSet
         public static ushort GetPublicAddress(EN_DeviceType DeviceType)
         {
             ushort retAddr = 16;
-            if (DeviceType == EN_DeviceType.Dcu)
+            if (DeviceType == EN_DeviceType.dt_Concentrator)
             {
                 retAddr = DcuPublicMacAddr;
             }
             else
             {
-                if (connectType == EN_ConnectType.Ct_Meter)
+                if (connectType == EN_ConnectType.ct_Meter)
                 {
                     retAddr = MeterPublicMacAddr;
                 }
@@ -236,25 +236,25 @@ namespace SmartSet
                     switch (userman.UserLevel)
                     {
                         case (int)EN_UserLevel.PublicLevel:
-                            if (connType == EN_ConnectType.Ct_Meter)
+                            if (connType == EN_ConnectType.ct_Meter)
                                 addr = MeterPublicMacAddr;
                             else
                                 addr = CmPublicMacAddr;
                             break;
                         case (int)EN_UserLevel.LLsLevel:
-                            if (connType == EN_ConnectType.Ct_Meter)
+                            if (connType == EN_ConnectType.ct_Meter)
                                 addr = MeterLLSMacAddr;
                             else
                                 addr = CmLLSMacAddr;
                             break;
                         case (int)EN_UserLevel.HLsLevel:
-                            if (connType == EN_ConnectType.Ct_Meter)
+                            if (connType == EN_ConnectType.ct_Meter)
                                 addr = MeterHLSMacAddr;
                             else
                                 addr = CmHLSMacAddr;
                             break;
                         case (int)EN_UserLevel.UpgradeFWLevel:
-                            if (connType == EN_ConnectType.Ct_Meter)
+                            if (connType == EN_ConnectType.ct_Meter)
                                 addr = MeterUpgradeFwMacAddr;
                             else
                                 addr = CmUpgradeFwMacAddr;

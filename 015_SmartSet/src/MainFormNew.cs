@@ -2040,7 +2040,7 @@ namespace SmartSet
                             // The post-connect reads run only for local connections. Amber reads
                             // the calendar first, then every listed type reads the meter type, and
                             // Tallenor also reads its sub-type.
-                            if ((EN_ConnectType)Global.connectType == EN_ConnectType.ct_Local)
+                            if ((EN_ConnectType)Global.connectType == EN_ConnectType.ct_Meter)
                             {
                                 if (Global.metertype == EN_MeterType.Mt_Amber)
                                     listObject.meter.ReadMeterCalendar(dlmsOper);
@@ -3160,14 +3160,14 @@ namespace SmartSet
                 tsmi_SetDcuKey_ToDCU.Visible = visible;
                 tsmi_SetMeterKey_ToMeter.Visible = visible;
 
-                bool visible1 = Global.connectType == EN_ConnectType.ct_Local &&
+                bool visible1 = Global.connectType == EN_ConnectType.ct_Meter &&
                                    (Global.metertype == EN_MeterType.Mt_Amber
                                    || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK
                                    || (Global.metertype == EN_MeterType.Mt_India && Global.meterSubType == EN_MeterSubType.ms_Ivory));
 
                 toolbtn_readall.Visible = visible1;
                 Menu_readsetting.Visible = visible1;
-                Menu_ReadConfiguration.Visible = Global.connectType == EN_ConnectType.ct_Local && Global.metertype == EN_MeterType.Mt_DiB;
+                Menu_ReadConfiguration.Visible = Global.connectType == EN_ConnectType.ct_Meter && Global.metertype == EN_MeterType.Mt_DiB;
             }
 
 

@@ -2875,7 +2875,7 @@ namespace SmartSet
                 dlmsoper.GetClassDLMS.communicationParameters.AARQParam.MechanismName = s;
                 dlmsoper.GetClassDLMS.communicationParameters.AARQParam.SenderACSERequirements = (s.CompareTo(Const.S_LowestLevel) != 0);
 
-                if (Global.commType == EN_CommType.ct_HDLC)
+                if (Global.commType == EN_CommType.ct_Comport)
                 {
                     dlmsoper.GetClassDLMS.communicationParameters.HDLCParam.ClientMACAddress = Global.GetClientMacAddr();
                     dlmsoper.GetClassDLMS.communicationParameters.HDLCParam.ServerUpperMACAddressValue = System.Convert.ToUInt16(UpperAddr);
@@ -4497,7 +4497,7 @@ namespace SmartSet
 				dlmsOper.GetClassDLMS.communicationParameters.AARQParam.MechanismName = Const.S_LowestLevel;
 				dlmsOper.GetClassDLMS.communicationParameters.AARQParam.SenderACSERequirements = false;
 
-				if (Global.commType == EN_CommType.ct_HDLC)
+				if (Global.commType == EN_CommType.ct_Comport)
 				{
 					dlmsOper.GetClassDLMS.communicationParameters.HDLCParam.ClientMACAddress = Global.GetPublicAddress();
 					dlmsOper.GetClassDLMS.communicationParameters.HDLCParam.ServerUpperMACAddressValue = System.Convert.ToUInt16(this.UpperAddr);

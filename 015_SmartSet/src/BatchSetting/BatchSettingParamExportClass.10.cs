@@ -241,7 +241,7 @@ namespace SmartSet.BatchSetting
            {
                if (rightinfo.Id == Attr)
                {
-                   if (rightinfo.Right == EN_ShowType.ST_All || rightinfo.Right == EN_ShowType.ST_WriteOnly)
+                   if (rightinfo.Right == EN_ShowType.ST_All || rightinfo.Right == EN_ShowType.ST_Set)
                    {
                        ret=true;
                        break;

@@ -280,7 +280,7 @@ namespace SmartSet.BatchSetting
             try
             {
                 DataItem data = (DataItem)child.Tag;
-                if (data.showType == EN_ShowType.ST_All || data.showType == EN_ShowType.ST_Write)
+                if (data.showType == EN_ShowType.ST_All || data.showType == EN_ShowType.ST_Set)
                 {
                     // "--" and "/" are treated like an empty value, and nothing is sent to the
                     // meter.

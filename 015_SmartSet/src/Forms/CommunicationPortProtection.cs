@@ -414,7 +414,7 @@ namespace SmartSet.Forms
                             btn_SetAttr2.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr2.Visible = false;
                             btn_SetAttr2.Visible = true;
@@ -436,7 +436,7 @@ namespace SmartSet.Forms
                             btn_SetAttr3.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr3.Visible = false;
                             btn_SetAttr3.Visible = true;
@@ -458,7 +458,7 @@ namespace SmartSet.Forms
                             btn_SetAttr4.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr4.Visible = false;
                             btn_SetAttr4.Visible = true;
@@ -480,7 +480,7 @@ namespace SmartSet.Forms
                             btn_SetAttr5.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr5.Visible = false;
                             btn_SetAttr5.Visible = true;
@@ -502,7 +502,7 @@ namespace SmartSet.Forms
                             btn_SetAttr6.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr6.Visible = false;
                             btn_SetAttr6.Visible = true;
@@ -524,7 +524,7 @@ namespace SmartSet.Forms
                             btn_SetAttr7.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr7.Visible = false;
                             btn_SetAttr7.Visible = true;
@@ -546,7 +546,7 @@ namespace SmartSet.Forms
                             btn_SetAttr8.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr8.Visible = false;
                             btn_SetAttr8.Visible = true;
@@ -568,7 +568,7 @@ namespace SmartSet.Forms
                             btn_SetAttr9.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr9.Visible = false;
                             btn_SetAttr9.Visible = true;
@@ -590,7 +590,7 @@ namespace SmartSet.Forms
                             btn_SetAttr10.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr10.Visible = false;
                             btn_SetAttr10.Visible = true;

@@ -70,7 +70,7 @@ namespace SmartSet.Forms
                                 btn_Attr2_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr2_Read.Visible = false;
                                 btn_Attr2_Set.Visible = true;
@@ -99,7 +99,7 @@ namespace SmartSet.Forms
                                 btn_Attr3_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr3_Read.Visible = false;
                                 btn_Attr3_Set.Visible = true;
@@ -124,7 +124,7 @@ namespace SmartSet.Forms
                                 btn_Attr4_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr4_Read.Visible = false;
                                 btn_Attr4_Set.Visible = true;
@@ -149,7 +149,7 @@ namespace SmartSet.Forms
                                 btn_Attr5_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr5_Read.Visible = false;
                                 btn_Attr5_Set.Visible = true;
@@ -174,7 +174,7 @@ namespace SmartSet.Forms
                                 btn_Attr6_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr6_Read.Visible = false;
                                 btn_Attr6_Set.Visible = true;
@@ -199,7 +199,7 @@ namespace SmartSet.Forms
                                 btn_Attr7_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr7_Read.Visible = false;
                                 btn_Attr7_Set.Visible = true;
@@ -224,7 +224,7 @@ namespace SmartSet.Forms
                                 btn_Attr8_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr8_Read.Visible = false;
                                 btn_Attr8_Set.Visible = true;
@@ -249,7 +249,7 @@ namespace SmartSet.Forms
                                 btn_Attr9_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr9_Read.Visible = false;
                                 btn_Attr9_Set.Visible = true;
@@ -274,7 +274,7 @@ namespace SmartSet.Forms
                                 btn_Attr10_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr10_Read.Visible = false;
                                 btn_Attr10_Set.Visible = true;
@@ -299,7 +299,7 @@ namespace SmartSet.Forms
                                 btn_Attr11_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr11_Read.Visible = false;
                                 btn_Attr11_Set.Visible = true;
@@ -324,7 +324,7 @@ namespace SmartSet.Forms
                                 btn_Attr12_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr12_Read.Visible = false;
                                 btn_Attr12_Set.Visible = true;
@@ -349,7 +349,7 @@ namespace SmartSet.Forms
                                 btn_Attr13_Set.Visible = false;
                                 bRead = true;
                             }
-                            else if (ri.Right == EN_ShowType.ST_Write)
+                            else if (ri.Right == EN_ShowType.ST_Set)
                             {
                                 btn_Attr13_Read.Visible = false;
                                 btn_Attr13_Set.Visible = true;

@@ -61,7 +61,7 @@ namespace SmartSet.Forms
                                 // buttons are visible.
                                 btn_Attr2Set.Visible = false;
                             }
-                            else if (objRight.Right == EN_ShowType.ST_Write)
+                            else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr2Read.Visible = false;
@@ -84,7 +84,7 @@ namespace SmartSet.Forms
                                 bIsVisable = true;
                                 btn_Attr3Set.Visible = false;
                             }
-                            else if (objRight.Right == EN_ShowType.ST_Write)
+                            else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr3Read.Visible = false;
@@ -107,7 +107,7 @@ namespace SmartSet.Forms
                                 bIsVisable = true;
                                 btn_Attr4Set.Visible = false;
                             }
-                            else if (objRight.Right == EN_ShowType.ST_Write)
+                            else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr4Read.Visible = false;
@@ -132,7 +132,7 @@ namespace SmartSet.Forms
                                 bIsVisable = true;
                                 btn_Attr5Set.Visible = false;
                             }
-                            else if (objRight.Right == EN_ShowType.ST_Write)
+                            else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr5Read.Visible = false;
@@ -155,7 +155,7 @@ namespace SmartSet.Forms
                                 bIsVisable = true;
                                 btn_Attr6Set.Visible = false;
                             }
-                            else if (objRight.Right == EN_ShowType.ST_Write)
+                            else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr6Read.Visible = false;

@@ -73,7 +73,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr2Read.Visible = false;
                                 this.btn_Attr2Set.Visible = true;
@@ -102,7 +102,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr3Read.Visible = false;
                                 this.btn_Attr3Set.Visible = true;
@@ -131,7 +131,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr4Read.Visible = false;
                                 this.btn_Attr4Set.Visible = true;
@@ -160,7 +160,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr5Read.Visible = false;
                                 this.btn_Attr5Set.Visible = true;
@@ -189,7 +189,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr6Read.Visible = false;
                                 this.btn_Attr6Set.Visible = true;
@@ -218,7 +218,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr7Read.Visible = false;
                                 this.btn_Attr7Set.Visible = true;
@@ -247,7 +247,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr8Read.Visible = false;
                                 this.btn_Attr8Set.Visible = true;
@@ -276,7 +276,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr9Read.Visible = false;
                                 this.btn_Attr9Set.Visible = true;
@@ -305,7 +305,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr10Read.Visible = false;
                                 this.btn_Attr10Set.Visible = true;
@@ -334,7 +334,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeBitStringVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr11Read.Visible = false;
                                 this.btn_Attr11Set.Visible = true;
@@ -363,7 +363,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr12Read.Visible = false;
                                 this.btn_Attr12Set.Visible = true;
@@ -424,7 +424,7 @@ namespace SmartSet.Forms
                                     this.pl_Attr13_Structure.Visible = false;
                                 }
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 if (item.Special == "Structure")
                                 {
@@ -468,7 +468,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr14Read.Visible = false;
                                 this.btn_Attr14Set.Visible = true;
@@ -497,7 +497,7 @@ namespace SmartSet.Forms
                                 isVisable = true;
                                 btnTypeBitStringVisable = true;
                             }
-                            else if (item.Right == EN_ShowType.ST_Write)
+                            else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr15Read.Visible = false;
                                 this.btn_Attr15Set.Visible = true;

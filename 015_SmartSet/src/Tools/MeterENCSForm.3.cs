@@ -360,7 +360,7 @@ namespace SmartSet.Tools
         private void DlmsConnect_SendXMLorPDU()
         {
             //----HDLC-Connect 根据必要性请求一次
-            if (Global.commType == EN_CommType.ct_Hdlc)
+            if (Global.commType == EN_CommType.ct_Comport)
             {
                 HdlcConnectByCheck();
             }
@@ -457,7 +457,7 @@ namespace SmartSet.Tools
         private void Identification_SendXMLorPDU()
         {
             //----HDLC-Connect 根据必要性请求一次
-            if (Global.commType == EN_CommType.ct_Hdlc)
+            if (Global.commType == EN_CommType.ct_Comport)
             {
                 HdlcConnectByCheck();
             }

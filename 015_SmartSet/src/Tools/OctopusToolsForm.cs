@@ -191,7 +191,7 @@ namespace SmartSet.Tools
 				SubMenu_MeterPs.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK;
 			}
 			EditToolBtnEnable();
-			if (Global.commType == EN_CommType.ct_COM && ReadInBatchButton != null)
+			if (Global.commType == EN_CommType.ct_Comport && ReadInBatchButton != null)
 			{
 				ReadInBatchButton.Enabled = false;
 			}
@@ -404,7 +404,7 @@ namespace SmartSet.Tools
 			toolStrip1.Items.Insert(index + 2, ReadInBatchButton);
 			// A serial COM link cannot read in batch, so the button is disabled. Toolbtnconfig
 			// applies the same rule again later.
-			if (Global.commType == EN_CommType.ct_COM)
+			if (Global.commType == EN_CommType.ct_Comport)
 			{
 				ReadInBatchButton.Enabled = false;
 			}
@@ -449,7 +449,7 @@ namespace SmartSet.Tools
 		{
 			if (device != null)
 			{
-				if (Global.commType == EN_CommType.ct_COM)
+				if (Global.commType == EN_CommType.ct_Comport)
 				{
 					device.connect(dlmsOper, Global.commType);
 					return;

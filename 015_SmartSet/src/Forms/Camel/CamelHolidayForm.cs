@@ -181,7 +181,7 @@ namespace SmartSet.Forms.Camel
                             }
                             catch (Exception ex)
                             {
-                                this.ShowStatusText(ex.Message, SmartSet.Common.Forms.BasicForm.en_state.en_error);
+                                this.ShowStatusText(ex.Message, en_state.en_error);
                                 break;
                             }
                         }

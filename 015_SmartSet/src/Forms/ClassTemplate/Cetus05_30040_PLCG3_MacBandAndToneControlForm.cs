@@ -35,9 +35,9 @@ namespace SmartSet.Forms.ClassTemplate
         /// </summary>
         private void btn_exit_Click(object sender, EventArgs e)
         {
-            if (BasicForm.onDelagateClose != null)
+            if (onDelagateClose != null)
             {
-                BasicForm.onDelagateClose();
+                onDelagateClose();
             }
         }
 

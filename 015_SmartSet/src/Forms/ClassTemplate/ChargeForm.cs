@@ -47,7 +47,7 @@ namespace SmartSet.Forms.ClassTemplate
                         btn_SetUnitChargeActive.Visible = false;
                         btn_ReadUnitChargeActive.Visible = true;
                     }
-                    else if (info.Right == EN_ShowType.ST_Write)
+                    else if (info.Right == EN_ShowType.ST_Set)
                     {
                         btn_SetUnitChargeActive.Visible = true;
                         btn_ReadUnitChargeActive.Visible = false;

@@ -38,7 +38,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
         }
         /// <summary>
-        /// ST_ReadSet and any unlisted value show both buttons.
+        /// ST_All and any unlisted value show both buttons.
         /// </summary>
         protected virtual void ChangeShowType(EN_ShowType value)
         {
@@ -56,7 +56,7 @@ namespace SmartSet.Forms.ClassTemplate
                     btn_ReadI.Visible = false;
                     btn_SetI.Visible = true;
                     break;
-                case EN_ShowType.ST_ReadSet:
+                case EN_ShowType.ST_All:
                 default:
                     btn_ReadI.Visible = true;
                     btn_SetI.Visible = true;

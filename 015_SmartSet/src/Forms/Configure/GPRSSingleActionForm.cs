@@ -119,7 +119,7 @@ namespace SmartSet.Forms.Configure
                     {
                         // Only rights entries of type ST_Both are applied here. ST_No hides the
                         // whole group box rather than single buttons.
-                        if (rightInfo.Type == EN_ShowType.ST_Both)
+                        if (rightInfo.Type == EN_ShowType.ST_All)
                         {
                             switch (rightInfo.Id)
                             {

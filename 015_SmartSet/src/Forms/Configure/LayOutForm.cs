@@ -278,7 +278,7 @@ namespace SmartSet.Forms.Configure
             {
                 if (di.showType == EN_ShowType.ST_Read || di.showType == EN_ShowType.ST_All)
                     btn_read.Visible = true;
-                if (di.showType == EN_ShowType.ST_Write || di.showType == EN_ShowType.ST_All)
+                if (di.showType == EN_ShowType.ST_Set || di.showType == EN_ShowType.ST_All)
                     btn_Set.Visible = true;
                 if (di.IsShowSaveToBinFile)
                 {
@@ -288,7 +288,7 @@ namespace SmartSet.Forms.Configure
 
             // The form's own showType decides Set visibility and overrides what the items set in
             // the loop above.
-            if (showType == EN_ShowType.ST_Write || showType == EN_ShowType.ST_All)
+            if (showType == EN_ShowType.ST_Set || showType == EN_ShowType.ST_All)
                 btn_Set.Visible = true;
             else
                 btn_Set.Visible = false;

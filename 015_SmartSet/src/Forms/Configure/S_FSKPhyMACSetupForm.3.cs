@@ -260,7 +260,7 @@ namespace SmartSet.Forms.Configure
         private void FillMacAddr()
         {
             // The text box value is parsed back into the numeric address on the setup object. The
-            // read side displays the address through base.GetHexAddress, so the entry is expected
+            // read side displays the address through GetHexAddress, so the entry is expected
             // to use the same prefixed hex form that GetOctAddress strips.
             this.s_FSKPhyMACSetupClass.MacAddress = this.GetOctAddress(this.tb_MacAddr01.Text);
         }
@@ -325,7 +325,7 @@ namespace SmartSet.Forms.Configure
                 // This assumes ActiveInitiator is non-null whenever the class object exists. It is
                 // only called after a successful ReadActiveInitiator.
                 this.tb_SysTitle.Text = this.s_FSKActiveInitiatorClass.ActiveInitiator.SystemTitle;
-                this.tb_MACAddr.Text = base.GetHexAddress(this.s_FSKActiveInitiatorClass.ActiveInitiator.MacAddress);
+                this.tb_MACAddr.Text = GetHexAddress(this.s_FSKActiveInitiatorClass.ActiveInitiator.MacAddress);
                 this.tb_LSAPSelector.Text = this.s_FSKActiveInitiatorClass.ActiveInitiator.LSapSelector.ToString();
             }
         }

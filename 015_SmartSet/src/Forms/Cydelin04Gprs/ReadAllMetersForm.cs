@@ -493,7 +493,7 @@ namespace SmartSet.Forms.Cydelin04Gprs {
                             {
                                 device.ReadMeterCalendar(dlmsOperator);
                             }
-                            if (Global.connectType == EN_ConnectType.ct_Direct && device.DeviceType == EN_DeviceType.dt_Meter)
+                            if (Global.connectType == EN_ConnectType.ct_Meter && device.DeviceType == EN_DeviceType.dt_Meter)
                             {
                                 device.ReadMeterType(dlmsOperator);
                             }

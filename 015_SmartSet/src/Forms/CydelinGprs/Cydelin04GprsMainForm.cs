@@ -121,7 +121,7 @@ namespace SmartSet.Forms.CydelinGprs
             }
 
             this.EditToolBtnEnable();
-            if (Global.commType == EN_CommType.ct_LAN)
+            if (Global.commType == EN_CommType.ct_Ethernet)
             {
                 // ReadInBatchButton is created only in the Load handler, so it can still be null
                 // if button state is refreshed before then.
@@ -331,7 +331,7 @@ namespace SmartSet.Forms.CydelinGprs
 
             // Batch reading is disabled over LAN. Toolbtnconfig repeats this rule every time the
             // buttons are refreshed.
-            if (Global.commType == EN_CommType.ct_LAN)
+            if (Global.commType == EN_CommType.ct_Ethernet)
             {
                 ReadInBatchButton.Enabled = false;
             }
@@ -381,7 +381,7 @@ namespace SmartSet.Forms.CydelinGprs
             if (device != null)
             {
                 // Over LAN the meter is always connected directly, whatever its online flag says.
-                if (Global.commType == EN_CommType.ct_LAN)
+                if (Global.commType == EN_CommType.ct_Ethernet)
                 {
                     device.connect(dlmsOper, Global.commType);
                 }

@@ -130,7 +130,7 @@ namespace SmartSet.Forms.Dcu
             ShowFilterBit(this.PPloadProfileFilterClass, this.tab_PPLoadProfileFilter);
 
             // Any mode other than read-write hides Set and moves Read into its place.
-            if (this.showType != EN_ShowType.ST_ReadWrite)
+            if (this.showType != EN_ShowType.ST_All)
             {
                 this.btn_Set.Visible = false;
                 this.btn_read.Location = this.btn_Set.Location;

@@ -1176,7 +1176,7 @@ namespace SmartSet.Forms.Opal
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }
-                            if (Global.connectType == EN_ConnectType.Condt_Local && device.DeviceType == EN_DeviceType.dt_Meter)
+                            if (Global.connectType == EN_ConnectType.ct_Meter && device.DeviceType == EN_DeviceType.dt_Meter)
                             {
                                 device.ReadMeterType(dlmsOper);
                             }

@@ -1859,7 +1859,7 @@ namespace SmartSet.Forms.Opal
 
                             // The meter type is read only over a direct connection to a meter
                             // device.
-                            if (Global.connectType == EN_ConnectType.Cnt_Direct &&
+                            if (Global.connectType == EN_ConnectType.ct_Meter &&
                                 device.DeviceType == EN_DeviceType.dt_Meter)
                             {
                                 device.ReadMeterType(dlmsOper);

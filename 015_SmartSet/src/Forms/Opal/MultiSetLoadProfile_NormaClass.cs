@@ -856,7 +856,7 @@ namespace SmartSet.Forms.Opal
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }
-                            if (Global.connectType == EN_ConnectType.ct_Normal && device.DeviceType == EN_DeviceType.dt_Meter)
+                            if (Global.connectType == EN_ConnectType.ct_Meter && device.DeviceType == EN_DeviceType.dt_Meter)
                             {
                                 device.ReadMeterType(dlmsOper);
                             }

@@ -275,7 +275,7 @@ namespace SmartSet.Forms.Read
             // devices on the DoryHK project get the alternate code.
             if(meter is Configure.DeviceClass)
             {
-                if((meter as Configure.DeviceClass).DeviceType == EN_DeviceType.dt_meter)
+                if((meter as Configure.DeviceClass).DeviceType == EN_DeviceType.dt_Meter)
                 {
                     return;
                 }

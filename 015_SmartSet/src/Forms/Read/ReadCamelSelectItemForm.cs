@@ -287,7 +287,7 @@ namespace SmartSet.Forms.Read
                     }
                     break;
                 case MultiBatchFormMessage.Export: 
-                    if (MultiExportType == en_multiExportType.Xml)
+                    if (MultiExportType == 0)
                     {
                         // Adds one Data element per export, with one Item child per successful
                         // read holding Name, OBIS and Value as attributes, under the shared
@@ -310,7 +310,7 @@ namespace SmartSet.Forms.Read
 
                         ResultElement.AppendChild(XmlData);
                     }
-                    else if (MultiExportType == en_multiExportType.Excel)
+                    else if (MultiExportType == 1)
                     {
                         // Replaces any earlier table, so only the latest export's rows are kept.
                         ExportDataTable = new DataTable();

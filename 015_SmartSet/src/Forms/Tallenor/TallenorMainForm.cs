@@ -45,7 +45,7 @@ namespace SmartSet.Forms.Tallenor
             {
                 // Concentrators always get the generic key form regardless of user level; for
                 // meters, only levels 2 and 3 get a form and any other level sees nothing.
-                if (deviceType == EN_DeviceType.Concentrator)
+                if (deviceType == EN_DeviceType.dt_Concentrator)
                 {
                     meterform = new MeterPsForm(dlmsOper, (((ListObject)CurrentItem.Tag)).meter, deviceType);
                 }

@@ -129,7 +129,7 @@ namespace SmartSet.Forms.Configure.TALDAVIO
 
         private void TALDAVIOTamperLimitForm_Load(object sender, EventArgs e)
         {
-            if (this.showType == EN_ShowType.ST_ReadWrite)
+            if (this.showType == EN_ShowType.ST_All)
             {
                 this.btn_Set.Visible = true;
                 // In read-write mode the read button moves 118 pixels left of the set button so

@@ -1,0 +1,415 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using BLL;
+using Melsazo.DLMS;
+using SmartSet.Common.Forms;
+
+namespace SmartSet
+{
+    /// <summary>
+    /// The settings and helpers that Global's readers use: PopulateProjectType, InitMainFormConfig,
+    /// PopulateFrameCounter and the main forms fill them from the ini files and the login.
+    /// </summary>
+    public partial class Global
+    {
+        #region ini sections
+        public const string DriverBySec = "DriverBy";
+        public const string DriverByDiscoverMeterSec = "DriverByDiscoverMeter";
+        public const string EthernetSec = "Ethernet";
+        public const string SecuritySetupSec = "SecuritySetup";
+        public const string ModemSec = "Modem";
+        public const string TCPIPSec = "TCPIP";
+        public const string ByIECmanyFEPs = "ByIECmanyFEPs";
+        public const string CommProfileType = "CommProfileType";
+        public const string DcuProfileObisParam = "DcuProfileObisParam";
+        /// <summary>
+        /// Key of the serial port number in the DriverBy section, named as in ComPortParams.
+        /// </summary>
+        public const string ComPortIdent = "ComPortNumber";
+        public static string AutoGetIpParam_Section;
+        #endregion
+
+        #region project and version (PopulateProjectType, InitMainFormConfig)
+        public static string ProjectVersion;
+        public static EN_MeterSubType meterSubType;
+        public static int iToolType;
+        public static bool IsShowChooseMainForm;
+        public static int MainFormType;
+        public static bool IsShowChooseNBIoTForm;
+        public static bool IsShowChooseSpPPForm;
+        public static bool IsShowCoummunicationLog;
+        public static string ChargePerUnit;
+        public static bool IsNeedDlmsDisconnect;
+        public static bool IsUseGbtInPublicConnWhenGbtConn;
+        public static bool IsNeedDlmsDisconnectInPublicConn;
+        public static string LoadProfileReadbyRangeTotalTime_StartTime;
+        public static string LoadProfileReadbyRangeTotalTime_EndTime;
+        public static bool IsDisconnectControlMethodRemoveOutputstate;
+        public static bool IsCetus02CustomTransfer;
+        public static bool IsKeyPlaintext;
+        public static bool UseOtherDefaultKey;
+        public static bool IsRoseVersion;
+        public static bool IsRoseVersion_UTEModem;
+        public static bool IsRoseVersion_Custom;
+        public static bool IsRoseVersion_Rose02;
+        public static bool IsRoseVersion_CustomOnlySetMAC;
+        public static bool IsRoseVersion_DcuUpgrade;
+        public static string strDefaultLoginUser;
+        public static bool HideSmartSetDB;
+        public static bool IsDeerVersion;
+        public static bool IsIvyVersion;
+        public static bool IsDolphinVersion;
+        public static bool IsDolphinFCCVersion;
+        public static bool IsBeryl06Version;
+        public static bool IsBeryl06VersionOnSite;
+        public static bool IsOpalVersion;
+        public static bool IsSMR5Version;
+        public static bool IsCuskVersion;
+        public static bool IsMars02Version;
+        public static bool IsCetus02Version;
+        public static bool IsCetus02BEVVersion;
+        public static bool IsCetus02ETSVersion;
+        public static bool IsCetus02VersionCustom;
+        public static bool IsCetus02NoABC;
+        public static bool IsCetus05Version;
+        public static bool IsAbeleVersion;
+        public static bool IsAbeleVersionSpecialOption;
+        public static bool IsIvoryVersion;
+        public static bool IsCusk01KeypadVersion;
+        public static bool IsCamelDcuTestVersion;
+        public static bool IsCusk01DINRailVersion;
+        public static bool IsCamelSuperClient;
+        public static bool isSimpleVersion;
+        public static EN_CamelMeterType CamelMeterType;
+        public static EN_IvoryType ivoryType;
+        public static EN_PrepayMode prepayMode;
+        public static EN_TigerMeterType TigerMeterType;
+        public static string productCode;
+        public static bool IsLicense;
+        public static bool IsLicInID;
+        public static string LicGuid;
+        public static DateTime UnLicEndDate;
+        #endregion
+
+        #region connection
+        public static EN_CommType commType;
+        public static EN_ConnectType connectType;
+        public static ConnectResult _connected;
+        public static bool bDedicatedKey;
+        public static bool bGeneral_block_transfer;
+        public static bool bPreEstablished;
+        public static bool bPreEstablished_WithHdlcConn;
+        public static bool bGbtAfterAARQ;
+        public static bool bGeneralProtectionAfterAARQ;
+        public static bool bOption_HLS67_GeneralProtection;
+        public static GeneralProtection GeneralProtectionType;
+        public static bool IsGeneralSigning;
+        public static bool IsShowENCS;
+        public static bool IsSetByENCS;
+        public static int SecuritySuiteId;
+        public static string CallingAeQualifier;
+        public static bool isSecuritySetupVersion0;
+        public static bool IsPublicConnFirst;
+        public static bool IsPublicHideOther;
+        public static bool IsAutoConnDiscFEP;
+        public static bool IsAutoConnDiscDCU;
+        public static bool IsNotCheckRespond;
+        public static bool bWriteDlmsLog;
+        public static bool bShowSetGbtPduSize;
+        public static int GbtPduSize;
+        public static int gModemActived;
+        public static bool AutoGetIpParam_IsShow;
+        public static bool AutoGetIpParam_IsDo;
+        public static bool AutoGetIpParam_bUseBackup;
+        public static string AutoGetIpParam_DefaultPort;
+        public static bool IsGetClientMacAddrFromDBUser;
+        public static ushort MeterPublicMacAddr;
+        public static ushort MeterLLSMacAddr;
+        public static ushort MeterHLSMacAddr;
+        public static ushort MeterUpgradeFwMacAddr;
+        public static ushort DcuPublicMacAddr;
+        public static ushort DcuLLSMacAddr;
+        public static ushort DcuHLSMacAddr;
+        public static ushort DcuUpgradeFwMacAddr;
+        public static ushort CmPublicMacAddr;
+        public static ushort CmLLSMacAddr;
+        public static ushort CmHLSMacAddr;
+        public static ushort CmUpgradeFwMacAddr;
+        public static AutoResetEvent autoResetEvent = new AutoResetEvent(false);
+        #endregion
+
+        #region keys and frame counter
+        public static string sAKey;
+        public static string sBKey;
+        public static string sEKey;
+        public static string sKEK;
+        public static string sLlsKey;
+        public static string sHlsGlobalKey;
+        public static string sHlsUnicastKey;
+        public static string sUpgradeKey;
+        public static string UseOtherDefaultKey_AKey;
+        public static string UseOtherDefaultKey_EKey;
+        public static string UseOtherDefaultKey_HLS;
+        public static string A_SaveTransfer_WrapKey1;
+        public static string A_SaveTransfer_WrapKey2;
+        public static string B_SaveTransfer_WrapKey2;
+        public static string C_SaveTransfer_WrapKey2;
+        public static char C_Default;
+        public static int MaxLength_HlsKey;
+        public static int KeySetSubfield;
+        public static bool IsGetMeterKeysFromHes;
+        public static bool IsNeedSaveToDBWhenSetKeyToMeter;
+        public static Dictionary<string, string> Keylable_TransportKey_dic;
+        public static bool bShowSetFrameCounter;
+        public static bool bLoadFrameCounterByMeterUser;
+        public static bool IsActionFrameCounter;
+        public static bool bReadFrameCounterWhenPublicConn;
+        public static uint FrameCounter;
+        public static string FrameCounterText;
+        public static string FrameCounterDeviceNo_CurrentConnect;
+        public static string FrameCounterDeviceNo_CurrentSelect;
+        public static bool IsBinFileEncrypted;
+        #endregion
+
+        #region profiles, billing and tariffs
+        public static bool IsReadProfile;
+        public static int CapObjIndex;
+        public static bool IsAllClassAttribute;
+        public static bool IsInitColumnsByItems;
+        public static bool IsDevicationClockStatusReadOnly;
+        public static bool bDealCaptureObjsInCaptureObj;
+        public static bool bProfileClockStatus;
+        public static bool bProfileClockDeviation;
+        public static bool bProfileReadByTimeDetail;
+        public static bool bProfileReadBySelectObjs;
+        public static bool bProfilebyRangeCustomCaptureObject;
+        public static bool bProfileShowValueWithScalerUnit;
+        public static bool isCamelLoadProfileSpecial;
+        public static bool isCamelPrisaVexLoadProfileSpecial;
+        public static int tariffnum;
+        public static int DemandTariffNum;
+        public static int DiBTotalTariffNum;
+        public static int IndiaTotalTariffNum;
+        public static int DiBBillingDataCaptureObjCount;
+        public static Color BillClassColor;
+        public static int SecondToDateTime_YearStart;
+        public static bool IsShowDcuBillingDirect;
+        public static bool IsLoadDcuConfigByXML;
+        public static bool IsVisiableDcuConfigByXML;
+        public static string DcuCommTypeDesc_7;
+        public static string DcuLoadProfile;
+        public static string DcuDailyBillingActiveEnergy_Active;
+        public static string DcuDailyBillingActiveEnergy_ImportActive;
+        public static string DcuDailyBillingActiveEnergy_ExportActive;
+        public static string DcuDailyBillingReactiveEnergy_ImportReactive;
+        public static string DcuDailyBillingReactiveEnergy_ExportReactive;
+        public static string DcuDailyBillingReactiveEnergy_Reactive1;
+        public static string DcuDailyBillingReactiveEnergy_Reactive2;
+        public static string DcuDailyBillingReactiveEnergy_Reactive3;
+        public static string DcuDailyBillingReactiveEnergy_Reactive4;
+        public static string DcuDailyBillingApparentEnergy_ImportS;
+        public static string DcuDailyBillingApparentEnergy_ExportS;
+        public static string DcuDailyBillingMaximumDemand_Channel1;
+        public static string DcuDailyBillingMaximumDemand_Channel2;
+        public static string DcuDailyBillingDemandDeviation;
+        public static string DcuMonthlyBillingActiveEnergy_Active;
+        public static string DcuMonthlyBillingActiveEnergy_ImportActive;
+        public static string DcuMonthlyBillingActiveEnergy_ExportActive;
+        public static string DcuMonthlyBillingReactiveEnergy_ImportReactive;
+        public static string DcuMonthlyBillingReactiveEnergy_ExportReactive;
+        public static string DcuMonthlyBillingReactiveEnergy_Reactive1;
+        public static string DcuMonthlyBillingReactiveEnergy_Reactive2;
+        public static string DcuMonthlyBillingReactiveEnergy_Reactive3;
+        public static string DcuMonthlyBillingReactiveEnergy_Reactive4;
+        public static string DcuMonthlyBillingApparentEnergy_ImportS;
+        public static string DcuMonthlyBillingApparentEnergy_ExportS;
+        public static string DcuMonthlyBillingMaximumDemand_Channel1;
+        public static string DcuMonthlyBillingMaximumDemand_Channel2;
+        public static string DcuMonthlyBillingDemandDeviation;
+        #endregion
+
+        #region files, language and interface
+        public static string XMLFunctionListsFilePath;
+        public static string XMLFunctionListsFilePathDCU;
+        public static string mars_xml_path;
+        public static string PduLogPathFileName;
+        public static bool IsUseLanguage;
+        public static string LanguageType;
+        public static bool LanguageXml;
+        public static string[] LanguageList;
+        public static Language.LanguageClass myLanguageClass;
+        public static string dateymd;
+        public static string datedmy;
+        public static string Sys_Config;
+        public static string Sys_Read;
+        public static string Sys_Command;
+        public static string LoginName;
+        public static string DeviceNo;
+        public static List<AccessRight.FunctionClass> functionList;
+        public static MeterClass meterFromXml;
+        public static Dictionary<object, object> GlobalDictionary;
+        public static bool DBModify;
+        public static bool IsSaveWhenOpen;
+        public static bool IsSetUserTreeNodesItemClickAdd;
+        public static bool CamelNextFormNow;
+        public static bool CamelNextFormNowWithError;
+        public static bool bCGIOptionForm;
+        public static bool bRefreshDevices;
+        public static bool bShowConfigTreeViewHelp;
+        public static bool bShowConfigTreeViewSearch;
+        public static int RefreshInterval;
+        #endregion
+
+        public static string OBISCode2Hex(string OBISCodeNumber)
+        {
+            return SmartSet.Common.Common.OBISCode2Hex(OBISCodeNumber);
+        }
+
+        public static string Hex2OBISCode(string HexCode)
+        {
+            return SmartSet.Common.Common.Hex2OBISCode(HexCode);
+        }
+
+        /// <summary>
+        /// Pushes the communication settings of config.ini into the operator's DLMS layer.
+        /// </summary>
+        public static void PopulateParam(DLMSOperator dlmsOper)
+        {
+            new ParamsGet().GetAllCommunicationParams(dlmsOper.GetClassDLMS);
+        }
+
+        /// <summary>
+        /// Client addresses per user level, from the MacAddress section; each key is named as its
+        /// field, and an absent key gives the public client address 16.
+        /// </summary>
+        public static void PopulateMacAddr(IniFile inifile)
+        {
+            MeterPublicMacAddr = (ushort)inifile.ReadInteger("MacAddress", "MeterPublicMacAddr", 16);
+            MeterLLSMacAddr = (ushort)inifile.ReadInteger("MacAddress", "MeterLLSMacAddr", 16);
+            MeterHLSMacAddr = (ushort)inifile.ReadInteger("MacAddress", "MeterHLSMacAddr", 16);
+            MeterUpgradeFwMacAddr = (ushort)inifile.ReadInteger("MacAddress", "MeterUpgradeFwMacAddr", 16);
+            DcuPublicMacAddr = (ushort)inifile.ReadInteger("MacAddress", "DcuPublicMacAddr", 16);
+            DcuLLSMacAddr = (ushort)inifile.ReadInteger("MacAddress", "DcuLLSMacAddr", 16);
+            DcuHLSMacAddr = (ushort)inifile.ReadInteger("MacAddress", "DcuHLSMacAddr", 16);
+            DcuUpgradeFwMacAddr = (ushort)inifile.ReadInteger("MacAddress", "DcuUpgradeFwMacAddr", 16);
+            CmPublicMacAddr = (ushort)inifile.ReadInteger("MacAddress", "CmPublicMacAddr", 16);
+            CmLLSMacAddr = (ushort)inifile.ReadInteger("MacAddress", "CmLLSMacAddr", 16);
+            CmHLSMacAddr = (ushort)inifile.ReadInteger("MacAddress", "CmHLSMacAddr", 16);
+            CmUpgradeFwMacAddr = (ushort)inifile.ReadInteger("MacAddress", "CmUpgradeFwMacAddr", 16);
+        }
+
+        /// <summary>
+        /// Meter default keys from the DefaultKey section, stored encrypted like the DCU keys in
+        /// DCUDefaultKey; each key is named as its field, and an absent key leaves the field as it
+        /// is.
+        /// </summary>
+        public static void PopulateDefaultKey(IniFile inifile)
+        {
+            sKEK = ReadDefaultKey(inifile, "sKEK", sKEK);
+            sLlsKey = ReadDefaultKey(inifile, "sLlsKey", sLlsKey);
+            sHlsUnicastKey = ReadDefaultKey(inifile, "sHlsUnicastKey", sHlsUnicastKey);
+            sHlsGlobalKey = ReadDefaultKey(inifile, "sHlsGlobalKey", sHlsGlobalKey);
+            sEKey = ReadDefaultKey(inifile, "sEKey", sEKey);
+            sAKey = ReadDefaultKey(inifile, "sAKey", sAKey);
+            sBKey = ReadDefaultKey(inifile, "sBKey", sBKey);
+            sUpgradeKey = ReadDefaultKey(inifile, "sUpgradeKey", sUpgradeKey);
+        }
+
+        private static string ReadDefaultKey(IniFile inifile, string name, string current)
+        {
+            if (!inifile.ValueExists("DefaultKey", name))
+                return current;
+            return EncryDecryLib.EncryDecry.AES128Decrypt(inifile.ReadString("DefaultKey", name, ""));
+        }
+
+        /// <summary>
+        /// Reads one attribute with a GetRequest built from the XML form and returns the children
+        /// of the reply's Data element.
+        /// </summary>
+        public static XmlNodeList Read_GetXmlNodeList_BySendXML(DLMSOperator dlmsOper, string obis, int classId, int attrId)
+        {
+            Melsazo.DLMS.ClassData classData = dlmsOper.GetClassDLMS._classDLMS.ClassData;
+            classData.ClassID = (ushort)classId;
+            classData.OBISCode = obis;
+            classData.AttributeID = (byte)attrId;
+            return classData.Read_GetXmlNodeList_BySendXML();
+        }
+
+        /// <summary>
+        /// Writes data (an element of xmldoc) to one attribute with a SetRequest.
+        /// </summary>
+        public static bool Set_DirectlySendAndRecvXml(XmlDocument xmldoc, DLMSOperator dlmsOper, string obis, int classId, int attrId, XmlElement data)
+        {
+            Melsazo.DLMS.ClassData classData = dlmsOper.GetClassDLMS._classDLMS.ClassData;
+            classData.ClassID = (ushort)classId;
+            classData.OBISCode = obis;
+            classData.AttributeID = (byte)attrId;
+            return classData.Set_DirectlySendAndRecvXml(xmldoc, data);
+        }
+
+        /// <summary>
+        /// Marks a function form as embedded, so it shows inside its host and not as a window of
+        /// its own.
+        /// </summary>
+        internal static void SetChildForm(BasicForm form)
+        {
+            if (form != null && !form.IsDisposed)
+            {
+                form.TopLevel = false;
+                form.FormBorderStyle = FormBorderStyle.None;
+            }
+        }
+
+        /// <summary>
+        /// Adds childform as a new tab page titled title on parentform, creating the parent's tab
+        /// control with its first child. The child shares the parent's callbacks and show type, as
+        /// in AddChildToParentFormMDI. Returns the number of tabs, 0 when either form is null.
+        /// </summary>
+        internal static int AddChildToParentForm(BasicForm childform, BasicForm parentform, string title)
+        {
+            if (null == childform || null == parentform)
+                return 0;
+
+            TabControl tabControl = FindTabControlInForm(parentform);
+            if (tabControl == null)
+            {
+                tabControl = new TabControl();
+                tabControl.Dock = DockStyle.Fill;
+                parentform.Controls.Add(tabControl);
+            }
+            TabPage page = new TabPage(title);
+            tabControl.TabPages.Add(page);
+
+            childform.FormBorderStyle = FormBorderStyle.None;
+            childform.TopLevel = false;
+            childform.onDelagateClose = parentform.onDelagateClose;
+            childform.onDelegateRec = parentform.onDelegateRec;
+            childform.onDelegateRecState = parentform.onDelegateRecState;
+            childform.showType = parentform.showType;
+            childform.Parent = page;
+            childform.Dock = DockStyle.Fill;
+            childform.Show();
+
+            return tabControl.TabPages.Count;
+        }
+
+        /// <summary>
+        /// The tab control that AddChildToParentForm placed on the form, or null.
+        /// </summary>
+        internal static TabControl FindTabControlInForm(BasicForm form)
+        {
+            if (form == null)
+                return null;
+            foreach (Control control in form.Controls)
+            {
+                if (control is TabControl)
+                    return (TabControl)control;
+            }
+            return null;
+        }
+    }
+}

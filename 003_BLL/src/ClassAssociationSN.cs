@@ -1,7 +1,6 @@
 using System;
 using Utils;
 using Utils.DBUtility;
-using Utils.XmlRWUtility;
 
 namespace BLL
 {

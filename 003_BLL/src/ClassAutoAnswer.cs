@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Melsazo.DLMS;
 using Utils;
 using Utils.DBUtility;
-using Utils.XmlRWUtility;
 
 namespace BLL
 {

@@ -17,7 +17,7 @@ namespace BLL
 
         public abstract bool Get();
         public abstract bool Set();
-        public abstract bool ReadFromHHU(object classobj);
+        public virtual bool ReadFromHHU(object classobj) { return false; }
 
 
         #region public get and set

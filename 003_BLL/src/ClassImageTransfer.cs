@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Melsazo.DLMS;
 using System.IO;
-using DataBaseLib;
 using System.IO.Compression;
 using EncryDecryLib;
 namespace BLL

@@ -38,7 +38,7 @@ namespace BLL
      
         public ClassMessageHandler(ClassDLMS dlms) : base(dlms) { classId = 60; }
         override
-        public bool Get()
+        public override bool Get()
         {
             DLMS._classDLMS.ClassMessageHandler.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMessageHandler.AttributeID = this.AttributeID;
@@ -86,7 +86,7 @@ namespace BLL
         }
 
         override
-        public bool Set()
+        public override bool Set()
         {
             DLMS._classDLMS.ClassMessageHandler.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMessageHandler.AttributeID = this.AttributeID;

@@ -158,10 +158,8 @@ namespace BLL
         {
             try
             {
-                // These reads use an empty key name, while ParamsSet writes the keys
-                // "ComPortNumber" and "Echoing".
-                comPort.ComPortNumber = inifiles.ReadInteger(ComPortSection, "", 1);
-                comPort.Echoing = inifiles.ReadBool(ComPortSection, "", false);
+                comPort.ComPortNumber = inifiles.ReadInteger(ComPortSection, "ComPortNumber", 1);
+                comPort.Echoing = inifiles.ReadBool(ComPortSection, "Echoing", false);
             }
             catch (Exception ex)
             {

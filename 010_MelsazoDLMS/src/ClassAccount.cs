@@ -1,5 +1,3 @@
-using Helpers;
-using Gurux.DLMS.ManufacturerSettings;
 using System;
 using System.Collections.Generic;
 using System.Collections;

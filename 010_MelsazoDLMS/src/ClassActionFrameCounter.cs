@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using KEYS.AppLib;
+using Melsazo.DLMS;
 using System.Xml;
 using System.Windows.Forms;
 using System.Security.Cryptography;

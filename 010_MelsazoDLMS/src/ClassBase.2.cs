@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Melsazo.DLMS.ClassElement;
 
 namespace Melsazo.DLMS
 {

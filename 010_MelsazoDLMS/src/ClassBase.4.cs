@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Melsazo.DLMS.Common;
 
 namespace Melsazo.DLMS
 {
@@ -643,7 +642,7 @@ namespace Melsazo.DLMS
         /// <param name="outXmlText">转换成Xml形式输出的字符串</param>
         /// <param name="xmlType">需要转换的数据报文流类型</param>
         /// <returns>转换是否成功的标志</returns>
-        protected bool BuildXmlTextFromObjectType(List<EC.Model.UsersAndActionsElement> list, ref string outXmlText, XmlType xmlType)
+        protected bool BuildXmlTextFromObjectType(List<UsersAndActionsElement> list, ref string outXmlText, XmlType xmlType)
         {
             // Encodes each user/action pair as a structure of the user id and a nested two-element
             // script reference (logical name, selector).
@@ -653,10 +652,10 @@ namespace Melsazo.DLMS
             xmlA_t.Value = list.Count.ToString("X4");
             xmlE_t.SetAttributeNode(xmlA_t);
 
-            foreach (EC.Model.UsersAndActionsElement temp in list)
+            foreach (UsersAndActionsElement temp in list)
             {
                 // The alias refers to the same element, so nothing is copied.
-                EC.Model.UsersAndActionsElement usersAndActions = temp;
+                UsersAndActionsElement usersAndActions = temp;
                 XmlElement xmlE_a = xmlDoc.CreateElement("Structure");
                 XmlAttribute xmlA_a = xmlDoc.CreateAttribute("Qty");
                 xmlA_a.Value = "0002"; //2个元素
@@ -727,7 +726,7 @@ namespace Melsazo.DLMS
         /// <param name="outXmlText">转换成Xml形式输出的字符串</param>
         /// <param name="xmlType">需要转换的数据报文流类型</param>
         /// <returns>转换是否成功的标志</returns>
-        protected bool BuildXmlTextFromObjectType(List<EC.Model.AllowedCallersElement> list, ref string outXmlText, XmlType xmlType)
+        protected bool BuildXmlTextFromObjectType(List<AllowedCallersElement> list, ref string outXmlText, XmlType xmlType)
         {
             // Encodes allowed callers as an array of (caller id, call type) pairs, in list order.
             XmlDocument xmlDoc = new XmlDocument();
@@ -736,7 +735,7 @@ namespace Melsazo.DLMS
             xmlA_t.Value = list.Count.ToString("X4");
             xmlE_t.SetAttributeNode(xmlA_t);
 
-            foreach (EC.Model.AllowedCallersElement temp in list)
+            foreach (AllowedCallersElement temp in list)
             {
                 XmlElement xmlE_a = xmlDoc.CreateElement("Structure");
                 XmlAttribute xmlA_a = xmlDoc.CreateAttribute("Qty");

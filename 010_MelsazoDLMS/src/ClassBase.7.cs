@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using Melsazo;
-using Melsazo.Utility;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 

@@ -4,13 +4,6 @@ using System.Xml;
 using System.Collections;
 namespace Melsazo.DLMS
 {
-    public enum XmlType
-    {
-        None = 0,
-        SetRequestNormal = 1,
-        ActionRequestNormal = 2,
-    }
-
     abstract public partial class ClassBase : System.ICloneable
     {
         protected bool BuildXmlTextFromObjectType(Struct_C123_EntryData data, ref string xmlText,XmlType buildType)

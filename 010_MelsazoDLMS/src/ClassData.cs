@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Melsazo.MeterBase;
 
 namespace Melsazo.DLMS
 {

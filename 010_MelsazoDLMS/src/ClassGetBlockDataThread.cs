@@ -134,7 +134,7 @@ namespace Melsazo.DLMS
                 // zeroed, so the finally block does not free it twice.
                 Marshal.FreeHGlobal(unmanagedArray);
                 unmanagedArray = IntPtr.Zero;
-                if (Error_Out.ErrorKind != CosemAPI.ErrorPduKind.NoError)
+                if (Error_Out.ErrorKind != CosemAPI.XMLPDU_NO_ERROR)
                 {
                     ClassDLMS.resMessage = Error_Out.ErrorMessage;
                     UsefulFunction.SaveLog(("KFCosem_PduToXml Error:").PadRight(30) + Error_Out.ErrorMessage, "", true); 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using KEYS.AppLib;
+using Melsazo.DLMS;
 using System.Windows.Forms;
 
 

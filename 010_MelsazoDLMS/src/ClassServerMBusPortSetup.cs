@@ -5,8 +5,8 @@ using System.Collections;
 namespace Melsazo.DLMS
 {
     /// <summary>
-    /// Reads attributes of the wired sub-meter port object on the meter. There is no SetRequest
-    /// override here, so writes go through whatever the base class provides.
+    /// Reads attributes of the wired sub-meter port object on the meter. Writing is not supported:
+    /// SetRequest sends nothing and returns false.
     /// </summary>
     public class ClassServerMBusPortSetup : ClassBase
     {
@@ -40,6 +40,10 @@ namespace Melsazo.DLMS
             classId = (byte)CIClass.ServerMBusPortSetup;
         }
         #endregion
+        public override bool SetRequest()
+        {
+            return false;
+        }
         #region GetRequest
         public override bool GetRequest()
         {

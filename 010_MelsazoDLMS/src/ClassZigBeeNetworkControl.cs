@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Collections;
-using D;
 
 namespace Melsazo.DLMS
 {

@@ -1,7 +1,5 @@
 namespace Melsazo.DLMS
 {
-    using Melsazo.DLMS.BaseUtils;
-    using Melsazo.DLMS.Protocol.DLMS;
     using System.IO.Ports;
     using System.Windows.Forms;
 

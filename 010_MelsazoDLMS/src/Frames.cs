@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Melsazo.CMDHelper.Enumeration;
-using Melsazo.Communication;
 using System;
-using MELSAZO.DLMS.LocalLibrary;
 
 namespace Melsazo.DLMS {
     /// <summary>

@@ -229,6 +229,21 @@ namespace Melsazo.DLMS
         }
         
         /// <summary>
+        /// Relays to the remote concentrator named by RemoteDeviceAddress: true only when the
+        /// front-end server lists it online; from then on frames go to that address.
+        /// </summary>
+        public bool ConnectRemoteDcu()
+        {
+            if (!GetInformations())
+                return false;
+            string remote = this.gprsParams.RemoteDeviceAddress;
+            if (!this.onlineCon.Exists(c => c.ConAddress.TrimEnd('\0') == remote))
+                return false;
+            this.fepWrapLayer.SetLogicalAddress(remote);
+            return true;
+        }
+
+        /// <summary>
         /// Return codes are 0 for success, -1 for a send failure or timeout with no reconnect
         /// handler, and -2 for not connected or a failed reconnect. On success the caller owns
         /// inDlmsData, which is allocated with AllocHGlobal and must be released with FreeHGlobal.

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Melsazo;
 
-using Melsazo.EMSystem;
 
 
 

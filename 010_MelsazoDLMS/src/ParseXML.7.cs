@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
-using Melsazo.DLMS.Cosem;
-using Melsazo.DLMS.Localization;
 
 
 namespace Melsazo.DLMS

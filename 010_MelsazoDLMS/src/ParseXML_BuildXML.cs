@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Windows.Forms;
-using Common;
 
 namespace Melsazo.DLMS
 {

@@ -17,7 +17,6 @@ using Org.BouncyCastle.Crypto.Signers;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Math.EC;
 using Org.BouncyCastle.Security;
-using RFC3394Plus;
 using Melsazo.DLMS.Interface;
 
 namespace Melsazo.DLMS
@@ -90,7 +89,7 @@ namespace Melsazo.DLMS
 
         //为客户端的通信层准备的
         private HdlcLayer hdlcLy;
-        private GprsLayer gprsLy;
+        private GprsLayerFepNew gprsLy;
         private GprsLayerFepNew gprsLyFepNew;
         private DirectlyGprs directlyGprsLy;
         private FeignGprs feignGprsLy;
@@ -444,7 +443,7 @@ namespace Melsazo.DLMS
         internal ProtocolManager(CommunicationParameters CommPrama)
         {
             this.communicationParam = CommPrama;
-            this.gprsLy = new GprsLayer();
+            this.gprsLy = new GprsLayerFepNew();
 
             this.gprsLy.OnReconnect = new NeedReconnect(this.DlmsReconnect);
             this.gprsLyFepNew = new GprsLayerFepNew();

@@ -1,4 +1,3 @@
-using Melsazo.DLMS.StandardProtocol.BOP;
 
 
 namespace Melsazo.DLMS

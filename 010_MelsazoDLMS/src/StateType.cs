@@ -7,5 +7,8 @@ namespace Melsazo.DLMS
     {
         Connected = 0,
         Disconnected = 1,
+        Connecting = 2,
+        Open = 3,
+        ErrorInfo = 4,
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using D;
 
 namespace Melsazo.DLMS.SelfDefineClass
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using D;
 
 namespace Melsazo.DLMS.SelfDefineClass
 {

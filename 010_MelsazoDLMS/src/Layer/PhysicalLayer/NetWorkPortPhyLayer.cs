@@ -9,7 +9,7 @@ namespace Melsazo.DLMS.Layer.PhysicalLayer
         {
             // Both TCP and TCPV6 use the same TCP port class, which is given the type; any other
             // socket type is refused.
-            if (sType == ScoketType.TCP)
+            if (sType == ScoketType.TCPV4)
             { 
                 _NetWorkPort=new NetWorkPortTCP(sType);
             }

@@ -1,5 +1,4 @@
 using Melsazo.DLMS.Layer.PhysicalLayer;
-using SmartMeters.Common;
 using System;
 using System.Collections.Generic;
 

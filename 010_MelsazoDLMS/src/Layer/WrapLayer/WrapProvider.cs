@@ -1,5 +1,4 @@
 using Melsazo.DLMS.Layer.ProtocolLayer;
-using SmartMeters.Common;
 using System;
 
 namespace Melsazo.DLMS.Layer.WrapLayer

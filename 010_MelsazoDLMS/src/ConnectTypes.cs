@@ -1,0 +1,112 @@
+using System;
+using System.Text;
+
+namespace Melsazo.DLMS
+{
+    /// <summary>Hands one formatted line of link traffic to the listener.</summary>
+    public delegate void CommunicationLog(string commData);
+
+    /// <summary>Tells the listener the link state has changed.</summary>
+    public delegate void DLMSStateChange(StateType state);
+
+    /// <summary>State code reported by a GPRS/TCP connection.</summary>
+    public delegate void GprsStateChange(uint stateCode);
+
+    /// <summary>Identification of the meter after the association (answers whether it passed).</summary>
+    public delegate bool Identification();
+
+    /// <summary>Outcome of a connect request.</summary>
+    public enum ConnectResult
+    {
+        ConnectOk = 0,
+        LicError,
+        ConnectInvalid,
+        CommportError,
+        HdlcError,
+        GprsError,
+        DlmsConnectFail,
+    }
+
+    /// <summary>
+    /// One device that the front-end server reports online: a 50-byte record of a 32-byte
+    /// address (NUL padded), 4-byte IP, 2-byte port and two 6-byte times.
+    /// </summary>
+    public class ConInfo
+    {
+        public string ConAddress;
+
+        public static ConInfo Parse(byte[] record)
+        {
+            ConInfo info = new ConInfo();
+            info.ConAddress = Encoding.ASCII.GetString(record, 0, Math.Min(32, record.Length));
+            return info;
+        }
+    }
+
+    /// <summary>A client session of the front-end server.</summary>
+    public class ClientInfo
+    {
+    }
+
+    /// <summary>Result codes of the wrapper header check and of the front-end server.</summary>
+    public enum CommunicationResultCode
+    {
+        ERR_OK = 0,
+        ERR_INVLAID,
+        ERR_DATALINK,
+        ERR_01, ERR_02, ERR_03, ERR_04, ERR_05, ERR_06, ERR_08, ERR_09, ERR_10, ERR_11, ERR_12, ERR_13,
+        ERR_FRONT_01, ERR_FRONT_02, ERR_FRONT_03, ERR_FRONT_04, ERR_FRONT_05, ERR_FRONT_11, ERR_FRONT_12, ERR_FRONT_13,
+        ERR_FRONT_A0, ERR_FRONT_A1,
+    }
+
+    /// <summary>Authentication level of the application association.</summary>
+    public enum ApplicationConnectType
+    {
+        LowestSecurity = 0,
+        LowSecurity = 1,
+        HighSecurity = 2,
+    }
+
+    /// <summary>Mechanism used for high-level security (HLS) authentication.</summary>
+    public enum AlgorithmTypeInHighSecurity
+    {
+        AT_Default = 0,
+        AT_MD5 = 3,
+        AT_SHA1 = 4,
+        AT_GMAC = 5,
+        AT_SHA256 = 6,
+        AT_ECDSA = 7,
+    }
+
+    /// <summary>How APDUs are ciphered.</summary>
+    public enum GeneralProtection
+    {
+        General_None = 0,
+        Service_Specific_Ciphering,
+        General_Glo_Ciphering,
+        General_Ded_Ciphering,
+        General_Ciphering,
+    }
+
+    public enum GeneralCiphering
+    {
+        C0e2s = 0,
+    }
+
+    /// <summary>Whether the invocation counter is stepped when a frame is sent or when one is received.</summary>
+    public enum Enum_FrameCounterPlusTime
+    {
+        PlusInSend = 0,
+        PlusInRecv = 1,
+    }
+
+    public enum EncryptType
+    {
+        AES = 0,
+    }
+
+    public enum GBTType
+    {
+        Normal = 0,
+    }
+}

@@ -17,9 +17,9 @@ namespace Melsazo.DLMS
         /// These three type codes go to the XML builders along with the start times and the
         /// switch-over time. They decide how those values are encoded when they are written.
         /// </summary>
-        private int seasonProfileStartTimeDataType       = (int)PDUTYPE.DATATYPE_OCTET_STRING; //9
-        private int dayProfileStartTimeDataType          = (int)PDUTYPE.DATATYPE_OCTET_STRING; //9
-        private int dateTimeDataType                     = (int)PDUTYPE.DATATYPE_OCTET_STRING; //9
+        private int seasonProfileStartTimeDataType       = (int)RegisterTypeEx.OctetString; //9
+        private int dayProfileStartTimeDataType          = (int)RegisterTypeEx.OctetString; //9
+        private int dateTimeDataType                     = (int)RegisterTypeEx.OctetString; //9
         private string activeCalendarName                = null;
         private List<SeasonProfile> activeSeasonProfileTable = null;
         private List<WeekProfile> activeWeekProfileTable     = null;
@@ -32,7 +32,7 @@ namespace Melsazo.DLMS
         /// The list fields stay null when the parameterless constructor is used. Only the ClassDLMS
         /// constructor allocates empty lists.
         /// </summary>
-        private CustomDateTime activePassiveCalendarTime     = null;
+        private CustomDateTime activePassiveCalendarTime;
         /// <summary>
         /// for setting DayProfileList, records the result of each day profile set separately.
         /// </summary>

@@ -65,7 +65,7 @@ namespace Melsazo.DLMS
         public ClassAssociationLN(ClassDLMS DLMS)
            : base(DLMS)
         {            
-            classId = (int)ClassIDName.ASSOCIATION_LN;           
+            classId = (int)CosemClassId.AssociationLN;           
         }
 
         /// <summary>

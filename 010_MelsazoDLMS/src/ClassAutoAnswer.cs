@@ -68,7 +68,7 @@ namespace Melsazo.DLMS
         public ClassAutoAnswer(ClassDLMS dlms)
             : base(dlms)
         {
-            classId = (int)ClassIDName.AUTO_ANSWER;
+            classId = (int)CosemClassId.AutoAnswer;
         }
         /// <summary>
         /// Builds an object without a protocol link, so no request can be sent from it.

@@ -21,7 +21,7 @@ namespace Melsazo.DLMS
         public ClassAutoConnect(ClassDLMS cdlms)
             : base(cdlms)
         {
-            classId = (int)ClassIDName.AUTO_CONNECT;
+            classId = (int)CosemClassId.AutoConnect;
         }
         public ClassAutoConnect()
         {

@@ -96,7 +96,7 @@ namespace Melsazo.DLMS
             byte Priority = this.ClDLMS.CommunicationParam.AARQParam.ConfirmService ? (byte)(129 | 0x40) : (byte)129;
             string sendXml = ParseXML.BuildGetRequestNormal(Priority, objectInstance);
             string recvXml = "";
-            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
             {
                 return false;
             }
@@ -104,7 +104,7 @@ namespace Melsazo.DLMS
             Hashtable dataBlock = new Hashtable();
             // A successful parse may still be one block of a longer reply, so GetBlockData gathers
             // the rest; if parsing fails, the raw table goes on to the checks below.
-            if (ParseXML.ParseXmlToData(ref recvXml, objectList, out data))
+            if (ParseXML.ParseXmlToData(ref recvXml, objectList, ref data))
             {
                 dataBlock = this.ClDLMS.ProtocolManager.GetBlockData(data, objectList, false);
             }
@@ -178,30 +178,30 @@ namespace Melsazo.DLMS
             switch (this.AttributeID)
             {                
                 case 2:
-                    valid = base.BuildXmlTextFromObjectType(this._protection_buffer, out sendXml, XmlType.SetRequestNormal);
+                    valid = base.BuildXmlTextFromObjectType(this._protection_buffer, ref sendXml, XmlType.SetRequestNormal);
                     break;
 
                 case 3:
-                    valid = base.BuildXmlTextFromObjectType(this._protection_object_list, out sendXml, XmlType.SetRequestNormal);
+                    valid = base.BuildXmlTextFromObjectType(this._protection_object_list, ref sendXml, XmlType.SetRequestNormal);
                     break;
 
                 case 4:
-                    valid = base.BuildXmlTextFromObjectType(this._protection_parameters_get, out sendXml, XmlType.SetRequestNormal);
+                    valid = base.BuildXmlTextFromObjectType(this._protection_parameters_get, ref sendXml, XmlType.SetRequestNormal);
                     break;
                 case 5:
-                    valid = base.BuildXmlTextFromObjectType(this._protection_parameters_set, out sendXml, XmlType.SetRequestNormal);
+                    valid = base.BuildXmlTextFromObjectType(this._protection_parameters_set, ref sendXml, XmlType.SetRequestNormal);
                     break;
                 case 6:
                     // Only attribute 6 is encoded as an enum; the others use the type-driven
                     // default encoding.
-                    valid = base.BuildXmlTextFromObjectType(this._required_protection, out sendXml, XmlType.SetRequestNormal, RegisterType.Enum);
+                    valid = base.BuildXmlTextFromObjectType(this._required_protection, ref sendXml, XmlType.SetRequestNormal, RegisterType.Enum);
                     break;
             }
             if (!valid)
             {
                 return false;
             }
-            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
             {
                 return false;
             }
@@ -224,9 +224,9 @@ namespace Melsazo.DLMS
             string recvXml = "";
             // MethodID must be set before building the XML, which reads it to address the method.
             this.MethodID = 1;
-            if (base.BuildXmlTextFromObjectType(inParam, out sendXml, XmlType.ActionRequestNormal))
+            if (base.BuildXmlTextFromObjectType(inParam, ref sendXml, XmlType.ActionRequestNormal))
             {
-                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
                 {
                     return false;
                 }
@@ -271,9 +271,9 @@ namespace Melsazo.DLMS
             this.MethodID = 2;
             string sendXml = "";
             string recvXml = "";
-            if (base.BuildXmlTextFromObjectType(data, out sendXml, XmlType.ActionRequestNormal))
+            if (base.BuildXmlTextFromObjectType(data, ref sendXml, XmlType.ActionRequestNormal))
             {
-                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
                 {
                     return false;
                 }
@@ -299,9 +299,9 @@ namespace Melsazo.DLMS
             string sendXml = "";
             string recvXml = "";
             this.MethodID = 3;
-            if (base.BuildXmlTextFromObjectType(inParam, out sendXml, XmlType.ActionRequestNormal))
+            if (base.BuildXmlTextFromObjectType(inParam, ref sendXml, XmlType.ActionRequestNormal))
             {
-                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
                 {
                     return false;
                 }

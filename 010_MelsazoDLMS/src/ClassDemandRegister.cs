@@ -168,15 +168,15 @@ namespace Melsazo.DLMS
                 {
                     this.LogicalName = (string)receieveValue["Data1"];
                 }
-                else if (info.AttrID == (byte)Registers.AttrID.CurrentAverageValue)
+                else if (info.AttrID == (byte)AttrID.CurrentAverageValue)
                 {
                     this.currentAverageValue = receieveValue["Data1"];
                 }
-                else if (info.AttrID == (byte)Registers.AttrID.LastAverageValue)
+                else if (info.AttrID == (byte)AttrID.LastAverageValue)
                 {
                     this.lastAverageValue =receieveValue["Data1"];
                 }
-                else if (info.AttrID == (byte)Registers.AttrID.Scaler_unit)
+                else if (info.AttrID == (byte)AttrID.Scaler_unit)
                 {
                     if (receieveValue["Data1"] != null)
                     {
@@ -190,11 +190,11 @@ namespace Melsazo.DLMS
                         return false;
                     }
                 }
-                else if (info.AttrID == (byte)Registers.AttrID.Status)
+                else if (info.AttrID == (byte)AttrID.Status)
                 {
                     this.status = receieveValue["Data1"];
                 }
-                else if (info.AttrID == (byte)Registers.AttrID.CaptureTime)
+                else if (info.AttrID == (byte)AttrID.CaptureTime)
                 {
                     if (receieveValue["Data1"] != null)
                     {
@@ -205,7 +205,7 @@ namespace Melsazo.DLMS
                         return false;
                     }
                 }
-                else if (info.AttrID == (byte)Registers.AttrID.StartTimeCurrent)
+                else if (info.AttrID == (byte)AttrID.StartTimeCurrent)
                 {
                     if (receieveValue["Data1"] != null)
                     {

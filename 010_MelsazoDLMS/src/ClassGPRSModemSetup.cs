@@ -138,7 +138,7 @@ namespace Melsazo.DLMS
             }
             else if (AttributeID == 3)
             {
-                return SetIntegerRequest(pinCode, Helpers.RegisterType.LongUnsigned);
+                return SetIntegerRequest(pinCode, RegisterType.LongUnsigned);
             }
             else if (AttributeID == 4)
             {

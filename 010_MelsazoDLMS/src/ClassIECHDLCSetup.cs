@@ -181,35 +181,35 @@ namespace Melsazo.DLMS
         {
             if (AttributeID == 2)
             {
-                return SetIntegerRequest(commSpeed, Helpers.RegisterType.Enum);
+                return SetIntegerRequest(commSpeed, RegisterType.Enum);
             }
             else if (AttributeID == 3)
             {
-                return SetIntegerRequest(windowSizeTransmit, Helpers.RegisterType.Unsigned);
+                return SetIntegerRequest(windowSizeTransmit, RegisterType.Unsigned);
             }
             else if (AttributeID == 4)
             {
-                return SetIntegerRequest(windowSizeReceive, Helpers.RegisterType.Unsigned);
+                return SetIntegerRequest(windowSizeReceive, RegisterType.Unsigned);
             }
             else if (AttributeID == 5)
             {
-                return SetIntegerRequest(maxInfoFieldLengthTransmit, Helpers.RegisterType.LongUnsigned);
+                return SetIntegerRequest(maxInfoFieldLengthTransmit, RegisterType.LongUnsigned);
             }
             else if (AttributeID == 6)
             {
-                return SetIntegerRequest(maxInfoFieldLengthReceive, Helpers.RegisterType.LongUnsigned);
+                return SetIntegerRequest(maxInfoFieldLengthReceive, RegisterType.LongUnsigned);
             }
             else if (AttributeID == 7)
             {
-                return SetIntegerRequest(interOctetTimeOut, Helpers.RegisterType.LongUnsigned);
+                return SetIntegerRequest(interOctetTimeOut, RegisterType.LongUnsigned);
             }
             else if (AttributeID == 8)
             {
-                return SetIntegerRequest(inactivityTimeOut, Helpers.RegisterType.LongUnsigned);
+                return SetIntegerRequest(inactivityTimeOut, RegisterType.LongUnsigned);
             }
             else if (AttributeID == 9)
             {
-                return SetIntegerRequest(deviceAddress, Helpers.RegisterType.LongUnsigned);
+                return SetIntegerRequest(deviceAddress, RegisterType.LongUnsigned);
             }
             else
             {

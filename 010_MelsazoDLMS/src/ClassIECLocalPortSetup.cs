@@ -190,19 +190,19 @@ namespace Melsazo.DLMS
         {
             if (AttributeID == 2)
             {
-                return SetIntegerRequest(defaultMode, Helpers.RegisterType.Enum);
+                return SetIntegerRequest(defaultMode, RegisterType.Enum);
             }
             else if (AttributeID == 3)
             {
-                return SetIntegerRequest(defaultBaud, Helpers.RegisterType.Enum);
+                return SetIntegerRequest(defaultBaud, RegisterType.Enum);
             }
             else if (AttributeID == 4)
             {
-                return SetIntegerRequest(propBaud, Helpers.RegisterType.Enum);
+                return SetIntegerRequest(propBaud, RegisterType.Enum);
             }
             else if (AttributeID == 5)
             {
-                return SetIntegerRequest(responseTime, Helpers.RegisterType.Enum);
+                return SetIntegerRequest(responseTime, RegisterType.Enum);
             }
             else if (AttributeID == 6)
             {

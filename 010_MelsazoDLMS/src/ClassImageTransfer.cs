@@ -170,7 +170,7 @@ namespace Melsazo.DLMS
         {
             if (AttributeID == 2)
             {
-                return SetIntegerRequest(imageBlockSize, Helpers.RegisterType.DoubleLongUnsigned);
+                return SetIntegerRequest(imageBlockSize, RegisterType.DoubleLongUnsigned);
             }
             else if (AttributeID == 5)
             {

@@ -41,13 +41,13 @@ namespace Melsazo.DLMS
             byte Priority = this.ClDLMS.CommunicationParam.AARQParam.ConfirmService ? (byte)(129 | 0x40) : (byte)129;
             string sendXml = ParseXML.BuildGetRequestNormal(Priority, objectInstance);
             string recvXml = "";
-            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
             {
                 return false;
             }
             Hashtable data = new Hashtable();
             Hashtable dataBlock = new Hashtable();
-            if (ParseXML.ParseXmlToData(ref recvXml, objectList, out data))
+            if (ParseXML.ParseXmlToData(ref recvXml, objectList, ref data))
             {
                 dataBlock = this.ClDLMS.ProtocolManager.GetBlockData(data, objectList, false);
             }
@@ -94,11 +94,11 @@ namespace Melsazo.DLMS
             string recvXml = "";
             // Always encodes the quality-of-service value whatever AttributeID is set, so
             // AttributeID should be 2 before calling.
-            if (!base.BuildXmlTextFromObjectType(this.lte_quality_of_service, out sendXml, XmlType.SetRequestNormal))
+            if (!base.BuildXmlTextFromObjectType(this.lte_quality_of_service, ref sendXml, XmlType.SetRequestNormal))
             {
                 return false;
             }
-            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
             {
                 return false;
             }

@@ -175,27 +175,27 @@ namespace Melsazo.DLMS
         {
             if (this.AttributeID == 0x02)
             {
-                return SetIntegerRequest(macTxDataPktCount, DataVariant.RegisterType.DoubleLongUnsigned);
+                return SetIntegerRequest(macTxDataPktCount, RegisterType.DoubleLongUnsigned);
             }
             else if (this.AttributeID == 0x03)
             {
-                return SetIntegerRequest(macRxDataPktCount, DataVariant.RegisterType.DoubleLongUnsigned);
+                return SetIntegerRequest(macRxDataPktCount, RegisterType.DoubleLongUnsigned);
             }
             else if (this.AttributeID == 0x04)
             {
-                return SetIntegerRequest(macTxCtrlPktCount, DataVariant.RegisterType.DoubleLongUnsigned);
+                return SetIntegerRequest(macTxCtrlPktCount, RegisterType.DoubleLongUnsigned);
             }
             else if (this.AttributeID == 0x05)
             {
-                return SetIntegerRequest(macRxCtrlPktCount, DataVariant.RegisterType.DoubleLongUnsigned);
+                return SetIntegerRequest(macRxCtrlPktCount, RegisterType.DoubleLongUnsigned);
             }
             else if (this.AttributeID == 0x06)
             {
-                return SetIntegerRequest(macCsmaFailCount, DataVariant.RegisterType.DoubleLongUnsigned);
+                return SetIntegerRequest(macCsmaFailCount, RegisterType.DoubleLongUnsigned);
             }
             else if (this.AttributeID == 0x07)
             {
-                return SetIntegerRequest(macCsmaChBusyCount, DataVariant.RegisterType.DoubleLongUnsigned);
+                return SetIntegerRequest(macCsmaChBusyCount, RegisterType.DoubleLongUnsigned);
             }
 
             return false;

@@ -275,57 +275,57 @@ namespace Melsazo.DLMS
         {
             if (this.AttributeID == 0x02)
             {
-                return SetIntegerRequest(macLnid, DataVariant.RegisterType.Long);
+                return SetIntegerRequest(macLnid, RegisterType.Long);
             }
             else if (this.AttributeID == 0x03)
             {
-                return SetIntegerRequest(macLsid, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macLsid, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x04)
             {
-                return SetIntegerRequest(macSid, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macSid, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x05)
             {
-                return SetIntegerRequest(macSna, DataVariant.RegisterType.OctetString);
+                return SetIntegerRequest(macSna, RegisterType.OctetString);
             }
             else if (this.AttributeID == 0x06)
             {
-                return SetIntegerRequest(macState, DataVariant.RegisterType.Enum);
+                return SetIntegerRequest(macState, RegisterType.Enum);
             }
             else if (this.AttributeID == 0x07)
             {
-                return SetIntegerRequest(macScpLength, DataVariant.RegisterType.Long);
+                return SetIntegerRequest(macScpLength, RegisterType.Long);
             }
             else if (this.AttributeID == 0x08)
             {
-                return SetIntegerRequest(macNodeHierarchyLevel, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macNodeHierarchyLevel, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x09)
             {
-                return SetIntegerRequest(macBeaconSlotCount, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macBeaconSlotCount, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x0A)
             {
-                return SetIntegerRequest(macBeaconRxSlot, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macBeaconRxSlot, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x0B)
             {
-                return SetIntegerRequest(macBeaconTxSlot, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macBeaconTxSlot, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x0C)
             {
-                return SetIntegerRequest(macBeaconRxFrequency, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macBeaconRxFrequency, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x0D)
             {
-                return SetIntegerRequest(macBeaconTxFrequency, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macBeaconTxFrequency, RegisterType.Unsigned);
             }
             else if (this.AttributeID == 0x0E)
             {
                 // The 64-bit bitmap is sent with the same Unsigned type used for the one-byte
                 // fields.
-                return SetIntegerRequest(macCapabilities, DataVariant.RegisterType.Unsigned);
+                return SetIntegerRequest(macCapabilities, RegisterType.Unsigned);
             }
             return false;
         }

@@ -127,7 +127,7 @@ namespace Melsazo.DLMS
             System.Collections.Hashtable ritem = new System.Collections.Hashtable();
             // A successful parse is passed to GetBlockData to gather the block data; when parsing
             // fails the raw table is used as is and still checked for Data1.
-            if (ParseXML.ParseXmlToData(ref response, olist, out rData))
+            if (ParseXML.ParseXmlToData(ref response, olist, ref rData))
                 ritem = this.ClDLMS.ProtocolManager.GetBlockData(rData, olist, false);
             else
                 ritem = rData;

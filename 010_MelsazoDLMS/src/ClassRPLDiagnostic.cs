@@ -50,8 +50,8 @@ namespace Melsazo.DLMS
         {
             // The list holds exactly one descriptor. ParseXmlToData and GetBlockData use it to map
             // the reply onto the "Data1" key.
-            List<KEYS.AppLib.ObjectInstance> pList = new List<KEYS.AppLib.ObjectInstance>();
-            KEYS.AppLib.ObjectInstance obj = new KEYS.AppLib.ObjectInstance();
+            List<Melsazo.DLMS.ObjectInstance> pList = new List<Melsazo.DLMS.ObjectInstance>();
+            Melsazo.DLMS.ObjectInstance obj = new Melsazo.DLMS.ObjectInstance();
             obj.CLSID = this.classId;
             obj.OBISCode = this.OBISCode;
             obj.AttrID = this.AttributeID;
@@ -85,7 +85,7 @@ namespace Melsazo.DLMS
             Hashtable ht = new Hashtable();
             // When the reply parses, GetBlockData assembles the block-transferred parts. Otherwise
             // the raw parse result is used as it stands.
-            if (KEYS.AppLib.ParseXML.ParseXmlToData(ref strOutXml, pList, ref XMLDataValue) == true)
+            if (Melsazo.DLMS.ParseXML.ParseXmlToData(ref strOutXml, pList, ref XMLDataValue) == true)
             {
                 ht = this.ClDLMS.ProtocolManager.GetBlockData(XMLDataValue, pList, false);
             }

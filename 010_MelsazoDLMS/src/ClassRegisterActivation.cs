@@ -78,7 +78,7 @@ namespace Melsazo.DLMS
 
             System.Collections.Hashtable rData = new System.Collections.Hashtable();
             System.Collections.Hashtable ritem = new System.Collections.Hashtable();
-            if (ParseXML.ParseXmlToData(ref response, olist, out rData))
+            if (ParseXML.ParseXmlToData(ref response, olist, ref rData))
                 ritem = this.ClDLMS.ProtocolManager.GetBlockData(rData, olist, false);
             else
                 ritem = rData;

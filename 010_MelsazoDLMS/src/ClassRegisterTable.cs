@@ -68,7 +68,7 @@ namespace Melsazo.DLMS
             // -> XML Response Text-to-Data-Hashtable Transport
             Hashtable rData = new Hashtable();
             Hashtable ritem = new Hashtable();
-            bool bOk = ParseXML.ParseXmlToData(ref response, olist, out rData);
+            bool bOk = ParseXML.ParseXmlToData(ref response, olist, ref rData);
             if (bOk)
             {
                 // -> If the XML Response Text is a complete Response Block Stream

@@ -48,8 +48,8 @@ namespace Melsazo.DLMS
                 this.AttributeID = 2;//指定读取LIST属性
             }
 
-            List<KEYS.AppLib.ObjectInstance> pList = new List<KEYS.AppLib.ObjectInstance>();
-            KEYS.AppLib.ObjectInstance obj = new KEYS.AppLib.ObjectInstance();
+            List<Melsazo.DLMS.ObjectInstance> pList = new List<Melsazo.DLMS.ObjectInstance>();
+            Melsazo.DLMS.ObjectInstance obj = new Melsazo.DLMS.ObjectInstance();
             obj.CLSID = this.classId;
             obj.OBISCode = this.OBISCode;
             obj.AttrID = this.AttributeID;
@@ -77,7 +77,7 @@ namespace Melsazo.DLMS
             //2013-11-22
             Hashtable XMLDataValue = new Hashtable();
             Hashtable ht = new Hashtable();
-            if (KEYS.AppLib.ParseXML.ParseXmlToData(ref strOutXml, pList, ref XMLDataValue) == true)
+            if (Melsazo.DLMS.ParseXML.ParseXmlToData(ref strOutXml, pList, ref XMLDataValue) == true)
             {
                 ht =this.ClDLMS.ProtocolManager.GetBlockData(XMLDataValue, pList, false);
             }

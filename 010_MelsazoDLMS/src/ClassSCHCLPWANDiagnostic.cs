@@ -37,8 +37,8 @@ namespace Melsazo.DLMS
         /// </summary>
         public override bool GetRequest()
         {
-            List<KEYS.AppLib.ObjectInstance> pList = new List<KEYS.AppLib.ObjectInstance>();
-            KEYS.AppLib.ObjectInstance obj = new KEYS.AppLib.ObjectInstance();
+            List<Melsazo.DLMS.ObjectInstance> pList = new List<Melsazo.DLMS.ObjectInstance>();
+            Melsazo.DLMS.ObjectInstance obj = new Melsazo.DLMS.ObjectInstance();
             obj.CLSID = this.classId;
             obj.OBISCode = this.OBISCode;
             obj.AttrID = this.AttributeID;
@@ -66,7 +66,7 @@ namespace Melsazo.DLMS
             //2013-11-22
             Hashtable XMLDataValue = new Hashtable();
             Hashtable ht = new Hashtable();
-            if (KEYS.AppLib.ParseXML.ParseXmlToData(ref strOutXml, pList, ref XMLDataValue) == true)
+            if (Melsazo.DLMS.ParseXML.ParseXmlToData(ref strOutXml, pList, ref XMLDataValue) == true)
             {
                 ht =this.ClDLMS.ProtocolManager.GetBlockData(XMLDataValue, pList, false);
             }

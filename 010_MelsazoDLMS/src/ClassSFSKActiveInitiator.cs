@@ -21,7 +21,7 @@ namespace Melsazo.DLMS
         #region Construct
         public ClassSFSKActiveInitiator(ClassDLMS dlms):base(dlms)
         {
-            classId = (byte)CIClass.SFskActiveInitiator;
+            classId = (byte)CosemClassId.SFSKActiveInitiator;
         }
         internal ClassSFSKActiveInitiator()
         { }

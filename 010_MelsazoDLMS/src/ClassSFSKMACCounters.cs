@@ -69,7 +69,7 @@ namespace Melsazo.DLMS
         #region Construct
         public ClassSFSKMACCounters(ClassDLMS dlms):base(dlms)
         {
-            classId = (byte)CIClass.SFSKMACCounters;
+            classId = (byte)CosemClassId.SFSKMACCounters;
         }
         internal ClassSFSKMACCounters()
         { }

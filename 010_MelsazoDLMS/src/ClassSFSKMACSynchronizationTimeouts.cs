@@ -61,7 +61,7 @@ namespace Melsazo.DLMS
         #region
         public ClassSFSKMACSynchronizationTimeouts(ClassDLMS dlms) : base(dlms)
         {
-            classId = (byte)CIClass.SFSKMACSyncTimeouts;
+            classId = (byte)CosemClassId.SFSKMACSyncTimeouts;
         }
         #endregion
         #region GetRequest

@@ -109,7 +109,7 @@ namespace Melsazo.DLMS
         #region Construct
         internal ClassSFSKPhyNMACSetUp(ClassDLMS DLMS):base(DLMS)
         {
-            classId = (byte)CIClass.SFSKPhyNMACSetUp;
+            classId = (byte)CosemClassId.SFSKPhyNMACSetUp;
         }
         internal ClassSFSKPhyNMACSetUp()
         { }

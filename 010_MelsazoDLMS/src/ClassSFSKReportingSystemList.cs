@@ -23,7 +23,7 @@ namespace Melsazo.DLMS
         #region construct
         public ClassSFSKReportingSystemList(ClassDLMS dlms):base(dlms)
         {
-            classId = (byte)CIClass.SFSKReportingSystemList;
+            classId = (byte)CosemClassId.SFSKReportingSystemList;
         }
         public ClassSFSKReportingSystemList()
         { }

@@ -44,13 +44,13 @@ namespace Melsazo.DLMS
             byte Priority = this.ClDLMS.CommunicationParam.AARQParam.ConfirmService ? (byte)(129 | 0x40) : (byte)129;
             string sendXml = ParseXML.BuildGetRequestNormal(Priority, objectInstance);
             string recvXml = "";
-            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
             {
                 return false;
             }
             Hashtable data = new Hashtable();
             Hashtable dataBlock = new Hashtable();
-            if (ParseXML.ParseXmlToData(ref recvXml, objectList, out data))
+            if (ParseXML.ParseXmlToData(ref recvXml, objectList, ref data))
             {
                 dataBlock = this.ClDLMS.ProtocolManager.GetBlockData(data, objectList, false);
             }
@@ -96,11 +96,11 @@ namespace Melsazo.DLMS
             string recvXml = "";
             // Always sends the script list regardless of AttributeID, so AttributeID should be 2
             // before calling.
-            if (!base.BuildXmlTextFromObjectType(this.scripts, out sendXml, XmlType.SetRequestNormal))
+            if (!base.BuildXmlTextFromObjectType(this.scripts, ref sendXml, XmlType.SetRequestNormal))
             {
                 return false;
             }
-            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+            if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
             {
                 return false;
             }
@@ -122,10 +122,10 @@ namespace Melsazo.DLMS
             // Sends the identifier as a long-unsigned value using whatever MethodID is already
             // set, unlike the int overload which fixes method 1. An empty reply here goes to the
             // parser instead of counting as success.
-            if (base.BuildXmlTextFromObjectType(data, out sendXml, XmlType.ActionRequestNormal, RegisterType.LongUnsigned))
+            if (base.BuildXmlTextFromObjectType(data, ref sendXml, XmlType.ActionRequestNormal, RegisterType.LongUnsigned))
             {
                 string recvXml = "";
-                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, out recvXml))
+                if (!this.ClDLMS.ProtocolManager.SendRecvXml(sendXml, ref recvXml))
                 {
                     return false;
                 }

@@ -64,7 +64,7 @@ namespace Melsazo.DLMS
         public ClassSecuritySetup(ClassDLMS clDlms)
             : base(clDlms)
         {
-            classId = (byte)CLASS.CLASS_64;
+            classId = (byte)CosemClassId.SecuritySetup;
             certificates = new List<certificate_info>();
         }
 

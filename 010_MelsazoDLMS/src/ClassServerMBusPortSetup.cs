@@ -37,7 +37,7 @@ namespace Melsazo.DLMS
         public ClassServerMBusPortSetup() { }
         public ClassServerMBusPortSetup(ClassDLMS cdlms):base(cdlms)
         {
-            classId = (byte)CIClass.ServerMBusPortSetup;
+            classId = (byte)CosemClassId.ServerMBusPortSetup;
         }
         #endregion
         public override bool SetRequest()

@@ -62,7 +62,7 @@ namespace Melsazo.DLMS
     public struct AdjacentCellInfoType
     {
         public uint CellID;
-        public byte SignalQuality;
+        public ushort SignalQuality;
     }
 
     /// <summary>Serving GSM cell.</summary>
@@ -116,7 +116,7 @@ namespace Melsazo.DLMS
     public struct AttributeAccessItem
     {
         public int AttributeId;
-        public int AccessMode;
+        public _AccessMode AccessMode;
         public int[] AccessSelectors;
     }
 
@@ -215,8 +215,8 @@ namespace Melsazo.DLMS
     public struct DataDefinitionElement
     {
         public CaptureDefinitionElement CaptureDefinition;
-        public string DataType;
-        public string Data;
+        public RegisterType DataType;
+        public object Data;
     }
 
     /// <summary>One object in a capture list: class, logical name, attribute and data index.</summary>
@@ -396,7 +396,7 @@ namespace Melsazo.DLMS
         public bool IPCP_Option_Data_Bool;
         public ushort IPCP_Option_Data_UInt16;
         public uint IPCP_Option_Data_UInt32;
-        public List<IPCP_options_type_element> IPCP_Option_Data_Array;
+        public List<uint> IPCP_Option_Data_Array;
     }
 
     /// <summary>LCP option of a PPP setup.</summary>

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using Melsazo.DLMS;
+using Utils;
+
+namespace BLL
+{
+    /// <summary>
+    /// Reads and sets single attributes of any class, the load profiles, and the descriptions kept
+    /// in the object database, over the session it is built on.
+    /// </summary>
+    public class DLMSService
+    {
+        private readonly ClassDLMS _dlms;
+        private DBObjectLists _db;
+
+        public DLMSService(ClassDLMS dlms)
+        {
+            _dlms = dlms;
+        }
+
+        private DBObjectLists DB
+        {
+            get
+            {
+                if (_db == null)
+                {
+                    _db = DBObjectLists.GetInstance();
+                    _db.Open();
+                }
+                return _db;
+            }
+        }
+
+        public void Close()
+        {
+            if (_db != null) _db.Close();
+            _db = null;
+        }
+
+        public SingleRegisterData Read(string obis, string classid, byte attr)
+        {
+            bool rlt = false;
+            return Read(obis, classid, attr, ref rlt);
+        }
+
+        /// <summary>
+        /// Result holds the value as text, or null when the read fails (rlt false).
+        /// </summary>
+        public SingleRegisterData Read(string obis, string classid, byte attr, ref bool rlt)
+        {
+            Melsazo.DLMS.ClassData engine = _dlms._classDLMS.ClassData;
+            ushort previous = engine.ClassID;
+            SingleRegisterData data = new SingleRegisterData();
+            data.ClassID = Convert.ToInt32(classid);
+            data.OBISCode = obis;
+            try
+            {
+                engine.ClassID = (ushort)data.ClassID;
+                engine.OBISCode = obis;
+                engine.AttributeID = attr;
+                rlt = engine.GetRequest();
+                if (rlt)
+                    data.Result = Convert.ToString(engine.Value);
+                else
+                    ClassDLMS._errMessage = _dlms._classDLMS.ResultMessage;
+            }
+            finally
+            {
+                engine.ClassID = previous;
+            }
+            return data;
+        }
+
+        public bool Set(string classid, string obis, byte attr, object value)
+        {
+            return Set(classid, obis, attr, value, RegisterType.Unknown);
+        }
+
+        public bool Set(string classid, string obis, byte attr, object value, RegisterType type)
+        {
+            Melsazo.DLMS.ClassData engine = _dlms._classDLMS.ClassData;
+            ushort previous = engine.ClassID;
+            try
+            {
+                engine.ClassID = Convert.ToUInt16(classid);
+                engine.OBISCode = obis;
+                engine.AttributeID = attr;
+                engine.Value = value;
+                engine.DataType = type;
+                if (engine.SetRequest()) return true;
+                ClassDLMS._errMessage = _dlms._classDLMS.ResultMessage;
+                return false;
+            }
+            finally
+            {
+                engine.ClassID = previous;
+            }
+        }
+
+        public int ReadValueNormal(DlmsObjectInstantce dlmsObj)
+        {
+            return _dlms._classDLMS.ReadValueNormal(dlmsObj);
+        }
+
+        public int ReadValueWithList(List<DlmsObjectInstantce> dlmsObjs)
+        {
+            return _dlms._classDLMS.ReadValueWithList(dlmsObjs.ToArray());
+        }
+
+        public string GetOBISDescription(string obis, string classid)
+        {
+            return DB.GetOBISDescription(obis, classid);
+        }
+
+        public string GetEventCodeDescription(string eventid, string metertype)
+        {
+            return DB.GetEventCodeDescription(eventid, metertype);
+        }
+
+        private ClassProfileGeneric Profile(string obis, byte attr)
+        {
+            ClassProfileGeneric profile = _dlms.classProfileGeneric;
+            profile.OBISCode = obis;
+            profile.AttributeID = attr;
+            return profile;
+        }
+
+        /// <summary>Capture objects (attribute 3), or null when the read fails.</summary>
+        public List<CaptureObject> GetCaptureObjects(string obis)
+        {
+            ClassProfileGeneric profile = Profile(obis, 3);
+            return profile.Get() ? profile.CaptureObjects : null;
+        }
+
+        public bool SetCaptureObjects(string obis, List<CaptureObject> captureObjects)
+        {
+            ClassProfileGeneric profile = Profile(obis, 3);
+            profile.CaptureObjects = captureObjects;
+            return profile.Set();
+        }
+
+        public bool SetCapturePeriod(string obis, uint capturePeriod)
+        {
+            ClassProfileGeneric profile = Profile(obis, 4);
+            profile.CapturePeriod = capturePeriod;
+            return profile.Set();
+        }
+
+        public CatchDataPackage GetCaptureData(CustomDateTime fromTime, CustomDateTime toTime, List<CaptureObject> selectObjs, string obis, byte attrid, bool isDcuReturnMetersProfile)
+        {
+            return _dlms.classProfileGeneric.GetBufferData(fromTime, toTime, selectObjs, obis, attrid, isDcuReturnMetersProfile);
+        }
+
+        public CatchDataPackage GetCaptureData(string obis, EntryDescriptor entry)
+        {
+            return _dlms.classProfileGeneric.GetBufferData(entry, obis);
+        }
+
+        public CatchDataPackage GetCaptureData(string obis, bool isDcuReturnMetersProfile)
+        {
+            return _dlms.classProfileGeneric.GetBufferData(obis, isDcuReturnMetersProfile);
+        }
+
+        public CatchDataPackage GetCaptureData(string obis, DCURangeDescriptor dcuRange, bool isDcuReturnMetersProfile)
+        {
+            return _dlms.classProfileGeneric.GetBufferData(dcuRange, obis, isDcuReturnMetersProfile);
+        }
+    }
+}

@@ -93,7 +93,7 @@ namespace BLL
         public List<ScalerUnit> scalerUnitList;
 
 
-        private ClassDLMS _dlms;
+        private Melsazo.DLMS.ClassDLMS _dlms;
         private List<List<string>> buffers;
         private List<CaptureObject> captureObjects;
 
@@ -108,7 +108,7 @@ namespace BLL
         /// analysers use: 0 is Dubai (only when SubType is 0), 1 is India, 5 is Ivory, and anything
         /// else is unscaled.
         /// </summary>
-        public Common(ClassDLMS dlms, int projectType)
+        public Common(Melsazo.DLMS.ClassDLMS dlms, int projectType)
         {
             this._dlms = dlms;
             this._projectType = projectType;

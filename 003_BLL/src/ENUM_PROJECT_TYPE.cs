@@ -1,0 +1,13 @@
+namespace BLL
+{
+    /// <summary>
+    /// Project types beyond the meter types (0 to 10) that ClassDLMS.projectType takes; with these
+    /// the demand register and disconnect methods are called without data.
+    /// </summary>
+    public enum ENUM_PROJECT_TYPE : byte
+    {
+        file = 11,
+        userDef,
+        userDefNew
+    }
+}

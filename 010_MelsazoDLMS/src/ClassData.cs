@@ -40,6 +40,10 @@ namespace Melsazo.DLMS
         /// new built class
         /// </summary>
         /// <param name="DLMS"></param>
+        public ClassData()
+        {
+        }
+
         public ClassData(ClassDLMS DLMS)
             : base(DLMS)
         {

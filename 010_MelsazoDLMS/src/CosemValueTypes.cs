@@ -234,7 +234,7 @@ namespace Melsazo.DLMS
         public ushort ClassID;
         public string LogicName;
         public byte AttributeID;
-        public List<byte> cellIdentifiers;
+        public List<GroupEvalue> cellIdentifiers;
     }
 
     /// <summary>Wi-SUN channel plan.</summary>
@@ -718,4 +718,97 @@ namespace Melsazo.DLMS
     public enum CamelDCUModel : uint { }
     public enum CamelDCUCurrentSpecification : uint { }
     public enum CamelDCUType : byte { }
+}
+
+namespace Melsazo.DLMS
+{
+    /// <summary>GPS position.</summary>
+    public struct GpsCoordinate
+    {
+        public double Latitude;
+        public double Longitude;
+    }
+
+    /// <summary>GPRS link to the master station.</summary>
+    public struct GprsCommunicationParameter
+    {
+        public string Mast_station_IP_address;
+        public ushort Mast_station_port;
+        public byte Chinnal;
+        public ushort Heart_beat_time;
+    }
+
+    /// <summary>GPRS configuration object.</summary>
+    public struct ConfigurationObj
+    {
+        public byte GPRSOperationMode;
+        public string Flags;
+    }
+
+    /// <summary>Where a concentrator uploads its data.</summary>
+    public struct DcuUploadParams
+    {
+        public ushort? Type;
+        public string ServerAddress;
+        public ushort ServerPort;
+        public string ServerDir;
+        public string UserName;
+        public string Password;
+        public List<CustomTime> SpontTime;
+    }
+
+    /// <summary>Cell identifier of a register table.</summary>
+    public struct GroupEvalue
+    {
+        public byte CellIdentfier;
+    }
+
+    /// <summary>Energy registers with their scaler-units.</summary>
+    public struct EnergyRegisterCollection
+    {
+        public uint Register1Value;
+        public ScalerUnit Register1SU;
+        public uint Register2Value;
+        public ScalerUnit Register2SU;
+        public uint Register3Value;
+    }
+
+    /// <summary>Free and total space of a concentrator.</summary>
+    public struct DCUInformation
+    {
+        public uint Free;
+        public uint Total;
+    }
+
+    /// <summary>Collection count of a concentrator: all and successful.</summary>
+    public struct CollectDataSchedule
+    {
+        public ushort All;
+        public ushort Success;
+    }
+
+    /// <summary>Network of a GPRS modem.</summary>
+    public struct GprsNetworkInformation
+    {
+        public string NetworkId;
+        public sbyte NumberOfBaseStations;
+        public sbyte SignalStrength;
+    }
+
+    /// <summary>Certification settings of a meter.</summary>
+    public struct CertificateType
+    {
+        public bool certification_status;
+        public Certification_res Engergy;
+        public Certification_res Demand;
+        public ushort certification_LED_source;
+        public uint certification_LED_rate;
+        public RegisterType certification_LED_rate_DataType;
+    }
+
+    /// <summary>Certification resolution.</summary>
+    public enum Certification_res : ushort { }
+
+    /// <summary>Currency type of a funds object.</summary>
+    public enum FundCurrencyType : byte { }
 }

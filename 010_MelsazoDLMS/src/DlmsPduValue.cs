@@ -683,7 +683,7 @@ namespace Melsazo.DLMS
                                 , authenticationKey
                                 , systemTitleClient
                                 , systemTitleServer, "", apduSendData, apdu.Length, sc_SecurityControl,
-                                ref cosemPdu, false, GeneralProtection.Service_Specific_Ciphering,ref dedicatedKey);
+                                ref cosemPdu, false, GeneralProtection.Service_Specific_Ciphering,ref dedicatedKey, 0);
 
             // The input copy is freed before the result is checked, so it is released on both the
             // success and the failure path.

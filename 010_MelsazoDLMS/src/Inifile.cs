@@ -50,6 +50,11 @@ namespace Melsazo
             return defaultValue;
         }
 
+        public void WriteInteger(string section, string key, int value)
+        {
+            WriteString(section, key, value.ToString());
+        }
+
         public void WriteString(string section, string key, string value)
         {
             List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path)) : new List<string>();

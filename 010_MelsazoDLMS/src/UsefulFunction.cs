@@ -1391,11 +1391,11 @@ namespace Melsazo.DLMS
                     attr.Value = dup.SpontTime.Count.ToString("X4");
                     valueSubElem1.SetAttributeNode(attr);
                     valueElememt.AppendChild(valueSubElem1);
-                    foreach (CustomTime ct in dup.SpontTime)
+                    foreach (CustomTime spontTime in dup.SpontTime)
                     {
                         introsectionSubElem = xmlDoc.CreateElement("OctetString");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = ct.ToString();
+                        attr.Value = spontTime.ToString();
                         introsectionSubElem.SetAttributeNode(attr);
                         valueSubElem1.AppendChild(introsectionSubElem);
                     }
@@ -1851,7 +1851,7 @@ namespace Melsazo.DLMS
                     valueElememt.AppendChild(valueSubElem1);
                     // Each capture object is written as class id, logical name, attribute index
                     // and data index, with a Qty of 0004.
-                    foreach (CaptureObject co in mct.AutoScrollDisplayMode)
+                    foreach (CaptureObject displayObj in mct.AutoScrollDisplayMode)
                     {
                         introsectionSubElem = xmlDoc.CreateElement("Structure");
                         attr = xmlDoc.CreateAttribute("Qty");
@@ -1860,22 +1860,22 @@ namespace Melsazo.DLMS
                         XmlNode xx = valueSubElem1.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("LongUnsigned");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.ClassId.ToString("X4");
+                        attr.Value = displayObj.ClassId.ToString("X4");
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("OctetString");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.OBIS.ToString();
+                        attr.Value = displayObj.OBIS.ToString();
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("Integer");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.AttributeIndex.ToString("X2");
+                        attr.Value = displayObj.AttributeIndex.ToString("X2");
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("LongUnsigned");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.DataIndex.ToString("X4");
+                        attr.Value = displayObj.DataIndex.ToString("X4");
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                     }
@@ -1884,7 +1884,7 @@ namespace Melsazo.DLMS
                     attr.Value = (mct.ButtonAlternateDisplayMode.Count).ToString("X4");
                     valueSubElem1.SetAttributeNode(attr);
                     valueElememt.AppendChild(valueSubElem1);
-                    foreach (CaptureObject co in mct.ButtonAlternateDisplayMode)
+                    foreach (CaptureObject displayObj in mct.ButtonAlternateDisplayMode)
                     {
                         introsectionSubElem = xmlDoc.CreateElement("Structure");
                         attr = xmlDoc.CreateAttribute("Qty");
@@ -1893,22 +1893,22 @@ namespace Melsazo.DLMS
                         XmlNode xx = valueSubElem1.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("LongUnsigned");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.ClassId.ToString("X4");
+                        attr.Value = displayObj.ClassId.ToString("X4");
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("OctetString");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.OBIS.ToString();
+                        attr.Value = displayObj.OBIS.ToString();
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("Integer");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.AttributeIndex.ToString("X2");
+                        attr.Value = displayObj.AttributeIndex.ToString("X2");
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                         introsectionSubElem = xmlDoc.CreateElement("LongUnsigned");
                         attr = xmlDoc.CreateAttribute("Value");
-                        attr.Value = co.DataIndex.ToString("X4");
+                        attr.Value = displayObj.DataIndex.ToString("X4");
                         introsectionSubElem.SetAttributeNode(attr);
                         xx.AppendChild(introsectionSubElem);
                     }

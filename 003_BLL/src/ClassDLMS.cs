@@ -282,6 +282,7 @@ namespace BLL
         private ConnectResult Connect(Func<ConnectResult> connect)
         {
             _errMessage = "";
+            SerialNumberInMeter = "";
             if (bReadFrameCounterWhenPublicConn && _classDLMS.CommunicationParam.HDLCParam.ClientMACAddress != PublicAddress)
             {
                 ConnectResult pub = PublicConnect(connect);

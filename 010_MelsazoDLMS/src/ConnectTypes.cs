@@ -48,15 +48,21 @@ namespace Melsazo.DLMS
     {
     }
 
-    /// <summary>Result codes of the wrapper header check and of the front-end server.</summary>
+    /// <summary>
+    /// Result codes of a GPRS/TCP exchange, as the send/receive methods return them: 0 is success,
+    /// -1 and -2 as the HDLC layer's, ERR_nn is 0xFFnn (ERR_12, 65298, an incomplete send) and the
+    /// front-end server's ERR_FRONT_nn is 0xFEnn.
+    /// </summary>
     public enum CommunicationResultCode
     {
         ERR_OK = 0,
-        ERR_INVLAID,
-        ERR_DATALINK,
-        ERR_01, ERR_02, ERR_03, ERR_04, ERR_05, ERR_06, ERR_08, ERR_09, ERR_10, ERR_11, ERR_12, ERR_13,
-        ERR_FRONT_01, ERR_FRONT_02, ERR_FRONT_03, ERR_FRONT_04, ERR_FRONT_05, ERR_FRONT_11, ERR_FRONT_12, ERR_FRONT_13,
-        ERR_FRONT_A0, ERR_FRONT_A1,
+        ERR_INVLAID = -1,
+        ERR_DATALINK = -2,
+        ERR_01 = 0xFF01, ERR_02 = 0xFF02, ERR_03 = 0xFF03, ERR_04 = 0xFF04, ERR_05 = 0xFF05, ERR_06 = 0xFF06,
+        ERR_08 = 0xFF08, ERR_09 = 0xFF09, ERR_10 = 0xFF10, ERR_11 = 0xFF11, ERR_12 = 0xFF12, ERR_13 = 0xFF13,
+        ERR_FRONT_01 = 0xFE01, ERR_FRONT_02 = 0xFE02, ERR_FRONT_03 = 0xFE03, ERR_FRONT_04 = 0xFE04, ERR_FRONT_05 = 0xFE05,
+        ERR_FRONT_11 = 0xFE11, ERR_FRONT_12 = 0xFE12, ERR_FRONT_13 = 0xFE13,
+        ERR_FRONT_A0 = 0xFEA0, ERR_FRONT_A1 = 0xFEA1,
     }
 
     /// <summary>Authentication level of the application association.</summary>

@@ -2075,7 +2075,7 @@ namespace Melsazo.DLMS
 
                 string strData = GetRawDataFromXml(outXml);
 
-                return DoBlockRequest(strData, ref inXml);
+                return SendSetDataBlock(this.communicationParam.AARQParam.ConfirmService ? (byte)0xc1 : (byte)0x81, outXml, strData, maxInfoLengthToSend, ref inXml);
             }
             else
             {

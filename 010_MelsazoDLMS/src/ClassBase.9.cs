@@ -149,7 +149,7 @@ namespace Melsazo.DLMS
             }
             else
             { ConfirmService_ = (byte)0x81; }            
-            // xmlText is set only for SetRequestNormal and ActionRequestNormal. For XmlType.None
+            // xmlText is set only for SetRequestNormal and ActionRequestNormal. For any other XmlType
             // it keeps the caller's value, yet the method still returns true.
             if(buildType==XmlType.SetRequestNormal)
             {

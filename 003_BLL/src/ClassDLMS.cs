@@ -191,7 +191,7 @@ namespace BLL
         public uint FrameCounter { get { return _classDLMS.FrameCounter; } set { _classDLMS.FrameCounter = value; } }
         public int GbtPduSize { get { return _classDLMS.GbtPduSize; } set { _classDLMS.GbtPduSize = value; } }
         public bool IsCipherBySC { get { return _classDLMS.IsCipherBySC; } set { _classDLMS.IsCipherBySC = value; } }
-        public bool IsDcuXmlToProfileBuffer { get { return _classDLMS.IsDcuXmlToProfileBuffer; } set { _classDLMS.IsDcuXmlToProfileBuffer = value; } }
+        public bool IsDcuXmlToProfileBuffer { set { _classDLMS.IsDcuXmlToProfileBuffer = value; } }
         public bool IsGeneralSigning { get { return _classDLMS.IsGeneralSigning; } set { _classDLMS.IsGeneralSigning = value; } }
         public bool IsJustReturnSetPdu { get { return _classDLMS.IsJustReturnSetPdu; } set { _classDLMS.IsJustReturnSetPdu = value; } }
         public string JustReturnSetPduValue { get { return _classDLMS.JustReturnSetPduValue; } set { _classDLMS.JustReturnSetPduValue = value; } }

@@ -49,7 +49,7 @@ namespace BLL
         }
 
         /// <summary>
-        /// Always writes attribute 2, whatever AttributeID holds. The type is sent as Unknown, so
+        /// Always writes attribute 2, whatever AttributeID holds. The type is sent as Undefined, so
         /// encoding is left to the lower layer.
         /// </summary>
         public override bool Set()
@@ -57,7 +57,7 @@ namespace BLL
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
             DLMS._classDLMS.ClassData.Value = Value;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.Unknown;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.Undefined;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
                 return true;
@@ -178,7 +178,7 @@ namespace BLL
         {
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.ConfigurationObjectSo;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.SelectionObjectDefinition;
             DLMS._classDLMS.ClassData.Value = data;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
@@ -195,7 +195,7 @@ namespace BLL
         {
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.LoadProfileReportInfo;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.ReportProfileAutomaticallyFilter;
             DLMS._classDLMS.ClassData.Value = data;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
@@ -212,7 +212,7 @@ namespace BLL
         {
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.GprsCommunicationConfig;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.GprsCommunicationParameters;
             DLMS._classDLMS.ClassData.Value = data;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
@@ -229,7 +229,7 @@ namespace BLL
         {
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.BillingPeriodInfo;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.DemandManagementPeriod;
             DLMS._classDLMS.ClassData.Value = dmpss;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
@@ -246,7 +246,7 @@ namespace BLL
         {
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.DemandConfigurationInfo;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.DemandParams;
             DLMS._classDLMS.ClassData.Value = data;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
@@ -268,7 +268,7 @@ namespace BLL
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
             DLMS._classDLMS.ClassData.Value = data;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.ConfigurationObject;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.ConfigurationObj;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
                 return true;
@@ -287,7 +287,7 @@ namespace BLL
         {
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.OCTETSTRING;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.OctetString;
             DLMS._classDLMS.ClassData.Value = value;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
@@ -305,7 +305,7 @@ namespace BLL
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
             DLMS._classDLMS.ClassData.Value = data;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.CurrentParamsInfo;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.MeterParamEntrys;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
                 return true;
@@ -322,7 +322,7 @@ namespace BLL
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
             DLMS._classDLMS.ClassData.Value = data;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.MeterWhiteList;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.white_lists_parameter;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
                 return true;
@@ -356,7 +356,7 @@ namespace BLL
             DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             DLMS._classDLMS.ClassData.AttributeID = 2;
             DLMS._classDLMS.ClassData.Value = data;
-            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.NewParamsInfo;
+            DLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.NewMeterParamEntrys;
             if (DLMS._classDLMS.ClassData.SetRequest())
             {
                 return true;

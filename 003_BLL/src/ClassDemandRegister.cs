@@ -68,7 +68,7 @@ namespace BLL
         public ClassDemandRegister(ClassDLMS dlms)
             : base(dlms)
         {
-            classId = (int)CLASS_ID.DemandRegister;
+            classId = (int)CosemClassId.DemandRegister;
         }
 
         /// <summary>
@@ -122,11 +122,11 @@ namespace BLL
 
             // Only the period and number-of-periods attributes get a value from this object; any
             // other attribute id is sent with whatever the shared sub-object already holds.
-            if (AttributeID == (int)DEMAND_ATTRIBUTE_ID.period)              //周期
+            if (AttributeID == (int)AttrID.Period)              //周期
             {
                 DLMS._classDLMS.ClassDemandRegister.Period = period;
             }
-            else if (AttributeID == (int)DEMAND_ATTRIBUTE_ID.numberOfPeriods)    //滑差周期数
+            else if (AttributeID == (int)AttrID.NumberOfPeriods)    //滑差周期数
             {
                 DLMS._classDLMS.ClassDemandRegister.NumberOfPeriods
                     = numberOfPeriods;

@@ -40,7 +40,7 @@ namespace BLL
         {
             // This fixes the class id so the base class addresses the meter's disconnect control
             // object.
-            classId = (int)CLASS_ID.DisconnectControl;
+            classId = (int)CosemClassId.Disconnect;
         }
 
         /// <summary>
@@ -59,20 +59,20 @@ namespace BLL
                 {
                     // The first two checks are separate ifs, but at most one attribute matches per
                     // call, so only that one field is updated.
-                    if (AttributeID == (byte)ATTRIBUTE_ID.logicalName)
+                    if (AttributeID == (byte)AttrID.LogicalName)
                     {
                         LogicName = DLMS._classDLMS.ClassDisConnect.LogicalName;
                     }
-                    if (AttributeID == (byte)DISCONNECTCONTROL_ATTRIBUTE_ID.outputState)
+                    if (AttributeID == (byte)AttrID.OutputState)
                     {
                         OutputState = DLMS._classDLMS.ClassDisConnect.OutputState;
 
                     }
-                    if (AttributeID == (byte)DISCONNECTCONTROL_ATTRIBUTE_ID.controlState)
+                    if (AttributeID == (byte)AttrID.RelayState)
                     {
                         controlState = (int)(DLMS._classDLMS.ClassDisConnect.RelayState);
                     }
-                    else if (AttributeID == (byte)DISCONNECTCONTROL_ATTRIBUTE_ID.controlMode)
+                    else if (AttributeID == (byte)AttrID.ConntrolMode)
                     {
                         _conntrolMode = (int)(DLMS._classDLMS.ClassDisConnect.ConntrolMode);
                     }
@@ -107,31 +107,31 @@ namespace BLL
                 DLMS._classDLMS.ClassDisConnect.AttributeID = AttributeID;
                 // For the logical name attribute, no value is copied before the set request is
                 // sent.
-                if (AttributeID != (byte)ATTRIBUTE_ID.logicalName)
+                if (AttributeID != (byte)AttrID.LogicalName)
                 {
-                    if (AttributeID == (byte)DISCONNECTCONTROL_ATTRIBUTE_ID.outputState)
+                    if (AttributeID == (byte)AttrID.OutputState)
                     {
                         DLMS._classDLMS.ClassDisConnect.OutputState = OutputState;
                     }
-                    else if (AttributeID == (byte)DISCONNECTCONTROL_ATTRIBUTE_ID.controlState)
+                    else if (AttributeID == (byte)AttrID.RelayState)
                     {
-                        // Mapping: 0 gives Closed, 1 gives Open, and any other value, including
-                        // negatives, gives Ready.
+                        // Mapping: 0 gives Disconnected, 1 gives Connected, and any other value, including
+                        // negatives, gives ReadyForReconnection.
                         if(controlState == 0 )
                         {
-                            DLMS._classDLMS.ClassDisConnect.RelayState = Melsazo.DLMS.ControlState.Closed;
+                            DLMS._classDLMS.ClassDisConnect.RelayState = Melsazo.DLMS.ControlState.Disconnected;
                         }
                         else if (controlState == 1)
                         {
-                            DLMS._classDLMS.ClassDisConnect.RelayState = Melsazo.DLMS.ControlState.Open;
+                            DLMS._classDLMS.ClassDisConnect.RelayState = Melsazo.DLMS.ControlState.Connected;
                         }
                         else
                         {
-                            DLMS._classDLMS.ClassDisConnect.RelayState = Melsazo.DLMS.ControlState.Ready;
+                            DLMS._classDLMS.ClassDisConnect.RelayState = Melsazo.DLMS.ControlState.ReadyForReconnection;
                         }
                         
                     }
-                    else if (AttributeID == (byte)DISCONNECTCONTROL_ATTRIBUTE_ID.controlMode)
+                    else if (AttributeID == (byte)AttrID.ConntrolMode)
                     {
                         // This cast does no range check, so an int outside the library's
                         // ControlMode values is passed on unchanged.

@@ -56,7 +56,7 @@ namespace BLL
             }
             // None leaves the encoding to the protocol layer; use Set(RegisterType) to force a
             // type.
-            DLMS._classDLMS.ClassExtenderRegister.DataType = RegisterType.None;
+            DLMS._classDLMS.ClassExtenderRegister.DataType = RegisterType.Undefined;
             if (DLMS._classDLMS.ClassExtenderRegister.SetRequest())
             {
                 return true;

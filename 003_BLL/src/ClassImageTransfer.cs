@@ -1355,7 +1355,7 @@ namespace BLL
             {
                 DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
                 DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                 DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                 if (DLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -1370,7 +1370,7 @@ namespace BLL
             {
                 DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
                 DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                 DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                 if (DLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -1621,7 +1621,7 @@ namespace BLL
                 {
                     DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
                     DLMS._classDLMS.ClassData.AttributeID = 2;
-                    DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                    DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                     DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                     if (DLMS._classDLMS.ClassData.SetRequest())
                     {
@@ -1636,7 +1636,7 @@ namespace BLL
                 {
                     DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
                     DLMS._classDLMS.ClassData.AttributeID = 2;
-                    DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                    DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                     DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                     if (DLMS._classDLMS.ClassData.SetRequest())
                     {
@@ -1718,7 +1718,7 @@ namespace BLL
             }
             DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+            DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
             DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
             if (DLMS._classDLMS.ClassData.SetRequest())
             {

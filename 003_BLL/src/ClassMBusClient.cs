@@ -111,7 +111,7 @@ namespace BLL
         /// </summary>
         public ClassMBusClient(ClassDLMS dlms) : base(dlms) { classId = 72; }
         override
-        public override bool Get()
+        public bool Get()
         {
             // OBIS code and attribute id are copied onto the shared DLMS object before every
             // request, because that object serves all callers and keeps whatever the previous call
@@ -169,7 +169,7 @@ namespace BLL
         /// supported" without any request being sent.
         /// </summary>
         override
-        public override bool Set()
+        public bool Set()
         {
             DLMS._classDLMS.ClassMBusClient.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMBusClient.AttributeID = this.AttributeID;

@@ -70,7 +70,7 @@ namespace BLL
 
         public ClassMBusDiagnostic(ClassDLMS dlms) : base(dlms) { classId = 77; }
         override
-        public override bool Get()
+        public bool Get()
         {
             // The shared DLMS object must be given the OBIS code and attribute id before each
             // request, since it holds the previous call's values.
@@ -120,7 +120,7 @@ namespace BLL
         /// sent.
         /// </summary>
         override
-        public override bool Set()
+        public bool Set()
         {
             DLMS._classDLMS.ClassMBusDiagnostic.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMBusDiagnostic.AttributeID = this.AttributeID;

@@ -19,7 +19,7 @@ namespace BLL
      
         public ClassMBusMasterPortSetup(ClassDLMS dlms) : base(dlms) { classId = 74; }
         override
-        public override bool Get()
+        public bool Get()
         {
             DLMS._classDLMS.ClassMBusMasterPortSetup.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMBusMasterPortSetup.AttributeID = this.AttributeID;
@@ -57,7 +57,7 @@ namespace BLL
         /// request is sent.
         /// </summary>
         override
-        public override bool Set()
+        public bool Set()
         {
             DLMS._classDLMS.ClassMBusMasterPortSetup.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMBusMasterPortSetup.AttributeID = this.AttributeID;

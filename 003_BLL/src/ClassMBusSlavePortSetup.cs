@@ -40,7 +40,7 @@ namespace BLL
      
         public ClassMBusSlavePortSetup(ClassDLMS dlms) : base(dlms) { classId = 25; }
         override
-        public override bool Get()
+        public bool Get()
         {
             DLMS._classDLMS.ClassMBusSlavePortSetup.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMBusSlavePortSetup.AttributeID = this.AttributeID;
@@ -83,7 +83,7 @@ namespace BLL
         /// without any request.
         /// </summary>
         override
-        public override bool Set()
+        public bool Set()
         {
             DLMS._classDLMS.ClassMBusSlavePortSetup.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMBusSlavePortSetup.AttributeID = this.AttributeID;

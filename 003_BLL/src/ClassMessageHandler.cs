@@ -38,7 +38,7 @@ namespace BLL
      
         public ClassMessageHandler(ClassDLMS dlms) : base(dlms) { classId = 60; }
         override
-        public override bool Get()
+        public bool Get()
         {
             DLMS._classDLMS.ClassMessageHandler.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMessageHandler.AttributeID = this.AttributeID;
@@ -86,7 +86,7 @@ namespace BLL
         }
 
         override
-        public override bool Set()
+        public bool Set()
         {
             DLMS._classDLMS.ClassMessageHandler.OBISCode = this.OBISCode;
             DLMS._classDLMS.ClassMessageHandler.AttributeID = this.AttributeID;

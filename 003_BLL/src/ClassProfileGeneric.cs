@@ -457,8 +457,8 @@ namespace BLL
                 DLMS._classDLMS.ClassProfileGeneric.OBISCode = OBISCode;
 
                 bool bResult;
-                // Project types 0, 5 and 6 use the Reset overload that takes 1. All other types
-                // use the overload with no argument.
+                // Project types 0, 5 and 6 call Reset with 1. All other types
+                // call it with 0.
                 if (ClassDLMS.projectType == 0 || ClassDLMS.projectType == 5
                     || ClassDLMS.projectType == 6)
                 {
@@ -466,7 +466,7 @@ namespace BLL
                 }
                 else
                 {
-                    bResult = DLMS._classDLMS.ClassProfileGeneric.Reset();
+                    bResult = DLMS._classDLMS.ClassProfileGeneric.Reset(0);
                 }
 
 
@@ -503,7 +503,7 @@ namespace BLL
                 }
                 else
                 {
-                    bResult = DLMS._classDLMS.ClassProfileGeneric.CaptureOnceAgain();
+                    bResult = DLMS._classDLMS.ClassProfileGeneric.CaptureOnceAgain(0);
                 }
 
 

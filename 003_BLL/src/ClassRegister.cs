@@ -123,7 +123,7 @@ namespace BLL
                 DLMS._classDLMS.ClassRegister.OBISCode = this.OBISCode;
                 DLMS._classDLMS.ClassRegister.MethodID = 1;
                 bool bResult;
-                // Only project type 6 uses the Reset overload that takes 1. This set is narrower
+                // Only project type 6 calls Reset with 1 (others 0). This set is narrower
                 // than the one in the profile class.
                 if (ClassDLMS.projectType == 6)
                 {
@@ -131,7 +131,7 @@ namespace BLL
                 }
                 else
                 {
-                    bResult = DLMS._classDLMS.ClassRegister.Reset();
+                    bResult = DLMS._classDLMS.ClassRegister.Reset(0);
                 }
                 if (bResult)
                 {

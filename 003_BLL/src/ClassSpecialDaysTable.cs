@@ -15,7 +15,7 @@ namespace BLL {
         /// Defaults to octet string. It goes to the protocol layer on every write and insert, so
         /// the date field of each entry is encoded with this type.
         /// </summary>
-        private int specialDayFieldDataType = (int)Melsazo.DLMS.DataType.OctetString;
+        private int specialDayFieldDataType = (int)Melsazo.DLMS.RegisterTypeEx.OctetString;
         private SpecialDay singleSpecialDay; //插入假日
         private List<SpecialDay> _specialDays;
 

@@ -74,7 +74,7 @@ namespace BLL
 
         public bool Set(string classid, string obis, byte attr, object value)
         {
-            return Set(classid, obis, attr, value, RegisterType.Unknown);
+            return Set(classid, obis, attr, value, RegisterType.Undefined);
         }
 
         public bool Set(string classid, string obis, byte attr, object value, RegisterType type)

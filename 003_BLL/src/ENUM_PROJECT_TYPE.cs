@@ -10,4 +10,12 @@ namespace BLL
         userDef,
         userDefNew
     }
+
+    /// <summary>Project types whose compact data methods are called without data.</summary>
+    public static class ProjectType
+    {
+        public const byte JaltaRio = 14;
+        public const byte GarroRel = 15;
+        public const byte PelsaRio = 16;
+    }
 }

@@ -365,10 +365,10 @@ namespace Melsazo.DLMS
     /// <summary>Entry range selecting profile buffer rows.</summary>
     public struct EntryDescriptor
     {
-        public uint From_entry;
-        public uint To_entry;
-        public ushort From_select_value;
-        public ushort To_select_value;
+        public string From_entry;
+        public string To_entry;
+        public string From_select_value;
+        public string To_select_value;
     }
 
     /// <summary>S-FSK mark and space frequency.</summary>

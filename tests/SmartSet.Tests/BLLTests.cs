@@ -9,9 +9,9 @@ namespace SmartSet.Tests
     public class BLLTests
     {
         [Fact]
-        public void IniFile_ReadsBackWhatParamsSetWritesAndDefaultsMissingKeys()
+        public void IniFile_ParamsGetReadsBackWhatParamsSetWritesAndDefaultsMissingKeys()
         {
-            // ParamsSet writes config.ini beside the program; the test keeps any file it finds.
+            // ParamsSet and ParamsGet use config.ini beside the program; the test keeps any file it finds.
             string path = AppDomain.CurrentDomain.BaseDirectory + "config.ini";
             string saved = File.Exists(path) ? File.ReadAllText(path) : null;
             try
@@ -20,16 +20,22 @@ namespace SmartSet.Tests
                 ParamsSet set = new ParamsSet();
                 set.WriteComPortParams(new ComPortUtil { ComPortNumber = 3, Echoing = true });
                 set.WriteComPortParams(new ComPortUtil { ComPortNumber = 4, Echoing = true });
-
-                // Read as the main form reads the port settings.
-                IniFile ini = new IniFile(path);
-                Assert.Equal(4, ini.ReadInteger("ComPortParams", "ComPortNumber", 1));
-                Assert.True(ini.ReadBool("ComPortParams", "Echoing", false));
+                set.WriteAARQParams(new AARQUtil { AppContextName = "LN", MechanismName = "Low Security", ClientMaxReceivePDUSize = 512, ProposedDLMSVer = 6 });
+                set.WriteHDLCParams(new HDLCUtil { Baudrate = 9600, ClientMACAddress = 1, ServerLowerMACAddressValue = 17, ServerUpperMACAddressValue = 1 });
                 Assert.Single(File.ReadAllLines(path), l => l.StartsWith("ComPortNumber="));
 
-                Assert.Equal(1, ini.ReadInteger("HDLCParams", "ComPortNumber", 1));
-                Assert.False(ini.ReadBool("Other", "IsCheckProductInfo", false));
-                Assert.Equal("", ini.ReadString("AARQParams", "MechanismName", ""));
+                ClassDLMS dlms = new DLMSOperator().GetClassDLMS;
+                Assert.True(new ParamsGet().GetAllCommunicationParams(dlms));
+                Melsazo.DLMS.CommunicationParameters param = dlms._classDLMS.CommunicationParam;
+                Assert.Equal("LN", param.AARQParam.ApplicationContextName);
+                Assert.Equal(512, param.AARQParam.ClientMaxReceivePDUSize);
+                Assert.Equal(4, param.CommPortParam.PortNumber);
+                Assert.True(param.CommPortParam.Echoing);
+                Assert.Equal(9600, param.HDLCParam.Baud);
+                Assert.Equal(17, param.HDLCParam.ServerLowerMACAddressValue);
+                // No [IECParams] in the file: the readers' defaults reach the engine.
+                Assert.Equal(10, param.IECParam.OpeningBaud);
+                Assert.Equal("", param.IECParam.ModeEDeviceAddress);
             }
             finally
             {

@@ -5,7 +5,7 @@ namespace BLL.Factory
     /// </summary>
     public abstract class ObjectFactory
     {
-        public abstract ObjectData ObjectCreate(Melsazo.DLMS.ClassDLMS dlms);
+        public abstract ObjectData ObjectCreate(ClassDLMS dlms);
     }
     /// <summary>
     /// Text-based access to one kind of meter object. Get returns null on failure, and the rlt

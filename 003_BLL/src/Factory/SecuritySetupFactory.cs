@@ -7,8 +7,8 @@ namespace BLL.Factory
     /// </summary>
     class SecuritySetupClass : ObjectData
     {
-        private Melsazo.DLMS.ClassDLMS _dlms;
-        public SecuritySetupClass(Melsazo.DLMS.ClassDLMS dlms)
+        private ClassDLMS _dlms;
+        public SecuritySetupClass(ClassDLMS dlms)
         {
             _dlms = dlms;
         }
@@ -53,7 +53,7 @@ namespace BLL.Factory
     }
     public class SecuritySetupFactory: ObjectFactory
     {
-        public override ObjectData ObjectCreate(Melsazo.DLMS.ClassDLMS dlms)
+        public override ObjectData ObjectCreate(ClassDLMS dlms)
         {
             return new SecuritySetupClass(dlms);
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Melsazo.DLMS;
 using System.IO;
-using DataBaseLib;
 using System.IO.Compression;
 using EncryDecryLib;
 namespace BLL
@@ -1356,7 +1355,7 @@ namespace BLL
             {
                 DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
                 DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                 DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                 if (DLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -1371,7 +1370,7 @@ namespace BLL
             {
                 DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
                 DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                 DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                 if (DLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -1622,7 +1621,7 @@ namespace BLL
                 {
                     DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
                     DLMS._classDLMS.ClassData.AttributeID = 2;
-                    DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                    DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                     DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                     if (DLMS._classDLMS.ClassData.SetRequest())
                     {
@@ -1637,7 +1636,7 @@ namespace BLL
                 {
                     DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
                     DLMS._classDLMS.ClassData.AttributeID = 2;
-                    DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+                    DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                     DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
                     if (DLMS._classDLMS.ClassData.SetRequest())
                     {
@@ -1719,7 +1718,7 @@ namespace BLL
             }
             DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
             DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = RegisterType.Datetime;
+            DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
             DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
             if (DLMS._classDLMS.ClassData.SetRequest())
             {

@@ -242,6 +242,18 @@ namespace SmartSet
         }
 
         /// <summary>
+        /// The font file for PDF export: the PdfFont setting where it is given, else the Windows font
+        /// where it is present, else DejaVu Sans (Debian's fonts-dejavu-core).
+        /// </summary>
+        public static string PdfFontPath(string windowsFont)
+        {
+            string font = System.Configuration.ConfigurationManager.AppSettings["PdfFont"];
+            if (!string.IsNullOrEmpty(font))
+                return font;
+            return File.Exists(windowsFont.Split(',')[0]) ? windowsFont : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
+        }
+
+        /// <summary>
         /// TXT 转为 PDF
         /// </summary>
         /// <param name="txtpath"></param>
@@ -255,8 +267,8 @@ namespace SmartSet
                 iTextSharp.text.Document doc = new iTextSharp.text.Document(rectangle, 50, 20, 20, 20);
                 PdfWriter.GetInstance(doc, new FileStream(pdfpath, FileMode.Create));
                 doc.Open();
-                BaseFont Songti = BaseFont.CreateFont("c:\\windows\\fonts\\Arial.TTF", "Identity-H", false);
-                iTextSharp.text.Font textfont = new iTextSharp.text.Font(Songti, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.Color.BLACK);
+                BaseFont Songti = BaseFont.CreateFont(PdfFontPath("c:\\windows\\fonts\\Arial.TTF"), "Identity-H", false);
+                iTextSharp.text.Font textfont = new iTextSharp.text.Font(Songti, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 iTextSharp.text.Paragraph p;
                 foreach (string line in TxtLines)
                 {

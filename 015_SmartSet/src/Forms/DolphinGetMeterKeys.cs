@@ -118,7 +118,7 @@ namespace SmartSet.Forms
             body.password = userPsw;
             // The JSON property names come from the Body field names, giving
             // {"username":...,"password":...}.
-            string param_body = request.JsonSerializer.Serialize(body);
+            string param_body = new RestSharp.Serialization.Json.JsonSerializer().Serialize(body);
 
             // A RequestBody parameter sends param_body as the raw body, with the parameter name
             // used as its content type.

@@ -660,10 +660,10 @@ namespace SmartSet.Forms.Read
                 itextsharp.text.Document document = new itextsharp.text.Document(new itextsharp.text.Rectangle(2600, 1300), 10, 5, 5, 5);
                 itextsharp.text.pdf.PdfWriter writer = itextsharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write));
                 // Loads a font file from the Windows fonts folder with Identity-H encoding, so
-                // text outside Latin-1 can be drawn. The file must exist on the machine.
-                itextsharp.text.pdf.BaseFont baseFont = itextsharp.text.pdf.BaseFont.CreateFont(@"C:\Windows\Fonts\simsun.ttc,0", itextsharp.text.pdf.BaseFont.IDENTITY_H, true);
-                itextsharp.text.Font bodyFont = new itextsharp.text.Font(baseFont, 11, itextsharp.text.Font.NORMAL, itextsharp.text.Color.BLACK);
-                itextsharp.text.Font bodyFontb = new itextsharp.text.Font(baseFont, 11, itextsharp.text.Font.NORMAL, itextsharp.text.Color.BLUE);
+                // text outside Latin-1 can be drawn; Global.PdfFontPath picks another font where it is absent.
+                itextsharp.text.pdf.BaseFont baseFont = itextsharp.text.pdf.BaseFont.CreateFont(Global.PdfFontPath(@"C:\Windows\Fonts\simsun.ttc,0"), itextsharp.text.pdf.BaseFont.IDENTITY_H, true);
+                itextsharp.text.Font bodyFont = new itextsharp.text.Font(baseFont, 11, itextsharp.text.Font.NORMAL, itextsharp.text.BaseColor.Black);
+                itextsharp.text.Font bodyFontb = new itextsharp.text.Font(baseFont, 11, itextsharp.text.Font.NORMAL, itextsharp.text.BaseColor.Blue);
                 // Encryption is applied only when a password is given, and it must be set before
                 // document.Open.
                 if (!string.IsNullOrEmpty(password))

@@ -71,7 +71,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Worksheet : _Worksheet
     {
-        public Workbook Parent { get; }
+        internal Workbook Parent { get; }
         /// <summary>The NPOI sheet behind this one.</summary>
         public ISheet Sheet { get; }
 

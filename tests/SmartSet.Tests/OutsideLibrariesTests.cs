@@ -1,6 +1,10 @@
+using System.Data;
 using System.IO;
+using System.IO.Compression;
+using System.Text;
 using Microsoft.Office.Interop.Excel;
 using NPOI.SS.UserModel;
+using SmartSet.Common;
 using SmartSet.Forms.ConcentratorTest;
 using Xunit;
 
@@ -61,6 +65,37 @@ namespace SmartSet.Tests
             Assert.Equal(BorderStyle.Thin, sheet.GetRow(1).GetCell(1).CellStyle.BorderTop);
             Assert.Equal("next section", sheet.GetRow(2).GetCell(0).StringCellValue);
             Assert.True(sheet.GetRow(2).ZeroHeight);
+        }
+        [Fact]
+        public void NOPIExportExcel_ReadExcelGivesBackWhatWriteToExcelWroteHeaderRowFirst()
+        {
+            // The key and white list imports skip row 0 as the header that their exports write.
+            string path = Path.Combine(Path.GetTempPath(), "smartset_nopi.xlsx");
+            DataTable table = new DataTable();
+            table.Columns.Add("MeterNo");
+            table.Columns.Add("Key");
+            table.Rows.Add("000123", "A1B2");
+            NOPIExportExcel.WriteToExcel(table, path, "sheet1");
+
+            DataTable read = NOPIExportExcel.ReadExcel(path);
+            Assert.Equal(2, read.Rows.Count);
+            Assert.Equal(2, read.Columns.Count);
+            Assert.Equal("MeterNo", read.Rows[0][0]);
+            Assert.Equal("000123", read.Rows[1][0]);
+            Assert.Equal("A1B2", read.Rows[1][1]);
+        }
+
+        [Fact]
+        public void ZipHelper_CompressGZipGivesAStreamThatGZipUnpacks()
+        {
+            byte[] raw = Encoding.ASCII.GetBytes("0.0.96.1.0.255 0.0.96.1.0.255 0.0.96.1.0.255");
+            byte[] packed = ZipHelper.CompressGZip(raw);
+            using (GZipStream unzip = new GZipStream(new MemoryStream(packed), CompressionMode.Decompress))
+            using (MemoryStream result = new MemoryStream())
+            {
+                unzip.CopyTo(result);
+                Assert.Equal(raw, result.ToArray());
+            }
         }
     }
 }

@@ -226,6 +226,38 @@ namespace SmartSet.Common
             return result;
         }
 
+        /// <summary>
+        /// Reads the first sheet of an .xls or .xlsx file: every sheet row becomes a table row, the
+        /// header row too (as row 0), under columns Col1, Col2 and so on as wide as the widest row.
+        /// Cells come as text; missing cells stay DBNull.
+        /// </summary>
+        public static DataTable ReadExcel(string filePathAndName)
+        {
+            IWorkbook wk;
+            using (FileStream fs = File.OpenRead(filePathAndName))
+                wk = WorkbookFactory.Create(fs);
+            ISheet sheet1 = wk.GetSheetAt(0);
+            DataTable mytable = new DataTable();
+            for (int i = 0; i <= sheet1.LastRowNum; i++)
+            {
+                IRow row = sheet1.GetRow(i);
+                while (row != null && mytable.Columns.Count < row.LastCellNum)
+                    mytable.Columns.Add("Col" + (mytable.Columns.Count + 1));
+            }
+            for (int i = 0; i <= sheet1.LastRowNum; i++)
+            {
+                IRow row = sheet1.GetRow(i);
+                DataRow myrow = mytable.NewRow();
+                for (int j = 0; row != null && j < row.LastCellNum; j++)
+                {
+                    if (row.GetCell(j) != null)
+                        myrow[j] = row.GetCell(j).ToString();
+                }
+                mytable.Rows.Add(myrow);
+            }
+            return mytable;
+        }
+
         /// <summary>  
         /// 指定单元格范围(默认值)插入数组  
         /// </summary>  

@@ -4,13 +4,6 @@ using System.Xml;
 using System.Collections;
 namespace Melsazo.DLMS
 {
-    public enum XmlType
-    {
-        None = 0,
-        SetRequestNormal = 1,
-        ActionRequestNormal = 2,
-    }
-
     abstract public partial class ClassBase : System.ICloneable
     {
         protected bool BuildXmlTextFromObjectType(Struct_C123_EntryData data, ref string xmlText,XmlType buildType)
@@ -156,7 +149,7 @@ namespace Melsazo.DLMS
             }
             else
             { ConfirmService_ = (byte)0x81; }            
-            // xmlText is set only for SetRequestNormal and ActionRequestNormal. For XmlType.None
+            // xmlText is set only for SetRequestNormal and ActionRequestNormal. For any other XmlType
             // it keeps the caller's value, yet the method still returns true.
             if(buildType==XmlType.SetRequestNormal)
             {

@@ -3,6 +3,7 @@ using BLL;
 
 using PublicClass;
 using SmartSet.Forms;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.TUNA;
 using SmartSet.Forms.Configure.Amber;
 

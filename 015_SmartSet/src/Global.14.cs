@@ -7,6 +7,7 @@ using System.Xml;
 using BLL;
 using Melsazo.DLMS;
 using SmartSet.Common.Forms;
+using SmartSet.Forms.Opal;
 
 namespace SmartSet
 {
@@ -140,6 +141,10 @@ namespace SmartSet
         public static ushort CmHLSMacAddr;
         public static ushort CmUpgradeFwMacAddr;
         public static AutoResetEvent autoResetEvent = new AutoResetEvent(false);
+        /// <summary>
+        /// Invoke id and priority of the requests built from XML, as the Get and Set builders send it.
+        /// </summary>
+        public static string InvokeIdAndPriority = "C1";
         #endregion
 
         #region keys and frame counter
@@ -275,6 +280,24 @@ namespace SmartSet
         }
 
         /// <summary>
+        /// True for a logical name of six decimal parts from 0 to 255, separated as
+        /// Common.OBISCode2Hex accepts them ('.', '-' or ':'), e.g. "0.0.10.0.100.255".
+        /// </summary>
+        public static bool CheckOBISFormat(string obis)
+        {
+            string[] parts = obis.Replace(" ", "").Replace("-", ".").Replace(":", ".").Split('.');
+            if (parts.Length != 6)
+                return false;
+            foreach (string part in parts)
+            {
+                byte b;
+                if (!byte.TryParse(part, System.Globalization.NumberStyles.None, null, out b))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Pushes the communication settings of config.ini into the operator's DLMS layer.
         /// </summary>
         public static void PopulateParam(DLMSOperator dlmsOper)
@@ -349,6 +372,176 @@ namespace SmartSet
             classData.OBISCode = obis;
             classData.AttributeID = (byte)attrId;
             return classData.Set_DirectlySendAndRecvXml(xmldoc, data);
+        }
+
+        /// <summary>
+        /// The register type named by a DATATYPE text: the part before any '%' (which GetStrFormat
+        /// reads) is a RegisterType member name, in any case; an unknown name gives Undefined.
+        /// </summary>
+        public static RegisterType GetDateType(string DataType)
+        {
+            int end = DataType.IndexOf('%');
+            string name = (end > -1 ? DataType.Substring(0, end) : DataType).Trim();
+            RegisterType type;
+            if (Enum.TryParse(name, true, out type))
+                return type;
+            return RegisterType.Undefined;
+        }
+
+        /// <summary>
+        /// Reads a RIGHTS element: one child per attribute (ATTR) or method (METHOD), with its id
+        /// in the Id attribute, its right in Right by the first letter as for RIGHT (R, S, V, A;
+        /// anything else gives ST_All) and an optional Special, e.g.
+        /// &lt;RIGHTS&gt;&lt;ATTR Id="2" Right="R"/&gt;&lt;METHOD Id="1" Right="S"/&gt;&lt;/RIGHTS&gt;.
+        /// </summary>
+        internal static List<RightInfo> ParseXmlOfRights(XmlNode node)
+        {
+            List<RightInfo> lstRight = new List<RightInfo>();
+            foreach (XmlNode child in node.ChildNodes)
+            {
+                if (child.NodeType != XmlNodeType.Element)
+                    continue;
+                RightInfo right = new RightInfo();
+                right.Type = child.Name.ToUpper() == "METHOD" ? en_AttrMethod.en_Method : en_AttrMethod.en_Attribute;
+                right.Id = Convert.ToInt32(child.Attributes["Id"].Value);
+                string strRight = child.Attributes["Right"] == null ? "" : child.Attributes["Right"].Value.Trim().ToUpper();
+                switch (strRight.Length > 0 ? strRight.Substring(0, 1) : "")
+                {
+                    case "R": right.Right = EN_ShowType.ST_Read; break;
+                    case "S": right.Right = EN_ShowType.ST_Set; break;
+                    case "V": right.Right = EN_ShowType.ST_View; break;
+                    default: right.Right = EN_ShowType.ST_All; break;
+                }
+                right.Special = child.Attributes["Special"] == null ? null : child.Attributes["Special"].Value;
+                lstRight.Add(right);
+            }
+            return lstRight;
+        }
+
+        /// <summary>
+        /// Reads a list of choices: one element per choice, its number in the Value attribute and
+        /// its text as content, e.g. &lt;Item Value="1"&gt;Active energy&lt;/Item&gt;.
+        /// </summary>
+        internal static List<OptionValueInfo> ParseXmlOfOptionValues(XmlNode node)
+        {
+            List<OptionValueInfo> list = new List<OptionValueInfo>();
+            foreach (KeyValuePair<int, string> item in ParseXmlOfEnumItems(node))
+            {
+                list.Add(new OptionValueInfo { Value = item.Key, Desc = item.Value });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Reads an ENUMITEMS element in the form that ParseXmlOfOptionValues reads.
+        /// </summary>
+        internal static List<KeyValuePair<int, string>> ParseXmlOfEnumItems(XmlNode node)
+        {
+            List<KeyValuePair<int, string>> list = new List<KeyValuePair<int, string>>();
+            foreach (XmlNode child in node.ChildNodes)
+            {
+                if (child.NodeType == XmlNodeType.Element)
+                    list.Add(new KeyValuePair<int, string>(Convert.ToInt32(child.Attributes["Value"].Value), child.InnerText.Trim()));
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Reads a function element as the five-argument ParseXml does (but for its DATATYPE), and
+        /// also its RIGHTS, its per-attribute DATATYPES (ATTR children with Id and DataType, the DATATYPE text) and
+        /// ISSHOWSAVETOBINFILE.
+        /// </summary>
+        internal static void ParseXml(string xmlValue, ref string obis, ref ushort classid, ref byte attrindex, ref List<RightInfo> lstRight, ref List<AttributeDataTypeInfo> lstAttrDataType, ref bool bShowSaveToBin)
+        {
+            RegisterType datatype = RegisterType.Undefined;
+            ParseXml(xmlValue, ref obis, ref classid, ref attrindex, ref datatype);
+            foreach (XmlNode node in FunctionElements(xmlValue))
+            {
+                switch (node.Name.ToUpper())
+                {
+                    case "RIGHTS":
+                        lstRight = ParseXmlOfRights(node);
+                        break;
+                    case "DATATYPES":
+                        lstAttrDataType = new List<AttributeDataTypeInfo>();
+                        foreach (XmlNode child in node.ChildNodes)
+                        {
+                            if (child.NodeType != XmlNodeType.Element)
+                                continue;
+                            string dataType = child.Attributes["DataType"].Value;
+                            lstAttrDataType.Add(new AttributeDataTypeInfo
+                            {
+                                AttrId = Convert.ToInt32(child.Attributes["Id"].Value),
+                                DataType = GetDateType(dataType),
+                                ParseClass = GetParseClass(GetStrFormat(dataType))
+                            });
+                        }
+                        break;
+                    case "ISSHOWSAVETOBINFILE":
+                        bShowSaveToBin = GetBoolValueFromXml(node.InnerText);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads a function element as the five-argument ParseXml does, and also its NAME and
+        /// RIGHTS.
+        /// </summary>
+        internal static void ParseXml(string xmlValue, ref string obis, ref ushort classid, ref byte attrindex, ref RegisterType datatype, ref string name, ref List<RightInfo> lstRight)
+        {
+            ParseXml(xmlValue, ref obis, ref classid, ref attrindex, ref datatype);
+            foreach (XmlNode node in FunctionElements(xmlValue))
+            {
+                switch (node.Name.ToUpper())
+                {
+                    case "NAME":
+                        name = node.InnerText;
+                        break;
+                    case "RIGHTS":
+                        lstRight = ParseXmlOfRights(node);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads OBIS, CLASSID, ATTRIBUTEID, DATATYPE (its register type and the parser its
+        /// format names) and RIGHTS; what the element lacks comes out empty, 0 or null.
+        /// </summary>
+        internal static void ParseXml(string xmlValue, out string obis, out ushort classid, out byte attrindex, out RegisterType datatype, out IParse parse, out List<RightInfo> lstRight)
+        {
+            obis = "";
+            classid = 0;
+            attrindex = 0;
+            datatype = RegisterType.Undefined;
+            parse = null;
+            lstRight = null;
+            ParseXml(xmlValue, ref obis, ref classid, ref attrindex, ref datatype);
+            foreach (XmlNode node in FunctionElements(xmlValue))
+            {
+                switch (node.Name.ToUpper())
+                {
+                    case "DATATYPE":
+                        parse = GetParseClass(GetStrFormat(node.InnerText));
+                        break;
+                    case "RIGHTS":
+                        lstRight = ParseXmlOfRights(node);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The settings of a function element: the children of the root's first child, as the
+        /// five-argument ParseXml reads them.
+        /// </summary>
+        private static XmlNodeList FunctionElements(string xmlValue)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.LoadXml(xmlValue);
+            return doc.DocumentElement.FirstChild.ChildNodes;
         }
 
         /// <summary>

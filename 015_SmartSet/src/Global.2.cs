@@ -10,6 +10,7 @@ using System.Security.Cryptography;
 
 using Melsazo.DLMS;
 using SmartSet.Forms;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Common;
 using BLL;
 using Utils;

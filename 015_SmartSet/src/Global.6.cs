@@ -478,7 +478,7 @@ namespace SmartSet
 
             foreach (RightInfo right in lstRight)
             {
-                if ( right.Type == en_AttrMethod.en_Attritube && right.Id == AttrID)
+                if ( right.Type == en_AttrMethod.en_Attribute && right.Id == AttrID)
                 {
                     switch (right.Right)
                     {
@@ -527,7 +527,7 @@ namespace SmartSet
                 // except ST_No allows; for MeterClass, only ST_All allows; any other type denies.
                 if (Global.ProjectVersion == "Aries")
                 {
-                    if (right.Type == en_AttrMethod.en_Attritube && right.Id == AttrID)
+                    if (right.Type == en_AttrMethod.en_Attribute && right.Id == AttrID)
                     {
                         if (Global.BatchOperateType == Enum_TreeNodeType.TreeNodeType_All)
                         {
@@ -553,7 +553,7 @@ namespace SmartSet
                 }
                 else
                 {
-                    if (right.Type == en_AttrMethod.en_Attritube && right.Id == AttrID)
+                    if (right.Type == en_AttrMethod.en_Attribute && right.Id == AttrID)
                     {
                         if (right.Right == EN_ShowType.ST_No)
                         {

@@ -10,6 +10,7 @@ using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ConcentratorTest;
 using SmartSet.Forms.DbAcs;

@@ -9,6 +9,7 @@ using BLL;
 using Melsazo.DLMS;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ConnByRF;
 using SmartSet.Forms.Dcu;

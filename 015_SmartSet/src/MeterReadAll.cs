@@ -10,6 +10,7 @@ using BLL;
 using DateFormt;
 
 using SmartSet.Forms;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Mars.Read;
 using SmartSet.Forms.Configure;
 

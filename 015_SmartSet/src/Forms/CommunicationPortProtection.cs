@@ -404,7 +404,7 @@ namespace SmartSet.Forms
             // attribute's buttons, while hasRead and hasWrite can still be set by the earlier one.
             foreach (var rightInfoItem in CommunicationPortProtectionClass.lstRight)
             {
-                if (rightInfoItem.Type == en_AttrMethod.en_Attr)
+                if (rightInfoItem.Type == en_AttrMethod.en_Attribute)
                 {
                     if (rightInfoItem.Id == 2)
                     {

@@ -48,7 +48,7 @@ namespace SmartSet.Forms
                 int iCount = 0;
                 foreach (RightInfo ri in CommonBaseClass.lstRight)
                 {
-                    if (ri.Type == en_AttrMethod.en_Attr)
+                    if (ri.Type == en_AttrMethod.en_Attribute)
                     {
                         // Counted before the id is checked, so unknown ids and repeated ids also
                         // add to the total that the test after the loop relies on.

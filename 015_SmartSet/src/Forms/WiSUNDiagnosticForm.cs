@@ -40,7 +40,7 @@ namespace SmartSet.Forms
                 int iAttrCount = 0;
                 foreach (RightInfo objRight in CommonBaseClass.lstRight)
                 {
-                    if (objRight.Type == en_AttrMethod.en_Attr)
+                    if (objRight.Type == en_AttrMethod.en_Attribute)
                     {
                         iAttrCount++;
                         // For each attribute, read-only hides its Set button, write-only hides its

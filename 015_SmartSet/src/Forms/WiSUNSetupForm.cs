@@ -53,7 +53,7 @@ namespace SmartSet.Forms
                 foreach (RightInfo item in CommonBaseClass.lstRight)
                 {
                     //根据权限初始化按钮可用值
-                    if (item.Type == en_AttrMethod.en_Attr)
+                    if (item.Type == en_AttrMethod.en_Attribute)
                     {
                         count += 1;
                         if (item.Id == 2)

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using BLL = SmartSet.BLL;
 using SmartSet.Forms.ClassTemplate.ZigBee;
 using Melsazo.DLMS;
 

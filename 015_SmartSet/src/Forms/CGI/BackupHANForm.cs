@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using BLL = SmartSet.BLL;
 using SmartSet.Forms.ClassTemplate.ZigBee;
 using Melsazo.DLMS;
 

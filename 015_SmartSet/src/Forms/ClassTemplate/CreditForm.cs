@@ -1393,7 +1393,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // Attribute ids 2..11 map to the credit attributes named in the case comments.
                     // Other ids, including 1, fall to default and leave the controls untouched.
-                    if (ri.Type == en_AttrMethod.en_Attr)//attr
+                    if (ri.Type == en_AttrMethod.en_Attribute)//attr
                     {
                         #region Parameter resolve
                         switch (ri.Id)

@@ -74,7 +74,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 foreach (RightInfo right in exRegClass.lstRight)
                 {
-                    if (right.Type == en_AttrMethod.en_Attr)
+                    if (right.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (right.Id)
                         {

@@ -30,7 +30,7 @@ namespace SmartSet.Forms.Configure
                 {
                     // Attribute entries map to single settings by Id. Method entries are handled
                     // further down and only control whether the method tab is shown.
-                    if (ri.Type == en_AttrMethod.en_Attr)
+                    if (ri.Type == en_AttrMethod.en_Attribute)
                     {
                         //Mac short address
                         //MAC_Short_Address

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Melsazo.DLMS;
-using BLL = Melsazo.BusinessLogicLayer;
 using SmartSet.Common;
 
 namespace SmartSet.Forms.Configure

@@ -1070,7 +1070,7 @@ namespace SmartSet.Forms.Configure
                 bool ismethodshow = false;
                 foreach (RightInfo ri in iPv6SetupClass.lstRight)
                 {
-                    if (ri.Type == en_AttrMethod.en_Attr)
+                    if (ri.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (ri.Id)
                         {

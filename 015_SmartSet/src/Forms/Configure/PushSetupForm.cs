@@ -1541,7 +1541,7 @@ namespace SmartSet.Forms.Configure
 
                     foreach (RightInfo ri in pushSetupClass.lstRight)
                     {
-                        if (ri.Type == en_AttrMethod.en_Attr)
+                        if (ri.Type == en_AttrMethod.en_Attribute)
                         {
                             // Attribute ids 2–7 map to push object list, send destination,
                             // communication window, randomisation interval, retries and repetition

@@ -48,7 +48,7 @@ namespace SmartSet.Forms.Configure
 					{
 						// Attribute ids follow the push setup attribute numbers named in the case
 						// comments. Id 1 is never handled here.
-						if (rinfo.Type == en_AttrMethod.en_Attr)
+						if (rinfo.Type == en_AttrMethod.en_Attribute)
 						{
 							switch (rinfo.Id)
 							{

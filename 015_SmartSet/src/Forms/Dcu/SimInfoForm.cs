@@ -5,7 +5,6 @@ using Melsazo.DLMS;
 using Utils;
 using SmartSet.Forms.Read;
 
-using BLL = SmartSet.Class;
 using Excel = Microsoft.Office.Interop.Excel;
 using ExcelTools = Utils.ExcelTools;
 

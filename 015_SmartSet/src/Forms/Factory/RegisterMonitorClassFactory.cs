@@ -14,13 +14,13 @@ namespace SmartSet.Forms.Factory
         /// </summary>
         public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
         {
-            string lsn;
-            ushort cid;
-            byte attrType;
-            RegisterType type;
-            string deValue;
-            List<RightInfo> lstRight;
-            Global.ParseXml(xmlValue, out lsn, out cid, out attrType, out type, out deValue, out lstRight);
+            string lsn = "";
+            ushort cid = 0;
+            byte attrType = 0;
+            RegisterType type = RegisterType.Undefined;
+            string deValue = "";
+            List<RightInfo> lstRight = null;
+            Global.ParseXml(xmlValue, ref lsn, ref cid, ref attrType, ref type, ref deValue, ref lstRight);
             RegisterMonitorClass rmClass = new RegisterMonitorClass(meterclass, lsn);
             rmClass.ThresholdType = type;
             rmClass.lstRight = lstRight;

@@ -1,4 +1,5 @@
 using CustomDateTimeCtrl;
+using CustomDateTime = CustomDateTimeCtrl.CustomDateTime;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;

@@ -58,7 +58,7 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
             this.tb_ExtendedPanID = new System.Windows.Forms.TextBox();
             this.lab_ExtendedPanID = new System.Windows.Forms.Label();
             this.lab_DateTime = new System.Windows.Forms.Label();
-            this.cdt_DateTime = new SmartSet.CustomDateTimeCtrl.CustomDateTimeControl();
+            this.cdt_DateTime = new CustomDateTimeCtrl.CustomDateTimeControl();
             this.panel7 = new System.Windows.Forms.Panel();
             this.btn_RemoveHan = new System.Windows.Forms.Button();
             this.btn_CreateHan = new System.Windows.Forms.Button();
@@ -1042,7 +1042,7 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
         private System.Windows.Forms.Label lab_DateTime;
         private System.Windows.Forms.TextBox tb_ExtendedPanID;
         private System.Windows.Forms.Label lab_ExtendedPanID;
-        private SmartSet.CustomDateTimeCtrl.CustomDateTimeControl cdt_DateTime;
+        private CustomDateTimeCtrl.CustomDateTimeControl cdt_DateTime;
         private System.Windows.Forms.DataGridView gv_BackupDevices;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column15;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column16;

@@ -847,7 +847,7 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
             // The meter's CustomDateTime is copied field by field into the date control's own
             // CustomDateTime type, because the two types are distinct.
             CustomDateTime customDateTime = backupDevices.BackupDateTime;
-            SmartSet.CustomDateTimeCtrl.CustomDateTime dateTime = new SmartSet.CustomDateTimeCtrl.CustomDateTime(
+            CustomDateTimeCtrl.CustomDateTime dateTime = new CustomDateTimeCtrl.CustomDateTime(
                 customDateTime.Year,customDateTime.Month,customDateTime.Dayofmonth,customDateTime.Dayofweek,
                 customDateTime.Hour,customDateTime.Minute,customDateTime.Seconds);
             this.cdt_DateTime.CustomDateTime = dateTime;

@@ -249,9 +249,13 @@ namespace SmartSet
         public static Language.LanguageClass myLanguageClass;
         public static string dateymd;
         public static string datedmy;
-        public static string Sys_Config;
-        public static string Sys_Read;
-        public static string Sys_Command;
+        /// <summary>
+        /// Sections of the program's .config whose children make the configure, read and command
+        /// trees (ConfigForm, MeterRead, MeterAllForm).
+        /// </summary>
+        public const string Sys_Config = "Sys_Config";
+        public const string Sys_Read = "Sys_Read";
+        public const string Sys_Command = "Sys_Command";
         public static string LoginName;
         public static string DeviceNo;
         public static List<AccessRight.FunctionClass> functionList;

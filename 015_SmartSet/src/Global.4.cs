@@ -205,7 +205,7 @@ namespace SmartSet
             {
                 // userman is read without a null check, so a non-null dlmsOper requires a
                 // logged-in user.
-                dlmsOper.ClientType = (EN_UserLevel)userman.UserLevel;
+                dlmsOper.ClientType = userman.UserLevel;
                 dlmsOper.PublicAddress = GetPublicAddress(DeviceType);
             }
         }

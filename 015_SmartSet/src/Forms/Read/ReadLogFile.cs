@@ -15,7 +15,7 @@ using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Read
 {
-    public partial class ReadLogFile : SmartSet.Forms.Base.DateTimePickerForm
+    public partial class ReadLogFile : DateTimePickerForm
     {
         protected BLL.DLMSOperator dlmsoper = null;
         private XMLConfig xmlconfig = null;

@@ -45,31 +45,33 @@ namespace BLL
         }
 
         /// <summary>
-        /// Result holds the value as text, or null when the read fails (rlt false).
+        /// Result holds the value as text; a failed read gives null (rlt false).
         /// </summary>
         public SingleRegisterData Read(string obis, string classid, byte attr, ref bool rlt)
         {
             Melsazo.DLMS.ClassData engine = _dlms._classDLMS.ClassData;
             ushort previous = engine.ClassID;
-            SingleRegisterData data = new SingleRegisterData();
-            data.ClassID = Convert.ToInt32(classid);
-            data.OBISCode = obis;
             try
             {
-                engine.ClassID = (ushort)data.ClassID;
+                engine.ClassID = Convert.ToUInt16(classid);
                 engine.OBISCode = obis;
                 engine.AttributeID = attr;
                 rlt = engine.GetRequest();
-                if (rlt)
-                    data.Result = Convert.ToString(engine.Value);
-                else
+                if (!rlt)
+                {
                     ClassDLMS._errMessage = _dlms._classDLMS.ResultMessage;
+                    return null;
+                }
+                SingleRegisterData data = new SingleRegisterData();
+                data.ClassID = engine.ClassID;
+                data.OBISCode = obis;
+                data.Result = Convert.ToString(engine.Value);
+                return data;
             }
             finally
             {
                 engine.ClassID = previous;
             }
-            return data;
         }
 
         public bool Set(string classid, string obis, byte attr, object value)

@@ -5,7 +5,7 @@ namespace BLL
     {
         ActionDisconnect = 1,
         ActionReconnect = 2,
-        // The disconnect that leaves the relay ready for reconnection by the customer.
+        // The overdue disconnect (the TUNA form sets method 3 for it).
         ActionPreConnectDisconnect = 3
     }
 

@@ -305,7 +305,7 @@ namespace BLL
             bool gbt = param.AARQParam.UsageGBT;
             param.HDLCParam.ClientMACAddress = PublicAddress;
             param.AARQParam.MechanismName = "No Security";
-            param.AARQParam.ApplicationContextName = "LN";
+            param.AARQParam.ApplicationContextName = context == "SNC" || context == "SN" ? "SN" : "LN";
             param.AARQParam.UsageGBT = gbt && IsUseGbtInPublicConnWhenGbtConn;
             try
             {

@@ -242,15 +242,23 @@ namespace BLL
         }
 
         /// <summary>
-        /// Hands new global keys to the security setup object (method 2), wrapped under the
-        /// master key; a key the meter took becomes the default key of its kind (0 E, 2 A).
+        /// Hands new global keys to the security setup object (method 2) under the master key, as
+        /// ChangeKeyMode picks (as for the engine's secret change: 0 key wrap then CRC form, 1 key
+        /// wrap only, 2 CRC form only); a key the meter took becomes the default key of its kind
+        /// (0 E, 2 A).
         /// </summary>
         public bool ChangeGlobalKey(List<KeyData> keyList, string meterNo, string obis, string ivy = null)
         {
-            _classDLMS.ClassSecuritySetup.OBISCode = obis;
-            _classDLMS.ClassSecuritySetup.MethodID = 2;
-            bool ok = ivy == null ? _classDLMS.ClassSecuritySetup.GlobalKeyTransfer(DefaultMasterKey, keyList)
-                : _classDLMS.ClassSecuritySetup.GlobalKeyTransfer(DefaultMasterKey, keyList, ivy);
+            Melsazo.DLMS.ClassSecuritySetup security = _classDLMS.ClassSecuritySetup;
+            security.OBISCode = obis;
+            security.MethodID = 2;
+            bool ok;
+            if (ChangeKeyMode == 1)
+                ok = ivy == null ? security.GlobalKeyTransfer_UseWrap(DefaultMasterKey, keyList) : security.GlobalKeyTransfer_UseWrap(DefaultMasterKey, keyList, ivy);
+            else if (ChangeKeyMode == 2)
+                ok = ivy == null ? security.GlobalKeyTransfer_UseCrc(DefaultMasterKey, keyList) : security.GlobalKeyTransfer_UseCrc(DefaultMasterKey, keyList, ivy);
+            else
+                ok = ivy == null ? security.GlobalKeyTransfer(DefaultMasterKey, keyList) : security.GlobalKeyTransfer(DefaultMasterKey, keyList, ivy);
             if (!ok)
             {
                 _errMessage = _classDLMS.ResultMessage;

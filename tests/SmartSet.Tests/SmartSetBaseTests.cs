@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
+using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Read;
 using Xunit;
@@ -46,6 +49,26 @@ namespace SmartSet.Tests
                 form.SetDelegateClose(() => closes++);
                 exit.PerformClick();
                 Assert.Equal(1, closes);
+            }
+        }
+
+        [Fact]
+        public void Lang_TranslatesFromTheLanguageFileAndKeepsTextsItLacks()
+        {
+            string path = AppDomain.CurrentDomain.BaseDirectory + "Language_Testish.xml";
+            File.WriteAllText(path, "<language><node name=\"Main\"><item name=\"Read\" value=\"Lesen\"/></node></language>");
+            try
+            {
+                Lang.Language = "Testish";
+                Assert.Equal("Lesen", Lang.Get("read"));
+                Assert.Equal("Exit", Lang.Get("Exit"));
+                Lang.Language = "English";
+                Assert.Equal("Read", Lang.Get("Read"));
+            }
+            finally
+            {
+                Lang.Language = null;
+                File.Delete(path);
             }
         }
     }

@@ -15,6 +15,7 @@ namespace SmartSet
         Mt_Jade,
         Mt_CGI,
         Mt_Tallenor,
-        Mt_Mars
+        Mt_Mars,
+        Mt_China
     }
 }

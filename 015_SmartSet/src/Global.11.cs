@@ -251,7 +251,7 @@ namespace SmartSet
 
                         case "DATATYPE":
                             typeOctString = GetDateType(node2.InnerText);
-                            if (typeOctString == RegisterType.dtOctstring)
+                            if (typeOctString == RegisterType.OctetString)
                             {
                                 GetStrFormat(node2.InnerText);
                             }
@@ -267,7 +267,7 @@ namespace SmartSet
                 // the default case build the same plain ConfigureClass.
                 switch (typeOctString)
                 {
-                    case RegisterType.dtOctstring:
+                    case RegisterType.OctetString:
                         item = new ConfigureClass(new DataClass_GetOctString()) {
                             name = name,
                             oBis = Common.Common.OBISCode2Hex(obis),
@@ -276,7 +276,7 @@ namespace SmartSet
                         };
                         break;
 
-                    case RegisterType.dtBcd:
+                    case RegisterType.Bcd:
                         item = new ConfigureClass();
                         item.name = name;
                         item.oBis = Common.Common.OBISCode2Hex(obis);

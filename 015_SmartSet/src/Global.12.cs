@@ -711,7 +711,7 @@ namespace SmartSet
                 // timeouts plus 2 s.
                 for (int i = 0; i < 5; i++)
                 {
-                    if (dlmsOper.ConnectServer(connectkey) == ConnectResult.ct_Succeed) { isSuccess = true; break; }
+                    if (dlmsOper.ConnectServer(connectkey) == ConnectResult.ConnectOk) { isSuccess = true; break; }
                     Thread.Sleep(500);
                 }
                 if (!isSuccess)
@@ -778,7 +778,7 @@ namespace SmartSet
                     _conCentrator.connect(dlmsOper, Global.commType);
                     // Success is read from the device's connected field after each connect call,
                     // not from a return value.
-                    if (_conCentrator.connected == ConnectResult.ct_Succeed) { isSuccess = true; break; }
+                    if (_conCentrator.connected == ConnectResult.ConnectOk) { isSuccess = true; break; }
                     Thread.Sleep(500);
                 }
                 if (!isSuccess)
@@ -993,7 +993,7 @@ namespace SmartSet
                     result = dlms.DeviceConnect();
                 }
                 // A failed reconnect leaves the session disconnected, and the caller gets false.
-                if (result == ConnectResult.ct_Succeed)
+                if (result == ConnectResult.ConnectOk)
                     return true;
                 else return false;
             }
@@ -1018,7 +1018,7 @@ namespace SmartSet
                     result = dlms.DeviceConnect();
                 }
 
-                if (result == ConnectResult.ct_Succeed)
+                if (result == ConnectResult.ConnectOk)
                     return true;
                 else return false;
             }

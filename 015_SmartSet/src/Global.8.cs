@@ -180,7 +180,7 @@ namespace SmartSet
                 // which default to 1.
                 ushort classId = 3;
                 byte attr = 2;
-                RegisterType registerType = RegisterType.Struct;
+                RegisterType registerType = RegisterType.Structure;
                 foreach (XmlNode child in node.ChildNodes)
                 {
                     switch (child.Name.ToUpper())
@@ -279,7 +279,7 @@ namespace SmartSet
                 string name = "";
                 ushort classId = 3;
                 byte attr = 2;
-                RegisterType dataType = RegisterType.Struct;
+                RegisterType dataType = RegisterType.Structure;
 
                 foreach (XmlNode child in node.ChildNodes)
                 {
@@ -342,7 +342,7 @@ namespace SmartSet
                         StrFormat strformat = StrFormat.sf_None;
                         // A boolean type always gets the bool parser, whatever format code its
                         // DATATYPE text carries.
-                        if (tempType == RegisterType.BooleanValue)
+                        if (tempType == RegisterType.Bool)
                         {
                             strformat = StrFormat.sf_Bool;
                         }
@@ -392,7 +392,7 @@ namespace SmartSet
                             break;
                     }
                 }
-                DataItem tempDataItem = new DataItem(name, strOBIS, classId, 0, RegisterType.Visible_String, "--");
+                DataItem tempDataItem = new DataItem(name, strOBIS, classId, 0, RegisterType.VisibleString, "--");
                 tempList.Add(tempDataItem);
             }
             return tempList;
@@ -435,7 +435,7 @@ namespace SmartSet
                             break;
                         case "DATATYPE":
                             registerType = GetDateType(child.InnerText);
-                            if (registerType != RegisterType.BooleanValue)
+                            if (registerType != RegisterType.Bool)
                             {
                                 StrFormat tempFormat = GetStrFormat(child.InnerText);
                             }
@@ -494,7 +494,7 @@ namespace SmartSet
                             break;
                         case "DATATYPE":
                             registerType = GetDateType(child.InnerText);
-                            if (registerType != RegisterType.BooleanValue)
+                            if (registerType != RegisterType.Bool)
                             {
                                 StrFormat tempFormat = GetStrFormat(child.InnerText);
                             }
@@ -548,7 +548,7 @@ namespace SmartSet
                             break;
                         case "DATATYPE":
                             registerType = GetDateType(child.InnerText);
-                            if (registerType != RegisterType.BooleanValue)
+                            if (registerType != RegisterType.Bool)
                             {
                                 StrFormat tempFormat = GetStrFormat(child.InnerText);
                             }

@@ -583,12 +583,12 @@ namespace SmartSet
                 string fepPort_Plus = (Convert.ToUInt16(fepPort) + 1).ToString();
                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = fepIP;
                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = fepPort_Plus;
-                if (dlmsOper.ConnectServer(connectkey) != ConnectResult.Success)
+                if (dlmsOper.ConnectServer(connectkey) != ConnectResult.ConnectOk)
                 {
                     string fepPort_Reduce = (Convert.ToUInt16(fepPort) - 1).ToString();
                     dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = fepIP;
                     dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = fepPort_Reduce;
-                    if (dlmsOper.ConnectServer(connectkey) != ConnectResult.Success)
+                    if (dlmsOper.ConnectServer(connectkey) != ConnectResult.ConnectOk)
                     {
                         throw new Exception("Connect to FEP failed(DeviceNo=" + DeviceNo + ",FepIP=" + fepIP + ",FepPort=" + fepPort_Plus + "or" + fepPort_Reduce + "FepPort_Decrease)");
                     }

@@ -24,7 +24,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         }
 
-        public MultiReadClass(Dlms.MeterClass _meter)
+        public MultiReadClass(MeterClass _meter)
         {
             meter = _meter;
         }

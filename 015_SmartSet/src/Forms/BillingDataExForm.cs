@@ -1,6 +1,7 @@
 namespace SmartSet.Forms
 {
     using BLL;
+    using Common = SmartSet.Common.Common;
     using Melsazo.DLMS;
     using SmartSet.Common;
     using System;

@@ -2,6 +2,7 @@ namespace SmartSet.Forms.Configure
 {
     #region Using Directives
     using BLL;
+    using Common = SmartSet.Common;
     using Melsazo.DLMS;
     using System;
     using System.Windows.Forms;

@@ -3,6 +3,7 @@ namespace SmartSet.Forms.Dcu
     #region 引用名字空间
 
     using BLL;
+    using Common = SmartSet.Common.Common;
     using Common;
     using System;
     using System.Collections.Generic;

@@ -1,6 +1,7 @@
 namespace SmartSet.Forms.Dcu
 {
     using BLL;
+    using Common = SmartSet.Common.Common;
     using Common;
     using Forms.Read;
     using System;

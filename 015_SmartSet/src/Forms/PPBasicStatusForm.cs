@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BLL;
 using Melsazo;
-using Const = Support.Const;
+using Const = SmartSet.Const;
 using Utils = BLL.Utils;
 using Melsazo.DLMS;
 using DAL;
@@ -206,7 +206,7 @@ namespace SmartSet.Forms
         }
         private void btn_read_Click(object sender, EventArgs e)
         {
-            Globals.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 // Only the selected tab is read. Switching tabs does not refresh the other one, so
@@ -232,7 +232,7 @@ namespace SmartSet.Forms
             {
                 // End runs in finally, so the button and form are always released after Start,
                 // even when a read throws.
-                Globals.Global.End((Button)sender, this);
+                Global.End((Button)sender, this);
             }
         }
 
@@ -245,7 +245,7 @@ namespace SmartSet.Forms
 
         private void ReadSagSwell()
         {
-            ShowStatusText(Support.Const.S_Read + tab_Counter.Text);
+            ShowStatusText(Const.S_Read + tab_Counter.Text);
 
 
             if(dataItemList!=null)
@@ -262,7 +262,7 @@ namespace SmartSet.Forms
                 this.UpdateProgress(0);
                 // Finish is reported only when the loop completes. An exception skips it, along
                 // with the progress reset.
-                ShowStatusText(Support.Const.S_Finish);
+                ShowStatusText(Const.S_Finish);
             }
         }
 

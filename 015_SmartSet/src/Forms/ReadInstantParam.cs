@@ -112,7 +112,7 @@ namespace SmartSet.Forms
         {
             // Global.Start is paired with Global.End in the finally block, so the button and form
             // are released even when a read throws.
-            Common.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
                 // The progress callback is attached before any read so that the meterbasicstatus

@@ -752,12 +752,12 @@ namespace SmartSet.Tools
                     rlt = device.connected;
                     if (rlt == ConnectResult.connOK)
                     {
-                        showInformation("Connect to Meter " + SmartSet.Common.Const.S_Succ, en_state.en_normal, 1);
+                        showInformation("Connect to Meter " + SmartSet.Const.S_Succ, en_state.en_normal, 1);
                         break;
                     }
                     else
                     {
-                        showInformation("Connect to Meter " + SmartSet.Common.Const.S_Fail, en_state.en_error, 0);
+                        showInformation("Connect to Meter " + SmartSet.Const.S_Fail, en_state.en_error, 0);
                     }
                 }
                 catch (Exception ex)

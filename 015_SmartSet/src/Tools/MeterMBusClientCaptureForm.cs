@@ -700,12 +700,12 @@ namespace SmartSet.Tools
                     rtn = device.connected;
                     if (rtn == ConnectResult.Succeed)
                     {
-                        this.showInformation("Connect to Meter " + SmartSet.Common.Const.S_Succ, en_state.en_normal, 1);
+                        this.showInformation("Connect to Meter " + SmartSet.Const.S_Succ, en_state.en_normal, 1);
                         break;
                     }
                     else
                     {
-                        this.showInformation("Connect to Meter " + SmartSet.Common.Const.S_Fail, en_state.en_error, 0);
+                        this.showInformation("Connect to Meter " + SmartSet.Const.S_Fail, en_state.en_error, 0);
                     }
                 }
                 catch (Exception ex)

@@ -468,7 +468,7 @@ namespace SmartSet.Tools
 
         private void btnReadParameters_Click(object sender, EventArgs e)
         {
-            Common.Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             setComponentEnable(false);
 
             try
@@ -512,7 +512,7 @@ namespace SmartSet.Tools
             finally
             {
                 setComponentEnable(true);
-                Common.Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
@@ -576,7 +576,7 @@ namespace SmartSet.Tools
 
         private void btnSetParameters_Click(object sender, EventArgs e)
         {
-            Common.Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             setComponentEnable(false);
             try
             {
@@ -622,7 +622,7 @@ namespace SmartSet.Tools
             finally
             {
                 setComponentEnable(true);
-                Common.Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
@@ -632,7 +632,7 @@ namespace SmartSet.Tools
         /// </summary>
         private void tb_DeviceAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Common.Forms.Global.CheckNumber(sender, e);
+            SmartSet.Global.CheckNumber(sender, e);
         }
 
         private void SetDeviceAddress()

@@ -154,7 +154,7 @@ namespace SmartSet.Tools
         /// </summary>
         public void RecvShowPrgress()
         {
-            if (Utils.Global.IsReadProfile)
+            if (SmartSet.Global.IsReadProfile)
             {
                 RecvCount++;
                 if (RecvCount > 40)
@@ -344,7 +344,7 @@ namespace SmartSet.Tools
             {
                 try
                 {
-                    Utils.Global.WriteLog(this.rtb_Log, cmd, Color.Green);
+                    SmartSet.Global.WriteLog(this.rtb_Log, cmd, Color.Green);
                 }
                 catch (Exception exp)
                 {
@@ -359,7 +359,7 @@ namespace SmartSet.Tools
             {
                 try
                 {
-                    Utils.Global.WriteLog(this.rtb_Log, cmd, Color.Red);
+                    SmartSet.Global.WriteLog(this.rtb_Log, cmd, Color.Red);
                 }
                 catch (Exception exp)
                 {
@@ -429,12 +429,12 @@ namespace SmartSet.Tools
             txtMemo.ScrollToCaret();
             ShowStatusText(msg, status);
             if (bWriteLog && !string.IsNullOrEmpty(logPath))
-                Utils.Global.SaveLog(msg, logPath, true);
+                SmartSet.Global.SaveLog(msg, logPath, true);
         }
 
         private void onFirmwareUpdateStateNotify(BLL.FirmwareUpdateState state)
         {
-            this.ShowStatusText(Utils.Global.GetActivateStatusDescription(state));
+            this.ShowStatusText(SmartSet.Global.GetActivateStatusDescription(state));
         }
 
         /// <summary>
@@ -847,7 +847,7 @@ namespace SmartSet.Tools
                     StringBuilder sbIdentifier = new StringBuilder();
                     sbIdentifier.Append(aryIdentifier[0]);
                     sbIdentifier.Append("_");
-                    sbIdentifier.Append(SmartSet.Forms.Global.OctetStringToString(aryIdentifier[1]));
+                    sbIdentifier.Append(SmartSet.Global.OctetStringToString(aryIdentifier[1]));
                     sbIdentifier.Append("_");
                     sbIdentifier.Append(aryIdentifier[2]);
                     return sbIdentifier.ToString();

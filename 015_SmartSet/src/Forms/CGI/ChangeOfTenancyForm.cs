@@ -81,12 +81,12 @@ namespace SmartSet.Forms.CGI
                 this.FillPassiveTenantReference();
                 if (this.coTSClass.SetPassiveTenantReference(this.dlmsOper))
                 {
-                    this.ShowStatusText(Melsazo.Const.S_Write + this.lab_PassiveTenantReference.Text + " " + Melsazo.Const.S_Succ);
+                    this.ShowStatusText(SmartSet.Const.S_Write + this.lab_PassiveTenantReference.Text + " " + SmartSet.Const.S_Succ);
                     return true;
                 }
                 else
                 {
-                    this.ShowStatusText(Melsazo.Const.S_Write + this.lab_PassiveTenantReference.Text + " " + Melsazo.Const.S_Fail + ":" + this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    this.ShowStatusText(SmartSet.Const.S_Write + this.lab_PassiveTenantReference.Text + " " + SmartSet.Const.S_Fail + ":" + this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;
@@ -130,12 +130,12 @@ namespace SmartSet.Forms.CGI
                 if (this.coTSClass.ReadPassiveTenantReference(this.dlmsOper))
                 {
                     this.ShowPassiveTenantReference();
-                    this.ShowStatusText(Melsazo.Const.S_Read + this.lab_PassiveTenantReference.Text + " " + Melsazo.Const.S_Succ);
+                    this.ShowStatusText(SmartSet.Const.S_Read + this.lab_PassiveTenantReference.Text + " " + SmartSet.Const.S_Succ);
                     return true;
                 }
                 else
                 {
-                    this.ShowStatusText(Melsazo.Const.S_Read + this.lab_PassiveTenantReference.Text + " " + Melsazo.Const.S_Fail + ":" + this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    this.ShowStatusText(SmartSet.Const.S_Read + this.lab_PassiveTenantReference.Text + " " + SmartSet.Const.S_Fail + ":" + this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;

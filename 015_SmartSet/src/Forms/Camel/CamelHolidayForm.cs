@@ -311,11 +311,11 @@ namespace SmartSet.Forms.Camel
                 if (holidayClass != null && this.holidayClass.GetHoliday(this.dlmsOper))
                 {
                     this.FillHolidayView(this.holidayClass.spec_day_entry);
-                    this.ShowStatusText(SmartSet.Common.Forms.Const.S_ReadHolidaySucc);
+                    this.ShowStatusText(SmartSet.Const.S_ReadHolidaySucc);
                 }
                 else
                 {
-                    this.ShowStatusText(SmartSet.Common.Forms.Const.S_ReadHolidayFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    this.ShowStatusText(SmartSet.Const.S_ReadHolidayFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             catch (Exception ex)
@@ -387,7 +387,7 @@ namespace SmartSet.Forms.Camel
                 // be added.
                 if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd, sd, true))
                 {
-                    DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                    DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                     return;
                 }
                 holidayClass.AddHoliday(sd);
@@ -403,7 +403,7 @@ namespace SmartSet.Forms.Camel
                     tb_Index.Text = idx.ToString();
                 }
                 tb_Index.Focus();
-                ShowStatusText("Add holiday to list " + SmartSet.Common.Forms.Const.S_Succ);
+                ShowStatusText("Add holiday to list " + SmartSet.Const.S_Succ);
             }
         }
         /// <summary>
@@ -479,7 +479,7 @@ namespace SmartSet.Forms.Camel
                         // with an unchanged date is not rejected as a duplicate.
                         if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd, sd, false))
                         {
-                            DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                            DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                             return;
                         }
                         // The item is located in holidayClass before any field changes, because
@@ -499,7 +499,7 @@ namespace SmartSet.Forms.Camel
                             holidayClass.SetHolidayItem(i,sd);
                             item.Tag = sd;
                             FillHolidayItem(item);
-                            ShowStatusText("Modify holiday to list " + SmartSet.Common.Forms.Const.S_Succ);
+                            ShowStatusText("Modify holiday to list " + SmartSet.Const.S_Succ);
                         }
                     }
                 }
@@ -523,7 +523,7 @@ namespace SmartSet.Forms.Camel
         {
             if (holidayClass != null)
             {
-                if (!Global.GetAnswered("Warning", SmartSet.Common.Forms.Const.S_DelItem, "Yes", "No")) return;
+                if (!Global.GetAnswered("Warning", SmartSet.Const.S_DelItem, "Yes", "No")) return;
                 if (lv_holiday.SelectedItems.Count > 0)
                 {
                     // Deletion is local only. Every selected row is removed from both holidayClass
@@ -533,7 +533,7 @@ namespace SmartSet.Forms.Camel
                         SpecialDay sd = (SpecialDay)item.Tag;
                         holidayClass.RemoveHoliday(sd);
                         lv_holiday.Items.Remove(item);
-                        ShowStatusText("Delete holiday from list " + SmartSet.Common.Forms.Const.S_Succ);
+                        ShowStatusText("Delete holiday from list " + SmartSet.Const.S_Succ);
                     }
                 }
             }
@@ -552,7 +552,7 @@ namespace SmartSet.Forms.Camel
                 CustDateTime cd = cdp_holiday.date;
                 if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd))
                 {
-                    DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                    DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                     return;
                 }
                 // 65535 is rejected as "no index". It is the largest value a ushort can hold, and
@@ -577,7 +577,7 @@ namespace SmartSet.Forms.Camel
                     item.Tag = sd;
                     FillHolidayItem(item);
                     lv_holiday.Items.Add(item);
-                    ShowStatusText(SmartSet.Common.Forms.Const.S_AddHoliday + SmartSet.Common.Forms.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_AddHoliday + SmartSet.Const.S_Succ);
                     ushort idx = holidayClass.GetHolidayIndex();
                     // This uses < 19 while btn_new_Click uses <= 19, so a suggested index of 19 is
                     // not shown after a meter add.
@@ -588,7 +588,7 @@ namespace SmartSet.Forms.Camel
                 }
                 else
                 {
-                    ShowStatusText(SmartSet.Common.Forms.Const.S_AddHoliday + SmartSet.Common.Forms.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_AddHoliday + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }                
             }
         }
@@ -611,7 +611,7 @@ namespace SmartSet.Forms.Camel
                     {
                         if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd, sd, false))
                         {
-                            DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                            DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                             return;
                         }
                         // Unlike btn_modify_Click, the index is not updated here. The meter entry
@@ -628,11 +628,11 @@ namespace SmartSet.Forms.Camel
                             {
                                 item.Tag = sd;
                                 FillHolidayItem(item);
-                                ShowStatusText(SmartSet.Common.Forms.Const.S_ModiHoliday + SmartSet.Common.Forms.Const.S_Succ);
+                                ShowStatusText(SmartSet.Const.S_ModiHoliday + SmartSet.Const.S_Succ);
                             }
                             else
                             {
-                                ShowStatusText(SmartSet.Common.Forms.Const.S_ModiHoliday + SmartSet.Common.Forms.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                                ShowStatusText(SmartSet.Const.S_ModiHoliday + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                             }
                         }
                     }
@@ -648,7 +648,7 @@ namespace SmartSet.Forms.Camel
         {
             if (holidayClass != null)
             {
-                if (!Global.GetAnswered("Warning", SmartSet.Common.Forms.Const.S_DelItem, "Yes", "No")) return;
+                if (!Global.GetAnswered("Warning", SmartSet.Const.S_DelItem, "Yes", "No")) return;
                 if (lv_holiday.SelectedIndices.Count > 0)
                 {
                     ListViewItem item = this.lv_holiday.Items[lv_holiday.SelectedIndices[0]];
@@ -658,11 +658,11 @@ namespace SmartSet.Forms.Camel
                     if (holidayClass.RemoveHoliday(sd, this.dlmsOper))
                     {
                         lv_holiday.Items.Remove(item);
-                        ShowStatusText(SmartSet.Common.Forms.Const.S_DelHoliday + SmartSet.Common.Forms.Const.S_Succ);
+                        ShowStatusText(SmartSet.Const.S_DelHoliday + SmartSet.Const.S_Succ);
                     }
                     else
                     {
-                        ShowStatusText(SmartSet.Common.Forms.Const.S_DelHoliday + SmartSet.Common.Forms.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        ShowStatusText(SmartSet.Const.S_DelHoliday + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                     }
                 }
             }
@@ -684,17 +684,17 @@ namespace SmartSet.Forms.Camel
                     if (holidayClass.SetHoliday(this.dlmsOper))
                     {
                         SetActivePassiveTariffTime();
-                        ShowStatusText(SmartSet.Common.Forms.Const.S_SetHolidaySucc);
+                        ShowStatusText(SmartSet.Const.S_SetHolidaySucc);
                     }
                     else
                     {
-                        ShowStatusText(SmartSet.Common.Forms.Const.S_SetHolidayFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        ShowStatusText(SmartSet.Const.S_SetHolidayFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         // When CamelNextFormNow is set, failures also open a blocking message box
                         // and set CamelNextFormNowWithError, so a caller that moves on to the next
                         // form can see the failure.
                         if (Global.CamelNextFormNow)
                         {
-                            MessageBox.Show(SmartSet.Common.Forms.Const.S_SetHolidayFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(SmartSet.Const.S_SetHolidayFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             Global.CamelNextFormNowWithError = true;
                         }
                     }
@@ -705,7 +705,7 @@ namespace SmartSet.Forms.Camel
                 ShowStatusText(ex.Message, en_state.en_error);
                 if (Global.CamelNextFormNow)
                 {
-                    MessageBox.Show(SmartSet.Common.Forms.Const.S_SetHolidayFail, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(SmartSet.Const.S_SetHolidayFail, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Global.CamelNextFormNowWithError = true;
                 }
             }
@@ -968,11 +968,11 @@ namespace SmartSet.Forms.Camel
                 {
                     if (holidayClass.ExportXML(savef.FileName))
                     {
-                        this.ShowStatusText(SmartSet.Common.Forms.Const.S_ExpHolSucc + "(" + savef.FileName + ")");
+                        this.ShowStatusText(SmartSet.Const.S_ExpHolSucc + "(" + savef.FileName + ")");
                     }
                     else
                     {
-                        this.ShowStatusText(SmartSet.Common.Forms.Const.S_ExpHolFail);
+                        this.ShowStatusText(SmartSet.Const.S_ExpHolFail);
                     }
                 }
             }
@@ -1002,11 +1002,11 @@ namespace SmartSet.Forms.Camel
                     if (this.holidayClass.ImportXML(loadf.FileName))
                     {
                         this.LoadHoliday(holidayClass);
-                        this.ShowStatusText(SmartSet.Common.Forms.Const.S_ImpHolSucc);
+                        this.ShowStatusText(SmartSet.Const.S_ImpHolSucc);
                     }
                     else
                     {
-                        this.ShowStatusText(SmartSet.Common.Forms.Const.S_ImpHolFail);
+                        this.ShowStatusText(SmartSet.Const.S_ImpHolFail);
                     }
                 }
             }
@@ -1083,7 +1083,7 @@ namespace SmartSet.Forms.Camel
                 sd.DayOfWeek = cd.dayofweek;
                 if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd, sd, true))
                 {
-                    DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                    DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                     return;
                 }
                 holidayClass.AddHoliday(sd);
@@ -1095,7 +1095,7 @@ namespace SmartSet.Forms.Camel
                 // added, so the new index is already counted as used.
                 tb_Index_ir.Text = GetIrnextIndex().ToString();
                 tb_Index_ir.Focus();
-                ShowStatusText("Add holiday to list " + SmartSet.Common.Forms.Const.S_Succ);
+                ShowStatusText("Add holiday to list " + SmartSet.Const.S_Succ);
             }
         }
 
@@ -1116,7 +1116,7 @@ namespace SmartSet.Forms.Camel
                     {
                         if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd, sd, false))
                         {
-                            DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                            DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                             return;
                         }
                         int i = holidayClass.IndexofHolidays(sd);
@@ -1131,7 +1131,7 @@ namespace SmartSet.Forms.Camel
                             holidayClass.SetHolidayItem(i, sd);
                             item.Tag = sd;
                             FillHolidayItem(item);
-                            ShowStatusText("Modify irregular holiday to list " + SmartSet.Common.Forms.Const.S_Succ);
+                            ShowStatusText("Modify irregular holiday to list " + SmartSet.Const.S_Succ);
                         }
                     }
                 }
@@ -1145,7 +1145,7 @@ namespace SmartSet.Forms.Camel
         {
             if (holidayClass != null)
             {
-                if (!Global.GetAnswered("Warning", SmartSet.Common.Forms.Const.S_DelItem, "Yes", "No")) return;
+                if (!Global.GetAnswered("Warning", SmartSet.Const.S_DelItem, "Yes", "No")) return;
                 if (lv_holiday_ir.SelectedItems.Count > 0)
                 {
                     // Like the regular delete, this is local only and removes every selected row.
@@ -1154,7 +1154,7 @@ namespace SmartSet.Forms.Camel
                         SpecialDay sd = (SpecialDay)item.Tag;
                         holidayClass.RemoveHoliday(sd);
                         lv_holiday_ir.Items.Remove(item);
-                        ShowStatusText("Delete irregular holiday from list " + SmartSet.Common.Forms.Const.S_Succ);
+                        ShowStatusText("Delete irregular holiday from list " + SmartSet.Const.S_Succ);
                     }
                 }
             }
@@ -1172,7 +1172,7 @@ namespace SmartSet.Forms.Camel
                 CustDateTime cd = cdp_holiday_ir.date;
                 if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd))
                 {
-                    DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                    DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                     return;
                 }
                 ushort uI = Convert.ToUInt16(tb_Index_ir.Text);
@@ -1194,14 +1194,14 @@ namespace SmartSet.Forms.Camel
                     item.Tag = sd;
                     FillHolidayItem(item);
                     lv_holiday_ir.Items.Add(item);
-                    ShowStatusText(SmartSet.Common.Forms.Const.S_AddHoliday + SmartSet.Common.Forms.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_AddHoliday + SmartSet.Const.S_Succ);
                     // Rewrites the box with its own current value, so the index is not advanced
                     // after a meter add.
                     tb_Index_ir.Text = GetIrHolidayIndex().ToString();
                 }
                 else
                 {
-                    ShowStatusText(SmartSet.Common.Forms.Const.S_AddHoliday + SmartSet.Common.Forms.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_AddHoliday + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
         }
@@ -1223,7 +1223,7 @@ namespace SmartSet.Forms.Camel
                     {
                         if (bCheckHolidayHasExist && holidayClass.HolidayHasExist(cd, sd, false))
                         {
-                            DialogForm.Msg(SmartSet.Common.Forms.Const.S_HolidayExist);
+                            DialogForm.Msg(SmartSet.Const.S_HolidayExist);
                             return;
                         }
                         // The index stays unchanged during a meter modify. Only the date and Day
@@ -1240,11 +1240,11 @@ namespace SmartSet.Forms.Camel
                             {
                                 item.Tag = sd;
                                 FillHolidayItem(item);
-                                ShowStatusText(SmartSet.Common.Forms.Const.S_ModiHoliday + SmartSet.Common.Forms.Const.S_Succ);
+                                ShowStatusText(SmartSet.Const.S_ModiHoliday + SmartSet.Const.S_Succ);
                             }
                             else
                             {
-                                ShowStatusText(SmartSet.Common.Forms.Const.S_ModiHoliday + SmartSet.Common.Forms.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                                ShowStatusText(SmartSet.Const.S_ModiHoliday + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                             }
                         }
                     }
@@ -1258,7 +1258,7 @@ namespace SmartSet.Forms.Camel
         {
             if (holidayClass != null)
             {
-                if (!Global.GetAnswered("Warning", SmartSet.Common.Forms.Const.S_DelItem, "Yes", "No")) return;
+                if (!Global.GetAnswered("Warning", SmartSet.Const.S_DelItem, "Yes", "No")) return;
                 if (lv_holiday_ir.SelectedIndices.Count > 0)
                 {
                     ListViewItem item = this.lv_holiday_ir.Items[lv_holiday_ir.SelectedIndices[0]];
@@ -1267,11 +1267,11 @@ namespace SmartSet.Forms.Camel
                     if (holidayClass.RemoveHoliday(sd, this.dlmsOper))
                     {
                         lv_holiday_ir.Items.Remove(item);
-                        ShowStatusText(SmartSet.Common.Forms.Const.S_DelHoliday + SmartSet.Common.Forms.Const.S_Succ);
+                        ShowStatusText(SmartSet.Const.S_DelHoliday + SmartSet.Const.S_Succ);
                     }
                     else
                     {
-                        ShowStatusText(SmartSet.Common.Forms.Const.S_DelHoliday + SmartSet.Common.Forms.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        ShowStatusText(SmartSet.Const.S_DelHoliday + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                     }
                 }
             }

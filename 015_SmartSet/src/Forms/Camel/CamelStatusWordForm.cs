@@ -216,7 +216,7 @@ namespace SmartSet.Forms.Camel
 
         private void btn_read_Click(object sender, EventArgs e)
         {
-            Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
                 ReadStatusWord();
@@ -227,7 +227,7 @@ namespace SmartSet.Forms.Camel
             }
             finally
             {
-                Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
@@ -280,7 +280,7 @@ namespace SmartSet.Forms.Camel
 
         public void btn_Set_Click(object sender, EventArgs e)
         {
-            Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
 
@@ -320,7 +320,7 @@ namespace SmartSet.Forms.Camel
             }
             finally
             {
-                Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
@@ -336,7 +336,7 @@ namespace SmartSet.Forms.Camel
         // 清除表计状态字
         private void btn_Clear_Click(object sender, EventArgs e)
         {
-            Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
                 // Walks all eight slots; hidden group boxes are skipped, so only words actually
@@ -381,7 +381,7 @@ namespace SmartSet.Forms.Camel
             }
             finally
             {
-                Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
 
         }

@@ -52,11 +52,11 @@ namespace SmartSet.Forms.ClassTemplate
                     if (this.accountClass.ReadTokenGatewayConfiguration(this.dlmsOper))
                     {
                         this.FillTokenGatewayConfiguration();
-                        ShowStatusText(Common.Const.S_Read + " " +  this.gb_TokenGatewayConfig.Text.ToLower() + " " + Common.Const.S_Succ);
+                        ShowStatusText(SmartSet.Const.S_Read + " " +  this.gb_TokenGatewayConfig.Text.ToLower() + " " + SmartSet.Const.S_Succ);
                     }
                     else
                     {
-                        ShowStatusText(Common.Const.S_Read + " " + this.gb_TokenGatewayConfig.Text.ToLower() + " " + Common.Const.S_Fail+ ":"+this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        ShowStatusText(SmartSet.Const.S_Read + " " + this.gb_TokenGatewayConfig.Text.ToLower() + " " + SmartSet.Const.S_Fail+ ":"+this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                     }
                 }
             }
@@ -138,13 +138,13 @@ namespace SmartSet.Forms.ClassTemplate
                 this.accountClass.TokenGatewayConfigurationList = this.GetTokenGatewayConfigurationList();
                 if (this.accountClass.SetTokenGatewayConfiguration(this.dlmsOper))
                 {
-                    ShowStatusText(Common.Const.S_Set + " " + this.gb_TokenGatewayConfig.Text.ToLower() + " " + Common.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_Set + " " + this.gb_TokenGatewayConfig.Text.ToLower() + " " + SmartSet.Const.S_Succ);
                 }
                 else 
                 {
                     // On failure the status line adds the protocol layer's error message, so
                     // dlmsOper must not be null here. This method checks only accountClass.
-                    ShowStatusText(Common.Const.S_Set + " " + this.gb_TokenGatewayConfig.Text.ToLower() + " " + Common.Const.S_Fail + ":" + this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_Set + " " + this.gb_TokenGatewayConfig.Text.ToLower() + " " + SmartSet.Const.S_Fail + ":" + this.dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
         }
@@ -602,11 +602,11 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (this.accountClass.ActivateAccount(this.dlmsOper))
                 {
-                    this.ShowStatusText("Activate account " + Common.Const.S_Succ);
+                    this.ShowStatusText("Activate account " + SmartSet.Const.S_Succ);
                 }
                 else
                 {
-                    this.ShowStatusText("Activate account " + Common.Const.S_Fail);
+                    this.ShowStatusText("Activate account " + SmartSet.Const.S_Fail);
                 }
             }
         }
@@ -634,11 +634,11 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (this.accountClass.CloseAccount(this.dlmsOper))
                 {
-                    this.ShowStatusText("Close account " + Common.Const.S_Succ);
+                    this.ShowStatusText("Close account " + SmartSet.Const.S_Succ);
                 }
                 else
                 {
-                    this.ShowStatusText("Close account " + Common.Const.S_Fail);
+                    this.ShowStatusText("Close account " + SmartSet.Const.S_Fail);
                 }
             }
         }
@@ -666,11 +666,11 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (this.accountClass.ResetAccount(this.dlmsOper))
                 {
-                    this.ShowStatusText("Reset account " + Common.Const.S_Succ);
+                    this.ShowStatusText("Reset account " + SmartSet.Const.S_Succ);
                 }
                 else
                 {
-                    this.ShowStatusText("Reset account " + Common.Const.S_Fail);
+                    this.ShowStatusText("Reset account " + SmartSet.Const.S_Fail);
                 }
             }
         }

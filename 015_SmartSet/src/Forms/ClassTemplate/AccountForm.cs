@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Const = SmartSet.Consts.Const_SmartSet;
-using Global = SmartSet.Globalizations.GlobalizationUserManager;
+using Const = SmartSet.Const;
+using Global = SmartSet.Global;
 using Extend = Utils.Extend;
 using SmartSet.Forms;
 using DataGridView = SmartSet.Components.DataGridView;

@@ -4,8 +4,8 @@ using System.Data.SqlClient;
 using BLL;
 using DAL;
 using Utils;
-using Const = Utils.Const;
-using Global = Utils.Global;
+using Const = SmartSet.Const;
+using Global = SmartSet.Global;
 using SmartSet.Forms.Configure;
 
 namespace SmartSet.Forms.ClassTemplate

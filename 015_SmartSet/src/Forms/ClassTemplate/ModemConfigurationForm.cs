@@ -73,13 +73,13 @@ namespace SmartSet.Forms.ClassTemplate
                     ShowCommSpeed();
                     // The label text names the item in the status line, so renaming the label also
                     // changes the messages.
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Read + " " + lab_CommSpeed.Text + " " + Melsazo.CommonInfo.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_Read + " " + lab_CommSpeed.Text + " " + SmartSet.Const.S_Succ);
                 }
                 else
                 {
                     // On failure, the protocol layer's last error message is added after the
                     // generic failure text.
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Read + " " + lab_CommSpeed.Text + " " + Melsazo.CommonInfo.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_Read + " " + lab_CommSpeed.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
         }
@@ -150,11 +150,11 @@ namespace SmartSet.Forms.ClassTemplate
                 FillCommSpeed();
                 if (modemConfiguratioClass.SetCommSpeed(dlmsOper))
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Set + " " + lab_CommSpeed.Text + " " + Melsazo.CommonInfo.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_Set + " " + lab_CommSpeed.Text + " " + SmartSet.Const.S_Succ);
                 }
                 else
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Set + " " + lab_CommSpeed.Text + " " + Melsazo.CommonInfo.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_Set + " " + lab_CommSpeed.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
         }
@@ -199,12 +199,12 @@ namespace SmartSet.Forms.ClassTemplate
                 if (modemConfiguratioClass.ReadInitializationString(dlmsOper))
                 {
                     ShowInitializationString();
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Read + gb_InitializationString.Text + " " + Melsazo.CommonInfo.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_Read + gb_InitializationString.Text + " " + SmartSet.Const.S_Succ);
                     return true;
                 }
                 else
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Read + gb_InitializationString.Text + " " + Melsazo.CommonInfo.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_Read + gb_InitializationString.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;
@@ -259,12 +259,12 @@ namespace SmartSet.Forms.ClassTemplate
                 FillInitializationString();
                 if (modemConfiguratioClass.SetInitializationString(dlmsOper))
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Set + gb_InitializationString.Text + " " + Melsazo.CommonInfo.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_Set + gb_InitializationString.Text + " " + SmartSet.Const.S_Succ);
                     return true;
                 }
                 else
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Set + gb_InitializationString.Text + " " + Melsazo.CommonInfo.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_Set + gb_InitializationString.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;
@@ -333,12 +333,12 @@ namespace SmartSet.Forms.ClassTemplate
                 if (modemConfiguratioClass.ReadModemProfile(dlmsOper))
                 {
                     ShowModemProfile();
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Read + gb_ModemProfile.Text + " " + Melsazo.CommonInfo.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_Read + gb_ModemProfile.Text + " " + SmartSet.Const.S_Succ);
                     return true;
                 }
                 else
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Read + gb_ModemProfile.Text + " " + Melsazo.CommonInfo.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_Read + gb_ModemProfile.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;
@@ -386,12 +386,12 @@ namespace SmartSet.Forms.ClassTemplate
                 FillModemProfile();
                 if (modemConfiguratioClass.SetModemProfile(dlmsOper))
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Set + gb_ModemProfile.Text + " " + Melsazo.CommonInfo.Const.S_Succ);
+                    ShowStatusText(SmartSet.Const.S_Set + gb_ModemProfile.Text + " " + SmartSet.Const.S_Succ);
                     return true;
                 }
                 else
                 {
-                    ShowStatusText(Melsazo.CommonInfo.Const.S_Set + gb_ModemProfile.Text + " " + Melsazo.CommonInfo.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(SmartSet.Const.S_Set + gb_ModemProfile.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;

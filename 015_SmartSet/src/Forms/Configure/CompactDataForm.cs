@@ -299,7 +299,7 @@ namespace SmartSet.Forms.Configure
             }
             else
             {
-                ShowStatusText(SmartSet.Common.Const.S_ObjNull);
+                ShowStatusText(SmartSet.Const.S_ObjNull);
             }
         }
 

@@ -197,7 +197,7 @@ namespace SmartSet.Forms.Configure
                 {
                     try
                     {
-                        Common.Global.WriteLog(rtb_PduLog, cmd, Color.Green);
+                        SmartSet.Global.WriteLog(rtb_PduLog, cmd, Color.Green);
                     }
                     catch (Exception ex)
                     {

@@ -213,12 +213,12 @@ namespace SmartSet.Forms.Dcu
                 ObjectListElement element = GetObjectListElement();
                 if (associationLNClass.AddObject(dlmsOper, element))
                 {
-                    ShowStatusText(btn_Add.Text + " " + SmartSet.Common.Const.S_Succ);
+                    ShowStatusText(btn_Add.Text + " " + SmartSet.Const.S_Succ);
                     return true;
                 }
                 else
                 {
-                    ShowStatusText(btn_Add.Text + " " + SmartSet.Common.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(btn_Add.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;
@@ -465,11 +465,11 @@ namespace SmartSet.Forms.Dcu
                 {
                     if (associationLNClass.RemoveObject(dlmsOper, element))
                     {
-                        ShowStatusText(btn_Del.Text + " " + SmartSet.Common.Const.S_Succ);
+                        ShowStatusText(btn_Del.Text + " " + SmartSet.Const.S_Succ);
                     }
                     else
                     {
-                        ShowStatusText(btn_Del.Text + " " + SmartSet.Common.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        ShowStatusText(btn_Del.Text + " " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                     }
                 }
             }

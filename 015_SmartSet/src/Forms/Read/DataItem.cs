@@ -302,7 +302,7 @@ namespace SmartSet.Forms.Read
                 {
                     case MeterClass.Data:
                         Result = ResultNoUnit = Global.GetOBISValue(dlmsOper,OBIS, ClassID.ToString(), (byte)Attribute);
-                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Common.Const.S_ReadNullValue) != 0)
+                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
                         {
                             Result = ResultNoUnit = Global.OctetStringToString(Result);
                         }
@@ -562,7 +562,7 @@ namespace SmartSet.Forms.Read
                     }
                     else
                     {
-                        ShowStateText("Read" + Name + " " + SmartSet.Common.Const.S_Fail + ",because read VZ Failed", SmartSet.Common.en_state.en_error);
+                        ShowStateText("Read" + Name + " " + SmartSet.Const.S_Fail + ",because read VZ Failed", SmartSet.Common.en_state.en_error);
                         return false;
                     }
                 }
@@ -575,7 +575,7 @@ namespace SmartSet.Forms.Read
                         // The octet-string-to-text conversion runs only when it was asked for and
                         // a real value came back. Both the "--" placeholder and the read-null
                         // marker are left untouched.
-                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Common.Const.S_ReadNullValue) != 0)
+                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
                         {
                             Result = ResultNoUnit = Global.OctetStringToString(Result);
                         }
@@ -1766,7 +1766,7 @@ namespace SmartSet.Forms.Read
             {
                 ResultNoUnit = "--";
             }
-            if (ResultNoUnit.CompareTo("--") != 0 && ResultNoUnit.CompareTo(SmartSet.Common.Const.S_ReadNullValue) != 0)
+            if (ResultNoUnit.CompareTo("--") != 0 && ResultNoUnit.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
             {
                 // Date-time structs are only split by spaces and written to both Result and
                 // ResultNoUnit. No parser or profile lookup is applied to them.

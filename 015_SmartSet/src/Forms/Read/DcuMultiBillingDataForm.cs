@@ -495,7 +495,7 @@ namespace SmartSet.Forms.Read
             // Only the date parts are compared, so equal start and end days pass.
             if (dateTime.CompareTo(fdp_ToTime.SelectedDateTime.Date) > 0)
             {
-                DialogForm.Msg(SmartSet.Forms.Configure.Const.S_StartTime + " should be earlier than " + Const.S_EndTime + ".");
+                DialogForm.Msg(SmartSet.Const.S_StartTime + " should be earlier than " + Const.S_EndTime + ".");
                 return false;
             }
             return true;
@@ -674,7 +674,7 @@ namespace SmartSet.Forms.Read
             dateTime = dateTime.Date;
             if (dateTime.CompareTo(fdp_to.SelectedDateTime.Date) > 0)
             {
-                DialogForm.Msg(SmartSet.Forms.Configure.Const.S_StartTime + " should be earlier than " + Const.S_EndTime + ".");
+                DialogForm.Msg(SmartSet.Const.S_StartTime + " should be earlier than " + Const.S_EndTime + ".");
                 return false;
             }
             return true;

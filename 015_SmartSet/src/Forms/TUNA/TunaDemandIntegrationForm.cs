@@ -127,7 +127,7 @@ namespace SmartSet.Forms.TUNA
         {
             // Start and End bracket every meter operation, and End sits in finally so the button
             // and form are released even when the read throws.
-            Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
                 ReadDemandIntegration();
@@ -140,13 +140,13 @@ namespace SmartSet.Forms.TUNA
             }
             finally
             {
-                Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
         private void btn_SetDemandIntegration_Click(object sender, System.EventArgs e)
         {
-            Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
                 SetDemandIntegration();
@@ -157,13 +157,13 @@ namespace SmartSet.Forms.TUNA
             }
             finally
             {
-                Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
         protected void btn_ReadCommandBillingControl_Click(object sender, EventArgs e)
         {
-            Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
                 ReadCommandBillingControl();
@@ -174,7 +174,7 @@ namespace SmartSet.Forms.TUNA
             }
             finally
             {
-                Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
@@ -217,7 +217,7 @@ namespace SmartSet.Forms.TUNA
 
         protected void btn_SetCommandBillingControl_Click(object sender, EventArgs e)
         {
-            Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             try
             {
                 SetCommandBillingControl();
@@ -228,7 +228,7 @@ namespace SmartSet.Forms.TUNA
             }
             finally
             {
-                Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 

@@ -54,11 +54,11 @@ namespace SmartSet.Forms.TUNA
                             // later calls keep returning PDUs instead of sending.
                             dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
-                            ShowStatusText(Common.Const.S_SaveToBinFile + rb_OverdueDisconn.Text + " command OK");
+                            ShowStatusText(SmartSet.Const.S_SaveToBinFile + rb_OverdueDisconn.Text + " command OK");
                         }
                         else
                         {
-                            ShowStatusText(Common.Const.S_SaveToBinFile + rb_OverdueDisconn.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                            ShowStatusText(SmartSet.Const.S_SaveToBinFile + rb_OverdueDisconn.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         }
                     }
                     else

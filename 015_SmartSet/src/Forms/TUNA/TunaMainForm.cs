@@ -146,7 +146,7 @@ namespace SmartSet.Forms.TUNA
                         Disonnectmeter(obj);
                         // The key is looked up from the serial the meter reported, not from the
                         // list text. It must be set before Connect.
-                        dlmsOper.GetClassDLMS.CurrentUsingKey = Common.Global.GetCurrentUsingKey(obj.meter.SerialInMeter);
+                        dlmsOper.GetClassDLMS.CurrentUsingKey = SmartSet.Global.GetCurrentUsingKey(obj.meter.SerialInMeter);
                         res = Connect(item);
                         if (res == ConnectResult.CONNECT_REFUSED)
                             RecvRejectAction(item);
@@ -157,7 +157,7 @@ namespace SmartSet.Forms.TUNA
                         // offers to open that record or to create a new one.
                         ListViewItem settingMeterItem = FindItem(obj.meter.SerialInMeter);
                         String message = "The actual meter serial number is different from the selected meter serial number ,\r\n\r\n Click [OK] to " + ((settingMeterItem == null) ? "add a new meter archives." : "connect the corresponding archives.");
-                        if (Common.Global.GetAnswered("Warning", message, "OK", "Cancel"))
+                        if (SmartSet.Global.GetAnswered("Warning", message, "OK", "Cancel"))
                         {
                             Disonnectmeter(obj);
                             if (settingMeterItem == null)
@@ -176,7 +176,7 @@ namespace SmartSet.Forms.TUNA
                                         // record, so the key lookup and later checks use the
                                         // actual device.
                                         setObj.meter.SerialInMeter = obj.meter.SerialInMeter;
-                                        dlmsOper.GetClassDLMS.CurrentUsingKey = Common.Global.GetCurrentUsingKey(setObj.meter.SerialInMeter);
+                                        dlmsOper.GetClassDLMS.CurrentUsingKey = SmartSet.Global.GetCurrentUsingKey(setObj.meter.SerialInMeter);
                                         res = Connect(settingMeterItem);
                                         if(res == ConnectResult.CONNECT_REFUSED)
                                             RecvRejectAction(settingMeterItem);

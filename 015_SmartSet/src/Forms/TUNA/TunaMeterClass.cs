@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using BLL;
-using Const = SmartSet.Forms.Configure.Const;
+using Const = SmartSet.Const;
 using DataExchange_PC;
 using Melsazo;
 using SmartSet.Forms.Configure;

@@ -259,7 +259,7 @@ namespace SmartSet.Forms.Tallenor
             dt = dt.Date;
             if (dt.CompareTo(dtp_dateto.Value.Date) > 0)
             {
-                DialogForm.Msg(Common.Const.S_StartTime + " should be earlier than " + Common.Const.S_EndTime + ".");
+                DialogForm.Msg(SmartSet.Const.S_StartTime + " should be earlier than " + SmartSet.Const.S_EndTime + ".");
                 return false;
             }
             return true;

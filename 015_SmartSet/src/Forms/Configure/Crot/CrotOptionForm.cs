@@ -70,7 +70,7 @@ namespace SmartSet.Forms.Configure.Crot
             if (inifile != null)
             {
                 //Ethernet
-                tb_RespTimeOut.Text = inifile.ReadString(BLL.Global.EthernetSec, "ResponseTimeout", "20000");
+                tb_RespTimeOut.Text = inifile.ReadString(Global.EthernetSec, "ResponseTimeout", "20000");
             }
         }
 

@@ -73,12 +73,12 @@ namespace SmartSet.Forms.Configure.DiB
             {
                 if (readListClass.Read(dlmsOper))
                 {
-                    ShowStatusText(DAL.Const.S_Read + "harmonic THD " + DAL.Const.S_Succ); //提示读取成功
+                    ShowStatusText(SmartSet.Const.S_Read + "harmonic THD " + SmartSet.Const.S_Succ); //提示读取成功
                     return true;
                 }
                 else
                 {
-                    ShowStatusText(DAL.Const.S_Read + "harmonic THD " + DAL.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error); //提示读取失败
+                    ShowStatusText(SmartSet.Const.S_Read + "harmonic THD " + SmartSet.Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error); //提示读取失败
                 }
             }
             return false;
@@ -106,7 +106,7 @@ namespace SmartSet.Forms.Configure.DiB
         {
             if (chartPresenterClass != null)
             {
-                ShowStatusText(DAL.Const.S_Reading);
+                ShowStatusText(SmartSet.Const.S_Reading);
                 // The status callback is attached before every read.
                 chartPresenterClass.SetDelegateRecState(onDelegateRecState);
 

@@ -109,7 +109,7 @@ namespace SmartSet.Forms.Configure.Rose
 
 
                 // With any other RegType the structure still declares Qty 3 but has no children.
-                if (SmartSet.Common.Forms.Global.Set_DirectlySendAndRecvXml(xmlSetData, dlmsOper, oBis, Classid, AttrIndex, xmlStructure))
+                if (SmartSet.Global.Set_DirectlySendAndRecvXml(xmlSetData, dlmsOper, oBis, Classid, AttrIndex, xmlStructure))
                 {
                     return true;
                 }

@@ -44,7 +44,7 @@ namespace SmartSet.Forms.Mars.Config
 
         protected override void buttonSavetofile_Click(object sender, EventArgs e)
         {
-            Utils.Global.Start((System.Windows.Forms.Button)sender, this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 ShowStatusText("");
@@ -60,7 +60,7 @@ namespace SmartSet.Forms.Mars.Config
             }
             finally
             {
-                Utils.Global.End((System.Windows.Forms.Button)sender, this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
 
         }

@@ -144,14 +144,14 @@ namespace SmartSet.Forms.Mars.Read
                     {
                         // The status text is overwritten for each register, so only the last
                         // message remains.
-                        ShowStatusText(Forms.Const.S_Read + "...");
+                        ShowStatusText(SmartSet.Const.S_Read + "...");
                         if (reg.Read(dlmsOperator))
                         {
-                            ShowStatusText(Forms.Const.S_Read + " data " + Forms.Const.S_Succ);
+                            ShowStatusText(SmartSet.Const.S_Read + " data " + SmartSet.Const.S_Succ);
                         }
                         else
                         {
-                            ShowStatusText(Forms.Const.S_Read + " data " + Forms.Const.S_Fail);
+                            ShowStatusText(SmartSet.Const.S_Read + " data " + SmartSet.Const.S_Fail);
                         }
                     }
                     InitListView();
@@ -204,14 +204,14 @@ namespace SmartSet.Forms.Mars.Read
                 {
                     foreach (ExtendedRegisterClass add in marsDemand.marsDemandList)
                     {
-                        ShowStatusText(Forms.Const.S_Read + "...");
+                        ShowStatusText(SmartSet.Const.S_Read + "...");
                         if (add.Read(dlmsOperator))
                         {
-                            ShowStatusText(Forms.Const.S_Read + " data " + Forms.Const.S_Succ);
+                            ShowStatusText(SmartSet.Const.S_Read + " data " + SmartSet.Const.S_Succ);
                         }
                         else
                         {
-                            ShowStatusText(Forms.Const.S_Read + " data " + Forms.Const.S_Fail);
+                            ShowStatusText(SmartSet.Const.S_Read + " data " + SmartSet.Const.S_Fail);
                         }
                     }
                     InitListView();

@@ -531,7 +531,7 @@ namespace SmartSet
             // MyException is dark red, and anything else is black.
             txtMemo.SelectionColor = status == en_state.en_normal ? Color.Green :
                                      status == en_state.en_warning ? Color.DarkOrange :
-                                     status == en_state.en_MyException ? Color.DarkRed : Color.Black;//根据Type状态显示不同的颜色
+                                     status == en_state.en_error ? Color.DarkRed : Color.Black;//根据Type状态显示不同的颜色
             // Background colour follows iType: 0 is light yellow, 1 is azure, and any other value,
             // including the default 2, is light grey.
             txtMemo.SelectionBackColor = iType == 0 ? Color.LightYellow :

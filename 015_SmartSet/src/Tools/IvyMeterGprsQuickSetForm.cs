@@ -273,7 +273,7 @@ namespace SmartSet.Tools
             // Minimum..Maximum, or the setter throws.
             this.sb_rgbar.Visible = (val < 100);
             this.sb_rgbar.Value = val;
-            RecvSubFormMessageState(val.ToString() + "%", Common.Forms.en_state.en_normal);
+            RecvSubFormMessageState(val.ToString() + "%", SmartSet.en_state.en_normal);
             System.Windows.Forms.Application.DoEvents();
         }
 

@@ -71,7 +71,7 @@ namespace SmartSet.Forms.CGI
                 }
                 else
                 {
-                    ShowStatusText(btn_Set.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, Forms.en_state.en_error);
+                    ShowStatusText(btn_Set.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
                 }
             }
 

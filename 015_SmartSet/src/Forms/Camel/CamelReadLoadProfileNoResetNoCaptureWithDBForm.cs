@@ -185,7 +185,7 @@ namespace SmartSet.Forms.Camel
                         string ColValue = lv_loadprofile.Items[i].SubItems[k].Text;
                         bool suc = accessDb.Insert_tb_LoadProfile(obis, InsertTime, j, ColTitle, ColValue, MeterTime, dlmsOper.GetClassDLMS.SerialNumberInMeter);
                         str = string.Format("{0} : {1} save {2}", ColTitle, ColValue, (suc ? "OK" : "failed"));
-                        ShowStatusText(str, (suc ? en_state.en_success : en_state.en_failed));
+                        ShowStatusText(str, (suc ? en_state.en_normal : en_state.en_error));
                     }
                 }
             }
@@ -221,7 +221,7 @@ namespace SmartSet.Forms.Camel
                         string ColValue = listItem.SubItems[k].Text;
                         bool suc = accessDb.Insert_tb_LoadProfile(obis, InsertTime, j, ColTitle, ColValue, MeterTime, dlmsOper.GetClassDLMS.SerialNumberInMeter);
                         str = string.Format("{0} : {1} save {2}", ColTitle, ColValue, (suc ? "OK" : "failed"));
-                        ShowStatusText(str, (suc ? en_state.en_success : en_state.en_failed));
+                        ShowStatusText(str, (suc ? en_state.en_normal : en_state.en_error));
                     }
                 }
             }

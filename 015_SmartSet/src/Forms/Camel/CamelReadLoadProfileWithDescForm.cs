@@ -445,7 +445,7 @@ namespace SmartSet.Forms.Camel
                             string colvalue = lv_loadprofile.Items[j].SubItems[i].Text;
                             bool status = accessDb.Insert_tb_LoadProfile(OBIS, InsertDateTime, id, title, colvalue, dt, dlmsOper.GetClassDLMS.SerialNumberInMeter);
                             sought = string.Format("{0} : {1} save {2}", title, colvalue, status ? "OK" : "failed");
-                            ShowStatusText(sought, status ? en_state.en_ok : en_state.en_error);
+                            ShowStatusText(sought, status ? en_state.en_normal : en_state.en_error);
                         }
                     }
                 }
@@ -1111,7 +1111,7 @@ namespace SmartSet.Forms.Camel
                             string colvalue = lst[j];
                             bool status = accessDb.Insert_tb_LoadProfile(OBIS, InsertDateTime, id, title, colvalue, dt, dlmsOper.GetClassDLMS.SerialNumberInMeter);
                             sought = string.Format("{0} : {1} save {2}", title, colvalue, status ? "OK" : "failed");
-                            ShowStatusText(sought, status ? en_state.en_ok : en_state.en_error);
+                            ShowStatusText(sought, status ? en_state.en_normal : en_state.en_error);
                         }
                     }
                 }

@@ -79,13 +79,13 @@ namespace SmartSet.Forms.Cetus
             // stops the set and moves focus to it.
             if (this.txtNewImageFileName.Text == "")
             {
-                ShowStatusText(this.labNewImageFileName.Text + " is null!", SmartSet.Forms.en_state.en_warning);
+                ShowStatusText(this.labNewImageFileName.Text + " is null!", SmartSet.en_state.en_warning);
                 this.txtNewImageFileName.Focus();
                 return;
             }
             if (this.txtFallbackImageFileName.Text == "")
             {
-                ShowStatusText(this.labFallbackImageFileName.Text + " is null!", SmartSet.Forms.en_state.en_warning);
+                ShowStatusText(this.labFallbackImageFileName.Text + " is null!", SmartSet.en_state.en_warning);
                 this.txtFallbackImageFileName.Focus();
                 return;
             }
@@ -175,7 +175,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSet.Forms.en_state.en_error);
+                ShowStatusText(ex.Message, SmartSet.en_state.en_error);
             }
             finally
             {

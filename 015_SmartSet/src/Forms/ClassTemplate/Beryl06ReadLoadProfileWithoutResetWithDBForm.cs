@@ -213,7 +213,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                     bool result = accessDb.Insert_tb_LoadProfile(OBIS, insertTime, i, ColTitle, ColValue, meterTime);
                     log = string.Format("{0} : {1} save {2}", ColTitle, ColValue, result ? "OK" : "failed");
-                    this.ShowStatusText(log, result ? en_state.en_ok : en_state.en_fail);
+                    this.ShowStatusText(log, result ? en_state.en_normal : en_state.en_error);
                 }
             }
 

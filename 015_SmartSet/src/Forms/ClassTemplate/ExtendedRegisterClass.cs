@@ -41,7 +41,7 @@ namespace SmartSet.Forms.ClassTemplate
 				{
 					vz = Convert.ToByte(item.ResultNoUnit);
 				}
-				this.ShowStateText("Read VZ " + (bReadVZ ? "Success" : "Failed"), bReadVZ ? en_state.en_success : en_state.en_error);
+				this.ShowStateText("Read VZ " + (bReadVZ ? "Success" : "Failed"), bReadVZ ? en_state.en_normal : en_state.en_error);
 				return vz;
 			}
 			catch

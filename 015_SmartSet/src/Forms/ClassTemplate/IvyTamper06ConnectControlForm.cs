@@ -93,7 +93,7 @@ namespace SmartSet.Forms.ClassTemplate
                 bool bTag = statusWords.Set(dlmsOperator, n, false);
                 s += bTag ? Const.S_Succ : Const.S_Fail;
 
-                ShowStatusText(s, bTag ? en_state.en_ok : en_state.en_error);
+                ShowStatusText(s, bTag ? en_state.en_normal : en_state.en_error);
                 Global.SaveLog(dlmsOperator.GetClassDLMS.SerialNumberInMeter + " -- " + s);
 
                 Global.SaveIvyLog(dlmsOperator.GetClassDLMS.SerialNumberInMeter, DateTime.Now, bTag, s);

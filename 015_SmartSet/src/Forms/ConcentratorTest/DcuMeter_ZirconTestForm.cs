@@ -674,17 +674,17 @@ namespace SmartSet.Forms.ConcentratorTest
 					{
 						meterParamList =conCentrator.meterParamList;
 						FillListView();
-						ShowStatusText(Const.S_GetMeterTableSucc,SmartSet.Common.en_state.en_normal);
+						ShowStatusText(Const.S_GetMeterTableSucc,SmartSet.en_state.en_normal);
 					}
 					else
 					{
-                        ShowStatusText(Const.S_GetMeterTableFail, SmartSet.Common.en_state.en_error);
+                        ShowStatusText(Const.S_GetMeterTableFail, SmartSet.en_state.en_error);
 					}
 				}
 			}
 			catch(Exception e)
 			{
-				ShowStatusText(e.Message,SmartSet.Common.en_state.en_error);
+				ShowStatusText(e.Message,SmartSet.en_state.en_error);
 			}
 			finally
 			{

@@ -263,19 +263,19 @@ namespace SmartSet.Forms.Configure
 							case 2:
 								switch (r.Right)
 								{
-									case Usercontrol.EN_ShowType.ST_All:
-									case Usercontrol.EN_ShowType.ST_AllAndSaveToBin:
+									case SmartSet.EN_ShowType.ST_All:
+									case SmartSet.EN_ShowType.ST_AllAndSaveToBin:
 										canRead = true;
 										canSet = true;
 										break;
-									case Usercontrol.EN_ShowType.ST_Read:
+									case SmartSet.EN_ShowType.ST_Read:
 										canRead = true;
 										break;
-									case Usercontrol.EN_ShowType.ST_Set:
-									case Usercontrol.EN_ShowType.ST_SetAndSaveToBin:
+									case SmartSet.EN_ShowType.ST_Set:
+									case SmartSet.EN_ShowType.ST_SetAndSaveToBin:
 										canSet = true;
 										break;
-									case Usercontrol.EN_ShowType.ST_No:
+									case SmartSet.EN_ShowType.ST_No:
 										canRead = false;
 										canSet = false;
 										break;
@@ -289,7 +289,7 @@ namespace SmartSet.Forms.Configure
 			}
             else
             {
-                btn_Set.Visible = showType != Usercontrol.EN_ShowType.ST_Read;
+                btn_Set.Visible = showType != SmartSet.EN_ShowType.ST_Read;
             }
             
 		}

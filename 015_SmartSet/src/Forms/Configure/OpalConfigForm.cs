@@ -425,7 +425,7 @@ namespace SmartSet.Forms.Configure
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(6);
             this.Name = "OpalConfigForm";
-            this.ShowType = SmartSet.Common.EN_ShowType.ST_Set;
+            this.ShowType = SmartSet.EN_ShowType.ST_Set;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Form";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OpalConfigForm_FormClosing);

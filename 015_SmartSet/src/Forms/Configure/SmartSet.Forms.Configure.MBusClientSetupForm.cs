@@ -290,7 +290,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -360,7 +360,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -400,7 +400,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -448,7 +448,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -494,7 +494,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -544,7 +544,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -605,7 +605,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -663,7 +663,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -743,7 +743,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -793,7 +793,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -862,7 +862,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -927,7 +927,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -990,7 +990,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1052,7 +1052,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1115,7 +1115,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1177,7 +1177,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1238,7 +1238,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1302,7 +1302,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}

@@ -191,7 +191,7 @@ namespace SmartSet.Forms.Dcu
             }
             // When a read fails, the error text is taken from dlmsOper, so dlmsOper must not be
             // null by the time this runs.
-            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_success : en_state.en_error));
+            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
 
@@ -213,7 +213,7 @@ namespace SmartSet.Forms.Dcu
                     ret = true;
                 }
             }
-            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_success : en_state.en_error));
+            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
 
@@ -443,7 +443,7 @@ namespace SmartSet.Forms.Dcu
             {
                 ret = this.deviceClass.ReadDiskSpace(this.dlmsOper);
             }
-            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_success : en_state.en_error));
+            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
 
@@ -456,7 +456,7 @@ namespace SmartSet.Forms.Dcu
             {
                 ret = this.deviceClass.meterparam.ReadFirmwareVersion(this.dlmsOper);
             }
-            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_success : en_state.en_error));
+            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
 
@@ -469,7 +469,7 @@ namespace SmartSet.Forms.Dcu
             {
                 ret = this.deviceClass.timeclock.FillDateTime(this.dlmsOper);
             }
-            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_success : en_state.en_error));
+            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
 
@@ -482,7 +482,7 @@ namespace SmartSet.Forms.Dcu
             {
                 ret = this.deviceClass.meterparam.COSEMLogicalDeviceName.Read(this.dlmsOper, true);
             }
-            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_success : en_state.en_error));
+            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
 
@@ -495,7 +495,7 @@ namespace SmartSet.Forms.Dcu
             {
                 ret = this.deviceClass.gPRSParamClass.Read(dlmsOper);
             }
-            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_success : en_state.en_error));
+            ShowStatusText(strText + (ret ? "Success" : "Failed:" + this.dlmsOper.GetClassDLMS.ErrorMessage), (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
 

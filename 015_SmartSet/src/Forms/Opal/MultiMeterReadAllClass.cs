@@ -509,7 +509,7 @@ namespace SmartSet.Forms.Opal
 
         private void ShowReadInformation(string ReadItem, bool rlt)
         {
-            RecvSubFormMessageState("Read " + ReadItem + "......[" + (rlt == true ? "Success" : "Failed") + "]", rlt == true ? en_state.en_succ : en_state.en_error);
+            RecvSubFormMessageState("Read " + ReadItem + "......[" + (rlt == true ? "Success" : "Failed") + "]", rlt == true ? en_state.en_normal : en_state.en_error);
         }
         /// <summary>
         /// Walks one level of the tree and recurses into group nodes (baseClass == null). Only

@@ -422,7 +422,7 @@ namespace SmartSet.Forms.Opal
                 else
                 {
                     Release();
-                    RecvSubFormMessageState(info.TimeRange + " " + (info.ReadResult ? "Success" : "Failed"), info.ReadResult ? en_state.en_success : en_state.en_error);
+                    RecvSubFormMessageState(info.TimeRange + " " + (info.ReadResult ? "Success" : "Failed"), info.ReadResult ? en_state.en_normal : en_state.en_error);
                     return;
                 }
             }

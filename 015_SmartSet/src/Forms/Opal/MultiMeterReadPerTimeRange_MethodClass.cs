@@ -408,7 +408,7 @@ namespace SmartSet.Forms.Opal
 
                     // Release runs before the final message, so the last status line follows the
                     // disconnect messages.
-                    RecvSubFormMessageState(info.TimeRange + " " + (info.ReadResult ? "Success" : "Failed"), info.ReadResult ? en_state.en_success : en_state.en_error);
+                    RecvSubFormMessageState(info.TimeRange + " " + (info.ReadResult ? "Success" : "Failed"), info.ReadResult ? en_state.en_normal : en_state.en_error);
                 }
             }
             else
@@ -456,7 +456,7 @@ namespace SmartSet.Forms.Opal
                     bReadItem = false;
                     hint = ex1.Message.ToString();
                 }
-                this.RecvSubFormMessageState(GetReadInformation(stru) + (bReadItem ? " Success " : " Failed ") + " -- " + hint, bReadItem ? en_state.en_success : en_state.en_error);
+                this.RecvSubFormMessageState(GetReadInformation(stru) + (bReadItem ? " Success " : " Failed ") + " -- " + hint, bReadItem ? en_state.en_normal : en_state.en_error);
                 // bSucc stays true only if every item succeeded. A failing item does not stop the
                 // loop, so later items are still pushed. An empty lstReadItem gives true unless
                 // bEnd is set.

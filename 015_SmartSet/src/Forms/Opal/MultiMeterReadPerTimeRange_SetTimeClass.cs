@@ -494,7 +494,7 @@ namespace SmartSet.Forms.Opal
 
                 // 得到了想要的结果或已经超过了读表测试时间
                 Release();
-                this.RecvSubFormMessageState(info.TimeRange + " " + (info.ReadResult ? "Success" : "Failed"), (info.ReadResult ? en_state.en_success : en_state.en_error));
+                this.RecvSubFormMessageState(info.TimeRange + " " + (info.ReadResult ? "Success" : "Failed"), (info.ReadResult ? en_state.en_normal : en_state.en_error));
             }
             else
             {
@@ -549,7 +549,7 @@ namespace SmartSet.Forms.Opal
 
             string infomation = "Set Date Time(" + dateTime.ToString() + ") " + (ret ? "Success" : "Failed:" + dlmsOper.GetClassDLMS.ErrorMessage);
             this.info.ResultMessage = infomation;
-            this.RecvSubFormMessageState(infomation, (ret ? en_state.en_success : en_state.en_error));
+            this.RecvSubFormMessageState(infomation, (ret ? en_state.en_normal : en_state.en_error));
             return ret;
         }
         /// <summary>

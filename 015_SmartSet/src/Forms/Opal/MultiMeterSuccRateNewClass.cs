@@ -544,7 +544,7 @@ namespace SmartSet.Forms.Opal
         
         private void ShowReadInformation(string ReadItem, bool rlt)
         {
-            RecvSubFormMessageState("Read " + ReadItem + "......[" + (rlt ? "Success" : "Failed") + "]", rlt ? en_state.en_succ : en_state.en_error);
+            RecvSubFormMessageState("Read " + ReadItem + "......[" + (rlt ? "Success" : "Failed") + "]", rlt ? en_state.en_normal : en_state.en_error);
         }
 
         /// <summary>

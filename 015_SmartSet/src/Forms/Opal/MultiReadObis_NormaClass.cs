@@ -904,7 +904,7 @@ namespace SmartSet.Forms.Opal
                     }
                     else
                     {
-                        RecvSubFormMessageState(Const.S_ConnFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Forms.Opal.en_state.en_error);
+                        RecvSubFormMessageState(Const.S_ConnFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
                     }
 
                 }

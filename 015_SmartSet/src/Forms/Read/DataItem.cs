@@ -527,7 +527,7 @@ namespace SmartSet.Forms.Read
                 {
                     vzValue = Convert.ToByte(di.ResultNoUnit);
                 }
-                ShowStateText("Read VZ " + (rc ? "Success" : "Failed"), rc ? SmartSet.Common.en_state.en_sucess : SmartSet.Common.en_state.en_error);
+                ShowStateText("Read VZ " + (rc ? "Success" : "Failed"), rc ? SmartSet.Common.en_state.en_normal : SmartSet.en_state.en_error);
                 return vzValue;
             }
             catch
@@ -562,7 +562,7 @@ namespace SmartSet.Forms.Read
                     }
                     else
                     {
-                        ShowStateText("Read" + Name + " " + SmartSet.Const.S_Fail + ",because read VZ Failed", SmartSet.Common.en_state.en_error);
+                        ShowStateText("Read" + Name + " " + SmartSet.Const.S_Fail + ",because read VZ Failed", SmartSet.en_state.en_error);
                         return false;
                     }
                 }

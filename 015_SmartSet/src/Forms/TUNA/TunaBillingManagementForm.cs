@@ -61,7 +61,7 @@ namespace SmartSet.Forms.TUNA
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSet.Common.en_state.en_error);
+                ShowStatusText(ex.Message, SmartSet.en_state.en_error);
             }
             finally
             {
@@ -78,7 +78,7 @@ namespace SmartSet.Forms.TUNA
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSet.Common.en_state.en_error);
+                ShowStatusText(ex.Message, SmartSet.en_state.en_error);
             }
             finally
             {
@@ -95,7 +95,7 @@ namespace SmartSet.Forms.TUNA
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSet.Common.en_state.en_error);
+                ShowStatusText(ex.Message, SmartSet.en_state.en_error);
             }
             finally
             {
@@ -139,7 +139,7 @@ namespace SmartSet.Forms.TUNA
                     ShowStatusText(Const.S_Read + this.lab_CommandBillingControl.Text + " " + Const.S_Succ);
                 }
                 else
-                    ShowStatusText(Const.S_Read + this.lab_CommandBillingControl.Text + " " + Const.S_Fail + ":" + dlmsoper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+                    ShowStatusText(Const.S_Read + this.lab_CommandBillingControl.Text + " " + Const.S_Fail + ":" + dlmsoper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
             }
         }
 
@@ -152,7 +152,7 @@ namespace SmartSet.Forms.TUNA
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSet.Common.en_state.en_error);
+                ShowStatusText(ex.Message, SmartSet.en_state.en_error);
             }
             finally
             {
@@ -179,7 +179,7 @@ namespace SmartSet.Forms.TUNA
                 if (this.commondBillingControlClass.Set(dlmsoper, cb_CommandBillingControl.SelectedIndex == 1 ? true :false, false))
                     ShowStatusText(Const.S_Set + this.lab_CommandBillingControl.Text + " " + Const.S_Succ);
                 else
-                    ShowStatusText(Const.S_Set + this.lab_CommandBillingControl.Text + " " + Const.S_Fail + ":" + dlmsoper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+                    ShowStatusText(Const.S_Set + this.lab_CommandBillingControl.Text + " " + Const.S_Fail + ":" + dlmsoper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 
             }
         }
@@ -209,7 +209,7 @@ namespace SmartSet.Forms.TUNA
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSet.Common.en_state.en_error);
+                ShowStatusText(ex.Message, SmartSet.en_state.en_error);
             }
             finally
             {
@@ -237,7 +237,7 @@ namespace SmartSet.Forms.TUNA
                     if (this.dlmsoper.GetClassDLMS.classProfileGeneric.CaptureOnceAgain())
                         ShowStatusText(btn_CaptureMonthlyBillingData.Text + " " + Const.S_Succ);
                     else
-                        ShowStatusText(btn_CaptureMonthlyBillingData.Text + " " + Const.S_Fail + ":" + dlmsoper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+                        ShowStatusText(btn_CaptureMonthlyBillingData.Text + " " + Const.S_Fail + ":" + dlmsoper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
                 }
             }
         }

@@ -228,7 +228,7 @@ namespace SmartSet.Forms.TUNA
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSet.Common.en_state.en_error);
+                ShowStatusText(ex.Message, SmartSet.en_state.en_error);
             }
             finally
             {

@@ -10,7 +10,6 @@ using Microsoft.Win32;
 
 using Melsazo.DLMS;
 using System.Security.Cryptography;
-using DbOptType = SmartSet.Log.DbOptType;
 using DAL;
 
 namespace SmartSet

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
-using HdlcOption = Melsazo.DLMS.HDLC.HdlcOption;
 
 
 namespace SmartSet.Forms

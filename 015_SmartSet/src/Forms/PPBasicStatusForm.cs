@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BLL;
 using Melsazo;
 using Const = SmartSet.Const;
-using Utils = BLL.Utils;
 using Melsazo.DLMS;
 using DAL;
 using SmartSet.Forms.Read;

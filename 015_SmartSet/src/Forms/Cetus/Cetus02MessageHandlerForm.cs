@@ -1,7 +1,6 @@
 using BLL;
 using DAL;
 using Melsazo.DLMS;
-using RightInfo = Professional.Output.RightInfo;
 
 using SmartSet.Common.Forms;
 using System;

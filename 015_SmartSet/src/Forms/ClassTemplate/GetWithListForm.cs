@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Module = IronPython.Runtime.Types.PythonType;
 
 using BLL;
 using SmartSet.Forms.Read;

@@ -2,8 +2,6 @@ using SmartSet.Common.Forms;
 using SmartSet.Common;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Aries;
-using Common = SmartSet.Forms.Read.Common;
-using MeterConnect = BLL.MeterConnect;
 using BLL;
 
 namespace SmartSet.Forms.Factory

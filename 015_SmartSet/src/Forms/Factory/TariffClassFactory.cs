@@ -1,6 +1,5 @@
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using Common = SmartSet.Forms.Read.Common;
 using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms.Factory

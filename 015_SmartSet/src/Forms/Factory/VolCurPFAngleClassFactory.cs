@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using Common = SmartSet.Forms.Read.Common;
 using SmartSet.Forms.Read;
 using Melsazo.DLMS;
 

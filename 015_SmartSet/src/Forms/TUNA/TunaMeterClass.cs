@@ -6,7 +6,6 @@ using Melsazo;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
 using Utils;
-using DataSet = Dlms.Communication.DataSet;
 
 namespace SmartSet.Forms.TUNA
 {

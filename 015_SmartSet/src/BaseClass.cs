@@ -15,8 +15,8 @@ namespace SmartSet
     public abstract class BaseClass : IComparable
     {
         /// <summary>
-        /// Sentinel returned when no data type is known for an attribute; it matches no defined
-        /// RegisterType, so callers comparing against OCTET_STRING fall through to the parser or
+        /// Sentinel returned when no data type is known for an attribute; Melsazo.DLMS names it
+        /// RegisterType.Undefined, so callers comparing against OctetString fall through to the parser or
         /// raw value.
         /// </summary>
         private const RegisterType NoRegisterType = (RegisterType)(-1);
@@ -85,9 +85,9 @@ namespace SmartSet
         {
             RegisterType type = GetRegisterType(AttrId);
             IParse parser = GetParseClass(AttrId);
-            // OCTET_STRING is checked before any parser, so an attribute of that type never
+            // OctetString is checked before any parser, so an attribute of that type never
             // reaches its converter even when one is registered.
-            if (type == RegisterType.OCTET_STRING)
+            if (type == RegisterType.OctetString)
             {
                 // Throws on a null src, unlike DecodeResult, which guards against null.
                 return Global.SplitBySpace(src.ToString());
@@ -103,7 +103,7 @@ namespace SmartSet
             IParse parser = GetParseClass(AttrId);
             // A null octet-string value skips this branch and goes to the parser, or is returned
             // as null when none is set.
-            if (type == RegisterType.OCTET_STRING && value != null)
+            if (type == RegisterType.OctetString && value != null)
             {
                 // Reverses EncodeResult for octet strings by dropping all spaces from the hex
                 // text.

@@ -176,11 +176,11 @@ namespace SmartSet
             // Read is for a connected meter only, command for a connected concentrator only;
             // read-all stays off whatever the device.
             this.toolbtn_read.Enabled = this.selDevice != null
-                    && this.selDevice.connected == ConnectResult.Success
+                    && this.selDevice.connected == ConnectResult.ConnectOk
                     && this.selDevice.DeviceType == EN_DeviceType.dt_Meter;
 			this.toolbtn_readall.Enabled = false;
 			this.toolbtn_command.Enabled = this.selDevice != null
-                    && this.selDevice.connected == ConnectResult.Success
+                    && this.selDevice.connected == ConnectResult.ConnectOk
                     && this.selDevice.DeviceType == EN_DeviceType.dt_Concentrator;
         }
 

@@ -173,7 +173,7 @@ namespace SmartSet {
                             // Only the tracked entry in slot 0 is torn down, and only if it
                             // reports Success. Over a server link the device is dropped first and
                             // the server itself is closed further down.
-                            if (GPRSMeterConnList[0].connected == Melsazo.DLMS.ConnectResult.Success)
+                            if (GPRSMeterConnList[0].connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                             {
                                 if (connectServer)
                                 {
@@ -211,7 +211,7 @@ namespace SmartSet {
                     {
                         if (GPRSMeterConnList != null && GPRSMeterConnList.Count > 0)
                         {
-                            if (GPRSMeterConnList[0].connected == Melsazo.DLMS.ConnectResult.Success)
+                            if (GPRSMeterConnList[0].connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                             {
                                 dlmsOper.DisConnected(false);
                                 if (!dlmsOper.GetClassDLMS.Connected)
@@ -290,7 +290,7 @@ namespace SmartSet {
                 connected = device.connected;
 
                 // A new object is not yet Success, so this path always goes through Connect.
-                if (connected != Melsazo.DLMS.ConnectResult.Success)
+                if (connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     connected = this.Connect(device);
                 }
@@ -326,7 +326,7 @@ namespace SmartSet {
                 {
                     connected = device.connected;
 
-                    if (connected != Melsazo.DLMS.ConnectResult.Success)
+                    if (connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         connected = this.Connect(device);
                     }
@@ -388,7 +388,7 @@ namespace SmartSet {
                 return;
             }
 
-            if (meter.connected == Melsazo.DLMS.ConnectResult.Success)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 RecvSubFormMessage("Disconnecting...");
                 try
@@ -505,7 +505,7 @@ namespace SmartSet {
                                 this.DeviceConnect(device);
                                 connected =Global._connected= device.connected;
                                 //如果验证成功，将密钥保存至数据库
-                                if (connected == Melsazo.DLMS.ConnectResult.Success)
+                                if (connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                                 {
                                     this.SaveMeterKeyToDb(device, MechName, dlg.acskey);
 
@@ -514,7 +514,7 @@ namespace SmartSet {
                         }
                     }
 
-                    if (connected == Melsazo.DLMS.ConnectResult.Success)
+                    if (connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         // If the connection worked without an explicit key, the stored key for the
                         // meter is filled in so later operations have one.

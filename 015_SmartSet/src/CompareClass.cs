@@ -82,7 +82,7 @@ namespace SmartSet {
                 try {
                     // Only a Succeed result counts as connected; every other ConnectResult takes
                     // the else branch and reports the library's ErrorMessage.
-                    if (op.Connected(Global.GetEncryptKey()) == ConnectResult.Succeed) {
+                    if (op.Connected(Global.GetEncryptKey()) == ConnectResult.ConnectOk) {
                         // A failed configuration read ends the comparison with false, and the
                         // tariff is never read. No message is sent from here.
                         if (!(checkTable.ReadConfiguration(op))) {
@@ -176,7 +176,7 @@ namespace SmartSet {
                 // any value left by Global.SetDLMSOperatorValue.
                 op.GetClassDLMS.communicationParameters.HDLCParam.ClientMACAddress = macAddr;
                 try {
-                    if (op.Connected(Global.GetEncryptKey()) == ConnectResult.Succeed) {
+                    if (op.Connected(Global.GetEncryptKey()) == ConnectResult.ConnectOk) {
                         // The meter type is read first and its result is ignored, so a failure
                         // here does not stop the configuration and tariff reads.
                         checkTable.ReadMeterType(op);

@@ -91,11 +91,11 @@ namespace SmartSet
         {
             // All five buttons are disabled when there is no concentrator. Connect is enabled for
             // any result other than succ, so a failed attempt can be retried.
-            toolbtn_read.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.succ;
-            toolbtn_config.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.succ;
-            toolbtn_clear.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.succ;
-            toolbtn_conn.Enabled = conCentrator != null && conCentrator.connected != ConnectResult.succ;
-            toolbtn_disconn.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.succ;
+            toolbtn_read.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk;
+            toolbtn_config.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk;
+            toolbtn_clear.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk;
+            toolbtn_conn.Enabled = conCentrator != null && conCentrator.connected != ConnectResult.ConnectOk;
+            toolbtn_disconn.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace SmartSet
 
                     conCentrator.connect(dlmsOper, Global.commType);        //Connect concentrator
                     // Success is read from the connected state, not from the return of connect.
-                    if (conCentrator.connected == ConnectResult.succ)       //测试集中器是否连接
+                    if (conCentrator.connected == ConnectResult.ConnectOk)       //测试集中器是否连接
                     {
                         ShowStatusMessage(Const.S_ConnSucc, en_state.en_normal);
                     }
@@ -467,7 +467,7 @@ namespace SmartSet
 
         private void ConcentratorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (conCentrator != null && conCentrator.connected == ConnectResult.succ)
+            if (conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk)
             {
                 // Reuses the disconnect handler so a live connection is closed with the window.
                 toolbtn_disconn_Click(sender, e);

@@ -171,7 +171,7 @@ namespace SmartSet
                 {
                     // For a device not marked connected, a raw HDLC connect and disconnect is
                     // sent; an already connected device goes through the normal disconnect.
-                    if (device.connected != ConnectResult.Succeed)
+                    if (device.connected != ConnectResult.ConnectOk)
                     {
                         Global.PopulateMacAddrToBLLLayer(this.dlmsOper, device.DeviceType);
                         
@@ -228,7 +228,7 @@ namespace SmartSet
                     this.Cursor = Cursors.AppStarting;
                     // Settings changed: the connected device is closed through the server when one
                     // is connected, otherwise directly, before the tree is rebuilt.
-                    if (GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.Succeed)
+                    if (GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.ConnectOk)
                     {
                         if (connectServer)
                         {
@@ -531,7 +531,7 @@ namespace SmartSet
 
                     if (this.CurrentItem != null && this.CurrentItem.Tag != null && this.toolbtn_conn.Enabled)
                     {
-                        if (this.Connectmeter(this.CurrentItem, "") == ConnectResult.Succeed)
+                        if (this.Connectmeter(this.CurrentItem, "") == ConnectResult.ConnectOk)
                         {
                             DeviceClass meter = (DeviceClass)this.CurrentItem.Tag;
                             string serialNum = meter.serialno;
@@ -650,7 +650,7 @@ namespace SmartSet
                 try
                 {
                     connect = device.connected;
-                    if (connect != ConnectResult.Succeed)
+                    if (connect != ConnectResult.ConnectOk)
                     {
                         connect = ConnectDiBTest(device);
                     }
@@ -705,7 +705,7 @@ namespace SmartSet
                                 dlmsOper.GetClassDLMS.CurrentUsingKey = keyform.acskey;
                                 this.DeviceConnect(device);
                                 connect = Global._connected = device.connected;
-                                if (connect == ConnectResult.Succeed)
+                                if (connect == ConnectResult.ConnectOk)
                                 {
                                     this.SaveMeterKeyToDb(device, mechname, keyform.acskey);
                                 }
@@ -713,7 +713,7 @@ namespace SmartSet
                         }
                     }
 
-                    if (connect == ConnectResult.Succeed)
+                    if (connect == ConnectResult.ConnectOk)
                     {
 
                         if (string.IsNullOrEmpty(dlmsOper.GetClassDLMS.CurrentUsingKey))
@@ -952,14 +952,14 @@ namespace SmartSet
             {
                 // The device list menu enables entries from the selected device's connect state;
                 // concentrator commands need a connection too.
-                Menu_Conn.Enabled = selDevice != null && selDevice.connected != ConnectResult.Succeed;
-                Menu_Disconn.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed;
+                Menu_Conn.Enabled = selDevice != null && selDevice.connected != ConnectResult.ConnectOk;
+                Menu_Disconn.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
                 bool isMeter = Global.connectType == EN_ConnectType.ct_Meter;
                 Menu_readsetting.Visible = isMeter;
                 Menu_ReadConfiguration.Visible = isMeter;
-                Menu_Read.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed;
-                Menu_Config.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed;
-                Menu_Command.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed && (selDevice.DeviceType == EN_DeviceType.dt_Concentrator || Global.connectType == EN_ConnectType.ct_Meter);
+                Menu_Read.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
+                Menu_Config.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
+                Menu_Command.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk && (selDevice.DeviceType == EN_DeviceType.dt_Concentrator || Global.connectType == EN_ConnectType.ct_Meter);
                 tsmi_BatchSetting.Enabled = selDevice != null && Global.connectType == EN_ConnectType.ct_Meter;
                 tsmi_MeterTest_LoadProfile.Enabled = selDevice != null && Global.connectType == EN_ConnectType.ct_Meter;
                 tsmi_MeterTest_LoadProfile.Visible = GetVisible_tsmi_DcuTest_LoadProfile();
@@ -970,7 +970,7 @@ namespace SmartSet
                     Menu_Command.Visible = selDevice.DeviceType == EN_DeviceType.dt_Concentrator;
                 }
                 tsmi_SetMeterKey_ToDB.Enabled = CurrentItem != null;
-                tsmi_SetMeterKey_ToMeter.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed;
+                tsmi_SetMeterKey_ToMeter.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
             }
             else
             {
@@ -985,19 +985,19 @@ namespace SmartSet
             // Get Devices needs GPRS, the root selected and a live server link.
             toolbtn_GetDevices.Enabled = Global.commType == EN_CommType.ct_GPRS && selRoot && connectServer;
             ConfigToolBtnEnable();
-            toolbtn_command.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed && (selDevice.DeviceType == EN_DeviceType.dt_Concentrator || Global.connectType == EN_ConnectType.ct_Meter);
+            toolbtn_command.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk && (selDevice.DeviceType == EN_DeviceType.dt_Concentrator || Global.connectType == EN_ConnectType.ct_Meter);
             // Connect is enabled for an unconnected device, or for the GPRS root while the server
             // is not connected.
-            toolbtn_conn.Enabled = (selDevice != null && selDevice.connected != ConnectResult.Succeed) || (selRoot && !connectServer && Global.commType == EN_CommType.ct_GPRS);
+            toolbtn_conn.Enabled = (selDevice != null && selDevice.connected != ConnectResult.ConnectOk) || (selRoot && !connectServer && Global.commType == EN_CommType.ct_GPRS);
             if (Global.isSimpleVersion || Global.IsCetus02BEVVersion || Global.IsCetus02ETSVersion)
             {
-                toolbtn_disconn.Enabled = (selDevice != null && selDevice.connected == ConnectResult.Succeed) || (selRoot && connectServer && Global.commType == EN_CommType.ct_GPRS);
+                toolbtn_disconn.Enabled = (selDevice != null && selDevice.connected == ConnectResult.ConnectOk) || (selRoot && connectServer && Global.commType == EN_CommType.ct_GPRS);
             }
             ReadToolBtnEnable();
             toolbtn_DcuTest.Enabled = selDevice != null && selDevice.DeviceType == EN_DeviceType.dt_Concentrator;
             if (MenuItem_Options.Visible)
             {
-                SubMenu_MeterPs.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed;
+                SubMenu_MeterPs.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
             }
             EditToolBtnEnable();
             // CamelTypeTest disables the command, config, read and test buttons after all other
@@ -1015,13 +1015,13 @@ namespace SmartSet
         protected virtual void ConfigToolBtnEnable()
         {
             // Config also opens without a connection when a configuration file is loaded.
-            toolbtn_config.Enabled = selDevice != null && (selDevice.connected == ConnectResult.Succeed || isLoadConfigFile);
+            toolbtn_config.Enabled = selDevice != null && (selDevice.connected == ConnectResult.ConnectOk || isLoadConfigFile);
         }
 
         protected virtual void ReadToolBtnEnable()
         {
-            toolbtn_read.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed;
-            toolbtn_readall.Enabled = selDevice != null && selDevice.connected == ConnectResult.Succeed && selDevice.DeviceType == EN_DeviceType.dt_Meter && Global.connectType == EN_ConnectType.ct_Meter;
+            toolbtn_read.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
+            toolbtn_readall.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk && selDevice.DeviceType == EN_DeviceType.dt_Meter && Global.connectType == EN_ConnectType.ct_Meter;
         }
 
         protected void EditToolBtnEnable()
@@ -1155,7 +1155,7 @@ namespace SmartSet
                 {
                     if (device.IsOnline)
                     {
-                        if (device.connected == ConnectResult.Succeed)
+                        if (device.connected == ConnectResult.ConnectOk)
                         {
                             imageindex = img_ConcentartorConn;
                         }
@@ -1169,7 +1169,7 @@ namespace SmartSet
                         imageindex = img_ConcentratorOffline;
                     }
                 }
-                else if (device.connected == ConnectResult.Succeed)
+                else if (device.connected == ConnectResult.ConnectOk)
                 {
                     imageindex = img_ConcentartorConn;
                 }
@@ -1413,7 +1413,7 @@ namespace SmartSet
                     case EN_DeviceType.dt_Concentrator:
                         if (device.IsOnline)
                         {
-                            item.ImageIndex = device.connected == ConnectResult.Succeed ? img_ConcentartorConn : img_Concentrator;
+                            item.ImageIndex = device.connected == ConnectResult.ConnectOk ? img_ConcentartorConn : img_Concentrator;
                         }
                         else
                         {
@@ -1423,7 +1423,7 @@ namespace SmartSet
                     case EN_DeviceType.dt_Meter:
                         if (device.IsOnline)
                         {
-                            item.ImageIndex = device.connected == ConnectResult.Succeed ? img_MeterConn : img_Meter;
+                            item.ImageIndex = device.connected == ConnectResult.ConnectOk ? img_MeterConn : img_Meter;
                         }
                         else
                         {
@@ -1440,10 +1440,10 @@ namespace SmartSet
                 switch (device.DeviceType)
                 {
                     case EN_DeviceType.dt_Concentrator:
-                        item.ImageIndex = device.connected == ConnectResult.Succeed ? img_ConcentartorConn : img_Concentrator;
+                        item.ImageIndex = device.connected == ConnectResult.ConnectOk ? img_ConcentartorConn : img_Concentrator;
                         break;
                     case EN_DeviceType.dt_Meter:
-                        item.ImageIndex = device.connected == ConnectResult.Succeed ? img_MeterConn : img_Meter;
+                        item.ImageIndex = device.connected == ConnectResult.ConnectOk ? img_MeterConn : img_Meter;
                         break;
                     default:
                         item.ImageIndex = img_Meter;
@@ -1579,7 +1579,7 @@ namespace SmartSet
         {
             // Same close order as the settings handlers: device first, then the front-end server,
             // then the status bar.
-            if (GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.Succeed)
+            if (GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.ConnectOk)
             {
                 if (connectServer)
                 {
@@ -1797,7 +1797,7 @@ namespace SmartSet
                     if (optionform.bReLoad)
                     {
                         this.Cursor = Cursors.AppStarting;
-                        if (GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.Succeed)
+                        if (GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.ConnectOk)
                         {
                             if (connectServer)
                             {
@@ -1824,7 +1824,7 @@ namespace SmartSet
                         SetItemImage();
                         InitListView();
                     }
-                    else if (optionform.bMeterReLoad && GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.Succeed)
+                    else if (optionform.bMeterReLoad && GPRSMeterConnList != null && GPRSMeterConnList.Count > 0 && GPRSMeterConnList[0].connected == ConnectResult.ConnectOk)
                     {
                         dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
                         if (!dlmsOper.GetClassDLMS.Connected)
@@ -1873,7 +1873,7 @@ namespace SmartSet
         private void SyncConcentratorMeterTable(DeviceClass dcu)
         {
             // Sync needs a live connection; a disconnected concentrator is skipped.
-            if (dcu.connected != ConnectResult.Succeed)
+            if (dcu.connected != ConnectResult.ConnectOk)
             {
                 return;
             }
@@ -1902,7 +1902,7 @@ namespace SmartSet
                 {
                     // The server connect uses Global.connectkey; connectServer follows the result
                     // and drives the root icon.
-                    if (dlmsOper.ConnectServer(Global.connectkey) == ConnectResult.Succeed)
+                    if (dlmsOper.ConnectServer(Global.connectkey) == ConnectResult.ConnectOk)
                     {
                         connectServer = true;
                         RecvSubFormMessageState("Connect to server " + Const.S_Succ, en_state.en_normal);
@@ -1985,10 +1985,10 @@ namespace SmartSet
                 try
                 {
                     connect = device.connected;
-                    if (connect != ConnectResult.Succeed)
+                    if (connect != ConnectResult.ConnectOk)
                     {
                         connect = Connect(device);
-                        if (connect == ConnectResult.Succeed)
+                        if (connect == ConnectResult.ConnectOk)
                         {
                             SetNodeImage(node);
                         }
@@ -2018,7 +2018,7 @@ namespace SmartSet
             Toolbtnconfig();
             if (Global.commType == EN_CommType.ct_Comport)
             {
-                ChangeDeviceStatusIcon(Global._connected == ConnectResult.Succeed);
+                ChangeDeviceStatusIcon(Global._connected == ConnectResult.ConnectOk);
             }
         }
 
@@ -2035,7 +2035,7 @@ namespace SmartSet
                 try
                 {
                     connect = device.connected;
-                    if (connect != ConnectResult.Succeed)
+                    if (connect != ConnectResult.ConnectOk)
                     {
                         // With a modem active, the device's IP address field holds the phone
                         // number to dial, so a blank field stops the connect before any attempt.
@@ -2055,7 +2055,7 @@ namespace SmartSet
                         // to that file apply to the next connection without a restart.
                         device.EnableDeviceAddress = iniFile.ReadBool(Global.TCPIPSec, "EnableDeviceAddress", false);
                         connect = Connect(device);
-                        if (connect == ConnectResult.Succeed)
+                        if (connect == ConnectResult.ConnectOk)
                         {
                             SetItemImage();
                         }
@@ -2110,7 +2110,7 @@ namespace SmartSet
                     connect = Global._connected = device.connected;
                     // A failed first attempt is retried once with the alternate default keys; the
                     // Lion project skips this for the user named "Reader".
-                    if (connect != ConnectResult.Succeed && Global.UseOtherDefaultKey)
+                    if (connect != ConnectResult.ConnectOk && Global.UseOtherDefaultKey)
                     {
                         if (Global.ProjectVersion != "Lion" || Global.userman.UserName != "Reader")
                         {
@@ -2148,14 +2148,14 @@ namespace SmartSet
                                 connect = Global._connected = device.connected;
                                 // The entered key is stored only after it has produced a
                                 // successful connection, so a mistyped key is never saved.
-                                if (connect == ConnectResult.Succeed)
+                                if (connect == ConnectResult.ConnectOk)
                                 {
                                     this.SaveMeterKeyToDb(device, mechname, keyform.acskey);
                                 }
                             }
                         }
                     }
-                    if (connect == ConnectResult.Succeed)
+                    if (connect == ConnectResult.ConnectOk)
                     {
                         // When no key was set during connect, the key stored for this device is
                         // loaded so later operations have one to use.
@@ -2266,7 +2266,7 @@ namespace SmartSet
                     {
                         foreach (DeviceClass device in GPRSMeterConnList)
                         {
-                            if (device != null && device.connected == ConnectResult.Succeed)
+                            if (device != null && device.connected == ConnectResult.ConnectOk)
                             {
                                 device.ReadMeterNo(dlmsOper, true);
                             }
@@ -2533,7 +2533,7 @@ namespace SmartSet
                         {
                             if (listViewItem.IsOnline)
                             {
-                                if (listViewItem.connected == ConnectResult.Succeed)
+                                if (listViewItem.connected == ConnectResult.ConnectOk)
                                 {
                                     item.ImageIndex = img_ConcentartorConn;
                                 }
@@ -2552,7 +2552,7 @@ namespace SmartSet
                         {
                             if (listViewItem.IsOnline)
                             {
-                                if (listViewItem.connected == ConnectResult.Succeed)
+                                if (listViewItem.connected == ConnectResult.ConnectOk)
                                 {
                                     item.ImageIndex = img_MeterConn;
                                 }
@@ -2571,7 +2571,7 @@ namespace SmartSet
                     {
                         if (listViewItem.DeviceType == EN_DeviceType.dt_Concentrator)
                         {
-                            if (listViewItem.connected == ConnectResult.Succeed)
+                            if (listViewItem.connected == ConnectResult.ConnectOk)
                             {
                                 item.ImageIndex = img_ConcentartorConn;
                             }
@@ -2582,7 +2582,7 @@ namespace SmartSet
                         }
                         else if (listViewItem.DeviceType == EN_DeviceType.dt_Meter)
                         {
-                            if (listViewItem.connected == ConnectResult.Succeed)
+                            if (listViewItem.connected == ConnectResult.ConnectOk)
                             {
                                 item.ImageIndex = img_MeterConn;
                             }
@@ -2595,7 +2595,7 @@ namespace SmartSet
                 }
             }
             this.Toolbtnconfig();
-            this.ChangeDeviceStatusIcon(Global._connected == ConnectResult.Succeed);
+            this.ChangeDeviceStatusIcon(Global._connected == ConnectResult.ConnectOk);
         }
 
         protected override void Menu_Disconn_Click(object sender, EventArgs e)
@@ -2626,7 +2626,7 @@ namespace SmartSet
             if (CurrentNode != null && CurrentNode.Tag != null && CurrentNode.Tag is DeviceClass)
             {
                 DeviceClass device = CurrentNode.Tag as DeviceClass;
-                if (device.connected == ConnectResult.Succeed)
+                if (device.connected == ConnectResult.ConnectOk)
                 {
                     RecvSubFormMessage("Disconnecting...");
                     try
@@ -2743,7 +2743,7 @@ namespace SmartSet
                     }
                 }
                 this.Toolbtnconfig();
-                this.ChangeDeviceStatusIcon(Global._connected == ConnectResult.Succeed);
+                this.ChangeDeviceStatusIcon(Global._connected == ConnectResult.ConnectOk);
             }
             catch (Exception ex)
             {
@@ -2758,7 +2758,7 @@ namespace SmartSet
         {
             // The global state is set to connected before the previous device is dropped and the
             // current one recorded.
-            Global._connected = ConnectResult.Succeed;
+            Global._connected = ConnectResult.ConnectOk;
 
             if (this.CurrentItem != null)
             {
@@ -2767,7 +2767,7 @@ namespace SmartSet
                 {
                     this.DisonnectPrevConnMeter(device);
 
-                    device.connected = ConnectResult.Succeed;
+                    device.connected = ConnectResult.ConnectOk;
                     SetConnMeter(device);
                 }
                 SetItemImage();
@@ -2787,7 +2787,7 @@ namespace SmartSet
                 device = (DeviceClass)this.CurrentItem.Tag;
                 // Image index 5 is treated as already connected, so the connect step is skipped
                 // for it; concentrators are never connected here.
-                if (device.DeviceType != EN_DeviceType.dt_Concentrator && this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.Succeed)
+                if (device.DeviceType != EN_DeviceType.dt_Concentrator && this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -2795,7 +2795,7 @@ namespace SmartSet
             else if (this.CurrentNode != null && this.CurrentNode.Tag != null && this.CurrentNode.Tag is DeviceClass)
             {
                 device = this.CurrentNode.Tag as DeviceClass;
-                if (device.DeviceType != EN_DeviceType.dt_Concentrator && this.Connectmeter(CurrentNode, "") != ConnectResult.Succeed)
+                if (device.DeviceType != EN_DeviceType.dt_Concentrator && this.Connectmeter(CurrentNode, "") != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -3049,7 +3049,7 @@ namespace SmartSet
             {
                 if (CurrentItem != null && CurrentItem.Tag != null)
                 {
-                    if (this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.Succeed)
+                    if (this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.ConnectOk)
                     {
                         DialogForm.Msg(Const.S_ConnFail);
                         return;
@@ -3329,7 +3329,7 @@ namespace SmartSet
         {
             if (this.CurrentItem != null && this.CurrentItem.Tag != null)
             {
-                if (this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.Succeed)
+                if (this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     DialogForm.Msg(Const.S_ConnFail);
                     return;
@@ -3369,7 +3369,7 @@ namespace SmartSet
         {
             if (this.CurrentItem != null && this.CurrentItem.Tag != null)
             {
-                if (this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.Succeed)
+                if (this.CurrentItem.ImageIndex != 5 && this.Connectmeter(this.CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     DialogForm.Msg(Const.S_ConnFail);
                     return;
@@ -3490,7 +3490,7 @@ namespace SmartSet
         {
             // Most concentrator actions need a live connection; items are hidden entirely when
             // nothing is selected.
-            bool connected = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.Succeed;
+            bool connected = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk;
             this.tsmi_ConnectDcu.Enabled = !connected;
             this.tsmi_DisconnectDcu.Enabled = connected;
             this.tsmi_Unregister.Enabled = connected;

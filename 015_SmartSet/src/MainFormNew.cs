@@ -1000,13 +1000,13 @@ namespace SmartSet
         /// </summary>
         protected virtual void SetCurItemConn()
         {
-            Global._connected = ConnectResult.Succeed;
+            Global._connected = ConnectResult.ConnectOk;
 
             if (CurrentItem != null)
             {
                 ListObject listObject = (ListObject)CurrentItem.Tag;
                 MeterClass m = listObject.meter;
-                if (m != null) m.connected = ConnectResult.Succeed;
+                if (m != null) m.connected = ConnectResult.ConnectOk;
 
                 CurrentItem.ImageIndex = img_conn;
                 Toolbtnconfig();
@@ -1127,7 +1127,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            bool bconn = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.Succeed;
+            bool bconn = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk;
             Menu_Conn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_disconn));
             Menu_Disconn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_conn));
             tsmi_DelMeter.Enabled = (CurrentItem != null);
@@ -1879,7 +1879,7 @@ namespace SmartSet
                 try
                 {
                     connresult = listObject.meter.connected;
-                    if (connresult != ConnectResult.Succeed)
+                    if (connresult != ConnectResult.ConnectOk)
                     {
                         PopulateMeterKeys(listObject.meter);
                         connresult = Connect(item);
@@ -1926,7 +1926,7 @@ namespace SmartSet
                     if (enterkeyForm.ShowDialog() == DialogResult.OK)
                     {
                         dlmsOper.GetClassDLMS.CurrentUsingKey = enterkeyForm.acskey;
-                        if (Connect(item) == ConnectResult.Succeed)
+                        if (Connect(item) == ConnectResult.ConnectOk)
                         {
                             SaveMeterKeyToDB(listObject.meter, MechName, enterkeyForm.acskey);
                         }
@@ -2031,7 +2031,7 @@ namespace SmartSet
                     m.connect(dlmsOper);
                     connresult = m.connected;
                     Global._connected = connresult;
-                    if (connresult == ConnectResult.Succeed)
+                    if (connresult == ConnectResult.ConnectOk)
                     {
                         SetConnMeter(listObject);
                         RecvSubFormMessage(Const.S_ConnSucc);
@@ -2534,10 +2534,10 @@ namespace SmartSet
                 if (listObject.node != null && listObject.meter != null)
                 {
                     MeterClass m = listObject.meter;
-                    if (m != null && m.connected == ConnectResult.Succeed)
+                    if (m != null && m.connected == ConnectResult.ConnectOk)
                     {
                         item.ImageIndex = img_conn;
-                        Global._connected = ConnectResult.Succeed;
+                        Global._connected = ConnectResult.ConnectOk;
                     }
                     else
                     {
@@ -2564,7 +2564,7 @@ namespace SmartSet
         protected virtual void Disonnectmeter(ListObject listObject)
         {
             if (listObject.meter == null) return;
-            if (listObject.meter.connected == ConnectResult.Succeed)
+            if (listObject.meter.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessage(Const.S_Disconn);
                 Cursor = Cursors.WaitCursor;
@@ -2601,7 +2601,7 @@ namespace SmartSet
         protected void Disonnectmeter(MeterClass meter)
         {
             if (meter == null) return;
-            if (meter.connected == ConnectResult.Succeed)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessage("Disconnecting...");
                 try
@@ -2643,7 +2643,7 @@ namespace SmartSet
                 if (item.Tag != null)
                 {
                     MeterClass m = ((ListObject)item.Tag).meter;
-                    if (m != null && m.connected == ConnectResult.Succeed)
+                    if (m != null && m.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter((ListObject)item.Tag);
                     }
@@ -2757,7 +2757,7 @@ namespace SmartSet
 
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.Succeed)
+                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     SmartSet.Common.Forms.DialogForm.Msg(Const.S_ConnFail);
                     return;
@@ -2932,7 +2932,7 @@ namespace SmartSet
                     MeterClass m = listObject.meter;
                     if (m != null && m.serialno == meterno)
                     {
-                        m.connected = ConnectResult.Succeed;
+                        m.connected = ConnectResult.ConnectOk;
                         SetItemImage();
                     }
                 }
@@ -3341,7 +3341,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.Succeed)
+                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     SmartSet.Common.Forms.DialogForm.Msg(Const.S_ConnFail);
                     return;
@@ -3399,7 +3399,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.Succeed)
+                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     SmartSet.Common.Forms.DialogForm.Msg(Const.S_ConnFail);
                     return;

@@ -771,7 +771,7 @@ namespace SmartSet
         {
             if (dlmsoper != null)
             {
-                if (dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+                if (dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
                 {
                     if (GetDayTariff(dlmsoper))
                     {
@@ -866,7 +866,7 @@ namespace SmartSet
         {
             if (dlmsoper != null)
             {
-                if (dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+                if (dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
                 {
 
                     if (SetDayTariff(dlmsoper,false))

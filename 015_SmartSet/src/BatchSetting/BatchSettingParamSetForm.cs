@@ -544,7 +544,7 @@ namespace SmartSet.BatchSetting
                 showInformation("Start Setting...", en_state.en_normal, 2);
                 // The connection is opened only when needed. form.Connect runs on its own UI
                 // thread through Invoke, and the worker waits for it before checking the result.
-                if (device.connected != ConnectResult.Successed)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting....", en_state.en_normal, 2);
                     device.onDelegateRecState = new DelegateRecvState(RecvSubFormMessageState);
@@ -561,7 +561,7 @@ namespace SmartSet.BatchSetting
                         form.Connect(device);
                     }
 
-                    if (device.connected == ConnectResult.Successed)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }
@@ -817,7 +817,7 @@ namespace SmartSet.BatchSetting
                     showInformation("Set-With-List Error:list is null.", en_state.en_error, 0);
                     return;
                 }
-                if (device.connected != ConnectResult.Successed)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting....", en_state.en_normal, 2);
                     device.onDelegateRecState = new DelegateRecvState(RecvSubFormMessageState);
@@ -834,7 +834,7 @@ namespace SmartSet.BatchSetting
                         form.Connect(device);
                     }
 
-                    if (device.connected == ConnectResult.Successed)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }

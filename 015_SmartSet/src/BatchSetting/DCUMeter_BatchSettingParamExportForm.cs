@@ -2534,7 +2534,7 @@ namespace SmartSet.BatchSetting
 
         private void Discard()
         {
-            if (device.connected == ConnectResult.succeed)
+            if (device.connected == ConnectResult.ConnectOk)
             {
                 device.DisConnect(this.Dlmsoper);
             }
@@ -2561,7 +2561,7 @@ namespace SmartSet.BatchSetting
                     device.connectEx(this.Dlmsoper, Global.commType, iVal, concentratorNO, EN_ConnectType.ct_Meter);
                 }
 
-                if (device.connected != ConnectResult.succeed)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation(Convert.ToString(device.connected), en_state.en_error);
                     device.DisConnect(this.Dlmsoper);
@@ -2589,7 +2589,7 @@ namespace SmartSet.BatchSetting
                     Global.MainForm_PopulateMeterKeys(ConsapidVal.meterno, this.Dlmsoper, true);
                     device.connectEx(this.Dlmsoper, Global.commType, iVal, concentratorNO, EN_ConnectType.ct_Meter);
 
-                    if (device.connected != ConnectResult.succeed)
+                    if (device.connected != ConnectResult.ConnectOk)
                     {
                         device.DisConnect(this.Dlmsoper);
                     }
@@ -2602,7 +2602,7 @@ namespace SmartSet.BatchSetting
                 return rlt;
             }
 
-            if (device.connected == ConnectResult.succeed)
+            if (device.connected == ConnectResult.ConnectOk)
             {
                 rlt = true;
                 showInformation(Const.S_ConnSucc, en_state.en_normal);

@@ -546,9 +546,9 @@ namespace SmartSet.Forms
 			// Connect is enabled only while not connected; Disconnect and Unregister only while
 			// connected. With no concentrator all three stay disabled. Discover is never changed
 			// here.
-			this.toolbtn_conn.Enabled = conCentrator != null && conCentrator.connected != ConnectResult.en_connected;
-			this.toolbtn_disconn.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.en_connected;
-			this.toolbtn_Unregister.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.en_connected;
+			this.toolbtn_conn.Enabled = conCentrator != null && conCentrator.connected != ConnectResult.ConnectOk;
+			this.toolbtn_disconn.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk;
+			this.toolbtn_Unregister.Enabled = conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk;
 		}
 
 		private void ConnectConcentrator()
@@ -562,7 +562,7 @@ namespace SmartSet.Forms
 					conCentrator.connect(dlmsOper, Global.commType);
 					// Success is judged from conCentrator.connected, not from a return value; on
 					// failure the DLMS error message is appended.
-					if (conCentrator.connected == ConnectResult.en_connected)
+					if (conCentrator.connected == ConnectResult.ConnectOk)
 					{
 						this.ShowStatusText(Const.S_ConnSucc, en_state.en_normal);
 					}
@@ -632,7 +632,7 @@ namespace SmartSet.Forms
 				return;
 			}
 			// Disconnecting comes after both checks, so a cancelled close never drops the link.
-			if (conCentrator != null && conCentrator.connected == ConnectResult.en_connected)
+			if (conCentrator != null && conCentrator.connected == ConnectResult.ConnectOk)
 			{
 				// Reuses the toolbar handler, which ignores sender and e.
 				toolbtn_disconn_Click(sender, e);

@@ -312,7 +312,7 @@ namespace SmartSet.Forms
         public bool GetProfileList(BLL.DLMSOperator dlmsoper, CaptureObject restrictingobject, uint fromValue, uint toValue, List<CaptureObject> selectObjs, string obis, byte attrid)
         {
             ClearDataPackage();
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
                 {
@@ -380,7 +380,7 @@ namespace SmartSet.Forms
 		public bool GetProfileList(BLL.DLMSOperator dlmsoper, CustomDateTime _fromTime, CustomDateTime _toTime, string obis, byte attrid, bool isDcuReturnMetersProfile = false)
         {
             ClearDataPackage();
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
                 {
@@ -442,7 +442,7 @@ namespace SmartSet.Forms
             uint fromValue, uint toValue)
         {
             ClearDataPackage();
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
                 {
@@ -506,7 +506,7 @@ namespace SmartSet.Forms
 		public bool GetProfileList(BLL.DLMSOperator dlmsoper, CaptureObject restrictObj, List<CaptureObject> selectCaptureObject, string fromOctstr, string toOctstr, bool isDcuReturnMetersProfile = false)
         {
             ClearDataPackage();
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
                 {
@@ -569,7 +569,7 @@ namespace SmartSet.Forms
         {
             ClearDataPackage();
             byte[] obiscode = SmartSet.Common.Common.Hex2OBISCode(obis);
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
                 {
@@ -716,7 +716,7 @@ namespace SmartSet.Forms
 		public bool GetProfileList(BLL.DLMSOperator _dlmsoper, CustomDateTime dtfrom, CustomDateTime dtto, byte p, bool isDcuReturnMetersProfile = false)
 		{
 
-            if (_dlmsoper != null && _dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (_dlmsoper != null && _dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 DealCustomDateTimeOfGetProfileList(ref dtfrom);
                 DealCustomDateTimeOfGetProfileList(ref dtto);
@@ -849,7 +849,7 @@ namespace SmartSet.Forms
         public bool GetProfileList(BLL.DLMSOperator _dlmsoper, CustomDateTime dtfrom, CustomDateTime dtto, List<CaptureObject> selectobjs, byte p)
 		{
 
-            if (_dlmsoper != null && _dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (_dlmsoper != null && _dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 DealCustomDateTimeOfGetProfileList(ref dtfrom);
                 DealCustomDateTimeOfGetProfileList(ref dtto);
@@ -895,7 +895,7 @@ namespace SmartSet.Forms
 				}
 				else
 				{
-					if (dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+					if (dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
 					{
 						if (dlmsoper.GetDLMSService.SetCapturePeriod(_obis, _capturePeriod))
 						{
@@ -1020,7 +1020,7 @@ namespace SmartSet.Forms
         /// </summary>
         public bool GetTotalEntry(BLL.DLMSOperator dlmsoper)
         {
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 dlmsoper.GetClassDLMS.classProfileGeneric.OBISCode = _obis;
                 dlmsoper.GetClassDLMS.classProfileGeneric.AttributeID = 7;
@@ -1049,7 +1049,7 @@ namespace SmartSet.Forms
         public bool GetProfileList(BLL.DLMSOperator dlmsoper,EntryDescriptor entry)
         {
             ClearDataPackage();
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
                 {
@@ -1117,7 +1117,7 @@ namespace SmartSet.Forms
         public bool GetProfileList(BLL.DLMSOperator dlmsoper)
         {
             ClearDataPackage();
-            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+            if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
                 {
@@ -1469,7 +1469,7 @@ namespace SmartSet.Forms
             {
                 ClearDataPackage();
             }
-			if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Success)
+			if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
 			{
 				try
 				{

@@ -638,7 +638,7 @@ namespace SmartSet.Tools
             InitComponent();
             this.showInformation("Connect to meter....");
             Menu_Conn_Click(sender, e);
-            if (oMeter.connected == ConnectResult.Success)
+            if (oMeter.connected == ConnectResult.ConnectOk)
             {
                 this.showInformation("Connected OK!", en_state.en_normal, 1);
                 string meterNO = GetMeterSerialNO();
@@ -1100,7 +1100,7 @@ namespace SmartSet.Tools
             InitComponent();
             this.showInformation("Connect to meter....");
             Menu_Conn_Click(sender, e);
-            if (oMeter.connected == ConnectResult.Success)
+            if (oMeter.connected == ConnectResult.ConnectOk)
             {
                 this.showInformation("Connected OK!", en_state.en_normal, 1);
                 string meterNO = GetMeterSerialNO();
@@ -1240,7 +1240,7 @@ namespace SmartSet.Tools
                 bt_Reset.Enabled = false;
                 Menu_Conn_Click(sender, e);
                 DeviceClass oMeter = (DeviceClass)CurrentItem.Tag;
-                if (oMeter.connected == ConnectResult.Success)
+                if (oMeter.connected == ConnectResult.ConnectOk)
                 {
                     this.showInformation("Connected OK!", en_state.en_normal, 1);
                     string meterNO = GetMeterSerialNO();

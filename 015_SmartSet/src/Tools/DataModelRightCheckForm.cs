@@ -428,7 +428,7 @@ namespace SmartSet.Tools
             {
                 return;
             }
-            if (meter.connected == ConnectResult.succ)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...");
                 try
@@ -550,13 +550,13 @@ namespace SmartSet.Tools
                     {
                         break;
                     }
-                    if (device.connected == ConnectResult.succ)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         // A session in the right mode is kept, so consecutive items with the same
                         // right do not reconnect.
                         if (dlmsOper.GetClassDLMS.IsGeneralSigning == IsGeneralSigning)
                         {
-                            return conRet = ConnectResult.succ;
+                            return conRet = ConnectResult.ConnectOk;
                         }
                         else //断开重连
                         {
@@ -607,7 +607,7 @@ namespace SmartSet.Tools
                     showInformation(strSigning + "Connect......");
                     DeviceConnect();
                     conRet = device.connected;
-                    if (conRet == ConnectResult.succ)
+                    if (conRet == ConnectResult.ConnectOk)
                     {
                         showInformation(strSigning + "Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -646,7 +646,7 @@ namespace SmartSet.Tools
         /// </summary>
         private void StartDataModelCheck()
         {
-            if (ConnectMeter() != ConnectResult.succ)
+            if (ConnectMeter() != ConnectResult.ConnectOk)
             {
                 setComponentEnable(true);
                 return;
@@ -694,7 +694,7 @@ namespace SmartSet.Tools
         private Enum_DataModelCheckResult DoCheckDataModelItem(Struct_DataModelInfo stru, out string CheckResultDetail)
         {
 			Enum_DataModelCheckResult CheckResult = Enum_DataModelCheckResult.UnCheck;
-            if (ConnectMeter() != ConnectResult.succ)
+            if (ConnectMeter() != ConnectResult.ConnectOk)
             {
                 CheckResultDetail = "(Not Signing)Connect Failed";
                 return CheckResult = Enum_DataModelCheckResult.UnCheck;
@@ -840,7 +840,7 @@ namespace SmartSet.Tools
                 {
 
                     #region 以鉴权连接
-                    if (ConnectMeter(true) != ConnectResult.succ)
+                    if (ConnectMeter(true) != ConnectResult.ConnectOk)
                     {
                         CheckResultDetail = "(Signing)Connect Failed";
                         // The plain session is reopened even when the signed connect failed, so
@@ -869,7 +869,7 @@ namespace SmartSet.Tools
                     else
                     {
                         #region 非鉴权下
-                        if (ConnectMeter() != ConnectResult.succ)
+                        if (ConnectMeter() != ConnectResult.ConnectOk)
                         {
                             CheckResultDetail = "(Not Signing)Connect Failed";
                             return CheckResult = Enum_DataModelCheckResult.UnCheck;
@@ -905,7 +905,7 @@ namespace SmartSet.Tools
                 else if (strRight.StartsWith("setreq"))
                 {
                     #region
-                    if (ConnectMeter(true) != ConnectResult.succ)
+                    if (ConnectMeter(true) != ConnectResult.ConnectOk)
                     {
                         CheckResultDetail = "(Signing)Connect Failed";
                         ConnectMeter();
@@ -938,7 +938,7 @@ namespace SmartSet.Tools
                     else
                     {
                         #region 非鉴权下
-                        if (ConnectMeter() != ConnectResult.succ)
+                        if (ConnectMeter() != ConnectResult.ConnectOk)
                         {
                             CheckResultDetail = "(Not Signing)Connect Failed";
                             return CheckResult = Enum_DataModelCheckResult.UnCheck;
@@ -973,7 +973,7 @@ namespace SmartSet.Tools
                 else if (strRight.StartsWith("getsetreq"))
                 {
                     #region 以鉴权连接
-                    if (ConnectMeter(true) != ConnectResult.succ)
+                    if (ConnectMeter(true) != ConnectResult.ConnectOk)
                     {
                         CheckResultDetail = "(Signing)Connect Failed";
                         ConnectMeter();
@@ -1000,7 +1000,7 @@ namespace SmartSet.Tools
                     else
                     {
                         #region 非鉴权下
-                        if (ConnectMeter() != ConnectResult.succ)
+                        if (ConnectMeter() != ConnectResult.ConnectOk)
                         {
                             CheckResultDetail = "(Not Signing)Connect Failed";
                             return CheckResult = Enum_DataModelCheckResult.UnCheck;
@@ -1083,7 +1083,7 @@ namespace SmartSet.Tools
                 else if (strRight.StartsWith("actionreq"))
                 {
                     #region
-                    if (ConnectMeter(true) != ConnectResult.succ)
+                    if (ConnectMeter(true) != ConnectResult.ConnectOk)
                     {
                         CheckResultDetail = "(Signing)Connect Failed";
                         ConnectMeter();
@@ -1100,7 +1100,7 @@ namespace SmartSet.Tools
 
                     // Switch back to a plain session for the second half of the check. This also
                     // leaves the connection plain for the next item.
-                    if (ConnectMeter() != ConnectResult.succ)
+                    if (ConnectMeter() != ConnectResult.ConnectOk)
                     {
                         CheckResultDetail = "(Not Signing)Connect Failed";
                         return CheckResult = Enum_DataModelCheckResult.UnCheck;

@@ -468,7 +468,7 @@ namespace SmartSet.Tools
             setComponentEnable(false);
             try
             {
-                if (device.connected != ConnectResult.Success)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting....", en_state.en_normal, 2);
                     device.onDelegateRecState = new DelegateRecvState(RecvSubFormMessageState);
@@ -476,7 +476,7 @@ namespace SmartSet.Tools
                     // the (DLMSOperator, DeviceClass) constructor, this call throws, and the catch
                     // below shows the exception in the status bar.
                     form.Connect(device);
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     { showInformation("Connect OK", en_state.en_normal, 1); }
                     else
                     {
@@ -510,7 +510,7 @@ namespace SmartSet.Tools
                 return;
             // A meter that is not connected is left alone, so unchecking and re-checking Auto
             // Disconnect never sends a disconnect on a dead link.
-            if (meter.connected == ConnectResult.Success)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...", en_state.en_normal, 2);
                 try
@@ -626,12 +626,12 @@ namespace SmartSet.Tools
 
                 // The target is built and validated before any connection attempt, so bad input
                 // never opens a link to the meter.
-                if (device.connected != ConnectResult.Success)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting....", en_state.en_normal, 2);
                     device.onDelegateRecState = new DelegateRecvState(RecvSubFormMessageState);
                     form.Connect(device);
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     { showInformation("Connect OK", en_state.en_normal, 1); }
                     else
                     {

@@ -543,7 +543,7 @@ namespace SmartSet.Tools
                             }
                             try
                             {
-                                if (connect(lstNumber[i2]) == ConnectResult.Success)
+                                if (connect(lstNumber[i2]) == ConnectResult.ConnectOk)
                                 {
                                     ((BLL.ClassBase)lstNumber[i2].loraOneTransferClass.dlmsOper.GetClassDLMS.classImageTransfer).OBISCode = lstNumber[i2].loraOneTransferClass.imageTransferClass.oBis;
                                     // The state notify callback is wired here on the per-meter
@@ -638,7 +638,7 @@ namespace SmartSet.Tools
                 showInformation("Start broadcast upgrade");
                 // The image is sent once to every meter at the same time. The false argument
                 // selects the overload without a bitmap, so every block is sent.
-                if (connect(Broadcast) == ConnectResult.Success)
+                if (connect(Broadcast) == ConnectResult.ConnectOk)
                 {
                     FileInfo fileInfo = new FileInfo(tb_path.Text);
 
@@ -705,7 +705,7 @@ namespace SmartSet.Tools
                             try
                             {
                                 //检查升级状态
-                                if (connect(lstNumber[i1]) == ConnectResult.Success)
+                                if (connect(lstNumber[i1]) == ConnectResult.ConnectOk)
                                 {
                                     ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassIamgeTransfer).OBISCode = lstNumber[i1].loraOneTransferClass.imageTransferClass.oBis;
                                     ((BLL.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS.classImageTransfer).OBISCode = lstNumber[i1].loraOneTransferClass.imageTransferClass.oBis;
@@ -796,7 +796,7 @@ namespace SmartSet.Tools
                         break;
                     }
                     //广播之前连接
-                    if (connect(Broadcast) == ConnectResult.Success)
+                    if (connect(Broadcast) == ConnectResult.ConnectOk)
                     {
 
                         FileInfo fileInfo = new FileInfo(tb_path.Text);                       
@@ -849,7 +849,7 @@ namespace SmartSet.Tools
                             try
                             {
                                 //检查升级状态
-                                if (connect(lstNumber[i1]) == ConnectResult.Success)
+                                if (connect(lstNumber[i1]) == ConnectResult.ConnectOk)
                                 {
                                     //获取状态变量image_transferred_blocks_status       
 
@@ -1303,7 +1303,7 @@ namespace SmartSet.Tools
                 
                     if (rb_SP.Checked)
                     {
-                        if (connectResult == ConnectResult.Success)
+                        if (connectResult == ConnectResult.ConnectOk)
                         {
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).OBISCode = "0002000201FF";
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).AttributeID = 0x02;
@@ -1325,7 +1325,7 @@ namespace SmartSet.Tools
                     }
                     else
                     {
-                        if (connectResult == ConnectResult.Success)
+                        if (connectResult == ConnectResult.ConnectOk)
                         {
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).OBISCode = "0002000201FF";
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).AttributeID = 0x02;

@@ -23,7 +23,7 @@ namespace SmartSet.Tools
             this.deviceClass.Address = this.deviceClass.ipAddr = IP;
             this.deviceClass.port = port;
             this.deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            this.deviceClass.connected = Melsazo.DLMS.ConnectResult.Connected;
+            this.deviceClass.connected = Melsazo.DLMS.ConnectResult.ConnectOk;
             this.deviceClass.remoteConnType = 7;
 
             // Image transfer targets OBIS 0.0.44.0.0.255, converted to hex form.

@@ -388,7 +388,7 @@ namespace SmartSet.Tools
         protected void Disonnectmeter(string PhoneNumber)
         {
             if (meter == null) { return; }
-            if (meter.connected == ConnectResult.Success)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("[" + PhoneNumber + "] Disconnecting...", en_state.en_normal, 2);
                 try
@@ -494,11 +494,11 @@ namespace SmartSet.Tools
                         WaitAutoConnect(ResumeWaitTime, "[" + PhoneNumber + "] Resume Transfer(" + ResumeCount.ToString() + ")...");
                     }
                     if (bStop) break;
-                    if (meter.connected == ConnectResult.Success) { Disonnectmeter(PhoneNumber); }
+                    if (meter.connected == ConnectResult.ConnectOk) { Disonnectmeter(PhoneNumber); }
                     showInformation("[" + PhoneNumber + "] Connect......", en_state.en_normal, 2);
                     DeviceConnect(PhoneNumber);
                     connRlt = meter.connected;
-                    if (connRlt == ConnectResult.Success)
+                    if (connRlt == ConnectResult.ConnectOk)
                     {
                         showInformation("[" + PhoneNumber + "] Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -529,11 +529,11 @@ namespace SmartSet.Tools
                 try
                 {
                     if (bStop) break;
-                    if (meter.connected == ConnectResult.Success) { Disonnectmeter(PhoneNumber); }
+                    if (meter.connected == ConnectResult.ConnectOk) { Disonnectmeter(PhoneNumber); }
                     showInformation("[" + PhoneNumber + "] Connect......", en_state.en_normal, 2);
                     DeviceConnect(PhoneNumber);
                     connRlt = meter.connected;
-                    if (connRlt == ConnectResult.Success)
+                    if (connRlt == ConnectResult.ConnectOk)
                     {
                         showInformation("[" + PhoneNumber + "] Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -630,7 +630,7 @@ namespace SmartSet.Tools
 
                 this.ResumeCount++;
                 ConnectResult conn = ConnectResult.None;
-                if (meter.connected != ConnectResult.Success)
+                if (meter.connected != ConnectResult.ConnectOk)
                 {
                     conn = ConnectMeter_ResumeTransfer(stru.PhoneNumber);
                 }
@@ -644,10 +644,10 @@ namespace SmartSet.Tools
                     }
                     else
                     {
-                        conn = ConnectResult.Success;
+                        conn = ConnectResult.ConnectOk;
                     }
                 }
-                if (conn == ConnectResult.Success)
+                if (conn == ConnectResult.ConnectOk)
                 {
                     if (ResumeCount == 0)
                     {
@@ -813,7 +813,7 @@ namespace SmartSet.Tools
                         ResultDetail = "Stoped";
                         return Enum_DataModelCheckResult.UnCheck;
                     }
-                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.Success)
+                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.ConnectOk)
                     {
                         // Reading the transfer status again after reconnecting is the only proof
                         // of success in this method. A transfer that reached 0 but cannot be
@@ -897,7 +897,7 @@ namespace SmartSet.Tools
                         ResultDetail = "Stoped";
                         return Enum_DataModelCheckResult.UnCheck;
                     }
-                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.Success)
+                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.ConnectOk)
                     {
                         bool bRes = CheckImageTransferStatus();
                         if (bRes)

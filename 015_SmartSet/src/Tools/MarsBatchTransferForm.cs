@@ -422,7 +422,7 @@ namespace SmartSet.Tools
                 return;
             }
 
-            if (meter.connected == ConnectResult.Success)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("[" + PhoneNumber + "] Disconnecting...");
                 try
@@ -549,7 +549,7 @@ namespace SmartSet.Tools
 
                     // Any stale session is closed before redialling, so connect never runs on top
                     // of an open association.
-                    if (meter.connected == ConnectResult.Success)
+                    if (meter.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter(PhoneNumber);
                     }
@@ -557,7 +557,7 @@ namespace SmartSet.Tools
                     showInformation("[" + PhoneNumber + "] Connect......");
                     DeviceConnect(PhoneNumber);
                     ret = meter.connected;
-                    if (ret == ConnectResult.Success)
+                    if (ret == ConnectResult.ConnectOk)
                     {
                         showInformation("[" + PhoneNumber + "] Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -590,7 +590,7 @@ namespace SmartSet.Tools
                     {
                         break;
                     }
-                    if (meter.connected == ConnectResult.Success)
+                    if (meter.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter(PhoneNumber);
                     }
@@ -599,7 +599,7 @@ namespace SmartSet.Tools
                     DeviceConnect(PhoneNumber);
                     ret = meter.connected;
                     
-                    if (ret == ConnectResult.Success)
+                    if (ret == ConnectResult.ConnectOk)
                     {
                         showInformation("[" + PhoneNumber + "] Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -702,7 +702,7 @@ namespace SmartSet.Tools
                 ResumeCount++;
 
                 ConnectResult connectResult = ConnectResult.noConnect;
-                if (meter.connected != ConnectResult.Success)
+                if (meter.connected != ConnectResult.ConnectOk)
                 {
                     connectResult = ConnectMeter_ResumeTransfer(stru.PhoneNumber);
                 }
@@ -716,11 +716,11 @@ namespace SmartSet.Tools
                     }
                     else
                     {
-                        connectResult = ConnectResult.Success;
+                        connectResult = ConnectResult.ConnectOk;
                     }
                 }
 
-                if (connectResult == ConnectResult.Success)
+                if (connectResult == ConnectResult.ConnectOk)
                 {
                     // Only the very first try starts a fresh transfer. Later tries resume from the
                     // meter's state when it reports a usable transfer status, and otherwise start
@@ -885,7 +885,7 @@ namespace SmartSet.Tools
 
                     // Success is only reported after a fresh connect and a status read. A transfer
                     // that reaches 0 but cannot be verified counts as Failed, not retried.
-                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.Success)
+                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.ConnectOk)
                     {
                         if (CheckImageTransferStatus())
                         {
@@ -960,7 +960,7 @@ namespace SmartSet.Tools
                         return Enum_DataModelCheckResult.UnCheck;
                     }
 
-                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.Success)
+                    if (ConnectMeter_Activate(stru.PhoneNumber) == ConnectResult.ConnectOk)
                     {
                         if (CheckImageTransferStatus())
                         {

@@ -493,7 +493,7 @@ namespace SmartSet.Tools
         {
             if (meter == null) return;
 
-            if (meter.connected == Melsazo.DLMS.ConnectResult.connOK)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
 
                 showInformation("Disconnecting...");
@@ -733,7 +733,7 @@ namespace SmartSet.Tools
                     // When the meter is already connected and auto connect/disconnect is off, that
                     // connection is reused without reconnecting. When the option is on, the meter
                     // is disconnected first so each pass opens a fresh link.
-                    if (device.connected == Melsazo.DLMS.ConnectResult.connOK)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (bAutoConnDisc)
                         {
@@ -750,7 +750,7 @@ namespace SmartSet.Tools
                     DeviceConnect();
 
                     rlt = device.connected;
-                    if (rlt == ConnectResult.connOK)
+                    if (rlt == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + SmartSet.Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -840,10 +840,10 @@ namespace SmartSet.Tools
                 rlt = ConnectMeter();
                 if (bStop) break;
 
-                if (rlt == ConnectResult.connOK)
+                if (rlt == ConnectResult.ConnectOk)
                 {
                     Read();
-                    if (device.connected == ConnectResult.connOK && bAutoConnDisc)
+                    if (device.connected == ConnectResult.ConnectOk && bAutoConnDisc)
                     {
                         Disonnectmeter(device);
                     }

@@ -226,7 +226,7 @@ namespace SmartSet.Tools
             // currently on screen.
             Save_ModifyParametersToDlms();
 
-            if (dlmsOper.HdlcConnect() == Melsazo.DLMS.ConnectResult.DLMS_SUCCESS)
+            if (dlmsOper.HdlcConnect() == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 // This text doubles as the connection state: HdlcConnectByCheck reads it to decide
                 // whether to connect again.
@@ -383,7 +383,7 @@ namespace SmartSet.Tools
             {
                 rtxDlmsRecv.Text = Global.GetFormatPduString(recv);
             }
-             if (result == Melsazo.DLMS.ConnectResult.DLMS_SUCCESS)
+             if (result == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Dlms Connect OK", en_state.en_normal, 1, true);
             }

@@ -667,7 +667,7 @@ namespace SmartSet.Tools
             {
                 return;
             }
-            if (meter.connected == ConnectResult.Succeeded)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 this.showInformation("Disconnecting...");
                 try
@@ -710,9 +710,9 @@ namespace SmartSet.Tools
                 {
                     // If the device already reports a connection, return at once without calling
                     // Connect again or logging anything.
-                    if (device.connected == ConnectResult.Succeeded)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
-                        return ConnectResult.Succeeded;
+                        return ConnectResult.ConnectOk;
                     }
                     showInformation("Connect......");
                     // form.Connect is always run on the UI thread. From a worker thread it goes
@@ -735,7 +735,7 @@ namespace SmartSet.Tools
 
                     // Stop retrying on the first success. A failure or an exception is logged and
                     // the loop goes on to the next attempt.
-                    if (bRes == ConnectResult.Succeeded)
+                    if (bRes == ConnectResult.ConnectOk)
                     {
                         this.showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;

@@ -454,7 +454,7 @@ namespace SmartSet.Tools
         {
             if (meter == null)
                 return;
-            if (meter.connected == ConnectResult.Succeed)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 this.showInformation("Disconnecting...", en_state.en_normal);
                 try
@@ -676,7 +676,7 @@ namespace SmartSet.Tools
                     if (this.bStop)
                         break;
 
-                    if (device.connected == ConnectResult.Succeed)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         if (this.bAutoDisconnectConnectEverytimes)
                         {
@@ -684,7 +684,7 @@ namespace SmartSet.Tools
                         }
                         else
                         {
-                            return ConnectResult.Succeed;
+                            return ConnectResult.ConnectOk;
                         }
                     }
                     // With auto connect off, only the first round gives up without connecting. The
@@ -698,7 +698,7 @@ namespace SmartSet.Tools
                     this.showInformation("Connect......");
                     this.DeviceConnect();
                     rtn = device.connected;
-                    if (rtn == ConnectResult.Succeed)
+                    if (rtn == ConnectResult.ConnectOk)
                     {
                         this.showInformation("Connect to Meter " + SmartSet.Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -783,10 +783,10 @@ namespace SmartSet.Tools
                 if (this.bStop)
                     break;
 
-                if (connectReult == ConnectResult.Succeed)
+                if (connectReult == ConnectResult.ConnectOk)
                 {
                     this.MbusCapture();
-                    if (device.connected == ConnectResult.Succeed && this.bAutoDisconnectConnectEverytimes)
+                    if (device.connected == ConnectResult.ConnectOk && this.bAutoDisconnectConnectEverytimes)
                     {
                         this.Disonnectmeter(this.device);
                     }

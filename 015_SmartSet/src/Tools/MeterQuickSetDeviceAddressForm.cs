@@ -475,7 +475,7 @@ namespace SmartSet.Tools
             {
                 // The device connects only when it is not already connected. An earlier session is
                 // reused when Auto Disconnect was off.
-                if (device.connected != ConnectResult.Success)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting...." + "", en_state.en_normal, 2);
 
@@ -484,7 +484,7 @@ namespace SmartSet.Tools
                     device.onDelegateRecState = new DelegateRecvState(this.RecvSubFormMessageState);
 
                     form.Connect(device);
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }
@@ -553,7 +553,7 @@ namespace SmartSet.Tools
             }
 
             // Nothing is sent when the meter is not marked as connected.
-            if (meter.connected == ConnectResult.Success)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting..." + "", en_state.en_normal, 2);
                 try
@@ -588,14 +588,14 @@ namespace SmartSet.Tools
                     return;
                 }
 
-                if (device.connected != ConnectResult.Success)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting...." + "", en_state.en_normal, 2);
 
                     device.onDelegateRecState = new DelegateRecvState(this.RecvSubFormMessageState);
 
                     form.Connect(device);
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }

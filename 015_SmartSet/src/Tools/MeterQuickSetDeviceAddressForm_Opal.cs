@@ -450,12 +450,12 @@ namespace SmartSet.Tools
                 // The Read button reuses an existing connection. Otherwise it connects with
                 // whatever lower address the device currently holds, which may be the RS485
                 // address left by the last Set run.
-                if (device.connected != Melsazo.DLMS.ConnectResult.Success)
+                if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting....");
                     device.onDelegateRecState = new SmartSet.Common.Forms.DelegateRecvState(RecvSubFormMessageState);
                     form.Connect(device);
-                    if (device.connected == Melsazo.DLMS.ConnectResult.Success)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                         showInformation("Connect OK", en_state.en_normal, 1);
                     else
                     {
@@ -521,7 +521,7 @@ namespace SmartSet.Tools
                 return;
             // Disconnecting is attempted only when connected, so a second call after a successful
             // disconnect does nothing.
-            if (meter.connected == Melsazo.DLMS.ConnectResult.Success)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...");
                 try
@@ -661,7 +661,7 @@ namespace SmartSet.Tools
         /// </summary>
         private void DoSetDeviceAddress()
         {
-            if (device.connected != Melsazo.DLMS.ConnectResult.Success)
+            if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Connecting" + "(Lower Address=16)....");
                 device.onDelegateRecState = new SmartSet.Common.Forms.DelegateRecvState(RecvSubFormMessageState);
@@ -669,7 +669,7 @@ namespace SmartSet.Tools
                 // this routine writes, so a meter that was already set can be reached again.
                 device.LowerAddr = "16";
                 ConnectMeter();
-                if (device.connected == Melsazo.DLMS.ConnectResult.Success)
+                if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     showInformation("Connect OK", en_state.en_normal, 1);
                 }
@@ -727,7 +727,7 @@ namespace SmartSet.Tools
                 // the same value in hex. For example, 0x1F gives LowerAddr "31".
                 device.LowerAddr = rs485addr.ToString();  //地址
                 ConnectMeter();
-                if (device.connected == Melsazo.DLMS.ConnectResult.Success)
+                if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     showInformation("Connect OK", en_state.en_normal, 1);
                 }

@@ -393,7 +393,7 @@ namespace SmartSet.Tools
             {
                 return;
             }
-            if (meter.connected == Melsazo.DLMS.ConnectResult.Success)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...");
                 try
@@ -603,7 +603,7 @@ namespace SmartSet.Tools
                     }
                     // A session left open by an earlier round is closed before reconnecting, so
                     // each round starts from a fresh connection.
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter(device);
                     }
@@ -614,7 +614,7 @@ namespace SmartSet.Tools
                     showInformation("Connect......", en_state.en_normal, (int)Const.Status.Send);
                     DeviceConnect();
                     connMeter = device.connected;
-                    if (connMeter == ConnectResult.Success)
+                    if (connMeter == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, (int)Const.Status.Recv);
                         break;
@@ -650,7 +650,7 @@ namespace SmartSet.Tools
                 // about 2.5 s of failures.
                 for (int j = 0; j < 5; j++)
                 {
-                    if (dlmsOper.ConnectServer(Global.connectkey) == ConnectResult.Success)
+                    if (dlmsOper.ConnectServer(Global.connectkey) == ConnectResult.ConnectOk)
                     {
                         connFEP = true;
                         break;
@@ -726,13 +726,13 @@ namespace SmartSet.Tools
                 {
                     break;
                 }
-                if (connectResult == ConnectResult.Success)
+                if (connectResult == ConnectResult.ConnectOk)
                 {
                     // Read returns true only when a reading does not match its compare value. That
                     // result becomes bStop, so the first mismatch ends the whole run, not just
                     // this round.
                     bStop = Read();
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter(device);
                     }

@@ -431,7 +431,7 @@ namespace SmartSet.Tools
         {
             if (meter == null)
                 return;
-            if (meter.connected == ConnectResult.Success)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...", en_state.en_normal, 2);
                 try
@@ -653,13 +653,13 @@ namespace SmartSet.Tools
                     }
                     // Any connection still marked as live is closed before connecting again, so
                     // the new session starts from a clean state.
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                         Disonnectmeter(device);
 
                     showInformation("Connect......", en_state.en_normal, 2);
                     this.DeviceConnect();
                     rt = device.connected;
-                    if (rt == ConnectResult.Success)
+                    if (rt == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -749,16 +749,16 @@ namespace SmartSet.Tools
                 return;
 
             ConnectResult bret = ConnectResult.NotConnected;
-            if (device.connected != ConnectResult.Success)
+            if (device.connected != ConnectResult.ConnectOk)
             {
                 bret = ConnectMeter();
             }
             else
             {
-                bret = ConnectResult.Success;
+                bret = ConnectResult.ConnectOk;
             }
 
-            if (bret == ConnectResult.Success)
+            if (bret == ConnectResult.ConnectOk)
             {
                 while (!bStop)
                 {

@@ -446,7 +446,7 @@ namespace SmartSet.Tools
             if (meter == null)
                 return;
 
-            if (meter.connected == Melsazo.DLMS.ConnectResult.Success)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...");
                 try
@@ -602,14 +602,14 @@ namespace SmartSet.Tools
 
                     // Any old session is closed first so that device.connect always starts a new
                     // association.
-                    if (device.connected == Melsazo.DLMS.ConnectResult.Success)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                         Disonnectmeter(device);
 
                     showInformation("Connect......");
 
                     this.DeviceConnect();
                     rlt = device.connected;
-                    if (rlt == Melsazo.DLMS.ConnectResult.Success)
+                    if (rlt == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -661,14 +661,14 @@ namespace SmartSet.Tools
                 try
                 {
                     if (bStop) break;
-                    if (device.connected == Melsazo.DLMS.ConnectResult.Success)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                         Disonnectmeter(device);
 
                     showInformation("Connect......");
 
                     this.DeviceConnect();
                     rlt = device.connected;
-                    if (rlt == Melsazo.DLMS.ConnectResult.Success)
+                    if (rlt == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -743,7 +743,7 @@ namespace SmartSet.Tools
                 ResumeCount++;
 
                 Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.Disconnected;
-                if (device.connected != Melsazo.DLMS.ConnectResult.Success)
+                if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     rlt = ConnectMeter_ResumeTransfer();
                 else
                 {
@@ -752,9 +752,9 @@ namespace SmartSet.Tools
                     if (!CheckConnectedbyReadMeterNo())
                         rlt = ConnectMeter_ResumeTransfer();
                     else
-                        rlt = Melsazo.DLMS.ConnectResult.Success;
+                        rlt = Melsazo.DLMS.ConnectResult.ConnectOk;
                 }
-                if (rlt == Melsazo.DLMS.ConnectResult.Success)
+                if (rlt == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     if (ResumeCount == 0)
                     {
@@ -927,7 +927,7 @@ namespace SmartSet.Tools
                     // result.
                     if (bStop) return;
 
-                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.Success)
+                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (this.CheckImageTransferStatus())
                         {
@@ -1000,7 +1000,7 @@ namespace SmartSet.Tools
                     WaitAutoConnect(WaitTime_Activate, "Activating...");
                     if (bStop) return;
 
-                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.Success)
+                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (this.CheckImageTransferStatus())
                         {

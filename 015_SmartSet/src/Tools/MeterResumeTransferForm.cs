@@ -429,7 +429,7 @@ namespace SmartSet.Tools
 			{
 				return;
 			}
-			if (meter.connected == ConnectResult.successed)
+			if (meter.connected == ConnectResult.ConnectOk)
 			{
 				showInformation("Disconnecting...");
 				try
@@ -557,7 +557,7 @@ namespace SmartSet.Tools
 					}
 
 					//如果设备已经连接，则先关闭
-					if (device.connected == ConnectResult.successed)
+					if (device.connected == ConnectResult.ConnectOk)
 					{
 						Disonnectmeter(device);
 					}
@@ -576,7 +576,7 @@ namespace SmartSet.Tools
 					{
 						bRes = form.Connect(device);
 					}
-					if (bRes == ConnectResult.successed)
+					if (bRes == ConnectResult.ConnectOk)
 					{
 						showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
 						break;
@@ -632,7 +632,7 @@ namespace SmartSet.Tools
 			{
 				ResumeCount++;
 				ConnectResult connectRes = ConnectResult.failed;
-				if (device.connected != ConnectResult.successed)
+				if (device.connected != ConnectResult.ConnectOk)
 				{
 					connectRes = ConnectMeter();
 				}
@@ -644,10 +644,10 @@ namespace SmartSet.Tools
 					}
 					else
 					{
-						connectRes = ConnectResult.successed;
+						connectRes = ConnectResult.ConnectOk;
 					}
 				}
-				if (connectRes == ConnectResult.successed)
+				if (connectRes == ConnectResult.ConnectOk)
 				{
 					// ResumeCount is 0 here only when the Transfer button set it to -1. The Resume
 					// button starts at 0, so its first pass is already count 1 and goes through

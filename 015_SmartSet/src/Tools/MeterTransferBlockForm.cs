@@ -500,7 +500,7 @@ namespace SmartSet.Tools
 
             // Only an open connection is closed. After a successful disconnect the global
             // connection state is set to Fail so the next step reconnects.
-            if (meter.connected == ConnectResult.Success)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...");
                 try
@@ -551,9 +551,9 @@ namespace SmartSet.Tools
                 try
                 {
 
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
-                        return ConnectResult.Success;
+                        return ConnectResult.ConnectOk;
                     }
 
                     showInformation("Connect......");
@@ -571,7 +571,7 @@ namespace SmartSet.Tools
                         bRes = form.Connect(device);
                     }
 
-                    if (bRes == Melsazo.DLMS.ConnectResult.Success)
+                    if (bRes == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -681,7 +681,7 @@ namespace SmartSet.Tools
                 {
                     return;
                 }
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -745,7 +745,7 @@ namespace SmartSet.Tools
                 {
                     return;
                 }
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -793,7 +793,7 @@ namespace SmartSet.Tools
                 {
                     return;
                 }
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -904,7 +904,7 @@ namespace SmartSet.Tools
                     return;
                 }
 
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     setComponentEnable(true);
                     setComponentEnable(true);
@@ -1022,7 +1022,7 @@ namespace SmartSet.Tools
                 {
                     return;
                 }
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -1066,7 +1066,7 @@ namespace SmartSet.Tools
             try
             {
                 bStop = false;
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -1109,7 +1109,7 @@ namespace SmartSet.Tools
             try
             {
                 bStop = false;
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     return;
                 }
@@ -1161,7 +1161,7 @@ namespace SmartSet.Tools
                 {
                     return;
                 }
-                if (ConnectMeter() != ConnectResult.Success)
+                if (ConnectMeter() != ConnectResult.ConnectOk)
                 {
                     return;
                 }

@@ -441,7 +441,7 @@ namespace SmartSet.Tools
                 return;
             }
             //断开电表连接
-            if (meter.connected == ConnectResult.succ)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 this.showInformation("Disconnecting...");
                 try
@@ -524,7 +524,7 @@ namespace SmartSet.Tools
                     {
                         WaitAutoConnect(i, ResumeWaitTime);
                     }
-                    if (device.connected == ConnectResult.succ)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter(device);
                     }
@@ -544,7 +544,7 @@ namespace SmartSet.Tools
                         bRes = form.Connect(device);
                     }
 
-                    if (bRes == ConnectResult.succ)
+                    if (bRes == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -709,7 +709,7 @@ namespace SmartSet.Tools
                 if (bImageblockSize || bMaxinfolengthtransmit || bMaxinfolengthreceive)
                 {
                     ConnectResult resut = ConnectResult.fail;
-                    if (device.connected != ConnectResult.succ)
+                    if (device.connected != ConnectResult.ConnectOk)
                     {
                         resut = ConnectMeter();
                     }
@@ -719,11 +719,11 @@ namespace SmartSet.Tools
                     }
                     else
                     {
-                        resut = ConnectResult.succ;
+                        resut = ConnectResult.ConnectOk;
                     }
                     // If no connection can be made for the settings, the file fails at once
                     // without using the remaining resumes.
-                    if (resut == ConnectResult.succ)
+                    if (resut == ConnectResult.ConnectOk)
                     {
                         if (bImageblockSize)
                         {
@@ -787,7 +787,7 @@ namespace SmartSet.Tools
                 // A link that reports connected is still checked by a live read. A stale link is
                 // reconnected rather than trusted.
                 ConnectResult res = ConnectResult.fail;
-                if (device.connected != ConnectResult.succ)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     res = ConnectMeter();
                 }
@@ -797,10 +797,10 @@ namespace SmartSet.Tools
                 }
                 else
                 {
-                    res = ConnectResult.succ;
+                    res = ConnectResult.ConnectOk;
                 }
 
-                if (res == ConnectResult.succ)
+                if (res == ConnectResult.ConnectOk)
                 {
                     // Count 0 means this is the first attempt for this file, so the whole image is
                     // sent. Any later count resumes a transfer that was interrupted.

@@ -510,7 +510,7 @@ namespace SmartSet.Tools
         {
             if (meter == null)
                 return;
-            if (meter.connected == Melsazo.DLMS.ConnectResult.en_connect_succ)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 this.showInformation("Disconnecting...", false, en_state.en_normal, 2);
                 try
@@ -649,7 +649,7 @@ namespace SmartSet.Tools
                         WaitAutoConnect(iCount, ResumeWaitTime);
 
                     //Disconnect old meter
-                    if (device.connected == Melsazo.DLMS.ConnectResult.en_connect_succ)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                         Disonnectmeter(device);
 
                     this.showInformation("Connect......", false, en_state.en_normal, 2);
@@ -657,7 +657,7 @@ namespace SmartSet.Tools
 
                     ret = device.connected;
 
-                    if (ret == Melsazo.DLMS.ConnectResult.en_connect_succ)
+                    if (ret == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
 
                         this.showInformation("Connect to Meter " + Const.S_Succ, false, en_state.en_normal, 1);
@@ -695,14 +695,14 @@ namespace SmartSet.Tools
 
                 this.showInformation("Connect by default HLS Key", true, en_state.en_error, 0);
                 device.connect(dlmsOper, Global.commType);
-                if (device.connected != Melsazo.DLMS.ConnectResult.en_connect_succ)
+                if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     if (bStop) return;
 
                     dlmsOper.GetClassDLMS.DefaultHlsKey = HlsKeyDE;
                     this.showInformation("Connect by HLS Key DE", true, en_state.en_error, 0);
                     device.connect(dlmsOper, Global.commType);
-                    if (device.connected != Melsazo.DLMS.ConnectResult.en_connect_succ)
+                    if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (bStop) return;
 
@@ -880,7 +880,7 @@ namespace SmartSet.Tools
         {
             Melsazo.DLMS.ConnectResult iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
 
-            if (device.connected != Melsazo.DLMS.ConnectResult.en_connect_succ)
+            if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 iRet = ConnectMeter();
             }
@@ -890,10 +890,10 @@ namespace SmartSet.Tools
             }
             else
             {
-                iRet = Melsazo.DLMS.ConnectResult.en_connect_succ;
+                iRet = Melsazo.DLMS.ConnectResult.ConnectOk;
             }
 
-            if (iRet == Melsazo.DLMS.ConnectResult.en_connect_succ)
+            if (iRet == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Read Active firmware identifier 1...", false, en_state.en_normal, 2);
                 SmartSet.Forms.Read.DataItem readItem = new SmartSet.Forms.Read.DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1,
@@ -940,7 +940,7 @@ namespace SmartSet.Tools
         {
             Melsazo.DLMS.ConnectResult iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
 
-            if (device.connected != Melsazo.DLMS.ConnectResult.en_connect_succ)
+            if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 iRet = ConnectMeter();
             }
@@ -950,10 +950,10 @@ namespace SmartSet.Tools
             }
             else
             {
-                iRet = Melsazo.DLMS.ConnectResult.en_connect_succ;
+                iRet = Melsazo.DLMS.ConnectResult.ConnectOk;
             }
 
-            if (iRet == Melsazo.DLMS.ConnectResult.en_connect_succ)
+            if (iRet == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 bool bFirmware1OK = false;
                 bool bFirmwareOK = false;
@@ -1029,7 +1029,7 @@ namespace SmartSet.Tools
                 if (bImageblockSize || bMaxinfolengthtransmit || bMaxinfolengthreceive)
                 {
                     iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
-                    if (device.connected != Melsazo.DLMS.ConnectResult.en_connect_succ)
+                    if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         iRet = ConnectMeter();
                     }
@@ -1039,9 +1039,9 @@ namespace SmartSet.Tools
                     }
                     else
                     {
-                        iRet = Melsazo.DLMS.ConnectResult.en_connect_succ;
+                        iRet = Melsazo.DLMS.ConnectResult.ConnectOk;
                     }
-                    if (iRet == Melsazo.DLMS.ConnectResult.en_connect_succ)
+                    if (iRet == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         // Image block size
                         if (bImageblockSize)
@@ -1129,7 +1129,7 @@ namespace SmartSet.Tools
                 //Connect again when it is disconnect because it is disconnect when upgrading image.
                 iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
 
-                if (device.connected != Melsazo.DLMS.ConnectResult.en_connect_succ)
+                if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     iRet = ConnectMeter();
                 }
@@ -1139,13 +1139,13 @@ namespace SmartSet.Tools
                 }
                 else
                 {
-                    iRet = Melsazo.DLMS.ConnectResult.en_connect_succ;
+                    iRet = Melsazo.DLMS.ConnectResult.ConnectOk;
                 }
 
                 if (bStop)
                     return false;
 
-                if (iRet == Melsazo.DLMS.ConnectResult.en_connect_succ)
+                if (iRet == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     if (ResumeCount == 0)
                     {

@@ -478,7 +478,7 @@ namespace SmartSet.Tools
                 return ;
             }
 
-            if (meter.connected == ConnectResult.Succeed)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...", false, en_state.en_normal, 2);
                 try
@@ -624,14 +624,14 @@ namespace SmartSet.Tools
                         WaitAutoConnect(i, ResumeWaitTime);
                     }
 
-                    if (device.connected == ConnectResult.Succeed)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter(device);
                     }
                     showInformation("Connect......", false, en_state.en_normal, 2);
                     DeviceConnect();
                     bRst = device.connected;
-                    if (bRst == ConnectResult.Succeed)
+                    if (bRst == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, false, en_state.en_normal, 1);
                         break;
@@ -847,7 +847,7 @@ namespace SmartSet.Tools
         {
             ConnectResult rst = ConnectResult.Other;
             //Check Connected
-            if (device.connected != ConnectResult.Succeed)
+            if (device.connected != ConnectResult.ConnectOk)
             {
                 rst = ConnectMeter();
             }
@@ -859,11 +859,11 @@ namespace SmartSet.Tools
                 }
                 else
                 {
-                    rst = ConnectResult.Succeed;
+                    rst = ConnectResult.ConnectOk;
                 }
             }
 
-            if (rst == ConnectResult.Succeed)
+            if (rst == ConnectResult.ConnectOk)
             {
                 showInformation("Read Active firmware identifier 1...", false, en_state.en_normal, 2);
                 DataItem dataItem = new DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1, 2, RegisterType.Octet_String, "");
@@ -915,7 +915,7 @@ namespace SmartSet.Tools
                 {
                     ConnectResult rstSet = ConnectResult.Other;
                     //Check Connected
-                    if (this.device.connected != ConnectResult.Succeed)
+                    if (this.device.connected != ConnectResult.ConnectOk)
                     {
                         rstSet = ConnectMeter();
                     }
@@ -927,11 +927,11 @@ namespace SmartSet.Tools
                         }
                         else
                         {
-                            rstSet = ConnectResult.Succeed;
+                            rstSet = ConnectResult.ConnectOk;
                         }
                     }
 
-                    if (rstSet == ConnectResult.Succeed)
+                    if (rstSet == ConnectResult.ConnectOk)
                     {
                         if (bImageblockSize)
                         {
@@ -1032,7 +1032,7 @@ namespace SmartSet.Tools
                 // reconnected.
                 rstResume = ConnectResult.Other;
                 //Check Connected
-                if (this.device.connected != ConnectResult.Succeed)
+                if (this.device.connected != ConnectResult.ConnectOk)
                 {
                     rstResume = ConnectMeter();
                 }
@@ -1044,10 +1044,10 @@ namespace SmartSet.Tools
                     }
                     else
                     {
-                        rstResume = ConnectResult.Succeed;
+                        rstResume = ConnectResult.ConnectOk;
                     }
                 }
-                if (rstResume == ConnectResult.Succeed)
+                if (rstResume == ConnectResult.ConnectOk)
                 {
                     if (ResumeCount == 0)
                     {

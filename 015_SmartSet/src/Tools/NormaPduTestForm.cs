@@ -454,7 +454,7 @@ namespace SmartSet.Tools
             // Disconnect is attempted only when the meter reports a live connection. The global
             // connection state is reset only when DisConnect returns true, and a thrown error is
             // shown instead of stopping the run.
-            if (meter.connected == Melsazo.DLMS.ConnectResult.en_connect_OK)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 //开始Disconnect
                 showInformation("Disconnecting...", en_state.en_normal, 2);
@@ -638,7 +638,7 @@ namespace SmartSet.Tools
                     // With auto connect/disconnect on, an existing session is closed and opened
                     // again so every round starts fresh. With it off, the open session is reused
                     // and no new connect is made.
-                    if (device.connected == Melsazo.DLMS.ConnectResult.en_connect_OK)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (bAutoConnDisc)
                         {
@@ -646,7 +646,7 @@ namespace SmartSet.Tools
                         }
                         else
                         {
-                            return Melsazo.DLMS.ConnectResult.en_connect_OK;
+                            return Melsazo.DLMS.ConnectResult.ConnectOk;
                         }
                     }
                     if (bStop)
@@ -656,7 +656,7 @@ namespace SmartSet.Tools
                     showInformation("Connect......", en_state.en_normal, 2);
                     DeviceConnect();
                     rslt = device.connected;
-                    if (rslt == Melsazo.DLMS.ConnectResult.en_connect_OK)
+                    if (rslt == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         //如果Connect成功，不继续连接，等待发送数据
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
@@ -753,11 +753,11 @@ namespace SmartSet.Tools
                 {
                     break;
                 }
-                if (rslt == Melsazo.DLMS.ConnectResult.en_connect_OK)
+                if (rslt == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     SendRecvPdu();
                     //断开连接
-                    if (device.connected == Melsazo.DLMS.ConnectResult.en_connect_OK && bAutoConnDisc)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk && bAutoConnDisc)
                     {
                         Disonnectmeter(device);
                     }

@@ -181,14 +181,14 @@ namespace SmartSet.Tools
 			// connected.
 			toolbtn_GetDevices.Enabled = Global.commType == EN_CommType.ct_GPRS && selRoot & connectServer;
 			ConfigToolBtnEnable();
-			toolbtn_command.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK && (selDevice.DeviceType == EN_DeviceType.dt_Meter || Global.connectType == EN_ConnectType.ct_Meter);
-			toolbtn_conn.Enabled = (selDevice != null && selDevice.connected != ConnectResult.crOK) || (selRoot && !connectServer && Global.commType == EN_CommType.ct_GPRS);
-			toolbtn_disconn.Enabled = (selDevice != null && selDevice.connected == ConnectResult.crOK) || (selRoot && connectServer && Global.commType == EN_CommType.ct_GPRS);
+			toolbtn_command.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk && (selDevice.DeviceType == EN_DeviceType.dt_Meter || Global.connectType == EN_ConnectType.ct_Meter);
+			toolbtn_conn.Enabled = (selDevice != null && selDevice.connected != ConnectResult.ConnectOk) || (selRoot && !connectServer && Global.commType == EN_CommType.ct_GPRS);
+			toolbtn_disconn.Enabled = (selDevice != null && selDevice.connected == ConnectResult.ConnectOk) || (selRoot && connectServer && Global.commType == EN_CommType.ct_GPRS);
 			ReadToolBtnEnable();
 			toolbtn_DcuTest.Enabled = selDevice != null && selDevice.DeviceType == EN_DeviceType.dt_Concentrator;
 			if (MenuItem_Options.Visible)
 			{
-				SubMenu_MeterPs.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK;
+				SubMenu_MeterPs.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
 			}
 			EditToolBtnEnable();
 			if (Global.commType == EN_CommType.ct_Comport && ReadInBatchButton != null)
@@ -205,14 +205,14 @@ namespace SmartSet.Tools
 		{
 			if (cms_ListView.SourceControl.GetType().Name == "ListView")
 			{
-				Menu_Conn.Enabled = selDevice != null && !(selDevice.connected == ConnectResult.crOK);
-				Menu_Disconn.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK;
+				Menu_Conn.Enabled = selDevice != null && !(selDevice.connected == ConnectResult.ConnectOk);
+				Menu_Disconn.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
 				bool visible = Global.connectType == EN_ConnectType.ct_Meter;
 				Menu_readsetting.Visible = visible;
 				Menu_ReadConfiguration.Visible = false;
-				Menu_Read.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK;
-				Menu_Config.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK;
-				Menu_Command.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK && (selDevice.DeviceType == EN_DeviceType.dt_Meter || Global.connectType == EN_ConnectType.ct_Meter);
+				Menu_Read.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
+				Menu_Config.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk;
+				Menu_Command.Enabled = selDevice != null && selDevice.connected == ConnectResult.ConnectOk && (selDevice.DeviceType == EN_DeviceType.dt_Meter || Global.connectType == EN_ConnectType.ct_Meter);
 				tsmi_BatchSetting.Enabled = selDevice != null && Global.connectType == EN_ConnectType.ct_Meter;
 			}
 			else
@@ -234,7 +234,7 @@ namespace SmartSet.Tools
 				// Image index 5 marks an item that is already connected, so no new connection is
 				// opened. The finally block restores the cursor, the controls and the progress bar
 				// on every path.
-				if (CurrentItem.ImageIndex == 5 || Connectmeter(CurrentItem, "") == ConnectResult.crOK)
+				if (CurrentItem.ImageIndex == 5 || Connectmeter(CurrentItem, "") == ConnectResult.ConnectOk)
 				{
 					base.Cursor = Cursors.WaitCursor;
 					SetControlEnable(isEnable: false);
@@ -828,7 +828,7 @@ namespace SmartSet.Tools
 			// The connect menu handler is called directly. Success is judged afterwards only by
 			// the device's connected state, not by any return value.
 			Menu_Conn_Click(sender, e);
-			if (deviceClass.connected != ConnectResult.crOK)
+			if (deviceClass.connected != ConnectResult.ConnectOk)
 			{
 				SetResultTxt("FAIL", Color.Red, isVis: true);
 				return;
@@ -975,7 +975,7 @@ namespace SmartSet.Tools
 			SetResultTxt("", Color.White, isVis: false);
 			ShowStatusText("Connect to meter....");
 			Menu_Conn_Click(sender, e);
-			if (deviceClass.connected != ConnectResult.crOK)
+			if (deviceClass.connected != ConnectResult.ConnectOk)
 			{
 				SetResultTxt("FAIL", Color.Red, isVis: true);
 				return;

@@ -61,7 +61,7 @@ namespace SmartSet.Forms.CGI
 
                 // Success is reported when the state is anything other than Success after the
                 // disconnect call.
-                if (deviceClass.connected != ConnectResult.Success)
+                if (deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ShowStatusText(Const.S_DisconnSucc);
                 }
@@ -80,8 +80,8 @@ namespace SmartSet.Forms.CGI
                 {
                     if (deviceClass != null)
                     {
-                        btn_Conn.Enabled = !(deviceClass.connected == ConnectResult.Success);
-                        btn_DisConn.Enabled = (deviceClass.connected == ConnectResult.Success);
+                        btn_Conn.Enabled = !(deviceClass.connected == ConnectResult.ConnectOk);
+                        btn_DisConn.Enabled = (deviceClass.connected == ConnectResult.ConnectOk);
                     }
                 });
             }
@@ -89,8 +89,8 @@ namespace SmartSet.Forms.CGI
             {
                 if (deviceClass != null)
                 {
-                    btn_Conn.Enabled = !(deviceClass.connected == ConnectResult.Success);
-                    btn_DisConn.Enabled = (deviceClass.connected == ConnectResult.Success);
+                    btn_Conn.Enabled = !(deviceClass.connected == ConnectResult.ConnectOk);
+                    btn_DisConn.Enabled = (deviceClass.connected == ConnectResult.ConnectOk);
                 }
             }
         }
@@ -161,9 +161,9 @@ namespace SmartSet.Forms.CGI
                 deviceClass.CGIConnect(dlmsOper, Global.commType);
                 // Global state is taken from the DLMS layer's own Connected flag, not from
                 // deviceClass.connected; a failed link is recorded as TimeOut whatever the cause.
-                Global._connected = dlmsOper.GetClassDLMS.Connected ? ConnectResult.Success : ConnectResult.TimeOut;
+                Global._connected = dlmsOper.GetClassDLMS.Connected ? ConnectResult.ConnectOk : ConnectResult.TimeOut;
 
-                if (deviceClass.connected == ConnectResult.Success)
+                if (deviceClass.connected == ConnectResult.ConnectOk)
                 {
                     ShowStatusText(Const.S_ConnSucc);
                 }
@@ -297,7 +297,7 @@ namespace SmartSet.Forms.CGI
             {
                 if (type == StateType.Success)
                 {
-                    deviceClass.connected = ConnectResult.Success;
+                    deviceClass.connected = ConnectResult.ConnectOk;
                 }
                 else
                 {

@@ -144,7 +144,7 @@ namespace SmartSet.Forms.ConcentratorTest {
 				Global.MainForm_PopulateMeterKeys(ConsapidVal.meterno, _dlmsOper, true);
 				_conCentrator.connectEx(_dlmsOper, Global.commType, nSapid, concentratorNO, EN_ConnectType.ct_Meter);
 				//如果连接失败， 检查公有密钥， 重新连接一次
-				if (_conCentrator.connected != ConnectResult.crOk) {
+				if (_conCentrator.connected != ConnectResult.ConnectOk) {
 					ShowStatusTextA(_conCentrator.connected.ToString(), en_state.en_error);
 					_conCentrator.DisConnect(_dlmsOper);
 					// If the front-end or concentrator cannot be reached again, the method gives
@@ -168,7 +168,7 @@ namespace SmartSet.Forms.ConcentratorTest {
 					}
 					Global.MainForm_PopulateMeterKeys(ConsapidVal.meterno, _dlmsOper, true);
 					_conCentrator.connectEx(_dlmsOper, Global.commType, nSapid, concentratorNO, EN_ConnectType.ct_Meter);
-					if (_conCentrator.connected != ConnectResult.crOk) {
+					if (_conCentrator.connected != ConnectResult.ConnectOk) {
 						_conCentrator.DisConnect(_dlmsOper);
 					}
 				}
@@ -177,7 +177,7 @@ namespace SmartSet.Forms.ConcentratorTest {
 				ShowStatusTextA(e.Message, en_state.en_error);
 				return res;
 			}
-			if (_conCentrator.connected == ConnectResult.crOk) {
+			if (_conCentrator.connected == ConnectResult.ConnectOk) {
 				res = true;
 				ShowStatusTextA(Const.S_ConnSucc, en_state.en_normal);
 			} else {
@@ -188,7 +188,7 @@ namespace SmartSet.Forms.ConcentratorTest {
 		}
  
 		void Discard() {
-			if (_conCentrator.connected == ConnectResult.crOk) {
+			if (_conCentrator.connected == ConnectResult.ConnectOk) {
 				_conCentrator.DisConnect(_dlmsOper);
 			}
 		}
@@ -197,14 +197,14 @@ namespace SmartSet.Forms.ConcentratorTest {
 			String res = "";
 			String strSerialNumber = "";
 			// Connects to the concentrator only if it is not already connected.
-			if (_conCentrator.connected != ConnectResult.crOk) {
+			if (_conCentrator.connected != ConnectResult.ConnectOk) {
 				try {
 					_conCentrator.connect(_dlmsOper, Global.commType);
 				} catch (Exception e) {
 					ShowStatusTextA(e.Message, en_state.en_error);
 					return res;
 				}
-				if (_conCentrator.connected != ConnectResult.crOk) {
+				if (_conCentrator.connected != ConnectResult.ConnectOk) {
 					SmartSet.Common.Forms.DialogForm.Msg("Connect concentrator fail");
 					return res;
 				}

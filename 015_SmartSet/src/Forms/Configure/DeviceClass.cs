@@ -453,7 +453,7 @@ namespace SmartSet.Forms.Configure
                 {
                     this.connected = ConnectResult.Failed;
                 }
-                if (this.connected == ConnectResult.Success)
+                if (this.connected == ConnectResult.ConnectOk)
                 {
                     Global.FrameCounterDeviceNo_CurrentConnect = this.DeviceNo;
                 }
@@ -609,7 +609,7 @@ namespace SmartSet.Forms.Configure
                                 this.connected = dlmsOper.GprsDirectlyConnect();
                             }
                             //如果连接成功，开启一个SOCKET连接，发送7字节，类型和值一样
-                            if (this.connected == ConnectResult.Success && Global.ProjectVersion == "Cervantes")
+                            if (this.connected == ConnectResult.ConnectOk && Global.ProjectVersion == "Cervantes")
                             {
                                 //启动一个新SOCKET链接
                                 Socket socket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -869,7 +869,7 @@ namespace SmartSet.Forms.Configure
                 {
                     this.connected = ConnectResult.Failed;
                 }
-                if (this.connected == ConnectResult.Success)
+                if (this.connected == ConnectResult.ConnectOk)
                 {
                     Global.FrameCounterDeviceNo_CurrentConnect = this.DeviceNo;
                 }
@@ -931,11 +931,11 @@ namespace SmartSet.Forms.Configure
 
                             // When no session is active, true is returned without reconnecting;
                             // only a live session is re-opened with the new parameters.
-                            if (this.connected != ConnectResult.Success)//如果变量为false，则另起线程后将值返回false造成程序不能断开
+                            if (this.connected != ConnectResult.ConnectOk)//如果变量为false，则另起线程后将值返回false造成程序不能断开
                             {
                                 return true;
                             }
-                            if (dlmsOper.GprsDirectlyConnect() == ConnectResult.Success)
+                            if (dlmsOper.GprsDirectlyConnect() == ConnectResult.ConnectOk)
                             {
                                 return true;
                             }
@@ -947,11 +947,11 @@ namespace SmartSet.Forms.Configure
                             {
                                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.CommunicationDeviceAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.DeviceNo : this.concentratorID == 0 ? this.DeviceNo : this.ConcentratorNo;
 
-                                if (this.connected != ConnectResult.Success)//如果变量为false，则另起线程后将值返回false造成程序不能断开
+                                if (this.connected != ConnectResult.ConnectOk)//如果变量为false，则另起线程后将值返回false造成程序不能断开
                                 {
                                     return true;
                                 }
-                                if (dlmsOper.DeviceConnect() == ConnectResult.Success)
+                                if (dlmsOper.DeviceConnect() == ConnectResult.ConnectOk)
                                 {
                                     return true;
                                 }
@@ -961,11 +961,11 @@ namespace SmartSet.Forms.Configure
                                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.CommunicationDeviceAddress = this.DeviceNo;
                                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.RemoteDeviceAddress = ipAddr;
                                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.RemoteActionType = remoteConnType;
-                                if (this.connected != ConnectResult.Success)//如果变量为false，则另起线程后将值返回false造成程序不能断开
+                                if (this.connected != ConnectResult.ConnectOk)//如果变量为false，则另起线程后将值返回false造成程序不能断开
                                 {
                                     return true;
                                 }
-                                if (dlmsOper.RemoteDcuConnect() == ConnectResult.Success)
+                                if (dlmsOper.RemoteDcuConnect() == ConnectResult.ConnectOk)
                                 {
                                     return true;
                                 }
@@ -984,11 +984,11 @@ namespace SmartSet.Forms.Configure
                                 dlmsOper.GetClassDLMS.communicationParameters.HDLCParam.ServerUpperMACAddressValue = Convert.ToUInt16(this.UpperAddr);
                                 dlmsOper.GetClassDLMS.communicationParameters.HDLCParam.ServerLowerMACAddressValue = Convert.ToUInt16(this.LowerAddr);
                             }
-                            if (this.connected != ConnectResult.Success)//如果变量为false，则另起线程后将值返回false造成程序不能断开
+                            if (this.connected != ConnectResult.ConnectOk)//如果变量为false，则另起线程后将值返回false造成程序不能断开
                             {
                                 return true;
                             }
-                            if (dlmsOper.Connected(Global.connectkey) == ConnectResult.Success)
+                            if (dlmsOper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
                             {
                                 return true;
                             }

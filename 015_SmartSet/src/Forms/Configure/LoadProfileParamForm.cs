@@ -806,7 +806,7 @@ namespace SmartSet.Forms.Configure
         private void SetCapturePeriod()
         {
             // Nothing is written unless the meter connection reports success.
-            if (loadprofile != null && dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.Succeed)
+            if (loadprofile != null && dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 FillCapturePeriod();
                 if (loadprofile.SetCapturePeriod(dlmsoper))

@@ -212,7 +212,7 @@ namespace SmartSet.Forms.ConnByRF
                 SetDLMSOperatorValue(dlmsOper, inifile);
 
                 ConnectResult ret = dlmsOper.DriverByRFConnect();
-                if (ret == ConnectResult.CN_OK)
+                if (ret == ConnectResult.ConnectOk)
                 {
                     // The channel that the connect left in the parameters is written back. The
                     // next session then starts on that channel and not on the configured one.
@@ -283,7 +283,7 @@ namespace SmartSet.Forms.ConnByRF
                 dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.DriverByConnObject = EN_DriverByConnObject.Object_OnlyWrap;
                 
                 ConnectResult ret = dlmsOper.DriverByRFConnect();
-                if (ret == ConnectResult.CN_OK)
+                if (ret == ConnectResult.ConnectOk)
                 {
                     inifile.WriteString(Global.DriverBySec, "DefaultChannel", dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.PhysicalParameterDriverBy.DelfaltChannel.ToString());
                 }
@@ -339,7 +339,7 @@ namespace SmartSet.Forms.ConnByRF
             dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.DriverByConnType = EN_DriverByConnType.Type_WRAP;
             dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.DriverByConnObject = EN_DriverByConnObject.Object_OnlyWrap;
             ConnectResult ret = dlmsOper.DriverByRFConnect();
-            if (ret == ConnectResult.CN_OK)
+            if (ret == ConnectResult.ConnectOk)
             {
                 inifile.WriteString(Global.DriverBySec, "DefaultChannel", dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.PhysicalParameterDriverBy.DelfaltChannel.ToString());
                 return true;

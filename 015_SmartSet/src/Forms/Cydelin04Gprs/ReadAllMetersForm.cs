@@ -225,7 +225,7 @@ namespace SmartSet.Forms.Cydelin04Gprs {
                     // Cleared before every pass so the state of an earlier run does not carry
                     // over.
                     dlmsOperator.ResetConnectStatus();
-					if (ConnectResult.Connected==dlmsOperator.ConnectServer(Global.connectkey)) {
+					if (ConnectResult.ConnectOk==dlmsOperator.ConnectServer(Global.connectkey)) {
 						SetListBox("Connect "+dlmsOperator.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress+" ok.");
 						// Runs GetReadMeterList, which marshals itself to the UI thread to read
 						// the radio buttons and list view.
@@ -253,7 +253,7 @@ namespace SmartSet.Forms.Cydelin04Gprs {
 									// tested next.
 									WakeUpMeter(device, simNo);
                                     
-									if (ConnectResult.Connected==device.connected) {
+									if (ConnectResult.ConnectOk==device.connected) {
 										SetListBox("Connect "+s+" ok.");
 										SetListBox("Reading meter data ...");
                                         ReadSetting(device);
@@ -476,7 +476,7 @@ namespace SmartSet.Forms.Cydelin04Gprs {
                     PopulateMeterKeys(device);
                     this.DeviceConnect(device);
                     connectResult = Global._connected = device.connected;
-                    if (connectResult == ConnectResult.Connected)
+                    if (connectResult == ConnectResult.ConnectOk)
                     {
                         // Keeps a key that is already set. An empty key is filled from the
                         // mechanism in use.

@@ -108,16 +108,16 @@ namespace SmartSet.Forms.CydelinGprs
             this.ConfigToolBtnEnable();
             // A device type cast to 0 counts as eligible for commands, as does direct meter mode,
             // provided the device is connected.
-            this.toolbtn_command.Enabled = (((this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter)));
+            this.toolbtn_command.Enabled = (((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter)));
             // Connect is offered for a disconnected device, or on the root node when not yet
             // attached to the GPRS server. Disconnect below mirrors this.
-            this.toolbtn_conn.Enabled = ((this.selDevice != null) && (this.selDevice.connected != ConnectResult.no_error)) || ((this.selRoot && !this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
-            this.toolbtn_disconn.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error)) || ((this.selRoot && this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
+            this.toolbtn_conn.Enabled = ((this.selDevice != null) && (this.selDevice.connected != ConnectResult.ConnectOk)) || ((this.selRoot && !this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
+            this.toolbtn_disconn.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) || ((this.selRoot && this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
             this.ReadToolBtnEnable();
             this.toolbtn_DcuTest.Enabled = ((this.selDevice != null) && (this.selDevice.DeviceType == EN_DeviceType.dt_Concentrator));
             if (this.MenuItem_Options.Visible)
             {
-                this.SubMenu_MeterPs.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
+                this.SubMenu_MeterPs.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
             }
 
             this.EditToolBtnEnable();
@@ -146,14 +146,14 @@ namespace SmartSet.Forms.CydelinGprs
             // other control, reading is disabled and config and command items are hidden.
             if (this.cms_ListView.SourceControl.GetType().Name.Equals("ListView"))
             {
-                this.Menu_Conn.Enabled = (this.selDevice != null) && (this.selDevice.connected != ConnectResult.no_error);
-                this.Menu_Disconn.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
+                this.Menu_Conn.Enabled = (this.selDevice != null) && (this.selDevice.connected != ConnectResult.ConnectOk);
+                this.Menu_Disconn.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
                 bool flag = Global.connectType == EN_ConnectType.ct_Meter;
                 this.Menu_readsetting.Visible = flag;
                 this.Menu_ReadConfiguration.Visible = false;
-                this.Menu_Read.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
-                this.Menu_Config.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
-                this.Menu_Command.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter));
+                this.Menu_Read.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
+                this.Menu_Config.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
+                this.Menu_Command.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter));
 
                 // Batch setting needs a selected device, but not a live connection.
                 this.tsmi_BatchSetting.Enabled = ((this.selDevice != null) && (Global.connectType == EN_ConnectType.ct_Meter));
@@ -176,7 +176,7 @@ namespace SmartSet.Forms.CydelinGprs
             {
                 // Image index 5 ("colsuc.ico" in imageList1) skips the connect step and reads at
                 // once. Any other item must connect first, and on failure nothing is read.
-                if ((this.CurrentItem.ImageIndex != 5) && (this.Connectmeter(this.CurrentItem, "") != ConnectResult.no_error))
+                if ((this.CurrentItem.ImageIndex != 5) && (this.Connectmeter(this.CurrentItem, "") != ConnectResult.ConnectOk))
                 {
                     DialogForm.Msg(Const.S_ConnFail);
                 }

@@ -231,7 +231,7 @@ namespace SmartSet.Forms.Opal
         {
             // Acts only while connected. The state returns to errReject only when DisConnected did
             // not throw; after an exception the connected state is left as it was.
-            if (this.deviceClass.connected == Melsazo.DLMS.ConnectResult.errNone)
+            if (this.deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -298,7 +298,7 @@ namespace SmartSet.Forms.Opal
                 {
                     this.info.iConnected = -1;
                 }
-                else if (this.deviceClass.connected == Melsazo.DLMS.ConnectResult.errNone)
+                else if (this.deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     this.info.iConnected = 1;
                 }
@@ -379,7 +379,7 @@ namespace SmartSet.Forms.Opal
                     // If a link is already up, it is dropped and rebuilt when
                     // bAutoDisconnectReconnect is set. Otherwise the existing link is returned
                     // unchanged.
-                    if (this.deviceClass.connected == Melsazo.DLMS.ConnectResult.errNone)
+                    if (this.deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (this.bAutoDisconnectReconnect)
                             this.deviceClass.DisConnect(dlmsOper);
@@ -395,7 +395,7 @@ namespace SmartSet.Forms.Opal
                     }
 
                     connected = Connect(this.deviceClass);
-                    if (connected == Melsazo.DLMS.ConnectResult.errNone)
+                    if (connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -471,9 +471,9 @@ namespace SmartSet.Forms.Opal
                 // attempt is counted in iReadTotal but never in iReadSucc. It writes a "Connected
                 // Failed." row to this cycle's CSV. Either way the tree is read on the next
                 // recursive call, not in this one.
-                if (this.deviceClass.connected != Melsazo.DLMS.ConnectResult.errNone)
+                if (this.deviceClass.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
-                    if (ConnectMeter() != Melsazo.DLMS.ConnectResult.errNone)
+                    if (ConnectMeter() != Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         this.SaveExportResult(new string[] { "Connected Failed." });
                         this.info.iReadTotal++;
@@ -1157,7 +1157,7 @@ namespace SmartSet.Forms.Opal
                     DeviceConnect(device);
                     connected = Global._connected = device.connected;
 
-                    if (connected == Melsazo.DLMS.ConnectResult.errNone)
+                    if (connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         // Keeps a key that is already set. A default is only derived when none is
                         // present.

@@ -183,7 +183,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         protected void Disonnectmeter()
         {
-            if (deviceClass.connected == Melsazo.DLMS.ConnectResult.Succeed)
+            if (deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -241,7 +241,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                if (deviceClass.connected == Melsazo.DLMS.ConnectResult.Succeed)
+                if (deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     info.iConnected = 1;
                 }
@@ -309,12 +309,12 @@ namespace SmartSet.Forms.Opal
             {
                 try
                 {
-                    if (deviceClass.connected == Melsazo.DLMS.ConnectResult.Succeed)
+                    if (deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         deviceClass.DisConnect(dlmsOper);
                     }
                     ret = Connect(deviceClass);
-                    if (ret == Melsazo.DLMS.ConnectResult.Succeed)
+                    if (ret == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -354,7 +354,7 @@ namespace SmartSet.Forms.Opal
                     {
                         return;
                     }
-                    if (deviceClass.connected != Melsazo.DLMS.ConnectResult.Succeed)
+                    if (deviceClass.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         ConnectMeter();
                     }
@@ -465,7 +465,7 @@ namespace SmartSet.Forms.Opal
                     PopulateMeterKeys(device);
                     DeviceConnect(device);
                     ret = Global._connected = device.connected;
-                    if (ret == Melsazo.DLMS.ConnectResult.Succeed)
+                    if (ret == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         // An empty CurrentUsingKey is left by PopulateMeterKeys when public
                         // connection is preferred; after a successful connect it is filled in from

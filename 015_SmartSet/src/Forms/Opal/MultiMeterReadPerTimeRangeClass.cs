@@ -190,7 +190,7 @@ namespace SmartSet.Forms.Opal
         protected void Disonnectmeter()
         {
             // Disconnects only a meter that is marked Connected. An Idle device is left alone.
-            if (deviceClass.connected == ConnectResult.Connected)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -256,9 +256,9 @@ namespace SmartSet.Forms.Opal
             {
                 if (deviceClass != null)
                 {
-                    if (deviceClass.connected == ConnectResult.Connected)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
-                        info.iConnected = (int)ConnectResult.Connected;
+                        info.iConnected = (int)ConnectResult.ConnectOk;
                     }
                     else
                     {
@@ -345,12 +345,12 @@ namespace SmartSet.Forms.Opal
                 {
                     // Disconnecting an existing session first ensures that each attempt starts a
                     // new association instead of reusing a half-open one.
-                    if (deviceClass != null && deviceClass.connected == ConnectResult.Connected)
+                    if (deviceClass != null && deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         deviceClass.DisConnect(dlmsOper);
                     }
                     rlt = Connect(deviceClass);
-                    if (rlt == ConnectResult.Connected)
+                    if (rlt == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -381,7 +381,7 @@ namespace SmartSet.Forms.Opal
                     Release();
                     return;
                 }
-                if (deviceClass != null && deviceClass.connected != ConnectResult.Connected)
+                if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ConnectMeter();
                     // Retries by calling itself after each connect round. This repeats until the
@@ -772,7 +772,7 @@ namespace SmartSet.Forms.Opal
                     // The result is also stored in the shared Global._connected, so the last meter
                     // to connect overwrites it.
                     connected = Global._connected = device.connected;
-                    if (connected == ConnectResult.Connected)
+                    if (connected == ConnectResult.ConnectOk)
                     {
                         // A key is filled in only when none is set yet, so a key already loaded
                         // for this meter is kept.

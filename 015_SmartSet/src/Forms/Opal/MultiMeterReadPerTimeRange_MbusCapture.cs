@@ -225,7 +225,7 @@ namespace SmartSet.Forms.Opal
         {
             // Disconnects only when the meter is marked connected. The state is set back to
             // Unknown even if DisConnected throws after it was reached.
-            if (deviceClass.connected == ConnectResult.Succeed)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -301,7 +301,7 @@ namespace SmartSet.Forms.Opal
                 {
                     // iConnected becomes only 0 or 1 here. So image 0, which stands for -1, is
                     // never picked by this method.
-                    info.iConnected = deviceClass.connected == ConnectResult.Succeed ? 1 : 0;
+                    info.iConnected = deviceClass.connected == ConnectResult.ConnectOk ? 1 : 0;
                     com.imgConn.Image = (info.iConnected == -1) ? imageMulti.Images[0] : ((info.iConnected == 0) ? imageMulti.Images[1] : imageMulti.Images[2]);
                 }
             }
@@ -395,14 +395,14 @@ namespace SmartSet.Forms.Opal
                 {
                     if (deviceClass != null)
                     {
-                        if (deviceClass.connected == ConnectResult.Succeed)
+                        if (deviceClass.connected == ConnectResult.ConnectOk)
                         {
                             deviceClass.DisConnect(dlmsOper);
                         }
                     }
 
                     result = Connect(deviceClass);
-                    if (result == ConnectResult.Succeed)
+                    if (result == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -448,7 +448,7 @@ namespace SmartSet.Forms.Opal
             }
 
             //重连
-            if (deviceClass != null && deviceClass.connected != ConnectResult.Succeed)
+            if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
             {
                 // The result of ConnectMeter is ignored here. The recursive call checks
                 // deviceClass.connected again, and ConnectMeter sets info.bEnd once fewer than 2
@@ -609,7 +609,7 @@ namespace SmartSet.Forms.Opal
                     // Also publishes the result to the shared Global._connected, so the last meter
                     // to connect overwrites it.
                     result = Global._connected = device.connected;
-                    if (result == ConnectResult.Succeed)
+                    if (result == ConnectResult.ConnectOk)
                     {
                         // Keeps a key already chosen during connection. The key is derived from
                         // the device only when none is set.

@@ -180,7 +180,7 @@ namespace SmartSet.Forms.Opal
         {
             // A disconnect is sent only for a session that reports success; idle or failed devices
             // are left alone.
-            if (deviceClass.connected == ConnectResult.success)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 this.RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -248,7 +248,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (deviceClass != null)
                 {
-                    if (deviceClass.connected == ConnectResult.success)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         info.iConnected = 1;
                     }
@@ -332,13 +332,13 @@ namespace SmartSet.Forms.Opal
                 {
                     // Any existing session is closed first, so each attempt starts from a fresh
                     // connection.
-                    if (deviceClass != null && deviceClass.connected == ConnectResult.success)
+                    if (deviceClass != null && deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         deviceClass.DisConnect(dlmsOper);
                     }
 
                     connectResult = Connect(deviceClass);
-                    if (connectResult == ConnectResult.success)
+                    if (connectResult == ConnectResult.ConnectOk)
                     {
                         this.RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         this.SetItemImage_Connect();
@@ -373,7 +373,7 @@ namespace SmartSet.Forms.Opal
                     return;
                 }
 
-                if (deviceClass != null && deviceClass.connected != ConnectResult.success)
+                if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ConnectMeter();
 
@@ -529,7 +529,7 @@ namespace SmartSet.Forms.Opal
                     }
                     Global._connected = result = device.connected;
 
-                    if (result == ConnectResult.success)
+                    if (result == ConnectResult.ConnectOk)
                     {
                         // A key that is already set is kept; a lookup happens only when none is
                         // present.

@@ -183,7 +183,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         protected void Disonnectmeter()
         {
-            if (deviceClass.connected == ConnectResult.ConnectSucceeded)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -252,7 +252,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (deviceClass != null)
                 {
-                    if (deviceClass.connected == ConnectResult.ConnectSucceeded)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         info.iConnected = 1;
                     }
@@ -334,12 +334,12 @@ namespace SmartSet.Forms.Opal
                 {
                     // An existing session is dropped first so each attempt starts from a fresh
                     // association.
-                    if (deviceClass != null && deviceClass.connected == ConnectResult.ConnectSucceeded)
+                    if (deviceClass != null && deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         this.deviceClass.DisConnect(dlmsOper);
                     }
                     success = Connect(deviceClass);
-                    if (success == ConnectResult.ConnectSucceeded)
+                    if (success == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -377,7 +377,7 @@ namespace SmartSet.Forms.Opal
                     return;
                 }
                 //重新连接
-                if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectSucceeded)
+                if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     // The result is not checked here; the recursive call re-tests
                     // deviceClass.connected and decides again whether to reconnect or read.
@@ -587,7 +587,7 @@ namespace SmartSet.Forms.Opal
                     }
                     success = Global._connected = device.connected;
 
-                    if (success == ConnectResult.ConnectSucceeded)
+                    if (success == ConnectResult.ConnectOk)
                     {
                         // A key already set by MainForm_PopulateMeterKeys is kept; the fallback
                         // applies only when none was set.

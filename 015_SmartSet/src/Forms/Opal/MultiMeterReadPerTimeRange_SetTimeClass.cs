@@ -246,7 +246,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         protected void Disonnectmeter()
         {
-            if (deviceClass.connected == ConnectResult.Connected)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -325,7 +325,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (deviceClass != null)
                 {
-                    if (deviceClass.connected == ConnectResult.Connected)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         info.iConnected = 1;    // 已经连接
                     }
@@ -419,13 +419,13 @@ namespace SmartSet.Forms.Opal
                 try
                 {
                     // 如果当前处于连接状态，先进行正常的断开连接，再进行重连接
-                    if (deviceClass != null && deviceClass.connected == ConnectResult.Connected)
+                    if (deviceClass != null && deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         deviceClass.DisConnect(dlmsOper);
                     }
 
                     ret = Connect(this.deviceClass);
-                    if (ret == ConnectResult.Connected)
+                    if (ret == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -461,7 +461,7 @@ namespace SmartSet.Forms.Opal
                     return;
                 }
 
-                if (deviceClass != null && deviceClass.connected != ConnectResult.Connected)
+                if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ConnectMeter();
                     // Recursion rather than a loop: each failed round of up to three attempts adds
@@ -608,7 +608,7 @@ namespace SmartSet.Forms.Opal
                     // The result is also written to the shared Global._connected, so the last
                     // meter to connect in a batch decides its value.
                     ret = Global._connected = device.connected;
-                    if (ret == ConnectResult.Connected)
+                    if (ret == ConnectResult.ConnectOk)
                     {
                         // An already set key is kept; only an empty one is filled from the global
                         // key for this device.

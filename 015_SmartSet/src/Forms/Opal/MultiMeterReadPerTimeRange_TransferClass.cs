@@ -200,7 +200,7 @@ namespace SmartSet.Forms.Opal
         {
             // Runs only for an established connection. An open session that has not been marked as
             // connected is left as it is.
-            if (deviceClass.connected == ConnectResult.connsuccess)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -262,7 +262,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (deviceClass != null)
                 {
-                    if (deviceClass.connected == ConnectResult.connsuccess)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         info.iConnected = 1;
                     }
@@ -352,14 +352,14 @@ namespace SmartSet.Forms.Opal
                 {
                     if (deviceClass != null)
                     {
-                        if (deviceClass.connected == ConnectResult.connsuccess)
+                        if (deviceClass.connected == ConnectResult.ConnectOk)
                         {
                             deviceClass.DisConnect(dlmsOper);
                         }
                     }
 
                     result = this.Connect(deviceClass);
-                    if (result == ConnectResult.connsuccess)
+                    if (result == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -396,7 +396,7 @@ namespace SmartSet.Forms.Opal
                 // While the meter is not connected, this tries up to three connects and then
                 // re-enters this method, so the deadline and info.bEnd checks run again before the
                 // next try. Once deviceClass is null after Release, this branch is skipped.
-                if (this.deviceClass != null && this.deviceClass.connected != ConnectResult.connsuccess)
+                if (this.deviceClass != null && this.deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     this.ConnectMeter();
                     AutoConnectAndRead();
@@ -696,7 +696,7 @@ namespace SmartSet.Forms.Opal
                     // The outcome is also copied into Global._connected, which is shared
                     // application-wide, so the last meter to connect sets that value.
                     result = Global._connected = device.connected;
-                    if (result == ConnectResult.connsuccess)
+                    if (result == ConnectResult.ConnectOk)
                     {
                         // A key is filled in only when none is set yet, so an existing key is
                         // never overwritten.

@@ -288,7 +288,7 @@ namespace SmartSet.Forms.Opal
         {
             // Disconnects only a live session. Exceptions during disconnect are ignored, and the
             // state is then left unchanged.
-            if (deviceClass.connected == Melsazo.DLMS.ConnectResult.Result_Succ)
+            if (deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -364,7 +364,7 @@ namespace SmartSet.Forms.Opal
             {
                 try
                 {
-                    if (deviceClass.connected == Melsazo.DLMS.ConnectResult.Result_Succ)
+                    if (deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         // Drops an open session so that the test always measures a fresh connect.
                         // Otherwise the open session is reused and returned as is.
@@ -388,7 +388,7 @@ namespace SmartSet.Forms.Opal
 
                     RecvSubFormMessageState("Connect to Meter ......", en_state.en_normal);
                     connectResult = Connect(deviceClass);
-                    if (connectResult == Melsazo.DLMS.ConnectResult.Result_Succ)
+                    if (connectResult == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         break;
@@ -469,10 +469,10 @@ namespace SmartSet.Forms.Opal
 
                 // Connects only if no session is open. With bAutoDisconnectReconnect true that is
                 // every cycle.
-                if (deviceClass.connected != Melsazo.DLMS.ConnectResult.Result_Succ)
+                if (deviceClass.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     var ok = ConnectMeter();
-                    if (ok != Melsazo.DLMS.ConnectResult.Result_Succ)
+                    if (ok != Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         // Writes a failure end tag to both logs so a failed cycle can be found by
                         // searching the files.
@@ -1835,7 +1835,7 @@ namespace SmartSet.Forms.Opal
                     DeviceConnect(device);
 
                     ret = Global._connected = device.connected;
-                    if (ret == Melsazo.DLMS.ConnectResult.Result_Succ)
+                    if (ret == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         // Fills in the current key when it is still empty after connecting, which
                         // is the case when IsPublicConnFirst cleared it.

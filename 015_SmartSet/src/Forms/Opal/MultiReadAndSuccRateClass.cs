@@ -239,7 +239,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (deviceClass != null)
                 {
-                    if (deviceClass.connected == ConnectResult.CR_ESTABLISHED)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         info.iConnected = 1;
                     }
@@ -330,7 +330,7 @@ namespace SmartSet.Forms.Opal
                         deviceClass.DisConnect(dlmsOper);
                     }
                     result = this.Connect(deviceClass);
-                    if (result == Melsazo.DLMS.ConnectResult.CR_ESTABLISHED)
+                    if (result == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
 
@@ -443,7 +443,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                if (deviceClass != null && deviceClass.connected != Melsazo.DLMS.ConnectResult.CR_ESTABLISHED)
+                if (deviceClass != null && deviceClass.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     this.autoConnReadRetryTimes++;
                     if (this.autoConnReadRetryTimes > RepeatedlyReadTimes)
@@ -1265,7 +1265,7 @@ namespace SmartSet.Forms.Opal
 
                     // The result is also published to Global._connected.
                     result = Global._connected = device.connected;
-                    if (result == ConnectResult.CR_ESTABLISHED)
+                    if (result == ConnectResult.ConnectOk)
                     {
                         if (string.IsNullOrEmpty(dlmsOper.GetClassDLMS.CurrentUsingKey))
                         {

@@ -428,7 +428,7 @@ namespace SmartSet.Forms.Opal
         protected void Disonnectmeter()
         {
             // Nothing is sent when no session is marked open, and the icon is not changed.
-            if (this.deviceClass.connected == ConnectResult.enmConnSuccess)
+            if (this.deviceClass.connected == ConnectResult.ConnectOk)
             {
                 this.RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -526,7 +526,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                if (this.deviceClass.connected == ConnectResult.enmConnSuccess)
+                if (this.deviceClass.connected == ConnectResult.ConnectOk)
                 {
                     this.info.iConnected = 1;
                 }
@@ -705,7 +705,7 @@ namespace SmartSet.Forms.Opal
 
                     // Any session still marked open is closed before a new one is made, so two
                     // sessions never overlap on the same DeviceClass.
-                    if (deviceClass.connected == ConnectResult.enmConnSuccess)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         deviceClass.DisConnect(dlmsOper);
                     }
@@ -716,7 +716,7 @@ namespace SmartSet.Forms.Opal
                     }
 
                     connected = Connect(deviceClass);
-                    if (connected == ConnectResult.enmConnSuccess)
+                    if (connected == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -765,7 +765,7 @@ namespace SmartSet.Forms.Opal
                 }
 
                 ConnectResult connected = ConnectResult.enmConnFail;
-                if (deviceClass.connected != ConnectResult.enmConnSuccess)
+                if (deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     connected = ConnectMeter();
                 }
@@ -779,7 +779,7 @@ namespace SmartSet.Forms.Opal
                     }
                     else
                     {
-                        connected = ConnectResult.enmConnSuccess;
+                        connected = ConnectResult.ConnectOk;
                     }
                 }
 
@@ -790,7 +790,7 @@ namespace SmartSet.Forms.Opal
                     return;
                 }
 
-                if (connected == ConnectResult.enmConnSuccess)
+                if (connected == ConnectResult.ConnectOk)
                 {
                     // A read is started only on the pass where ResumeCount is 0. On any later pass
                     // a successful connection leads to another recursive pass, not to Read().
@@ -873,7 +873,7 @@ namespace SmartSet.Forms.Opal
                     // users of Global.
                     connected = Global._connected = device.connected;
 
-                    if (connected == ConnectResult.enmConnSuccess)
+                    if (connected == ConnectResult.ConnectOk)
                     {
                         // If no key was chosen before connecting, as in the public-first case, one
                         // is taken from the connected device.

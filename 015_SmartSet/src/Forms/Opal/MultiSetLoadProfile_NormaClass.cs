@@ -392,7 +392,7 @@ namespace SmartSet.Forms.Opal
         }
         protected void Disonnectmeter()
         {
-            if (deviceClass.connected == ConnectResult.Connect_OK)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -497,7 +497,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                if (deviceClass.connected == ConnectResult.Connect_OK)
+                if (deviceClass.connected == ConnectResult.ConnectOk)
                 {
                     info.iConnected = 1;
                 }
@@ -645,13 +645,13 @@ namespace SmartSet.Forms.Opal
                         }
                     }
                     // Drops a stale session before opening a new one.
-                    if (deviceClass.connected == ConnectResult.Connect_OK)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         deviceClass.DisConnect(dlmsOper);
                     }
 
                     bSucc = Connect(deviceClass);
-                    if (bSucc == ConnectResult.Connect_OK)
+                    if (bSucc == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -708,7 +708,7 @@ namespace SmartSet.Forms.Opal
                      ConnectResult bSucc = ConnectResult.Connect_NULL;
 
                     /////////check meter connected flag.////////
-                    if (deviceClass.connected != ConnectResult.Connect_OK)
+                    if (deviceClass.connected != ConnectResult.ConnectOk)
                     {
                         bSucc = ConnectMeter();
                     }
@@ -721,10 +721,10 @@ namespace SmartSet.Forms.Opal
                             bSucc = ConnectMeter();
                         }
                         else
-                            bSucc = ConnectResult.Connect_OK;
+                            bSucc = ConnectResult.ConnectOk;
                     }
 
-                    if (bSucc == ConnectResult.Connect_OK)
+                    if (bSucc == ConnectResult.ConnectOk)
                     {
                         // Set runs only on the first pass. A later successful connect shows a
                         // warning and recurses, spending another attempt.
@@ -839,7 +839,7 @@ namespace SmartSet.Forms.Opal
 
                     Console.WriteLine("3:" + (string.IsNullOrEmpty(dlmsOper.GetClassDLMS.DefaultAKey) ? "" : "****")); 
 
-                    if (bResult == ConnectResult.Connect_OK)
+                    if (bResult == ConnectResult.ConnectOk)
                     {
                         // In public mode the key was cleared before connecting, so it is filled in
                         // here once the link is up.

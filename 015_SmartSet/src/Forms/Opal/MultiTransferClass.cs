@@ -387,7 +387,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         protected void Disonnectmeter()
         {
-            if (deviceClass.connected == ConnectResult.SUCCESS)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
 
@@ -500,7 +500,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                if (deviceClass.connected == ConnectResult.SUCCESS)
+                if (deviceClass.connected == ConnectResult.ConnectOk)
                 {
                     info.iConnected = 1;
                 }
@@ -814,7 +814,7 @@ namespace SmartSet.Forms.Opal
 
                     // A stale session marked as connected is closed first, so the new connect
                     // starts from a clean state.
-                    if (deviceClass.connected == ConnectResult.SUCCESS)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         deviceClass.DisConnect(dlmsOper);
                     }
@@ -826,7 +826,7 @@ namespace SmartSet.Forms.Opal
 
                     ret = Connect(deviceClass);
 
-                    if (ret == ConnectResult.SUCCESS)
+                    if (ret == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -899,7 +899,7 @@ namespace SmartSet.Forms.Opal
 
                 // A connection that is flagged as open may have dropped silently, so it is probed
                 // with a meter read. Only a live link skips reconnecting.
-                if (deviceClass.connected != ConnectResult.SUCCESS)
+                if (deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ret = ConnectMeter();
                 }
@@ -909,12 +909,12 @@ namespace SmartSet.Forms.Opal
                 }
                 else
                 {
-                    ret = ConnectResult.SUCCESS;
+                    ret = ConnectResult.ConnectOk;
                 }
                 
                 #endregion
                 
-                if (ret == ConnectResult.SUCCESS)
+                if (ret == ConnectResult.ConnectOk)
                 {
                     // Count 0 means the first pass, where there is nothing to resume. On later
                     // passes the meter's transfer status decides whether to resume or to start the
@@ -1045,7 +1045,7 @@ namespace SmartSet.Forms.Opal
                     // outside this instance.
                     ret = Global._connected = device.connected;
                     Console.WriteLine("3:");
-                    if (ret == ConnectResult.SUCCESS)
+                    if (ret == ConnectResult.ConnectOk)
                     {
                         // When no key was selected during connect, one is filled in from the
                         // meter's stored keys.

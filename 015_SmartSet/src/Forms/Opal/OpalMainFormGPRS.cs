@@ -208,7 +208,7 @@ namespace SmartSet.Forms.Opal
                 {
                     // If the connect fails, the tool does not open. No extra message is shown
                     // here.
-                    if (Connectmeter(CurrentItem, "") != ConnectResult.Success)
+                    if (Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                     {
                         return;
                     }
@@ -231,7 +231,7 @@ namespace SmartSet.Forms.Opal
                     }
                     else
                     {
-                        if (Connectmeter(CurrentItem, "") != ConnectResult.Success)
+                        if (Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                         {
                             return;
                         }
@@ -413,7 +413,7 @@ namespace SmartSet.Forms.Opal
                 // check tool.
                 if (CurrentItem.ImageIndex != 5)
                 {
-                    if (Connectmeter(CurrentItem, "") != ConnectResult.Success)
+                    if (Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                     {
                         return;
                     }
@@ -430,7 +430,7 @@ namespace SmartSet.Forms.Opal
                     }
                     else
                     {
-                        if (Connectmeter(CurrentItem, "") != ConnectResult.Success)
+                        if (Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                         {
                             return;
                         }
@@ -3095,7 +3095,7 @@ namespace SmartSet.Forms.Opal
                 if (device != null)
                 {
                     // Uses the device's own connection state, not the global DLMS Connected flag.
-                    if (device.connected != ConnectResult.Success)
+                    if (device.connected != ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Please Connect to Meter at first.", en_state.en_warning);
                         return;
@@ -3157,7 +3157,7 @@ namespace SmartSet.Forms.Opal
 
                 if (device != null)
                 {
-                    if (device.connected != ConnectResult.Success)
+                    if (device.connected != ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Please Connect to Meter at first.", en_state.en_warning);
                         return;
@@ -3906,7 +3906,7 @@ namespace SmartSet.Forms.Opal
             base.contextMenuStrip1_Opening(sender, e);
             // selDevice reports Success only after a connect, so the menu stays disabled for a
             // device that was never connected.
-            Menu_ModifyOptionAfterConnect.Enabled = (selDevice != null && selDevice.connected == ConnectResult.Success);
+            Menu_ModifyOptionAfterConnect.Enabled = (selDevice != null && selDevice.connected == ConnectResult.ConnectOk);
         }
         /// <summary>
         /// Chooses the configuration form. It returns null when nothing is selected, when the
@@ -4004,7 +4004,7 @@ namespace SmartSet.Forms.Opal
         {
             toolbtn_read.Enabled = selDevice != null && selDevice.DeviceType == EN_DeviceType.dt_Concentrator;
             toolbtn_readall.Enabled = false;
-            toolbtn_command.Enabled = (selDevice != null) && (selDevice.connected == ConnectResult.Success) && selDevice.DeviceType == EN_DeviceType.dt_Concentrator;
+            toolbtn_command.Enabled = (selDevice != null) && (selDevice.connected == ConnectResult.ConnectOk) && selDevice.DeviceType == EN_DeviceType.dt_Concentrator;
             if (Global.isSimpleVersion || Global.IsCetus02BEVVersion || Global.IsCetus02ETSVersion)
             {
                 toolbtn_command.Enabled = true;
@@ -4018,7 +4018,7 @@ namespace SmartSet.Forms.Opal
         {
             toolbtn_config.Enabled = true; 
             if (Global .isSimpleVersion)
-                toolbtn_config.Enabled = (selDevice != null) && (selDevice.connected == ConnectResult.Success || this.isLoadConfigFile == true);
+                toolbtn_config.Enabled = (selDevice != null) && (selDevice.connected == ConnectResult.ConnectOk || this.isLoadConfigFile == true);
         }
         /// <summary>
         /// Chooses the option form class. The HLS67 general-protection flag wins over all edition

@@ -117,12 +117,12 @@ namespace SmartSet.Forms.TUNA
                 // An already connected meter returns its existing state without reconnecting.
                 DisonnectPrevConnMeter(obj);
                 res = obj.meter.connected;
-                if (res == ConnectResult.CONN_SUCC)
+                if (res == ConnectResult.ConnectOk)
                     return res;
 
                 RecvSubFormMessage(Const.S_Conning);
                 res = obj.meter.PublicConnect(this.dlmsOper);
-                if (res != ConnectResult.CONN_SUCC)
+                if (res != ConnectResult.ConnectOk)
                 {
                     SetItemImage();
                     RecvSubFormMessageState(Const.S_ConnFail + ": Public Connect Fail", en_state.en_error);

@@ -208,7 +208,7 @@ namespace SmartSet.Forms.Tallenor
                         // retry uses it; it is saved to the database only after the connection
                         // succeeds.
                         dlmsOper.GetClassDLMS.CurrentUsingKey = enterform.acskey;
-                        if (Connect(item) == ConnectResult.Success)
+                        if (Connect(item) == ConnectResult.ConnectOk)
                         {
                             this.SaveMeterKeyToDB(listObj.meter, meth, enterform.acskey);
                         }

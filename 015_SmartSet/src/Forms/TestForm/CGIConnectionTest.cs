@@ -146,7 +146,7 @@ namespace SmartSet.Forms.TestForm
             if (deviceClass != null)
             {
                 deviceClass.CGIDeviceDisconnect(dlmsOper);
-                if (deviceClass.connected != ConnectResult.ok)
+                if (deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ShowStatusText(Const.S_DisconnSucc);
                 }
@@ -274,8 +274,8 @@ namespace SmartSet.Forms.TestForm
                 ShowMessage(index, "Send connection request");
                 // The result stored in Global._connected comes from the DLMS layer, but success
                 // below is judged by deviceClass.connected.
-                Global._connected = dlmsOper.GetClassDLMS.Connected? ConnectResult.ok : ConnectResult.islocked ; 
-                if (deviceClass.connected == ConnectResult.ok)
+                Global._connected = dlmsOper.GetClassDLMS.Connected? ConnectResult.ConnectOk : ConnectResult.islocked ; 
+                if (deviceClass.connected == ConnectResult.ConnectOk)
                 {
                     ShowStatusText(Const.S_ConnSucc);
                     ShowMessage(index,"connection Ok");

@@ -253,9 +253,9 @@ namespace SmartSet
         /// Sections of the program's .config whose children make the configure, read and command
         /// trees (ConfigForm, MeterRead, MeterAllForm).
         /// </summary>
-        public const string Sys_Config = "Sys_Config";
-        public const string Sys_Read = "Sys_Read";
-        public const string Sys_Command = "Sys_Command";
+        public const string Sys_Config = "Config";
+        public const string Sys_Read = "Read";
+        public const string Sys_Command = "Command";
         public static string LoginName;
         public static string DeviceNo;
         public static List<AccessRight.FunctionClass> functionList;

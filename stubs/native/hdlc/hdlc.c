@@ -1,6 +1,7 @@
 /* Stands in for HDLC.dll (the DllImports of 010/src/HDLCAPI.cs): the HDLC link layer of IEC 62056-46 (SNRM/UA with
    parameter negotiation, I-frames with segmentation, RR, DISC/DM, UI) and the IEC 62056-21 mode E opening, on the
    serial port whose fd is CommPortParameters.HCom (see ../kernel32). */
+#include <errno.h>
 #include <poll.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -108,27 +109,43 @@ static void set_port(int fd, int baud, int sevenEven)
     tcsetattr(fd, TCSANOW, &t);
 }
 
+/* The runtime's signals (Mono's GC) break off sleeps, polls and reads: each is taken up again. */
 static void sleep_ms(int ms)
 {
     struct timespec ts = { ms / 1000, (long)(ms % 1000) * 1000000 };
-    if (ms > 0)
-        nanosleep(&ts, NULL);
+    while (ms > 0 && nanosleep(&ts, &ts) != 0 && errno == EINTR)
+        ;
+}
+
+static long now_ms(void)
+{
+    struct timespec ts;
+    clock_gettime(CLOCK_MONOTONIC, &ts);
+    return ts.tv_sec * 1000L + ts.tv_nsec / 1000000;
 }
 
 static int read_byte(int fd, int timeoutMs)
 {
     struct pollfd pfd = { fd, POLLIN, 0 };
+    long end = now_ms() + timeoutMs;
     unsigned char c;
-    if (poll(&pfd, 1, timeoutMs) <= 0 || read(fd, &c, 1) != 1)
+    int r;
+    do {
+        pfd.revents = 0;
+        r = poll(&pfd, 1, (int)(end - now_ms() > 0 ? end - now_ms() : 0));
+    } while (r < 0 && errno == EINTR);
+    if (r <= 0)
         return -1;
-    return c;
+    while ((r = (int)read(fd, &c, 1)) < 0 && errno == EINTR)
+        ;
+    return r == 1 ? c : -1;
 }
 
 static int put(TKFHDLCInstanceParameters *inst, const void *data, int n, int binary)
 {
     int done = 0, w;
-    while (done < n && (w = (int)write(FD, (const char *)data + done, n - done)) > 0)
-        done += w;
+    while (done < n && ((w = (int)write(FD, (const char *)data + done, n - done)) > 0 || (w < 0 && errno == EINTR)))
+        done += w > 0 ? w : 0;
     if (P->SentStringCallBack)
         P->SentStringCallBack(data, n, binary);
     if (inst->CommPortParameters.Echoing) /* the line hands back what was sent: drop it */
@@ -338,7 +355,8 @@ static int iec_opening(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
     n = snprintf(line, sizeof line, "\x06" "2%c2\r\n", '0' + z);
     if (put(inst, line, n, 0) != 0)
         return fail(err, HDLC_COMM_ERROR, "Write to the port failed");
-    tcdrain(FD);
+    while (tcdrain(FD) != 0 && errno == EINTR)
+        ;
     sleep_ms(iec->SwapBaudDelay);
     LINK->baud = rates[z];
     set_port(FD, rates[z], 0);

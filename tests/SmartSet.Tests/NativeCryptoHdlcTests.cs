@@ -1,0 +1,407 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    /// <summary>
+    /// The native replacements (stubs/native) through P/Invoke declarations written as 010's DllImports
+    /// (EAAESInterface.cs, HDLCAPI.cs, PhysicalAPI.cs) are.
+    /// </summary>
+    public class NativeCryptoHdlcTests
+    {
+        static class EA
+        {
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "CloseEncryptHandle")]
+            public static extern int CloseHandle(ref IntPtr hObj);
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "EncryptData_AES")]
+            public static extern int AESEncryptData(ref IntPtr hObj, int aesMode, IntPtr key, IntPtr iv, IntPtr plainBuf,
+                UInt32 bufLen, ref IntPtr encryptBuf, ref UInt32 encryptLen);
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "AES_CMAC_Data")]
+            public static extern int AES_CMAC_Data(ref IntPtr hObj, IntPtr key, IntPtr data, int dataLength, ref IntPtr mac);
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "GCM_Encrypt_Packet")]
+            public static extern int GCMEncryptData(ref IntPtr hObj, IntPtr key, int keyLen, IntPtr iv, int ivLen,
+                IntPtr plainBuf, int bufLen, IntPtr aadBuf, int addLen, ref IntPtr cipherBuf, ref IntPtr tag, int tagLen);
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "GCM_Decrypt_Packet")]
+            public static extern int GCMDecryptData(ref IntPtr hObj, IntPtr key, int keyLen, IntPtr iv, int ivLen,
+                IntPtr cipherBuf, int cipherLen, IntPtr aadBuf, int addLen, ref IntPtr plainBuf, ref IntPtr tag, int tagLen);
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "SHA1_Compute")]
+            public static extern int SHA1Compute(ref IntPtr hObj, IntPtr buf, UInt32 bufLen, ref IntPtr md5Dig, ref Int32 digSize);
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "AES_Wrap_Key")]
+            public static extern int AESWrapKey(ref IntPtr hObj, IntPtr keyPtr, IntPtr ivPtr, ref IntPtr wrapedPtr, IntPtr dataPtr);
+            [DllImport("EncryptAlgorithm.dll", EntryPoint = "AES_Unwrap_Key")]
+            public static extern int AESUnwrapKey(ref IntPtr hObj, IntPtr keyPtr, IntPtr ivPtr, ref IntPtr unwrapedPtr, IntPtr dataPtr);
+        }
+
+        static byte[] Hex(string s) => Enumerable.Range(0, s.Length / 2).Select(i => Convert.ToByte(s.Substring(i * 2, 2), 16)).ToArray();
+
+        static IntPtr In(string hex)
+        {
+            if (hex == null) return IntPtr.Zero;
+            byte[] b = Hex(hex);
+            IntPtr p = Marshal.AllocHGlobal(Math.Max(b.Length, 1));
+            Marshal.Copy(b, 0, p, b.Length);
+            return p;
+        }
+
+        static string Out(IntPtr p, int n)
+        {
+            byte[] b = new byte[n];
+            Marshal.Copy(p, b, 0, n);
+            return BitConverter.ToString(b).Replace("-", "");
+        }
+
+        static string Aes(int mode, string key, string iv, string plain)
+        {
+            IntPtr h = IntPtr.Zero, o = IntPtr.Zero;
+            uint n = 0;
+            Assert.Equal(0, EA.AESEncryptData(ref h, mode, In(key), In(iv), In(plain), (uint)plain.Length / 2, ref o, ref n));
+            string r = Out(o, (int)n);
+            EA.CloseHandle(ref h);
+            return r;
+        }
+
+        [Fact]
+        public void Aes_EcbAsTheHlsModeAndCbc_MatchFips197AndSp80038a()
+        {
+            // FIPS-197 C.1 through mode 4 (no IV: the HLS challenge), SP 800-38A F.2.1 through mode 1.
+            Assert.Equal("69C4E0D86A7B0430D8CDB78070B4C55A", Aes(4, "000102030405060708090A0B0C0D0E0F", null, "00112233445566778899AABBCCDDEEFF"));
+            Assert.Equal("7649ABAC8119B246CEE98E9B12E9197D", Aes(1, "2B7E151628AED2A6ABF7158809CF4F3C", "000102030405060708090A0B0C0D0E0F", "6BC1BEE22E409F96E93D7E117393172A"));
+        }
+
+        [Fact]
+        public void Gcm_EncryptsAndDecipherHandsBackTheTag_PerTheGcmSpecTestCases()
+        {
+            const string key = "FEFFE9928665731C6D6A8F9467308308", iv = "CAFEBABEFACEDBADDECAF888", aad = "FEEDFACEDEADBEEFFEEDFACEDEADBEEFABADDAD2";
+            const string plain = "D9313225F88406E5A55909C5AFF5269A86A7A9531534F7DA2E4C303D8A318A721C3C0C95956809532FCF0E2449A6B525B16AEDF5AA0DE657BA637B39";
+            const string cipher = "42831EC2217774244B7221B784D0D49CE3AA212F2C02A4E035C17E2329ACA12E21D514B25466931C7D8F6A5AAC84AA051BA30B396A0AAC973D58E091";
+            IntPtr h = IntPtr.Zero, o = IntPtr.Zero, t = IntPtr.Zero;
+            Assert.Equal(0, EA.GCMEncryptData(ref h, In(key), 16, In(iv), 12, In(plain), 60, In(aad), 20, ref o, ref t, 12));
+            Assert.Equal(cipher, Out(o, 60));
+            Assert.Equal("5BC94FBC3221A5DB94FAE95A", Out(t, 12)); // Test Case 4's tag, cut to DLMS's 12 bytes
+            EA.CloseHandle(ref h);
+            Assert.Equal(0, EA.GCMDecryptData(ref h, In(key), 16, In(iv), 12, In(cipher), 60, In(aad), 20, ref o, ref t, 12));
+            Assert.Equal(plain, Out(o, 60));
+            Assert.Equal("5BC94FBC3221A5DB94FAE95A", Out(t, 12));
+            EA.CloseHandle(ref h);
+            // No plain text at all (GMAC, as the HLS authentication calls it): Test Case 1.
+            Assert.Equal(0, EA.GCMEncryptData(ref h, In("00000000000000000000000000000000"), 16, In("000000000000000000000000"), 12,
+                IntPtr.Zero, 0, IntPtr.Zero, 0, ref o, ref t, 12));
+            Assert.Equal("58E2FCCEFA7E3061367F1D57", Out(t, 12));
+            Assert.Equal(0, EA.CloseHandle(ref h));
+            Assert.Equal(IntPtr.Zero, h);
+        }
+
+        [Fact]
+        public void Cmac_MatchesRfc4493()
+        {
+            IntPtr h = IntPtr.Zero, mac = IntPtr.Zero;
+            Assert.Equal(0, EA.AES_CMAC_Data(ref h, In("2B7E151628AED2A6ABF7158809CF4F3C"), In("6BC1BEE22E409F96E93D7E117393172A"), 16, ref mac));
+            Assert.Equal("070A16B46B4D4144F79BDD9DD04A287C", Out(mac, 16));
+        }
+
+        [Fact]
+        public void KeyWrap_MatchesRfc3394AndUnwrapRefusesAForgedKey()
+        {
+            IntPtr h = IntPtr.Zero, o = IntPtr.Zero, kek = In("000102030405060708090A0B0C0D0E0F");
+            Assert.Equal(24, EA.AESWrapKey(ref h, kek, IntPtr.Zero, ref o, In("00112233445566778899AABBCCDDEEFF")));
+            Assert.Equal("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5", Out(o, 24));
+            EA.CloseHandle(ref h);
+            Assert.True(EA.AESUnwrapKey(ref h, kek, IntPtr.Zero, ref o, In("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5")) > 0);
+            Assert.Equal("00112233445566778899AABBCCDDEEFF", Out(o, 16));
+            EA.CloseHandle(ref h);
+            Assert.Equal(0, EA.AESUnwrapKey(ref h, kek, IntPtr.Zero, ref o, In("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE6")));
+            EA.CloseHandle(ref h);
+        }
+
+        [Fact]
+        public void Sha1_MatchesFips180()
+        {
+            IntPtr h = IntPtr.Zero, d = IntPtr.Zero;
+            int n = 0;
+            Assert.Equal(0, EA.SHA1Compute(ref h, In("616263"), 3, ref d, ref n));
+            Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", Out(d, n));
+            EA.CloseHandle(ref h);
+        }
+
+        // ---- HDLC over a pty pair: the declarations of HDLCAPI.cs and PhysicalAPI.cs ----
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        struct THDLCErrorInfo
+        {
+            internal int ErrorKind;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            internal string ErrorMessage;
+        }
+
+        struct TCommPortParameters
+        {
+            internal int Echoing;
+            internal IntPtr HCom;
+        }
+
+        struct THDLCParameters
+        {
+            internal ushort ClientMACAddress;
+            internal int ServerAddressSize;
+            internal ushort ServerUpperMACAddressValue;
+            internal ushort ServerLowerMACAddressValue;
+            internal int ResponseTimeout;
+            internal int InterFrameTimeOut;
+            internal int InactivityTimeout;
+            internal int DiscToNDMTimeout;
+            internal int Baud;
+            internal int Parity;
+            internal int OpeningUsesIEC;
+            internal IntPtr SentStringCallBack;
+            internal IntPtr ReceivedStringCallBack;
+            internal IntPtr StateChangedCallBack;
+            internal bool PollingThreadTerminate;
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        struct TIECParameters
+        {
+            internal int OpeningBaud;
+            internal int MaxBaud;
+            internal int SwapBaudDelay;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+            internal string ModeEDeviceAddress;
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        struct TKFHDLCInstanceParameters
+        {
+            internal THDLCParameters HDLCParameters;
+            internal TIECParameters IECParameters;
+            internal TCommPortParameters CommPortParameters;
+            internal IntPtr HDLCObject;
+            internal IntPtr IECObject;
+            internal IntPtr CommPortObject;
+        }
+
+        delegate void DataLinkStateChange(int stateCode);
+
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_CreateInstance")]
+        static extern void KFHDLC_CreateInstance(ref TKFHDLCInstanceParameters hParam);
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_DestroyInstance")]
+        static extern void KFHDLC_DestroyInstance(ref TKFHDLCInstanceParameters hParam);
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_Connect")]
+        static extern void KFHDLC_Connect(ref TKFHDLCInstanceParameters hParam, ref THDLCErrorInfo hErrInfo);
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_Disconnect")]
+        static extern void KFHDLC_Disconnect(ref TKFHDLCInstanceParameters hParam, ref THDLCErrorInfo hErrInfo);
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_SendReceive")]
+        static extern void KFHDLC_SendReceive(ref TKFHDLCInstanceParameters Instance, IntPtr OutData, int OutDataSize, ref IntPtr InData, ref THDLCErrorInfo ErrInfo);
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_BufferData")]
+        static extern IntPtr KFHDLC_BufferData(IntPtr Buffer);
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_BufferSize")]
+        static extern int KFHDLC_BufferSize(IntPtr Buffer);
+        [DllImport("HDLC.dll", EntryPoint = "KFHDLC_BufferRelease")]
+        static extern void KFHDLC_BufferRelease(ref IntPtr Buffer);
+        [DllImport("kernel32.dll", EntryPoint = "CreateFile")]
+        static extern IntPtr CreatePortHandle(string FileName, uint DesiredAccess, uint ShareMode, int NotUse,
+            uint CreationDisposition, uint FlagsAndAttributes, int Tmp);
+        [DllImport("kernel32.dll", EntryPoint = "CloseHandle", CharSet = CharSet.Auto)]
+        static extern bool ClosePortHandle(IntPtr Handle);
+
+        [DllImport("libc")] static extern int posix_openpt(int flags);
+        [DllImport("libc")] static extern int grantpt(int fd);
+        [DllImport("libc")] static extern int unlockpt(int fd);
+        [DllImport("libc")] static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] static extern IntPtr read(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>CRC-16 of IEC 62056-46, written here from the standard to check the library's frames.</summary>
+        static ushort Crc(IList<byte> b, int from, int count)
+        {
+            int c = 0xFFFF;
+            for (int i = from; i < from + count; i++)
+            {
+                c ^= b[i];
+                for (int k = 0; k < 8; k++) c = (c & 1) != 0 ? (c >> 1) ^ 0x8408 : c >> 1;
+            }
+            return (ushort)~c;
+        }
+
+        /// <summary>The meter's side on the pty master: checks each frame the library sends and answers it.</summary>
+        sealed class Meter
+        {
+            static readonly byte[] Client = { 0x21 }, Server = { 0x00, 0x02, 0x00, 0x23 }; // client 16; server 1/17 in 4 bytes
+            readonly int fd;
+            public Exception Error;
+            public string IecRequest, IecAck;
+            public byte[] Request;
+            int vs, vr;
+
+            public Meter(int fd) { this.fd = fd; }
+
+            byte Byte()
+            {
+                byte[] b = new byte[1];
+                for (int tries = 0; tries < 100; tries++) // a signal of the runtime may break a read off
+                    if ((long)read(fd, b, (IntPtr)1) == 1) return b[0];
+                throw new Exception("pty closed");
+            }
+
+            string Line()
+            {
+                string s = "";
+                while (!s.EndsWith("\n")) s += (char)Byte();
+                return s;
+            }
+
+            void Send(byte[] b) => write(fd, b, (IntPtr)b.Length);
+
+            public (int ctrl, byte[] info, bool seg) Frame()
+            {
+                while (Byte() != 0x7E) { }
+                var f = new List<byte> { 0x7E };
+                byte c;
+                while ((c = Byte()) == 0x7E) { }
+                f.Add(c);
+                int len = ((c & 7) << 8) | Byte();
+                f.Add((byte)(len & 0xFF));
+                while (f.Count < len + 2) f.Add(Byte());
+                if ((c & 0xF0) != 0xA0 || f[len + 1] != 0x7E) throw new Exception("bad frame format");
+                if (!f.Skip(3).Take(5).SequenceEqual(Server.Concat(Client))) throw new Exception("bad addresses");
+                if (Crc(f, 1, len - 2) != (f[len - 1] | f[len] << 8)) throw new Exception("bad FCS");
+                byte[] info = f.Skip(11).Take(len - 12).ToArray();
+                if (info.Length > 0 && Crc(f, 1, 8) != (f[9] | f[10] << 8)) throw new Exception("bad HCS");
+                return (f[8], info, (c & 0x08) != 0);
+            }
+
+            void Reply(int ctrl, byte[] info, bool seg)
+            {
+                var f = new List<byte> { 0, 0 };
+                f.AddRange(Client);
+                f.AddRange(Server);
+                f.Add((byte)ctrl);
+                if (info.Length > 0)
+                {
+                    f.AddRange(new byte[2]);
+                    f.AddRange(info);
+                }
+                f.AddRange(new byte[2]);
+                f[0] = (byte)(0xA0 | (seg ? 0x08 : 0) | (f.Count >> 8));
+                f[1] = (byte)f.Count;
+                if (info.Length > 0)
+                {
+                    ushort h = Crc(f, 0, 8);
+                    f[8] = (byte)h; f[9] = (byte)(h >> 8);
+                }
+                ushort s = Crc(f, 0, f.Count - 2);
+                f[f.Count - 2] = (byte)s; f[f.Count - 1] = (byte)(s >> 8);
+                Send(new byte[] { 0x7E }.Concat(f).Concat(new byte[] { 0x7E }).ToArray());
+            }
+
+            public void Run(byte[] answer)
+            {
+                try
+                {
+                    // IEC 62056-21 opening: the meter offers 19200 ('6'); the client's MaxBaud caps it at 9600 ('5').
+                    IecRequest = Line();
+                    Send(System.Text.Encoding.ASCII.GetBytes("/ABC6\\2METER\r\n"));
+                    IecAck = Line();
+
+                    var snrm = Frame();
+                    if (snrm.ctrl != 0x93 || snrm.info[0] != 0x81) throw new Exception("SNRM expected");
+                    // UA: the meter sends at most 20 and takes at most 40 bytes per information field.
+                    Reply(0x73, Hex("818012050114060128070400000001080400000001"), false);
+
+                    var req = new List<byte>();
+                    for (;;)
+                    {
+                        var f = Frame();
+                        if ((f.ctrl & 1) != 0 || ((f.ctrl >> 1) & 7) != vr) throw new Exception("I-frame expected");
+                        if (f.info.Length > 40) throw new Exception("segment above the negotiated size");
+                        vr = (vr + 1) & 7;
+                        req.AddRange(f.info);
+                        if (!f.seg) break;
+                        Reply(vr << 5 | 0x11, new byte[0], false); // RR
+                    }
+                    Request = req.ToArray();
+
+                    byte[] all = Hex("E6E700").Concat(answer).ToArray();
+                    for (int pos = 0; pos < all.Length; pos += 20)
+                    {
+                        bool seg = pos + 20 < all.Length;
+                        Reply(vr << 5 | 0x10 | vs << 1, all.Skip(pos).Take(20).ToArray(), seg);
+                        vs = (vs + 1) & 7;
+                        if (seg && Frame().ctrl != (vs << 5 | 0x11)) throw new Exception("RR expected");
+                    }
+
+                    if (Frame().ctrl != 0x53) throw new Exception("DISC expected");
+                    Reply(0x73, new byte[0], false);
+                }
+                catch (Exception ex)
+                {
+                    Error = ex;
+                }
+            }
+        }
+
+        [Fact]
+        public void Hdlc_OpensByIecThenSnrmUaAndSegmentedIFramesThenDisc_OverAPty()
+        {
+            int master = posix_openpt(0x102); // O_RDWR | O_NOCTTY
+            Assert.True(master > 0 && grantpt(master) == 0 && unlockpt(master) == 0);
+            Environment.SetEnvironmentVariable("SMARTSET_COM9", Marshal.PtrToStringAnsi(ptsname(master)));
+            IntPtr port = CreatePortHandle("\\\\.\\COM9", 0xC0000000, 0, 0, 3, 0x00000080, 0);
+            Assert.NotEqual(-1, port.ToInt32());
+
+            byte[] request = Enumerable.Range(0, 100).Select(i => (byte)i).ToArray();
+            byte[] answer = Enumerable.Range(0, 47).Select(i => (byte)(200 - i)).ToArray();
+            var meter = new Meter(master);
+            var peer = new Thread(() => meter.Run(answer)) { IsBackground = true };
+            peer.Start();
+
+            var states = new List<int>();
+            DataLinkStateChange onState = states.Add;
+            var inst = new TKFHDLCInstanceParameters
+            {
+                HDLCParameters = new THDLCParameters
+                {
+                    ClientMACAddress = 16, ServerAddressSize = 4, ServerUpperMACAddressValue = 1, ServerLowerMACAddressValue = 17,
+                    ResponseTimeout = 3000, InterFrameTimeOut = 500, InactivityTimeout = 20000, DiscToNDMTimeout = 3000,
+                    Baud = 9600, OpeningUsesIEC = 1, StateChangedCallBack = Marshal.GetFunctionPointerForDelegate(onState),
+                },
+                IECParameters = new TIECParameters { OpeningBaud = 300, MaxBaud = 9600, SwapBaudDelay = 10, ModeEDeviceAddress = "12345678" },
+                CommPortParameters = new TCommPortParameters { HCom = port },
+            };
+            var err = new THDLCErrorInfo();
+            KFHDLC_CreateInstance(ref inst);
+            Assert.NotEqual(IntPtr.Zero, inst.HDLCObject);
+
+            KFHDLC_Connect(ref inst, ref err);
+            Assert.True(err.ErrorKind == 0, err.ErrorMessage + " " + meter.Error);
+
+            IntPtr outBuf = Marshal.AllocHGlobal(request.Length), inBuf = IntPtr.Zero;
+            Marshal.Copy(request, 0, outBuf, request.Length);
+            KFHDLC_SendReceive(ref inst, outBuf, request.Length, ref inBuf, ref err);
+            Assert.True(err.ErrorKind == 0, err.ErrorMessage + " " + meter.Error);
+            byte[] got = new byte[KFHDLC_BufferSize(inBuf)];
+            Marshal.Copy(KFHDLC_BufferData(inBuf), got, 0, got.Length);
+            KFHDLC_BufferRelease(ref inBuf);
+            Assert.Equal(IntPtr.Zero, inBuf);
+            Assert.Equal(answer, got);
+
+            KFHDLC_Disconnect(ref inst, ref err);
+            Assert.True(err.ErrorKind == 0, err.ErrorMessage + " " + meter.Error);
+            KFHDLC_DestroyInstance(ref inst);
+            Assert.True(ClosePortHandle(port));
+            Assert.True(peer.Join(5000));
+            close(master);
+            GC.KeepAlive(onState);
+
+            Assert.Null(meter.Error);
+            Assert.Equal("/?12345678!\r\n", meter.IecRequest);
+            Assert.Equal("\u0006252\r\n", meter.IecAck);
+            Assert.Equal(Hex("E6E600").Concat(request).ToArray(), meter.Request);
+            Assert.Equal(new[] { 1, 3 }, states);
+        }
+    }
+}

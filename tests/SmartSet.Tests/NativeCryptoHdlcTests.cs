@@ -3,128 +3,69 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
+using Melsazo.DLMS;
 using Xunit;
 
 namespace SmartSet.Tests
 {
     /// <summary>
-    /// The native replacements (stubs/native) through P/Invoke declarations written as 010's DllImports
-    /// (EAAESInterface.cs, HDLCAPI.cs, PhysicalAPI.cs) are.
+    /// The native replacements (stubs/native): EncryptAlgorithm.dll through 010's EncryptAlgorithm, HDLC.dll and the
+    /// kernel32 port calls through declarations written as HDLCAPI.cs and PhysicalAPI.cs (internal there) are.
     /// </summary>
     public class NativeCryptoHdlcTests
     {
-        static class EA
-        {
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "CloseEncryptHandle")]
-            public static extern int CloseHandle(ref IntPtr hObj);
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "EncryptData_AES")]
-            public static extern int AESEncryptData(ref IntPtr hObj, int aesMode, IntPtr key, IntPtr iv, IntPtr plainBuf,
-                UInt32 bufLen, ref IntPtr encryptBuf, ref UInt32 encryptLen);
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "AES_CMAC_Data")]
-            public static extern int AES_CMAC_Data(ref IntPtr hObj, IntPtr key, IntPtr data, int dataLength, ref IntPtr mac);
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "GCM_Encrypt_Packet")]
-            public static extern int GCMEncryptData(ref IntPtr hObj, IntPtr key, int keyLen, IntPtr iv, int ivLen,
-                IntPtr plainBuf, int bufLen, IntPtr aadBuf, int addLen, ref IntPtr cipherBuf, ref IntPtr tag, int tagLen);
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "GCM_Decrypt_Packet")]
-            public static extern int GCMDecryptData(ref IntPtr hObj, IntPtr key, int keyLen, IntPtr iv, int ivLen,
-                IntPtr cipherBuf, int cipherLen, IntPtr aadBuf, int addLen, ref IntPtr plainBuf, ref IntPtr tag, int tagLen);
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "SHA1_Compute")]
-            public static extern int SHA1Compute(ref IntPtr hObj, IntPtr buf, UInt32 bufLen, ref IntPtr md5Dig, ref Int32 digSize);
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "AES_Wrap_Key")]
-            public static extern int AESWrapKey(ref IntPtr hObj, IntPtr keyPtr, IntPtr ivPtr, ref IntPtr wrapedPtr, IntPtr dataPtr);
-            [DllImport("EncryptAlgorithm.dll", EntryPoint = "AES_Unwrap_Key")]
-            public static extern int AESUnwrapKey(ref IntPtr hObj, IntPtr keyPtr, IntPtr ivPtr, ref IntPtr unwrapedPtr, IntPtr dataPtr);
-        }
-
         static byte[] Hex(string s) => Enumerable.Range(0, s.Length / 2).Select(i => Convert.ToByte(s.Substring(i * 2, 2), 16)).ToArray();
 
-        static IntPtr In(string hex)
-        {
-            if (hex == null) return IntPtr.Zero;
-            byte[] b = Hex(hex);
-            IntPtr p = Marshal.AllocHGlobal(Math.Max(b.Length, 1));
-            Marshal.Copy(b, 0, p, b.Length);
-            return p;
-        }
-
-        static string Out(IntPtr p, int n)
-        {
-            byte[] b = new byte[n];
-            Marshal.Copy(p, b, 0, n);
-            return BitConverter.ToString(b).Replace("-", "");
-        }
-
-        static string Aes(int mode, string key, string iv, string plain)
-        {
-            IntPtr h = IntPtr.Zero, o = IntPtr.Zero;
-            uint n = 0;
-            Assert.Equal(0, EA.AESEncryptData(ref h, mode, In(key), In(iv), In(plain), (uint)plain.Length / 2, ref o, ref n));
-            string r = Out(o, (int)n);
-            EA.CloseHandle(ref h);
-            return r;
-        }
+        static readonly EncryptAlgorithm Alg = new EncryptAlgorithm();
 
         [Fact]
         public void Aes_EcbAsTheHlsModeAndCbc_MatchFips197AndSp80038a()
         {
-            // FIPS-197 C.1 through mode 4 (no IV: the HLS challenge), SP 800-38A F.2.1 through mode 1.
-            Assert.Equal("69C4E0D86A7B0430D8CDB78070B4C55A", Aes(4, "000102030405060708090A0B0C0D0E0F", null, "00112233445566778899AABBCCDDEEFF"));
-            Assert.Equal("7649ABAC8119B246CEE98E9B12E9197D", Aes(1, "2B7E151628AED2A6ABF7158809CF4F3C", "000102030405060708090A0B0C0D0E0F", "6BC1BEE22E409F96E93D7E117393172A"));
+            // FIPS-197 C.1 through mode 4 (no IV: the HLS challenge), SP 800-38A F.2.1 through mode 1 (CBC).
+            Assert.Equal("69C4E0D86A7B0430D8CDB78070B4C55A", Alg.AESEncryptData(Hex("00112233445566778899AABBCCDDEEFF"), Hex("000102030405060708090A0B0C0D0E0F"), null, 4));
+            byte[] key = Hex("2B7E151628AED2A6ABF7158809CF4F3C"), iv = Hex("000102030405060708090A0B0C0D0E0F");
+            Assert.Equal("7649ABAC8119B246CEE98E9B12E9197D", Alg.AESEncryptData(Hex("6BC1BEE22E409F96E93D7E117393172A"), key, iv, 1));
+            Assert.Equal("6BC1BEE22E409F96E93D7E117393172A", Alg.AESDecryptData(Hex("7649ABAC8119B246CEE98E9B12E9197D"), key, iv, 1));
         }
 
         [Fact]
         public void Gcm_EncryptsAndDecipherHandsBackTheTag_PerTheGcmSpecTestCases()
         {
-            const string key = "FEFFE9928665731C6D6A8F9467308308", iv = "CAFEBABEFACEDBADDECAF888", aad = "FEEDFACEDEADBEEFFEEDFACEDEADBEEFABADDAD2";
+            byte[] key = Hex("FEFFE9928665731C6D6A8F9467308308"), iv = Hex("CAFEBABEFACEDBADDECAF888"), aad = Hex("FEEDFACEDEADBEEFFEEDFACEDEADBEEFABADDAD2");
             const string plain = "D9313225F88406E5A55909C5AFF5269A86A7A9531534F7DA2E4C303D8A318A721C3C0C95956809532FCF0E2449A6B525B16AEDF5AA0DE657BA637B39";
             const string cipher = "42831EC2217774244B7221B784D0D49CE3AA212F2C02A4E035C17E2329ACA12E21D514B25466931C7D8F6A5AAC84AA051BA30B396A0AAC973D58E091";
-            IntPtr h = IntPtr.Zero, o = IntPtr.Zero, t = IntPtr.Zero;
-            Assert.Equal(0, EA.GCMEncryptData(ref h, In(key), 16, In(iv), 12, In(plain), 60, In(aad), 20, ref o, ref t, 12));
-            Assert.Equal(cipher, Out(o, 60));
-            Assert.Equal("5BC94FBC3221A5DB94FAE95A", Out(t, 12)); // Test Case 4's tag, cut to DLMS's 12 bytes
-            EA.CloseHandle(ref h);
-            Assert.Equal(0, EA.GCMDecryptData(ref h, In(key), 16, In(iv), 12, In(cipher), 60, In(aad), 20, ref o, ref t, 12));
-            Assert.Equal(plain, Out(o, 60));
-            Assert.Equal("5BC94FBC3221A5DB94FAE95A", Out(t, 12));
-            EA.CloseHandle(ref h);
+            string tag = "", backTag = "", gmac = "";
+            Assert.Equal(cipher, Alg.GCMEncryptData(Hex(plain), key, iv, aad, ref tag));
+            Assert.Equal("5BC94FBC3221A5DB94FAE95A", tag); // Test Case 4's tag, cut to DLMS's 12 bytes
+            Assert.Equal(plain, Alg.GCMDecryptData(Hex(cipher), key, iv, aad, ref backTag));
+            Assert.Equal(tag, backTag);
             // No plain text at all (GMAC, as the HLS authentication calls it): Test Case 1.
-            Assert.Equal(0, EA.GCMEncryptData(ref h, In("00000000000000000000000000000000"), 16, In("000000000000000000000000"), 12,
-                IntPtr.Zero, 0, IntPtr.Zero, 0, ref o, ref t, 12));
-            Assert.Equal("58E2FCCEFA7E3061367F1D57", Out(t, 12));
-            Assert.Equal(0, EA.CloseHandle(ref h));
-            Assert.Equal(IntPtr.Zero, h);
+            Alg.GCMEncryptData(null, new byte[16], new byte[12], null, ref gmac);
+            Assert.Equal("58E2FCCEFA7E3061367F1D57", gmac);
         }
 
         [Fact]
         public void Cmac_MatchesRfc4493()
         {
-            IntPtr h = IntPtr.Zero, mac = IntPtr.Zero;
-            Assert.Equal(0, EA.AES_CMAC_Data(ref h, In("2B7E151628AED2A6ABF7158809CF4F3C"), In("6BC1BEE22E409F96E93D7E117393172A"), 16, ref mac));
-            Assert.Equal("070A16B46B4D4144F79BDD9DD04A287C", Out(mac, 16));
+            byte[] mac = new byte[16];
+            Marshal.Copy(Alg.AES_CMAC(Hex("6BC1BEE22E409F96E93D7E117393172A"), Hex("2B7E151628AED2A6ABF7158809CF4F3C"), 16), mac, 0, 16);
+            Assert.Equal(Hex("070A16B46B4D4144F79BDD9DD04A287C"), mac);
         }
 
         [Fact]
         public void KeyWrap_MatchesRfc3394AndUnwrapRefusesAForgedKey()
         {
-            IntPtr h = IntPtr.Zero, o = IntPtr.Zero, kek = In("000102030405060708090A0B0C0D0E0F");
-            Assert.Equal(24, EA.AESWrapKey(ref h, kek, IntPtr.Zero, ref o, In("00112233445566778899AABBCCDDEEFF")));
-            Assert.Equal("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5", Out(o, 24));
-            EA.CloseHandle(ref h);
-            Assert.True(EA.AESUnwrapKey(ref h, kek, IntPtr.Zero, ref o, In("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5")) > 0);
-            Assert.Equal("00112233445566778899AABBCCDDEEFF", Out(o, 16));
-            EA.CloseHandle(ref h);
-            Assert.Equal(0, EA.AESUnwrapKey(ref h, kek, IntPtr.Zero, ref o, In("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE6")));
-            EA.CloseHandle(ref h);
+            byte[] kek = Hex("000102030405060708090A0B0C0D0E0F");
+            Assert.Equal("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5", Alg.AESWrapData(Hex("00112233445566778899AABBCCDDEEFF"), kek, null));
+            Assert.Equal("00112233445566778899AABBCCDDEEFF", Alg.AESUnwrapData(Hex("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5"), kek, null));
+            Assert.Equal("", Alg.AESUnwrapData(Hex("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE6"), kek, null));
         }
 
         [Fact]
-        public void Sha1_MatchesFips180()
+        public void Digests_MatchRfc1321AndFips180()
         {
-            IntPtr h = IntPtr.Zero, d = IntPtr.Zero;
-            int n = 0;
-            Assert.Equal(0, EA.SHA1Compute(ref h, In("616263"), 3, ref d, ref n));
-            Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", Out(d, n));
-            EA.CloseHandle(ref h);
+            Assert.Equal("900150983CD24FB0D6963F7D28E17F72", Alg.MD5Compute(Hex("616263")));
+            Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", Alg.SHA1Compute(Hex("616263")));
         }
 
         // ---- HDLC over a pty pair: the declarations of HDLCAPI.cs and PhysicalAPI.cs ----

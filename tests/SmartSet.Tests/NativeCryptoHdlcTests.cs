@@ -188,14 +188,14 @@ namespace SmartSet.Tests
                 throw new Exception("pty closed");
             }
 
-            string Line()
+            public string Line()
             {
                 string s = "";
                 while (!s.EndsWith("\n")) s += (char)Byte();
                 return s;
             }
 
-            void Send(byte[] b) => write(fd, b, (IntPtr)b.Length);
+            public void Send(byte[] b) => write(fd, b, (IntPtr)b.Length);
 
             public (int ctrl, byte[] info, bool seg) Frame()
             {
@@ -215,7 +215,7 @@ namespace SmartSet.Tests
                 return (f[8], info, (c & 0x08) != 0);
             }
 
-            void Reply(int ctrl, byte[] info, bool seg)
+            public void Reply(int ctrl, byte[] info, bool seg)
             {
                 var f = new List<byte> { 0, 0 };
                 f.AddRange(Client);
@@ -239,110 +239,166 @@ namespace SmartSet.Tests
                 Send(new byte[] { 0x7E }.Concat(f).Concat(new byte[] { 0x7E }).ToArray());
             }
 
-            public void Run(byte[] answer)
+            public void Run(Action<Meter> script)
             {
-                try
+                try { script(this); }
+                catch (Exception ex) { Error = ex; }
+            }
+
+            public void AcceptSnrm(string negotiation = "")
+            {
+                var snrm = Frame();
+                if (snrm.ctrl != 0x93 || snrm.info[0] != 0x81) throw new Exception("SNRM expected");
+                Reply(0x73, Hex(negotiation), false);
+            }
+
+            public void AcceptDisc()
+            {
+                (int ctrl, byte[] info, bool seg) f;
+                while ((f = Frame()).ctrl == (vs << 5 | 0x11)) Reply(vr << 5 | 0x11, new byte[0], false); // answers polls
+                if (f.ctrl != 0x53) throw new Exception("DISC expected");
+                Reply(0x73, new byte[0], false);
+            }
+
+            public void Exchange(byte[] answer)
+            {
+                var req = new List<byte>();
+                for (;;)
                 {
-                    // IEC 62056-21 opening: the meter offers 19200 ('6'); the client's MaxBaud caps it at 9600 ('5').
-                    IecRequest = Line();
-                    Send(System.Text.Encoding.ASCII.GetBytes("/ABC6\\2METER\r\n"));
-                    IecAck = Line();
-
-                    var snrm = Frame();
-                    if (snrm.ctrl != 0x93 || snrm.info[0] != 0x81) throw new Exception("SNRM expected");
-                    // UA: the meter sends at most 20 and takes at most 40 bytes per information field.
-                    Reply(0x73, Hex("818012050114060128070400000001080400000001"), false);
-
-                    var req = new List<byte>();
-                    for (;;)
-                    {
-                        var f = Frame();
-                        if ((f.ctrl & 1) != 0 || ((f.ctrl >> 1) & 7) != vr) throw new Exception("I-frame expected");
-                        if (f.info.Length > 40) throw new Exception("segment above the negotiated size");
-                        vr = (vr + 1) & 7;
-                        req.AddRange(f.info);
-                        if (!f.seg) break;
-                        Reply(vr << 5 | 0x11, new byte[0], false); // RR
-                    }
-                    Request = req.ToArray();
-
-                    byte[] all = Hex("E6E700").Concat(answer).ToArray();
-                    for (int pos = 0; pos < all.Length; pos += 20)
-                    {
-                        bool seg = pos + 20 < all.Length;
-                        Reply(vr << 5 | 0x10 | vs << 1, all.Skip(pos).Take(20).ToArray(), seg);
-                        vs = (vs + 1) & 7;
-                        if (seg && Frame().ctrl != (vs << 5 | 0x11)) throw new Exception("RR expected");
-                    }
-
-                    if (Frame().ctrl != 0x53) throw new Exception("DISC expected");
-                    Reply(0x73, new byte[0], false);
+                    var f = Frame();
+                    if ((f.ctrl & 1) != 0 || ((f.ctrl >> 1) & 7) != vr) throw new Exception("I-frame expected");
+                    if (f.info.Length > 40) throw new Exception("segment above the negotiated size");
+                    vr = (vr + 1) & 7;
+                    req.AddRange(f.info);
+                    if (!f.seg) break;
+                    Reply(vr << 5 | 0x11, new byte[0], false); // RR
                 }
-                catch (Exception ex)
+                Request = req.ToArray();
+
+                byte[] all = Hex("E6E700").Concat(answer).ToArray();
+                for (int pos = 0; pos < all.Length; pos += 20)
                 {
-                    Error = ex;
+                    bool seg = pos + 20 < all.Length;
+                    Reply(vr << 5 | 0x10 | vs << 1, all.Skip(pos).Take(20).ToArray(), seg);
+                    vs = (vs + 1) & 7;
+                    if (seg && Frame().ctrl != (vs << 5 | 0x11)) throw new Exception("RR expected");
                 }
+            }
+        }
+
+        /// <summary>A pty pair: the library on the slave (opened through CreateFile as COM9), the meter on the master.</summary>
+        sealed class PtyLink : IDisposable
+        {
+            readonly int master;
+            readonly IntPtr port;
+            readonly Thread peer;
+            readonly DataLinkStateChange onState;
+            public readonly Meter Meter;
+            public readonly List<int> States = new List<int>();
+            public TKFHDLCInstanceParameters Inst;
+            public THDLCErrorInfo Err;
+
+            public PtyLink(Action<Meter> script, int openingUsesIec, int inactivityTimeout)
+            {
+                master = posix_openpt(0x102); // O_RDWR | O_NOCTTY
+                Assert.True(master > 0 && grantpt(master) == 0 && unlockpt(master) == 0);
+                Environment.SetEnvironmentVariable("SMARTSET_COM9", Marshal.PtrToStringAnsi(ptsname(master)));
+                port = CreatePortHandle("\\\\.\\COM9", 0xC0000000, 0, 0, 3, 0x00000080, 0);
+                Assert.NotEqual(-1, port.ToInt32());
+                Meter = new Meter(master);
+                peer = new Thread(() => Meter.Run(script)) { IsBackground = true };
+                peer.Start();
+                onState = code => { lock (States) States.Add(code); };
+                Inst = new TKFHDLCInstanceParameters
+                {
+                    HDLCParameters = new THDLCParameters
+                    {
+                        ClientMACAddress = 16, ServerAddressSize = 4, ServerUpperMACAddressValue = 1, ServerLowerMACAddressValue = 17,
+                        ResponseTimeout = 3000, InterFrameTimeOut = 500, InactivityTimeout = inactivityTimeout, DiscToNDMTimeout = 3000,
+                        Baud = 9600, OpeningUsesIEC = openingUsesIec, StateChangedCallBack = Marshal.GetFunctionPointerForDelegate(onState),
+                    },
+                    IECParameters = new TIECParameters { OpeningBaud = 300, MaxBaud = 9600, SwapBaudDelay = 10, ModeEDeviceAddress = "12345678" },
+                    CommPortParameters = new TCommPortParameters { HCom = port },
+                };
+                KFHDLC_CreateInstance(ref Inst);
+                Assert.NotEqual(IntPtr.Zero, Inst.HDLCObject);
+            }
+
+            public void AssertNoError() => Assert.True(Err.ErrorKind == 0, Err.ErrorMessage + " " + Meter.Error);
+
+            public void Dispose()
+            {
+                KFHDLC_DestroyInstance(ref Inst);
+                Assert.True(ClosePortHandle(port));
+                Assert.True(peer.Join(5000));
+                close(master);
+                Assert.Null(Meter.Error);
             }
         }
 
         [Fact]
         public void Hdlc_OpensByIecThenSnrmUaAndSegmentedIFramesThenDisc_OverAPty()
         {
-            int master = posix_openpt(0x102); // O_RDWR | O_NOCTTY
-            Assert.True(master > 0 && grantpt(master) == 0 && unlockpt(master) == 0);
-            Environment.SetEnvironmentVariable("SMARTSET_COM9", Marshal.PtrToStringAnsi(ptsname(master)));
-            IntPtr port = CreatePortHandle("\\\\.\\COM9", 0xC0000000, 0, 0, 3, 0x00000080, 0);
-            Assert.NotEqual(-1, port.ToInt32());
-
             byte[] request = Enumerable.Range(0, 100).Select(i => (byte)i).ToArray();
             byte[] answer = Enumerable.Range(0, 47).Select(i => (byte)(200 - i)).ToArray();
-            var meter = new Meter(master);
-            var peer = new Thread(() => meter.Run(answer)) { IsBackground = true };
-            peer.Start();
-
-            var states = new List<int>();
-            DataLinkStateChange onState = states.Add;
-            var inst = new TKFHDLCInstanceParameters
+            using (var link = new PtyLink(m =>
             {
-                HDLCParameters = new THDLCParameters
-                {
-                    ClientMACAddress = 16, ServerAddressSize = 4, ServerUpperMACAddressValue = 1, ServerLowerMACAddressValue = 17,
-                    ResponseTimeout = 3000, InterFrameTimeOut = 500, InactivityTimeout = 20000, DiscToNDMTimeout = 3000,
-                    Baud = 9600, OpeningUsesIEC = 1, StateChangedCallBack = Marshal.GetFunctionPointerForDelegate(onState),
-                },
-                IECParameters = new TIECParameters { OpeningBaud = 300, MaxBaud = 9600, SwapBaudDelay = 10, ModeEDeviceAddress = "12345678" },
-                CommPortParameters = new TCommPortParameters { HCom = port },
-            };
-            var err = new THDLCErrorInfo();
-            KFHDLC_CreateInstance(ref inst);
-            Assert.NotEqual(IntPtr.Zero, inst.HDLCObject);
+                // IEC 62056-21 opening: the meter offers 19200 ('6'); the client's MaxBaud caps it at 9600 ('5').
+                m.IecRequest = m.Line();
+                m.Send(System.Text.Encoding.ASCII.GetBytes("/ABC6\\2METER\r\n"));
+                m.IecAck = m.Line();
+                // UA: the meter sends at most 20 and takes at most 40 bytes per information field.
+                m.AcceptSnrm("818012050114060128070400000001080400000001");
+                m.Exchange(answer);
+                m.AcceptDisc();
+            }, 1, 20000))
+            {
+                KFHDLC_Connect(ref link.Inst, ref link.Err);
+                link.AssertNoError();
 
-            KFHDLC_Connect(ref inst, ref err);
-            Assert.True(err.ErrorKind == 0, err.ErrorMessage + " " + meter.Error);
+                IntPtr outBuf = Marshal.AllocHGlobal(request.Length), inBuf = IntPtr.Zero;
+                Marshal.Copy(request, 0, outBuf, request.Length);
+                KFHDLC_SendReceive(ref link.Inst, outBuf, request.Length, ref inBuf, ref link.Err);
+                link.AssertNoError();
+                byte[] got = new byte[KFHDLC_BufferSize(inBuf)];
+                Marshal.Copy(KFHDLC_BufferData(inBuf), got, 0, got.Length);
+                KFHDLC_BufferRelease(ref inBuf);
+                Assert.Equal(IntPtr.Zero, inBuf);
+                Assert.Equal(answer, got);
 
-            IntPtr outBuf = Marshal.AllocHGlobal(request.Length), inBuf = IntPtr.Zero;
-            Marshal.Copy(request, 0, outBuf, request.Length);
-            KFHDLC_SendReceive(ref inst, outBuf, request.Length, ref inBuf, ref err);
-            Assert.True(err.ErrorKind == 0, err.ErrorMessage + " " + meter.Error);
-            byte[] got = new byte[KFHDLC_BufferSize(inBuf)];
-            Marshal.Copy(KFHDLC_BufferData(inBuf), got, 0, got.Length);
-            KFHDLC_BufferRelease(ref inBuf);
-            Assert.Equal(IntPtr.Zero, inBuf);
-            Assert.Equal(answer, got);
+                KFHDLC_Disconnect(ref link.Inst, ref link.Err);
+                link.AssertNoError();
+                Assert.Equal("/?12345678!\r\n", link.Meter.IecRequest);
+                Assert.Equal("\u0006252\r\n", link.Meter.IecAck);
+                Assert.Equal(Hex("E6E600").Concat(request).ToArray(), link.Meter.Request);
+                Assert.Equal(new[] { 1, 3 }, link.States);
+            }
+        }
 
-            KFHDLC_Disconnect(ref inst, ref err);
-            Assert.True(err.ErrorKind == 0, err.ErrorMessage + " " + meter.Error);
-            KFHDLC_DestroyInstance(ref inst);
-            Assert.True(ClosePortHandle(port));
-            Assert.True(peer.Join(5000));
-            close(master);
-            GC.KeepAlive(onState);
+        [Fact]
+        public void Hdlc_SnrmAnsweredByDm_IsAnHdlcError()
+        {
+            using (var link = new PtyLink(m => { m.Frame(); m.Reply(0x1F, new byte[0], false); }, 0, 20000))
+            {
+                KFHDLC_Connect(ref link.Inst, ref link.Err);
+                Assert.Equal(3, link.Err.ErrorKind); // HDLC_HDLC_ERROR
+                Assert.Empty(link.States);
+            }
+        }
 
-            Assert.Null(meter.Error);
-            Assert.Equal("/?12345678!\r\n", meter.IecRequest);
-            Assert.Equal("\u0006252\r\n", meter.IecAck);
-            Assert.Equal(Hex("E6E600").Concat(request).ToArray(), meter.Request);
-            Assert.Equal(new[] { 1, 3 }, states);
+        [Fact]
+        public void Hdlc_IdleLinkIsPolledWithRR_AndTheCallerIsToldOfThePoll()
+        {
+            using (var link = new PtyLink(m => { m.AcceptSnrm(); m.AcceptDisc(); }, 0, 400))
+            {
+                KFHDLC_Connect(ref link.Inst, ref link.Err);
+                link.AssertNoError();
+                for (int i = 0; i < 50 && !link.States.Contains(5); i++) Thread.Sleep(20); // a poll after 200 ms idle
+                KFHDLC_Disconnect(ref link.Inst, ref link.Err);
+                link.AssertNoError();
+                lock (link.States) Assert.Equal(new[] { 1, 4, 5 }, link.States.Take(3));
+                Assert.Equal(3, link.States.Last());
+            }
         }
     }
 }

@@ -3,6 +3,7 @@
    serial port whose fd is CommPortParameters.HCom (see ../kernel32). */
 #include <errno.h>
 #include <poll.h>
+#include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -40,8 +41,15 @@ typedef struct { int32_t ErrorKind; uint16_t ErrorMessage[256]; } THDLCErrorInfo
 
 typedef struct { int size; unsigned char data[]; } Buffer;
 
-/* Link state: send/receive sequence numbers and the negotiated sizes. */
-typedef struct { int vs, vr, maxTx, windowTx, baud, afterFlag; } Link;
+/* Link state: send/receive sequence numbers, the negotiated sizes, and the poller's share: the lock, the caller's
+   latest parameters and the time of the last traffic. */
+typedef struct {
+    int vs, vr, maxTx, windowTx, baud, afterFlag, connected, stop;
+    long lastTraffic;
+    TKFHDLCInstanceParameters params;
+    pthread_mutex_t mu;
+    pthread_t poller;
+} Link;
 
 typedef struct {
     unsigned char raw[2100];
@@ -146,6 +154,7 @@ static int put(TKFHDLCInstanceParameters *inst, const void *data, int n, int bin
     int done = 0, w;
     while (done < n && ((w = (int)write(FD, (const char *)data + done, n - done)) > 0 || (w < 0 && errno == EINTR)))
         done += w > 0 ? w : 0;
+    LINK->lastTraffic = now_ms();
     if (P->SentStringCallBack)
         P->SentStringCallBack(data, n, binary);
     if (inst->CommPortParameters.Echoing) /* the line hands back what was sent: drop it */
@@ -217,6 +226,7 @@ static int get_frame(TKFHDLCInstanceParameters *inst, Frame *fr, int timeoutMs)
         if (i != len + 2 || len < 7 || fr->raw[len + 1] != 0x7E)
             continue;
         LINK->afterFlag = 1;
+        LINK->lastTraffic = now_ms();
         fr->rawLen = len + 2;
         if (P->ReceivedStringCallBack)
             P->ReceivedStringCallBack(fr->raw, fr->rawLen, 1);
@@ -369,6 +379,29 @@ static void state(TKFHDLCInstanceParameters *inst, int code)
         P->StateChangedCallBack(code);
 }
 
+/* Keeps an idle link alive unless PollingThreadTerminate: an RR poll once half the inactivity time-out has
+   passed without traffic, told to the caller as state 4 (poll begins) and 5 (poll ends). */
+static void *poll_link(void *arg)
+{
+    Link *l = arg;
+    TKFHDLCInstanceParameters *inst = &l->params;
+    Frame fr;
+    while (!l->stop) {
+        sleep_ms(100);
+        pthread_mutex_lock(&l->mu);
+        if (l->connected && !P->PollingThreadTerminate && P->InactivityTimeout > 0 &&
+            now_ms() - l->lastTraffic >= P->InactivityTimeout / 2) {
+            state(inst, 4);
+            if (put_frame(inst, l->vr << 5 | PF | RR, NULL, 0, 0) == 0)
+                get_frame(inst, &fr, P->ResponseTimeout);
+            l->lastTraffic = now_ms();
+            state(inst, 5);
+        }
+        pthread_mutex_unlock(&l->mu);
+    }
+    return NULL;
+}
+
 void KFHDLC_CreateInstance(TKFHDLCInstanceParameters *inst)
 {
     Link *l = calloc(1, sizeof *l);
@@ -376,15 +409,24 @@ void KFHDLC_CreateInstance(TKFHDLCInstanceParameters *inst)
     l->windowTx = 1;
     l->baud = inst->HDLCParameters.Baud;
     inst->HDLCObject = l;
+    l->params = *inst;
+    pthread_mutex_init(&l->mu, NULL);
+    pthread_create(&l->poller, NULL, poll_link, l);
 }
 
 void KFHDLC_DestroyInstance(TKFHDLCInstanceParameters *inst)
 {
-    free(inst->HDLCObject);
+    Link *l = inst->HDLCObject;
+    if (l) {
+        l->stop = 1;
+        pthread_join(l->poller, NULL);
+        pthread_mutex_destroy(&l->mu);
+        free(l);
+    }
     inst->HDLCObject = inst->IECObject = inst->CommPortObject = NULL;
 }
 
-void KFHDLC_Connect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
+static void do_Connect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
 {
     /* Proposed: max info field 128 both ways, window 1 both ways (the defaults of IEC 62056-46). */
     static const unsigned char snrm[] = { 0x81, 0x80, 0x12, 0x05, 0x01, 0x80, 0x06, 0x01, 0x80,
@@ -430,24 +472,26 @@ void KFHDLC_Connect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
                 l->windowTx = (int)v;
         }
     l->vs = l->vr = 0;
+    l->connected = 1;
     ok(err);
     state(inst, STATE_CONNECTED);
 }
 
 /* The link is already up (set up by another session): take it as connected without SNRM. */
-void KFHDLC_PreConnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err, int bResetSSN)
+static void do_PreConnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err, int bResetSSN)
 {
     if (need_link(inst, err))
         return;
     set_port(FD, LINK->baud, 0);
     if (bResetSSN)
         LINK->vs = LINK->vr = 0;
+    LINK->connected = 1;
     ok(err);
     state(inst, STATE_CONNECTED);
 }
 
 /* Dials with the modem's AT commands, then connects as on a direct line. */
-void KFHDLC_ConnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err, const char *phoneNumber)
+static void do_ConnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err, const char *phoneNumber)
 {
     char line[128];
     int n = 0, c;
@@ -479,10 +523,10 @@ void KFHDLC_ConnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err
         fail(err, HDLC_OTHER_ERROR, c < 0 ? "The modem did not answer" : line);
         return;
     }
-    KFHDLC_Connect(inst, err);
+    do_Connect(inst, err);
 }
 
-void KFHDLC_Disconnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
+static void do_Disconnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
 {
     Frame fr;
     int got;
@@ -495,6 +539,7 @@ void KFHDLC_Disconnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
     do
         got = get_frame(inst, &fr, P->DiscToNDMTimeout > 0 ? P->DiscToNDMTimeout : P->ResponseTimeout) == 0;
     while (got && (fr.ctrl & ~PF) != UA && (fr.ctrl & ~PF) != DM);
+    LINK->connected = 0;
     state(inst, STATE_DISCONNECTED);
     if (got)
         ok(err);
@@ -502,9 +547,9 @@ void KFHDLC_Disconnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
         fail(err, HDLC_COMM_ERROR, "No answer to DISC");
 }
 
-void KFHDLC_DisconnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
+static void do_DisconnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
 {
-    KFHDLC_Disconnect(inst, err);
+    do_Disconnect(inst, err);
     if (inst->HDLCObject && inst->CommPortParameters.HCom > 0) {
         sleep_ms(1000);
         put(inst, "+++", 3, 0);
@@ -513,11 +558,114 @@ void KFHDLC_DisconnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *
     }
 }
 
-void KFHDLC_SendReceive(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, void **InData,
+static void do_SendReceive(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, void **InData,
                         THDLCErrorInfo *ErrInfo)
 {
     if (!need_link(inst, ErrInfo) && !send_pdu(inst, OutData, OutDataSize, 0, 0, ErrInfo))
         recv_pdu(inst, InData, ErrInfo);
+}
+
+/* Asks the server for its next frame (RR), as the block-transfer streaming does. */
+static void do_SendReceiveRR(TKFHDLCInstanceParameters *inst, void **InData, THDLCErrorInfo *ErrInfo)
+{
+    if (need_link(inst, ErrInfo))
+        return;
+    if (put_frame(inst, LINK->vr << 5 | PF | RR, NULL, 0, 0) != 0)
+        fail(ErrInfo, HDLC_COMM_ERROR, "Write to the port failed");
+    else
+        recv_pdu(inst, InData, ErrInfo);
+}
+
+static void do_SendReceiveUI(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, void **InData,
+                          THDLCErrorInfo *ErrInfo)
+{
+    if (!need_link(inst, ErrInfo) && !send_pdu(inst, OutData, OutDataSize, 1, 0, ErrInfo))
+        recv_pdu(inst, InData, ErrInfo);
+}
+
+static void do_Send(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, THDLCErrorInfo *ErrInfo,
+                 int hdlcFrameInterval)
+{
+    if (!need_link(inst, ErrInfo) && !send_pdu(inst, OutData, OutDataSize, 0, hdlcFrameInterval, ErrInfo))
+        ok(ErrInfo);
+}
+
+static void do_Receive(TKFHDLCInstanceParameters *inst, void **InData, THDLCErrorInfo *ErrInfo)
+{
+    if (!need_link(inst, ErrInfo))
+        recv_pdu(inst, InData, ErrInfo);
+}
+
+/* Each call works on the link under its lock, which the poller shares, with the caller's latest parameters. */
+static Link *enter(TKFHDLCInstanceParameters *inst)
+{
+    Link *l = inst->HDLCObject;
+    if (l) {
+        pthread_mutex_lock(&l->mu);
+        l->params = *inst;
+    }
+    return l;
+}
+
+static void leave(Link *l)
+{
+    if (l)
+        pthread_mutex_unlock(&l->mu);
+}
+
+#define LOCKED(call) do { Link *l_ = enter(inst); call; leave(l_); } while (0)
+
+void KFHDLC_Connect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
+{
+    LOCKED(do_Connect(inst, err));
+}
+
+void KFHDLC_PreConnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err, int bResetSSN)
+{
+    LOCKED(do_PreConnect(inst, err, bResetSSN));
+}
+
+void KFHDLC_ConnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err, const char *phoneNumber)
+{
+    LOCKED(do_ConnectForModem(inst, err, phoneNumber));
+}
+
+void KFHDLC_Disconnect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
+{
+    LOCKED(do_Disconnect(inst, err));
+}
+
+void KFHDLC_DisconnectForModem(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
+{
+    LOCKED(do_DisconnectForModem(inst, err));
+}
+
+void KFHDLC_SendReceive(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, void **InData,
+                        THDLCErrorInfo *ErrInfo)
+{
+    LOCKED(do_SendReceive(inst, OutData, OutDataSize, InData, ErrInfo));
+}
+
+void KFHDLC_SendReceiveRR(TKFHDLCInstanceParameters *inst, void **InData, THDLCErrorInfo *ErrInfo)
+{
+    LOCKED(do_SendReceiveRR(inst, InData, ErrInfo));
+}
+
+void KFHDLC_SendReceiveUI(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, void **InData,
+                          THDLCErrorInfo *ErrInfo)
+{
+    LOCKED(do_SendReceiveUI(inst, OutData, OutDataSize, InData, ErrInfo));
+}
+
+void KFHDLC_Send(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, THDLCErrorInfo *ErrInfo,
+                 int hdlcFrameInterval)
+{
+    LOCKED(do_Send(inst, OutData, OutDataSize, ErrInfo, hdlcFrameInterval));
+}
+
+void KFHDLC_Receive(TKFHDLCInstanceParameters *inst, void **InData, THDLCErrorInfo *ErrInfo)
+{
+    LOCKED(do_Receive(inst, InData, ErrInfo));
 }
 
 void KFHDLC_SendReceive_Directly(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize,
@@ -530,37 +678,6 @@ void KFHDLC_SendReceive_GetFullPdu(TKFHDLCInstanceParameters *inst, unsigned cha
                                    void **InDataFullPdu, THDLCErrorInfo *ErrInfo)
 {
     KFHDLC_SendReceive(inst, OutData, OutDataSize, InDataFullPdu, ErrInfo);
-}
-
-/* Asks the server for its next frame (RR), as the block-transfer streaming does. */
-void KFHDLC_SendReceiveRR(TKFHDLCInstanceParameters *inst, void **InData, THDLCErrorInfo *ErrInfo)
-{
-    if (need_link(inst, ErrInfo))
-        return;
-    if (put_frame(inst, LINK->vr << 5 | PF | RR, NULL, 0, 0) != 0)
-        fail(ErrInfo, HDLC_COMM_ERROR, "Write to the port failed");
-    else
-        recv_pdu(inst, InData, ErrInfo);
-}
-
-void KFHDLC_SendReceiveUI(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, void **InData,
-                          THDLCErrorInfo *ErrInfo)
-{
-    if (!need_link(inst, ErrInfo) && !send_pdu(inst, OutData, OutDataSize, 1, 0, ErrInfo))
-        recv_pdu(inst, InData, ErrInfo);
-}
-
-void KFHDLC_Send(TKFHDLCInstanceParameters *inst, unsigned char *OutData, int OutDataSize, THDLCErrorInfo *ErrInfo,
-                 int hdlcFrameInterval)
-{
-    if (!need_link(inst, ErrInfo) && !send_pdu(inst, OutData, OutDataSize, 0, hdlcFrameInterval, ErrInfo))
-        ok(ErrInfo);
-}
-
-void KFHDLC_Receive(TKFHDLCInstanceParameters *inst, void **InData, THDLCErrorInfo *ErrInfo)
-{
-    if (!need_link(inst, ErrInfo))
-        recv_pdu(inst, InData, ErrInfo);
 }
 
 void *KFHDLC_BufferData(Buffer *b)

@@ -44,8 +44,8 @@ typedef struct { int size; unsigned char data[]; } Buffer;
 /* Link state: send/receive sequence numbers, the negotiated sizes, and the poller's share: the lock, the caller's
    latest parameters and the time of the last traffic. */
 typedef struct {
-    int vs, vr, maxTx, windowTx, baud, afterFlag, connected, stop;
-    long lastTraffic;
+    int vs, vr, maxTx, baud, afterFlag, connected, stop;
+    int64_t lastTraffic;
     TKFHDLCInstanceParameters params;
     pthread_mutex_t mu;
     pthread_t poller;
@@ -125,17 +125,17 @@ static void sleep_ms(int ms)
         ;
 }
 
-static long now_ms(void)
+static int64_t now_ms(void)
 {
     struct timespec ts;
     clock_gettime(CLOCK_MONOTONIC, &ts);
-    return ts.tv_sec * 1000L + ts.tv_nsec / 1000000;
+    return (int64_t)ts.tv_sec * 1000 + ts.tv_nsec / 1000000;
 }
 
 static int read_byte(int fd, int timeoutMs)
 {
     struct pollfd pfd = { fd, POLLIN, 0 };
-    long end = now_ms() + timeoutMs;
+    int64_t end = now_ms() + timeoutMs;
     unsigned char c;
     int r;
     do {
@@ -406,7 +406,6 @@ void KFHDLC_CreateInstance(TKFHDLCInstanceParameters *inst)
 {
     Link *l = calloc(1, sizeof *l);
     l->maxTx = 128;
-    l->windowTx = 1;
     l->baud = inst->HDLCParameters.Baud;
     inst->HDLCObject = l;
     l->params = *inst;
@@ -459,8 +458,8 @@ static void do_Connect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
         return;
     }
     l->maxTx = 128;
-    l->windowTx = 1;
-    /* UA's negotiation field speaks for the server: its max receive size is our send size. */
+    /* UA's negotiation field speaks for the server: its max receive size is our send size. Every segment waits
+       for its RR, so window 1 (our proposal) fits whatever window the server takes. */
     if (fr.infoLen >= 3 && fr.info[0] == 0x81 && fr.info[1] == 0x80)
         for (i = 3; i + 1 < fr.infoLen && i + 2 + fr.info[i + 1] <= fr.infoLen; i += 2 + fr.info[i + 1]) {
             unsigned v = 0;
@@ -468,8 +467,6 @@ static void do_Connect(TKFHDLCInstanceParameters *inst, THDLCErrorInfo *err)
                 v = v << 8 | fr.info[i + 2 + k];
             if (fr.info[i] == 0x06 && v > 0 && v <= 2030)
                 l->maxTx = (int)v;
-            else if (fr.info[i] == 0x08 && v > 0)
-                l->windowTx = (int)v;
         }
     l->vs = l->vr = 0;
     l->connected = 1;

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using OleDbSqlite;
 
 namespace DAL
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Data.OleDb;
+using OleDbSqlite;
 using System.Collections.Generic;
 
 namespace DBInterface

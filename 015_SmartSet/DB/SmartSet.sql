@@ -1,0 +1,87 @@
+-- SmartSet database schema (SQLite). The OleDb stand-in (stubs/OleDbSqlite) makes DB/SmartSet.mdb
+-- from this script when the file is absent. Columns read by position keep their place (tb_User,
+-- tb_MeterKey, t_main_object, t_attr_object).
+
+-- Users, groups and rights
+CREATE TABLE tb_User (userid INTEGER PRIMARY KEY AUTOINCREMENT, IsSuper INTEGER NOT NULL DEFAULT 0,
+  username TEXT NOT NULL, userpwd TEXT, userlevel INTEGER NOT NULL DEFAULT 0, usermemo TEXT,
+  usergroup INTEGER NOT NULL DEFAULT 0, Ext01 TEXT);
+CREATE TABLE tb_Group (ID INTEGER PRIMARY KEY AUTOINCREMENT, GroupName TEXT NOT NULL,
+  GroupLevel INTEGER NOT NULL DEFAULT 0, GroupMemo TEXT, Ext01 TEXT);
+CREATE TABLE tb_GroupUser (ID INTEGER PRIMARY KEY AUTOINCREMENT, GroupID INTEGER, UserID INTEGER);
+CREATE TABLE tb_GroupRight (ID INTEGER PRIMARY KEY AUTOINCREMENT, GroupID INTEGER, ProductFuncID INTEGER,
+  Reserved1 INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE tb_UserRight (ID INTEGER PRIMARY KEY AUTOINCREMENT, UserID INTEGER, ProductFuncID INTEGER,
+  Reserved1 INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE tb_Product (ID INTEGER PRIMARY KEY AUTOINCREMENT, ProductCode INTEGER, ProductName TEXT,
+  ProjectCode INTEGER);
+CREATE TABLE tb_Function (ID INTEGER PRIMARY KEY AUTOINCREMENT, FunctionCode INTEGER, FunctionName TEXT,
+  ParentFunctionCode INTEGER NOT NULL DEFAULT 0, AccessLevel INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE tb_ProductFunc (ID INTEGER PRIMARY KEY AUTOINCREMENT, ProductID INTEGER, FunctionID INTEGER,
+  Reserved1 INTEGER NOT NULL DEFAULT 0);
+-- A product or function is authorized while its link is kept by the last access-right sync (Reserved1 = 1).
+CREATE VIEW v_AuthorizedFunction AS
+  SELECT pf.ID AS ProductFuncID, f.ID AS FunctionID, f.FunctionCode, f.FunctionName, f.ParentFunctionCode,
+    f.AccessLevel, p.ID AS ProductID, p.ProductCode, p.ProductName, p.ProjectCode
+  FROM tb_ProductFunc pf JOIN tb_Function f ON f.ID = pf.FunctionID JOIN tb_Product p ON p.ID = pf.ProductID
+  WHERE pf.Reserved1 = 1;
+CREATE VIEW v_AuthorizedProduct AS
+  SELECT DISTINCT ProductID, ProductCode, ProductName, ProjectCode FROM v_AuthorizedFunction;
+CREATE VIEW v_GetAuthorizedUserFunction AS
+  SELECT ur.UserID, a.FunctionID, a.FunctionCode, a.FunctionName, a.ParentFunctionCode, a.AccessLevel,
+    a.ProductID, a.ProductCode, a.ProductName, a.ProjectCode
+  FROM tb_UserRight ur JOIN v_AuthorizedFunction a ON a.ProductFuncID = ur.ProductFuncID
+  WHERE ur.Reserved1 = 1;
+
+-- Keys
+CREATE TABLE tb_MeterKey (ID INTEGER PRIMARY KEY AUTOINCREMENT, MeterNo TEXT, KEK TEXT, LLSKey TEXT,
+  HLSKey_Unicast TEXT, EKey TEXT, AKey TEXT, BKey TEXT, HLSKey_Global TEXT, UpgradeKey TEXT, m_key TEXT,
+  ClientMacAddress TEXT);
+CREATE TABLE tb_MeterKeyExpiryTime (ID INTEGER PRIMARY KEY AUTOINCREMENT, MeterNo TEXT, ImportTime DATETIME,
+  ExpiryDay TEXT, ExpiryTime DATETIME, ClientMacAddress TEXT);
+CREATE TABLE tb_TransportKey (ID INTEGER PRIMARY KEY AUTOINCREMENT, TransportKeyName TEXT, TransportKeyValue TEXT);
+CREATE TABLE tb_Beryl06SetMeterKeyLog (ID INTEGER PRIMARY KEY AUTOINCREMENT, UserName TEXT, MeterNo TEXT,
+  KeyClientMacAddr TEXT, KeyValue TEXT, Result TEXT, DTime DATETIME);
+
+-- COSEM objects, units and events
+CREATE TABLE tb_class (class_id INTEGER PRIMARY KEY, class_name TEXT);
+CREATE TABLE tb_usetype (usetypeid INTEGER PRIMARY KEY, usetypename TEXT);
+CREATE TABLE tb_obis_definition (obis TEXT, obj_name TEXT, pro_class_id TEXT, pro_alt_class_id TEXT,
+  usetypeid INTEGER, funcid TEXT);
+CREATE TABLE t_objectlist (id INTEGER PRIMARY KEY, impl_class_id INTEGER, class_version INTEGER, obis TEXT,
+  short_name TEXT, is_attribute INTEGER, seq_no INTEGER, access_mode INTEGER, obj_set_ver TEXT);
+CREATE VIEW v_objlist_obis_detail AS
+  SELECT o.id, o.impl_class_id, o.class_version, o.obis, o.short_name, o.is_attribute, o.seq_no, o.access_mode,
+    o.obj_set_ver, d.obj_name, d.usetypeid, d.funcid
+  FROM t_objectlist o LEFT JOIN tb_obis_definition d ON d.obis = o.obis;
+CREATE TABLE tb_unit_definition (enum_id INTEGER PRIMARY KEY, ui_notation TEXT);
+CREATE TABLE tb_eventlog (eventid TEXT, dlmsmeter INTEGER, descriptions TEXT);
+CREATE TABLE tb_EventDescription (EventId TEXT, Description TEXT);
+CREATE TABLE t_main_object (id INTEGER PRIMARY KEY, object_name TEXT, class_id INTEGER, obis TEXT);
+CREATE TABLE t_attr_object (id INTEGER PRIMARY KEY, attr_name TEXT, attr_id TEXT, attr_type TEXT, len INTEGER,
+  main_id INTEGER, array_table TEXT);
+
+-- Areas, concentrators (DCUs) and meters
+CREATE TABLE tb_Area (ID INTEGER PRIMARY KEY AUTOINCREMENT, AreaName TEXT);
+CREATE TABLE tb_DeviceList (ID INTEGER PRIMARY KEY AUTOINCREMENT, DeviceNo TEXT, AccountNo TEXT, Address TEXT,
+  Name TEXT, DeviceType INTEGER, ConcentratorNo TEXT, AreaName TEXT, SapId INTEGER);
+CREATE TABLE tb_Concentrator (ID INTEGER PRIMARY KEY AUTOINCREMENT, DeviceNo TEXT, AccountNo TEXT, Address TEXT,
+  ConcentratorName TEXT, ConcentratorNo TEXT, ConcentratorID INTEGER NOT NULL DEFAULT 0,
+  AreaID INTEGER NOT NULL DEFAULT 0, SapId INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE tb_Meter (ID INTEGER PRIMARY KEY AUTOINCREMENT, DeviceNo TEXT, AccountNo TEXT, Address TEXT,
+  MeterName TEXT, ConcentratorNo TEXT, ConcentratorID INTEGER NOT NULL DEFAULT 0,
+  AreaID INTEGER NOT NULL DEFAULT 0, SapId INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE tb_SimNo (ID INTEGER PRIMARY KEY AUTOINCREMENT, MeterNO TEXT, SIMNO TEXT, SIMSN TEXT, IP TEXT);
+
+-- DCU test statistics
+CREATE TABLE tb_Staf (ID INTEGER PRIMARY KEY AUTOINCREMENT, spid TEXT, time_seg TEXT, obis_type TEXT,
+  total TEXT, success TEXT, rate TEXT, datavalue TEXT);
+CREATE TABLE tb_Record (ID INTEGER PRIMARY KEY AUTOINCREMENT, time_operation DATETIME, time_seg TEXT,
+  type_obis TEXT, type_sapid TEXT, result_operation TEXT);
+
+-- The first group and user that the login needs: Admin, password "admin", its password stored
+-- as 011_EncryDecryLib's EncryptStrToStr gives it (IUser decrypts it with DecryptStrToStr).
+INSERT INTO tb_Group (ID, GroupName, GroupLevel, GroupMemo) VALUES (1, 'Administrators', 3, 'Administrators');
+INSERT INTO tb_User (userid, IsSuper, username, userpwd, userlevel, usermemo, usergroup)
+  VALUES (1, 1, 'Admin', '7TksdeLKLls=', 3, 'Administrator', 1);
+INSERT INTO tb_GroupUser (GroupID, UserID) VALUES (1, 1);

@@ -30,10 +30,10 @@ namespace DAL
             // The trailing semicolon ends the Data Source entry once the name is formatted into
             // the connection string.
             string dName = "DB\\SmartSet.mdb;";
-            // The existence check uses the name without the semicolon; an absent DB file is first
-            // made from its schema script DB\SmartSet.sql when that is there, else the fallback
-            // file in the base directory is used instead.
-            if (!JetFile.Ensure(AppDomain.CurrentDomain.BaseDirectory + "DB\\SmartSet.mdb"))
+            // The existence check uses the name without the semicolon; if the DB file is absent,
+            // the fallback file in the base directory is used instead. When neither is there (the
+            // first start), the DB file is made from its schema script DB\SmartSet.sql.
+            if (!JetFile.Ensure(AppDomain.CurrentDomain.BaseDirectory + "DB\\SmartSet.mdb", AppDomain.CurrentDomain.BaseDirectory + "FarsiLibrary.mdb"))
                 dName = "FarsiLibrary.mdb;";
             connectString = string.Format(connectString,AppDomain.CurrentDomain.BaseDirectory + dName);
             oleConn = new OleDbConnection(connectString);

@@ -46,8 +46,9 @@ CREATE TABLE tb_Beryl06SetMeterKeyLog (ID INTEGER PRIMARY KEY AUTOINCREMENT, Use
 -- COSEM objects, units and events
 CREATE TABLE tb_class (class_id INTEGER PRIMARY KEY, class_name TEXT);
 CREATE TABLE tb_usetype (usetypeid INTEGER PRIMARY KEY, usetypename TEXT);
+-- meterphase: 0 for every meter, else the phase count of the meters the object is listed for.
 CREATE TABLE tb_obis_definition (obis TEXT, obj_name TEXT, pro_class_id TEXT, pro_alt_class_id TEXT,
-  usetypeid INTEGER, funcid TEXT);
+  usetypeid INTEGER, funcid TEXT, meterphase INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE t_objectlist (id INTEGER PRIMARY KEY, impl_class_id INTEGER, class_version INTEGER, obis TEXT,
   short_name TEXT, is_attribute INTEGER, seq_no INTEGER, access_mode INTEGER, obj_set_ver TEXT);
 CREATE VIEW v_objlist_obis_detail AS
@@ -67,11 +68,19 @@ CREATE TABLE tb_DeviceList (ID INTEGER PRIMARY KEY AUTOINCREMENT, DeviceNo TEXT,
   Name TEXT, DeviceType INTEGER, ConcentratorNo TEXT, AreaName TEXT, SapId INTEGER);
 CREATE TABLE tb_Concentrator (ID INTEGER PRIMARY KEY AUTOINCREMENT, DeviceNo TEXT, AccountNo TEXT, Address TEXT,
   ConcentratorName TEXT, ConcentratorNo TEXT, ConcentratorID INTEGER NOT NULL DEFAULT 0,
-  AreaID INTEGER NOT NULL DEFAULT 0, SapId INTEGER NOT NULL DEFAULT 0);
+  AreaID INTEGER NOT NULL DEFAULT 0, SapId INTEGER NOT NULL DEFAULT 0, LowerAddr TEXT, IPAddr TEXT, Port TEXT,
+  RemoteConnType INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE tb_Meter (ID INTEGER PRIMARY KEY AUTOINCREMENT, DeviceNo TEXT, AccountNo TEXT, Address TEXT,
   MeterName TEXT, ConcentratorNo TEXT, ConcentratorID INTEGER NOT NULL DEFAULT 0,
-  AreaID INTEGER NOT NULL DEFAULT 0, SapId INTEGER NOT NULL DEFAULT 0);
+  AreaID INTEGER NOT NULL DEFAULT 0, SapId INTEGER NOT NULL DEFAULT 0, LowerAddr TEXT, IPAddr TEXT, Port TEXT,
+  RemoteConnType INTEGER NOT NULL DEFAULT 0, DeviceType INTEGER NOT NULL DEFAULT 1);
 CREATE TABLE tb_SimNo (ID INTEGER PRIMARY KEY AUTOINCREMENT, MeterNO TEXT, SIMNO TEXT, SIMSN TEXT, IP TEXT);
+
+-- Load profiles saved from the read forms (one row per cell) and the batch transfer results
+CREATE TABLE tb_LoadProfile (ID INTEGER PRIMARY KEY AUTOINCREMENT, OBIS TEXT, MeterNo TEXT, InsertTime DATETIME,
+  MeterTime DATETIME, ColID INTEGER, ColTitle TEXT, ColValue TEXT);
+CREATE TABLE tb_MultiTransfer_MeterNoInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT, MeterNo TEXT,
+  iTransferRlt INTEGER NOT NULL DEFAULT 0, LastTime TEXT);
 
 -- DCU test statistics
 CREATE TABLE tb_Staf (ID INTEGER PRIMARY KEY AUTOINCREMENT, spid TEXT, time_seg TEXT, obis_type TEXT,

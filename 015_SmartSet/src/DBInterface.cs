@@ -220,6 +220,11 @@ namespace SmartSet
             return 0;
         }
 
+        internal virtual List<SmartSet.Forms.Configure.AreaClass> GetAreas()
+        {
+            return null;
+        }
+
         internal virtual void UpdateAreaInDB(SmartSet.Forms.Configure.AreaClass areaClass)
         {
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Data.OleDb;
+using OleDbSqlite;
 using DAL;
 using Utils;
 using AccessRight;

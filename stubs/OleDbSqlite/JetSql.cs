@@ -19,16 +19,18 @@ namespace OleDbSqlite
             return Path.DirectorySeparatorChar == '\\' ? path : path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
-        /// <summary>True when the database file is there. When it is absent and its schema script
-        /// (the same name ending in .sql) lies beside it, the database is first made from the
-        /// script, as on the program's first start.</summary>
-        public static bool Ensure(string path)
+        /// <summary>True when the database file is there. On the first start, when neither it nor the
+        /// fallback file that the program would open instead is there, it is first made from its
+        /// schema script (the same name ending in .sql) when that lies beside it.</summary>
+        public static bool Ensure(string path, string fallback)
         {
             path = Map(path);
             lock (sync)
             {
                 if (File.Exists(path))
                     return true;
+                if (File.Exists(Map(fallback)))
+                    return false;
                 string script = Path.ChangeExtension(path, ".sql");
                 if (!File.Exists(script))
                     return false;

@@ -4,6 +4,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using Mono.Data.Sqlite;
 
 namespace OleDbSqlite
@@ -60,6 +61,9 @@ namespace OleDbSqlite
             for (int i = 0; i < slots && i < parameters.Count; i++)
             {
                 object value = parameters[i].Value;
+                // Dates are kept to the second, as Jet shows them and as #date# literals give them.
+                if (value is DateTime)
+                    value = ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 command.Parameters.Add(new SqliteParameter { Value = value ?? DBNull.Value });
             }
             return command;

@@ -52,8 +52,8 @@ namespace OleDbSqlite
             string file = DataSource;
             if (file.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) || file.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                 throw new NotSupportedException("Excel workbooks are not served by the SQLite stand-in: " + file);
-            // Like Jet, a missing file is an error, unless its schema script lies beside it.
-            if (!JetFile.Ensure(file))
+            // Like Jet, a missing file is an error.
+            if (!System.IO.File.Exists(file))
                 throw new System.IO.FileNotFoundException("Could not find file '" + file + "'.", file);
             inner = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True");
             inner.Open();

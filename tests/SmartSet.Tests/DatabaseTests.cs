@@ -16,6 +16,12 @@ namespace SmartSet.Tests
     {
         public static string File { get { return AppDomain.CurrentDomain.BaseDirectory + "DB/SmartSet.mdb"; } }
 
+        public static void Delete()
+        {
+            foreach (string suffix in new[] { "", "-wal", "-shm" })
+                System.IO.File.Delete(File + suffix);
+        }
+
         public FirstStartDatabase()
         {
             // xunit's domain names its base folder without the closing '/' that the program's has,
@@ -26,8 +32,7 @@ namespace SmartSet.Tests
                     System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
                 setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
             }
-            foreach (string suffix in new[] { "", "-wal", "-shm" })
-                System.IO.File.Delete(File + suffix);
+            Delete();
         }
     }
 
@@ -41,6 +46,13 @@ namespace SmartSet.Tests
         [Fact]
         public void FirstStart_MakesTheDatabaseWithTheAdminUserWhoseLoginLookupWorks()
         {
+            // While the fallback file is there, DBAccess opens it and makes no database.
+            string fallback = AppDomain.CurrentDomain.BaseDirectory + "FarsiLibrary.mdb";
+            FirstStartDatabase.Delete();
+            File.WriteAllText(fallback, "");
+            new DBAccess();
+            File.Delete(fallback);
+            Assert.False(File.Exists(FirstStartDatabase.File));
             var db = new DBAccess();
             Assert.True(File.Exists(FirstStartDatabase.File));
             // The login (IUser.GetAllUser + FindUserFromList) decrypts userpwd and compares it.

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using OleDbSqlite;
 using System.Data.SqlServerCe;
 
 namespace DataExchange_PC

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using OleDbSqlite;
 using System.Drawing;
 using System.Linq;
 using System.Text;
@@ -9,7 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BLL;
 using BLL.BasicOP;
-using DbOperation;
+using DAL;
 using Melsazo.DLMS;
 using Melsazo.DLMS.DLMSInfoType;
 using Melsazo.DLMS.DLMSTransportLayer;
@@ -286,15 +286,15 @@ namespace SmartSet.Forms.ConcentratorTest
                 DateTime newDate = new DateTime(dtime.Year, dtime.Month, dtime.Day, dtime.Hour, dtime.Minute, dtime.Second);
                 OleDbParameter[] para = new OleDbParameter[5];
 
-                para[0] = new OleDbParameter("time_operation", System.Data.OleDb.OleDbType.Date);
+                para[0] = new OleDbParameter("time_operation", OleDbType.Date);
                 para[0].Value = newDate;
-                para[1] = new OleDbParameter("time_seg", System.Data.OleDb.OleDbType.VarChar);
+                para[1] = new OleDbParameter("time_seg", OleDbType.VarChar);
                 para[1].Value = timeSeg;
-                para[2] = new OleDbParameter("type_obis", System.Data.OleDb.OleDbType.VarChar);
+                para[2] = new OleDbParameter("type_obis", OleDbType.VarChar);
                 para[2].Value = strobis;
-                para[3] = new OleDbParameter("type_sapid", System.Data.OleDb.OleDbType.VarChar);
+                para[3] = new OleDbParameter("type_sapid", OleDbType.VarChar);
                 para[3].Value = strSapid;
-                para[4] = new OleDbParameter("result_operation", System.Data.OleDb.OleDbType.VarChar);
+                para[4] = new OleDbParameter("result_operation", OleDbType.VarChar);
                 // Stored as the text "True" or "False", not as a boolean column.
                 para[4].Value = bSucc.ToString();
 

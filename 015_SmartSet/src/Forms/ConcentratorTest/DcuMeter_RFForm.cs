@@ -11,7 +11,8 @@ using SmartSet.Common.Forms;
 using SmartSet.Common;
 using SmartSet.Forms.Scan;
 using SmartSet.Forms.Configure;
-using System.Data.OleDb;
+using OleDbSqlite;
+using DAL;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using OleDbSqlite;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using OleDbSqlite;
 using System.Diagnostics;
 using System.Drawing;
 using System.Threading;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using Utils.DBUtility;
 using Utils;
 using System.Data.SQLite;
-using OleDbSqlite;
+using System.Data.OleDb;
 using System.IO;
 using EncryDecryLib;
 
@@ -60,7 +60,7 @@ namespace BLL
 			if (dbAccess != null)
 			{
 				dbAccess.connectString = connstr;
-				OleDbConnection conn=new OleDbConnection(connstr);
+				System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection(connstr);
 				dbAccess.cmd.Connection=conn;
 			}
 		}
@@ -284,7 +284,7 @@ namespace BLL
 			return clsname;
 		}
 
-		private ObjectClassUtil Convert2ClassUtil(OleDbDataReader oledr) 
+		private ObjectClassUtil Convert2ClassUtil(System.Data.OleDb.OleDbDataReader oledr) 
 		{
 			ObjectClassUtil cls = new ObjectClassUtil();
 
@@ -308,7 +308,7 @@ namespace BLL
 
 			string sqltext = "select ui_notation from tb_unit_definition where enum_id="+enumid ;
 
-            OleDbDataReader oledr = null;
+            System.Data.OleDb.OleDbDataReader oledr = null;
 			try
 			{
 				oledr = dbAccess.GetOleDataReader(sqltext);

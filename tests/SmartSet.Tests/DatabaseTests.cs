@@ -26,11 +26,11 @@ namespace SmartSet.Tests
         {
             // xunit's domain names its base folder without the closing '/' that the program's has,
             // and DBAccess appends "DB\SmartSet.mdb" to it.
-            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
+            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy",
                     System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
-                setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
+                setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar;
             }
             Delete();
         }

@@ -76,6 +76,10 @@ CREATE TABLE tb_Meter (ID INTEGER PRIMARY KEY AUTOINCREMENT, DeviceNo TEXT, Acco
   RemoteConnType INTEGER NOT NULL DEFAULT 0, DeviceType INTEGER NOT NULL DEFAULT 1);
 CREATE TABLE tb_SimNo (ID INTEGER PRIMARY KEY AUTOINCREMENT, MeterNO TEXT, SIMNO TEXT, SIMSN TEXT, IP TEXT);
 
+-- Meter readings kept by MeterHistory: the reading itself (Data, serialized) and/or the XML file it was saved to
+CREATE TABLE tb_MeterHistory (ID INTEGER PRIMARY KEY AUTOINCREMENT, MeterNo TEXT, CopyDateTime DATETIME, XmlPath TEXT,
+  Data BLOB);
+
 -- Load profiles saved from the read forms (one row per cell) and the batch transfer results
 CREATE TABLE tb_LoadProfile (ID INTEGER PRIMARY KEY AUTOINCREMENT, OBIS TEXT, MeterNo TEXT, InsertTime DATETIME,
   MeterTime DATETIME, ColID INTEGER, ColTitle TEXT, ColValue TEXT);

@@ -349,6 +349,79 @@ namespace DAL
         }
         #endregion
 
+        #region Meter history (tb_MeterHistory)
+        private bool AddHistory(PublicClass.MeterData meterData, byte[] data)
+        {
+            return ExecuteSQL("Insert into tb_MeterHistory(MeterNo,CopyDateTime,XmlPath,Data) Values(?,?,?,?)",
+                new[] { Param("@MeterNo", meterData.meterParamData.sMeterSerialNumber), Param("@CopyDateTime", DateTime.Now),
+                        Param("@XmlPath", meterData.XmlFile), Param("@Data", data) }) > 0;
+        }
+
+        /// <summary>Keeps the reading itself, serialized as MainFormNew reads it back.</summary>
+        public override bool AddMeterHistory(PublicClass.MeterData hhudata)
+        {
+            var ms = new System.IO.MemoryStream();
+            new System.Xml.Serialization.XmlSerializer(hhudata.GetType()).Serialize(ms, hhudata);
+            return AddHistory(hhudata, ms.ToArray());
+        }
+
+        internal override bool SaveXmlPath(PublicClass.MeterData meterData)
+        {
+            return AddHistory(meterData, null);
+        }
+
+        private List<MeterInf> History(string where, string meterno, DateTime fromTime, DateTime toTime, bool isQueryTime, bool islike)
+        {
+            var parameters = new List<OleDbParameter> { Param("@MeterNo", islike ? "%" + meterno + "%" : meterno) };
+            string sql = "Select * from tb_MeterHistory where " + where + " and MeterNo " + (islike ? "like" : "=") + " ?";
+            if (isQueryTime)
+            {
+                sql += " and CopyDateTime>=? and CopyDateTime<?";
+                parameters.Add(Param("@From", fromTime));
+                parameters.Add(Param("@To", toTime));
+            }
+            var list = new List<MeterInf>();
+            foreach (DataRow row in Query(sql + " order by CopyDateTime desc, ID desc", parameters.ToArray()).Rows)
+                list.Add(new MeterInf
+                {
+                    ID = Convert.ToInt32(row["ID"]),
+                    Serialno = row["MeterNo"].ToString(),
+                    copydatetime = Convert.ToDateTime(row["CopyDateTime"]),
+                    xmlPath = row["XmlPath"].ToString(),
+                    ms = row["Data"] is byte[] ? new System.IO.MemoryStream((byte[])row["Data"]) : null,
+                });
+            return list;
+        }
+
+        public override List<MeterInf> QueryMeterHistroy(string meterno, DateTime fromTime, DateTime toTime, bool isQueryTime, bool islike)
+        {
+            return History("Data is not null", meterno, fromTime, toTime, isQueryTime, islike);
+        }
+
+        internal override List<MeterInf> QueryxmlPath(string meterno, DateTime fromTime, DateTime toTime, bool isQueryTime, bool islike)
+        {
+            return History("XmlPath<>''", meterno, fromTime, toTime, isQueryTime, islike);
+        }
+
+        internal override List<MeterInf> QueryLatestOne(string meterNo)
+        {
+            List<MeterInf> list = QueryMeterHistroy(meterNo, DateTime.MinValue, DateTime.MaxValue, false, false);
+            if (list.Count > 1)
+                list.RemoveRange(1, list.Count - 1);
+            return list;
+        }
+
+        public override bool DeleteHistroy(int ID)
+        {
+            return ExecuteSQL("Delete from tb_MeterHistory where ID=?", new[] { Param("@ID", ID) }) > 0;
+        }
+
+        public override bool DeleteXmlPath(int ID)
+        {
+            return DeleteHistroy(ID);
+        }
+        #endregion
+
         #region Saved load profiles (tb_LoadProfile): one row per cell
         public bool Insert_tb_LoadProfile(string obis, DateTime insertTime, int colID, string colTitle, string colValue, DateTime meterTime)
         {

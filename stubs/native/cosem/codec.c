@@ -11,6 +11,10 @@ typedef struct {
     cosem_err *err;
     const uint8_t *s, *p, *e; /* decode: whole PDU, read position, end of the current part */
     cosem_buf *out;
+    cosem_buf *scr[16];               /* encode: work buffers (see scratch) */
+    int nscr;
+    struct { int t, n, child, next; } td[64]; /* decode: a compact array's type description */
+    int ntd;
 } ctx;
 
 static void die(ctx *c, int kind, const char *fmt, ...)
@@ -52,20 +56,6 @@ static uint64_t hexnum(ctx *c, const xnode *n)
         r = (r << 4) | (uint64_t)h;
     }
     return r;
-}
-
-/* Hex text -> bytes appended to b; returns the count. */
-static int hexbytes(ctx *c, const xnode *n, cosem_buf *b)
-{
-    const char *v = val_of(c, n);
-    size_t l = strlen(v), i;
-    if (l % 2) die(c, XMLPDU_OBJECT_ERROR, "<%s> Value has an odd number of hex digits", n->name);
-    for (i = 0; i < l; i += 2) {
-        int h = hexval(v[i]), lo = hexval(v[i + 1]);
-        if (h < 0 || lo < 0) die(c, XMLPDU_OBJECT_ERROR, "<%s> Value is not hex", n->name);
-        cosem_buf_byte(b, h * 16 + lo);
-    }
-    return (int)(l / 2);
 }
 
 static void put_num(ctx *c, uint64_t v, int width)
@@ -129,37 +119,93 @@ static int dec_len(ctx *c)
     return b;
 }
 
-/* ---------- Data (A-XDR, tagged) ---------- */
+/* Checks a hex Value and returns its byte count; hex_put then appends the bytes (after any length before them). */
+static int hex_len(ctx *c, const xnode *n)
+{
+    const char *v = val_of(c, n);
+    size_t l = strlen(v), i;
+    if (l % 2) die(c, XMLPDU_OBJECT_ERROR, "<%s> Value has an odd number of hex digits", n->name);
+    for (i = 0; i < l; i++)
+        if (hexval(v[i]) < 0) die(c, XMLPDU_OBJECT_ERROR, "<%s> Value is not hex", n->name);
+    return (int)(l / 2);
+}
 
-enum { T_STRUCT = -1, T_OCTETS = -2, T_BITS = -3 };
+static void hex_put(const xnode *n, cosem_buf *b)
+{
+    const char *v = xml_attr(n, "Value");
+    for (; *v; v += 2) cosem_buf_byte(b, hexval(v[0]) * 16 + hexval(v[1]));
+}
+
+static void hex_fixed(ctx *c, const xnode *n, int width)
+{
+    if (hex_len(c, n) != width) die(c, XMLPDU_OBJECT_ERROR, "<%s> needs %d bytes", n->name, width);
+    hex_put(n, c->out);
+}
+
+static void hex_counted(ctx *c, const xnode *n)
+{
+    enc_len(c, hex_len(c, n));
+    hex_put(n, c->out);
+}
+
+/* Work buffers of the encoder, freed on every way out (errors jump past their owners). */
+static cosem_buf *scratch(ctx *c)
+{
+    if (c->nscr == (int)(sizeof c->scr / sizeof c->scr[0])) die(c, XMLPDU_OBJECT_ERROR, "XML nested too deep");
+    return c->scr[c->nscr++] = calloc(1, sizeof(cosem_buf));
+}
+
+static void scratch_pop(ctx *c)
+{
+    cosem_buf *b = c->scr[--c->nscr];
+    cosem_buf_free(b);
+    free(b);
+}
+
+static const xnode *child_named(const xnode *p, const char *name)
+{
+    const xnode *k;
+    for (k = p->child; k; k = k->next)
+        if (!strcmp(k->name, name)) return k;
+    return NULL;
+}
+
+/* ---------- Data (A-XDR) ---------- */
+
+enum { T_STRUCT = -1, T_OCTETS = -2, T_BITS = -3, T_COMPACT = -4 };
 static const struct { const char *name; int tag; int width; } types[] = {
     { "NullData", 0, 0 }, { "Array", 1, T_STRUCT }, { "Structure", 2, T_STRUCT }, { "Bool", 3, 1 },
     { "BitString", 4, T_BITS }, { "DoubleLong", 5, 4 }, { "DoubleLongUnsigned", 6, 4 }, { "FloatingPoint", 7, 4 },
     { "OctetString", 9, T_OCTETS }, { "VisibleString", 10, T_OCTETS }, { "Utf8String", 12, T_OCTETS },
     { "Bcd", 13, 1 }, { "Integer", 15, 1 }, { "Long", 16, 2 }, { "Unsigned", 17, 1 }, { "LongUnsigned", 18, 2 },
-    { "Long64", 20, 8 }, { "Long64Unsigned", 21, 8 }, { "Enum", 22, 1 }, { "Float32", 23, 4 }, { "Float64", 24, 8 },
-    { "DateTime", 25, 12 }, { "Date", 26, 5 }, { "Time", 27, 4 }, { "DontCare", 255, 0 },
+    { "CompactArray", 19, T_COMPACT }, { "Long64", 20, 8 }, { "Long64Unsigned", 21, 8 }, { "Enum", 22, 1 },
+    { "Float32", 23, 4 }, { "Float64", 24, 8 }, { "DateTime", 25, 12 }, { "Date", 26, 5 }, { "Time", 27, 4 },
+    { "DontCare", 255, 0 },
 };
 #define NTYPES ((int)(sizeof types / sizeof types[0]))
 
-static void enc_data(ctx *c, const xnode *n)
+static int type_by_name(ctx *c, const char *name)
 {
     int i;
-    for (i = 0; i < NTYPES && strcmp(types[i].name, n->name); i++);
-    if (i == NTYPES) die(c, XMLPDU_OBJECT_ERROR, "unknown data type <%s>", n->name);
-    cosem_buf_byte(c->out, types[i].tag);
-    if (types[i].width == T_STRUCT) {
-        const xnode *k;
-        int cnt = 0;
-        for (k = n->child; k; k = k->next) cnt++;
-        enc_len(c, cnt);
-        for (k = n->child; k; k = k->next) enc_data(c, k);
-    } else if (types[i].width == T_OCTETS) {
-        cosem_buf tmp = { 0 };
-        int l = hexbytes(c, n, &tmp);
-        enc_len(c, l);
-        if (l) cosem_buf_put(c->out, tmp.data, l);
-        cosem_buf_free(&tmp);
+    if (!strcmp(name, "Null")) name = "NullData"; /* as a compact array's TypeDescription names it */
+    for (i = 0; i < NTYPES && strcmp(types[i].name, name); i++);
+    if (i == NTYPES) die(c, XMLPDU_OBJECT_ERROR, "unknown data type <%s>", name);
+    return i;
+}
+
+static int type_by_tag(ctx *c, int tag)
+{
+    int i;
+    for (i = 0; i < NTYPES && types[i].tag != tag; i++);
+    if (i == NTYPES) die(c, XMLPDU_PDU_ERROR, "unknown data tag %02X at byte %d", tag, (int)(c->p - c->s) - 1);
+    return i;
+}
+
+/* The value of a type that holds no other data, without its tag. */
+static void enc_simple(ctx *c, int i, const xnode *n)
+{
+    if (types[i].width == T_OCTETS) {
+        hex_counted(c, n);
     } else if (types[i].width == T_BITS) {
         /* Value is the bits as '0'/'1' characters, first bit first; packed MSB first. */
         const char *v = val_of(c, n);
@@ -173,34 +219,21 @@ static void enc_data(ctx *c, const xnode *n)
         }
         if (nb % 8) cosem_buf_byte(c->out, acc << (8 - nb % 8));
     } else if (types[i].width > 8) {
-        cosem_buf tmp = { 0 };
-        int l = hexbytes(c, n, &tmp);
-        if (l != types[i].width) die(c, XMLPDU_OBJECT_ERROR, "<%s> needs %d bytes", n->name, types[i].width);
-        cosem_buf_put(c->out, tmp.data, l);
-        cosem_buf_free(&tmp);
+        hex_fixed(c, n, types[i].width);
     } else if (types[i].width > 0) {
         put_num(c, hexnum(c, n), types[i].width);
     }
 }
 
-static void dec_data(ctx *c)
+static void dec_simple(ctx *c, int i)
 {
-    int tag = (int)get_num(c, 1), i;
-    for (i = 0; i < NTYPES && types[i].tag != tag; i++);
-    if (i == NTYPES) { c->p--; die(c, XMLPDU_PDU_ERROR, "unknown data tag %02X at byte %d", tag, (int)(c->p - c->s)); }
-    if (types[i].width == T_STRUCT) {
-        int n = dec_len(c), k;
-        char q[12];
-        snprintf(q, sizeof q, "%04X", n);
-        xw_open(c->out, types[i].name, "Qty", q);
-        for (k = 0; k < n; k++) dec_data(c);
-        xw_close(c->out, types[i].name);
-    } else if (types[i].width == T_OCTETS) {
+    if (types[i].width == T_OCTETS) {
         leaf_hex(c, types[i].name, dec_len(c));
     } else if (types[i].width == T_BITS) {
         int nb = dec_len(c), j;
-        char *t = malloc(nb + 1);
+        char *t;
         need(c, (nb + 7) / 8);
+        t = malloc(nb + 1);
         for (j = 0; j < nb; j++) t[j] = (c->p[j / 8] >> (7 - j % 8)) & 1 ? '1' : '0';
         t[nb] = 0;
         c->p += (nb + 7) / 8;
@@ -213,6 +246,147 @@ static void dec_data(ctx *c)
     } else {
         xw_leaf(c->out, types[i].name, NULL);
     }
+}
+
+static int count_children(const xnode *n)
+{
+    int k = 0;
+    for (n = n->child; n; n = n->next) k++;
+    return k;
+}
+
+/* Compact array: a type description, then the values without their tags (and arrays without their counts),
+   all in one octet string. In XML: <CompactArray><ContentsDescription>(TypeDescription | Structure | Array)
+   </ContentsDescription><ArrayContents Qty="n">(the n values as ordinary data)</ArrayContents></CompactArray>,
+   an Array description listing its element description once per element. */
+static void enc_typedesc(ctx *c, const xnode *d)
+{
+    if (!strcmp(d->name, "Structure") || !strcmp(d->name, "Array")) {
+        const xnode *k;
+        int array = d->name[0] == 'A', n = count_children(d);
+        cosem_buf_byte(c->out, array ? 1 : 2);
+        if (array) put_num(c, (uint64_t)n, 2); else enc_len(c, n);
+        if (array && !d->child) die(c, XMLPDU_OBJECT_ERROR, "<Array> description without an element");
+        for (k = d->child; k; k = array ? NULL : k->next) enc_typedesc(c, k);
+    } else {
+        if (strcmp(d->name, "TypeDescription")) die(c, XMLPDU_OBJECT_ERROR, "unexpected <%s> in a description", d->name);
+        cosem_buf_byte(c->out, types[type_by_name(c, val_of(c, d))].tag);
+    }
+}
+
+static void enc_untagged(ctx *c, const xnode *d, const xnode *n)
+{
+    int i = strcmp(d->name, "TypeDescription") ? -1 : type_by_name(c, val_of(c, d));
+    if (i >= 0 && !strcmp(types[i].name, n->name)) { enc_simple(c, i, n); return; }
+    if (i >= 0 || strcmp(d->name, n->name) || count_children(d) != count_children(n))
+        die(c, XMLPDU_OBJECT_ERROR, "<%s> does not match the compact array's description", n->name);
+    for (d = d->child, n = n->child; n; d = d->next, n = n->next) enc_untagged(c, d, n);
+}
+
+/* A description read from a PDU, kept in the context's pool: type index, count, first child, next sibling. */
+static int dec_typedesc(ctx *c)
+{
+    int i = type_by_tag(c, (int)get_num(c, 1)), me = c->ntd, prev = -1, k, n = 0;
+    if (c->ntd == (int)(sizeof c->td / sizeof c->td[0])) die(c, XMLPDU_PDU_ERROR, "compact array description too large");
+    c->ntd++;
+    c->td[me].t = i;
+    c->td[me].child = c->td[me].next = -1;
+    if (types[i].width == T_COMPACT) die(c, XMLPDU_PDU_ERROR, "compact array inside a compact array");
+    if (types[i].tag == 1) { n = (int)get_num(c, 2); c->td[me].child = dec_typedesc(c); }
+    else if (types[i].tag == 2)
+        for (n = dec_len(c), k = 0; k < n; k++) {
+            int d = dec_typedesc(c);
+            if (prev < 0) c->td[me].child = d; else c->td[prev].next = d;
+            prev = d;
+        }
+    c->td[me].n = n;
+    return me;
+}
+
+static void typedesc_xml(ctx *c, int d, int values)
+{
+    int i = c->td[d].t, k, ch = c->td[d].child;
+    char q[12];
+    if (types[i].width != T_STRUCT) {
+        if (values) dec_simple(c, i);
+        else xw_leaf(c->out, "TypeDescription", i == 0 ? "Null" : types[i].name);
+        return;
+    }
+    snprintf(q, sizeof q, "%04X", c->td[d].n);
+    xw_open(c->out, types[i].name, "Qty", q);
+    for (k = 0; k < c->td[d].n; k++, ch = types[i].tag == 2 ? c->td[ch].next : ch) typedesc_xml(c, ch, values);
+    xw_close(c->out, types[i].name);
+}
+
+static void dec_compact(ctx *c)
+{
+    int d, n = 0, at;
+    const uint8_t *end, *outer = c->e;
+    char q[12];
+    c->ntd = 0;
+    d = dec_typedesc(c);
+    n = dec_len(c);
+    need(c, n);
+    end = c->e = c->p + n;
+    xw_open(c->out, "CompactArray", NULL, NULL);
+    xw_open(c->out, "ContentsDescription", NULL, NULL);
+    typedesc_xml(c, d, 0);
+    xw_close(c->out, "ContentsDescription");
+    xw_open(c->out, "ArrayContents", "Qty", "0000");
+    at = c->out->size - 6; /* the four digits of Qty, patched once the values are counted */
+    for (n = 0; c->p < end; n++) {
+        const uint8_t *was = c->p;
+        typedesc_xml(c, d, 1);
+        if (c->p == was) die(c, XMLPDU_PDU_ERROR, "compact array of empty values holds data");
+    }
+    if (n > 0xFFFF) die(c, XMLPDU_PDU_ERROR, "compact array too long");
+    snprintf(q, sizeof q, "%04X", n);
+    memcpy(c->out->data + at, q, 4);
+    xw_close(c->out, "ArrayContents");
+    xw_close(c->out, "CompactArray");
+    c->e = outer;
+}
+
+static void enc_compact(ctx *c, const xnode *n)
+{
+    const xnode *desc = child_named(n, "ContentsDescription"), *vals = child_named(n, "ArrayContents"), *k;
+    cosem_buf *out = c->out;
+    if (!desc || !desc->child || !vals) die(c, XMLPDU_OBJECT_ERROR, "<CompactArray> needs ContentsDescription and ArrayContents");
+    enc_typedesc(c, desc->child);
+    c->out = scratch(c);
+    for (k = vals->child; k; k = k->next) enc_untagged(c, desc->child, k);
+    c->out = out;
+    enc_len(c, c->scr[c->nscr - 1]->size);
+    cosem_buf_put(c->out, c->scr[c->nscr - 1]->data, c->scr[c->nscr - 1]->size);
+    scratch_pop(c);
+}
+
+static void enc_data(ctx *c, const xnode *n)
+{
+    int i = type_by_name(c, n->name);
+    cosem_buf_byte(c->out, types[i].tag);
+    if (types[i].width == T_STRUCT) {
+        const xnode *k;
+        enc_len(c, count_children(n));
+        for (k = n->child; k; k = k->next) enc_data(c, k);
+    } else if (types[i].width == T_COMPACT) {
+        enc_compact(c, n);
+    } else enc_simple(c, i, n);
+}
+
+static void dec_data(ctx *c)
+{
+    int i = type_by_tag(c, (int)get_num(c, 1));
+    if (types[i].width == T_STRUCT) {
+        int n = dec_len(c), k;
+        char q[12];
+        snprintf(q, sizeof q, "%04X", n);
+        xw_open(c->out, types[i].name, "Qty", q);
+        for (k = 0; k < n; k++) dec_data(c);
+        xw_close(c->out, types[i].name);
+    } else if (types[i].width == T_COMPACT) {
+        dec_compact(c);
+    } else dec_simple(c, i);
 }
 
 /* ---------- enumerations ---------- */
@@ -410,21 +584,8 @@ static void enc_field(ctx *c, const fld *f, const xnode *n)
     case 'b': put_num(c, hexnum(c, n), 1); break;
     case 'w': put_num(c, hexnum(c, n), 2); break;
     case 'l': put_num(c, hexnum(c, n), 4); break;
-    case 'o': {
-        cosem_buf tmp = { 0 };
-        if (hexbytes(c, n, &tmp) != 6) die(c, XMLPDU_OBJECT_ERROR, "<%s> needs 6 bytes", n->name);
-        cosem_buf_put(c->out, tmp.data, 6);
-        cosem_buf_free(&tmp);
-        break;
-    }
-    case 's': {
-        cosem_buf tmp = { 0 };
-        int l = hexbytes(c, n, &tmp);
-        enc_len(c, l);
-        if (l) cosem_buf_put(c->out, tmp.data, l);
-        cosem_buf_free(&tmp);
-        break;
-    }
+    case 'o': hex_fixed(c, n, 6); break;
+    case 's': hex_counted(c, n); break;
     case 'e': cosem_buf_byte(c->out, enc_enum(c, n, data_access_result)); break;
     case 'a': cosem_buf_byte(c->out, enc_enum(c, n, action_result)); break;
     case 'd':
@@ -550,72 +711,64 @@ static const uint8_t oid_prefix[] = { 0x60, 0x85, 0x74, 0x05, 0x08 };
 static int enc_apdu(ctx *c, const xnode *n, int need_known);
 static void dec_apdu(ctx *c);
 
-static const xnode *child_named(const xnode *p, const char *name)
-{
-    const xnode *k;
-    for (k = p->child; k; k = k->next)
-        if (!strcmp(k->name, name)) return k;
-    return NULL;
-}
 
 static void enc_acse(ctx *c, const xnode *root, int tag, const acse_fld *f)
 {
-    cosem_buf body = { 0 }, *out = c->out;
-    for (; f->k; f++) {
-        cosem_buf v = { 0 }, w = { 0 };
+    cosem_buf *out = c->out, *body = scratch(c), *v, *w;
+    for (; f->k; f++, scratch_pop(c), scratch_pop(c)) {
         const xnode *n = child_named(root, f->name);
         char cipher[40];
+        v = scratch(c);
+        w = scratch(c);
         if (f->k == 'U') {
             /* The plain xDLMS APDU, or its ciphered form (hex of the whole glo-/ded- APDU) */
             snprintf(cipher, sizeof cipher, "Ciphered%s", f->name);
             if (!n) n = child_named(root, "ConfirmedServiceError");
             if (!n && !(n = child_named(root, cipher))) continue;
-            c->out = &w;
-            if (!strncmp(n->name, "Ciphered", 8)) hexbytes(c, n, &w);
+            c->out = w;
+            if (!strncmp(n->name, "Ciphered", 8)) hex_len(c, n), hex_put(n, w);
             else enc_apdu(c, n, 1);
             c->out = out;
-            ber_tlv(&v, 0x04, &w);
-            ber_tlv(&body, f->tag, &v);
+            ber_tlv(v, 0x04, w);
+            ber_tlv(body, f->tag, v);
         } else if (f->k == 'S') {
             const xnode *k = n ? n->child : NULL;
             if (tag != 0x61) continue;
-            cosem_buf_put(&w, "\x02\x01", 2);
-            cosem_buf_byte(&w, k ? (int)hexnum(c, k) : 0);
-            ber_tlv(&v, k && !strcmp(k->name, "AcseServiceProvider") ? 0xA2 : 0xA1, &w);
-            ber_tlv(&body, f->tag, &v);
+            cosem_buf_put(w, "\x02\x01", 2);
+            cosem_buf_byte(w, k ? (int)hexnum(c, k) : 0);
+            ber_tlv(v, k && !strcmp(k->name, "AcseServiceProvider") ? 0xA2 : 0xA1, w);
+            ber_tlv(body, f->tag, v);
         } else if (!n) {
             if (f->k == 'R' || f->k == 'A') die(c, XMLPDU_OBJECT_ERROR, "<%s> lacks <%s>", root->name, f->name);
             continue;
         } else if (f->k == 'A' || f->k == 'M') {
             int last = enc_enum(c, n, f->k == 'A' ? context_names : mechanism_names);
-            if (f->k == 'A') cosem_buf_byte(&v, 0x06), cosem_buf_byte(&v, 7);
-            cosem_buf_put(&v, oid_prefix, 5);
-            cosem_buf_byte(&v, f->k == 'A' ? 1 : 2);
-            cosem_buf_byte(&v, last);
-            ber_tlv(&body, f->tag, &v);
+            if (f->k == 'A') cosem_buf_byte(v, 0x06), cosem_buf_byte(v, 7);
+            cosem_buf_put(v, oid_prefix, 5);
+            cosem_buf_byte(v, f->k == 'A' ? 1 : 2);
+            cosem_buf_byte(v, last);
+            ber_tlv(body, f->tag, v);
         } else if (f->k == 'Q') {
-            cosem_buf_put(&v, "\x07\x80", 2); /* bit string, 7 unused bits, authentication bit set */
-            ber_tlv(&body, f->tag, &v);
+            cosem_buf_put(v, "\x07\x80", 2); /* bit string, 7 unused bits, authentication bit set */
+            ber_tlv(body, f->tag, v);
         } else if (f->k == 'r' || f->k == 'R') {
-            if (f->k == 'R') cosem_buf_put(&v, "\x02\x01", 2);
-            cosem_buf_byte(&v, (int)hexnum(c, n));
-            ber_tlv(&body, f->tag, &v);
+            if (f->k == 'R') cosem_buf_put(v, "\x02\x01", 2);
+            cosem_buf_byte(v, (int)hexnum(c, n));
+            ber_tlv(body, f->tag, v);
         } else { /* T, V: octet string; I: integer */
             uint64_t x;
             int len = 1;
             if (f->k == 'I') {
                 x = hexnum(c, n);
                 while (len < 8 && (x >> (8 * len - 1)) != 0) len++;
-                for (; len > 0; len--) cosem_buf_byte(&w, (int)(x >> (8 * (len - 1))));
-            } else hexbytes(c, n, &w);
-            ber_tlv(&v, f->k == 'I' ? 0x02 : f->k == 'V' ? 0x80 : 0x04, &w);
-            ber_tlv(&body, f->tag, &v);
+                for (; len > 0; len--) cosem_buf_byte(w, (int)(x >> (8 * (len - 1))));
+            } else hex_len(c, n), hex_put(n, w);
+            ber_tlv(v, f->k == 'I' ? 0x02 : f->k == 'V' ? 0x80 : 0x04, w);
+            ber_tlv(body, f->tag, v);
         }
-        cosem_buf_free(&v);
-        cosem_buf_free(&w);
     }
-    ber_tlv(out, tag, &body);
-    cosem_buf_free(&body);
+    ber_tlv(out, tag, body);
+    scratch_pop(c);
 }
 
 static int ber_read_len(ctx *c)
@@ -779,7 +932,12 @@ int cosem_xml_to_pdu(const char *xml, cosem_buf *out, cosem_err *err)
     xnode *root;
     memset(err, 0, sizeof *err);
     if (!(root = xml_parse(xml, err))) return err->kind;
-    if (setjmp(c.jb)) { xml_free(root); out->size = 0; return err->kind; }
+    if (setjmp(c.jb)) {
+        xml_free(root);
+        while (c.nscr) scratch_pop(&c);
+        out->size = 0;
+        return err->kind;
+    }
     enc_apdu(&c, root, 1);
     xml_free(root);
     return 0;

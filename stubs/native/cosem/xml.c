@@ -6,6 +6,7 @@
 
 void cosem_buf_put(cosem_buf *b, const void *p, int n)
 {
+    if (n <= 0) return;
     if (b->size + n + 1 > b->cap) {
         int cap = b->cap ? b->cap : 256;
         while (cap < b->size + n + 1) cap *= 2;

@@ -89,9 +89,10 @@ static void leaf_num(ctx *c, const char *name, uint64_t v, int width)
 
 static void leaf_hex(ctx *c, const char *name, int n)
 {
-    char *t = malloc(2 * n + 1);
+    char *t;
     int i;
     need(c, n);
+    t = malloc(2 * n + 1);
     for (i = 0; i < n; i++) sprintf(t + 2 * i, "%02X", c->p[i]);
     t[2 * n] = 0;
     c->p += n;

@@ -296,7 +296,7 @@ namespace Melsazo.DLMS
                 Marshal.Copy(bArr, 0, rArrPtr, length);
                 SecurityAPI.KFCosem_Decrypt(ref securityParams, rArrPtr, ref bArrPtr, length);
                 byte[] rArr = new byte[length];
-                Marshal.Copy(rArrPtr, rArr, 0, 16);
+                Marshal.Copy(bArrPtr, rArr, 0, 16);
                 bool re = ByteArrayToGraphicString(rArr, ref plainString);
                 return re;
             }

@@ -1,79 +1,56 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using Melsazo.DLMS;
 using Xunit;
 
 namespace SmartSet.Tests
 {
-    // Cosem.dll's replacement (stubs/native/cosem) through P/Invoke declarations copied from 010's CosemAPI.cs and
-    // Security.cs, which don't compile yet. Expected bytes are the DLMS/COSEM encodings written out by hand.
+    // Cosem.dll's replacement (stubs/native/cosem) through 010's own declarations: CosemAPI (internal, so reached by
+    // reflection) and the public Security class. Expected bytes are the DLMS/COSEM encodings written out by hand.
     public class CosemTests
     {
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-        struct XmlPduStatus
+        static readonly Type Api = typeof(ClassDLMS).Assembly.GetType("Melsazo.DLMS.CosemAPI", true);
+        const BindingFlags Static = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static object Call(string name, params object[] args)
         {
-            internal int ErrorKind;
-            internal int ErrorIndex;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
-            internal string ErrorMessage;
+            return Api.GetMethod(name, Static).Invoke(null, args);
         }
 
-        struct TSecurityParameters
+        static int Kind(object status, out string message)
         {
-            internal int cipherType;
-            internal IntPtr cipherKey;
-            internal byte cipherKeyLen;
-            internal IntPtr aesSecurityObj;
-            internal byte securitySuiteId;
-            internal byte keySet;
-            internal IntPtr xDLMSPDUObj;
+            message = (string)status.GetType().GetField("ErrorMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status);
+            return (int)status.GetType().GetField("ErrorKind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status);
         }
 
-        [DllImport("Cosem.dll", CharSet = CharSet.Unicode)]
-        static extern void KFCosem_XmlToPdu(string XmlRef, ref IntPtr XmlPduBuffer, ref XmlPduStatus Status);
-        [DllImport("Cosem.dll")]
-        static extern void KFCosem_PduToXml(IntPtr PduRef, int PduSize, ref IntPtr XmlPduBuffer, ref XmlPduStatus Status);
-        [DllImport("Cosem.dll")]
-        static extern IntPtr KFCosem_XmlPduBufferData(IntPtr Buffer);
-        [DllImport("Cosem.dll")]
-        static extern int KFCosem_XmlPduBufferSize(IntPtr Buffer);
-        [DllImport("Cosem.dll")]
-        static extern void KFCosem_XmlPduBufferRelease(ref IntPtr Buffer);
-        [DllImport("Cosem.dll")]
-        static extern void KFCosem_CreateSecurityInstance(ref TSecurityParameters securityParams);
-        [DllImport("Cosem.dll")]
-        static extern void KFCosem_DestroySecurityInstance(ref TSecurityParameters securityParams);
-        [DllImport("Cosem.dll")]
-        static extern void KFCosem_Encrypt(ref TSecurityParameters securityParams, IntPtr pPlainBuf, ref IntPtr pCipherBuf, int bufSize);
-        [DllImport("Cosem.dll")]
-        static extern void KFCosem_Decrypt(ref TSecurityParameters securityParams, IntPtr pCipherBuf, ref IntPtr pPlainBuf, int bufSize);
-
-        static byte[] TakeBuffer(ref IntPtr buffer)
+        // As 010 reads a PDU: KFCosem_XmlToPdu, then IntPtrToString (one char per byte, buffer released).
+        static int ToPdu(string xml, out byte[] pdu, out string message)
         {
-            byte[] data = new byte[KFCosem_XmlPduBufferSize(buffer)];
-            Marshal.Copy(KFCosem_XmlPduBufferData(buffer), data, 0, data.Length);
-            KFCosem_XmlPduBufferRelease(ref buffer);
-            Assert.Equal(IntPtr.Zero, buffer);
-            return data;
+            object[] args = { xml, IntPtr.Zero, Activator.CreateInstance(Api.GetNestedType("XmlPduStatus", BindingFlags.NonPublic)) };
+            Call("KFCosem_XmlToPdu", args);
+            int kind = Kind(args[2], out message);
+            pdu = null;
+            if (kind == 0)
+            {
+                object[] buffer = { args[1] };
+                string text = (string)Call("IntPtrToString", buffer);
+                Assert.Equal(IntPtr.Zero, (IntPtr)buffer[0]);
+                pdu = Array.ConvertAll(text.ToCharArray(), c => (byte)c);
+            }
+            return kind;
         }
 
-        static XmlPduStatus ToPdu(string xml, out byte[] pdu)
+        static int ToXml(byte[] pdu, out string xml, out string message)
         {
-            IntPtr buffer = IntPtr.Zero;
-            XmlPduStatus status = new XmlPduStatus();
-            KFCosem_XmlToPdu(xml, ref buffer, ref status);
-            pdu = status.ErrorKind == 0 ? TakeBuffer(ref buffer) : null;
-            return status;
-        }
-
-        static XmlPduStatus ToXml(byte[] pdu, out string xml)
-        {
-            IntPtr buffer = IntPtr.Zero, p = Marshal.AllocHGlobal(pdu.Length);
-            XmlPduStatus status = new XmlPduStatus();
+            IntPtr p = Marshal.AllocHGlobal(pdu.Length);
             Marshal.Copy(pdu, 0, p, pdu.Length);
-            KFCosem_PduToXml(p, pdu.Length, ref buffer, ref status);
+            object[] args = { p, pdu.Length, IntPtr.Zero, Activator.CreateInstance(Api.GetNestedType("XmlPduStatus", BindingFlags.NonPublic)) };
+            Call("KFCosem_PduToXml", args);
             Marshal.FreeHGlobal(p);
-            xml = status.ErrorKind == 0 ? System.Text.Encoding.ASCII.GetString(TakeBuffer(ref buffer)) : null;
-            return status;
+            int kind = Kind(args[3], out message);
+            xml = kind == 0 ? (string)Call("IntPtrToString", new object[] { args[2] }) : null;
+            return kind;
         }
 
         static byte[] Hex(string s)
@@ -87,12 +64,10 @@ namespace SmartSet.Tests
         static void RoundTrip(string xml, string pduHex)
         {
             byte[] pdu;
-            string back;
-            XmlPduStatus st = ToPdu(xml, out pdu);
-            Assert.True(st.ErrorKind == 0, st.ErrorMessage);
+            string back, message;
+            Assert.True(ToPdu(xml, out pdu, out message) == 0, message);
             Assert.Equal(BitConverter.ToString(Hex(pduHex)), BitConverter.ToString(pdu));
-            st = ToXml(pdu, out back);
-            Assert.True(st.ErrorKind == 0, st.ErrorMessage);
+            Assert.True(ToXml(pdu, out back, out message) == 0, message);
             Assert.Equal(xml, back);
         }
 
@@ -148,47 +123,26 @@ namespace SmartSet.Tests
         public void Codec_ReportsBrokenInput()
         {
             byte[] pdu;
-            string xml;
-            XmlPduStatus st = ToXml(Hex("C4 01 C1 00 09 06 0000"), out xml); // octet string cut short
-            Assert.Equal(3, st.ErrorKind);
-            Assert.Null(xml);
-            st = ToPdu("<Data><Decimal Value=\"01\" /></Data>", out pdu);
-            Assert.Equal(2, st.ErrorKind);
-            Assert.Contains("Decimal", st.ErrorMessage);
-            st = ToPdu("<GetRequest><GetRequestNormal>", out pdu);
-            Assert.Equal(1, st.ErrorKind);
+            string xml, message;
+            Assert.Equal(3, ToXml(Hex("C4 01 C1 00 09 06 0000"), out xml, out message)); // octet string cut short
+            Assert.Equal(2, ToPdu("<Data><Decimal Value=\"01\" /></Data>", out pdu, out message));
+            Assert.Contains("Decimal", message);
+            Assert.Equal(1, ToPdu("<GetRequest><GetRequestNormal>", out pdu, out message));
         }
 
         [Fact]
         public void SecurityInstance_CiphersAndDeciphers()
         {
             // FIPS-197 appendix C.1: AES-128
-            byte[] key = Hex("000102030405060708090A0B0C0D0E0F"), plain = Hex("00112233445566778899AABBCCDDEEFF");
-            TSecurityParameters sp = new TSecurityParameters { cipherKeyLen = 16, cipherKey = Marshal.AllocHGlobal(16) };
-            IntPtr a = Marshal.AllocHGlobal(16), b = Marshal.AllocHGlobal(16);
-            try
-            {
-                Marshal.Copy(key, 0, sp.cipherKey, 16);
-                KFCosem_CreateSecurityInstance(ref sp);
-                Assert.NotEqual(IntPtr.Zero, sp.aesSecurityObj);
-                Marshal.Copy(plain, 0, a, 16);
-                KFCosem_Encrypt(ref sp, a, ref b, 16);
-                byte[] cipher = new byte[16];
-                Marshal.Copy(b, cipher, 0, 16);
-                Assert.Equal("69-C4-E0-D8-6A-7B-04-30-D8-CD-B7-80-70-B4-C5-5A", BitConverter.ToString(cipher));
-                KFCosem_Decrypt(ref sp, b, ref a, 16);
-                byte[] back = new byte[16];
-                Marshal.Copy(a, back, 0, 16);
-                Assert.Equal(plain, back);
-                KFCosem_DestroySecurityInstance(ref sp);
-                Assert.Equal(IntPtr.Zero, sp.aesSecurityObj);
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(a);
-                Marshal.FreeHGlobal(b);
-                Marshal.FreeHGlobal(sp.cipherKey);
-            }
+            Security security = new Security("000102030405060708090A0B0C0D0E0F", EncryptType.AES);
+            Assert.True(security.Init());
+            string cipher = "", plain = "";
+            Assert.True(security.EncryptWithAES("00112233445566778899AABBCCDDEEFF", ref cipher));
+            Assert.Equal("69C4E0D86A7B0430D8CDB78070B4C55A", cipher);
+            Assert.True(security.DecryptWithAES(cipher, ref plain));
+            Assert.Equal("00112233445566778899AABBCCDDEEFF", plain);
+            security.Destroy();
+            Assert.False(security.IsInit);
         }
     }
 }

@@ -194,6 +194,13 @@ static int type_by_name(ctx *c, const char *name)
     return i;
 }
 
+static int is_data(const char *name)
+{
+    int i;
+    for (i = 0; i < NTYPES && strcmp(types[i].name, name); i++);
+    return i < NTYPES;
+}
+
 static int type_by_tag(ctx *c, int tag)
 {
     int i;
@@ -620,6 +627,13 @@ static void enc_fields(ctx *c, const xnode *parent, const fld *f)
     for (; f->k; f++) {
         const xnode *n = cur;
         while (n && f->name && strcmp(n->name, f->name)) n = n->next;
+        if (!n && f->k == 'd' && cur && is_data(cur->name)) {
+            /* Optional data given bare, without its wrapper (010 writes an ActionRequestNormal with a NullData so) */
+            cosem_buf_byte(c->out, 1);
+            enc_data(c, cur);
+            cur = cur->next;
+            continue;
+        }
         if (f->opt) cosem_buf_byte(c->out, n != NULL);
         if (!n) {
             if (f->opt) continue;

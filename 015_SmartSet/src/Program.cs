@@ -1,0 +1,80 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace SmartSet
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// Reads the settings beside the exe, opens the database, shows the login window and, after a
+        /// good login, runs the main form of the meter family that the settings name.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // InitMainFormConfig may point the path at configRF.ini; the readers after it use that file.
+            Global.ConfigIniFilePath = AppDomain.CurrentDomain.BaseDirectory + "config.ini";
+            Global.InitMainFormConfig();
+            Global.PopulateProjectType();
+            Global.InitIsLicense();
+            Global.InitLanguageClass();
+            // After PopulateProjectType: the meter type picks the user class.
+            Global.InitDbInstance();
+
+            using (LoginForm login = new LoginForm())
+            {
+                if (login.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            Application.Run(CreateMainForm());
+        }
+
+        private static Form CreateMainForm()
+        {
+            if (Global.IsShowChooseMainForm && Global.MainFormType == 1)
+            {
+                return new MainFormRF();
+            }
+            switch (Global.metertype)
+            {
+                case EN_MeterType.Mt_Opal:
+                case EN_MeterType.Mt_Mars:
+                    return new Forms.Opal.OpalMainFormGPRS();
+                case EN_MeterType.Mt_Amber:
+                    return new AmberMainFormGPRS();
+                case EN_MeterType.Mt_Jade:
+                    return new JadeMainFormGPRS();
+                case EN_MeterType.Mt_CGI:
+                    return new Forms.CGI.CGIMainForm();
+                case EN_MeterType.Mt_Tallenor:
+                    return new Forms.Tallenor.TallenorMainForm();
+                case EN_MeterType.Mt_TuNa:
+                    return new Forms.TUNA.TunaMainForm();
+                default:
+                    return new MainFormNew();
+            }
+        }
+
+        /// <summary>
+        /// LoginForm starts this thread once the licence has passed. It reads the licence again each
+        /// minute and ends the program as soon as the licence no longer passes.
+        /// </summary>
+        internal static void CheckLicence()
+        {
+            Licence.LicenceClass licence = new Licence.LicenceClass();
+            Licence.LicState state;
+            while ((state = licence.ReadLicenceFile(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Lic")) == Licence.LicState.LIC_PASSED)
+            {
+                Thread.Sleep(60000);
+            }
+            MessageBox.Show(Licence.LicenceClass.GetLicDescription(state), Const.S_SmartSet, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            Environment.Exit(0);
+        }
+    }
+}

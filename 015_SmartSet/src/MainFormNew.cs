@@ -13,12 +13,9 @@ using BLL;
 using DataExchange_PC;
 using Melsazo;
 using Melsazo.DLMS;
-using Melsazo.Parameter;
-using Melsazo.Primitive;
 using SmartSet;
 using SmartSet.Forms;
-using SmartSet.Forms.Amber;
-using SmartSet.Forms.Amber.ClassLib;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Configure.Amber;
 using SmartSet.Forms.DbAcs;
@@ -2044,7 +2041,7 @@ namespace SmartSet
                             // The post-connect reads run only for local connections. Amber reads
                             // the calendar first, then every listed type reads the meter type, and
                             // Tallenor also reads its sub-type.
-                            if ((EN_ConnectType)Global.connectType == EN_ConnectType.ct_Local)
+                            if ((EN_ConnectType)Global.connectType == EN_ConnectType.ct_Meter)
                             {
                                 if (Global.metertype == EN_MeterType.Mt_Amber)
                                     listObject.meter.ReadMeterCalendar(dlmsOper);
@@ -3164,14 +3161,14 @@ namespace SmartSet
                 tsmi_SetDcuKey_ToDCU.Visible = visible;
                 tsmi_SetMeterKey_ToMeter.Visible = visible;
 
-                bool visible1 = Global.connectType == EN_ConnectType.ct_Local &&
+                bool visible1 = Global.connectType == EN_ConnectType.ct_Meter &&
                                    (Global.metertype == EN_MeterType.Mt_Amber
                                    || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK
                                    || (Global.metertype == EN_MeterType.Mt_India && Global.meterSubType == EN_MeterSubType.ms_Ivory));
 
                 toolbtn_readall.Visible = visible1;
                 Menu_readsetting.Visible = visible1;
-                Menu_ReadConfiguration.Visible = Global.connectType == EN_ConnectType.ct_Local && Global.metertype == EN_MeterType.Mt_DiB;
+                Menu_ReadConfiguration.Visible = Global.connectType == EN_ConnectType.ct_Meter && Global.metertype == EN_MeterType.Mt_DiB;
             }
 
 

@@ -3,7 +3,6 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using AccessRight;
 using BLL;
-using Dlms;
 using SmartSet.Forms.Read;
 using Utils;
 
@@ -405,7 +404,7 @@ namespace SmartSet.Forms
             // attribute's buttons, while hasRead and hasWrite can still be set by the earlier one.
             foreach (var rightInfoItem in CommunicationPortProtectionClass.lstRight)
             {
-                if (rightInfoItem.Type == en_AttrMethod.en_Attr)
+                if (rightInfoItem.Type == en_AttrMethod.en_Attribute)
                 {
                     if (rightInfoItem.Id == 2)
                     {
@@ -415,7 +414,7 @@ namespace SmartSet.Forms
                             btn_SetAttr2.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr2.Visible = false;
                             btn_SetAttr2.Visible = true;
@@ -437,7 +436,7 @@ namespace SmartSet.Forms
                             btn_SetAttr3.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr3.Visible = false;
                             btn_SetAttr3.Visible = true;
@@ -459,7 +458,7 @@ namespace SmartSet.Forms
                             btn_SetAttr4.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr4.Visible = false;
                             btn_SetAttr4.Visible = true;
@@ -481,7 +480,7 @@ namespace SmartSet.Forms
                             btn_SetAttr5.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr5.Visible = false;
                             btn_SetAttr5.Visible = true;
@@ -503,7 +502,7 @@ namespace SmartSet.Forms
                             btn_SetAttr6.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr6.Visible = false;
                             btn_SetAttr6.Visible = true;
@@ -525,7 +524,7 @@ namespace SmartSet.Forms
                             btn_SetAttr7.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr7.Visible = false;
                             btn_SetAttr7.Visible = true;
@@ -547,7 +546,7 @@ namespace SmartSet.Forms
                             btn_SetAttr8.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr8.Visible = false;
                             btn_SetAttr8.Visible = true;
@@ -569,7 +568,7 @@ namespace SmartSet.Forms
                             btn_SetAttr9.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr9.Visible = false;
                             btn_SetAttr9.Visible = true;
@@ -591,7 +590,7 @@ namespace SmartSet.Forms
                             btn_SetAttr10.Visible = false;
                             hasRead = true;
                         }
-                        else if (rightInfoItem.Right == EN_ShowType.ST_Write)
+                        else if (rightInfoItem.Right == EN_ShowType.ST_Set)
                         {
                             btn_ReadAttr10.Visible = false;
                             btn_SetAttr10.Visible = true;

@@ -1,10 +1,8 @@
-using bjd.dataexchange;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.EditForm;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.TUNA;
 using SmartSet.UserOriented;
@@ -193,7 +191,7 @@ namespace SmartSet.Tools
 				SubMenu_MeterPs.Enabled = selDevice != null && selDevice.connected == ConnectResult.crOK;
 			}
 			EditToolBtnEnable();
-			if (Global.commType == EN_CommType.ct_COM && ReadInBatchButton != null)
+			if (Global.commType == EN_CommType.ct_Comport && ReadInBatchButton != null)
 			{
 				ReadInBatchButton.Enabled = false;
 			}
@@ -406,7 +404,7 @@ namespace SmartSet.Tools
 			toolStrip1.Items.Insert(index + 2, ReadInBatchButton);
 			// A serial COM link cannot read in batch, so the button is disabled. Toolbtnconfig
 			// applies the same rule again later.
-			if (Global.commType == EN_CommType.ct_COM)
+			if (Global.commType == EN_CommType.ct_Comport)
 			{
 				ReadInBatchButton.Enabled = false;
 			}
@@ -451,7 +449,7 @@ namespace SmartSet.Tools
 		{
 			if (device != null)
 			{
-				if (Global.commType == EN_CommType.ct_COM)
+				if (Global.commType == EN_CommType.ct_Comport)
 				{
 					device.connect(dlmsOper, Global.commType);
 					return;

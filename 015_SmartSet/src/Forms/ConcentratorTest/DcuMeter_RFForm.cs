@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using SmartSet.Forms.Scan;
 using SmartSet.Forms.Configure;
 using OleDbSqlite;
 using DAL;

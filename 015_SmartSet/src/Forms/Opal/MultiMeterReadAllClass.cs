@@ -12,7 +12,6 @@ using SmartSet.Forms;
 using Utils;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.ClassTemplate;
-using SmartSet.Forms.CommonHelper;
 using SmartSet.Forms.FID2;
 using SmartSet.BatchSetting;
 using SmartSet.Forms.DbAcs;
@@ -1177,7 +1176,7 @@ namespace SmartSet.Forms.Opal
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }
-                            if (Global.connectType == EN_ConnectType.Condt_Local && device.DeviceType == EN_DeviceType.dt_Meter)
+                            if (Global.connectType == EN_ConnectType.ct_Meter && device.DeviceType == EN_DeviceType.dt_Meter)
                             {
                                 device.ReadMeterType(dlmsOper);
                             }

@@ -3,6 +3,9 @@ using EncryDecryLib;
 using Licence;
 using Xunit;
 
+// Several tests use the files beside the program (config.ini, DB), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SmartSet.Tests
 {
     public class LibraryTests

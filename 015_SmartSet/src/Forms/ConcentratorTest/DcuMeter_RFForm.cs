@@ -10,7 +10,8 @@ using System.Windows.Forms;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
 using SmartSet.Forms.Configure;
-using System.Data.OleDb;
+using OleDbSqlite;
+using DAL;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
 

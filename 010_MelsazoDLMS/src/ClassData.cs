@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Melsazo.MeterBase;
 
 namespace Melsazo.DLMS
 {
@@ -41,6 +40,10 @@ namespace Melsazo.DLMS
         /// new built class
         /// </summary>
         /// <param name="DLMS"></param>
+        public ClassData()
+        {
+        }
+
         public ClassData(ClassDLMS DLMS)
             : base(DLMS)
         {

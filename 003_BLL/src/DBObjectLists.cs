@@ -6,7 +6,7 @@ using Utils.DBUtility;
 using Utils;
 using SQLiteConnection = Mono.Data.Sqlite.SqliteConnection;
 using SQLiteDataAdapter = Mono.Data.Sqlite.SqliteDataAdapter;
-using System.Data.OleDb;
+using OleDbSqlite;
 using System.IO;
 using EncryDecryLib;
 
@@ -61,7 +61,7 @@ namespace BLL
 			if (dbAccess != null)
 			{
 				dbAccess.connectString = connstr;
-				System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection(connstr);
+				OleDbSqlite.OleDbConnection conn=new OleDbSqlite.OleDbConnection(connstr);
 				dbAccess.cmd.Connection=conn;
 			}
 		}
@@ -285,7 +285,7 @@ namespace BLL
 			return clsname;
 		}
 
-		private ObjectClassUtil Convert2ClassUtil(System.Data.OleDb.OleDbDataReader oledr) 
+		private ObjectClassUtil Convert2ClassUtil(OleDbSqlite.OleDbDataReader oledr) 
 		{
 			ObjectClassUtil cls = new ObjectClassUtil();
 
@@ -309,7 +309,7 @@ namespace BLL
 
 			string sqltext = "select ui_notation from tb_unit_definition where enum_id="+enumid ;
 
-            System.Data.OleDb.OleDbDataReader oledr = null;
+            OleDbSqlite.OleDbDataReader oledr = null;
 			try
 			{
 				oledr = dbAccess.GetOleDataReader(sqltext);

@@ -30,6 +30,7 @@ namespace BLL
             WindowElementList,
             QualityOfService,
             SendDestinationAndMethod,
+            CaptureObject,
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace TorveLor
         /// One instance each for meter model and scheme number; they are reset and reused every
         /// time the compatibility script is built, so they keep the values from the last build.
         /// </summary>
-        public CosemPduClass meterModel = new CosemPduClass("0.0.96.1.3.255", "1", "2", TallenorXml.DataType.BlOB, "Meter Model"); 
+        public CosemPduClass meterModel = new CosemPduClass("0.0.96.1.3.255", "1", "2", TallenorXml.DataType.OctetString, "Meter Model"); 
         public CosemPduClass schemeNo = new CosemPduClass("0.0.96.1.10.255", "1", "2", TallenorXml.DataType.OctetString, "Scheme No.");
         public List<CosemPduClass> CompScrCosemPduList = new List<CosemPduClass>();
 
@@ -243,7 +243,7 @@ namespace TorveLor
                         {
                             // Octet-string values go through StringToOctetString before they are
                             // stored.
-                            cosemListValue = Utility.StringToOctetString(cosemListValue);
+                            cosemListValue = Melsazo.DLMS.UsefulFunction.StringToOctetString(cosemListValue);
                         }
                         cosemClass.sData = TallenorXml.GetRawData(cosemListValue, cosemClass.dataType);
                     }
@@ -258,7 +258,7 @@ namespace TorveLor
                             string cosemListValue = TallenorXml.GetRawData(value.ToString(), cosemClass.dataType);
                             if (cosemClass.dataType == TallenorXml.DataType.OctetString)
                             {
-                                cosemListValue = Utility.StringToOctetString(cosemListValue);
+                                cosemListValue = Melsazo.DLMS.UsefulFunction.StringToOctetString(cosemListValue);
                             }
                             cosemClass.dataList.Add(cosemListValue);
                         }

@@ -392,7 +392,7 @@ namespace TorveLor
             this.uc_firmwareVersion.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_firmwareVersion.Enabled = false;
             this.uc_firmwareVersion.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_firmwareVersion.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_firmwareVersion.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_firmwareVersion.IsCheckBoxReadOnly = false;
             this.uc_firmwareVersion.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_firmwareVersion.ListData")));
             this.uc_firmwareVersion.Location = new System.Drawing.Point(0, 420);
@@ -413,7 +413,7 @@ namespace TorveLor
             this.uc_meterPhaseType.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_meterPhaseType.Enabled = false;
             this.uc_meterPhaseType.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_meterPhaseType.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_meterPhaseType.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_meterPhaseType.IsCheckBoxReadOnly = false;
             this.uc_meterPhaseType.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_meterPhaseType.ListData")));
             this.uc_meterPhaseType.Location = new System.Drawing.Point(0, 380);
@@ -434,7 +434,7 @@ namespace TorveLor
             this.uc_meterpaymenttype.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_meterpaymenttype.Enabled = false;
             this.uc_meterpaymenttype.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_meterpaymenttype.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_meterpaymenttype.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_meterpaymenttype.IsCheckBoxReadOnly = false;
             this.uc_meterpaymenttype.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_meterpaymenttype.ListData")));
             this.uc_meterpaymenttype.Location = new System.Drawing.Point(0, 340);
@@ -454,7 +454,7 @@ namespace TorveLor
             this.uc_MeterModel.CosemPdu = null;
             this.uc_MeterModel.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_MeterModel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_MeterModel.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_MeterModel.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_MeterModel.IsCheckBoxReadOnly = true;
             this.uc_MeterModel.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_MeterModel.ListData")));
             this.uc_MeterModel.Location = new System.Drawing.Point(0, 160);
@@ -474,7 +474,7 @@ namespace TorveLor
             this.uc_SPPAserialno.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_SPPAserialno.Enabled = false;
             this.uc_SPPAserialno.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_SPPAserialno.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_SPPAserialno.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_SPPAserialno.IsCheckBoxReadOnly = false;
             this.uc_SPPAserialno.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_SPPAserialno.ListData")));
             this.uc_SPPAserialno.Location = new System.Drawing.Point(0, 120);
@@ -495,7 +495,7 @@ namespace TorveLor
             this.uc_manufacturerserial.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_manufacturerserial.Enabled = false;
             this.uc_manufacturerserial.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_manufacturerserial.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_manufacturerserial.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_manufacturerserial.IsCheckBoxReadOnly = false;
             this.uc_manufacturerserial.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_manufacturerserial.ListData")));
             this.uc_manufacturerserial.Location = new System.Drawing.Point(0, 80);
@@ -515,7 +515,7 @@ namespace TorveLor
             this.uc_meterserialno.CosemPdu = null;
             this.uc_meterserialno.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_meterserialno.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_meterserialno.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_meterserialno.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_meterserialno.IsCheckBoxReadOnly = false;
             this.uc_meterserialno.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_meterserialno.ListData")));
             this.uc_meterserialno.Location = new System.Drawing.Point(0, 40);
@@ -535,7 +535,7 @@ namespace TorveLor
             this.uc_logicalno.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_logicalno.Enabled = false;
             this.uc_logicalno.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_logicalno.InputValidateType = BLL.TallenorXml.DataType.Unint8;
+            this.uc_logicalno.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
             this.uc_logicalno.IsCheckBoxReadOnly = false;
             this.uc_logicalno.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_logicalno.ListData")));
             this.uc_logicalno.Location = new System.Drawing.Point(0, 0);

@@ -9,34 +9,34 @@ namespace TorveLor
     {
         #region define variant
 
-        public CosemPduClass sPPASerialNumber = new CosemPduClass("0.0.96.1.2.255", "1", "2", BLL.TallenorXml.DataType.at_OctetString, RequestType.rt_SetRequest);
-        public CosemPduClass underVoltageThreshold = new CosemPduClass("1.0.12.31.0.255", "3", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
-        public CosemPduClass overVoltageThreshold = new CosemPduClass("1.0.12.35.0.255", "3", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
-        public CosemPduClass exportEnergySetting = new CosemPduClass("1.65.94.65.11.255", "1", "2", BLL.TallenorXml.DataType.at_Unsigned, RequestType.rt_SetRequest);
+        public CosemPduClass sPPASerialNumber = new CosemPduClass("0.0.96.1.2.255", "1", "2", BLL.TallenorXml.DataType.OctetString, RequestType.rt_SetRequest);
+        public CosemPduClass underVoltageThreshold = new CosemPduClass("1.0.12.31.0.255", "3", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
+        public CosemPduClass overVoltageThreshold = new CosemPduClass("1.0.12.35.0.255", "3", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
+        public CosemPduClass exportEnergySetting = new CosemPduClass("1.65.94.65.11.255", "1", "2", BLL.TallenorXml.DataType.Unsigned, RequestType.rt_SetRequest);
 
-        public CosemPduClass scheduledTariffTime1 = new CosemPduClass("1.65.0.100.1.255", "1", "2", BLL.TallenorXml.DataType.at_Time, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffTime2 = new CosemPduClass("1.65.0.100.2.255", "1", "2", BLL.TallenorXml.DataType.at_Time, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffTime3 = new CosemPduClass("1.65.0.100.3.255", "1", "2", BLL.TallenorXml.DataType.at_Time, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffTime4 = new CosemPduClass("1.65.0.100.4.255", "1", "2", BLL.TallenorXml.DataType.at_Time, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffTime5 = new CosemPduClass("1.65.0.100.5.255", "1", "2", BLL.TallenorXml.DataType.at_Time, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffTime6 = new CosemPduClass("1.65.0.100.6.255", "1", "2", BLL.TallenorXml.DataType.at_Time, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffRate1 = new CosemPduClass("1.65.0.101.1.255", "1", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffRate2 = new CosemPduClass("1.65.0.101.2.255", "1", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffRate3 = new CosemPduClass("1.65.0.101.3.255", "1", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffRate4 = new CosemPduClass("1.65.0.101.4.255", "1", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffRate5 = new CosemPduClass("1.65.0.101.5.255", "1", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
-        public CosemPduClass scheduledTariffRate6 = new CosemPduClass("1.65.0.101.6.255", "1", "2", BLL.TallenorXml.DataType.at_Long, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffTime1 = new CosemPduClass("1.65.0.100.1.255", "1", "2", BLL.TallenorXml.DataType.Time, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffTime2 = new CosemPduClass("1.65.0.100.2.255", "1", "2", BLL.TallenorXml.DataType.Time, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffTime3 = new CosemPduClass("1.65.0.100.3.255", "1", "2", BLL.TallenorXml.DataType.Time, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffTime4 = new CosemPduClass("1.65.0.100.4.255", "1", "2", BLL.TallenorXml.DataType.Time, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffTime5 = new CosemPduClass("1.65.0.100.5.255", "1", "2", BLL.TallenorXml.DataType.Time, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffTime6 = new CosemPduClass("1.65.0.100.6.255", "1", "2", BLL.TallenorXml.DataType.Time, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffRate1 = new CosemPduClass("1.65.0.101.1.255", "1", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffRate2 = new CosemPduClass("1.65.0.101.2.255", "1", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffRate3 = new CosemPduClass("1.65.0.101.3.255", "1", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffRate4 = new CosemPduClass("1.65.0.101.4.255", "1", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffRate5 = new CosemPduClass("1.65.0.101.5.255", "1", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledTariffRate6 = new CosemPduClass("1.65.0.101.6.255", "1", "2", BLL.TallenorXml.DataType.Int16, RequestType.rt_SetRequest);
 
-        public CosemPduClass scheduledPackageActivationDate = new CosemPduClass("1.65.94.65.24.255", "1", "2", BLL.TallenorXml.DataType.at_DateTime, RequestType.rt_SetRequest);
-        public CosemPduClass commitScheduledPackage = new CosemPduClass("1.65.94.65.25.255", "1", "2", BLL.TallenorXml.DataType.at_Unsigned, RequestType.rt_SetRequest);
+        public CosemPduClass scheduledPackageActivationDate = new CosemPduClass("1.65.94.65.24.255", "1", "2", BLL.TallenorXml.DataType.DateTime, RequestType.rt_SetRequest);
+        public CosemPduClass commitScheduledPackage = new CosemPduClass("1.65.94.65.25.255", "1", "2", BLL.TallenorXml.DataType.Unsigned, RequestType.rt_SetRequest);
         /// <summary>
         /// The period and the capture objects address the same profile object through different
         /// attributes: 4 for the period and 3 for the captured values.
         /// </summary>
-        public CosemPduClass energyLoadProfilePeriod = new CosemPduClass("1.0.99.1.0.255", "7", "4", BLL.TallenorXml.DataType.at_DoubleLongUnsigned, RequestType.rt_SetRequest);
-        public CosemPduClass energyLoadProfileCapObj = new CosemPduClass("1.0.99.1.0.255", "7", "3", BLL.TallenorXml.DataType.at_CaptureObject, RequestType.rt_SetRequest);
-        public CosemPduClass powerLoadProfilePeriod = new CosemPduClass("1.0.99.2.0.255", "7", "4", BLL.TallenorXml.DataType.at_DoubleLongUnsigned, RequestType.rt_SetRequest);
-        public CosemPduClass powerLoadProfileCapObj = new CosemPduClass("1.0.99.2.0.255", "7", "3", BLL.TallenorXml.DataType.at_CaptureObject, RequestType.rt_SetRequest);
+        public CosemPduClass energyLoadProfilePeriod = new CosemPduClass("1.0.99.1.0.255", "7", "4", BLL.TallenorXml.DataType.UInt32, RequestType.rt_SetRequest);
+        public CosemPduClass energyLoadProfileCapObj = new CosemPduClass("1.0.99.1.0.255", "7", "3", BLL.TallenorXml.DataType.CaptureObject, RequestType.rt_SetRequest);
+        public CosemPduClass powerLoadProfilePeriod = new CosemPduClass("1.0.99.2.0.255", "7", "4", BLL.TallenorXml.DataType.UInt32, RequestType.rt_SetRequest);
+        public CosemPduClass powerLoadProfileCapObj = new CosemPduClass("1.0.99.2.0.255", "7", "3", BLL.TallenorXml.DataType.CaptureObject, RequestType.rt_SetRequest);
         #endregion
 
         public ProgramScriptControl()

@@ -6,6 +6,8 @@ using Xunit;
 
 namespace SmartSet.Tests
 {
+    // DatabaseTests gives the domain's base folder its closing separator; BaseDirectory paths must not change mid-test.
+    [Collection("Base folder")]
     public class BLLTests
     {
         [Fact]

@@ -36,6 +36,7 @@ namespace SmartSet.Tests
         }
     }
 
+    [Collection("Base folder")]
     public class DatabaseTests : IClassFixture<FirstStartDatabase>
     {
         private static DataTable Rows(DBAccess db, string sql, params OleDbParameter[] parameters)

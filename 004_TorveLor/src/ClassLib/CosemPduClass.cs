@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.Xml;
+using BLL;
+
+namespace TorveLor.ClassLib
+{
+    public enum RequestType
+    {
+        rt_GetRequest,
+        rt_SetRequest,
+    }
+
+    /// <summary>Which scripts a compatibility check applies to.</summary>
+    public enum ScopeType
+    {
+        st_AllScripts,
+        st_ProgrammingOnly,
+        st_AuditingOnly,
+    }
+
+    /// <summary>How a value read back is checked: against one value, a list of values or a range.</summary>
+    public enum ValiateType
+    {
+        vt_MatchData,
+        vt_List,
+        vt_Range,
+    }
+
+    public enum en_ScriptType
+    {
+        st_Program,
+        st_Audit,
+    }
+
+    /// <summary>
+    /// One COSEM operation of a device script: the attribute it addresses (logical name, class,
+    /// attribute), the request that reaches it, and the value it sets or the check the value read
+    /// back must pass. Values are kept as A-XDR hex, as TallenorXml.GetRawData writes them.
+    /// </summary>
+    public class CosemPduClass
+    {
+        public string logicalName;
+        public string classId;
+        public string attrId;
+        public TallenorXml.DataType dataType;
+        public RequestType requestType;
+        public string name;
+        public ScopeType scopeType;
+        public ValiateType valiateType;
+        public string sData = string.Empty;
+        public string sMin = string.Empty;
+        public string sMax = string.Empty;
+        public List<string> dataList = new List<string>();
+
+        public CosemPduClass(string logicalName, string classId, string attrId, TallenorXml.DataType dataType, RequestType requestType)
+        {
+            this.logicalName = logicalName;
+            this.classId = classId;
+            this.attrId = attrId;
+            this.dataType = dataType;
+            this.requestType = requestType;
+        }
+
+        /// <summary>A named check of a value read from the meter, as compatibility scripts hold them.</summary>
+        public CosemPduClass(string logicalName, string classId, string attrId, TallenorXml.DataType dataType, string name)
+            : this(logicalName, classId, attrId, dataType, RequestType.rt_GetRequest)
+        {
+            this.name = name;
+        }
+
+        /// <summary>Takes the value to set or to match, in the form TallenorXml reads for this data type.</summary>
+        public void GeneratoValue(object value)
+        {
+            sData = TallenorXml.GetRawData(value, dataType);
+        }
+
+        /// <summary>
+        /// The operation as a CosemPDU element: its attribute descriptor, then the value to set, or
+        /// for a get the check (Validate) that the value read must pass.
+        /// </summary>
+        public XmlElement GetCosemPduXmlElement(XmlDocument xmlDoc)
+        {
+            XmlElement pdu = xmlDoc.CreateElement("CosemPDU");
+            pdu.SetAttribute("Request", requestType == RequestType.rt_SetRequest ? "Set" : "Get");
+            pdu.SetAttribute("Scope", scopeType.ToString().Substring(3));
+            if (!string.IsNullOrEmpty(name))
+                pdu.SetAttribute("Name", name);
+
+            XmlElement descriptor = xmlDoc.CreateElement("CosemAttributeDescriptor");
+            descriptor.SetAttribute("ClassId", classId);
+            descriptor.SetAttribute("InstanceId", logicalName);
+            descriptor.SetAttribute("AttributeId", attrId);
+            pdu.AppendChild(descriptor);
+
+            if (requestType == RequestType.rt_SetRequest)
+            {
+                pdu.AppendChild(TextElement(xmlDoc, "Data", sData));
+                return pdu;
+            }
+
+            XmlElement validate = xmlDoc.CreateElement("Validate");
+            validate.SetAttribute("Mode", valiateType.ToString().Substring(3));
+            if (valiateType == ValiateType.vt_List)
+            {
+                foreach (string data in dataList)
+                    validate.AppendChild(TextElement(xmlDoc, "Data", data));
+            }
+            else if (valiateType == ValiateType.vt_Range)
+            {
+                validate.AppendChild(TextElement(xmlDoc, "Min", sMin));
+                validate.AppendChild(TextElement(xmlDoc, "Max", sMax));
+            }
+            else
+            {
+                validate.AppendChild(TextElement(xmlDoc, "Data", sData));
+            }
+            pdu.AppendChild(validate);
+            return pdu;
+        }
+
+        private static XmlElement TextElement(XmlDocument xmlDoc, string elementName, string text)
+        {
+            XmlElement element = xmlDoc.CreateElement(elementName);
+            element.InnerText = text;
+            return element;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using System.Xml;
+using TorveLor;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    public class TorveLorTests
+    {
+        private static XmlElement ScriptWithSPPASerialNumber(ProgramScriptControl panel, string value)
+        {
+            ((CheckBox)panel.Controls.Find("ck_SPPASerialNumber", true)[0]).Checked = true;
+            panel.Controls.Find("tb_SPPASerialNumber", true)[0].Text = value;
+            return panel.GetScriptElement(new XmlDocument());
+        }
+
+        [Fact]
+        public void ProgramScriptSetsTheTickedValueAndAuditScriptChecksIt()
+        {
+            XmlElement program = ScriptWithSPPASerialNumber(new ProgramScriptControl(), "0102");
+            Assert.Equal("ProgramScript", program.Name);
+            Assert.Equal("1", program.SelectSingleNode("DLMSCOSEM/DlmsDeviceOperations/@Length").Value);
+            XmlNode pdu = program.SelectSingleNode("DLMSCOSEM/DlmsDeviceOperations/CosemPDU");
+            Assert.Equal("Set", pdu.Attributes["Request"].Value);
+            Assert.Equal("0.0.96.1.2.255", pdu.SelectSingleNode("CosemAttributeDescriptor/@InstanceId").Value);
+            // An octet string: tag 09, length 2, the bytes.
+            Assert.Equal("09020102", pdu.SelectSingleNode("Data").InnerText);
+
+            XmlElement audit = ScriptWithSPPASerialNumber(new AuditSptControl(), "0102");
+            Assert.Equal("AuditScript", audit.Name);
+            pdu = audit.SelectSingleNode("DLMSCOSEM/DlmsDeviceOperations/CosemPDU");
+            Assert.Equal("Get", pdu.Attributes["Request"].Value);
+            Assert.Equal("MatchData", pdu.SelectSingleNode("Validate/@Mode").Value);
+            Assert.Equal("09020102", pdu.SelectSingleNode("Validate/Data").InnerText);
+        }
+    }
+}

@@ -21,17 +21,16 @@ namespace SmartSet.Tests
             Assert.Equal("ProgramScript", program.Name);
             Assert.Equal("1", program.SelectSingleNode("DLMSCOSEM/DlmsDeviceOperations/@Length").Value);
             XmlNode pdu = program.SelectSingleNode("DLMSCOSEM/DlmsDeviceOperations/CosemPDU");
-            Assert.Equal("Set", pdu.Attributes["Request"].Value);
-            Assert.Equal("0.0.96.1.2.255", pdu.SelectSingleNode("CosemAttributeDescriptor/@InstanceId").Value);
+            Assert.Equal("0.0.96.1.2.255", pdu.SelectSingleNode("Set-Request-Normal/@LogicalName").Value);
             // An octet string: tag 09, length 2, the bytes.
-            Assert.Equal("09020102", pdu.SelectSingleNode("Data").InnerText);
+            Assert.Equal("09020102", pdu.SelectSingleNode("Set-Request-Normal/Value").InnerText);
 
             XmlElement audit = ScriptWithSPPASerialNumber(new AuditSptControl(), "0102");
             Assert.Equal("AuditScript", audit.Name);
             pdu = audit.SelectSingleNode("DLMSCOSEM/DlmsDeviceOperations/CosemPDU");
-            Assert.Equal("Get", pdu.Attributes["Request"].Value);
+            Assert.Equal("0.0.96.1.2.255", pdu.SelectSingleNode("Get-Request-Normal/@LogicalName").Value);
             Assert.Equal("MatchData", pdu.SelectSingleNode("Validate/@Mode").Value);
-            Assert.Equal("09020102", pdu.SelectSingleNode("Validate/Data").InnerText);
+            Assert.Equal("09020102", pdu.SelectSingleNode("Validate/Value").InnerText);
         }
     }
 }

@@ -75,26 +75,26 @@ namespace TorveLor.ClassLib
         }
 
         /// <summary>
-        /// The operation as a CosemPDU element: its attribute descriptor, then the value to set, or
-        /// for a get the check (Validate) that the value read must pass.
+        /// The operation as a CosemPDU element, as the script readers find it: a Set-Request-Normal
+        /// (or Get-Request-Normal) naming ClassId, LogicalName and AttributeId, with the Value to
+        /// set; a get carries the check (Validate) that the value read must pass.
         /// </summary>
         public XmlElement GetCosemPduXmlElement(XmlDocument xmlDoc)
         {
             XmlElement pdu = xmlDoc.CreateElement("CosemPDU");
-            pdu.SetAttribute("Request", requestType == RequestType.rt_SetRequest ? "Set" : "Get");
             pdu.SetAttribute("Scope", scopeType.ToString().Substring(3));
             if (!string.IsNullOrEmpty(name))
                 pdu.SetAttribute("Name", name);
 
-            XmlElement descriptor = xmlDoc.CreateElement("CosemAttributeDescriptor");
-            descriptor.SetAttribute("ClassId", classId);
-            descriptor.SetAttribute("InstanceId", logicalName);
-            descriptor.SetAttribute("AttributeId", attrId);
-            pdu.AppendChild(descriptor);
-
-            if (requestType == RequestType.rt_SetRequest)
+            bool set = requestType == RequestType.rt_SetRequest;
+            XmlElement request = xmlDoc.CreateElement(set ? "Set-Request-Normal" : "Get-Request-Normal");
+            request.SetAttribute("ClassId", classId);
+            request.SetAttribute("LogicalName", logicalName);
+            request.SetAttribute("AttributeId", attrId);
+            pdu.AppendChild(request);
+            if (set)
             {
-                pdu.AppendChild(TextElement(xmlDoc, "Data", sData));
+                request.AppendChild(TextElement(xmlDoc, "Value", sData));
                 return pdu;
             }
 
@@ -103,7 +103,7 @@ namespace TorveLor.ClassLib
             if (valiateType == ValiateType.vt_List)
             {
                 foreach (string data in dataList)
-                    validate.AppendChild(TextElement(xmlDoc, "Data", data));
+                    validate.AppendChild(TextElement(xmlDoc, "Value", data));
             }
             else if (valiateType == ValiateType.vt_Range)
             {
@@ -112,7 +112,7 @@ namespace TorveLor.ClassLib
             }
             else
             {
-                validate.AppendChild(TextElement(xmlDoc, "Data", sData));
+                validate.AppendChild(TextElement(xmlDoc, "Value", sData));
             }
             pdu.AppendChild(validate);
             return pdu;

@@ -5,6 +5,8 @@ using System.Xml;
 using BLL;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
+using PakistanDisplayItem = SmartSet.Forms.Configure.AKUPPDisplayItem;
+using DisplayListSorter = SmartSet.Forms.Configure.AKUPPDisplayListSorter;
 
 namespace SmartSet.Forms.Configure
 {

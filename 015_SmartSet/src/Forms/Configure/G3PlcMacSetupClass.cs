@@ -56,7 +56,7 @@ namespace SmartSet.Forms.Configure
         /// The dlms argument is not used. The only effect is setting classId to 91, and oBis and
         /// meterClass are left unset.
         /// </summary>
-        public G3PlcMacSetupClass(ClassDLMS dlms)
+        public G3PlcMacSetupClass(BLL.ClassDLMS dlms)
         {
             classId = 91;
         }

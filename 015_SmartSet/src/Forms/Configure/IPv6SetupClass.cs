@@ -43,7 +43,7 @@ namespace SmartSet.Forms.Configure
         /// Only classId is set here. oBis stays unset, so calls made on an instance built this way
         /// carry whatever oBis holds by default.
         /// </summary>
-        public IPv6SetupClass(ClassDLMS dlms)
+        public IPv6SetupClass(BLL.ClassDLMS dlms)
         {
             this.classId = 48;
         }

@@ -3,7 +3,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Utils;
-using Const = SmartSet.Utils.Const;
+using Const = SmartSet.Const;
 using BLL;
 
 namespace SmartSet.Forms.Configure

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BLL;
+using Melsazo.DLMS;
+using SmartSet.Forms.Opal;
+using SmartSet.Forms.Read;
+
+namespace SmartSet.Forms.Configure
+{
+    /// <summary>
+    /// The single action schedule editor of the M-Bus and switch schedules; a model hooks how the script and execution times are shown and filled.
+    /// </summary>
+    public class MBusSingleActionForm : AmberSwitchSingleActionForm
+    {
+        public MBusSingleActionForm()
+        {
+        }
+
+        public MBusSingleActionForm(DLMSOperator dlmsoper, SingleActionSchedule singleaction)
+            : base(dlmsoper, singleaction)
+        {
+        }
+
+        protected virtual void AddExecuteTime()
+        {
+        }
+
+        protected virtual void FillInterfaceScriptType(ScriptType scriptType)
+        {
+        }
+
+        protected virtual void FillScriptType()
+        {
+        }
+
+        protected virtual void FillListItem(ListViewItem item)
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BLL;
+using Melsazo.DLMS;
+using SmartSet.Forms.Opal;
+using SmartSet.Forms.Read;
+
+namespace SmartSet.Forms.Configure
+{
+    /// <summary>
+    /// The billing date editor: the execution times of the billing single action schedule (class 22, attribute 4).
+    /// </summary>
+    public class SimpleDemandResetForm : LayOutForm
+    {
+        public SimpleDemandResetForm()
+        {
+        }
+
+        public SimpleDemandResetForm(DLMSOperator dlmsoper, SingleActionSchedule demandreset)
+            : base(ConfigItems.Of(demandreset, "Billing date", 22, 4), dlmsoper)
+        {
+        }
+    }
+}

@@ -1,21 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Const = SmartSet.Consts.Const_SmartSet;
-using Global = SmartSet.Globalizations.GlobalizationUserManager;
-using Extend = Utils.Extend;
 using SmartSet.Forms;
-using DataGridView = SmartSet.Components.DataGridView;
 using BLL;
-using DataExchange_PC;
 using SmartSet.Forms.Read;
-using dlmsDataAttrib = Dlms.DlmsDataAttrib;
-using FarsiLibrary_DateTime = FarsiLibrary.Win.dateOpThread.DateTime;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using FarsiLibrary.Win.dateOpThread;
-using ExchangeObj = SmartSet.Commond.ExchangeObj;
 using SmartSet.Forms.ClassTemplate;
-using static SmartSet.Forms.ClassTemplate.TariffCoordinatorForm;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -1393,7 +1393,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // The M-Bus port readers pass dlmsOper without the null check the HDLC readers
                     // make, so the behaviour with no connection is left to MBusPortSetupClass.
-                    ListViewAddDetail("MBus master port setup-Port 1 Comm Speed", GetPortCommSpeed(mBusPortSetupClass.Port1CommSpeed), this.lvReadMeter);
+                    ListViewAddDetail("MBus master port setup-Port 1 Comm Speed", GetPortCommSpeed((BaudrateEnum)mBusPortSetupClass.Port1CommSpeed), this.lvReadMeter);
                     return true;
                 }
                 else
@@ -1418,7 +1418,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (mBusPortSetupClass.ReadPort2CommSpeed(this.dlmsOper))
                 {
-                    ListViewAddDetail("MBus master port setup-Port 2 Comm Speed", GetPortCommSpeed(mBusPortSetupClass.Port2CommSpeed), this.lvReadMeter);
+                    ListViewAddDetail("MBus master port setup-Port 2 Comm Speed", GetPortCommSpeed((BaudrateEnum)mBusPortSetupClass.Port2CommSpeed), this.lvReadMeter);
                     return true;
                 }
                 else
@@ -1443,7 +1443,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (mBusPortSetupClass.ReadPort3CommSpeed(this.dlmsOper))
                 {
-                    ListViewAddDetail("MBus master port setup-Port 3 Comm Speed", GetPortCommSpeed(mBusPortSetupClass.Port3CommSpeed), this.lvReadMeter);
+                    ListViewAddDetail("MBus master port setup-Port 3 Comm Speed", GetPortCommSpeed((BaudrateEnum)mBusPortSetupClass.Port3CommSpeed), this.lvReadMeter);
                     return true;
                 }
                 else
@@ -1468,7 +1468,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (mBusPortSetupClass.ReadPort4CommSpeed(this.dlmsOper))
                 {
-                    ListViewAddDetail("MBus master port setup-Port 4 Comm Speed", GetPortCommSpeed(mBusPortSetupClass.Port4CommSpeed), this.lvReadMeter);
+                    ListViewAddDetail("MBus master port setup-Port 4 Comm Speed", GetPortCommSpeed((BaudrateEnum)mBusPortSetupClass.Port4CommSpeed), this.lvReadMeter);
                     return true;
                 }
                 else
@@ -1493,7 +1493,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (mBusPortSetupClass.ReadSlaveDefaultBaud(this.dlmsOper))
                 {
-                    ListViewAddDetail("MBus slave port setup-Default Baud", GetPortCommSpeed(mBusPortSetupClass.SlaveDefalutBaud), this.lvReadMeter);
+                    ListViewAddDetail("MBus slave port setup-Default Baud", GetPortCommSpeed((BaudrateEnum)mBusPortSetupClass.SlaveDefalutBaud), this.lvReadMeter);
                     return true;
                 }
                 else
@@ -1520,7 +1520,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // The available baud value is passed through the same single-speed mapping as
                     // the default baud.
-                    ListViewAddDetail("MBus slave port setup-Avail Baud", GetPortCommSpeed(mBusPortSetupClass.SlaveAvailBaud), this.lvReadMeter);
+                    ListViewAddDetail("MBus slave port setup-Avail Baud", GetPortCommSpeed((BaudrateEnum)mBusPortSetupClass.SlaveAvailBaud), this.lvReadMeter);
                     return true;
                 }
                 else

@@ -40,7 +40,7 @@ namespace SmartSet.Forms.ClassTemplate
         private System.Windows.Forms.RadioButton rbTxt;
         private System.Windows.Forms.RadioButton rbCSV;
 
-        struct Struct_LoadProfile_Control
+        internal struct Struct_LoadProfile_Control
         {
             public GroupBox gbLoadProfile;
             public ListView lvLoadProfile;

@@ -14,6 +14,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using Struct_LoadProfile_Control = SmartSet.Forms.ClassTemplate.MultiReadForm.Struct_LoadProfile_Control;
 
 namespace SmartSet.Forms.ClassTemplate
 {

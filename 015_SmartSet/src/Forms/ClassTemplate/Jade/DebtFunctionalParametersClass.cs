@@ -43,7 +43,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         /// Returns true only when the meter answered the Get. False covers both a null operator and
         /// a failed request.
         /// </summary>
-        internal bool ReadDebtName(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtName(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -63,7 +63,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool SetDebtName(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtName(BLL.DLMSOperator dlmsOper)
         {
             // A null operator is treated as a failed write. Nothing is sent and false is returned,
             // never an exception.
@@ -81,7 +81,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool ReadDebtAmount(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtAmount(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -99,7 +99,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool SetDebtAmount(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtAmount(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -111,7 +111,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool ReadDebtRecoveryType(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtRecoveryType(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -126,7 +126,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool SetDebtRecoveryType(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtRecoveryType(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -138,7 +138,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool ReadDebtRecoveryTime(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtRecoveryTime(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -154,7 +154,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool SetDebtRecoveryTime(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtRecoveryTime(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -172,7 +172,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         /// Spelled "Fequency" in both the read and write methods; callers use these names as they
         /// stand.
         /// </summary>
-        internal bool ReadDebtRecoveryFequency(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtRecoveryFequency(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -187,7 +187,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool SetDebtRecoveryFequency(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtRecoveryFequency(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -199,7 +199,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool ReadDebtRecoveryCollectionTime(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtRecoveryCollectionTime(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -214,7 +214,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool SetDebtRecoveryCollectionTime(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtRecoveryCollectionTime(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -229,7 +229,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         /// <summary>
         /// Reads attribute 8 into an unsigned 32-bit field.
         /// </summary>
-        internal bool ReadDebtRecoveryAmount(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtRecoveryAmount(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -244,7 +244,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool SetDebtRecoveryAmount(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtRecoveryAmount(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -256,7 +256,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool ReadDebtRecoveryVendPercentage(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtRecoveryVendPercentage(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -274,7 +274,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         /// <summary>
         /// Writes attribute 9. The value is sent exactly as held, with no scaling.
         /// </summary>
-        internal bool SetDebtRecoveryVendPercentage(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtRecoveryVendPercentage(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -286,7 +286,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             return false;
         }
 
-        internal bool ReadDebtRecoveryRateCap(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool ReadDebtRecoveryRateCap(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
@@ -305,7 +305,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         /// Writes attribute 10 from the signed rate cap. A false return means nothing was confirmed
         /// as written.
         /// </summary>
-        internal bool SetDebtRecoveryRateCap(SmartSet.BLL.DLMSOperator dlmsOper)
+        internal bool SetDebtRecoveryRateCap(BLL.DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {

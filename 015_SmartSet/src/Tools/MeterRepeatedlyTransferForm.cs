@@ -154,7 +154,7 @@ namespace SmartSet.Tools
         /// </summary>
         public void RecvShowPrgress()
         {
-            if (Utils.Global.IsReadProfile)
+            if (SmartSet.Global.IsReadProfile)
             {
                 RecvCount++;
                 if (RecvCount > 40)
@@ -344,7 +344,7 @@ namespace SmartSet.Tools
             {
                 try
                 {
-                    Utils.Global.WriteLog(this.rtb_Log, cmd, Color.Green);
+                    SmartSet.Global.WriteLog(this.rtb_Log, cmd, Color.Green);
                 }
                 catch (Exception exp)
                 {
@@ -359,7 +359,7 @@ namespace SmartSet.Tools
             {
                 try
                 {
-                    Utils.Global.WriteLog(this.rtb_Log, cmd, Color.Red);
+                    SmartSet.Global.WriteLog(this.rtb_Log, cmd, Color.Red);
                 }
                 catch (Exception exp)
                 {
@@ -429,12 +429,12 @@ namespace SmartSet.Tools
             txtMemo.ScrollToCaret();
             ShowStatusText(msg, status);
             if (bWriteLog && !string.IsNullOrEmpty(logPath))
-                Utils.Global.SaveLog(msg, logPath, true);
+                SmartSet.Global.SaveLog(msg, logPath, true);
         }
 
         private void onFirmwareUpdateStateNotify(BLL.FirmwareUpdateState state)
         {
-            this.ShowStatusText(Utils.Global.GetActivateStatusDescription(state));
+            this.ShowStatusText(SmartSet.Global.GetActivateStatusDescription(state));
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace SmartSet.Tools
             if (meter == null)
                 return;
 
-            if (meter.connected == Melsazo.DLMS.ConnectResult.Success)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting...");
                 try
@@ -602,14 +602,14 @@ namespace SmartSet.Tools
 
                     // Any old session is closed first so that device.connect always starts a new
                     // association.
-                    if (device.connected == Melsazo.DLMS.ConnectResult.Success)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                         Disonnectmeter(device);
 
                     showInformation("Connect......");
 
                     this.DeviceConnect();
                     rlt = device.connected;
-                    if (rlt == Melsazo.DLMS.ConnectResult.Success)
+                    if (rlt == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -661,14 +661,14 @@ namespace SmartSet.Tools
                 try
                 {
                     if (bStop) break;
-                    if (device.connected == Melsazo.DLMS.ConnectResult.Success)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                         Disonnectmeter(device);
 
                     showInformation("Connect......");
 
                     this.DeviceConnect();
                     rlt = device.connected;
-                    if (rlt == Melsazo.DLMS.ConnectResult.Success)
+                    if (rlt == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         showInformation("Connect to Meter " + Const.S_Succ, en_state.en_normal, 1);
                         break;
@@ -743,7 +743,7 @@ namespace SmartSet.Tools
                 ResumeCount++;
 
                 Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.Disconnected;
-                if (device.connected != Melsazo.DLMS.ConnectResult.Success)
+                if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     rlt = ConnectMeter_ResumeTransfer();
                 else
                 {
@@ -752,9 +752,9 @@ namespace SmartSet.Tools
                     if (!CheckConnectedbyReadMeterNo())
                         rlt = ConnectMeter_ResumeTransfer();
                     else
-                        rlt = Melsazo.DLMS.ConnectResult.Success;
+                        rlt = Melsazo.DLMS.ConnectResult.ConnectOk;
                 }
-                if (rlt == Melsazo.DLMS.ConnectResult.Success)
+                if (rlt == Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     if (ResumeCount == 0)
                     {
@@ -847,7 +847,7 @@ namespace SmartSet.Tools
                     StringBuilder sbIdentifier = new StringBuilder();
                     sbIdentifier.Append(aryIdentifier[0]);
                     sbIdentifier.Append("_");
-                    sbIdentifier.Append(SmartSet.Forms.Global.OctetStringToString(aryIdentifier[1]));
+                    sbIdentifier.Append(SmartSet.Global.OctetStringToString(aryIdentifier[1]));
                     sbIdentifier.Append("_");
                     sbIdentifier.Append(aryIdentifier[2]);
                     return sbIdentifier.ToString();
@@ -927,7 +927,7 @@ namespace SmartSet.Tools
                     // result.
                     if (bStop) return;
 
-                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.Success)
+                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (this.CheckImageTransferStatus())
                         {
@@ -1000,7 +1000,7 @@ namespace SmartSet.Tools
                     WaitAutoConnect(WaitTime_Activate, "Activating...");
                     if (bStop) return;
 
-                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.Success)
+                    if (this.ConnectMeter_Activate() == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (this.CheckImageTransferStatus())
                         {

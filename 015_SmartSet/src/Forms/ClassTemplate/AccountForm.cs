@@ -1,11 +1,16 @@
 using System;
 using System.Windows.Forms;
+using Const = SmartSet.Const;
+using Global = SmartSet.Global;
 using SmartSet.Forms;
 using BLL;
+using DataExchange_PC;
 using SmartSet.Forms.Read;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
+using FarsiLibrary.Win.dateOpThread;
 using SmartSet.Forms.ClassTemplate;
+using static SmartSet.Forms.ClassTemplate.TariffCoordinatorForm;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -37,9 +37,9 @@ namespace SmartSet
         [System.Xml.Serialization.XmlIgnore]
         public string LogicalName;
         public string oBis;
-        public abstract bool ImportXML(string filename);
-        public abstract bool ExportXML(string filename);
-        public abstract int CompareTo(object obj);
+        public virtual bool ImportXML(string filename) { throw new NotImplementedException(); }
+        public virtual bool ExportXML(string filename) { throw new NotImplementedException(); }
+        public virtual int CompareTo(object obj) { throw new NotImplementedException(); }
 
         public void UpdateProgress(int val)
         {

@@ -1665,7 +1665,7 @@ namespace SmartSet.Forms
                         this.readlogform = new ApusEventLoadProfileReadForm(this.dlmsOper, this.meter.eventlogs);
                         break;
                     case EN_MeterType.Mt_IvoryHK:
-                        this.readlogform = new ReadEventLogFormII(this.dlmsOper, this.meter.eventlogs);
+                        this.readlogform = new ReadLogFile(this.dlmsOper, this.meter.eventlogs);
                         break;
                     case EN_MeterType.Mt_TuNa:
                         this.readlogform = new TunaEventLogForm(this.dlmsOper, this.meter.eventlogs);
@@ -1716,7 +1716,7 @@ namespace SmartSet.Forms
                     case EN_MeterType.Mt_IvoryHK:
                     case EN_MeterType.Mt_DoryHK:
                     {
-                        readpqform = new SharkReadPowerQualityForm(this.meter.pqprofile, this.dlmsOper);
+                        readpqform = new ReadPowerQualityForm(this.meter.pqprofile, this.dlmsOper);
                         // The Length > 5 check lets index 5 be read. When that character is 'A',
                         // the form just assigned is replaced, so the Apus form wins for both meter
                         // types.
@@ -1768,9 +1768,9 @@ namespace SmartSet.Forms
                         break;
                     case EN_MeterType.Mt_IvoryHK:
                     case EN_MeterType.Mt_DoryHK:
-                        readprofileform = new SharkReadEnergyLoadProfileForm(this.meter.loadprofile, this.dlmsOper);
+                        readprofileform = new ReadProfleForm(this.meter.loadprofile, this.dlmsOper);
                         // Same rule as for power quality: a 'A' at index 5 of metertype replaces
-                        // the Shark form with the Apus form.
+                        // the plain form with the Apus form.
                         if (!string.IsNullOrEmpty(this.meter.metertype) && this.meter.metertype.Length > 5 && this.meter.metertype[5] == 'A')
                         {
                             readprofileform = new ApusReadEnergyLoadProfileForm(this.meter.loadprofile, this.dlmsOper);
@@ -2721,8 +2721,8 @@ namespace SmartSet.Forms
                 {
                     case EN_MeterType.Mt_IvoryHK:
                     case EN_MeterType.Mt_DoryHK:
-                        dailybillingform = new IvoryHKDailyBillingDataForm(dlmsOper, this.meter.dailybillingprofile);
-                        // A 'A' at index 5 of metertype swaps the IvoryHK daily form for the Apus
+                        dailybillingform = new IvoryHKBillingDataForm(dlmsOper, this.meter.dailybillingprofile);
+                        // A 'A' at index 5 of metertype swaps the IvoryHK form for the Apus
                         // one. The length check keeps the index in range.
                         if (!string.IsNullOrEmpty(this.meter.metertype) && this.meter.metertype.Length > 5 && this.meter.metertype[5] == 'A')
                         {

@@ -7,7 +7,6 @@ using BLL;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms.DbAcs;
-using Global = SmartSet.Forms.Global;
 using FarsiLibrary.Utils;
 
 namespace SmartSet.Forms.Read

@@ -5,7 +5,6 @@ using Utils;
 using Licence;
 using Melsazo.DLMS;
 using CommonForm = SmartSet.Common.Forms;
-using CommonDoalog = SmartSet.Common.Dialog;
 using SmartSet.Forms.DbAcs;
 using System.Windows.Forms;
 using SmartSet.Common;

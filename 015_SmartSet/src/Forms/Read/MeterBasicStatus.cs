@@ -2453,6 +2453,14 @@ namespace SmartSet.Forms.Read
             }
         }
 
+        /// <summary>
+        /// The basic status values are read-only on the meter, so there is nothing to set: always false.
+        /// </summary>
+        public bool Set(DLMSOperator dlmsoper)
+        {
+            return false;
+        }
+
         internal void SetDemandInfo(DLMSOperator dlmsoper)
         {
             if (this.demandinfo != null)

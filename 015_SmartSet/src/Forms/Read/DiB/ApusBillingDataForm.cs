@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
-using Organization = SmartSet.Forms.DbAcs.DlmsProfileclass;
 
 namespace SmartSet.Forms.Read.DiB
 {

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
-using Organization = SmartSet.Forms.DbAcs.DlmsProfileclass;
 
 namespace SmartSet.Forms.Read.DiB
 {
-    public partial class ApusDailyBillingDataForm : IvoryHKDailyBillingDataForm
+    public partial class ApusDailyBillingDataForm : IvoryHKBillingDataForm
     {
         public ApusDailyBillingDataForm()
         {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace SmartSet.Forms.Read.DiB
 {
-    public class ApusReadEnergyLoadProfileForm : SharkReadEnergyLoadProfileForm
+    public class ApusReadEnergyLoadProfileForm : ReadProfleForm
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button btn_getChannelsNew;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace SmartSet.Forms.Read.DiB
 {
-    public class ApusReadPowerQualityForm : SharkReadPowerQualityForm
+    public class ApusReadPowerQualityForm : ReadPowerQualityForm
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button btn_GetchannelsNew;

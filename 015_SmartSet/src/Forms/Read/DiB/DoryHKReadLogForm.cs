@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SmartSet.Forms.Read.DiB
 {
-    public class DoryHKReadLogForm : ReadEventLogFormII
+    public class DoryHKReadLogForm : ReadLogFile
     {
         private System.ComponentModel.IContainer components;
 

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using FarsiLibrary.Win;
+using FarsiLibrary.Win.Controls;
 using Melsazo.DLMS;
 
 #endregion

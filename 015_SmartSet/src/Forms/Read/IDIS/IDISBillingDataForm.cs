@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using Organization = SmartSet.Forms.DbAcs.DlmsProfileclass;
 
 namespace SmartSet.Forms.Read.IDIS
 {

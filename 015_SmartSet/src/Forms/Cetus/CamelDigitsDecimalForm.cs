@@ -4,7 +4,7 @@ using BLL;
 using SmartSet.Common.Forms;
 
 using Utils;
-using Const = SmartSet.Common.Consts.Const;
+using Const = SmartSet.Const;
 
 namespace SmartSet.Forms.Cetus
 {

@@ -42,7 +42,7 @@ namespace SmartSet.Forms.Cetus
         /// </summary>
         /// <param name="meter">当前电表信息</param>
         /// <param name="obis">对象OBIS</param>
-        public Cetus02ConfigurationEventIdClass(SmartSet.Forms.MeterClass meter, string obis)
+        public Cetus02ConfigurationEventIdClass(SmartSet.MeterClass meter, string obis)
         {
             this.meterClass = meter;
             this.oBis = obis;
@@ -145,7 +145,7 @@ namespace SmartSet.Forms.Cetus
         /// </summary>
         /// <param name="meter">当前电表信息</param>
         /// <param name="obis">对象OBIS</param>
-        public Cetus02AdpLBPAssociationSetupClass(SmartSet.Forms.MeterClass meter, string obis)
+        public Cetus02AdpLBPAssociationSetupClass(SmartSet.MeterClass meter, string obis)
         {
             this.meterClass = meter;
             this.oBis = obis;

@@ -1,7 +1,7 @@
 using BLL;
 using DAL;
 using Melsazo.DLMS;
-using RightInfo = Professional.Output.RightInfo;
+using RightInfo = SmartSet.RightInfo;
 
 using SmartSet.Common.Forms;
 using System;

@@ -6,7 +6,7 @@ using SmartSet.Common.Forms;
 
 using Utils;
 
-using Const = SmartSet.Common.Consts.Const;
+using Const = SmartSet.Const;
 namespace SmartSet.Forms.Cetus
 {
     public partial class LTEConnectionRejectionForm : BasicForm

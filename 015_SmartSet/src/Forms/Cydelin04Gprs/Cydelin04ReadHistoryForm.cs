@@ -7,7 +7,6 @@ namespace SmartSet.Forms.Cydelin04Gprs
     using System.ComponentModel;
     using System.Windows.Forms;
     using Utils;
-    using Util = SmartSet.Common.Utils.Util;
 
     public class Cydelin04ReadHistoryForm : QueryHistoryForm
     {

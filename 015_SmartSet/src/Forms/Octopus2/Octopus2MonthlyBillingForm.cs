@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Melsazo.DLMS;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using Common = SmartSet.Forms.Read.Common;
 
 namespace SmartSet.Forms.Octopus2
 {

@@ -9,7 +9,7 @@ using SmartSet.Tools;
 using Melsazo.DLMS;
 using BLL;
 using DAL;
-using Const = SmartSet.GlobalConst.ResString;
+using Const = SmartSet.Const;
 using Global = SmartSet.Global;
 
 namespace SmartSet.Forms.Opal

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Threading;
-using System.Web.Services;
 using Melsazo.DLMS;
 using System.Windows.Forms;
 using Utils;

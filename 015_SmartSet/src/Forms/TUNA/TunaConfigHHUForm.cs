@@ -11,7 +11,7 @@ namespace SmartSet.Forms.TUNA
     /// HHU read-selection form for this meter family; it supplies its own tamper event types and
     /// filter panels.
     /// </summary>
-    public class TunaConfigHHUForm : SmartSet.Forms.HHU.DownloadReadToHHUForm
+    public class TunaConfigHHUForm : SmartSet.DownloadReadToHHUForm
     {
         private System.ComponentModel.IContainer components;
 

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using BLL;
-using Const = SmartSet.Forms.Configure.Const;
+using Const = SmartSet.Const;
 using DataExchange_PC;
 using Melsazo;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
 using Utils;
-using DataSet = Dlms.Communication.DataSet;
 
 namespace SmartSet.Forms.TUNA
 {

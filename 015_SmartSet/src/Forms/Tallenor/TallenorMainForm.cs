@@ -33,7 +33,7 @@ namespace SmartSet.Forms.Tallenor
             }
         }
 
-        protected override void SetDeviceKeyToDevice(Melsazo.DLMS.EN_DeviceType deviceType)
+        protected override void SetDeviceKeyToDevice(EN_DeviceType deviceType)
         {
             if (CurrentItem == null || CurrentItem.Tag == null)
             {

@@ -5,7 +5,7 @@ using BLL;
 
 namespace SmartSet.Forms.Read.DiB
 {
-    public partial class ApusDailyBillingDataForm : IvoryHKDailyBillingDataForm
+    public partial class ApusDailyBillingDataForm : IvoryHKBillingDataForm
     {
         public ApusDailyBillingDataForm()
         {

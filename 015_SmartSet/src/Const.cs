@@ -11,6 +11,12 @@ namespace SmartSet
     /// </summary>
     public class Const
     {
+        /// <summary>
+        /// Kind of a line in a tool's message log; it picks the line's background (error light
+        /// yellow, received azure, sent gray), as the tools that pass plain 0, 1 and 2 do.
+        /// </summary>
+        public enum Status { error = 0, Recv = 1, Send = 2 }
+
         #region 常量
         /// <summary>
         /// These are permission codes for user and group management. They sit well below the menu

@@ -7,6 +7,7 @@ using System.Threading;
 using SmartSet.Common;
 using Melsazo.DLMS;
 using BLL;
+using DAL;
 
 namespace SmartSet.Tools
 {

@@ -7,7 +7,6 @@ using System.IO;
 using Melsazo.DLMS;
 using BLL;
 using Utils;
-using System.Data.SQLite;
 using System.Threading;
 
 using NPOI.HSSF.UserModel;

@@ -3,7 +3,6 @@ using SmartSet.Common;
 using SmartSet.Forms.Read;
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using BLL;
 using FarsiLibrary.Utils;

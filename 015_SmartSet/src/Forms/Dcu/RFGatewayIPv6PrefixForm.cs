@@ -10,7 +10,7 @@ using BLL;
 
 using Melsazo.DLMS;
 
-using Global = SmartSet.Common.Global;
+using Global = SmartSet.Global;
 
 #endregion
 

@@ -6,7 +6,6 @@ using Utils;
 using SmartSet.Forms.Read;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using ExcelTools = Utils.ExcelTools;
 
 
 namespace SmartSet.Forms.Dcu

@@ -15,6 +15,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.IO;
 using Melsazo.DLMS;
+using BLL;
 
 namespace SmartSet.Tools.GetMeterKeys
 {

@@ -10,7 +10,6 @@ using Microsoft.Win32;
 
 using Melsazo.DLMS;
 using System.Security.Cryptography;
-using DbOptType = SmartSet.Log.DbOptType;
 using DAL;
 
 namespace SmartSet
@@ -205,7 +204,7 @@ namespace SmartSet
             {
                 // userman is read without a null check, so a non-null dlmsOper requires a
                 // logged-in user.
-                dlmsOper.ClientType = (EN_UserLevel)userman.UserLevel;
+                dlmsOper.ClientType = userman.UserLevel;
                 dlmsOper.PublicAddress = GetPublicAddress(DeviceType);
             }
         }

@@ -11,8 +11,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using SmartSet.Forms.Configure.Amber;
 using Melsazo.DLMS;
 
-using EnumCommon = SmartSet.Forms.Configure.Amber.EnumCommon;
-using Boudica = Melsazo.DLMS.Boudica;
 using Melsazo;
 
 using System.Xml.Serialization;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
 using SmartSet.Forms;
+using ClassTemplate = SmartSet.Forms.ClassTemplate;
 
 namespace SmartSet.BatchSetting
 {

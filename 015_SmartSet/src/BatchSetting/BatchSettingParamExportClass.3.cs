@@ -7,8 +7,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using Melsazo.DLMS;
-using TimeZone = Melsazo.DLMS.TimeZone;
-using FarsiLibrary.Win.Simplified;
 using SmartSet.Forms.Cetus;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Commands;

@@ -12,6 +12,7 @@ using Melsazo.DLMS;
 using BLL;
 using Utils;
 using PublicClass;
+using SmartSet.Forms;
 using SmartSet.Forms.Configure.Amber;
 
 #endregion

@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using DataExchange_Download;
-using System.Data.SQLite;
 using EncryDecryLib;
 
 namespace SmartSet
@@ -246,7 +245,7 @@ namespace SmartSet
             return null;
         }
 
-        internal virtual List<MeterKeyModel> GetAllMetersFromMeterKeyTable()
+        internal virtual List<Melsazo.DLMS.MeterKeyModel> GetAllMetersFromMeterKeyTable()
         {
             return null;
         }

@@ -15,6 +15,7 @@ using Melsazo;
 using Melsazo.DLMS;
 using SmartSet;
 using SmartSet.Forms;
+using SmartSet.Common.Forms;
 using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Configure.Amber;

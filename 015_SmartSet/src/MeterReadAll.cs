@@ -32,7 +32,7 @@ namespace SmartSet
             InitializeComponent();
 
         }
-        public MeterReadAll(Meter.MeterClass _meter, BLL.DLMSOperator _dlmsoper, XMLConfig _treeconfig)
+        public MeterReadAll(MeterClass _meter, BLL.DLMSOperator _dlmsoper, XMLConfig _treeconfig)
             : base(_meter, _dlmsoper, _treeconfig)
         {
 

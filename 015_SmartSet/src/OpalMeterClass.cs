@@ -64,7 +64,7 @@ namespace SmartSet
          /// <summary>
          /// Returns null when there is no importer, so callers must handle a missing form.
          /// </summary>
-         public Common.Forms.BasicForm CreateFuncForm(Configure.BaseClass baseclass, string title, BLL.DLMSOperator dlmsoper)
+         public Common.Forms.BasicForm CreateFuncForm(BaseClass baseclass, string title, BLL.DLMSOperator dlmsoper)
          {
              if (importFunctionClass != null)
              {

@@ -130,7 +130,7 @@ namespace SmartSet
             return new SmartSet.Forms.SYLETIA1004.SYLETIA1004UserManForm(3200);
         }
 
-        protected override SmartSet.Forms.ReadMater.DownloadReadToHHUForm GetConfigureHHUForm()
+        protected override DownloadReadToHHUForm GetConfigureHHUForm()
         {
             return new SmartSet.Forms.SYLETIA1004.SYLETIA1004ConfigureHHUForm(appconfig,pcconfigmanager,dataexchange);
         }

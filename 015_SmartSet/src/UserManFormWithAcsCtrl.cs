@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using SmartSet.Forms;
 
 namespace SmartSet
 {

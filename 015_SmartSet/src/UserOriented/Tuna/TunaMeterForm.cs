@@ -3,6 +3,7 @@ using System.Xml;
 using BLL;
 using DAL;
 using SmartSet.Forms;
+using SmartSet.Forms.Configure;
 using XMLConfig = SmartSet.Forms.XMLConfig;
 
 namespace SmartSet.UserOriented.Tuna 

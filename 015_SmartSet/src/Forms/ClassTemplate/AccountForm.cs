@@ -8,9 +8,7 @@ using DataExchange_PC;
 using SmartSet.Forms.Read;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using FarsiLibrary.Win.dateOpThread;
 using SmartSet.Forms.ClassTemplate;
-using static SmartSet.Forms.ClassTemplate.TariffCoordinatorForm;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -13,7 +13,7 @@ namespace SmartSet.Forms.ClassTemplate
     /// </summary>
     public partial class Beryl06ReadLoadProfileWithoutResetWithDBForm : SmartSet.Forms.Opal.OpalReadLoadProfileWithDescForm
     {
-        AccessDB accessDb = AccessDB.GetInstance();
+        DAL.AccessDB accessDb = DAL.AccessDB.GetInstance();
 
         #region 构造函数
 

@@ -7,7 +7,7 @@ namespace SmartSet.Forms.ClassTemplate
 {
     public partial class ExtendedRegisterSetScalerUnitForm : SmartSet.Common.Forms.BasicForm
     {
-        private AccessDB accessDb = AccessDB.GetInstance();
+        private DAL.AccessDB accessDb = DAL.AccessDB.GetInstance();
 
         private List<ExtendedRegisterClass> extendedRegisterList = new List<ExtendedRegisterClass>();
         private List<Struct_Unit> lstUnit;

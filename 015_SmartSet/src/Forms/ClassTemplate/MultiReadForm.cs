@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using static Melsazo.DLMS.Utils;
 
 namespace SmartSet.Forms.ClassTemplate
 {

@@ -5,7 +5,7 @@ namespace SmartSet.Forms.Factory
 	/// </summary>
 	public class TariffFormFactory : FormFactory
 	{
-        public override SmartSet.Common.Forms.BasicForm ObjectCreate(Forms.BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        public override SmartSet.Common.Forms.BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
         {
 			// Opens the Opal tariff form; the data object must be an ActiveCalendar, and the
 			// operator comes first.

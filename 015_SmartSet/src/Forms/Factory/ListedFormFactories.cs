@@ -297,4 +297,52 @@ namespace SmartSet.Forms.Factory
             return new ReadCamelSelectItemForm((CommonListClass)baseclass, dlmsoper);
         }
     }
+
+    public class SecuritySetupFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new SecuritySetupMethod1_2Form((SecuritySetupClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class SecuritySetupSecurityPolicyFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new SecuritySetupMethod1_2Form((SecuritySetupClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class SecuritySetupMethodFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new SecuritySetupMethod1_2Form((SecuritySetupClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class SecuritySetupMethod12FormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new SecuritySetupMethod1_2Form((SecuritySetupClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class SecuritySetupMethodUnCheckFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new CepehusSecuritySetupMethod1_2UnCheckForm((SecuritySetupClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class SecuritySetupMethod12UnCheckFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new CepehusSecuritySetupMethod1_2UnCheckForm((SecuritySetupClass)baseclass, dlmsoper);
+        }
+    }
 }

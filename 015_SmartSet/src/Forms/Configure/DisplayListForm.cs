@@ -39,5 +39,31 @@ namespace SmartSet.Forms.Configure
         protected virtual ListView GetSecondManualScrollListView() { return null; }
         protected virtual ListView GetSelectedListView() { return null; }
         protected virtual void DoSomeThings(ListView listView) { }
+
+        /// <summary>
+        /// Splits a display list value ("count;12 fields per item;") into its items: ID (fields
+        /// 0-3), decimals, attribute, unit, OBIS length and OBIS code (fields 8-11 as "ab.cd").
+        /// Returns null when the field count does not match the item count.
+        /// </summary>
+        internal virtual List<DisplayOptions> ParseDisplayValue(object objDataValue)
+        {
+            if (objDataValue == null) return null;
+            string[] f = Global.ReBackSeparatorValues(Convert.ToString(objDataValue)).Split(';');
+            int count = Convert.ToInt32(f[0], 16);
+            if (f.Length - 1 != 12 * count + 1) return null;
+            List<DisplayOptions> list = new List<DisplayOptions>();
+            for (int i = 1; i < count * 12 + 1; i += 12)
+            {
+                DisplayOptions d = new DisplayOptions();
+                d.ID = f[i] + f[i + 1] + f[i + 2] + f[i + 3];
+                d.DecimalBit = f[i + 4];
+                d.AttributeID = f[i + 5];
+                d.UnitID = f[i + 6];
+                d.OBISLen = f[i + 7];
+                d.OBISCode = f[i + 8] + f[i + 9] + "." + f[i + 10] + f[i + 11];
+                list.Add(d);
+            }
+            return list;
+        }
     }
 }

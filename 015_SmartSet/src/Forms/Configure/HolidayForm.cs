@@ -28,5 +28,16 @@ namespace SmartSet.Forms.Configure
             holiday = holidayclass;
             bCheckHolidayHasExist = _bCheckHolidayHasExist;
         }
+
+        /// <summary>The plain special days table has no activation time: nothing to read or write.</summary>
+        protected virtual bool ReadActivePassiveTariffTime()
+        {
+            return true;
+        }
+
+        protected virtual bool SetActivePassiveTariffTime()
+        {
+            return true;
+        }
     }
 }

@@ -163,15 +163,5 @@ namespace SmartSet.Forms.Configure
             if (i == 0) i = ComparePowerOffMode(other);
             return i;
         }
-
-        public override bool ImportXML(string filename)
-        {
-            throw new NotSupportedException();
-        }
-
-        public override bool ExportXML(string filename)
-        {
-            throw new NotSupportedException();
-        }
     }
 }

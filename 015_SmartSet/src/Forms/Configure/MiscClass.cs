@@ -38,15 +38,5 @@ namespace SmartSet.Forms.Configure
             MiscClass other = obj as MiscClass;
             return other == null || VersionClass == null ? 1 : VersionClass.CompareTo(other.VersionClass);
         }
-
-        public override bool ImportXML(string filename)
-        {
-            throw new NotSupportedException();
-        }
-
-        public override bool ExportXML(string filename)
-        {
-            throw new NotSupportedException();
-        }
     }
 }

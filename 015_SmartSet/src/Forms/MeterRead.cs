@@ -95,7 +95,7 @@ namespace SmartSet.Forms
 
         private AmberMeterNoForm amberMeterNoForm = null;
 
-        private CDMADiagnosticForm cDMADiagnosticForm = null;
+        private Forms.Read.Amber.CDMADiagnosticForm cDMADiagnosticForm = null;
 
         private AmberTarifficationScriptTableForm amberTarifficationScriptTableForm = null;
 
@@ -1018,7 +1018,7 @@ namespace SmartSet.Forms
 
         private void NewCDMADiagnosticForm()
         {
-            cDMADiagnosticForm = new CDMADiagnosticForm(dlmsOper, new CDMADiagnosticClass(this.meter, "0001190600FF"));
+            cDMADiagnosticForm = new Forms.Read.Amber.CDMADiagnosticForm(dlmsOper, new CDMADiagnosticClass(this.meter, "0001190600FF"));
             SetForm(cDMADiagnosticForm);
 
         }

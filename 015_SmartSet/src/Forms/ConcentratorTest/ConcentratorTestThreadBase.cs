@@ -163,14 +163,14 @@ namespace SmartSet.Forms.ConcentratorTest
                 ShowStatus(e.Message, en_state.en_error);
                 return false;
             }
-            bool ok = _conCentrator.connected == ConnectResult.crOk;
+            bool ok = _conCentrator.connected == ConnectResult.ConnectOk;
             ShowStatus(ok ? Const.S_ConnSucc : Const.S_ConnFail, ok ? en_state.en_normal : en_state.en_error);
             return ok;
         }
 
         private void Disconnect()
         {
-            if (_conCentrator.connected == ConnectResult.crOk)
+            if (_conCentrator.connected == ConnectResult.ConnectOk)
                 _conCentrator.DisConnect(_dlmsOper);
         }
     }

@@ -9,5 +9,21 @@ namespace SmartSet.Forms.Opal
     public class CustomizeFuncClass : ICustomizeFunc
     {
         public ImportFunctionClass importFunctionClass;
+
+        /// <summary>
+        /// Null when there is no importer.
+        /// </summary>
+        public System.Collections.Generic.List<NodeClass> GetNodeClassList()
+        {
+            return importFunctionClass != null ? importFunctionClass.classList : null;
+        }
+
+        /// <summary>
+        /// Null when there is no importer, so callers must handle a missing form.
+        /// </summary>
+        public BasicForm CreateFuncForm(BaseClass baseclass, string title, BLL.DLMSOperator dlmsoper)
+        {
+            return importFunctionClass != null ? importFunctionClass.CreateFuncForm(baseclass, title, dlmsoper) : null;
+        }
     }
 }

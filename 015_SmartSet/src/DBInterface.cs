@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using DataExchange_Download;
-using System.Data.SQLite;
 using EncryDecryLib;
 
 namespace SmartSet

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Forms.Opal;
-using System.Data.SQLite;
 using BLL;
 using OBISCodeControlLib;
 using FarsiLibrary.Utils;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using BLL;
 
 namespace SmartSet.Forms.Configure

@@ -6,7 +6,6 @@ using Microsoft.Office.Interop.Excel;
 using SmartSet.Common;
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 

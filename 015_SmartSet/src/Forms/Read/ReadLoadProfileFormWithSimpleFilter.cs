@@ -7,7 +7,6 @@ using FarsiLibrary.Utils;
 using System.Drawing;
 using System.Security.Permissions;
 using Microsoft.Office.Interop.Excel;
-using System.Data.SQLite;
 using System.Data.Common;
 
 

@@ -5,10 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Forms.Opal;
-using System.Data.SQLite;
 using BLL;
 using OBISCodeControlLib;
 using FarsiLibrary.Utils;
+using DAL;
 
 namespace SmartSet.Forms.Camel
 {

@@ -1,6 +1,5 @@
 using System;
 using DAL;
-using System.Data.SQLite;
 using System.Text.RegularExpressions;
 using Melsazo.DLMS;
 

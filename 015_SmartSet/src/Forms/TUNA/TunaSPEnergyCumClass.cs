@@ -1,7 +1,6 @@
 using BLL;
 using SmartSet.Common;
 using SmartSet.Forms.Read;
-using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace SmartSet.Forms.TUNA

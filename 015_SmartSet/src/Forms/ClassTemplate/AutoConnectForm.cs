@@ -113,10 +113,18 @@ namespace SmartSet.Forms.ClassTemplate
             Report(ok, "Destination list");
         }
 
-        private void SetAll()
+        /// <summary>
+        /// Puts the chosen mode into the object; a mode typed in the box is taken as it is.
+        /// </summary>
+        protected virtual void FillMode()
         {
             int mode = cb_Mode.SelectedIndex >= 0 ? ModeOfItem(cb_Mode.SelectedItem) : Convert.ToInt32(cb_Mode.Text.Trim());
             autoConnectClass.Mode = Convert.ToByte(mode);
+        }
+
+        private void SetAll()
+        {
+            FillMode();
             autoConnectClass.Repetitions = Convert.ToByte(tb_Repetitions.Text.Trim());
             autoConnectClass.RepetitionDelay = Convert.ToUInt16(tb_RepetitionDelay.Text.Trim());
             List<WindowElement> window = new List<WindowElement>();

@@ -45,7 +45,7 @@ namespace SmartSet.Forms.Opal
         /// Kept so the XML tool window is reused while it is open. It is shown modeless, unlike the
         /// other tools.
         /// </summary>
-        private XMLToolMainForm xmlConfigForm;
+        private Main3 xmlConfigForm;
         private System.ComponentModel.IContainer components;
 
         /// <summary>
@@ -3693,7 +3693,7 @@ namespace SmartSet.Forms.Opal
             }
             else
             {
-                xmlConfigForm = new XMLToolMainForm();
+                xmlConfigForm = new Main3();
                 xmlConfigForm.StartPosition = FormStartPosition.CenterScreen;
                 xmlConfigForm.Show();
                 xmlConfigForm.BringToFront();

@@ -9,7 +9,7 @@ namespace SmartSet.Forms.Tallenor
 {
     public partial class TallenorMainForm : SmartSet.MainFormNew
     {
-        TorveLor.XMLToolMainForm xmlConfigForm;
+        TorveLor.Main3 xmlConfigForm;
        
         public TallenorMainForm()
         {
@@ -172,7 +172,7 @@ namespace SmartSet.Forms.Tallenor
                 return;
             }
 
-            xmlConfigForm = new TorveLor.XMLToolMainForm();
+            xmlConfigForm = new TorveLor.Main3();
             xmlConfigForm.StartPosition = FormStartPosition.CenterScreen;
             xmlConfigForm.Show();
             xmlConfigForm.BringToFront();             

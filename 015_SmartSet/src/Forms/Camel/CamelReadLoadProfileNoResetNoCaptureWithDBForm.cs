@@ -8,6 +8,7 @@ using SmartSet.Forms.Opal;
 using BLL;
 using OBISCodeControlLib;
 using FarsiLibrary.Utils;
+using DAL;
 
 namespace SmartSet.Forms.Camel
 {

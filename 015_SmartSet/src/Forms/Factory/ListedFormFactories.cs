@@ -345,4 +345,12 @@ namespace SmartSet.Forms.Factory
             return new CepehusSecuritySetupMethod1_2UnCheckForm((SecuritySetupClass)baseclass, dlmsoper);
         }
     }
+
+    public class DisplayControlFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new DisplayControlForm((ConfigListClass)baseclass, dlmsoper);
+        }
+    }
 }

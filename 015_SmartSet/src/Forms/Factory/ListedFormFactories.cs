@@ -353,4 +353,116 @@ namespace SmartSet.Forms.Factory
             return new DisplayControlForm((ConfigListClass)baseclass, dlmsoper);
         }
     }
+
+    public class AutoAnswerFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new AutoAnswerForm((AutoAnswerClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class IPv4SetupFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new IPv4SetupForm((IPv4SetupClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class IPv4SetupForCommGeneralArrayFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new IPv4SetupForm((IPv4SetupClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class PaymentConfigFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PaymentConfigForm((PaymentConfigClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class TcpUdpSetupFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new TcpUdpSetupForm(dlmsoper, (TcpUdpSetupClass)baseclass);
+        }
+    }
+
+    public class ReadCommonListFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new ReadCommonListWithUnitForm((CommonListClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class ReadCommonListWithUnitFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new ReadCommonListWithUnitForm((CommonListClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class ReadCommonListWithUnitExFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new ReadCommonListWithUnitForm((CommonListClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class ReadCommonListWithUnitExFormByCircleFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new ReadCommonListWithUnitForm((CommonListClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class ReadCamelSelectItemFormSpecialFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new ReadCamelSelectItemForm((CommonListClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class MessageHandlerFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new MessageHandleForm((MessageHandleClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class FundsFunctionalTablesFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new FundsFunctionalTables254Form((FundsFunctionalTableClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class HolidayExFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new HolidayForm(dlmsoper, (Holiday)baseclass, true);
+        }
+    }
+
+    public class AssociationLNFormWithMethodFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new SmartSet.Forms.Dcu.AssocationLNWithMethodForm(dlmsoper, (AssociationLNClass)baseclass);
+        }
+    }
 }

@@ -15,7 +15,7 @@ namespace SmartSet.Forms.Mars.Read
     /// <summary>
     /// MarsReadLoadProfileForm
     /// </summary>
-    public class MarsReadLoadProfileForm : AmberReadLoadProfileForm
+    public class MarsReadLoadProfileForm : Forms.Read.Amber.AmberReadLoadProfileForm
     {
         public MarsReadLoadProfileForm()
         {

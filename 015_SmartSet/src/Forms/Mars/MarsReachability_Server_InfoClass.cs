@@ -122,7 +122,7 @@ namespace SmartSet.Forms.Mars
                 node.AppendChild(_dataNode);
 
                 // Send Xml Data
-                if (Global.Set_DirectlySendAndRecvXml(doc, dlmsOper, this.oBis, this.Classid, this.AttrIndex, node) == true)
+                if (Global.Set_DirectlySendAndRecvXml(doc, dlmsOper, this.oBis, this.Classid, this.AttrIndex, (XmlElement)node) == true)
                 {                    
                     return true;
                 }

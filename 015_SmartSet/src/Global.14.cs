@@ -197,8 +197,8 @@ namespace SmartSet
         public static bool isCamelPrisaVexLoadProfileSpecial;
         public static int tariffnum;
         public static int DemandTariffNum;
-        public static int DiBTotalTariffNum;
-        public static int IndiaTotalTariffNum;
+        public static int DiBTotalTariffNum = 13;
+        public static int IndiaTotalTariffNum = 9;
         public static int DiBBillingDataCaptureObjCount;
         public static Color BillClassColor;
         public static int SecondToDateTime_YearStart;

@@ -16,7 +16,6 @@ using Newtonsoft.Json;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 using System.Management;
 using System.Web.Handlers;
-using System.Web.Services.Protocols;
 using System.Web;
 using SmartSet.Util;
 

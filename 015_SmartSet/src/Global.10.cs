@@ -1,4 +1,5 @@
 using System;
+using DAL;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;

@@ -368,6 +368,33 @@ namespace SmartSet
             sUpgradeKey = ReadDefaultKey(inifile, "sUpgradeKey", sUpgradeKey);
         }
 
+        /// <summary>
+        /// The DCU default keys in DCUDefaultKey are named this prefix and the key's number, 0 to 7.
+        /// </summary>
+        public static string GetDefaultKeyPrefix()
+        {
+            return "skeybox";
+        }
+
+        /// <summary>
+        /// The phase an S-FSK PLC meter (communication type 4) sits on, from characters 6-7 of its
+        /// communication address, between the Delta and Repeater fields that GetCommAttrDiscription
+        /// shows; other links have none.
+        /// </summary>
+        static internal string GetPhaseDiscription(string commAttr, byte commType)
+        {
+            if (commType != 0x04 || commAttr == null || commAttr.Length < 8)
+                return "";
+            string phase = commAttr.Substring(6, 2);
+            switch (Convert.ToByte(phase))
+            {
+                case 0x01: return "L1";
+                case 0x02: return "L2";
+                case 0x03: return "L3";
+                default: return phase;
+            }
+        }
+
         private static string ReadDefaultKey(IniFile inifile, string name, string current)
         {
             if (!inifile.ValueExists("DefaultKey", name))

@@ -1,4 +1,5 @@
 using System;
+using DAL;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,6 +13,7 @@ using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
+using SmartSet.Forms.EditForm;
 using SmartSet.Forms.ConcentratorTest;
 using SmartSet.Forms.DbAcs;
 using System.Windows.Forms;

@@ -219,9 +219,8 @@ namespace SmartSet.Forms
 
         private CaptureIndex GetCapObjIndex(string obis, string attr)
         {
-            CaptureIndex ci;
+            CaptureIndex ci = new CaptureIndex();
             ci.index = -1;
-            ci.defcapobj = null;
             if (billingprofile != null && billingprofile.DefCaptureObjects != null)
             {
                 for (int i = 0; i < billingprofile.DefCaptureObjects.Count; i++)

@@ -1,4 +1,5 @@
 using System;
+using SmartSet.Common.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

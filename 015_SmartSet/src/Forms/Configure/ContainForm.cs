@@ -20,6 +20,13 @@ namespace SmartSet.Forms.Configure
     public class ContainForm : Form
     {
         protected Dictionary<int, MethodEvent> methodDict = new Dictionary<int, MethodEvent>();
+        // The subclasses name the same list methodlist, methodevents, methodHashtable, eventMethodList, dic and option_dic.
+        protected Dictionary<int, MethodEvent> methodlist { get { return methodDict; } }
+        protected Dictionary<int, MethodEvent> methodevents { get { return methodDict; } }
+        protected Dictionary<int, MethodEvent> methodHashtable { get { return methodDict; } }
+        protected Dictionary<int, MethodEvent> eventMethodList { get { return methodDict; } }
+        protected Dictionary<int, MethodEvent> dic { get { return methodDict; } }
+        protected Dictionary<int, MethodEvent> option_dic { get { return methodDict; } }
         /// <summary>
         /// Indexes into imageList1: 2 is fold.bmp and 3 is foldopen.bmp, matching the tree's
         /// ImageIndex and SelectedImageIndex.

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using BLL;
+using Melsazo.DLMS;
 
 namespace SmartSet.Forms.Configure
 {

@@ -1139,7 +1139,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private bool CheckValid_LCP_Option(ref LCP_options_type_element info)
         {
-            Enum_PPPSetup_LCP_Option_Type option_type = Enum_PPPSetup_LCP_Option_Type.Maximum_Receive_Unit;
+            Enum_PPPSetup_LCP_Option_Type option_type = Enum_PPPSetup_LCP_Option_Type.e1_Maximum_Receive_Unit;
             byte option_length = 0;
 
             bool option_data_bool = false;
@@ -1182,7 +1182,7 @@ namespace SmartSet.Forms.ClassTemplate
             switch (this.cbLCP_Option_Type.SelectedIndex)
             {
                 case 0://1: Maximum-Receive-Unit (MRU)
-                    option_type = Enum_PPPSetup_LCP_Option_Type.Maximum_Receive_Unit;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e1_Maximum_Receive_Unit;
                     if (string.IsNullOrEmpty(this.txLCP_Option_Data_1.Text))
                     {
                         this.ShowStatusText("Please input LCP_Option_Data.", en_state.en_error);
@@ -1206,7 +1206,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 1://2: Async-Control-Character-Map (ACCM)
-                    option_type = Enum_PPPSetup_LCP_Option_Type.Async_Control_Character_Map;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e2_Async_Control_Character_Map;
                     if (string.IsNullOrEmpty(this.txLCP_Option_Data_2.Text))
                     {
                         this.ShowStatusText("Please input LCP_Option_Data.", en_state.en_error);
@@ -1229,7 +1229,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 2://3: Authentication-Protocol
-                    option_type = Enum_PPPSetup_LCP_Option_Type.Authentication_Protocol;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e3_Authentication_Protocol;
                     if (this.cbLCP_Option_Data_3.SelectedIndex < 0)
                     {
                         this.ShowStatusText("Please select LCP_Option_Data.", en_state.en_error);
@@ -1256,7 +1256,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 3://5: Magic-Number
-                    option_type = Enum_PPPSetup_LCP_Option_Type.Magic_Number;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e5_Magic_Number;
                     if (string.IsNullOrEmpty(this.txLCP_Option_Data_5.Text))
                     {
                         this.ShowStatusText("Please input LCP_Option_Data.", en_state.en_error);
@@ -1278,7 +1278,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 4://7: Protocol-Field-Compression (PFC)
-                    option_type = Enum_PPPSetup_LCP_Option_Type.Protocol_Field_Compression;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e7_Protocol_Field_Compression;
                     if (!this.rbLCP_Option_Data_7_false.Checked && !this.rbLCP_Option_Data_7_true.Checked)
                     {
                         this.ShowStatusText("Please choose LCP_Option_Data.", en_state.en_error);
@@ -1290,7 +1290,7 @@ namespace SmartSet.Forms.ClassTemplate
                     option_data_bool = rbLCP_Option_Data_7_true.Checked;
                     break;
                 case 5://8: Address-and-Control-Field-Compression (ACFC)
-                    option_type = Enum_PPPSetup_LCP_Option_Type.Address_and_Control_Field_Compression;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e8_Address_and_Control_Field_Compression;
                     if (!this.rbLCP_Option_Data_8_false.Checked && !this.rbLCP_Option_Data_8_true.Checked)
                     {
                         this.ShowStatusText("Please choose LCP_Option_Data.", en_state.en_error);
@@ -1300,7 +1300,7 @@ namespace SmartSet.Forms.ClassTemplate
                     option_data_bool = rbLCP_Option_Data_8_true.Checked;
                     break;
                 case 6://9: FCS-Alternatives
-                    option_type = Enum_PPPSetup_LCP_Option_Type.FCS_Alternatives;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e9_FCS_Alternatives;
                     // The value is reset before parsing, and the parse runs even on an empty box.
                     // An empty or non-numeric entry, or a value above 255, lands in the catch.
                     option_data_byte = 0;
@@ -1316,7 +1316,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 7://13 :Callback
-                    option_type = Enum_PPPSetup_LCP_Option_Type.Callback;
+                    option_type = Enum_PPPSetup_LCP_Option_Type.e13_Callback;
                     callback_info = new Struct_PPPSetup_LCP_Option_Data_Callback();
                     // callback_active is taken straight from the check box and needs no
                     // validation.
@@ -1521,7 +1521,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private bool CheckValid_IPCP_Option(ref IPCP_options_type_element info)
         {
-            Enum_PPPSetup_IPCP_Option_Type option_type = Enum_PPPSetup_IPCP_Option_Type.IP_Compression_Protocol;
+            Enum_PPPSetup_IPCP_Option_Type option_type = Enum_PPPSetup_IPCP_Option_Type.e2_IP_Compression_Protocol;
             byte option_length = 0;
 
             UInt16 option_data_uint16 = 0;
@@ -1562,7 +1562,7 @@ namespace SmartSet.Forms.ClassTemplate
             switch (this.cbIPCP_Option_Type.SelectedIndex)
             {
                 case 0://2: IP-Compression-Protocol (IP-Comp-Prot)
-                    option_type = Enum_PPPSetup_IPCP_Option_Type.IP_Compression_Protocol;
+                    option_type = Enum_PPPSetup_IPCP_Option_Type.e2_IP_Compression_Protocol;
                     if (this.cbIPCP_Option_Data_2.SelectedIndex < 0)
                     {
                         this.ShowStatusText("Please select IPCP_Option_Data.", en_state.en_error);
@@ -1589,7 +1589,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 1://3: Preferred-Local-IP-Address (Pref-Local-I)
-                    option_type = Enum_PPPSetup_IPCP_Option_Type.Preferred_Local_IP_Address;
+                    option_type = Enum_PPPSetup_IPCP_Option_Type.e3_Preferred_Local_IP_Address;
                     if (string.IsNullOrEmpty(this.txIPCP_Option_Data_3.Text))
                     {
                         this.ShowStatusText("Please input IPCP_Option_Data.", en_state.en_error);
@@ -1613,7 +1613,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 2://20: Preferred-Peer-IP-Addresses (Pref-Peer-IP)
-                    option_type = Enum_PPPSetup_IPCP_Option_Type.Preferred_Peer_IP_Addresses;
+                    option_type = Enum_PPPSetup_IPCP_Option_Type.e20_Preferred_Peer_IP_Addresses;
                     if (string.IsNullOrEmpty(this.txIPCP_Option_Data_20.Text))
                     {
                         this.ShowStatusText("Please input IPCP_Option_Data.", en_state.en_error);
@@ -1649,7 +1649,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 3://21: Grant-Access-Only-to-Pref-Peer-on-List (GAO)
-                    option_type = Enum_PPPSetup_IPCP_Option_Type.Grant_Access_Only_to_Pref_Peer_on_List;
+                    option_type = Enum_PPPSetup_IPCP_Option_Type.e21_Grant_Access_Only_to_Pref_Peer_on_List;
                     if (!this.rbIPCP_Option_Data_21_False.Checked && !this.rbIPCP_Option_Data_21_True.Checked)
                     {
                         this.ShowStatusText("Please choose IPCP_Option_Data.", en_state.en_error);
@@ -1659,7 +1659,7 @@ namespace SmartSet.Forms.ClassTemplate
                     option_data_bool = rbIPCP_Option_Data_21_True.Checked;
                     break;
                 case 4://22: Use-Static-IP-Pool (USIP)
-                    option_type = Enum_PPPSetup_IPCP_Option_Type.Use_Static_IP_Pool;
+                    option_type = Enum_PPPSetup_IPCP_Option_Type.e22_Use_Static_IP_Pool;
                     if (!this.rbIPCP_Option_Data_22_False.Checked && !this.rbIPCP_Option_Data_22_True.Checked)
                     {
                         this.ShowStatusText("Please choose IPCP_Option_Data.", en_state.en_error);

@@ -1023,7 +1023,7 @@ namespace SmartSet.Forms.ClassTemplate
         /// <returns></returns>
         private bool CheckValid_LCP_Option(ref LCP_options_type_element info)
         {
-            Enum_PPPSetup_LCP_Option_Type LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Maximum_Receive_Unit;
+            Enum_PPPSetup_LCP_Option_Type LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e1_Maximum_Receive_Unit;
             byte LCP_Option_Length = 0;
             bool LCP_Option_Data_Bool = false;
             byte LCP_Option_Data_Byte = 0;
@@ -1063,7 +1063,7 @@ namespace SmartSet.Forms.ClassTemplate
             switch (cbLCP_Option_Type.SelectedIndex)
             {
                 case 0: //1: Maximum-Receive-Unit (MRU)
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Maximum_Receive_Unit;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e1_Maximum_Receive_Unit;
                     if (string.IsNullOrEmpty(txLCP_Option_Data_1.Text))
                     {
                         ShowStatusText("Please input LCP_Option_Data.", en_state.en_error);
@@ -1083,7 +1083,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 1: //2: Async-Control-Character-Map (ACCM)
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Async_Control_Character_Map;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e2_Async_Control_Character_Map;
                     if (string.IsNullOrEmpty(txLCP_Option_Data_2.Text))
                     {
                         ShowStatusText("Please input LCP_Option_Data.", en_state.en_error);
@@ -1102,7 +1102,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 2: //3: Authentication-Protocol
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Authentication_Protocol;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e3_Authentication_Protocol;
                     if (cbLCP_Option_Data_3.SelectedIndex < 0)
                     {
                         ShowStatusText("Please select LCP_Option_Data.", en_state.en_error);
@@ -1128,7 +1128,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 3: //5: Magic-Number
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Magic_Number;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e5_Magic_Number;
                     if (string.IsNullOrEmpty(txLCP_Option_Data_5.Text))
                     {
                         ShowStatusText("Please input LCP_Option_Data.", en_state.en_error);
@@ -1147,7 +1147,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 4: //7: Protocol-Field-Compression (PFC)
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Protocol_Field_Compression;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e7_Protocol_Field_Compression;
                     if (!this.rbLCP_Option_Data_7_false.Checked && !this.rbLCP_Option_Data_7_true.Checked)
                     {
                         ShowStatusText("Please choose LCP_Option_Data.", en_state.en_error);
@@ -1157,7 +1157,7 @@ namespace SmartSet.Forms.ClassTemplate
                     LCP_Option_Data_Bool = this.rbLCP_Option_Data_7_true.Checked ? true : false;
                     break;
                 case 5: //8: Address-and-Control-Field-Compression (ACFC)
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Address_and_Control_Field_Compression;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e8_Address_and_Control_Field_Compression;
                     if (!this.rbLCP_Option_Data_8_false.Checked && !this.rbLCP_Option_Data_8_true.Checked)
                     {
                         ShowStatusText("Please choose LCP_Option_Data.", en_state.en_error);
@@ -1168,7 +1168,7 @@ namespace SmartSet.Forms.ClassTemplate
                     LCP_Option_Data_Bool = this.rbLCP_Option_Data_8_true.Checked ? true : false;
                     break;
                 case 6: //9: FCS-Alternatives
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_FCS_Alternatives;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e9_FCS_Alternatives;
                     // There is no empty-text check here. An empty box makes the conversion throw,
                     // which is reported as a data error. The box starts as "0" in the designer.
                     try
@@ -1183,7 +1183,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 7: //13: Callback
-                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.enum_Callback;
+                    LCP_Option_Type = Enum_PPPSetup_LCP_Option_Type.e13_Callback;
 
                     LCP_Option_Data_Callback = new Struct_PPPSetup_LCP_Option_Data_Callback();
                     LCP_Option_Data_Callback.callback_active = this.ckLCP_Option_Data_13_callback_active.Checked;
@@ -1361,7 +1361,7 @@ namespace SmartSet.Forms.ClassTemplate
         /// <returns></returns>
         private bool CheckValid_IPCP_Option(ref IPCP_options_type_element info)
         {
-            Enum_PPPSetup_IPCP_Option_Type IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.enum_IP_Compression_Protocol;
+            Enum_PPPSetup_IPCP_Option_Type IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.e2_IP_Compression_Protocol;
             byte IPCP_Option_Length = 0;
             bool IPCP_Option_Data_Bool = false;
             ushort IPCP_Option_Data_UInt16 = 0;
@@ -1399,7 +1399,7 @@ namespace SmartSet.Forms.ClassTemplate
             switch (cbIPCP_Option_Type.SelectedIndex)
             {
                 case 0: //2: IP-Compression-Protocol (IP-Comp-Prot)
-                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.enum_IP_Compression_Protocol;
+                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.e2_IP_Compression_Protocol;
                     if (cbIPCP_Option_Data_2.SelectedIndex < 0)
                     {
                         ShowStatusText("Please select IPCP_Option_Data.", en_state.en_error);
@@ -1425,7 +1425,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 1: //3: Preferred-Local-IP-Address (Pref-Local-I)
-                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.enum_Preferred_Local_IP_Address;
+                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.e3_Preferred_Local_IP_Address;
                     if (string.IsNullOrEmpty(txIPCP_Option_Data_3.Text))
                     {
                         ShowStatusText("Please input IPCP_Option_Data.", en_state.en_error);
@@ -1444,7 +1444,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 2: //20: Preferred-Peer-IP-Addresses (Pref-Peer-IP)
-                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.enum_Preferred_Peer_IP_Addresses;
+                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.e20_Preferred_Peer_IP_Addresses;
                     if (string.IsNullOrEmpty(txIPCP_Option_Data_20.Text))
                     {
                         ShowStatusText("Please input IPCP_Option_Data.", en_state.en_error);
@@ -1474,7 +1474,7 @@ namespace SmartSet.Forms.ClassTemplate
                     }
                     break;
                 case 3: //21: Grant-Access-Only-to-Pref-Peer-on-List (GAO)
-                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.enum_Grant_Access_Only_to_Pref_Peer_on_List;
+                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.e21_Grant_Access_Only_to_Pref_Peer_on_List;
                     if (!this.rbIPCP_Option_Data_21_False.Checked && !this.rbIPCP_Option_Data_21_True.Checked)
                     {
                         ShowStatusText("Please choose IPCP_Option_Data.", en_state.en_error);
@@ -1484,7 +1484,7 @@ namespace SmartSet.Forms.ClassTemplate
                     IPCP_Option_Data_Bool = this.rbIPCP_Option_Data_21_True.Checked ? true : false;
                     break;
                 case 4: //22: Use-Static-IP-Pool (USIP)
-                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.enum_Use_Static_IP_Pool;
+                    IPCP_Option_Type = Enum_PPPSetup_IPCP_Option_Type.e22_Use_Static_IP_Pool;
                     if (!this.rbIPCP_Option_Data_22_False.Checked && !this.rbIPCP_Option_Data_22_True.Checked)
                     {
                         ShowStatusText("Please choose IPCP_Option_Data.", en_state.en_error);

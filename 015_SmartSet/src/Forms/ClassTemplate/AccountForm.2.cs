@@ -447,7 +447,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // The list holds hex strings; each one is converted to OBIS code text for
                     // display, and FillCreditReferenceList converts it back before writing.
-                    gv_CreditReferenceList.Rows.Add(new string[] { Common.Hex2OBISCode(str) });
+                    gv_CreditReferenceList.Rows.Add(new string[] { Common.Common.Hex2OBISCode(str) });
                 }
             }
         }
@@ -512,7 +512,7 @@ namespace SmartSet.Forms.ClassTemplate
                     if (!row.IsNewRow)
                     {
                         string item = row.Cells[0].Value.ToString();
-                        list.Add(Common.OBISCode2Hex(item));
+                        list.Add(Common.Common.OBISCode2Hex(item));
                     }
                 }
                 // This replaces the whole list, so the meter gets exactly the grid's rows, in grid
@@ -572,7 +572,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // Shown as OBIS code text; FillChargeReferenceList turns each entry back into
                     // hex before it is written.
-                    gv_ChargeReferenceList.Rows.Add(new string[] { Common.Hex2OBISCode(str) });
+                    gv_ChargeReferenceList.Rows.Add(new string[] { Common.Common.Hex2OBISCode(str) });
                 }
             }
         }
@@ -636,7 +636,7 @@ namespace SmartSet.Forms.ClassTemplate
                     if (!row.IsNewRow)
                     {
                         string item = row.Cells[0].Value.ToString();
-                        list.Add(Common.OBISCode2Hex(item));
+                        list.Add(Common.Common.OBISCode2Hex(item));
                     }
                 }
                 // This replaces the whole charge reference list with the grid rows, kept in their

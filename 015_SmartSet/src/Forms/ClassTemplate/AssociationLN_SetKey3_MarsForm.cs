@@ -69,7 +69,7 @@ namespace SmartSet.Forms.ClassTemplate
         /// </summary>
         private void btn_ReadSecret1_Click(object sender, EventArgs e)
         {
-            Utility.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 ReadSecret1();
@@ -78,7 +78,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 ShowStatusText(ex.Message, en_state.en_error);
             }
-            finally { Utility.Global.End((Button)sender, this); }
+            finally { Global.End((Button)sender, this); }
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_ReadSecret2_Click(object sender, EventArgs e)
         {
-            Utility.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 ReadSecret2();
@@ -119,7 +119,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 ShowStatusText(ex.Message, en_state.en_error);
             }
-            finally { Utility.Global.End((Button)sender, this); }
+            finally { Global.End((Button)sender, this); }
         }
 
         private bool ReadSecret2()
@@ -143,7 +143,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_ReadSecret3_Click(object sender, EventArgs e)
         {
-            Utility.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 ReadSecret3();
@@ -152,7 +152,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 ShowStatusText(ex.Message, en_state.en_error);
             }
-            finally { Utility.Global.End((Button)sender, this); }
+            finally { Global.End((Button)sender, this); }
         }
 
         private bool ReadSecret3()
@@ -176,7 +176,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetSecret1_Click(object sender, EventArgs e)
         {
-            Utility.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 SetSecret1();
@@ -185,7 +185,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 ShowStatusText(ex.Message, en_state.en_error);
             }
-            finally { Utility.Global.End((Button)sender, this); }
+            finally { Global.End((Button)sender, this); }
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetSecret2_Click(object sender, EventArgs e)
         {
-            Utility.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 SetSecret2();
@@ -226,7 +226,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 ShowStatusText(ex.Message, en_state.en_error);
             }
-            finally { Utility.Global.End((Button)sender, this); }
+            finally { Global.End((Button)sender, this); }
         }
 
         private bool SetSecret2()
@@ -252,7 +252,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetSecret3_Click(object sender, EventArgs e)
         {
-            Utility.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 SetSecret3();
@@ -261,7 +261,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 ShowStatusText(ex.Message, en_state.en_error);
             }
-            finally { Utility.Global.End((Button)sender, this); }
+            finally { Global.End((Button)sender, this); }
         }
         private bool SetSecret3()
         {
@@ -290,7 +290,7 @@ namespace SmartSet.Forms.ClassTemplate
         /// </summary>
         private void btn_read_Click(object sender, EventArgs e)
         {
-            Utility.Global.Start((Button)sender, this);
+            Global.Start((Button)sender, this);
             try
             {
                 ReadSecret1();
@@ -301,7 +301,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 ShowStatusText(ex.Message, en_state.en_error);
             }
-            finally { Utility.Global.End((Button)sender, this); }
+            finally { Global.End((Button)sender, this); }
 
         }
 

@@ -566,7 +566,7 @@ namespace SmartSet.Forms.ClassTemplate
                 // the later entry wins for visibility.
                 foreach (RightInfo ri in gPRSModernSetupClass.lstRight)
                 {
-                    if (ri.Type == EN_RightType.RT_Function)
+                    if (ri.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (ri.Id)
                         {

@@ -12,7 +12,7 @@ namespace SmartSet.Forms.ClassTemplate
     /// </summary>
     public class Cetus05LREventObjectClass : BaseClass
     {
-        public Melsazo.DLMS.Struct_Cetus05KF13A009M_LREventObject EventObject;
+        public Melsazo.DLMS.SelfDefineClass.Struct_Cetus05KF13A009M_LREventObject EventObject;
 
         private MeterClass meterClass;
 

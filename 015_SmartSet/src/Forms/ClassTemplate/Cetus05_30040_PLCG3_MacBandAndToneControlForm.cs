@@ -128,7 +128,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     switch (ri.Type)
                     {
-                        case EN_ClassType.Attribute:
+                        case en_AttrMethod.en_Attribute:
                             // A row with no entry in the list keeps its designer visibility, so it
                             // stays shown with both buttons.
                             switch (ri.Id)

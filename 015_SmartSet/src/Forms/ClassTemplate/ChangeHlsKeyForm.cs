@@ -119,7 +119,7 @@ namespace SmartSet.Forms.ClassTemplate
                     // builds save it by serial number and key type alone.
                     if (Global.IsCetus02Version)
                     {
-                        if (SmartSet.Forms.DbAcs.DbAcsClass.SaveKeyToDB(dlmsOpeator.GetClassDLMS.SerialNumberInMeter, newkey, Melsazo.DLMS.EN_KeyType.kt_HLSKey_Unicast, clientmacaddress))
+                        if (SmartSet.Forms.DbAcs.DbAcsClass.SaveKeyToDB(dlmsOpeator.GetClassDLMS.SerialNumberInMeter, newkey, EN_KeyType.kt_HLSKey_Unicast, clientmacaddress))
                         {
                             ShowStatusText("Change HLS secret Ok.");
                         }
@@ -128,7 +128,7 @@ namespace SmartSet.Forms.ClassTemplate
                             ShowStatusText("Change HLS secret " + Const.S_Fail + ":Save To DB Fail", en_state.en_error);
                         }
                     }
-                    else if (SmartSet.Forms.DbAcs.DbAcsClass.SaveKeyToDB(dlmsOpeator.GetClassDLMS.SerialNumberInMeter, newkey, Melsazo.DLMS.EN_KeyType.kt_HLSKey_Unicast))
+                    else if (SmartSet.Forms.DbAcs.DbAcsClass.SaveKeyToDB(dlmsOpeator.GetClassDLMS.SerialNumberInMeter, newkey, EN_KeyType.kt_HLSKey_Unicast))
                     {
                         ShowStatusText("Change HLS secret Ok.");
                     }

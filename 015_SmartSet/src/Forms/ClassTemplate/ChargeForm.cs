@@ -32,7 +32,7 @@ namespace SmartSet.Forms.ClassTemplate
             // the class attribute with id 5 is looked at.
             foreach (RightInfo info in chargeClass.lstRight)
             {
-                if (info.Type == EN_ControlType.fct_ClassAttribute && info.Id == 5)
+                if (info.Type == en_AttrMethod.en_Attribute && info.Id == 5)
                 {
                     // Read and write rights map to the read and set buttons. Any other right
                     // leaves the buttons as the designer set them, where the set button starts

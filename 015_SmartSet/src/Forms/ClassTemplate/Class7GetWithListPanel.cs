@@ -365,7 +365,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 // With the Persian calendar, only year, month and day are converted from the
                 // picked dates; hour, minute and second come from the time pickers in both cases.
-                if (Global.calendar == ((int)Calendar.Persian))
+                if (Global.calendar == 1)
                 {
                     PersianDate persiandatefrom = PersianDateConverter.ToPersianDate(acsCtrl.fdp_from.SelectedDateTime);
                     // Values are unpadded decimal strings, so month 3 is "3" and not "03";

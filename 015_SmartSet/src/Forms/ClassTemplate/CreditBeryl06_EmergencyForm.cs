@@ -24,7 +24,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_ReadCurrentCreditAmount_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 ReadCurrentCreditAmount();
@@ -35,7 +35,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private void ReadCurrentCreditAmount()
@@ -56,7 +56,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetCurrentCreditAmount_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 if (CheckCurrentCreditAmount() == true)
@@ -70,7 +70,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private bool CheckCurrentCreditAmount()
@@ -99,7 +99,7 @@ namespace SmartSet.Forms.ClassTemplate
         }
         private void btn_ReadCreditType_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 ReadCreditType();
@@ -110,7 +110,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private void ReadCreditType()
@@ -131,7 +131,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetCreditType_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 if (CheckCreditType() == true)
@@ -145,7 +145,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private bool CheckCreditType()
@@ -175,7 +175,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_ReadLimit_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 ReadReadLimit();
@@ -186,7 +186,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private void ReadReadLimit()
@@ -207,7 +207,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetLimit_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 if (CheckLimit() == true)
@@ -221,7 +221,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private bool CheckLimit()
@@ -251,7 +251,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_ReadCreditStatus_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 ReadCreditStatus();
@@ -262,7 +262,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private void ReadCreditStatus()
@@ -283,7 +283,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetCreditStatus_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 if (CheckCreditStatus() == true)
@@ -297,7 +297,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private bool CheckCreditStatus()
@@ -327,7 +327,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_ReadPresetCreditAmount_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 ReadPresetCreditAmount();
@@ -338,7 +338,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private void ReadPresetCreditAmount()
@@ -359,7 +359,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_SetPresetCreditAmount_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 if (CheckPresetCreditAmount() == true)
@@ -373,7 +373,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
         private bool CheckPresetCreditAmount()
@@ -404,7 +404,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void btn_read_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 ReadCurrentCreditAmount();
@@ -419,13 +419,13 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
 
         private void btn_Set_Click(object sender, EventArgs e)
         {
-            SmartSet.Global.Start((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+            SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
                 SetCurrentCreditAmount();
@@ -440,7 +440,7 @@ namespace SmartSet.Forms.ClassTemplate
             }
             finally
             {
-                SmartSet.Global.End((System.Windows.Forms.Button)sender, (UI.CommonForm)this);
+                SmartSet.Global.End((System.Windows.Forms.Button)sender, this);
             }
         }
 
@@ -465,7 +465,7 @@ namespace SmartSet.Forms.ClassTemplate
                 bool haveSet = false;//初始化设置控件可见性
                 foreach (RightInfo rightInfo in creditClass.lstRight)
                 {
-                    if(rightInfo.Type == EN_ViewType.Atrribute)
+                    if(rightInfo.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (rightInfo.Id)
                         {

@@ -412,7 +412,7 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (pPPSetupClass != null)
             {
-                pPPSetupClass.AuthenticationType = PppAuthenticationType.PAP;
+                pPPSetupClass.AuthenticationType = PppAuthenticationType.PapLogin;
                 pPPSetupClass.UserName = tb_UserName.Text;
                 pPPSetupClass.PapPassword = tb_Password.Text;
 
@@ -652,7 +652,7 @@ namespace SmartSet.Forms.ClassTemplate
                 bool bRead = false; bool bSet = false;
                 foreach (RightInfo right in pPPSetupClass.lstRight)
                 {
-                    if (right.Type == EN_ComponentType.EN_Type_DLMS_Control)
+                    if (right.Type == en_AttrMethod.en_Attribute)
                     {
                         // The id is the attribute number the right applies to: 2 is PHY reference,
                         // 3 is LCP options, 4 is IPCP options and 5 is PPP authentication. The
@@ -880,8 +880,8 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 // Exactly one radio button becomes checked only for PAP or CHAP. Any other type
                 // leaves both unchecked, and neither group is filled.
-                this.rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PAP;
-                this.rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.CHAP;
+                this.rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PapLogin;
+                this.rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.ChapAlgorithm;
 
                 //PAP login
                 if (this.rb_PAPlogin.Checked)
@@ -1041,7 +1041,7 @@ namespace SmartSet.Forms.ClassTemplate
                 //PAP login
                 if (this.rb_PAPlogin.Checked)
                 {
-                    pPPSetupClass.AuthenticationType = PppAuthenticationType.PAP;
+                    pPPSetupClass.AuthenticationType = PppAuthenticationType.PapLogin;
 
                     pPPSetupClass.UserName = this.tb_UserName.Text;
                     pPPSetupClass.PapPassword = this.tb_Password.Text;
@@ -1050,7 +1050,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // CHAP writes the shared UserName from the CHAP box. The PAP password is left
                     // as it was.
-                    pPPSetupClass.AuthenticationType = PppAuthenticationType.CHAP;
+                    pPPSetupClass.AuthenticationType = PppAuthenticationType.ChapAlgorithm;
 
                     pPPSetupClass.UserName = this.tb_ChapAlgorithmUserName.Text;
                     pPPSetupClass.AlgorithmId = GetAlgorithmId();

@@ -513,7 +513,7 @@ namespace SmartSet.Forms.ClassTemplate
                 // any entry that grants them wins.
                 foreach (RightInfo rInfo in gPRSModernSetupClass.lstRight)
                 {
-                    if (EN_ComponentType.CT_Button == rInfo.Type)
+                    if (en_AttrMethod.en_Attribute == rInfo.Type)
                     {
                         switch (rInfo.Id)
                         {

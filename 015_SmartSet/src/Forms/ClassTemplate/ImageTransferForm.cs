@@ -444,7 +444,7 @@ namespace SmartSet.Forms.ClassTemplate
                         // Only table rights with Id 3 are considered. They control the Set
                         // button's visibility and the save-to-bin menu. Any other right leaves the
                         // designer defaults in place.
-                        if (tmpRight.Type == en_RightType.RT_TABLE)
+                        if (tmpRight.Type == en_AttrMethod.en_Attribute)
                         {
                             int ID = tmpRight.Id;
                             switch (ID)

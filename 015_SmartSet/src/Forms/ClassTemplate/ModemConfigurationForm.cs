@@ -456,7 +456,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // Only function-type rights change visibility. A function id with no case here
                     // leaves its controls as designed.
-                    if (rif.Type == ERight_Type.ERT_Func)
+                    if (rif.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (rif.Id)
                         {

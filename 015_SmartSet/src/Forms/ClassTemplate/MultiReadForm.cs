@@ -374,7 +374,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         #region ListView
 
-        private static void ListViewAddTitle(string ReadItem, ListView lst)
+        private void ListViewAddTitle(string ReadItem, ListView lst)
         {
             ListViewItem lvItem = new ListViewItem();
             lvItem.SubItems.Clear();
@@ -386,7 +386,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         }
 
-        private static void ListViewAddDetail(string DetailTitle, string Detail, ListView lst)
+        private void ListViewAddDetail(string DetailTitle, string Detail, ListView lst)
         {
             ListViewItem lvItem = new ListViewItem();
             lvItem.SubItems.Clear();

@@ -837,7 +837,7 @@ namespace SmartSet.Forms.ClassTemplate
                                                             }
                                                         }
 
-                                                        rltProfile = loadprofileex.GetProfileList(dlmsOper, start, end, null, (byte)ReadProfileType.PART);
+                                                        rltProfile = loadprofileex.GetProfileList(dlmsOper, start, end, null, (byte)2);
                                                     }
                                                     else
                                                         continue;

@@ -12,11 +12,11 @@ namespace SmartSet.Forms.Factory
 
         public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
         {
-            string lsn;
-            ushort cid;
-            byte attrType;
-            RegisterType type;
-            Global.ParseXml(xmlValue, out lsn, out cid, out attrType, out type);
+            string lsn = "";
+            ushort cid = 0;
+            byte attrType = 0;
+            RegisterType type = RegisterType.Undefined;
+            Global.ParseXml(xmlValue, ref lsn, ref cid, ref attrType, ref type);
             return new SmartSet.Forms.FID2.GprsKeepAliveTimeClass(meterclass, lsn, cid, attrType, type);
         }
 

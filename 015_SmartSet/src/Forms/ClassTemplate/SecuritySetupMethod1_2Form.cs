@@ -191,6 +191,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 Melsazo.DLMS.ClassSecuritySetup security = dlmsOper.GetClassDLMS._classDLMS.ClassSecuritySetup;
                 security.OBISCode = securitySetupClass.oBis;
+                security.MethodID = 1;
                 if (security.SecurityActivate(PolicyToSet()))
                     ShowStatusText("Security activate " + Const.S_Succ, en_state.en_normal);
                 else

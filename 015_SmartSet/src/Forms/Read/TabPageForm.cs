@@ -16,7 +16,7 @@ namespace SmartSet.Forms.Read
         protected Button btn_Set;
         protected Button btn_exit;
         protected TabControl tabControl1;
-        protected TabPage tabPage1;
+        protected internal TabPage tabPage1;
 
         public TabPageForm()
         {

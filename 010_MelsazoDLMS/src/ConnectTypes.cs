@@ -15,16 +15,23 @@ namespace Melsazo.DLMS
     /// <summary>Identification of the meter after the association (answers whether it passed).</summary>
     public delegate bool Identification();
 
-    /// <summary>Outcome of a connect request.</summary>
+    /// <summary>
+    /// Outcome of a connect request, and the connection state the program keeps for a meter. A state
+    /// nobody has set (0, the default) is NotConnected; Unknown (-1) is a state not yet found out.
+    /// </summary>
     public enum ConnectResult
     {
-        ConnectOk = 0,
+        Unknown = -1,
+        NotConnected = 0,
+        ConnectOk = 1,
         LicError,
         ConnectInvalid,
         CommportError,
         HdlcError,
         GprsError,
         DlmsConnectFail,
+        /// <summary>The program's own mark for a connect that failed or a link that was lost.</summary>
+        ConnectFailed,
     }
 
     /// <summary>

@@ -226,7 +226,7 @@ namespace SmartSet
 
 			{
                 // A meter that is not connected is left alone and its item image is not refreshed.
-                if (listObject.meter.connected == ConnectResult.Yes)
+                if (listObject.meter.connected == ConnectResult.ConnectOk)
                 {
                     RecvSubFormMessage(Const.S_Disconn);
 
@@ -244,10 +244,10 @@ namespace SmartSet
 						{
 							dlmsOper.GprsDirectlyDisconnect();
 						}
-                        listObject.meter.connected = ConnectResult.No;
+                        listObject.meter.connected = ConnectResult.NotConnected;
                         RecvSubFormMessage(Const.S_DisconnSucc);
 						//删除表时清空所有连接
-						Global._connected = ConnectResult.No;
+						Global._connected = ConnectResult.NotConnected;
 
                         // Also resets the global connection flag and the connection list, so no
                         // meter stays marked as connected after this call.

@@ -97,7 +97,7 @@ namespace SmartSet
             // The replacement is assigned to an OptionNewForm variable, so PoplarOptionForm
             // derives from it. The first instance is never shown.
             if ((Global.metertype == EN_MeterType.Mt_Amber)
-                  && (Global.meterSubType == EN_MeterSubType.ms_CJSingle))
+                  && (Global.meterSubType == EN_MeterSubType.ms_Poplar))
             {
                 optionform = new PoplarOptionForm(dlmsOper);
             }

@@ -77,13 +77,13 @@ namespace SmartSet {
 
 
         /// <summary>
-        /// Mt_DefaultHdlc and Mt_DoryHK use the CGI option form; every other meter type uses the
+        /// Mt_DiB and Mt_DoryHK use the CGI option form; every other meter type uses the
         /// plain GPRS option form.
         /// </summary>
         protected virtual OptionGPRSForm GetOptionForm()
         {
 
-            if (Global.metertype == EN_MeterType.Mt_DefaultHdlc || Global.metertype == EN_MeterType.Mt_DoryHK)
+            if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_DoryHK)
             {
                 return new SmartSet.Forms.CGI.CGIOptionForm(dlmsOper);
             }
@@ -184,14 +184,14 @@ namespace SmartSet {
                                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
                                 }
 
-                                // The device is marked Unknow only if the DLMS layer confirms the
+                                // The device is marked Unknown only if the DLMS layer confirms the
                                 // link is down. Global._connected is reset either way.
                                 if (!dlmsOper.GetClassDLMS.Connected)
                                 {
-                                    GPRSMeterConnList[0].connected = Melsazo.DLMS.ConnectResult.Unknow;
+                                    GPRSMeterConnList[0].connected = Melsazo.DLMS.ConnectResult.Unknown;
                                     GPRSMeterConnList[0].IsOnline = false;
                                 }
-                                Global._connected = Melsazo.DLMS.ConnectResult.Unknow;
+                                Global._connected = Melsazo.DLMS.ConnectResult.Unknown;
                             }
                         }
 
@@ -216,9 +216,9 @@ namespace SmartSet {
                                 dlmsOper.DisConnected(false);
                                 if (!dlmsOper.GetClassDLMS.Connected)
                                 {
-                                    GPRSMeterConnList[0].connected = Melsazo.DLMS.ConnectResult.Unknow;
+                                    GPRSMeterConnList[0].connected = Melsazo.DLMS.ConnectResult.Unknown;
                                 }
-                                Global._connected = Melsazo.DLMS.ConnectResult.Unknow;
+                                Global._connected = Melsazo.DLMS.ConnectResult.Unknown;
                             }
                         }
                     }
@@ -274,7 +274,7 @@ namespace SmartSet {
         /// </summary>
         protected override Melsazo.DLMS.ConnectResult Connectmeter(ListViewItem item, string p)
         {
-            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.Unknow;
+            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.Unknown;
             DeviceClass frontDeviceObj = new DeviceClass("", "", "", "New meter", 0, 0, EN_DeviceType.dt_Meter, 1, appconfig);
 
             frontDeviceObj.LowerAddr = "256";
@@ -283,7 +283,7 @@ namespace SmartSet {
 
             DeviceClass device = (DeviceClass)frontDeviceObj;
             if (device == null || dlmsOper == null)
-                return Melsazo.DLMS.ConnectResult.Unknow;
+                return Melsazo.DLMS.ConnectResult.Unknown;
 
             try
             {
@@ -310,17 +310,17 @@ namespace SmartSet {
         }
 
         /// <summary>
-        /// Connects the device attached to a tree node. It returns Unknow when the node carries no
+        /// Connects the device attached to a tree node. It returns Unknown when the node carries no
         /// DeviceClass or when dlmsOper is null.
         /// </summary>
         private Melsazo.DLMS.ConnectResult Connectmeter(TreeNode node, string p)
         {
-            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.Unknow;
+            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.Unknown;
             if (node != null && node.Tag != null && node.Tag is DeviceClass)
             {
                 DeviceClass device = (DeviceClass)node.Tag;
                 if (device == null || dlmsOper == null)
-                    return Melsazo.DLMS.ConnectResult.Unknow;
+                    return Melsazo.DLMS.ConnectResult.Unknown;
 
                 try
                 {
@@ -347,7 +347,7 @@ namespace SmartSet {
 
         /// <summary>
         /// Makes device the single tracked connection. Any different device held before is set back
-        /// to Unknow. Over GPRS the device is also marked online.
+        /// to Unknown. Over GPRS the device is also marked online.
         /// </summary>
         private void SetConnMeter(DeviceClass device)
         {
@@ -363,7 +363,7 @@ namespace SmartSet {
                         // Uses reference comparison, so a separate object for the same meter still
                         // counts as a different device.
                         if (deviceConn != device)
-                            deviceConn.connected = Melsazo.DLMS.ConnectResult.Unknow;
+                            deviceConn.connected = Melsazo.DLMS.ConnectResult.Unknown;
 
                         deviceConn = device;
                         GPRSMeterConnList[0] = deviceConn;
@@ -396,7 +396,7 @@ namespace SmartSet {
                     if (meter.DisConnect(dlmsOper))
                     {
                         RecvSubFormMessage("Disconnect OK");
-                        Global._connected = Melsazo.DLMS.ConnectResult.Unknow;
+                        Global._connected = Melsazo.DLMS.ConnectResult.Unknown;
                     }
                 }
                 catch (Exception ex)
@@ -424,9 +424,9 @@ namespace SmartSet {
                         if (deviceConn != device)
                         {
                             Disonnectmeter((MeterClass)deviceConn);
-                            // Set to Unknow even when the disconnect failed, so tracking moves on
+                            // Set to Unknown even when the disconnect failed, so tracking moves on
                             // regardless.
-                            deviceConn.connected = Melsazo.DLMS.ConnectResult.Unknow;
+                            deviceConn.connected = Melsazo.DLMS.ConnectResult.Unknown;
                         }
                     }
                 }
@@ -457,12 +457,12 @@ namespace SmartSet {
 
         /// <summary>
         /// Order matters: drop the previous meter, set addressing, load keys, connect. On
-        /// AuthFailed the user may enter a key once, and the key is saved only if the retry
+        /// DlmsConnectFail the user may enter a key once, and the key is saved only if the retry
         /// succeeds.
         /// </summary>
         private Melsazo.DLMS.ConnectResult Connect(DeviceClass device)
         {
-            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.Unknow;
+            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.Unknown;
 
             if (device != null)
             {
@@ -482,7 +482,7 @@ namespace SmartSet {
                     this.DeviceConnect(device);
                     connected = Global._connected = device.connected;
 
-                    if (connected == Melsazo.DLMS.ConnectResult.AuthFailed)
+                    if (connected == Melsazo.DLMS.ConnectResult.DlmsConnectFail)
                     {
                         string MechName = Global.GetMechanismName();
 
@@ -528,11 +528,11 @@ namespace SmartSet {
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
 
                         // Only these meter types read extra data after connecting. The calendar
-                        // read is limited to Mt_DefaultHdlc, and the meter-type read to direct
+                        // read is limited to Mt_DiB, and the meter-type read to direct
                         // meter connections.
-                        if (Global.metertype == EN_MeterType.Mt_DefaultHdlc || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
+                        if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
                         {
-                            if (Global.metertype == EN_MeterType.Mt_DefaultHdlc)
+                            if (Global.metertype == EN_MeterType.Mt_DiB)
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }

@@ -9,6 +9,12 @@ namespace SmartSet
         ms_Diamond,
         ms_IvoryHK,
         ms_DoryHK,
-        ms_SelfDef
+        ms_SelfDef,
+        ms_Poplar,
+        ms_DiB,
+        ms_norma_t,
+        Meter_IndiaEDMI_V2,
+        MeterSubType_Single,
+        ms_Standard
     }
 }

@@ -16,6 +16,13 @@ namespace SmartSet
         Mt_CGI,
         Mt_Tallenor,
         Mt_Mars,
-        Mt_China
+        Mt_China,
+        Mt_Melsazo,
+        Mt_Sapphire,
+        Mt_FL01,
+        Mt_Saturn2,
+        Mt_Opal_st_binding,
+        Mt_Max,
+        Mt_Beyond
     }
 }

@@ -11,6 +11,9 @@ namespace SmartSet
         ST_All,
         ST_No,
         ST_SetAndSaveToBin,
-        ST_AllAndSaveToBin
+        ST_AllAndSaveToBin,
+        ST_Null,
+        ST_OnlyList,
+        ForServer
     }
 }

@@ -9,6 +9,7 @@ namespace SmartSet
         PublicLevel,
         LLsLevel,
         HLsLevel,
-        UpgradeFWLevel
+        UpgradeFWLevel,
+        English
     }
 }

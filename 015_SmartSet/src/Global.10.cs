@@ -40,7 +40,7 @@ namespace SmartSet
                         dlmsOper.GetClassDLMS.SC_SecurityControl = 0x10;
                     }
                     dlmsOper.GetClassDLMS.communicationParameters.AARQParam.UsageDedicatedKey = false;
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.NONE;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_None;
                     dlmsOper.GetClassDLMS.bPreEstablished = false;
                     dlmsOper.GetClassDLMS.KeyAgreementEnable = false;
                 }

@@ -948,12 +948,12 @@ namespace SmartSet
                     {
                         dlmsOper.DisConnected(IsNeedDlmsDisconnect);
                         if (!dlmsOper.GetClassDLMS.Connected)
-                            _connected = ConnectResult.ct_Failed;
+                            _connected = ConnectResult.ConnectFailed;
                     }
                     else
                     {
                         if (dlmsOper.DeviceDisconnect())
-                            _connected = ConnectResult.ct_Failed;
+                            _connected = ConnectResult.ConnectFailed;
                     }
                     // The frame counter is advanced and persisted on every disconnect, whether or
                     // not the link dropped, so the next session does not reuse a counter value.
@@ -979,7 +979,7 @@ namespace SmartSet
             // only used when the next connection is set up.
             if (Disconnect(dlms))
             {
-                ConnectResult result = ConnectResult.ct_Failed;
+                ConnectResult result = ConnectResult.ConnectFailed;
                 if (commType == default(EN_CommType))
                 {
                     // HDLC links carry the client address in ClientMACAddress, while other comm
@@ -1006,7 +1006,7 @@ namespace SmartSet
             // Mirror of the module switch, but it restores the meter's client address.
             if (Disconnect(dlms))
             {
-                ConnectResult result = ConnectResult.ct_Failed;
+                ConnectResult result = ConnectResult.ConnectFailed;
                 if (commType == default(EN_CommType))
                 {
                     dlms.GetClassDLMS.communicationParameters.HDLCParam.ClientMACAddress = GetClientMacAddr(EN_ConnectType.ct_Meter);

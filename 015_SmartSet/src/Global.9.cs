@@ -724,27 +724,27 @@ namespace SmartSet
                 {
                     case 0:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.ENCRYPTION_ENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_None;
                         }
                         break;
                     case 1:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.ENCRYPTION_AUTHENTICATEDENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_Glo_Ciphering;
                         }
                         break;
                     case 2:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.AUTHENTICATEDENCRYPTION_AUTHENTICATEDENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_Ded_Ciphering;
                         }
                         break;
                     case 3:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.AUTHENTICATEDENCRYPTION_ENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_Ciphering;
                         }
                         break;
                     default:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.ENCRYPTION_ENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_None;
                         }
                         break;
                 }

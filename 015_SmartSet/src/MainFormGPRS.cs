@@ -242,10 +242,10 @@ namespace SmartSet
                         // longer connected.
                         if (!dlmsOper.GetClassDLMS.Connected)
                         {
-                            this.GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                            this.GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                             this.GPRSMeterConnList[0].IsOnline = false;
                         }
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
 
                     if (connectServer)
@@ -638,13 +638,13 @@ namespace SmartSet
         /// <returns></returns>
         protected ConnectResult ConnectmeterForDiBTest(ListViewItem item, string p)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (item != null && item.Tag != null)
             {
                 DeviceClass device = (DeviceClass)item.Tag;
                 if (device == null || this.dlmsOper == null)
                 {
-                    return ConnectResult.Failed;
+                    return ConnectResult.ConnectFailed;
                 }
 
                 try
@@ -674,7 +674,7 @@ namespace SmartSet
         /// <returns></returns>
         private ConnectResult ConnectDiBTest(DeviceClass device)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (device != null)
             {
                 DisonnectPrevConnMeter(device);
@@ -751,7 +751,7 @@ namespace SmartSet
                 {
                     if (this.DeviceDisconnect(device))
                     {
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)
@@ -1591,10 +1591,10 @@ namespace SmartSet
                 }
                 if (!dlmsOper.GetClassDLMS.Connected)
                 {
-                    GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                    GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                     GPRSMeterConnList[0].IsOnline = false;
                 }
-                Global._connected = ConnectResult.Failed;
+                Global._connected = ConnectResult.ConnectFailed;
             }
             if (connectServer)
             {
@@ -1809,10 +1809,10 @@ namespace SmartSet
                             }
                             if (!dlmsOper.GetClassDLMS.Connected)
                             {
-                                GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                                GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                                 GPRSMeterConnList[0].IsOnline = false;
                             }
-                            Global._connected = ConnectResult.Failed;
+                            Global._connected = ConnectResult.ConnectFailed;
                         }
                         if (connectServer)
                         {
@@ -1829,9 +1829,9 @@ namespace SmartSet
                         dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
                         if (!dlmsOper.GetClassDLMS.Connected)
                         {
-                            GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                            GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                         }
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                         SetItemImage();
                     }
                 }
@@ -1974,13 +1974,13 @@ namespace SmartSet
 
         private ConnectResult Connectmeter(TreeNode node, string p)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (node != null && node.Tag != null && node.Tag is DeviceClass)
             {
                 DeviceClass device = (DeviceClass)node.Tag;
                 if (device == null || dlmsOper == null)
                 {
-                    return ConnectResult.Failed;
+                    return ConnectResult.ConnectFailed;
                 }
                 try
                 {
@@ -2024,13 +2024,13 @@ namespace SmartSet
 
         protected override ConnectResult Connectmeter(ListViewItem item, string p)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (item != null && item.Tag != null)
             {
                 DeviceClass device = (DeviceClass)item.Tag;
                 if (device == null || dlmsOper == null)
                 {
-                    return ConnectResult.Failed;
+                    return ConnectResult.ConnectFailed;
                 }
                 try
                 {
@@ -2046,7 +2046,7 @@ namespace SmartSet
                                 string msg = " The phone number is must in modem comunication. you could input it in \"Edit meter\" function.";
                                 DialogForm.Msg(msg);
                                 RecvSubFormMessageState(msg, en_state.en_error);
-                                return ConnectResult.Failed;
+                                return ConnectResult.ConnectFailed;
                             }
                             dlmsOper.GetClassDLMS.communicationParameters.GprsParam.RemoteDeviceAddress = device.ipAddr;
                         }
@@ -2076,7 +2076,7 @@ namespace SmartSet
 
         public ConnectResult Connect(DeviceClass device)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (device != null)
             {
                 try
@@ -2322,7 +2322,7 @@ namespace SmartSet
                 }
                 else if (MechName.CompareTo(Const.S_HighLevel) == 0)//保存HLS密钥
                 {
-                    if (Global.userman.UserLevel == (int)EN_UserLevel.Admin)
+                    if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                     {
                         DbAcsClass.SaveKeyToDB(device, acskey, EN_KeyType.kt_UpgradeKey);
                     }
@@ -2347,7 +2347,7 @@ namespace SmartSet
             }
             else if (MechName.CompareTo(Const.S_HighLevel) == 0)//保存HLS密钥
             {
-                if (Global.userman.UserLevel == (int)EN_UserLevel.Admin)
+                if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                 {
                     DbAcsClass.SaveKeyToDB(device, keyform.acskey, EN_KeyType.kt_UpgradeKey);
                 }
@@ -2447,7 +2447,7 @@ namespace SmartSet
                         // shows as connected.
                         if (tempdevice != device)
                         {
-                            tempdevice.connected = ConnectResult.Failed;
+                            tempdevice.connected = ConnectResult.ConnectFailed;
                         }
                         tempdevice = device;
                         GPRSMeterConnList[0] = tempdevice;
@@ -2479,7 +2479,7 @@ namespace SmartSet
                         if (tempdevice != null && tempdevice != device)
                         {
                             this.Disonnectmeter(tempdevice);
-                            tempdevice.connected = ConnectResult.Failed;
+                            tempdevice.connected = ConnectResult.ConnectFailed;
 
                             SetItemImage();
                             RefreshNavigateTreeNodeImageIndex();
@@ -2634,7 +2634,7 @@ namespace SmartSet
                         if (this.DeviceDisconnect(device))
                         {
                             RecvSubFormMessage("Disconnect OK");
-                            Global._connected = ConnectResult.Failed;
+                            Global._connected = ConnectResult.ConnectFailed;
                         }
                     }
                     catch (Exception ex)
@@ -2666,7 +2666,7 @@ namespace SmartSet
                     if (this.DeviceDisconnect(device))
                     {
                         RecvSubFormMessage(Common.Lang.Get("Disconnect") + " " + Common.Lang.Get("OK"));
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)
@@ -2724,14 +2724,14 @@ namespace SmartSet
             {
                 // Every listed device is marked failed and given its plain icon; errors are only
                 // logged when a PDU log path is set.
-                Global._connected = ConnectResult.Failed;
+                Global._connected = ConnectResult.ConnectFailed;
 
                 foreach (ListViewItem item in listView1.Items)
                 {
                     DeviceClass device = (DeviceClass)item.Tag;
                     if (device != null)
                     {
-                        device.connected = ConnectResult.Failed;
+                        device.connected = ConnectResult.ConnectFailed;
                         if (device.DeviceType == EN_DeviceType.dt_Meter)
                         {
                             item.ImageIndex = img_Meter;
@@ -3293,7 +3293,7 @@ namespace SmartSet
                     {
                         smet1Psform = new Smet1MeterPsForm(this.dlmsOper, (MeterClass)CurrentItem.Tag);
                     }
-                    else if (Global.userman.UserLevel == (int)EN_UserLevel.Admin)
+                    else if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                     {
                         changePsForm = new UpgradeKeyForm(this.dlmsOper, (MeterClass)CurrentItem.Tag);
                     }

@@ -1019,7 +1019,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void SetAllItemDiscon()
         {
-            Global._connected = ConnectResult.Failed;
+            Global._connected = ConnectResult.ConnectFailed;
 
             foreach (ListViewItem item in listView1.Items)
             {
@@ -1027,7 +1027,7 @@ namespace SmartSet
                 if (listObject.node != null && listObject.meter != null)
                 {
                     MeterClass m = listObject.meter;
-                    if (m != null) m.connected = ConnectResult.Failed;
+                    if (m != null) m.connected = ConnectResult.ConnectFailed;
                     item.ImageIndex = img_disconn;
                     Global.SaveFrameCounter(dlmsOper);
                 }
@@ -1867,13 +1867,13 @@ namespace SmartSet
         /// </summary>
         protected virtual ConnectResult Connectmeter(ListViewItem item, string p)
         {
-            ConnectResult connresult = ConnectResult.Failed;
+            ConnectResult connresult = ConnectResult.ConnectFailed;
 
             if (item != null && item.Tag != null)
             {
                 ListObject listObject = (ListObject)item.Tag;
                 if (listObject.meter == null || dlmsOper == null)
-                    return ConnectResult.Failed;
+                    return ConnectResult.ConnectFailed;
 
                 DisonnectPrevConnMeter(listObject);
                 try
@@ -1885,7 +1885,7 @@ namespace SmartSet
                         connresult = Connect(item);
                         // The meter rejected the association. The user is offered a key prompt and
                         // a second try.
-                        if (connresult == ConnectResult.ApplicationRejected)
+                        if (connresult == ConnectResult.DlmsConnectFail)
                         {
                             RecvRejectAction(item);
                         }
@@ -1990,7 +1990,7 @@ namespace SmartSet
                 if (preObj.meter != null && preObj.meter != listObject.meter)
                 {
                     Disonnectmeter(preObj);
-                    preObj.meter.connected = ConnectResult.Failed;
+                    preObj.meter.connected = ConnectResult.ConnectFailed;
                 }
             }
         }
@@ -2001,7 +2001,7 @@ namespace SmartSet
         /// </summary>
         protected virtual ConnectResult Connect(ListViewItem item)
         {
-            ConnectResult connresult = ConnectResult.Failed;
+            ConnectResult connresult = ConnectResult.ConnectFailed;
 
             if (item != null && item.Tag != null)
             {
@@ -2391,7 +2391,7 @@ namespace SmartSet
 
         /// <summary>
         /// MeterConnList never holds more than one entry: index 0 is the connected meter. A
-        /// different previous meter is marked Failed before being replaced.
+        /// different previous meter is marked ConnectFailed before being replaced.
         /// </summary>
         protected void SetConnMeter(ListObject listObject)
         {
@@ -2404,7 +2404,7 @@ namespace SmartSet
                     {
                         if (tmp.meter != listObject.meter)
                         {
-                            tmp.meter.connected = ConnectResult.Failed;
+                            tmp.meter.connected = ConnectResult.ConnectFailed;
                         }
                         tmp = listObject;
                         MeterConnList[0] = tmp;
@@ -2523,7 +2523,7 @@ namespace SmartSet
 
         /// <summary>
         /// Redraws every row's icon from its meter's connected flag and saves the frame counter
-        /// once per meter row. This only ever sets Global._connected to Succeed; Failed is set by
+        /// once per meter row. This only ever sets Global._connected to ConnectOk; ConnectFailed is set by
         /// the disconnect paths.
         /// </summary>
         protected virtual void SetItemImage()
@@ -2573,9 +2573,9 @@ namespace SmartSet
                     // Global.IsNeedDlmsDisconnect decides whether a DLMS release goes out before
                     // the link closes.
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    listObject.meter.connected = ConnectResult.Failed;
+                    listObject.meter.connected = ConnectResult.ConnectFailed;
                     RecvSubFormMessage(Const.S_DisconnSucc);
-                    Global._connected = ConnectResult.Failed;
+                    Global._connected = ConnectResult.ConnectFailed;
                     ClearConnList();
                 }
                 catch (Exception ex)
@@ -2609,7 +2609,7 @@ namespace SmartSet
                     if (meter.DisConnect(dlmsOper))
                     {
                         RecvSubFormMessage("Disconnect OK");
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)

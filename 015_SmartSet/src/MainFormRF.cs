@@ -942,7 +942,7 @@ namespace SmartSet
         /// <summary>
         /// addr must be an integer string, because Convert.ToInt32 throws on anything else. The
         /// text is kept unchanged as UpperAddr, so "017" is stored as "017" but passed as 17. Every
-        /// device starts disconnected (coFail), with LowerAddr "0".
+        /// device starts disconnected (ConnectFailed), with LowerAddr "0".
         /// </summary>
         protected DeviceClass GetDeviceClassByDetail(string sname, string serialno, string addr, EN_DeviceType devType)
         {
@@ -953,7 +953,7 @@ namespace SmartSet
             device.serialno = serialno;
             device.LowerAddr = "0";
             device.UpperAddr = addr;
-            device.connected = ConnectResult.coFail;
+            device.connected = ConnectResult.ConnectFailed;
             return device;
         }
 
@@ -1144,7 +1144,7 @@ namespace SmartSet
                 device.connectRF(this.dlmsOper, parentDevce);
                 // Global._connected mirrors the last connect result for code outside this form.
                 Global._connected = device.connected;
-                if (device.connected == ConnectResult.coInside)
+                if (device.connected == ConnectResult.ConnectOk)
                 {
                     this.RecvSubFormMessageState(strDevType + Const.S_ConnSucc, en_state.en_normal);
                     // The icon changes only on success. On failure the node keeps its current
@@ -1258,15 +1258,15 @@ namespace SmartSet
 
                 // Only devices this form believes are connected are touched. Others keep their
                 // icon as it is.
-                if (nodetags.device.connected != ConnectResult.coInside)
+                if (nodetags.device.connected != ConnectResult.ConnectOk)
                 {
                     return;
                 }
                 this.Disonnectmeter(nodetags.device);
-                // Marked coFail whether or not DisConnect reported success. An exception from the
+                // Marked ConnectFailed whether or not DisConnect reported success. An exception from the
                 // disconnect is reported by Disonnectmeter and does not stop this. Exceptions from
                 // this method itself are swallowed, so one bad node does not stop the tree walk.
-                nodetags.device.connected = ConnectResult.coFail;
+                nodetags.device.connected = ConnectResult.ConnectFailed;
                 EN_DeviceType eDev = nodetags.device.DeviceType;
                 switch (eDev)
                 {
@@ -1300,7 +1300,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void SetCurItemConn()
         {
-            Global._connected = ConnectResult.coInside;
+            Global._connected = ConnectResult.ConnectOk;
             if (CurrentNode != null)
             {
                 Struct_TreeNodeTag nodetags = (Struct_TreeNodeTag)CurrentNode.Tag;
@@ -1312,7 +1312,7 @@ namespace SmartSet
 
                 if (device != null)
                 {
-                    device.connected = ConnectResult.coInside;
+                    device.connected = ConnectResult.ConnectOk;
                 }
                 EN_DeviceType eDev = nodetags.device.DeviceType;
                 switch (eDev)
@@ -1342,7 +1342,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void SetAllItemDiscon()
         {
-            Global._connected = ConnectResult.coInside;
+            Global._connected = ConnectResult.ConnectOk;
             if (CurrentNode != null)
             {
                 Struct_TreeNodeTag nodetags = (Struct_TreeNodeTag)CurrentNode.Tag;
@@ -1354,7 +1354,7 @@ namespace SmartSet
 
                 if (device != null)
                 {
-                    device.connected = ConnectResult.coFail;
+                    device.connected = ConnectResult.ConnectFailed;
                 }
                 EN_DeviceType eDev = nodetags.device.DeviceType;
                 switch (eDev)
@@ -1561,7 +1561,7 @@ namespace SmartSet
             {
                 case EN_DeviceType.dt_Concentrator:
                     {
-                        if (device.connected == ConnectResult.coInside)
+                        if (device.connected == ConnectResult.ConnectOk)
                         {
                             CurrentNode.ImageIndex = CurrentNode.SelectedImageIndex = img_DcuConn;
                         }
@@ -1574,7 +1574,7 @@ namespace SmartSet
                     }
                 case EN_DeviceType.dt_Meter:
                     {
-                        if (device.connected == ConnectResult.coInside)
+                        if (device.connected == ConnectResult.ConnectOk)
                         {
                             CurrentNode.ImageIndex = CurrentNode.SelectedImageIndex = img_MeterConnected;
                         }
@@ -1586,7 +1586,7 @@ namespace SmartSet
                     }
                 case EN_DeviceType.dt_Repeater:
                     {
-                        if (device.connected == ConnectResult.coInside)
+                        if (device.connected == ConnectResult.ConnectOk)
                         {
                             CurrentNode.ImageIndex = CurrentNode.SelectedImageIndex = img_RepeaterConn;
                         }
@@ -1605,7 +1605,7 @@ namespace SmartSet
 
         /// <summary>
         /// Disconnects through the shared DLMS link rather than through the device. The device is
-        /// marked coFail and its icon reset once the call returns, whatever the result.
+        /// marked ConnectFailed and its icon reset once the call returns, whatever the result.
         /// </summary>
         protected virtual void Menu_Disconn_Click(object sender, EventArgs e)
         {
@@ -1625,9 +1625,9 @@ namespace SmartSet
                 // disconn
                 dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
 
-                device.connected = ConnectResult.coFail;
+                device.connected = ConnectResult.ConnectFailed;
                 this.RecvSubFormMessageState(device.DeviceNo + " Disconnect OK", en_state.en_normal);
-                Global._connected = ConnectResult.coFail;
+                Global._connected = ConnectResult.ConnectFailed;
                 SetItemImage(device);
             }
             catch (Exception exc)
@@ -1642,7 +1642,7 @@ namespace SmartSet
         }
 
         /// <summary>
-        /// Only a device marked coInside is disconnected. Global._connected is cleared only when
+        /// Only a device marked ConnectOk is disconnected. Global._connected is cleared only when
         /// DisConnect returns true. The device's own state is left to the caller.
         /// </summary>
         protected void Disonnectmeter(DeviceClass device)
@@ -1652,7 +1652,7 @@ namespace SmartSet
                 return;
             }
 
-            if (device.connected == ConnectResult.coInside)
+            if (device.connected == ConnectResult.ConnectOk)
             {
                 this.RecvSubFormMessageState(device.DeviceNo + " Disconnecting......", en_state.en_tip);
                 try
@@ -1661,7 +1661,7 @@ namespace SmartSet
                     if (flag)
                     {
                         this.RecvSubFormMessageState(device.DeviceNo + " Disconnect OK", en_state.en_normal);
-                        Global._connected = ConnectResult.coFail;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception e)
@@ -1791,7 +1791,7 @@ namespace SmartSet
                 {
                     switch (Global.connectType)
                     {
-                        case EN_ConnectType.ct_SerPort:
+                        case EN_ConnectType.ct_Meter:
                             frm = new MeterRead(device, this.dlmsOper, appconfig);
                             break;
                         default:

@@ -2881,7 +2881,7 @@ namespace SmartSet
                     dlmsoper.GetClassDLMS.communicationParameters.HDLCParam.ServerUpperMACAddressValue = System.Convert.ToUInt16(UpperAddr);
                     dlmsoper.GetClassDLMS.communicationParameters.HDLCParam.ServerLowerMACAddressValue = System.Convert.ToUInt16(LowerAddr);
 					_connected = dlmsoper.Connected(Global.connectkey);
-                    if (_connected != ConnectResult.NON && !string.IsNullOrEmpty(dlmsoper.GetClassDLMS.SerialNumberInMeter))
+                    if (_connected != ConnectResult.NotConnected && !string.IsNullOrEmpty(dlmsoper.GetClassDLMS.SerialNumberInMeter))
                     {
                         SerialInMeter = dlmsoper.GetClassDLMS.SerialNumberInMeter;
                     }
@@ -2897,7 +2897,7 @@ namespace SmartSet
             }
             else
             {
-                _connected = ConnectResult.NON;
+                _connected = ConnectResult.NotConnected;
             }
         }
 
@@ -2907,7 +2907,7 @@ namespace SmartSet
             {
                 if (Global.Disconnect(dlmsOper))
                 {
-                    _connected = ConnectResult.NON;
+                    _connected = ConnectResult.NotConnected;
                     return true;
                 }
                 return false;
@@ -4515,7 +4515,7 @@ namespace SmartSet
 			}
 			else
 			{
-				_connected = ConnectResult.NON;
+				_connected = ConnectResult.NotConnected;
 			}
 			return _connected;
 		}

@@ -594,7 +594,7 @@ namespace SmartSet.Forms
 					// are only logged.
 					if (conCentrator.DisConnect(dlmsOper))
 					{
-						Global._connected = ConnectResult.en_disconnected;
+						Global._connected = ConnectResult.NotConnected;
 						this.ShowStatusText(Const.S_DisconnSucc, en_state.en_normal);
 					}
 				}

@@ -351,8 +351,8 @@ namespace SmartSet.Forms
             {
                 tabControlBaseState.TabPages.Remove(tab_demand);
             }
-            // India meters, and this meter type with subtype None, have no M-Bus tab.
-            if (Global.metertype == EN_MeterType.Mt_India || (Global.metertype == EN_MeterType.Mt_Melsazo && Global.meterSubType == EN_MeterSubType.ms_None))
+            // India meters, and this meter type with subtype Ivory, have no M-Bus tab.
+            if (Global.metertype == EN_MeterType.Mt_India || (Global.metertype == EN_MeterType.Mt_Melsazo && Global.meterSubType == EN_MeterSubType.ms_Ivory))
             {
                 tabControlBaseState.TabPages.Remove(tab_MBus);
             }
@@ -507,9 +507,9 @@ namespace SmartSet.Forms
                             "Number of power failures",meter.meterbasicstatus.PowerFailCount}));
 
                         // The measure channel status is read only for issp meters that are either
-                        // Diamond, or subtype None with IvoryN.
+                        // Diamond, or subtype Ivory with IvoryN.
                         if (Global.meterSubType == EN_MeterSubType.ms_Diamond ||
-                            (Global.meterSubType == EN_MeterSubType.ms_None &&
+                            (Global.meterSubType == EN_MeterSubType.ms_Ivory &&
                             Global.ivoryType == EN_IvoryType.it_IvoryN))
                         {
                             if (meter.issp)
@@ -545,7 +545,7 @@ namespace SmartSet.Forms
 
                     if (Global.metertype == EN_MeterType.Mt_India)
                     {
-                        if (Global.meterSubType == EN_MeterSubType.ms_None)
+                        if (Global.meterSubType == EN_MeterSubType.ms_Ivory)
                         {
                             ShowStatusText("Reading active energy...");
                             meter.meterbasicstatus.kwh = Global.GetOBISValue(dlmsoper, "1.0.1.8.0.255", "3", (byte)DlmsInterfaceClasses.REGISTER);
@@ -1074,7 +1074,7 @@ namespace SmartSet.Forms
                             "Number of power failures",meter.meterbasicstatus.PowerFailCount}));
 
                             if (Global.meterSubType == EN_MeterSubType.ms_Diamond ||
-                                (Global.meterSubType == EN_MeterSubType.ms_None &&
+                                (Global.meterSubType == EN_MeterSubType.ms_Ivory &&
                                 Global.ivoryType == EN_IvoryType.it_IvoryN))
                             {
                                 if (meter.issp)
@@ -1089,7 +1089,7 @@ namespace SmartSet.Forms
                             AddListItem(Const.S_TamperCount, meterbasicstatus.tprcnt, Const.S_PowerFailCount, meterbasicstatus.pwfailcnt);
                             AddListItem(Const.S_ProgramCount, meterbasicstatus.pgcnt, Const.S_PowerFailDuration, meterbasicstatus.pwfaildur);
 
-                            if (Global.meterSubType == EN_MeterSubType.ms_None)
+                            if (Global.meterSubType == EN_MeterSubType.ms_Ivory)
                             {
                                 AddListItem(Const.S_ActiveEnergy, meterbasicstatus.kwh, Const.S_ReactiveEnergyLag, meterbasicstatus.kvarh_Lag);
                                 AddListItem(Const.S_AppEnergy, meterbasicstatus.kVAh, Const.S_ReactiveEnergyLead, meterbasicstatus.kvarh_Lead);

@@ -148,9 +148,9 @@ namespace SmartSet.Forms
                     lv_Result.Items.Add(new ListViewItem(new string[] { "Number of energy reverse", meter.meterbasicstatus.EnergyReverseCount, "Number of power failures", meter.meterbasicstatus.PowerFailCount }));
 
                     // The measure channel status is read only on Diamond meters, or on IvoryN
-                    // meters whose subtype is unknown, and then only for single-phase meters.
+                    // meters whose subtype is Ivory, and then only for single-phase meters.
                     if (Global.meterSubType == EN_MeterSubType.ms_Diamond ||
-                       (Global.meterSubType == EN_MeterSubType.ms_UnKowns && Global.ivoryType == EN_IvoryType.it_IvoryN))
+                       (Global.meterSubType == EN_MeterSubType.ms_Ivory && Global.ivoryType == EN_IvoryType.it_IvoryN))
                     {
                         if (meter.issp)
                         {
@@ -182,12 +182,12 @@ namespace SmartSet.Forms
                 }
 
                 UpdateProgress(10);
-                // For India meters, the energy items depend on the subtype. An unknown subtype
+                // For India meters, the energy items depend on the subtype. The Ivory subtype
                 // reads total energies by quadrant, Diamond reads power, per-tariff energies and
                 // maximum demand, and any other subtype reads no energy here.
                 if (Global.metertype == EN_MeterType.Mt_India)
                 {
-                    if(Global.meterSubType == EN_MeterSubType.ms_UnKowns)
+                    if(Global.meterSubType == EN_MeterSubType.ms_Ivory)
                     {
                         ShowStatusText("Reading active energy...");
                         meter.meterbasicstatus.kwh = Global.GetOBISValue(dlmsoper, "1.0.1.8.0.255", "3", 2);
@@ -238,7 +238,7 @@ namespace SmartSet.Forms
 
 
                 }
-                else if (Global.metertype == EN_MeterType.Mt_ZERI || Global.metertype == EN_MeterType.Mt_TuNa)
+                else if (Global.metertype == EN_MeterType.Mt_Melsazo || Global.metertype == EN_MeterType.Mt_TuNa)
                 {
                     ShowStatusText("Reading A...");
                     meter.meterbasicstatus.ActiveEnergy = Global.GetOBISValue(dlmsoper, "1.0.15.8.0.255", "3", 2);
@@ -260,7 +260,7 @@ namespace SmartSet.Forms
                 ShowStatusText("Reading frequency...");
                 meter.meterbasicstatus.Freq = Global.GetOBISValue(dlmsoper, "1.0.14.7.0.255", "3", 2);
                 AddListItem(Const.S_Frequency, meter.meterbasicstatus.Freq, "", "");
-                if (Global.metertype == EN_MeterType.Mt_ZERI || Global.metertype == EN_MeterType.Mt_TuNa)
+                if (Global.metertype == EN_MeterType.Mt_Melsazo || Global.metertype == EN_MeterType.Mt_TuNa)
                 {
                     ShowStatusText("Reading P...");
                     // Single-phase meters skip the L2 and L3 phase objects (codes 41/61, 43/63).

@@ -436,7 +436,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        Global._connected = ConnectResult.init;
+                        Global._connected = ConnectResult.Unknown;
                     }
                 }
                 catch (Exception ex)
@@ -535,7 +535,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter(bool IsGeneralSigning = false)
         {
-            ConnectResult conRet = ConnectResult.init;
+            ConnectResult conRet = ConnectResult.Unknown;
             // The loop body runs at most once. The breaks leave it early so the method falls
             // through to return the current result.
             for (int DisConnCycNo = 0; DisConnCycNo < 1; DisConnCycNo++)
@@ -565,7 +565,7 @@ namespace SmartSet.Tools
                             {
                                 // Signing sessions always use authentication plus encryption,
                                 // whatever the user had selected.
-                                Global.GeneralProtectionType = GeneralProtection.AuthenticationAndEncryption;
+                                Global.GeneralProtectionType = GeneralProtection.General_Ciphering;
                                 Global.IsGeneralSigning = IsGeneralSigning;
                             }
                             else
@@ -584,7 +584,7 @@ namespace SmartSet.Tools
                         // connection is opened with the chosen mode.
                         if (IsGeneralSigning)
                         {
-                            Global.GeneralProtectionType = GeneralProtection.AuthenticationAndEncryption;
+                            Global.GeneralProtectionType = GeneralProtection.General_Ciphering;
                             Global.IsGeneralSigning = IsGeneralSigning;
                         }
                         else

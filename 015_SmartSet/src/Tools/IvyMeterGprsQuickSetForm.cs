@@ -72,7 +72,7 @@ namespace SmartSet.Tools
         }
 
         /// <summary>
-        /// Builds a placeholder meter used when none is passed in. It is marked Failure so that the
+        /// Builds a placeholder meter used when none is passed in. It is marked ConnectFailed so that the
         /// first Read or Set always goes through form.Connect.
         /// </summary>
         private DeviceClass CreateDeviceClass()
@@ -94,7 +94,7 @@ namespace SmartSet.Tools
             dc.port = "";
             dc.remoteConnType = 7;
 
-            dc.connected = Melsazo.DLMS.ConnectResult.Failure;
+            dc.connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
             return dc;
         }
 
@@ -521,7 +521,7 @@ namespace SmartSet.Tools
                         // The global connection state is cleared only when DisConnect reports
                         // success. If it returns false, the state is left as it was and no message
                         // is shown.
-                        Global._connected = ConnectResult.Failure;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)

@@ -394,9 +394,9 @@ namespace SmartSet.Tools
                 try
                 {
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    meter.connected = ConnectResult.None;
+                    meter.connected = ConnectResult.NotConnected;
                     showInformation("[" + PhoneNumber + "] Disconnect OK", en_state.en_normal, 1);
-                    Global._connected = ConnectResult.None;
+                    Global._connected = ConnectResult.NotConnected;
                 }
                 catch (Exception ex)
                 {
@@ -480,7 +480,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter_ResumeTransfer(string PhoneNumber)
         {
-            ConnectResult connRlt = ConnectResult.None;
+            ConnectResult connRlt = ConnectResult.NotConnected;
             for (int i = 0; i < 3; i++)
             {
                 // Closing the form pushes ResumeCount above ResumeMaxCount, and this check is what
@@ -523,7 +523,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter_Activate(string PhoneNumber)
         {
-            ConnectResult connRlt = ConnectResult.None;
+            ConnectResult connRlt = ConnectResult.NotConnected;
             for (int i = 0; i < 3; i++)
             {
                 try
@@ -629,7 +629,7 @@ namespace SmartSet.Tools
                 if (bStop) return Enum_DataModelCheckResult.UnCheck;
 
                 this.ResumeCount++;
-                ConnectResult conn = ConnectResult.None;
+                ConnectResult conn = ConnectResult.NotConnected;
                 if (meter.connected != ConnectResult.ConnectOk)
                 {
                     conn = ConnectMeter_ResumeTransfer(stru.PhoneNumber);

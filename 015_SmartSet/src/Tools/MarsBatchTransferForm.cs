@@ -428,9 +428,9 @@ namespace SmartSet.Tools
                 try
                 {
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    meter.connected = ConnectResult.noConnect;
+                    meter.connected = ConnectResult.NotConnected;
                     showInformation("[" + PhoneNumber + "] Disconnect OK", en_state.en_normal, 1);
-                    Global._connected = ConnectResult.noConnect;
+                    Global._connected = ConnectResult.NotConnected;
                 }
                 catch (Exception ex)
                 {
@@ -521,7 +521,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter_ResumeTransfer(string PhoneNumber)
         {
-            ConnectResult ret = ConnectResult.noConnect;
+            ConnectResult ret = ConnectResult.NotConnected;
             for (int i = 0; i < 3; i++)
             {
                 if (ResumeCount > ResumeMaxCount)
@@ -581,7 +581,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter_Activate(string PhoneNumber)
         {
-            ConnectResult ret = ConnectResult.noConnect;
+            ConnectResult ret = ConnectResult.NotConnected;
             for (int i = 0; i < 3; i++)
             {
                 try
@@ -701,7 +701,7 @@ namespace SmartSet.Tools
                 // recursion, uses up one try, so the recursion always ends.
                 ResumeCount++;
 
-                ConnectResult connectResult = ConnectResult.noConnect;
+                ConnectResult connectResult = ConnectResult.NotConnected;
                 if (meter.connected != ConnectResult.ConnectOk)
                 {
                     connectResult = ConnectMeter_ResumeTransfer(stru.PhoneNumber);

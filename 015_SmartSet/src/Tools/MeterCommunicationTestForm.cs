@@ -502,7 +502,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        SmartSet.Global._connected = ConnectResult.none;
+                        SmartSet.Global._connected = ConnectResult.NotConnected;
                     }
                 }
                 catch (Exception ex)
@@ -716,7 +716,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult rlt = ConnectResult.none;
+            ConnectResult rlt = ConnectResult.NotConnected;
             for (int i = 0; i < 1; i++)
             {
                 if (bStop || (!bRepeatAlways && RepeatCount >= RepeatMaxCount)) break;
@@ -834,7 +834,7 @@ namespace SmartSet.Tools
                 if (!bRepeatAlways && RepeatCount >= RepeatMaxCount)
                     break;
 
-                ConnectResult rlt = ConnectResult.none;
+                ConnectResult rlt = ConnectResult.NotConnected;
                 if (bStop) break;
 
                 rlt = ConnectMeter();

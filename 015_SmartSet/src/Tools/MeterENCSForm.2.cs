@@ -109,7 +109,7 @@ namespace SmartSet.Tools
             // between them. Unknown values fall back to the same choice.
             switch (protection)
             {
-                case GeneralProtection.glo:
+                case GeneralProtection.General_None:
                     if (dedicated)
                     {
                         rbGeneralProtection_GloCiphering.Checked = false;
@@ -121,13 +121,13 @@ namespace SmartSet.Tools
                         rbGeneralProtection_DedCiphering.Checked = false;
                     }
                     break;
-                case GeneralProtection.GeneralGlo:
+                case GeneralProtection.General_Glo_Ciphering:
                     rbGeneralProtection_GeneralGloCiphering.Checked = true;
                     break;
-                case GeneralProtection.GeneralDed:
+                case GeneralProtection.General_Ded_Ciphering:
                     rbGeneralProtection_GeneralDedCiphering.Checked = true;
                     break;
-                case GeneralProtection.GeneralCiphering:
+                case GeneralProtection.General_Ciphering:
                     rbGeneralProtection_GeneralCiphering.Checked = true;
                     break;
                 default:
@@ -277,23 +277,23 @@ namespace SmartSet.Tools
 
             dlmsOper.GetClassDLMS.IsGeneralSigning = ckGeneralProtection_Signing.Checked;
 
-            // Glo and dedicated glo both store GeneralProtection.glo. The difference lives only in
+            // Glo and dedicated glo both store GeneralProtection.General_None. The difference lives only in
             // UsageDedicatedKey, set just above.
             if (rbGeneralProtection_GloCiphering.Checked || rbGeneralProtection_DedCiphering.Checked)
             {
-                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.glo;
+                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.General_None;
             }
             else if (rbGeneralProtection_GeneralGloCiphering.Checked)
             {
-                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.GeneralGlo;
+                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.General_Glo_Ciphering;
             }
             else if (rbGeneralProtection_GeneralDedCiphering.Checked)
             {
-                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.GeneralDed;
+                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.General_Ded_Ciphering;
             }
             else if (rbGeneralProtection_GeneralCiphering.Checked)
             {
-                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.GeneralCiphering;
+                dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = GeneralProtection.General_Ciphering;
             }
         }
         #endregion
@@ -639,7 +639,7 @@ namespace SmartSet.Tools
             // This uses the same mapping as FillSecurity, applied to the encrypt tab's controls.
             switch (protection)
             {
-                case GeneralProtection.glo:
+                case GeneralProtection.General_None:
                     if (dedicated)
                     {
                         rbEncrypt_Glo_Ciphering.Checked = false;
@@ -651,13 +651,13 @@ namespace SmartSet.Tools
                         rbEncrypt_DedCiphering.Checked = false;
                     }
                     break;
-                case GeneralProtection.GeneralGlo:
+                case GeneralProtection.General_Glo_Ciphering:
                     rbEncrypt_GeneralGloCiphering.Checked = true;
                     break;
-                case GeneralProtection.GeneralDed:
+                case GeneralProtection.General_Ded_Ciphering:
                     rbEncrypt_GeneralDedCiphering.Checked = true;
                     break;
-                case GeneralProtection.GeneralCiphering:
+                case GeneralProtection.General_Ciphering:
                     rbEncrypt_GeneralCiphering.Checked = true;
                     break;
                 default:
@@ -693,7 +693,7 @@ namespace SmartSet.Tools
 
                 // This starts as glo, so the glo checks apply if no protection radio button is
                 // checked.
-                GeneralProtection protection = GeneralProtection.glo;
+                GeneralProtection protection = GeneralProtection.General_None;
                 // Dedicated is true for both dedicated choices, whether glo or general. It travels
                 // as a separate flag next to the protection type.
                 bool dedicated = rbEncrypt_DedCiphering.Checked || rbEncrypt_GeneralDedCiphering.Checked;
@@ -702,19 +702,19 @@ namespace SmartSet.Tools
 
                 if (rbEncrypt_Glo_Ciphering.Checked || rbEncrypt_DedCiphering.Checked)
                 {
-                    protection = GeneralProtection.glo;
+                    protection = GeneralProtection.General_None;
                 }
                 else if (rbEncrypt_GeneralGloCiphering.Checked)
                 {
-                    protection = GeneralProtection.GeneralGlo;
+                    protection = GeneralProtection.General_Glo_Ciphering;
                 }
                 else if (rbEncrypt_GeneralDedCiphering.Checked)
                 {
-                    protection = GeneralProtection.GeneralDed;
+                    protection = GeneralProtection.General_Ded_Ciphering;
                 }
                 else if (rbEncrypt_GeneralCiphering.Checked)
                 {
-                    protection = GeneralProtection.GeneralCiphering;
+                    protection = GeneralProtection.General_Ciphering;
                 }
 
                 // The glo branch and the general branches run the same four checks in the same
@@ -722,7 +722,7 @@ namespace SmartSet.Tools
                 // empty one.
                 switch (protection)
                 {
-                    case GeneralProtection.glo:
+                    case GeneralProtection.General_None:
                         if (string.IsNullOrEmpty(txEncrypt_FrameCounter.Text.Trim()))
                         {
                             showInformation("Frame Counter of Encrypt Parameters is null.", en_state.en_error, 0, true);
@@ -752,9 +752,9 @@ namespace SmartSet.Tools
                             return;
                         }
                         break;
-                    case GeneralProtection.GeneralGlo:
-                    case GeneralProtection.GeneralDed:
-                    case GeneralProtection.GeneralCiphering:
+                    case GeneralProtection.General_Glo_Ciphering:
+                    case GeneralProtection.General_Ded_Ciphering:
+                    case GeneralProtection.General_Ciphering:
                         if (string.IsNullOrEmpty(txEncrypt_FrameCounter.Text.Trim()))
                         {
                             showInformation("Frame Counter of Encrypt Parameters is null.", en_state.en_error, 0, true);
@@ -788,7 +788,7 @@ namespace SmartSet.Tools
                 // The single '|' evaluates both operands, but with bools the result is the same as
                 // '||'. The server (recipient) title is required for general ciphering or signing
                 // under any protection.
-                if (((protection == GeneralProtection.GeneralCiphering) | signatting) && string.IsNullOrEmpty(txEncrypt_SystemTitleServer.Text.Trim()))
+                if (((protection == GeneralProtection.General_Ciphering) | signatting) && string.IsNullOrEmpty(txEncrypt_SystemTitleServer.Text.Trim()))
                 {
                     showInformation("Recipt SystemTitle of Encrypt Parameters is null.", en_state.en_error, 0, true);
                     txEncrypt_SystemTitleServer.Focus();

@@ -675,9 +675,9 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         this.showInformation("Disconnect OK", en_state.en_normal, 1);
-                        // The global state goes back to UserInvalid only after the meter confirms
+                        // The global state goes back to ConnectFailed only after the meter confirms
                         // the disconnect.
-                        Global._connected = ConnectResult.UserInvalid;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)
@@ -694,9 +694,9 @@ namespace SmartSet.Tools
         //连接
         private Melsazo.DLMS.ConnectResult ConnectMeter()
         {
-            // UserInvalid is the starting value, so a loop that never calls Connect reports the
+            // ConnectFailed is the starting value, so a loop that never calls Connect reports the
             // meter as not connected.
-            ConnectResult bRes = ConnectResult.UserInvalid;
+            ConnectResult bRes = ConnectResult.ConnectFailed;
             // Try to connect up to three times. The bStop flag is checked before each attempt, so
             // a stop request ends the loop before the next try but cannot interrupt one already
             // running.
@@ -751,7 +751,7 @@ namespace SmartSet.Tools
                 }
             }
             // Returns the result of the last attempt. If bStop was already set before the first
-            // attempt, no Connect call is made and the result stays UserInvalid.
+            // attempt, no Connect call is made and the result stays ConnectFailed.
             return bRes;
         }
         /// <summary>

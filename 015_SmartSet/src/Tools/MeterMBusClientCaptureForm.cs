@@ -657,7 +657,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult rtn = ConnectResult.Defult;
+            ConnectResult rtn = ConnectResult.Unknown;
             for (int i = 0; i < 1; i++)
             {
                 // The test may end before any attempt if Stop was pressed or the repeat limit was
@@ -691,7 +691,7 @@ namespace SmartSet.Tools
                     // caller then breaks, because the same flag ends its loop on a failed connect.
                     if (!this.bAutoConnectWhenDisconnect && this.RepeatCount == 0)
                     {
-                        return ConnectResult.Defult;
+                        return ConnectResult.Unknown;
                     }
                     if (this.bStop)
                         break;
@@ -774,7 +774,7 @@ namespace SmartSet.Tools
                 if (!this.bRepeatAlways && this.RepeatCount >= this.RepeatMaxCount)
                     break;
 
-                ConnectResult connectReult = ConnectResult.Defult;
+                ConnectResult connectReult = ConnectResult.Unknown;
 
                 if (this.bStop)
                     break;

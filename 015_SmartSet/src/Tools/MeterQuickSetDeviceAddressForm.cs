@@ -102,7 +102,7 @@ namespace SmartSet.Tools
 
         /// <summary>
         /// This builds a placeholder meter for the constructor that has no DeviceClass. It starts
-        /// with connected = Fail, so the first Read or Set always goes through form.Connect.
+        /// with connected = ConnectFailed, so the first Read or Set always goes through form.Connect.
         /// </summary>
         private DeviceClass CreateDeviceClass()
         {
@@ -125,7 +125,7 @@ namespace SmartSet.Tools
             device.ipAddr = "";
             device.port = "";
             device.remoteConnType = EnumRemoteConnType.rct_Home;
-            device.connected = ConnectResult.Fail;
+            device.connected = ConnectResult.ConnectFailed;
 
             return device;
         }
@@ -564,7 +564,7 @@ namespace SmartSet.Tools
                         // Only the shared Global connection flag is reset here, and only when
                         // DisConnect reports success. A false result leaves both the flags and the
                         // message log unchanged.
-                        Global._connected = ConnectResult.Fail;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)

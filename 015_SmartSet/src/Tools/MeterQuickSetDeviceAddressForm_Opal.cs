@@ -96,7 +96,7 @@ namespace SmartSet.Tools
             deviceClass.ipAddr = "";
             deviceClass.port = "";
             deviceClass.remoteConnType = 7;
-            deviceClass.connected = Melsazo.DLMS.ConnectResult.Close;
+            deviceClass.connected = Melsazo.DLMS.ConnectResult.NotConnected;
 
             return deviceClass;
 
@@ -531,7 +531,7 @@ namespace SmartSet.Tools
                         showInformation("Disconnect OK", en_state.en_normal, 1);
                         // The global connection state is reset only when DisConnect reports
                         // success. After a failed or throwing disconnect it is left as it was.
-                        Global._connected = ConnectResult.Close;
+                        Global._connected = ConnectResult.NotConnected;
                     }
                 }
                 catch (Exception ex)

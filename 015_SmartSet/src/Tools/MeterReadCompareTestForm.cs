@@ -402,7 +402,7 @@ namespace SmartSet.Tools
                     {
                         showInformation("Disconnect OK", en_state.en_normal, (int)Const.Status.Recv);
                         // A successful disconnect also clears the connection state held in Global.
-                        Global._connected = Melsazo.DLMS.ConnectResult.Fail;
+                        Global._connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)
@@ -580,7 +580,7 @@ namespace SmartSet.Tools
         }
         private ConnectResult ConnectMeter()
         {
-            ConnectResult connMeter = Melsazo.DLMS.ConnectResult.Fail;
+            ConnectResult connMeter = Melsazo.DLMS.ConnectResult.ConnectFailed;
             // This loop runs exactly once. iConn is therefore always 0, and the retry shape has no
             // effect.
             for (int iConn = 0; iConn < 1; iConn++)
@@ -715,7 +715,7 @@ namespace SmartSet.Tools
                     break;
                 }
 
-                ConnectResult connectResult = ConnectResult.Fail;
+                ConnectResult connectResult = ConnectResult.ConnectFailed;
                 if (bStop)
                 {
                     break;

@@ -438,7 +438,7 @@ namespace SmartSet.Tools
         }
 
         /// <summary>
-        /// Does nothing unless the device reports Success. Global._connected is set to Disconnected
+        /// Does nothing unless the device reports ConnectOk. Global._connected is set to NotConnected
         /// only when DisConnect returns true, and an exception is shown without being rethrown.
         /// </summary>
         protected void Disonnectmeter(SmartSet.Forms.Configure.DeviceClass meter)
@@ -454,7 +454,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        Global._connected = Melsazo.DLMS.ConnectResult.Disconnected;
+                        Global._connected = Melsazo.DLMS.ConnectResult.NotConnected;
                     }
                 }
                 catch (Exception exp)
@@ -579,7 +579,7 @@ namespace SmartSet.Tools
         /// </summary>
         private Melsazo.DLMS.ConnectResult ConnectMeter_ResumeTransfer()
         {
-            Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.Disconnected;
+            Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.NotConnected;
             for (int i = 0; i < 3; i++)
             {
                 if (ResumeCount > ResumeMaxCount) break;
@@ -655,7 +655,7 @@ namespace SmartSet.Tools
         /// </summary>
         private Melsazo.DLMS.ConnectResult ConnectMeter_Activate()
         {
-            Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.Disconnected;
+            Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.NotConnected;
             for (int i = 0; i < 3; i++)
             {
                 try
@@ -742,7 +742,7 @@ namespace SmartSet.Tools
 
                 ResumeCount++;
 
-                Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.Disconnected;
+                Melsazo.DLMS.ConnectResult rlt = Melsazo.DLMS.ConnectResult.NotConnected;
                 if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     rlt = ConnectMeter_ResumeTransfer();
                 else

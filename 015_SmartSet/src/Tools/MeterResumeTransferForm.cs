@@ -84,7 +84,7 @@ namespace SmartSet.Tools
 			device.ipAddr = "";
 			device.port = "";
 			device.remoteConnType = 7;
-			device.connected = ConnectResult.failed;
+			device.connected = ConnectResult.ConnectFailed;
 			return device;
 		}
 
@@ -439,7 +439,7 @@ namespace SmartSet.Tools
 						showInformation("Disconnect OK", en_state.en_normal, 1);
 						// Besides the device's own state, the global connection flag is also
 						// cleared.
-						Global._connected = ConnectResult.failed;
+						Global._connected = ConnectResult.ConnectFailed;
 					}
 				}
 				catch (Exception exp)
@@ -539,7 +539,7 @@ namespace SmartSet.Tools
 
 		private ConnectResult ConnectMeter()
 		{
-			ConnectResult bRes = ConnectResult.failed;
+			ConnectResult bRes = ConnectResult.ConnectFailed;
 			// Up to three connect tries per resume round. Each try may first wait ResumeWaitTime
 			// seconds, so one round can block for about 3 × (wait + connect time).
 			for (int i = 0; i < 3; i++)
@@ -631,7 +631,7 @@ namespace SmartSet.Tools
 			if (ResumeCount < ResumeMaxCount)
 			{
 				ResumeCount++;
-				ConnectResult connectRes = ConnectResult.failed;
+				ConnectResult connectRes = ConnectResult.ConnectFailed;
 				if (device.connected != ConnectResult.ConnectOk)
 				{
 					connectRes = ConnectMeter();

@@ -508,7 +508,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        Global._connected = ConnectResult.Fail;
+                        Global._connected = ConnectResult.ConnectFailed;
 
                     }
 
@@ -544,7 +544,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult bRes = ConnectResult.Fail;
+            ConnectResult bRes = ConnectResult.ConnectFailed;
             int i = 0;
             while (!bStop && 3 > i++)
             {

@@ -451,7 +451,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         this.showInformation("Disconnect OK", en_state.en_normal, 1);
-                        Global._connected = ConnectResult.fail;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)
@@ -506,7 +506,7 @@ namespace SmartSet.Tools
         }
         private ConnectResult ConnectMeter()
         {
-            ConnectResult bRes = ConnectResult.fail;
+            ConnectResult bRes = ConnectResult.ConnectFailed;
 
             for (int i = 0; i < 3; i++)
             {
@@ -708,7 +708,7 @@ namespace SmartSet.Tools
                 // after the settings were written.
                 if (bImageblockSize || bMaxinfolengthtransmit || bMaxinfolengthreceive)
                 {
-                    ConnectResult resut = ConnectResult.fail;
+                    ConnectResult resut = ConnectResult.ConnectFailed;
                     if (device.connected != ConnectResult.ConnectOk)
                     {
                         resut = ConnectMeter();
@@ -786,7 +786,7 @@ namespace SmartSet.Tools
 
                 // A link that reports connected is still checked by a live read. A stale link is
                 // reconnected rather than trusted.
-                ConnectResult res = ConnectResult.fail;
+                ConnectResult res = ConnectResult.ConnectFailed;
                 if (device.connected != ConnectResult.ConnectOk)
                 {
                     res = ConnectMeter();

@@ -518,7 +518,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         this.showInformation("Disconnect OK", false, en_state.en_normal, 1);
-                        Global._connected = Melsazo.DLMS.ConnectResult.en_dis_connect;
+                        Global._connected = Melsazo.DLMS.ConnectResult.NotConnected;
                     }
                 }
                 catch (Exception ex)
@@ -636,7 +636,7 @@ namespace SmartSet.Tools
         /// <returns>Melsazo.DLMS.ConnectResult</returns>
         private Melsazo.DLMS.ConnectResult ConnectMeter()
         {
-            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.en_dis_connect;
+            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.NotConnected;
             for (int iCount = 0; iCount < 3; iCount++)
             {
                 if (ResumeCount > ResumeMaxCount || bStop)
@@ -878,7 +878,7 @@ namespace SmartSet.Tools
 
         private int CheckIsTransferLastByReadFirmwareVersion()
         {
-            Melsazo.DLMS.ConnectResult iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
+            Melsazo.DLMS.ConnectResult iRet = Melsazo.DLMS.ConnectResult.NotConnected;
 
             if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
             {
@@ -938,7 +938,7 @@ namespace SmartSet.Tools
 
         private void ReadFirmwareVersionRefreshResult()
         {
-            Melsazo.DLMS.ConnectResult iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
+            Melsazo.DLMS.ConnectResult iRet = Melsazo.DLMS.ConnectResult.NotConnected;
 
             if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
             {
@@ -1028,7 +1028,7 @@ namespace SmartSet.Tools
                 Melsazo.DLMS.ConnectResult iRet;
                 if (bImageblockSize || bMaxinfolengthtransmit || bMaxinfolengthreceive)
                 {
-                    iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
+                    iRet = Melsazo.DLMS.ConnectResult.NotConnected;
                     if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         iRet = ConnectMeter();
@@ -1127,7 +1127,7 @@ namespace SmartSet.Tools
                 }
 
                 //Connect again when it is disconnect because it is disconnect when upgrading image.
-                iRet = Melsazo.DLMS.ConnectResult.en_dis_connect;
+                iRet = Melsazo.DLMS.ConnectResult.NotConnected;
 
                 if (device.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {

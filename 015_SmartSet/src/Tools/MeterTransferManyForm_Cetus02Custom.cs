@@ -486,7 +486,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(this.dlmsOper))
                     {
                         showInformation("Disconnect OK", false, en_state.en_normal, 1);
-                        Global._connected = ConnectResult.Other;
+                        Global._connected = ConnectResult.Unknown;
                     }
                 }
                 catch (Exception e)
@@ -611,7 +611,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult bRst = ConnectResult.Other;
+            ConnectResult bRst = ConnectResult.Unknown;
             for (int i = 0; i < 3; i++)
             {
                 if (ResumeCount > ResumeMaxCount) break;
@@ -845,7 +845,7 @@ namespace SmartSet.Tools
         /// </summary>
         private void ReadFirmwareVersionRefreshResult()
         {
-            ConnectResult rst = ConnectResult.Other;
+            ConnectResult rst = ConnectResult.Unknown;
             //Check Connected
             if (device.connected != ConnectResult.ConnectOk)
             {
@@ -909,11 +909,11 @@ namespace SmartSet.Tools
             if (ResumeCount < ResumeMaxCount)
             {
                 ResumeCount++;
-                ConnectResult rstResume = ConnectResult.Other;
+                ConnectResult rstResume = ConnectResult.Unknown;
                 //update meter can receive data
                 if (bImageblockSize || bMaxinfolengthtransmit || bMaxinfolengthreceive)
                 {
-                    ConnectResult rstSet = ConnectResult.Other;
+                    ConnectResult rstSet = ConnectResult.Unknown;
                     //Check Connected
                     if (this.device.connected != ConnectResult.ConnectOk)
                     {
@@ -1030,7 +1030,7 @@ namespace SmartSet.Tools
                 // Whether the link is usable is decided by the meter's answer, not only by
                 // device.connected. A link marked connected that cannot read the meter number is
                 // reconnected.
-                rstResume = ConnectResult.Other;
+                rstResume = ConnectResult.Unknown;
                 //Check Connected
                 if (this.device.connected != ConnectResult.ConnectOk)
                 {

@@ -463,7 +463,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        Global._connected = Melsazo.DLMS.ConnectResult.en_connect_NA;
+                        Global._connected = Melsazo.DLMS.ConnectResult.Unknown;
                     }
                 }
                 catch (Exception e)
@@ -623,7 +623,7 @@ namespace SmartSet.Tools
 
         private Melsazo.DLMS.ConnectResult ConnectMeter()
         {
-            Melsazo.DLMS.ConnectResult rslt = Melsazo.DLMS.ConnectResult.en_connect_NA;
+            Melsazo.DLMS.ConnectResult rslt = Melsazo.DLMS.ConnectResult.Unknown;
             int repeatTimes = 1;
             for (int icount = 0; icount < repeatTimes; icount++)
             {
@@ -742,7 +742,7 @@ namespace SmartSet.Tools
                 {
                     break;
                 }
-                Melsazo.DLMS.ConnectResult rslt = Melsazo.DLMS.ConnectResult.en_connect_NA;
+                Melsazo.DLMS.ConnectResult rslt = Melsazo.DLMS.ConnectResult.Unknown;
                 if (bStop)
                 {
                     break;

@@ -82,8 +82,8 @@ namespace SmartSet.Forms.CGI
                 // leaves the earlier value in Global and in the ini file.
                 if (ck_bGeneral_glo_ded_ciphering.Checked)
                 {
-                    Global.GeneralProtectionType = GeneralProtection.GENERAL_GLO_DED_CIPHERING;
-                    ini.WriteInteger("GeneralProtection", "GeneralCipheringType", (int)GeneralProtection.GENERAL_GLO_DED_CIPHERING);
+                    Global.GeneralProtectionType = GeneralProtection.General_Glo_Ciphering;
+                    ini.WriteInteger("GeneralProtection", "GeneralCipheringType", (int)GeneralProtection.General_Glo_Ciphering);
                 }
             }
             catch
@@ -165,7 +165,7 @@ namespace SmartSet.Forms.CGI
             rbDedicatedKey.Checked = Global.bDedicatedKey;
             rbGlobalKey.Checked = !Global.bDedicatedKey;
 
-            ck_bGeneral_glo_ded_ciphering.Checked = Global.GeneralProtectionType == GeneralProtection.GENERAL_GLO_DED_CIPHERING;
+            ck_bGeneral_glo_ded_ciphering.Checked = Global.GeneralProtectionType == GeneralProtection.General_Glo_Ciphering;
             ckPreEstablished.Checked = Global.bPreEstablished;
             ck_bGeneral_block_transfer.Checked = Global.bGeneral_block_transfer;
 

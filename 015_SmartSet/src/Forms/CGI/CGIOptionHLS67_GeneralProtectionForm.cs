@@ -96,22 +96,22 @@ namespace SmartSet.Forms.CGI
             // must be saved alongside this value.
             if (rbGeneralProtection_GloCiphering.Checked || rbGeneralProtection_DedCiphering.Checked)
             {
-                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.Glo;
+                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_None;
                 inifile.WriteInteger("GeneralProtection", "GeneralProtectionType", 0);
             }
             else if (rbGeneralProtection_GeneralGloCiphering.Checked)
             {
-                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.GeneralGlo;
+                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_Glo_Ciphering;
                 inifile.WriteInteger("GeneralProtection", "GeneralProtectionType", 1);
             }
             else if (rbGeneralProtection_GeneralDedCiphering.Checked)
             {
-                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.GeneralDed;
+                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_Ded_Ciphering;
                 inifile.WriteInteger("GeneralProtection", "GeneralProtectionType", 2);
             }
             else if (rbGeneralProtection_GeneralCiphering.Checked)
             {
-                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.GeneralCiphering;
+                Global.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_Ciphering;
                 inifile.WriteInteger("GeneralProtection", "GeneralProtectionType", 3);
             }
 
@@ -173,20 +173,20 @@ namespace SmartSet.Forms.CGI
             // UsageDedicatedKey.
             if (rbGeneralProtection_GloCiphering.Checked || rbGeneralProtection_DedCiphering.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.Glo;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_None;
             }
             else if (rbGeneralProtection_GeneralGloCiphering.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.GeneralGlo;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_Glo_Ciphering;
             }
 
             else if (rbGeneralProtection_GeneralDedCiphering.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.GeneralDed;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_Ded_Ciphering;
             }
             else if (rbGeneralProtection_GeneralCiphering.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.GeneralCiphering;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_Ciphering;
             }
             // The value is trimmed for the session but stored untrimmed in the INI file.
             dlmsoper.GetClassDLMS.communicationParameters.AARQParam.CallingAeQualifier = txCallingAEQualifier.Text.Trim();

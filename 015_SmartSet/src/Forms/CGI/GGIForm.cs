@@ -160,8 +160,8 @@ namespace SmartSet.Forms.CGI
 
                 deviceClass.CGIConnect(dlmsOper, Global.commType);
                 // Global state is taken from the DLMS layer's own Connected flag, not from
-                // deviceClass.connected; a failed link is recorded as TimeOut whatever the cause.
-                Global._connected = dlmsOper.GetClassDLMS.Connected ? ConnectResult.ConnectOk : ConnectResult.TimeOut;
+                // deviceClass.connected; a failed link is recorded as ConnectFailed whatever the cause.
+                Global._connected = dlmsOper.GetClassDLMS.Connected ? ConnectResult.ConnectOk : ConnectResult.ConnectFailed;
 
                 if (deviceClass.connected == ConnectResult.ConnectOk)
                 {
@@ -301,7 +301,7 @@ namespace SmartSet.Forms.CGI
                 }
                 else
                 {
-                    deviceClass.connected = ConnectResult.None;
+                    deviceClass.connected = ConnectResult.NotConnected;
                 }
 
                 ChangeBtnState();

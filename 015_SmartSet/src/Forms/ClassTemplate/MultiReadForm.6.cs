@@ -740,7 +740,7 @@ namespace SmartSet.Forms.ClassTemplate
                     case EN_MeterType.Mt_DiB:
                         // DiB meters add the high byte only when the subtype is None or Diamond.
                         // Other DiB subtypes show just the tariff number.
-                        if (Global.meterSubType == EN_MeterSubType.ms_None || Global.meterSubType == EN_MeterSubType.ms_Diamond)
+                        if (Global.meterSubType == EN_MeterSubType.ms_Ivory || Global.meterSubType == EN_MeterSubType.ms_Diamond)
                         {
                             // The high byte of scriptSelector is shown as "M". Example: 0x0203
                             // gives "M2", so the whole action reads "T3 M2".

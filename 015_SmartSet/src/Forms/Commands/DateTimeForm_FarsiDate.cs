@@ -99,7 +99,7 @@ namespace SmartSet.Forms.Commands
 
         /// <summary>
         /// Fills every control from the cached timeclock without talking to the meter. The calendar
-        /// combo and sync limit exist only for Caldaza meters. Any exception is shown as a normal
+        /// combo and sync limit exist only for Mt_DiB meters. Any exception is shown as a normal
         /// status, not an error.
         /// </summary>
         private void FillInterface()
@@ -122,7 +122,7 @@ namespace SmartSet.Forms.Commands
                 FillDateTime();
                 SelectTimeZone(timeclock.timezone);
 
-                if ((int)Global.metertype == (int)EN_MeterType.Mt_Caldaza)
+                if ((int)Global.metertype == (int)EN_MeterType.Mt_DiB)
                 {
                     cb_calendar.SelectedIndex = timeclock.calendar;
                     ShowSyncLimit();
@@ -491,7 +491,7 @@ namespace SmartSet.Forms.Commands
         protected virtual void FillTimeZoneCb()
         {
             cb_timezone.Items.Clear();
-            if (Global.metertype == EN_MeterType.Mt_Caldaza)
+            if (Global.metertype == EN_MeterType.Mt_DiB)
             {
                 ComboBoxItem cbi_EUtime = new ComboBoxItem();
                 cbi_EUtime.text = "(GMT+03:30)Tehran";
@@ -703,7 +703,7 @@ namespace SmartSet.Forms.Commands
         }
 
         /// <summary>
-        /// For every meter type except Caldaza with the Normal subtype, the meter stores the offset
+        /// For every meter type except Mt_DiB with the Normal subtype, the meter stores the offset
         /// with the opposite sign to the combo item. A meter value of -480 therefore selects the
         /// BeiJing item (480). FillTimeZone applies the same negation on write, so a read then set
         /// leaves the value unchanged.
@@ -711,7 +711,7 @@ namespace SmartSet.Forms.Commands
         protected virtual void SelectTimeZone(int _timezone)
         {
             int v_timezone = _timezone;
-            if (Global.metertype != EN_MeterType.Mt_Caldaza ||
+            if (Global.metertype != EN_MeterType.Mt_DiB ||
                 Global.meterSubType != EN_SubMeterType.Normal)
             {
                 v_timezone = -1 * _timezone;
@@ -990,7 +990,7 @@ namespace SmartSet.Forms.Commands
 
         /// <summary>
         /// Converts the UI selection into timeclock.timezone without sending it. A selected item is
-        /// negated for non-Caldaza or non-Normal meters; for example, BeiJing 480 becomes -480.
+        /// negated for non-DiB or non-Normal meters; for example, BeiJing 480 becomes -480.
         /// Free text is sent as typed. Text that is not a number throws FormatException, which the
         /// calling click handler reports.
         /// </summary>
@@ -1002,7 +1002,7 @@ namespace SmartSet.Forms.Commands
                 {
                     ComboBoxItem cbi = (ComboBoxItem)cb_timezone.SelectedItem;
 
-                    if ((int)Global.metertype != (int)EN_MeterType.Mt_Caldaza ||
+                    if ((int)Global.metertype != (int)EN_MeterType.Mt_DiB ||
                         (int)Global.meterSubType != (int)EN_SubMeterType.Normal)
                     {
                         timeclock.timezone = 0 - (int)cbi.value;
@@ -1366,12 +1366,12 @@ namespace SmartSet.Forms.Commands
         }
 
         /// <summary>
-        /// On leaving the form, a Caldaza meter's cache is refreshed from every control without
+        /// On leaving the form, a DiB meter's cache is refreshed from every control without
         /// sending anything, so other screens see the edited values.
         /// </summary>
         private void DateTimeForm_Leave(object sender, EventArgs e)
         {
-            if ((int)Global.metertype == (int)EN_MeterType.Mt_Caldaza)
+            if ((int)Global.metertype == (int)EN_MeterType.Mt_DiB)
             {
                 FillCalendar();
                 FillTimeZone();

@@ -220,7 +220,7 @@ namespace SmartSet.Forms.ConcentratorTest {
 			// connection is left as it is.
 			if (res != "") {
 				if (_conCentrator.DisConnect(_dlmsOper)) {
-					Global._connected = ConnectResult.crNoConnect;
+					Global._connected = ConnectResult.NotConnected;
 				}
 				StrCentratorNum = res;
 			} else {

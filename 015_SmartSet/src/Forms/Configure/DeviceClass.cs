@@ -444,14 +444,14 @@ namespace SmartSet.Forms.Configure
                     dlmsOper.GetClassDLMS.communicationParameters.AARQParam.SenderACSERequirements = pwd.CompareTo(Const.S_LowestLevel) == 0 ? false : true;
 
                     this.connected = SmartSet.Forms.ConnByRF.DriverByClass.DriverByRFConnect(dlmsOper, this.DeviceType, this.DeviceNo, Convert.ToUInt16(UpperAddr), parentDevice);
-                    if (this.connected != ConnectResult.Failed)
+                    if (this.connected != ConnectResult.ConnectFailed)
                     {
                         this.SerialInMeter = dlmsOper.GetClassDLMS.SerialNumberInMeter;
                     }
                 }
                 else
                 {
-                    this.connected = ConnectResult.Failed;
+                    this.connected = ConnectResult.ConnectFailed;
                 }
                 if (this.connected == ConnectResult.ConnectOk)
                 {
@@ -858,16 +858,16 @@ namespace SmartSet.Forms.Configure
                             }
                             break;
                     }
-                    // Any result other than Failed counts as a link, so the serial number reported
+                    // Any result other than ConnectFailed counts as a link, so the serial number reported
                     // by the device is kept.
-                    if (this.connected != ConnectResult.Failed)
+                    if (this.connected != ConnectResult.ConnectFailed)
                     {
                         this.SerialInMeter = dlmsOper.GetClassDLMS.SerialNumberInMeter;
                     }
                 }
                 else
                 {
-                    this.connected = ConnectResult.Failed;
+                    this.connected = ConnectResult.ConnectFailed;
                 }
                 if (this.connected == ConnectResult.ConnectOk)
                 {
@@ -877,7 +877,7 @@ namespace SmartSet.Forms.Configure
             }
             catch (Exception ex)
             {
-                this.connected = ConnectResult.Failed;
+                this.connected = ConnectResult.ConnectFailed;
                 // dlmsOper can be null here, since the null check above does not protect this
                 // handler.
                 if (dlmsOper.GetClassDLMS._classDLMS.OnStateChange != null)
@@ -1056,20 +1056,20 @@ namespace SmartSet.Forms.Configure
                         this.connected = dlmsOper.Connected(Global.connectkey);
                         break;
                 }
-                if (this.connected != ConnectResult.Failed)
+                if (this.connected != ConnectResult.ConnectFailed)
                 {
                     this.SerialInMeter = dlmsOper.GetClassDLMS.SerialNumberInMeter;
                     //校验是否能解析Diamond类型的电表
                     if (Global.metertype == EN_MeterType.Mt_TuNa && Global.meterSubType == EN_MeterSubType.ms_Diamond && this.DeviceNo.CompareTo(this.SerialInMeter) != 0)
                     {
                         this.DisConnect(dlmsOper);
-                        this.connected = ConnectResult.Failed;
+                        this.connected = ConnectResult.ConnectFailed;
                     }
                 }
             }
             else
             {
-                this.connected = ConnectResult.Failed;
+                this.connected = ConnectResult.ConnectFailed;
             }
         }
 
@@ -1088,7 +1088,7 @@ namespace SmartSet.Forms.Configure
                     dlmsOper.GetClassDLMS.communicationParameters.HDLCParam.ServerUpperMACAddressValue = Convert.ToUInt16(nSapid);
                     dlmsOper.GetClassDLMS.communicationParameters.HDLCParam.ServerLowerMACAddressValue = Convert.ToUInt16(this.LowerAddr);
                     this.connected = dlmsOper.Connected(Global.connectkey);
-                    if (this.connected != ConnectResult.Failed)
+                    if (this.connected != ConnectResult.ConnectFailed)
                     {
                         this.SerialInMeter = dlmsOper.GetClassDLMS.SerialNumberInMeter;
                     }
@@ -1104,7 +1104,7 @@ namespace SmartSet.Forms.Configure
             }
             else
             {
-                this.connected = ConnectResult.Failed;
+                this.connected = ConnectResult.ConnectFailed;
             }
         }
 
@@ -1173,14 +1173,14 @@ namespace SmartSet.Forms.Configure
                         this.connected = dlmsOper.CGIDeviceConnect(0);
                         break;
                 }
-                if (this.connected != ConnectResult.Failed)
+                if (this.connected != ConnectResult.ConnectFailed)
                 {
                     this.SerialInMeter = dlmsOper.GetClassDLMS.SerialNumberInMeter;
                 }
             }
             else
             {
-                this.connected = ConnectResult.Failed;
+                this.connected = ConnectResult.ConnectFailed;
             }
         }
 
@@ -1191,8 +1191,8 @@ namespace SmartSet.Forms.Configure
                 dlmsOper.CGIDeviceDisconnect();
                 if (!dlmsOper.GetClassDLMS.Connected)
                 {
-                    // The state is marked Failed only when the library reports the link as down.
-                    this._connected = ConnectResult.Failed;
+                    // The state is marked ConnectFailed only when the library reports the link as down.
+                    this._connected = ConnectResult.ConnectFailed;
                 }
             }
         }

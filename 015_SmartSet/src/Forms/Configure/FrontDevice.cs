@@ -616,7 +616,7 @@ namespace SmartSet.Forms.Configure
                     dl.IsOnline = p;
                     if (!p)
                     {
-                        dl.connected = ConnectResult.None;
+                        dl.connected = ConnectResult.NotConnected;
                     }
                 }
             }
@@ -634,7 +634,7 @@ namespace SmartSet.Forms.Configure
                 {
 
                     dev.IsOnline = false;
-                    dev.connected = ConnectResult.None;
+                    dev.connected = ConnectResult.NotConnected;
                     if (dev.DeviceType == EN_DeviceType.dt_Concentrator)
                     {
                         SetConcentratorDeviceListOnline(dev, false);

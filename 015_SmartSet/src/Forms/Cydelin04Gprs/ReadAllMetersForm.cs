@@ -465,7 +465,7 @@ namespace SmartSet.Forms.Cydelin04Gprs {
         }
         private ConnectResult Connect(DeviceClass device)
         {
-            ConnectResult connectResult = ConnectResult.DisConnected;
+            ConnectResult connectResult = ConnectResult.NotConnected;
             if (null != device)
             {
                 device.DisConnect(dlmsOperator);
@@ -484,12 +484,12 @@ namespace SmartSet.Forms.Cydelin04Gprs {
                         {
                             dlmsOperator.GetClassDLMS.CurrentUsingKey = Global.GetCurrentUsingKey((MeterClass)device);
                         }
-                        if (Global.metertype == EN_MeterType.Mt_All || Global.metertype == EN_MeterType.Mt_TuNa ||
+                        if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa ||
                             Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
                         {
-                            // The calendar is read only for Mt_All. The meter type is read only on
+                            // The calendar is read only for Mt_DiB. The meter type is read only on
                             // a direct connection to a meter.
-                            if (Global.metertype == EN_MeterType.Mt_All)
+                            if (Global.metertype == EN_MeterType.Mt_DiB)
                             {
                                 device.ReadMeterCalendar(dlmsOperator);
                             }

@@ -93,8 +93,8 @@ namespace SmartSet.Forms.Opal
             this.deviceClass.Address = this.deviceClass.ipAddr = info.IP;
             this.deviceClass.port = info.Port;
             this.deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            // Starting from errReject makes the first cycle connect before reading.
-            this.deviceClass.connected = Melsazo.DLMS.ConnectResult.errReject;
+            // Starting from ConnectFailed makes the first cycle connect before reading.
+            this.deviceClass.connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
             this.deviceClass.sapId = info.UpperAddr;
             this.deviceClass.UpperAddr = info.UpperAddr.ToString();
             this.deviceClass.LowerAddr = info.LowerAddr.ToString();
@@ -229,7 +229,7 @@ namespace SmartSet.Forms.Opal
 
         protected void Disonnectmeter()
         {
-            // Acts only while connected. The state returns to errReject only when DisConnected did
+            // Acts only while connected. The state returns to ConnectFailed only when DisConnected did
             // not throw; after an exception the connected state is left as it was.
             if (this.deviceClass.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
@@ -237,7 +237,7 @@ namespace SmartSet.Forms.Opal
                 try
                 {
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    this.deviceClass.connected = Melsazo.DLMS.ConnectResult.errReject;
+                    this.deviceClass.connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
                     RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
                 }
                 catch (Exception ex) { }
@@ -371,7 +371,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         private Melsazo.DLMS.ConnectResult ConnectMeter()
         {
-            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.errReject;
+            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
             for (int i = 0; i < 1; i++)
             {
                 try
@@ -391,7 +391,7 @@ namespace SmartSet.Forms.Opal
                     if (this.bStop)
                     {
                         RecvSubFormMessageState("Stoped!", en_state.en_normal);
-                        return Melsazo.DLMS.ConnectResult.errReject;
+                        return Melsazo.DLMS.ConnectResult.ConnectFailed;
                     }
 
                     connected = Connect(this.deviceClass);
@@ -1137,12 +1137,12 @@ namespace SmartSet.Forms.Opal
         }
 
         /// <summary>
-        /// Returns errReject for a null device or when an exception occurs. The global _connected
+        /// Returns ConnectFailed for a null device or when an exception occurs. The global _connected
         /// flag is also updated with each result.
         /// </summary>
         private Melsazo.DLMS.ConnectResult Connect(Configure.DeviceClass device)
         {
-            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.errReject;
+            Melsazo.DLMS.ConnectResult connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -1167,12 +1167,12 @@ namespace SmartSet.Forms.Opal
                         }
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
                         // Extra reads after connecting apply only to these meter types. The
-                        // calendar is read only for Mt_DoryC, and the meter type only on a local
+                        // calendar is read only for Mt_DiB, and the meter type only on a local
                         // connection to a meter.
-                        if (Global.metertype == EN_MeterType.Mt_DoryC ||
+                        if (Global.metertype == EN_MeterType.Mt_DiB ||
                             Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
                         {
-                            if (Global.metertype == EN_MeterType.Mt_DoryC)
+                            if (Global.metertype == EN_MeterType.Mt_DiB)
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }

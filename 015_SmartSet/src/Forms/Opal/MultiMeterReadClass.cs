@@ -64,7 +64,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.Address = deviceClass.ipAddr = info.IP;
             deviceClass.port = info.Port;
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            deviceClass.connected = Melsazo.DLMS.ConnectResult.AssociationNone;
+            deviceClass.connected = Melsazo.DLMS.ConnectResult.Unknown;
             // Fixed remote connection type used by DeviceClass when connecting.
             deviceClass.remoteConnType = 7;
 
@@ -189,7 +189,7 @@ namespace SmartSet.Forms.Opal
                 try
                 {
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    deviceClass.connected = Melsazo.DLMS.ConnectResult.AssociationNone;
+                    deviceClass.connected = Melsazo.DLMS.ConnectResult.Unknown;
                     RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
                 }
                 catch (Exception ex)
@@ -300,11 +300,11 @@ namespace SmartSet.Forms.Opal
         /// <summary>
         /// Up to three connect attempts; stops at the first Succeed. An existing association is
         /// dropped first so each attempt starts from a fresh connection. Returns the last result,
-        /// AssociationNone if every attempt threw.
+        /// Unknown if every attempt threw.
         /// </summary>
         private Melsazo.DLMS.ConnectResult ConnectMeter()
         {
-            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.AssociationNone;
+            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.Unknown;
             for (int n = 0; n < 3; n++)
             {
                 try
@@ -454,7 +454,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         private Melsazo.DLMS.ConnectResult Connect(Forms.Configure.DeviceClass device)
         {
-            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.AssociationNone;
+            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.Unknown;
 
             if (device != null)
             {
@@ -476,10 +476,10 @@ namespace SmartSet.Forms.Opal
                         }
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
                         // Extra reads after connect apply only to these meter types: the calendar
-                        // for IR46, the meter type only for a local connection to a meter device.
-                        if (Global.metertype == EN_MeterType.Mt_IR46 || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
+                        // for Mt_DiB, the meter type only for a local connection to a meter device.
+                        if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
                         {
-                            if (Global.metertype == EN_MeterType.Mt_IR46)
+                            if (Global.metertype == EN_MeterType.Mt_DiB)
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }

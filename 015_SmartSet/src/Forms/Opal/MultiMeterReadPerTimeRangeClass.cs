@@ -80,7 +80,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.port = info.Port;
             
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            deviceClass.connected = ConnectResult.Idle;
+            deviceClass.connected = ConnectResult.NotConnected;
             // remoteConnType is set to 7 before the ini settings are read.
             deviceClass.remoteConnType = 7;
 
@@ -189,7 +189,7 @@ namespace SmartSet.Forms.Opal
         #region Connect meter and set column status
         protected void Disonnectmeter()
         {
-            // Disconnects only a meter that is marked Connected. An Idle device is left alone.
+            // Disconnects only a meter that is marked ConnectOk. A NotConnected device is left alone.
             if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
@@ -201,7 +201,7 @@ namespace SmartSet.Forms.Opal
                     }
                     if (deviceClass != null)
                     {
-                        deviceClass.connected = ConnectResult.Idle;
+                        deviceClass.connected = ConnectResult.NotConnected;
                     }
                     RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
                 }
@@ -262,12 +262,12 @@ namespace SmartSet.Forms.Opal
                     }
                     else
                     {
-                        info.iConnected = (int)ConnectResult.Idle;
+                        info.iConnected = (int)ConnectResult.NotConnected;
                     }
-                    // Image 0 is None, image 1 is Idle, image 2 is Connected. Because iConnected
-                    // is set just above to Connected or Idle, image 0 is not chosen here.
-                    com.imgConn.Image = (info.iConnected == (int)ConnectResult.None) ? imageMulti.Images[0] :
-                                        ((info.iConnected == (int)ConnectResult.Idle) ? imageMulti.Images[1] :
+                    // Image 0 is Unknown, image 1 is NotConnected, image 2 is ConnectOk. Because iConnected
+                    // is set just above to ConnectOk or NotConnected, image 0 is not chosen here.
+                    com.imgConn.Image = (info.iConnected == (int)ConnectResult.Unknown) ? imageMulti.Images[0] :
+                                        ((info.iConnected == (int)ConnectResult.NotConnected) ? imageMulti.Images[1] :
                                          imageMulti.Images[2]);
                 }
             }
@@ -325,14 +325,14 @@ namespace SmartSet.Forms.Opal
         #region Connect
         private ConnectResult ConnectMeter()
         {
-            ConnectResult rlt = ConnectResult.Idle;
+            ConnectResult rlt = ConnectResult.NotConnected;
             // At most 3 connect attempts per call. Any stale connection is dropped before each new
             // attempt.
             for (int i = 0; i < 3; i++)
             {
                 if (info.bEnd)
                 {
-                    return ConnectResult.Idle;
+                    return ConnectResult.NotConnected;
                 }
                 // Gives up when less than 2 seconds remain before endTime. Setting bEnd also stops
                 // AutoConnectAndRead and every later connect attempt.
@@ -733,7 +733,7 @@ namespace SmartSet.Forms.Opal
         }
         private ConnectResult Connect(SmartSet.Forms.Configure.DeviceClass device)
         {
-            ConnectResult connected = ConnectResult.Idle;
+            ConnectResult connected = ConnectResult.NotConnected;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -755,7 +755,7 @@ namespace SmartSet.Forms.Opal
                     // cut the sequence short.
                     if (info.bEnd)
                     {
-                        return ConnectResult.Idle;
+                        return ConnectResult.NotConnected;
                     }
                     PopulateMacAddrToBLLLayer(device);
                     Global.MainForm_PopulateMeterKeys(device.DeviceNo, dlmsOper, true);
@@ -763,11 +763,11 @@ namespace SmartSet.Forms.Opal
                     
                     if (info.bEnd)
                     {
-                        return ConnectResult.Idle;
+                        return ConnectResult.NotConnected;
                     }
                     if (device == null || dlmsOper == null)
                     {
-                        return ConnectResult.Idle;
+                        return ConnectResult.NotConnected;
                     }
                     // The result is also stored in the shared Global._connected, so the last meter
                     // to connect overwrites it.

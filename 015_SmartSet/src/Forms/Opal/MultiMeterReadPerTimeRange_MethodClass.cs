@@ -68,7 +68,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.Address = deviceClass.ipAddr = info.IP;
             deviceClass.port = info.Port;
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            deviceClass.connected = ConnectResult.idle;
+            deviceClass.connected = ConnectResult.NotConnected;
             deviceClass.remoteConnType = ConnectType.RCT_NetWork;
             // Connection parameters come from the ini file after the address fields are set; they
             // default to SapId 1, UpperAddr 1 and LowerAddr 17.
@@ -193,7 +193,7 @@ namespace SmartSet.Forms.Opal
                     {
                         // The device is marked idle even if DisConnected was not called because
                         // dlmsOper was null.
-                        deviceClass.connected = ConnectResult.idle;
+                        deviceClass.connected = ConnectResult.NotConnected;
                     }
                     this.RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
                 }
@@ -310,7 +310,7 @@ namespace SmartSet.Forms.Opal
 
         private ConnectResult ConnectMeter()
         {
-            ConnectResult connectResult = ConnectResult.idle;
+            ConnectResult connectResult = ConnectResult.NotConnected;
 
             for (int i = 0; i < 3; i++)
             {
@@ -318,7 +318,7 @@ namespace SmartSet.Forms.Opal
                 // loop between tries.
                 if (info.bEnd)
                 {
-                    return ConnectResult.idle;
+                    return ConnectResult.NotConnected;
                 }
 
                 // Connecting stops when less than two seconds remain before endTime. Setting bEnd
@@ -493,7 +493,7 @@ namespace SmartSet.Forms.Opal
 
         private ConnectResult Connect(DeviceClass device)
         {
-            ConnectResult result = ConnectResult.idle;
+            ConnectResult result = ConnectResult.NotConnected;
             if (device != null)
             {
                 this.RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -515,7 +515,7 @@ namespace SmartSet.Forms.Opal
 
                     if (info.bEnd)
                     {
-                        return ConnectResult.idle;
+                        return ConnectResult.NotConnected;
                     }
 
                     PopulateMacAddrToBLLLayer(device);
@@ -525,7 +525,7 @@ namespace SmartSet.Forms.Opal
                     // again before the result is used.
                     if (info.bEnd || device == null || dlmsOper == null)
                     {
-                        return ConnectResult.idle;
+                        return ConnectResult.NotConnected;
                     }
                     Global._connected = result = device.connected;
 

@@ -124,7 +124,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.Address = deviceClass.ipAddr = info.IP;
             deviceClass.port = info.Port;
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            deviceClass.connected = ConnectResult.NoConnect;
+            deviceClass.connected = ConnectResult.NotConnected;
             // Connection type 7 is the remote connection type this batch tool uses for every
             // meter.
             deviceClass.remoteConnType = 7; //EC GPRS
@@ -257,7 +257,7 @@ namespace SmartSet.Forms.Opal
                     }
                     if (deviceClass != null)
                     {
-                        deviceClass.connected = ConnectResult.NoConnect;
+                        deviceClass.connected = ConnectResult.NotConnected;
                     }
 
                     RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
@@ -397,14 +397,14 @@ namespace SmartSet.Forms.Opal
         /// <returns>连接结果</returns>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult ret = ConnectResult.NoConnect;
+            ConnectResult ret = ConnectResult.NotConnected;
             // At most three connect attempts per call; a success ends the loop early and the last
             // result is returned.
             for (int i = 0; i < 3; i++)
             {
                 if (info.bEnd)
                 {
-                    return ConnectResult.NoConnect;
+                    return ConnectResult.NotConnected;
                 }
 
                 // The two-second margin stops a new connection attempt that could not finish
@@ -571,7 +571,7 @@ namespace SmartSet.Forms.Opal
         /// <returns>连接成功的类型</returns>
         private ConnectResult Connect(DeviceClass device)
         {
-            ConnectResult ret = ConnectResult.NoConnect;
+            ConnectResult ret = ConnectResult.NotConnected;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -592,7 +592,7 @@ namespace SmartSet.Forms.Opal
                     }
                     if (info.bEnd)
                     {
-                        return ConnectResult.NoConnect;
+                        return ConnectResult.NotConnected;
                     }
 
                     PopulateMacAddrToBLLLayer(device);
@@ -602,7 +602,7 @@ namespace SmartSet.Forms.Opal
                     // checked again before the result is used.
                     if (info.bEnd || device == null || dlmsOper == null)
                     {
-                        return ConnectResult.NoConnect;
+                        return ConnectResult.NotConnected;
                     }
 
                     // The result is also written to the shared Global._connected, so the last

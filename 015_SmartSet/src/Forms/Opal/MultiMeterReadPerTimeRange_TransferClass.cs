@@ -72,7 +72,7 @@ namespace SmartSet.Forms.Opal
             this.deviceClass.Address = this.deviceClass.ipAddr = this.info.IP;
             this.deviceClass.port = this.info.Port;
             this.deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            this.deviceClass.connected = ConnectResult.noconncet;
+            this.deviceClass.connected = ConnectResult.NotConnected;
             // The remote connection type is fixed at 7 for every meter this class creates.
             this.deviceClass.remoteConnType = 7;
 
@@ -211,7 +211,7 @@ namespace SmartSet.Forms.Opal
                     }
                     if (deviceClass != null)
                     {
-                        deviceClass.connected = ConnectResult.noconncet;
+                        deviceClass.connected = ConnectResult.NotConnected;
                     }
                     RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
                 }
@@ -330,7 +330,7 @@ namespace SmartSet.Forms.Opal
 
         private ConnectResult ConnectMeter()
         {
-            ConnectResult result = ConnectResult.noconncet;
+            ConnectResult result = ConnectResult.NotConnected;
 
             // At most three connect attempts per call. Each one first drops any existing
             // connection so it starts from a clean session.
@@ -338,7 +338,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (this.info.bEnd)
                 {
-                    return ConnectResult.noconncet;
+                    return ConnectResult.NotConnected;
                 }
 
                 // Connect attempts stop 2 seconds before endTime. In that case info.bEnd is set,
@@ -660,7 +660,7 @@ namespace SmartSet.Forms.Opal
 
         private ConnectResult Connect(SmartSet.Forms.Configure.DeviceClass device)
         {
-            ConnectResult result = ConnectResult.noconncet;
+            ConnectResult result = ConnectResult.NotConnected;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -680,7 +680,7 @@ namespace SmartSet.Forms.Opal
                     }
                     if (info.bEnd)
                     {
-                        return ConnectResult.noconncet;
+                        return ConnectResult.NotConnected;
                     }
 
                     PopulateMacAddrToBLLLayer(device);
@@ -690,7 +690,7 @@ namespace SmartSet.Forms.Opal
                     // clear these references, so they are checked again before use.
                     if (info.bEnd || device == null || dlmsOper == null)
                     {
-                        return ConnectResult.noconncet;
+                        return ConnectResult.NotConnected;
                     }
 
                     // The outcome is also copied into Global._connected, which is shared

@@ -184,7 +184,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.port = info.Port;
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
             // Starts as not connected, so the first cycle always goes through ConnectMeter.
-            deviceClass.connected = Melsazo.DLMS.ConnectResult.Result_Failed;
+            deviceClass.connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
             // The same UpperAddr value is stored as both the SAP id and, in text form, as
             // UpperAddr.
             deviceClass.sapId = info.UpperAddr;
@@ -294,7 +294,7 @@ namespace SmartSet.Forms.Opal
                 try
                 {
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    deviceClass.connected = Melsazo.DLMS.ConnectResult.Result_Failed;
+                    deviceClass.connected = Melsazo.DLMS.ConnectResult.ConnectFailed;
                     RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
                 }
                 catch
@@ -352,12 +352,12 @@ namespace SmartSet.Forms.Opal
         }
 
         /// <summary>
-        /// Makes one connect attempt; the loop body runs exactly once. Returns Result_Failed when
+        /// Makes one connect attempt; the loop body runs exactly once. Returns ConnectFailed when
         /// stopped or when an exception is caught.
         /// </summary>
         private Melsazo.DLMS.ConnectResult ConnectMeter()
         {
-            var connectResult = Melsazo.DLMS.ConnectResult.Result_Failed;
+            var connectResult = Melsazo.DLMS.ConnectResult.ConnectFailed;
             #region try
             // The loop bound is 1, so break and the catch both end at the single return below.
             for (int i = 0; i < 1; i++)
@@ -383,7 +383,7 @@ namespace SmartSet.Forms.Opal
                     if (bStop == true)
                     {
                         RecvSubFormMessageState("Stoped!", en_state.en_normal);
-                        return Melsazo.DLMS.ConnectResult.Result_Failed;
+                        return Melsazo.DLMS.ConnectResult.ConnectFailed;
                     }
 
                     RecvSubFormMessageState("Connect to Meter ......", en_state.en_normal);
@@ -1820,7 +1820,7 @@ namespace SmartSet.Forms.Opal
         /// <returns>ret</returns>
         private Melsazo.DLMS.ConnectResult Connect(DeviceClass device)
         {
-            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.Result_Failed;
+            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.ConnectFailed;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -1847,12 +1847,12 @@ namespace SmartSet.Forms.Opal
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
 
                         //After connect,giving some message background info
-                        if (Global.metertype == EN_MeterType.Mt_XiangHe ||
+                        if (Global.metertype == EN_MeterType.Mt_DiB ||
                             Global.metertype == EN_MeterType.Mt_TuNa ||
                             Global.metertype == EN_MeterType.Mt_DoryHK ||
                             Global.metertype == EN_MeterType.Mt_IvoryHK)
                         {
-                            if (Global.metertype == EN_MeterType.Mt_XiangHe)
+                            if (Global.metertype == EN_MeterType.Mt_DiB)
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }

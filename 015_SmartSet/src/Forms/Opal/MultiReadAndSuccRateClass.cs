@@ -78,7 +78,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.Address = deviceClass.ipAddr = info.IP;
             deviceClass.port = info.Port;
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            deviceClass.connected = ConnectResult.CR_FAILED;
+            deviceClass.connected = ConnectResult.ConnectFailed;
             deviceClass.remoteConnType = 7;
             deviceClass.sapId = (int)info.UpperAddr;
             deviceClass.UpperAddr = info.UpperAddr.ToString();
@@ -175,7 +175,7 @@ namespace SmartSet.Forms.Opal
                 }
 
                 if (this.deviceClass != null)
-                { this.deviceClass.connected = ConnectResult.CR_FAILED; }
+                { this.deviceClass.connected = ConnectResult.ConnectFailed; }
 
                 RecvSubFormMessageState("DisConnected OK.", en_state.en_normal);
             }
@@ -312,18 +312,18 @@ namespace SmartSet.Forms.Opal
         /// <summary>
         /// Makes up to three connect attempts. After each failure it waits 30 s, reloads keys and
         /// connect parameters, and asks for the GPRS link to be dropped before the next try. bStop
-        /// ends the loop early with CR_FAILED.
+        /// ends the loop early with ConnectFailed.
         /// </summary>
         private Melsazo.DLMS.ConnectResult ConnectMeter()
         {
-            ConnectResult result = ConnectResult.CR_FAILED;
+            ConnectResult result = ConnectResult.ConnectFailed;
             for (int i = 0; i < 3; i++)
             {
                 try
                 {
                     if (bStop)
                     {
-                        return Melsazo.DLMS.ConnectResult.CR_FAILED;
+                        return Melsazo.DLMS.ConnectResult.ConnectFailed;
                     }
                     if (deviceClass != null)
                     {
@@ -1231,7 +1231,7 @@ namespace SmartSet.Forms.Opal
         }
         private ConnectResult Connect(SmartSet.Forms.Configure.DeviceClass device)
         {
-            ConnectResult result = ConnectResult.CR_FAILED;
+            ConnectResult result = ConnectResult.ConnectFailed;
 
             if (device != null)
             {
@@ -1252,7 +1252,7 @@ namespace SmartSet.Forms.Opal
                     }
                     if (bStop)
                     {
-                        return Melsazo.DLMS.ConnectResult.CR_FAILED;
+                        return Melsazo.DLMS.ConnectResult.ConnectFailed;
                     }
                     PopulateMacAddrToBLLLayer(device);
                     Global.MainForm_PopulateMeterKeys(device.DeviceNo, dlmsOper, true);
@@ -1260,7 +1260,7 @@ namespace SmartSet.Forms.Opal
 
                     if (bStop || device == null || dlmsOper == null)
                     {
-                        return Melsazo.DLMS.ConnectResult.CR_FAILED;
+                        return Melsazo.DLMS.ConnectResult.ConnectFailed;
                     }
 
                     // The result is also published to Global._connected.

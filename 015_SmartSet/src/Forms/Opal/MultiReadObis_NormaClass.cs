@@ -90,7 +90,7 @@ namespace SmartSet.Forms.Opal
             this.deviceClass.DeviceType = EN_DeviceType.dt_Meter;
             // The device starts as disconnected, so the first AutoConnectAndRead always goes
             // through ConnectMeter.
-            this.deviceClass.connected = ConnectResult.enmConnFail;
+            this.deviceClass.connected = ConnectResult.ConnectFailed;
             this.deviceClass.remoteConnType = 7;
             GetParameter_DeviceClass();
             this.bStop = false;
@@ -436,7 +436,7 @@ namespace SmartSet.Forms.Opal
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
                     // The flag is cleared before the messages so that the icon refresh below shows
                     // the disconnected state.
-                    this.deviceClass.connected = ConnectResult.enmConnFail;
+                    this.deviceClass.connected = ConnectResult.ConnectFailed;
                     if (this.info.iTransferRlt == 1)
                     {
                         this.RecvSubFormMessageState("Read Success. " + Const.S_DisconnSucc, en_state.en_normal);
@@ -678,7 +678,7 @@ namespace SmartSet.Forms.Opal
 
         private ConnectResult ConnectMeter()
         {
-            ConnectResult connected = ConnectResult.enmConnFail;
+            ConnectResult connected = ConnectResult.ConnectFailed;
             // There are at most three connect attempts per pass. bStop is checked before each
             // attempt and again just before connecting, so a stop request ends the attempts
             // without starting a new session.
@@ -712,7 +712,7 @@ namespace SmartSet.Forms.Opal
 
                     if (this.bStop)
                     {
-                        return ConnectResult.enmConnFail;
+                        return ConnectResult.ConnectFailed;
                     }
 
                     connected = Connect(deviceClass);
@@ -764,7 +764,7 @@ namespace SmartSet.Forms.Opal
                     return;
                 }
 
-                ConnectResult connected = ConnectResult.enmConnFail;
+                ConnectResult connected = ConnectResult.ConnectFailed;
                 if (deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     connected = ConnectMeter();
@@ -855,7 +855,7 @@ namespace SmartSet.Forms.Opal
 
         private ConnectResult Connect(DeviceClass device)
         {
-            ConnectResult connected = ConnectResult.enmConnFail;
+            ConnectResult connected = ConnectResult.ConnectFailed;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -884,12 +884,12 @@ namespace SmartSet.Forms.Opal
 
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
 
-                        if (Global.metertype == EN_MeterType.Mt_Norma || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK
+                        if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK
                             || Global.metertype == EN_MeterType.Mt_IvoryHK)
                         {
-                            // The calendar is read only for Mt_Norma. The meter type is read for
+                            // The calendar is read only for Mt_DiB. The meter type is read for
                             // all four listed types, but only on a direct meter connection.
-                            if (Global.metertype == EN_MeterType.Mt_Norma)
+                            if (Global.metertype == EN_MeterType.Mt_DiB)
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }

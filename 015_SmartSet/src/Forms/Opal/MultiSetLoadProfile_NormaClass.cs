@@ -99,7 +99,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.Address = deviceClass.ipAddr = info.IP;
             deviceClass.port = info.Port;
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;//设置设备类型
-            deviceClass.connected = ConnectResult.Connect_NULL;
+            deviceClass.connected = ConnectResult.Unknown;
             deviceClass.remoteConnType = 7;
             GetParameter_DeviceClass();
 
@@ -400,7 +400,7 @@ namespace SmartSet.Forms.Opal
                     // connected is reset only if DisConnected returns without throwing. The icon
                     // below is refreshed in either case.
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);//是否需要进行DLMS disconnect操作
-                    deviceClass.connected = ConnectResult.Connect_NULL;
+                    deviceClass.connected = ConnectResult.Unknown;
                     if (info.iTransferRlt == 1)
                     {
                         RecvSubFormMessageState("Set Success. " + Const.S_DisconnSucc, en_state.en_normal);
@@ -631,7 +631,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult bSucc = ConnectResult.Connect_NULL;
+            ConnectResult bSucc = ConnectResult.Unknown;
             for (int i = 0; i < 3; i++)
             {
                 try
@@ -671,7 +671,7 @@ namespace SmartSet.Forms.Opal
                 }
             }
 
-            // Returns the status of the last attempt, or Connect_NULL if every attempt was skipped
+            // Returns the status of the last attempt, or Unknown if every attempt was skipped
             // or threw.
             return bSucc;
         }
@@ -705,7 +705,7 @@ namespace SmartSet.Forms.Opal
                 }
                 else
                 {
-                     ConnectResult bSucc = ConnectResult.Connect_NULL;
+                     ConnectResult bSucc = ConnectResult.Unknown;
 
                     /////////check meter connected flag.////////
                     if (deviceClass.connected != ConnectResult.ConnectOk)
@@ -820,7 +820,7 @@ namespace SmartSet.Forms.Opal
         }
         private ConnectResult Connect(DeviceClass device)
         {
-            ConnectResult bResult = ConnectResult.Connect_NULL;
+            ConnectResult bResult = ConnectResult.Unknown;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -848,11 +848,11 @@ namespace SmartSet.Forms.Opal
                             dlmsOper.GetClassDLMS.CurrentUsingKey = Global.GetCurrentUsingKey((MeterClass)device);
                         }
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
-                        // The calendar is read only for Mt_Normal meters, and the meter type only
+                        // The calendar is read only for Mt_DiB meters, and the meter type only
                         // for a normal connection type on a meter device.
-                        if (Global.metertype == EN_MeterType.Mt_Normal || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
+                        if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
                         {
-                            if (Global.metertype == EN_MeterType.Mt_Normal)
+                            if (Global.metertype == EN_MeterType.Mt_DiB)
                             {
                                 device.ReadMeterCalendar(dlmsOper);
                             }
@@ -871,7 +871,7 @@ namespace SmartSet.Forms.Opal
                 {
                     Global.SaveExceptionLog("MultiSetLoadProfile-Class:Connect() Exception - " + ex.Message);
                     RecvSubFormMessageState("Error:" + ex.Message, en_state.en_error);
-                    // On an exception the result is still Connect_NULL, because it is only
+                    // On an exception the result is still Unknown, because it is only
                     // assigned after DeviceConnect returns.
                     return bResult;
                 }

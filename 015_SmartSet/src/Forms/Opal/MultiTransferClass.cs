@@ -93,7 +93,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.port = info.Port;
 
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            deviceClass.connected = ConnectResult.INITIAL;
+            deviceClass.connected = ConnectResult.Unknown;
             deviceClass.remoteConnType = 7;
 
             // Must run after deviceClass is created, because it writes SapId and the addresses
@@ -394,7 +394,7 @@ namespace SmartSet.Forms.Opal
                 try
                 {
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    deviceClass.connected = ConnectResult.INITIAL;
+                    deviceClass.connected = ConnectResult.Unknown;
                     if (info.iTransferRlt == 1)
                     {
                         RecvSubFormMessageState("Transfer Success. " + Const.S_DisconnSucc, en_state.en_normal);
@@ -796,7 +796,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult ret = ConnectResult.INITIAL;
+            ConnectResult ret = ConnectResult.Unknown;
 
             for (int i = 0; i < 3; i++)
             {
@@ -893,7 +893,7 @@ namespace SmartSet.Forms.Opal
                 }
                 #endregion
 
-                ConnectResult ret = ConnectResult.INITIAL;
+                ConnectResult ret = ConnectResult.Unknown;
 
                 #region Connect to meter if not connected
 
@@ -1009,7 +1009,7 @@ namespace SmartSet.Forms.Opal
                 }
                 else if (MechName.CompareTo(Const.S_HighLevel) == 0)
                 {
-                    if (Global.userman.UserLevel == (int)EN_USERLEVEL.ul_factory)
+                    if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                     {
                         DbAcsClass.SaveKeyToDB((MeterClass)device, acskey, EN_KeyType.kt_UpgradeKey);
                     }
@@ -1023,11 +1023,11 @@ namespace SmartSet.Forms.Opal
 
         /// <summary>
         /// Loads the meter's keys before connecting, so the session uses keys specific to this
-        /// meter. Any exception returns INITIAL, which the callers treat as a failed connect.
+        /// meter. Any exception returns Unknown, which the callers treat as a failed connect.
         /// </summary>
         private Melsazo.DLMS.ConnectResult Connect(DeviceClass device)
         {
-            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.INITIAL;
+            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.Unknown;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -1056,18 +1056,18 @@ namespace SmartSet.Forms.Opal
 
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
 
-                        if (Global.metertype == EN_MeterType.Mt_DellHK
+                        if (Global.metertype == EN_MeterType.Mt_DiB
                             || Global.metertype == EN_MeterType.Mt_TuNa
                             || Global.metertype == EN_MeterType.Mt_DoryHK
                             || Global.metertype == EN_MeterType.Mt_IvoryHK)//HK
                         {
-                            if (Global.metertype == EN_MeterType.Mt_DellHK)//HK
+                            if (Global.metertype == EN_MeterType.Mt_DiB)//HK
                             {
                                 //read meter calenday
                                 device.ReadMeterCalendar(this.dlmsOper);
                             }
 
-                            if (Global.connectType == EN_ConnectType.ct_BluetoothModule
+                            if (Global.connectType == EN_ConnectType.ct_Meter
                                 && device.DeviceType == EN_DeviceType.dt_Meter)
                             {
                                 device.ReadMeterType(this.dlmsOper);

@@ -1316,7 +1316,7 @@ namespace SmartSet.Forms.Read
                         // The measure channel status is read only for single-phase Diamond or
                         // IvoryN meters.
                         if (Global.meterSubType == EN_MeterSubType.ms_Diamond
-                            || (Global.meterSubType == EN_MeterSubType.ms_NA
+                            || (Global.meterSubType == EN_MeterSubType.ms_Ivory
                             && Global.ivoryType == EN_IvoryType.it_IvoryN))
                         {
                             if (this.meter.issp)
@@ -1330,11 +1330,11 @@ namespace SmartSet.Forms.Read
                         }
                     }
 
-                    // Energy totals are read per type. India NA reads kWh, lag/lead kvarh and
+                    // Energy totals are read per type. India Ivory reads kWh, lag/lead kvarh and
                     // kVAh. Diamond also reads tariff registers T1 to T4 and maximum demand.
                     if (Global.metertype == EN_MeterType.Mt_India)
                     {
-                        if (Global.meterSubType == EN_MeterSubType.ms_NA)
+                        if (Global.meterSubType == EN_MeterSubType.ms_Ivory)
                         {
                             //累积电能
                             //kwh
@@ -2112,10 +2112,10 @@ namespace SmartSet.Forms.Read
 
                 this.measureChnlStatus = meterBasicStatusData.sMeasureChnlStatus;
 
-                // India NA records carry the single totals in the phase A power slots, so the same
+                // India Ivory records carry the single totals in the phase A power slots, so the same
                 // source fields are copied into PlusReactivePower and PlusActivePower as well.
                 if (Global.metertype == EN_MeterType.Mt_India
-                    && Global.meterSubType == EN_MeterSubType.ms_NA)
+                    && Global.meterSubType == EN_MeterSubType.ms_Ivory)
                 {
                     this.PlusReactivePower = meterBasicStatusData.sPlusReactivepowerA;
                     this.PlusActivePower = meterBasicStatusData.sPlusActivepowerA;

@@ -379,7 +379,7 @@ namespace SmartSet.Forms.Read
                         catch
                         { }
                     }
-                    else if (Global.metertype == EN_MeterType.Mt_Diamond || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype==EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
+                    else if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype==EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
                     {
                         _metertype = Global.GetOBISValue(dlmsoper, "1.0.94.98.41.255", "1", 2);
                         // For these families the device name and parameter version are read
@@ -507,7 +507,7 @@ namespace SmartSet.Forms.Read
                 this.cOSEMLogicalDeviceName.Result = meterParamData.sCOSEMLogicalDeviceName;
                 this.dataParameterVersion.Result = meterParamData.sDataParameterVersion;
                 //额外参数，通过利用HHU读到的东西完成PC的读取功能
-                if ((Global.metertype == EN_MeterType.Mt_Diamond && Global.meterSubType == EN_MeterSubType.ms_Diamond))
+                if ((Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.ms_Diamond))
                 {
                     CopyValueToDlmsList();
                 }
@@ -568,7 +568,7 @@ namespace SmartSet.Forms.Read
                 return;
             }
             //拷贝DLMS列表，解决PC读取参数和HHU相关联问题
-            if ((Global.metertype == EN_MeterType.Mt_Diamond && Global.meterSubType == EN_MeterSubType.ms_Diamond))
+            if ((Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.ms_Diamond))
             {
                 CopyDlmsListToValue();
             }
@@ -842,7 +842,7 @@ namespace SmartSet.Forms.Read
                     catch
                     { }
                 }
-                else if (Global.metertype == EN_MeterType.Mt_Diamond || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
+                else if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK)
                 {
                         _metertype = Global.GetOBISValue(dlmsOper, "1.0.94.98.41.255", "1", 2);
                         ParseMeterType(dlmsOper);

@@ -148,7 +148,7 @@ namespace SmartSet.Forms.TUNA
                         // list text. It must be set before Connect.
                         dlmsOper.GetClassDLMS.CurrentUsingKey = SmartSet.Global.GetCurrentUsingKey(obj.meter.SerialInMeter);
                         res = Connect(item);
-                        if (res == ConnectResult.CONNECT_REFUSED)
+                        if (res == ConnectResult.DlmsConnectFail)
                             RecvRejectAction(item);
                     }
                     else
@@ -178,7 +178,7 @@ namespace SmartSet.Forms.TUNA
                                         setObj.meter.SerialInMeter = obj.meter.SerialInMeter;
                                         dlmsOper.GetClassDLMS.CurrentUsingKey = SmartSet.Global.GetCurrentUsingKey(setObj.meter.SerialInMeter);
                                         res = Connect(settingMeterItem);
-                                        if(res == ConnectResult.CONNECT_REFUSED)
+                                        if(res == ConnectResult.DlmsConnectFail)
                                             RecvRejectAction(settingMeterItem);
                                     }
                                 }

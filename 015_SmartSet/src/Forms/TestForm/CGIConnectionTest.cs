@@ -274,7 +274,7 @@ namespace SmartSet.Forms.TestForm
                 ShowMessage(index, "Send connection request");
                 // The result stored in Global._connected comes from the DLMS layer, but success
                 // below is judged by deviceClass.connected.
-                Global._connected = dlmsOper.GetClassDLMS.Connected? ConnectResult.ConnectOk : ConnectResult.islocked ; 
+                Global._connected = dlmsOper.GetClassDLMS.Connected? ConnectResult.ConnectOk : ConnectResult.ConnectFailed ; 
                 if (deviceClass.connected == ConnectResult.ConnectOk)
                 {
                     ShowStatusText(Const.S_ConnSucc);

@@ -128,7 +128,7 @@ namespace SmartSet.Forms.Mars.Read
                 case EN_MeterType.Mt_DiB://2009-07-24 add diab diy meter
                     switch (Global.meterSubType)
                     {
-                        case EN_MeterSubType.ms_DIB:
+                        case EN_MeterSubType.ms_DiB:
                         case EN_MeterSubType.ms_Diamond:
                             s += " M" + ((action.scriptSelector & 0xFF00) >> 8).ToString();
                             break;

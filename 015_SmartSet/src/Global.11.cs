@@ -232,7 +232,7 @@ namespace SmartSet
                 string name = "";
                 ushort classId = 0;
                 byte attribute = 0;
-                RegisterType typeOctString = RegisterType.dtError;
+                RegisterType typeOctString = RegisterType.Undefined;
                 foreach (XmlNode node2 in node.ChildNodes)
                 {
                     switch (node2.Name.ToUpper())

@@ -476,7 +476,7 @@ namespace SmartSet {
             List<OptionValueInfo> optValues1 = null;
             List<OptionValueInfo> optValues2 = null;
             // This rate type is used when LED_RATE_DATATYPE is absent.
-            RegisterType ledrateDataType = RegisterType.IGWORD32;
+            RegisterType ledrateDataType = RegisterType.DoubleLongUnsigned;
 
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xmlValue);

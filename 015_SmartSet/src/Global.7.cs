@@ -221,8 +221,8 @@ namespace SmartSet
                         testU16 = 0;
                         testByte = 0;
                         // This overload also returns a RegisterType, which becomes the threshold
-                        // type. GeneralSwitchData is the value kept if the XML gives none.
-                        RegisterType type = RegisterType.GeneralSwitchData;
+                        // type. Undefined is the value kept if the XML gives none.
+                        RegisterType type = RegisterType.Undefined;
                         string testSXmlTest = "";
                         testList = null;
                         Global.ParseXml(item.OuterXml, ref testCOM, ref testU16, ref testByte, ref type, ref testSXmlTest, ref testList);
@@ -586,7 +586,7 @@ namespace SmartSet
                     string shortName = "";
                     ushort classID = 0;
                     byte attribute = 0;
-                    RegisterType type = RegisterType.Invalid;
+                    RegisterType type = RegisterType.Undefined;
                     StrFormat f = StrFormat.sf_None;
                     string fullRegisterType = string.Empty;
                     EN_ShowType showType = EN_ShowType.ST_All;
@@ -653,7 +653,7 @@ namespace SmartSet
                         }
                     }
                     // Tags that are missing keep the defaults set above: an empty OBIS, class 0,
-                    // attribute 0 and RegisterType.Invalid. "--" is passed as the initial value.
+                    // attribute 0 and RegisterType.Undefined. "--" is passed as the initial value.
                     var tmp = new Forms.Read.DataItem(shortName, obis, classID, attribute, type, "--");
                     tmp.ParseClass = Global.GetParseClass(f);
                     tmp.fullRegisterType = fullRegisterType;

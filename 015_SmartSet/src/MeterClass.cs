@@ -758,9 +758,9 @@ namespace SmartSet
             CreateBasicStatusInstance();
             CreateTariffClass();
             CreateLoadProfileClass(xmlConfig);
-            configFileCreator = new Forms.Read.DataItem("Configure File Creator", "0.0.96.2.128.255", 1, 2, RegisterType.STRING, "--");
-            digitalPPDCcontractDemand = new Forms.Read.DataItem("Contract demand", "1.0.1.35.0.255", 3, 2, RegisterType.DOUBLELONGUNSIGEND, "");
-            digitalPPDCdeviationDuration = new Forms.Read.DataItem("Demand deviation duration", "1.0.1.37.0.255", 3, 2, RegisterType.DOUBLELONGUNSIGEND, "");
+            configFileCreator = new Forms.Read.DataItem("Configure File Creator", "0.0.96.2.128.255", 1, 2, RegisterType.VisibleString, "--");
+            digitalPPDCcontractDemand = new Forms.Read.DataItem("Contract demand", "1.0.1.35.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "");
+            digitalPPDCdeviationDuration = new Forms.Read.DataItem("Demand deviation duration", "1.0.1.37.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "");
 			_pqprofile = CreatePowerQualityLoadProfile(xmlConfig);
 			_logprofile = new Forms.LoadProfileClass(this);
 			_billingprofile = new Forms.LoadProfileClass(this);
@@ -906,7 +906,7 @@ namespace SmartSet
                     dcuEventLogClass = new DCUEventLogsClass(this, xmlConfig);
 					alarmRegisterClass = new Forms.Read.AlarmFilterClass(this, xmlConfig, "0.0.97.98.0.255");
 					AlarmFilterClass = new Forms.Read.AlarmFilterClass(this, xmlConfig, "0.0.97.98.10.255");
-					gprsStateWordClass = new Forms.Read.GPRSStateWordClass(this, new Forms.Read.DataItem("GPRS modem state word", "0.0.96.3.0.255", 3, 2, RegisterType.FIELDUNSIGEND, "--"));
+					gprsStateWordClass = new Forms.Read.GPRSStateWordClass(this, new Forms.Read.DataItem("GPRS modem state word", "0.0.96.3.0.255", 3, 2, RegisterType.Undefined, "--"));
 					gprsStateWordClass.InitStateWordList(xmlConfig, "GPRSModemStatusWord");
 				}
 			}
@@ -3043,7 +3043,7 @@ namespace SmartSet
         {
             if (dlmsOper != null)
             {
-                return Global.SetOBISValue(dlmsOper, Global.Hex2OBISCode("0000150002FF"), "1", 2, exchangeKey, RegisterType.NORMAL);
+                return Global.SetOBISValue(dlmsOper, Global.Hex2OBISCode("0000150002FF"), "1", 2, exchangeKey, RegisterType.Undefined);
             }
             else
             {
@@ -3075,7 +3075,7 @@ namespace SmartSet
         {
             if (dlmsOper != null)
             {
-                if (Global.SetOBISValue(dlmsOper, "0.0.96.1.3.255", "1", 2, softwareSerialNO, RegisterType.STRING))
+                if (Global.SetOBISValue(dlmsOper, "0.0.96.1.3.255", "1", 2, softwareSerialNO, RegisterType.VisibleString))
                 {
                     ShowStatusText(Const.S_SetSoftwareSerialNOSucc);
                     return true;
@@ -3112,7 +3112,7 @@ namespace SmartSet
         {
             if (dlmsOper != null)
             {
-                if (Global.SetOBISValue(dlmsOper, "1.0.94.98.79.255", "1", 2, emergeLimit, RegisterType.STRING))
+                if (Global.SetOBISValue(dlmsOper, "1.0.94.98.79.255", "1", 2, emergeLimit, RegisterType.VisibleString))
                 {
                     ShowStatusText(Const.S_SetEmergeLimitSucc);
                     return true;
@@ -3759,7 +3759,7 @@ namespace SmartSet
 		{
 			if (dlmsoper != null)
 			{
-				if (Global.SetOBISValue(dlmsoper, Global.Hex2OBISCode("0002600100FF"), "1", 2, waterSerial, RegisterType.NORMAL))
+				if (Global.SetOBISValue(dlmsoper, Global.Hex2OBISCode("0002600100FF"), "1", 2, waterSerial, RegisterType.Undefined))
 				{
 					return true;
 				}
@@ -3771,7 +3771,7 @@ namespace SmartSet
 		{
 			if (dlmsoper != null)
 			{
-				if (Global.SetOBISValue(dlmsoper, Global.Hex2OBISCode("0001600100FF"), "1", 2, gasSerial, RegisterType.NORMAL))
+				if (Global.SetOBISValue(dlmsoper, Global.Hex2OBISCode("0001600100FF"), "1", 2, gasSerial, RegisterType.Undefined))
 				{
 					return true;
 				}

@@ -2444,7 +2444,7 @@ namespace SmartSet.BatchSetting
             _DataItem.OBIS = "0.0.96.1.0.255";
             _DataItem.Attribute = 2;
             _DataItem.ClassID = 1;
-            _DataItem.RegisterType = RegisterType.rt_none;
+            _DataItem.RegisterType = RegisterType.Undefined;
 
             bool rlt = _DataItem.Read(this.Dlmsoper, false);
             DeviceNo = Global.OctetStringToString(_DataItem.Result);

@@ -723,8 +723,8 @@ namespace SmartSet.Forms
         private System.Windows.Forms.Panel panel3;
         private DataItem broadcastContextId = new DataItem("Broadcast context Id", "0.0.96.50.1.255");
         private DataItem gPRSSignal = new DataItem("GPRS signal", "0.0.96.12.5.255", 1, 2, RegisterType.Integer, "--");
-        private DataItem pLCMACAddress = new DataItem("PLC MAC address", "0.0.96.50.9.255", 1, 2, RegisterType.Ascii, "--");
-        private DataItem webUserPassword = new DataItem("Web user password", "0.0.96.50.2.255", 1, 2, RegisterType.Ascii, "--");
+        private DataItem pLCMACAddress = new DataItem("PLC MAC address", "0.0.96.50.9.255", 1, 2, RegisterType.VisibleString, "--");
+        private DataItem webUserPassword = new DataItem("Web user password", "0.0.96.50.2.255", 1, 2, RegisterType.VisibleString, "--");
         private DataItem rootPassword = new DataItem("Root password", "0.0.96.50.3.255");
         private DataItem unreachableTime = new DataItem("Unreachable time", "0.0.96.50.7.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
         private MeterConnectInfoClass meterConnectInfoClass = new MeterConnectInfoClass("0.0.96.50.4.255");

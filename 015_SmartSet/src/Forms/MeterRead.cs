@@ -1163,9 +1163,9 @@ namespace SmartSet.Forms
             List<DataItem> dataItemList = new List<DataItem>();
             // Each item reads attribute 2 of a class 4 object. The three entries differ only in
             // the second OBIS field, 1, 2 or 3.
-            dataItemList.Add(new DataItem("Gas Volume", "0.1.24.2.1.255", 4, 2, RegisterType.Unknown, "--"));
-            dataItemList.Add(new DataItem("Water Volume", "0.2.24.2.1.255", 4, 2, RegisterType.Unknown, "--"));
-            dataItemList.Add(new DataItem("Heat Volume", "0.3.24.2.1.255", 4, 2, RegisterType.Unknown, "--"));
+            dataItemList.Add(new DataItem("Gas Volume", "0.1.24.2.1.255", 4, 2, RegisterType.Undefined, "--"));
+            dataItemList.Add(new DataItem("Water Volume", "0.2.24.2.1.255", 4, 2, RegisterType.Undefined, "--"));
+            dataItemList.Add(new DataItem("Heat Volume", "0.3.24.2.1.255", 4, 2, RegisterType.Undefined, "--"));
             configclass.dataItemList = dataItemList;
             commonReadListForm = new Forms.Read.Croatia.CrotReadCommonListByModuleForm(configclass, this.dlmsOper, this.meter);
             SetFormInTabPage(commonReadListForm);
@@ -1404,9 +1404,9 @@ namespace SmartSet.Forms
                 chartPresenterClass.chartSource = harmonicSourceClass;
                 ReadListClass readListClass = new ReadListClass(new List<DataItem>
                 {
-                    new DataItem("Voltage L1 THD", "010020077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Voltage L2 THD", "010034077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Voltage L3 THD", "010048077CFF", 3, 2, RegisterType.AC, "--")
+                    new DataItem("Voltage L1 THD", "010020077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Voltage L2 THD", "010034077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Voltage L3 THD", "010048077CFF", 3, 2, RegisterType.Undefined, "--")
                 });
                 this.voltageHarmonicForm = new HarmonicForm(this.dlmsOper, chartPresenterClass);
                 this.voltageHarmonicForm.readListClass = readListClass;
@@ -1463,9 +1463,9 @@ namespace SmartSet.Forms
                 chartPresenterClass.chartSource = harmonicSourceClass;
                 ReadListClass readListClass = new ReadListClass(new List<DataItem>
                 {
-                    new DataItem("Current L1 THD", "01001F077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Current L2 THD", "010033077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Current L3 THD", "010047077CFF", 3, 2, RegisterType.AC, "--")
+                    new DataItem("Current L1 THD", "01001F077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Current L2 THD", "010033077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Current L3 THD", "010047077CFF", 3, 2, RegisterType.Undefined, "--")
                 });
                 this.harmonicForm = new HarmonicForm(this.dlmsOper, chartPresenterClass);
                 this.harmonicForm.readListClass = readListClass;

@@ -35,10 +35,10 @@ namespace SmartSet.Forms
         /// The ratio items use interface class 1 with attribute 2, the plain data value in the
         /// DLMS/COSEM model.
         /// </summary>
-        public DataItem CTNumerator = new DataItem("CT - numerator", "1.0.0.4.2.255", 1, 2, RegisterType.Signed32, "--");
-        public DataItem CTDenominator = new DataItem("CT - denominator", "1.0.0.4.5.255", 1, 2, RegisterType.Signed32, "--");
-        public DataItem PTNumerator = new DataItem("PT - numerator", "1.0.0.4.3.255", 1, 2, RegisterType.Signed32, "--");
-        public DataItem PTDenominator = new DataItem("PT - denominator", "1.0.0.4.6.255", 1, 2, RegisterType.Signed32, "--");
+        public DataItem CTNumerator = new DataItem("CT - numerator", "1.0.0.4.2.255", 1, 2, RegisterType.DoubleLong, "--");
+        public DataItem CTDenominator = new DataItem("CT - denominator", "1.0.0.4.5.255", 1, 2, RegisterType.DoubleLong, "--");
+        public DataItem PTNumerator = new DataItem("PT - numerator", "1.0.0.4.3.255", 1, 2, RegisterType.DoubleLong, "--");
+        public DataItem PTDenominator = new DataItem("PT - denominator", "1.0.0.4.6.255", 1, 2, RegisterType.DoubleLong, "--");
         /// <summary>
         /// This list feeds the CT/PT tab only. It is public, so entries added elsewhere are read
         /// and listed too.
@@ -49,65 +49,65 @@ namespace SmartSet.Forms
         /// The reference voltage and the thresholds use interface class 3, a register whose
         /// attribute 2 is its value.
         /// </summary>
-        DataItem referVoltage = new DataItem("", "1.0.0.6.4.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem thresholdForVoltageSag1 = new DataItem("", "1.0.12.31.1.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem thresholdForVoltageSag2 = new DataItem("", "1.0.12.31.2.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem thresholdForVoltageSwell1 = new DataItem("", "1.0.12.35.1.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem thresholdForVoltageSwell2 = new DataItem("", "1.0.12.35.2.255", 3, 2, RegisterType.Signed32, "--");
+        DataItem referVoltage = new DataItem("", "1.0.0.6.4.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem thresholdForVoltageSag1 = new DataItem("", "1.0.12.31.1.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem thresholdForVoltageSag2 = new DataItem("", "1.0.12.31.2.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem thresholdForVoltageSwell1 = new DataItem("", "1.0.12.35.1.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem thresholdForVoltageSwell2 = new DataItem("", "1.0.12.35.2.255", 3, 2, RegisterType.DoubleLong, "--");
 
-        DataItem timeThresholdForVoltageSag1 = new DataItem("", "1.0.12.43.1.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem timeThresholdForVoltageSag2 = new DataItem("", "1.0.12.43.2.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem timeThresholdForVoltageSag3 = new DataItem("", "1.0.12.43.3.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem timeThresholdForVoltageSag4 = new DataItem("", "1.0.12.43.4.255", 3, 2, RegisterType.Signed32, "--");
+        DataItem timeThresholdForVoltageSag1 = new DataItem("", "1.0.12.43.1.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem timeThresholdForVoltageSag2 = new DataItem("", "1.0.12.43.2.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem timeThresholdForVoltageSag3 = new DataItem("", "1.0.12.43.3.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem timeThresholdForVoltageSag4 = new DataItem("", "1.0.12.43.4.255", 3, 2, RegisterType.DoubleLong, "--");
 
-        DataItem timeThresholdForVoltageSwell1 = new DataItem("", "1.0.12.44.1.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem timeThresholdForVoltageSwell2 = new DataItem("", "1.0.12.44.2.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem timeThresholdForVoltageSwell3 = new DataItem("", "1.0.12.44.3.255", 3, 2, RegisterType.Signed32, "--");
-        DataItem timeThresholdForVoltageSwell4 = new DataItem("", "1.0.12.44.4.255", 3, 2, RegisterType.Signed32, "--");
+        DataItem timeThresholdForVoltageSwell1 = new DataItem("", "1.0.12.44.1.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem timeThresholdForVoltageSwell2 = new DataItem("", "1.0.12.44.2.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem timeThresholdForVoltageSwell3 = new DataItem("", "1.0.12.44.3.255", 3, 2, RegisterType.DoubleLong, "--");
+        DataItem timeThresholdForVoltageSwell4 = new DataItem("", "1.0.12.44.4.255", 3, 2, RegisterType.DoubleLong, "--");
 
         /// <summary>
         /// The third code group selects the phase: 32 for L1, 52 for L2, 72 for L3. The fourth
         /// group is 32 for sags and 36 for swells. Suffixes _1 to _6 map to the fifth group values
         /// 0 to 5.
         /// </summary>
-        DataItem numberOfVoltageSagL1_1 = new DataItem("", "1.0.32.32.0.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL1_2 = new DataItem("", "1.0.32.32.1.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL1_3 = new DataItem("", "1.0.32.32.2.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL1_4 = new DataItem("", "1.0.32.32.3.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL1_5 = new DataItem("", "1.0.32.32.4.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL1_6 = new DataItem("", "1.0.32.32.5.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL1_1 = new DataItem("", "1.0.32.36.0.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL1_2 = new DataItem("", "1.0.32.36.1.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL1_3 = new DataItem("", "1.0.32.36.2.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL1_4 = new DataItem("", "1.0.32.36.3.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL1_5 = new DataItem("", "1.0.32.36.4.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL1_6 = new DataItem("", "1.0.32.36.5.255", 1, 2, RegisterType.Signed32, "--");
+        DataItem numberOfVoltageSagL1_1 = new DataItem("", "1.0.32.32.0.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL1_2 = new DataItem("", "1.0.32.32.1.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL1_3 = new DataItem("", "1.0.32.32.2.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL1_4 = new DataItem("", "1.0.32.32.3.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL1_5 = new DataItem("", "1.0.32.32.4.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL1_6 = new DataItem("", "1.0.32.32.5.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL1_1 = new DataItem("", "1.0.32.36.0.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL1_2 = new DataItem("", "1.0.32.36.1.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL1_3 = new DataItem("", "1.0.32.36.2.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL1_4 = new DataItem("", "1.0.32.36.3.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL1_5 = new DataItem("", "1.0.32.36.4.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL1_6 = new DataItem("", "1.0.32.36.5.255", 1, 2, RegisterType.DoubleLong, "--");
 
-        DataItem numberOfVoltageSagL2_1 = new DataItem("", "1.0.52.32.0.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL2_2 = new DataItem("", "1.0.52.32.1.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL2_3 = new DataItem("", "1.0.52.32.2.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL2_4 = new DataItem("", "1.0.52.32.3.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL2_5 = new DataItem("", "1.0.52.32.4.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL2_6 = new DataItem("", "1.0.52.32.5.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL2_1 = new DataItem("", "1.0.52.36.0.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL2_2 = new DataItem("", "1.0.52.36.1.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL2_3 = new DataItem("", "1.0.52.36.2.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL2_4 = new DataItem("", "1.0.52.36.3.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL2_5 = new DataItem("", "1.0.52.36.4.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL2_6 = new DataItem("", "1.0.52.36.5.255", 1, 2, RegisterType.Signed32, "--");
+        DataItem numberOfVoltageSagL2_1 = new DataItem("", "1.0.52.32.0.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL2_2 = new DataItem("", "1.0.52.32.1.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL2_3 = new DataItem("", "1.0.52.32.2.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL2_4 = new DataItem("", "1.0.52.32.3.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL2_5 = new DataItem("", "1.0.52.32.4.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL2_6 = new DataItem("", "1.0.52.32.5.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL2_1 = new DataItem("", "1.0.52.36.0.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL2_2 = new DataItem("", "1.0.52.36.1.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL2_3 = new DataItem("", "1.0.52.36.2.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL2_4 = new DataItem("", "1.0.52.36.3.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL2_5 = new DataItem("", "1.0.52.36.4.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL2_6 = new DataItem("", "1.0.52.36.5.255", 1, 2, RegisterType.DoubleLong, "--");
 
-        DataItem numberOfVoltageSagL3_1 = new DataItem("", "1.0.72.32.0.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL3_2 = new DataItem("", "1.0.72.32.1.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL3_3 = new DataItem("", "1.0.72.32.2.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL3_4 = new DataItem("", "1.0.72.32.3.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL3_5 = new DataItem("", "1.0.72.32.4.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSagL3_6 = new DataItem("", "1.0.72.32.5.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL3_1 = new DataItem("", "1.0.72.36.0.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL3_2 = new DataItem("", "1.0.72.36.1.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL3_3 = new DataItem("", "1.0.72.36.2.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL3_4 = new DataItem("", "1.0.72.36.3.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL3_5 = new DataItem("", "1.0.72.36.4.255", 1, 2, RegisterType.Signed32, "--");
-        DataItem numberOfVoltageSwellL3_6 = new DataItem("", "1.0.72.36.5.255", 1, 2, RegisterType.Signed32, "--");
+        DataItem numberOfVoltageSagL3_1 = new DataItem("", "1.0.72.32.0.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL3_2 = new DataItem("", "1.0.72.32.1.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL3_3 = new DataItem("", "1.0.72.32.2.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL3_4 = new DataItem("", "1.0.72.32.3.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL3_5 = new DataItem("", "1.0.72.32.4.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSagL3_6 = new DataItem("", "1.0.72.32.5.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL3_1 = new DataItem("", "1.0.72.36.0.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL3_2 = new DataItem("", "1.0.72.36.1.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL3_3 = new DataItem("", "1.0.72.36.2.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL3_4 = new DataItem("", "1.0.72.36.3.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL3_5 = new DataItem("", "1.0.72.36.4.255", 1, 2, RegisterType.DoubleLong, "--");
+        DataItem numberOfVoltageSwellL3_6 = new DataItem("", "1.0.72.36.5.255", 1, 2, RegisterType.DoubleLong, "--");
         
 
         /// <summary>

@@ -1585,7 +1585,7 @@ namespace SmartSet.Forms
         {
             try
             {
-                DataItem item = new DataItem("LED For Power", "0.0.96.2.4.255", 1, 2, RegisterType.EnumValue, "--");
+                DataItem item = new DataItem("LED For Power", "0.0.96.2.4.255", 1, 2, RegisterType.Enum, "--");
                 item.Read(dlmsoper, true);
                 item.ShowStateText("Read value OK", en_state.en_error);
 
@@ -1647,7 +1647,7 @@ namespace SmartSet.Forms
             {
                 // This uses the same object, attribute and class as the read in
                 // buttonLedRead_Click, so a read after a set shows the value just written.
-                DataItem di = new DataItem("LED For Power", "0.0.96.2.4.255", 1, 2, RegisterType.EnumValue, "--");
+                DataItem di = new DataItem("LED For Power", "0.0.96.2.4.255", 1, 2, RegisterType.Enum, "--");
                 // Set returns false on a rejected write. Exceptions from the link are caught below
                 // and shown in a message box.
                 if (di.Set(dlmsoper, objValue, false))

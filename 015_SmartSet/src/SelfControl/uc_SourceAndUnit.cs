@@ -273,7 +273,7 @@ namespace SmartSet.SelfControl
                 if (dataItemClass.lstEnumInfo != null && dataItemClass.lstEnumInfo.Count > 0)
                 {
                     int iType = 0;
-                    if (dataItemClass.RegisterType == RegisterType.Boolean)
+                    if (dataItemClass.RegisterType == RegisterType.Bool)
                     {
                         // For Boolean, "true" in any case or "1" gives 1, and anything else gives
                         // 0.

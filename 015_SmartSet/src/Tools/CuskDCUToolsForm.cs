@@ -293,14 +293,14 @@ namespace SmartSet.Tools
         /// </summary>
         private string GetMeterType()
         {
-            Forms.Read.DataItem data = new Forms.Read.DataItem("Meter type identifier", "1.0.94.98.41.255", 1, 2, (Melsazo.DLMS.RegisterType)((int)RegisterType.rt_normalvlaue), "--");
+            Forms.Read.DataItem data = new Forms.Read.DataItem("Meter type identifier", "1.0.94.98.41.255", 1, 2, (Melsazo.DLMS.RegisterType)((int)RegisterType.Undefined), "--");
             data.Read(dlmsOper, true);
             return data.Result;
         }
 
         private string GetMeterSerialNO()
         {
-            Forms.Read.DataItem data = new Forms.Read.DataItem("Meter type identifier", "0.0.96.1.0.255", 1, 2, (Melsazo.DLMS.RegisterType)((int)RegisterType.rt_octet), "--");
+            Forms.Read.DataItem data = new Forms.Read.DataItem("Meter type identifier", "0.0.96.1.0.255", 1, 2, (Melsazo.DLMS.RegisterType)((int)RegisterType.OctetString), "--");
             data.Read(dlmsOper, true);
             return data.Result;
         }
@@ -669,12 +669,12 @@ namespace SmartSet.Tools
                             // "update_fw_first" item. The read side treats any value other than 1
                             // as "read meter first".
                             string enValue = 0.ToString("D4");
-                            bLowerUpgradePriority = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("update_fw_first", RegisterType.rt_enumvalue, enValue);
+                            bLowerUpgradePriority = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("update_fw_first", RegisterType.Enum, enValue);
                             if (bLowerUpgradePriority)
                             {
                                 // This second write runs only if the enum write succeeded. It sets
                                 // the value 90 on attribute 2 of this object.
-                                Forms.Read.DataItem data = new Forms.Read.DataItem("Reading meter interval", "0.0.96.50.135.255", 1, 2, RegisterType.rt_doubleLongUnsigned, "--");
+                                Forms.Read.DataItem data = new Forms.Read.DataItem("Reading meter interval", "0.0.96.50.135.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
                                 bLowerUpgradePriority = data.Set(dlmsOper, 90, false);
                             }
                             if (bLowerUpgradePriority)
@@ -749,7 +749,7 @@ namespace SmartSet.Tools
                 info.ServerAddress = Global.StringToOctetString(dcuNTPParamsClass.ServerAddress);
                 // Convert.ToUInt32 throws if TimeOut is negative or not numeric.
                 info.TimeOut = Convert.ToUInt32(dcuNTPParamsClass.TimeOut);
-                if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("sntp_server", RegisterType.rt_structure, Melsazo.DLMS.ServerCycle.ToXmlString(info)))
+                if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("sntp_server", RegisterType.Complex, Melsazo.DLMS.ServerCycle.ToXmlString(info)))
                 {
                     showInformation("Set NTP Parameter of IP and Port OK", en_state.en_normal, 1);
                     SetOctopusImage(en_SetCuskDCUType.en_NTPParameterSetting, true, true);
@@ -935,7 +935,7 @@ namespace SmartSet.Tools
         }
 
         /// <summary>
-        /// Writes the FTP structure to attribute 2 of the FTP object with the rt_ftp data type. A
+        /// Writes the FTP structure to attribute 2 of the FTP object with the DcuUploadParams data type. A
         /// null dlmsOper goes straight to the failure path.
         /// </summary>
         private bool SetFTP(DcuUploadParams ftp)
@@ -950,7 +950,7 @@ namespace SmartSet.Tools
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.50.142.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 0x02;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.rt_ftp;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.DcuUploadParams;
                 DcuUploadParams info = ftp;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = info;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
@@ -1050,7 +1050,7 @@ namespace SmartSet.Tools
                 // Fixed timeout of 6 for the backup server entry. NTP takes its timeout from the
                 // settings instead.
                 info.TimeOut = 6;
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ping_server", RegisterType.rt_structure, Melsazo.DLMS.ServerCycle.ToXmlString(info)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ping_server", RegisterType.Complex, Melsazo.DLMS.ServerCycle.ToXmlString(info)))
                 {
                     showInformation(Const.S_Set + "Set BakeupSeverIP Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error, 2);
                     return false;
@@ -1144,7 +1144,7 @@ namespace SmartSet.Tools
                 //FTP
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.50.142.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 0x02;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.rt_ftp;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.DcuUploadParams;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.GetRequest())
                 {
                     this.showInformation("Read FTP Parameter OK", en_state.en_normal, 1);

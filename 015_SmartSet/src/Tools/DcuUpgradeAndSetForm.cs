@@ -945,7 +945,7 @@ namespace SmartSet.Tools
 				// A non-numeric or negative timeout throws here, before anything is written.
 				serverCycle.TimeOut = Convert.ToUInt32(txPingTimeout.Text);
 
-				if (Dlmsoper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ping_server", Melsazo.DLMS.RegisterType.DT_COMPLETE_PARAMS, ServerCycle.ToXmlString(serverCycle)) == false)
+				if (Dlmsoper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ping_server", Melsazo.DLMS.RegisterType.Complex, ServerCycle.ToXmlString(serverCycle)) == false)
 				{
 					isSucc = false;
 				}
@@ -1093,7 +1093,7 @@ namespace SmartSet.Tools
             {
                 Dlmsoper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.50.142.255");
                 Dlmsoper.GetClassDLMS._classDLMS.ClassData.AttributeID = 2;
-                Dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.DT_STRUCTURE;
+                Dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.DcuUploadParams;
 
                 DcuUploadParams sftpServer = new DcuUploadParams();
                 sftpServer.ServerAddress = Global.StringToOctetString(txServerAddr.Text);
@@ -1152,7 +1152,7 @@ namespace SmartSet.Tools
 				// "00000001".
 				string data = (rbauto_read_permit0_prohibit.Checked ? 0 : 1).ToString("D8");
 
-				if (Dlmsoper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("auto_read_permit", Melsazo.DLMS.RegisterType.DT_LONG_UNSIGNED, data) == false)
+				if (Dlmsoper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("auto_read_permit", Melsazo.DLMS.RegisterType.LongUnsigned, data) == false)
 				{
 					isSucc = false;
 				}

@@ -928,7 +928,7 @@ namespace SmartSet.Tools
                     default:
                         try
                         {
-                            SmartSet.Forms.Read.DataItem d = new SmartSet.Forms.Read.DataItem(p.Description, p.OBIS, p.ClassId, p.AttributeIndex, RegisterType.None, "");
+                            SmartSet.Forms.Read.DataItem d = new SmartSet.Forms.Read.DataItem(p.Description, p.OBIS, p.ClassId, p.AttributeIndex, RegisterType.Undefined, "");
                             bRead = d.Read(dlmsOper, false);
                             if (bRead)
                                 strMsg = "Result : " + d.ResultNoUnit;

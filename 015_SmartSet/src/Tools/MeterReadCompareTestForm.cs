@@ -854,7 +854,7 @@ namespace SmartSet.Tools
                     {
                         // All other classes go through the generic DataItem read. The compare
                         // value must match its text without unit.
-                        Forms.Read.DataItem dataItem = new Forms.Read.DataItem(stru.Description, stru.OBIS, stru.ClassId, stru.AttributeIndex, RegisterType.TL);
+                        Forms.Read.DataItem dataItem = new Forms.Read.DataItem(stru.Description, stru.OBIS, stru.ClassId, stru.AttributeIndex, RegisterType.Undefined);
                         RtRead = dataItem.Read(dlmsOper);
                         if (RtRead)
                         {

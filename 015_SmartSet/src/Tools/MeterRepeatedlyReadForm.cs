@@ -859,7 +859,7 @@ namespace SmartSet.Tools
                 {
                     try
                     {
-                        DataItem view = new DataItem(stru.Description, stru.OBIS, Convert.ToInt32(stru.ClassId), Convert.ToInt32(stru.AttributeIndex), RegisterType.NoArgument, "");
+                        DataItem view = new DataItem(stru.Description, stru.OBIS, Convert.ToInt32(stru.ClassId), Convert.ToInt32(stru.AttributeIndex), RegisterType.Undefined, "");
                         bsuccess = view.Read(dlmsOper, false);
                         if (bsuccess)
                         {

@@ -731,7 +731,7 @@ namespace SmartSet.Tools
                             // Writes attribute 2 of the class 18 object 0.0.44.0.0.255, the same
                             // object the transfer class is built on. A failed write is only
                             // logged; the transfer still goes ahead.
-                            DataItem item = new DataItem("ImageblockSize", "0.0.44.0.0.255", 18, 2, RegisterType.ImageblockSize, "");
+                            DataItem item = new DataItem("ImageblockSize", "0.0.44.0.0.255", 18, 2, RegisterType.Undefined, "");
                             if (item.Set(dlmsOper, ImageblockSize, false))
                             {
                                 showInformation("Set ImageblockSize success", en_state.en_normal, 1);
@@ -747,7 +747,7 @@ namespace SmartSet.Tools
                             showInformation("Set Max info length transmit...", en_state.en_normal, 2);
                             // Transmit and receive lengths are attributes 5 and 6 of the class 23
                             // object 0.0.22.0.0.255, written as Int16.
-                            DataItem item = new DataItem("Max info length transmit", "0.0.22.0.0.255", 23, 5, RegisterType.Int16, "");
+                            DataItem item = new DataItem("Max info length transmit", "0.0.22.0.0.255", 23, 5, RegisterType.Long, "");
                             if (item.Set(dlmsOper, Maxinfolengthtransmit, false))
                             {
                                 showInformation("Set Max info length transmit success", en_state.en_normal, 1);
@@ -762,7 +762,7 @@ namespace SmartSet.Tools
                         if (bMaxinfolengthreceive)
                         {
                             showInformation("Set Max info length receive...", en_state.en_normal, 2);
-                            DataItem item = new DataItem("Max info length receive", "0.0.22.0.0.255", 23, 6, RegisterType.Int16, "");
+                            DataItem item = new DataItem("Max info length receive", "0.0.22.0.0.255", 23, 6, RegisterType.Long, "");
                             if (item.Set(dlmsOper, Maxinfolengthreceive, false))
                             {
                                 showInformation("Set Max info length receive success", en_state.en_normal, 1);

@@ -897,7 +897,7 @@ namespace SmartSet.Tools
             {
                 showInformation("Read Active firmware identifier 1...", false, en_state.en_normal, 2);
                 SmartSet.Forms.Read.DataItem readItem = new SmartSet.Forms.Read.DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1,
-                    2, Melsazo.DLMS.RegisterType.en_x_STRING, "");
+                    2, Melsazo.DLMS.RegisterType.VisibleString, "");
                 if (readItem.Read(dlmsOper, false))
                 {
                     string strVersion = Global.OctetStringToString(readItem.ResultNoUnit);
@@ -960,7 +960,7 @@ namespace SmartSet.Tools
 
                 showInformation("Read Active firmware identifier 1 (1.1.0.2.0.255)...", false, en_state.en_normal, 2);
                 SmartSet.Forms.Read.DataItem readItem1 = new SmartSet.Forms.Read.DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1,
-                    2, Melsazo.DLMS.RegisterType.en_x_STRING, "");
+                    2, Melsazo.DLMS.RegisterType.VisibleString, "");
                 if (readItem1.Read(dlmsOper, false))
                 {
                     string strVersion = Global.OctetStringToString(readItem1.ResultNoUnit);
@@ -984,7 +984,7 @@ namespace SmartSet.Tools
 
                 showInformation("Read Active firmware identifier (1.0.0.2.0.255)...", false, en_state.en_normal, 2);
                 SmartSet.Forms.Read.DataItem readItem2 = new SmartSet.Forms.Read.DataItem("Active firmware identifier", "1.0.0.2.0.255", 1,
-                    2, Melsazo.DLMS.RegisterType.en_x_STRING, "");
+                    2, Melsazo.DLMS.RegisterType.VisibleString, "");
                 if (readItem2.Read(dlmsOper, false))
                 {
                     string strVersion = Global.OctetStringToString(readItem2.ResultNoUnit);
@@ -1048,7 +1048,7 @@ namespace SmartSet.Tools
                         {
                             showInformation("Set ImageTransferEnabled(False).", false, en_state.en_normal, 2);
                             SmartSet.Forms.Read.DataItem dataItemImageTransferEnabled = new SmartSet.Forms.Read.DataItem("ImageTransferEnabled", "0.0.44.0.0.255",
-                                18, 5, Melsazo.DLMS.RegisterType.en_x_BOOLEAN, "");
+                                18, 5, Melsazo.DLMS.RegisterType.Bool, "");
                             if (dataItemImageTransferEnabled.Set(dlmsOper, "0", false))
                             {
                                 this.showInformation("Set ImageTransferEnabled(False) success", true, en_state.en_normal, 1);
@@ -1072,7 +1072,7 @@ namespace SmartSet.Tools
 
                             this.showInformation("Set ImageblockSize(" +ImageblockSize .ToString()+ ").", false, en_state.en_normal, 2);
                             SmartSet.Forms.Read.DataItem dataItem = new SmartSet.Forms.Read.DataItem("ImageblockSize", "0.0.44.0.0.255",
-                                18, 2, Melsazo.DLMS.RegisterType.en_x_INTEGER, "");
+                                18, 2, Melsazo.DLMS.RegisterType.Integer, "");
                             if (dataItem.Set(dlmsOper, ImageblockSize, false))
                             {
                                 this.showInformation("Set ImageblockSize(" + ImageblockSize.ToString() + ") success", true, en_state.en_normal, 1);
@@ -1089,7 +1089,7 @@ namespace SmartSet.Tools
                         {
                             this.showInformation("Set Max info length transmit(" + Maxinfolengthtransmit.ToString() + ").", false, en_state.en_normal, 2);
                             SmartSet.Forms.Read.DataItem dataItem = new SmartSet.Forms.Read.DataItem("Max info length transmit", "0.0.22.0.0.255",
-                                23, 5, Melsazo.DLMS.RegisterType.en_x_UNSIGNED, "");
+                                23, 5, Melsazo.DLMS.RegisterType.Unsigned, "");
                             if (dataItem.Set(dlmsOper, Maxinfolengthtransmit, false))
                             {
                                 this.showInformation("Set Max info length transmit(" + Maxinfolengthtransmit.ToString() + ") success", true, en_state.en_normal, 1);
@@ -1106,7 +1106,7 @@ namespace SmartSet.Tools
                         {
                             this.showInformation("Set Max info length receive(" + Maxinfolengthreceive.ToString() + ").", false, en_state.en_normal, 2);
                             SmartSet.Forms.Read.DataItem dataItem = new SmartSet.Forms.Read.DataItem("Max info length receive", "0.0.22.0.0.255",
-                                23, 6, Melsazo.DLMS.RegisterType.en_x_UNSIGNED, "");
+                                23, 6, Melsazo.DLMS.RegisterType.Unsigned, "");
                             if (dataItem.Set(dlmsOper, Maxinfolengthreceive, false))
                             {
                                 this.showInformation("Set Max info length receive(" + Maxinfolengthreceive.ToString() + ") success", true, en_state.en_normal, 1);

@@ -866,7 +866,7 @@ namespace SmartSet.Tools
             if (rst == ConnectResult.ConnectOk)
             {
                 showInformation("Read Active firmware identifier 1...", false, en_state.en_normal, 2);
-                DataItem dataItem = new DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1, 2, RegisterType.Octet_String, "");
+                DataItem dataItem = new DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1, 2, RegisterType.OctetString, "");
                 if (dataItem.Read(dlmsOper, false))
                 {
                     string strActiveImage1 = Global.OctetStringToString(dataItem.ResultNoUnit);
@@ -942,7 +942,7 @@ namespace SmartSet.Tools
                             #region Set ImageTransferEnabled false
 
                             // The same item is reused for both writes: first "0", then "1".
-                            DataItem dItemFalse = new DataItem("ImageTransferEnabled", "0.0.44.0.0.255", 18, 5, RegisterType.Boolean, "");
+                            DataItem dItemFalse = new DataItem("ImageTransferEnabled", "0.0.44.0.0.255", 18, 5, RegisterType.Bool, "");
                             if (dItemFalse.Set(this.dlmsOper, "0", false))
                             {
                                 showInformation("Set ImageTransferEnabled(False) success", true, en_state.en_normal, 1);

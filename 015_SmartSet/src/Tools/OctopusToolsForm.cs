@@ -703,7 +703,7 @@ namespace SmartSet.Tools
 
 		private string GetMeterType()
 		{
-			DataItem dataItem = new DataItem("Meter type identifier", "1.0.94.98.41.255", 1, 2, RegisterType.rtSTRING, "--");
+			DataItem dataItem = new DataItem("Meter type identifier", "1.0.94.98.41.255", 1, 2, RegisterType.VisibleString, "--");
 			dataItem.Read(dlmsOper, isRecvInvoke: true);
 			return dataItem.Result;
 		}

@@ -33,14 +33,14 @@ namespace SmartSet.Forms.Aries
         /// <summary>
         /// The L2 registers are not listed; this form reads and shows only phases L1 and L3.
         /// </summary>
-        private DataItem CurrentL1            = new DataItem("Current L1", "1.0.31.7.0.255", 3, 2, RegisterType.Register_Without_Unit);
-        private DataItem CurrentL3            = new DataItem("Current L3", "1.0.71.7.0.255", 3, 2, RegisterType.Register_Without_Unit);
+        private DataItem CurrentL1            = new DataItem("Current L1", "1.0.31.7.0.255", 3, 2, RegisterType.Undefined);
+        private DataItem CurrentL3            = new DataItem("Current L3", "1.0.71.7.0.255", 3, 2, RegisterType.Undefined);
 
-        private DataItem VoltageL1            = new DataItem("Voltage L1", "1.0.32.7.0.255", 3, 2, RegisterType.Register_Without_Unit);
-        private DataItem VoltageL3            = new DataItem("Voltage L3", "1.0.72.7.0.255", 3, 2, RegisterType.Register_Without_Unit);
-        private DataItem AngleofU3_1          = new DataItem("Angle of U(L3)-U(L1)", "1.0.81.7.2.255", 3, 2, RegisterType.Register_Without_Unit);
-        private DataItem AngleofL1            = new DataItem("Angle of U(L1)-I(L1)", "1.0.81.7.40.255", 3, 2, RegisterType.Register_Without_Unit);
-        private DataItem AngleofL3            = new DataItem("Angle of U(L3)-I(L3)", "1.0.81.7.62.255", 3, 2, RegisterType.Register_Without_Unit);
+        private DataItem VoltageL1            = new DataItem("Voltage L1", "1.0.32.7.0.255", 3, 2, RegisterType.Undefined);
+        private DataItem VoltageL3            = new DataItem("Voltage L3", "1.0.72.7.0.255", 3, 2, RegisterType.Undefined);
+        private DataItem AngleofU3_1          = new DataItem("Angle of U(L3)-U(L1)", "1.0.81.7.2.255", 3, 2, RegisterType.Undefined);
+        private DataItem AngleofL1            = new DataItem("Angle of U(L1)-I(L1)", "1.0.81.7.40.255", 3, 2, RegisterType.Undefined);
+        private DataItem AngleofL3            = new DataItem("Angle of U(L3)-I(L3)", "1.0.81.7.62.255", 3, 2, RegisterType.Undefined);
 
 
         /// <summary>

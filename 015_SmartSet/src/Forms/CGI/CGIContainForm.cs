@@ -752,10 +752,10 @@ namespace SmartSet.Forms.CGI
 
             #region alarm + error
             dataItems.Add(new DataItem("Alarm Register", Common.Common.Hex2OBISCode("0000616200FF")
-            , 3, 2, RegisterType.Numeric, "--"));
+            , 3, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Error Register", Common.Common.Hex2OBISCode("0000616100FF")
-            , 3, 2, RegisterType.Numeric, "--"));
+            , 3, 2, RegisterType.Undefined, "--"));
 
             #endregion
 
@@ -802,31 +802,31 @@ namespace SmartSet.Forms.CGI
             #region event filters
 
             dataItems.Add(new DataItem("Standard Event Log Filter", Common.Common.Hex2OBISCode("00005D2C00FF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Fraud Detection Event Log Filter", Common.Common.Hex2OBISCode("00005D2C01FF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Disconnect Control Event Log Filter", Common.Common.Hex2OBISCode("00005D2C02FF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Firmware Event Log Filter", Common.Common.Hex2OBISCode("00005D2C03FF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Power Quality Event Log Filter", Common.Common.Hex2OBISCode("00005D2C04FF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Communications Event Log Filter", Common.Common.Hex2OBISCode("00005D2C05FF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Power Failure Event Log Filter", Common.Common.Hex2OBISCode("00005D2C09FF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Change Of Supplier/Tenancy Event Log Filter", Common.Common.Hex2OBISCode("00005D2C0BFF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("HAN Event Log Filter", Common.Common.Hex2OBISCode("00005D2C0CFF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
             #endregion
             setEventLogFilterForm = new SetAlarmErrorFilterForm(dlmsOper
                 , curDevice as DeviceClass, dataItems);
@@ -894,10 +894,10 @@ namespace SmartSet.Forms.CGI
             List<DataItem> dataItems = new List<DataItem>();
 
             dataItems.Add(new DataItem("Alarm Register", Common.Common.Hex2OBISCode("0000616200FF")
-            , 3, 2, RegisterType.Numeric, "--"));
+            , 3, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Error Register", Common.Common.Hex2OBISCode("0000616100FF")
-            , 3, 2, RegisterType.Numeric, "--"));
+            , 3, 2, RegisterType.Undefined, "--"));
 
             #endregion
             getAlarmErrorRegisterForm = new GetAlarmErrorRegisterForm(dlmsOper
@@ -937,10 +937,10 @@ namespace SmartSet.Forms.CGI
 
             #region alarm + error 
             dataItems.Add(new DataItem("Alarm Filter", Common.Common.Hex2OBISCode("000061620AFF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
 
             dataItems.Add(new DataItem("Error Filter", Common.Common.Hex2OBISCode("000061610AFF")
-            , 1, 2, RegisterType.Numeric, "--"));
+            , 1, 2, RegisterType.Undefined, "--"));
             #endregion
             setAlarmErrorFilterForm = new SetAlarmErrorFilterForm(dlmsOper
                 , curDevice as DeviceClass, dataItems);

@@ -323,7 +323,7 @@ namespace SmartSet.Forms.CGI
 
         private void ReadIpType()
         {
-            DataItem tp = new DataItem("IpType", "0.0.93.44.30.255", 1, 2, Melsazo.DLMS.RegisterType.en_NoParseOctetString, "--");
+            DataItem tp = new DataItem("IpType", "0.0.93.44.30.255", 1, 2, Melsazo.DLMS.RegisterType.OctetString, "--");
             if (tp != null)
             {
                 tp.Read(dlmsOper, true);
@@ -369,7 +369,7 @@ namespace SmartSet.Forms.CGI
         {
             try
             {
-                DataItem tp = new DataItem("IpType", "0.0.93.44.30.255", 1, 2, Melsazo.DLMS.RegisterType.nothing, "--");
+                DataItem tp = new DataItem("IpType", "0.0.93.44.30.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
                 int val = 0;
                 // This uses the same mapping as ReadIpType: 0 is static and 1 is dynamic. If
                 // nothing is selected, val stays 0.

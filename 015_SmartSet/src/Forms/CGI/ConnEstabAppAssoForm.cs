@@ -33,10 +33,10 @@ namespace SmartSet.Forms.CGI {
         /// value; the four items differ only in the fifth OBIS byte (02 to 05), so a new client
         /// needs its own code here.
         /// </summary>
-        private DataItem dataCollectionClient  = new DataItem("Data Collection Client", Common.Common.Hex2OBISCode("00002B0102FF"), 1, 2, RegisterType.UINT64, "--");
-        private DataItem extendedDataCollectionClient = new DataItem("Extended Data Collection Client", Common.Common.Hex2OBISCode("00002B0103FF"), 1, 2, RegisterType.UINT64, "--");
-        private DataItem managementClient = new DataItem("Management Client", Common.Common.Hex2OBISCode("00002B0104FF"), 1, 2, RegisterType.UINT64, "--");
-        private DataItem firmwareClient = new DataItem("Firmware Client", Common.Common.Hex2OBISCode("00002B0105FF"), 1, 2, RegisterType.UINT64, "--");
+        private DataItem dataCollectionClient  = new DataItem("Data Collection Client", Common.Common.Hex2OBISCode("00002B0102FF"), 1, 2, RegisterType.Long64Unsigned, "--");
+        private DataItem extendedDataCollectionClient = new DataItem("Extended Data Collection Client", Common.Common.Hex2OBISCode("00002B0103FF"), 1, 2, RegisterType.Long64Unsigned, "--");
+        private DataItem managementClient = new DataItem("Management Client", Common.Common.Hex2OBISCode("00002B0104FF"), 1, 2, RegisterType.Long64Unsigned, "--");
+        private DataItem firmwareClient = new DataItem("Firmware Client", Common.Common.Hex2OBISCode("00002B0105FF"), 1, 2, RegisterType.Long64Unsigned, "--");
 
         /// <summary>
         /// The parameterless constructor leaves the base form without a DLMS operator and device,

@@ -21,8 +21,8 @@ namespace SmartSet.Forms.CGI
         /// <summary>
         /// The fields are created once per form and reused by every read.
         /// </summary>
-        DataItem firmVerMonolithic = new DataItem("Firmwar Version(Monolithic)", "", 1, 2, RegisterType.None, "--");
-        DataItem firmVerBootLoader = new DataItem("Firmwar Version(Boot Loader)", "", 1, 2, RegisterType.None, "--");
+        DataItem firmVerMonolithic = new DataItem("Firmwar Version(Monolithic)", "", 1, 2, RegisterType.Undefined, "--");
+        DataItem firmVerBootLoader = new DataItem("Firmwar Version(Boot Loader)", "", 1, 2, RegisterType.Undefined, "--");
 
         public GetFirmwareVersionForm()
         {

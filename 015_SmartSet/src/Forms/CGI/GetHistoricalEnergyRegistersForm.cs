@@ -759,7 +759,7 @@ namespace SmartSet.Forms.CGI
             for (int i = 0; i < 49; i++)
             {
                 string obis = "07000100" + i.ToString("X2") + "FF";
-                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Gas Energy T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Gas Energy T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
                 ComboBoxItem item = new ComboBoxItem(de.Name + "(" + obis + ")", de);
                 this.cb_EnergyType.Items.Add(item);
             }
@@ -776,7 +776,7 @@ namespace SmartSet.Forms.CGI
             for (int i = 0; i < 49; i++)
             {
                 string obis = "01000108" + i.ToString("X2") + "FF";
-                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Active Import T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Active Import T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
                 ComboBoxItem item = new ComboBoxItem(de.Name + "(" + obis + ")", de);
                 this.cb_EnergyType.Items.Add(item);
             }
@@ -784,39 +784,39 @@ namespace SmartSet.Forms.CGI
             for (int i = 0; i < 5; i++)
             {
                 string obis = "01000208" + i.ToString("X2") + "FF";
-                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Active Export T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Active Export T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
                 ComboBoxItem item = new ComboBoxItem(de.Name + "(" + obis + ")", de);
                 this.cb_EnergyType.Items.Add(item);
             }
 
             string ss = "0100030800FF";
-            SmartSet.Forms.Read.DataItem da = new SmartSet.Forms.Read.DataItem("Reactive Import Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            SmartSet.Forms.Read.DataItem da = new SmartSet.Forms.Read.DataItem("Reactive Import Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             ComboBoxItem it = new ComboBoxItem(da.Name + "(" + ss + ")", da);
             this.cb_EnergyType.Items.Add(it);
             ss = "0100040800FF";
-            da = new SmartSet.Forms.Read.DataItem("Reactive Export Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            da = new SmartSet.Forms.Read.DataItem("Reactive Export Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             it = new ComboBoxItem(da.Name + "(" + ss + ")", da);
             this.cb_EnergyType.Items.Add(it);
             ss = "0100050800FF";
-            da = new SmartSet.Forms.Read.DataItem("Reactive QI Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            da = new SmartSet.Forms.Read.DataItem("Reactive QI Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             it = new ComboBoxItem(da.Name + "(" + ss + ")", da);
             this.cb_EnergyType.Items.Add(it);
             ss = "0100060800FF";
-            da = new SmartSet.Forms.Read.DataItem("Reactive QII Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            da = new SmartSet.Forms.Read.DataItem("Reactive QII Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             it = new ComboBoxItem(da.Name + "(" + ss + ")", da);
             this.cb_EnergyType.Items.Add(it);
             ss = "0100070800FF";
-            da = new SmartSet.Forms.Read.DataItem("Reactive QIII Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            da = new SmartSet.Forms.Read.DataItem("Reactive QIII Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             it = new ComboBoxItem(da.Name + "(" + ss + ")", da);
             this.cb_EnergyType.Items.Add(it);
             ss = "0100080800FF";
-            da = new SmartSet.Forms.Read.DataItem("Reactive QIV Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            da = new SmartSet.Forms.Read.DataItem("Reactive QIV Total", Common.Common.Hex2OBISCode(ss), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             it = new ComboBoxItem(da.Name + "(" + ss + ")", da);
             this.cb_EnergyType.Items.Add(it);
             for (int i = 0; i < 5; i++)
             {
                 string obis = "01000908" + i.ToString("X2") + "FF";
-                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Apparent Import T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Apparent Import T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
                 ComboBoxItem item = new ComboBoxItem(de.Name + "(" + obis + ")", de);
                 this.cb_EnergyType.Items.Add(item);
             }
@@ -824,7 +824,7 @@ namespace SmartSet.Forms.CGI
             for (int i = 0; i < 5; i++)
             {
                 string obis = "01000A08" + i.ToString("X2") + "FF";
-                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Apparent Export T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("Apparent Export T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 3, 3, Melsazo.DLMS.RegisterType.Long64, "--");
                 ComboBoxItem item = new ComboBoxItem(de.Name + "(" + obis + ")", de);
                 this.cb_EnergyType.Items.Add(item);
             }
@@ -834,18 +834,18 @@ namespace SmartSet.Forms.CGI
             {
                 string obis = "01000106" + i.ToString("X2") + "FF";
                 // These maximum demand items pass 4 where the energy items pass 3.
-                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("MD (+A) T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 4, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+                SmartSet.Forms.Read.DataItem de = new SmartSet.Forms.Read.DataItem("MD (+A) T" + i.ToString(), Common.Common.Hex2OBISCode(obis), 4, 3, Melsazo.DLMS.RegisterType.Long64, "--");
                 ComboBoxItem item = new ComboBoxItem(de.Name + "(" + obis + ")", de);
                 this.cb_EnergyType.Items.Add(item);
             }
 
-            SmartSet.Forms.Read.DataItem temp = new SmartSet.Forms.Read.DataItem("MD (-A) T0", Common.Common.Hex2OBISCode("0100020600FF"), 4, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            SmartSet.Forms.Read.DataItem temp = new SmartSet.Forms.Read.DataItem("MD (-A) T0", Common.Common.Hex2OBISCode("0100020600FF"), 4, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             ComboBoxItem cb = new ComboBoxItem(temp.Name + "(0100020600FF)", temp);
             cb_EnergyType.Items.Add(cb);
-            temp = new SmartSet.Forms.Read.DataItem("MD (+R) T0", Common.Common.Hex2OBISCode("0100030600FF"), 4, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            temp = new SmartSet.Forms.Read.DataItem("MD (+R) T0", Common.Common.Hex2OBISCode("0100030600FF"), 4, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             cb = new ComboBoxItem(temp.Name + "(0100030600FF)", temp);
             cb_EnergyType.Items.Add(cb);
-            temp = new SmartSet.Forms.Read.DataItem("MD (-R) T0", Common.Common.Hex2OBISCode("0100040600FF"), 4, 3, Melsazo.DLMS.RegisterType.Int64, "--");
+            temp = new SmartSet.Forms.Read.DataItem("MD (-R) T0", Common.Common.Hex2OBISCode("0100040600FF"), 4, 3, Melsazo.DLMS.RegisterType.Long64, "--");
             cb = new ComboBoxItem(temp.Name + "(0100040600FF)", temp);
             cb_EnergyType.Items.Add(cb);
         }

@@ -550,19 +550,19 @@ namespace SmartSet.Forms.CGI
 
             //ActiveExport_Interval 
             string strobis = "1.0.2.29.0.255";
-            DataItem item5 = new DataItem("-A Interval Energy", strobis, 3, 3, RegisterType.NumericRegister, "--");
+            DataItem item5 = new DataItem("-A Interval Energy", strobis, 3, 3, RegisterType.Undefined, "--");
             ComboBoxItem cbitem5 = new ComboBoxItem(item5.Name + "(" + SmartSet.Common.Common.OBISCode2Hex(strobis) + ")", item5);
             cb_DemandType2.Items.Add(cbitem5);
 
             //ReactiveImport_Interval 
             strobis = "1.0.3.29.0.255";
-            DataItem item6 = new DataItem("+R Interval Energy", strobis, 3, 3, RegisterType.NumericRegister, "--");
+            DataItem item6 = new DataItem("+R Interval Energy", strobis, 3, 3, RegisterType.Undefined, "--");
             ComboBoxItem cbitem6 = new ComboBoxItem(item6.Name + "(" + SmartSet.Common.Common.OBISCode2Hex(strobis) + ")", item6);
             cb_DemandType2.Items.Add(cbitem6);
 
             //ReactiveExport_Interval 
             strobis = "1.0.4.29.0.255";
-            DataItem item7 = new DataItem("-R Interval Energy", strobis, 3, 3, RegisterType.NumericRegister, "--");
+            DataItem item7 = new DataItem("-R Interval Energy", strobis, 3, 3, RegisterType.Undefined, "--");
             ComboBoxItem cbitem7 = new ComboBoxItem(item7.Name + "(" + SmartSet.Common.Common.OBISCode2Hex(strobis) + ")", item7);
             cb_DemandType2.Items.Add(cbitem7);
         }
@@ -588,7 +588,7 @@ namespace SmartSet.Forms.CGI
 
             //ActiveImport_Interval 
             string strobis = "1.0.1.29.0.255";
-            DataItem item6 = new DataItem("+A Interval Energy", strobis, 3, 3, RegisterType.NumericRegister, "--");
+            DataItem item6 = new DataItem("+A Interval Energy", strobis, 3, 3, RegisterType.Undefined, "--");
             ComboBoxItem cbitem6 = new ComboBoxItem(item6.Name + "(" + SmartSet.Common.Common.OBISCode2Hex(strobis) + ")", item6);
             cb_DemandType1.Items.Add(cbitem6);
         }
@@ -598,7 +598,7 @@ namespace SmartSet.Forms.CGI
             //GAS_Interval 
             cb_DemandType1.Items.Clear();
             string strobis = "7.0.1.29.0.255";
-            DataItem item5 = new DataItem("Gas Interval Consumption", strobis, 3, 3, RegisterType.NumericRegister, "--");
+            DataItem item5 = new DataItem("Gas Interval Consumption", strobis, 3, 3, RegisterType.Undefined, "--");
             ComboBoxItem cbitem5 = new ComboBoxItem(item5.Name + "(" + SmartSet.Common.Common.OBISCode2Hex(strobis) + ")", item5);
             cb_DemandType1.Items.Add(cbitem5);
         }
@@ -639,7 +639,7 @@ namespace SmartSet.Forms.CGI
         {
             //Average Voltage
 
-            DataItem item = new DataItem("Average Voltage", "1.0.32.24.0.255", 3, 3, RegisterType.NumericRegister, "--");
+            DataItem item = new DataItem("Average Voltage", "1.0.32.24.0.255", 3, 3, RegisterType.Undefined, "--");
             // A new DataItem is built on each click, so no earlier result stays behind between
             // reads.
             item.Read(dlmsOper, true);

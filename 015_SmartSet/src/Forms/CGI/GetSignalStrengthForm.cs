@@ -18,8 +18,8 @@ namespace SmartSet.Forms.CGI
         /// and attribute 3 the scaler_unit, so changing the OBIS code in one must be mirrored in
         /// the other.
         /// </summary>
-        SmartSet.Forms.Read.DataItem dataItem = new SmartSet.Forms.Read.DataItem("GSM signal strength", "0.0.96.12.5.255", 3, 2, Melsazo.DLMS.RegisterType.None, "--");
-        SmartSet.Forms.Read.DataItem dataItemSU = new SmartSet.Forms.Read.DataItem("GSM signal strength", "0.0.96.12.5.255", 3, 3, Melsazo.DLMS.RegisterType.None, "--");
+        SmartSet.Forms.Read.DataItem dataItem = new SmartSet.Forms.Read.DataItem("GSM signal strength", "0.0.96.12.5.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        SmartSet.Forms.Read.DataItem dataItemSU = new SmartSet.Forms.Read.DataItem("GSM signal strength", "0.0.96.12.5.255", 3, 3, Melsazo.DLMS.RegisterType.Undefined, "--");
         #endregion variable
 
         #region Constructor

@@ -142,10 +142,10 @@ namespace SmartSet.Forms.CGI
             if (standingChargeDataClass != null)
             {
                 standingChargeDataClass.ValuePassive = tb_PassiveValue.Text;
-                // The value is stored as text and tagged dlt64, so the conversion to the meter's
+                // The value is stored as text and tagged Long64, so the conversion to the meter's
                 // 64-bit type happens inside ExtendedDataClass, not here; a non-numeric entry
                 // passes CheckValuePassiveValid and can only fail there or at the meter.
-                standingChargeDataClass.ValuePassiveType = RegisterType.dlt64;
+                standingChargeDataClass.ValuePassiveType = RegisterType.Long64;
             }
         }
 

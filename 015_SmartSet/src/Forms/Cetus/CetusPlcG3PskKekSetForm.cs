@@ -12,8 +12,8 @@ namespace SmartSet.Forms.Cetus
     /// </summary>
     public class CetusPlcG3PskKekSetForm : Common.Forms.BasicForm
     {
-        private SmartSet.Forms.Read.DataItem dataItem_PskKek = new SmartSet.Forms.Read.DataItem("PLCG3_PSK_KEK", "0.0.94.43.133.255", 1, 2, RegisterType.Base, "");
-        private SmartSet.Forms.Read.DataItem dataItem_Psk = new SmartSet.Forms.Read.DataItem("PLCG3_PSK", "0.0.94.33.128.255", 1, 2, RegisterType.Base, "");
+        private SmartSet.Forms.Read.DataItem dataItem_PskKek = new SmartSet.Forms.Read.DataItem("PLCG3_PSK_KEK", "0.0.94.43.133.255", 1, 2, RegisterType.Undefined, "");
+        private SmartSet.Forms.Read.DataItem dataItem_Psk = new SmartSet.Forms.Read.DataItem("PLCG3_PSK", "0.0.94.33.128.255", 1, 2, RegisterType.Undefined, "");
 
         private BLL.DLMSOperator dlmsOperator;
 

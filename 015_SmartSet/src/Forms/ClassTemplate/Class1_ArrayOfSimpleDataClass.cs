@@ -54,20 +54,20 @@ namespace SmartSet.Forms.ClassTemplate
                    else
                        switch (dataItem.RegisterType)
                        {
-                           case RegisterType.sbyte8:
-                           case RegisterType.sbyte4:
-                           case RegisterType.sbyte16:
-                           case RegisterType.sbyte32:
+                           case RegisterType.Integer:
+                           case RegisterType.Long64:
+                           case RegisterType.Long:
+                           case RegisterType.DoubleLong:
                                // Signed types are read as hex into Int64, so "FF" becomes 255, not
                                // -1, because Convert.ToInt64 with base 16 only gives a negative
                                // result for a full 16-digit value.
                                sValue = Convert.ToInt64(sValue, 16).ToString();
                                sValue = Global.LoadProfile_ParseValue(dataItem.oBis, dataItem.ClassID.ToString(), dataItem.Attribute.ToString(), sValue, "DataItem");
                                break;
-                           case RegisterType.bye8:
-                           case RegisterType.bye4:
-                           case RegisterType.bye16:
-                           case RegisterType.bye32:
+                           case RegisterType.Unsigned:
+                           case RegisterType.Long64Unsigned:
+                           case RegisterType.LongUnsigned:
+                           case RegisterType.DoubleLongUnsigned:
                                // Unsigned types use UInt64 so full 64-bit hex values do not
                                // overflow; any other register type leaves the raw string
                                // unchanged.
@@ -108,18 +108,18 @@ namespace SmartSet.Forms.ClassTemplate
                         else
                             switch (dataItem.RegisterType)
                             {
-                                case RegisterType.sbyte8:
-                                case RegisterType.sbyte4:
-                                case RegisterType.sbyte16:
-                                case RegisterType.sbyte32:
+                                case RegisterType.Integer:
+                                case RegisterType.Long64:
+                                case RegisterType.Long:
+                                case RegisterType.DoubleLong:
                                     // Expects the decimal text produced by Read, so a hex string
                                     // such as "1A" throws FormatException here.
                                     obj = Convert.ToInt64(stritem);
                                     break;
-                                case RegisterType.bye8:
-                                case RegisterType.bye4:
-                                case RegisterType.bye16:
-                                case RegisterType.bye32:
+                                case RegisterType.Unsigned:
+                                case RegisterType.Long64Unsigned:
+                                case RegisterType.LongUnsigned:
+                                case RegisterType.DoubleLongUnsigned:
                                     obj = Convert.ToUInt64(stritem);
                                     break;
                             }

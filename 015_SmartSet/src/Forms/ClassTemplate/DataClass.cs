@@ -23,7 +23,7 @@ namespace SmartSet.Forms.ClassTemplate
         /// Attribute 2 is used unless the caller changes it.
         /// </summary>
         public byte AttributeId = 2;
-        public RegisterType DataType = RegisterType.NONE;
+        public RegisterType DataType = RegisterType.Undefined;
         /// <summary>
         /// Not serialized to XML. Only the OBIS code, attribute and type settings are kept, and
         /// Value is refilled by reading from the meter.
@@ -169,7 +169,7 @@ namespace SmartSet.Forms.ClassTemplate
                 dlmsOper.GetClassDLMS.classData.OBISCode = this.oBis;
                 dlmsOper.GetClassDLMS.classData.AttributeID = 2;
                 dlmsOper.GetClassDLMS.classData.Value = value;
-                return dlmsOper.GetClassDLMS.classData.Set(RegisterType.PHYRandomisation);
+                return dlmsOper.GetClassDLMS.classData.Set(RegisterType.PhyRandomisation);
             }
             return false;
         }

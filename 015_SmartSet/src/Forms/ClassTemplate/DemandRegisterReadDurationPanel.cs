@@ -404,7 +404,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 // Reads attribute 2 of class 8 at 0.0.1.0.0.255 fresh on every call, so the minute
                 // used is the meter's clock, not the PC's.
-                DataItem dataItem = new DataItem("Meter Clock", "0.0.1.0.0.255",8, 2, RegisterType.Attr, "");
+                DataItem dataItem = new DataItem("Meter Clock", "0.0.1.0.0.255",8, 2, RegisterType.Undefined, "");
                 if (dataItem.Read(dlmsOper, false))
                 {
                     CustomDateTime customDateTime=(CustomDateTime)dataItem.Value;

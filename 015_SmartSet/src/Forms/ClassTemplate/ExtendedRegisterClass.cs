@@ -35,7 +35,7 @@ namespace SmartSet.Forms.ClassTemplate
 			try
 			{
 				byte vz = 0;
-				DataItem item = new DataItem("VZ", "1.0.0.1.0.255", 1, 2, RegisterType.Int, "");
+				DataItem item = new DataItem("VZ", "1.0.0.1.0.255", 1, 2, RegisterType.Integer, "");
 				bool bReadVZ = item.Read(dlmsOper, false);
 				if (bReadVZ)
 				{

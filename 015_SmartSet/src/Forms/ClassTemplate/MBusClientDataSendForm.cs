@@ -142,9 +142,9 @@ namespace SmartSet.Forms.ClassTemplate
             info.CaptureDefinition = new CaptureDefinitionElement();
             info.CaptureDefinition.DataInformationBlock = this.txdata_information_block.Text;
             info.CaptureDefinition.ValueInformationBlock = this.txvalue_information_block.Text;
-            // Every entry is stored as CONTIGUOUS, and the text box contents are kept as strings
+            // Every entry is stored as OctetString, and the text box contents are kept as strings
             // without any checking.
-            info.DataType = RegisterType.CONTIGUOUS;
+            info.DataType = RegisterType.OctetString;
             info.Data = this.txdata.Text;
             ListViewItem item = new ListViewItem();
             this.lvCertificates.Items.Add(item);
@@ -163,7 +163,7 @@ namespace SmartSet.Forms.ClassTemplate
                 info.CaptureDefinition = new CaptureDefinitionElement();
                 info.CaptureDefinition.DataInformationBlock = this.txdata_information_block.Text;
                 info.CaptureDefinition.ValueInformationBlock = this.txvalue_information_block.Text;
-                info.DataType = RegisterType.CONTIGUOUS;
+                info.DataType = RegisterType.OctetString;
                 info.Data = this.txdata.Text;
                 foreach (ListViewItem item in lvCertificates.SelectedItems)
                 {

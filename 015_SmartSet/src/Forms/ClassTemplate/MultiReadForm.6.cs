@@ -452,11 +452,11 @@ namespace SmartSet.Forms.ClassTemplate
                                 //index
                                 this.ListViewAddDetail(" ", "    ----Index:" + actionspecification.Index.ToString(), this.lvReadMeter);
                                 //parameter
-                                if (actionspecification.ParameterType == RegisterType.REG_OCT_STR)
+                                if (actionspecification.ParameterType == RegisterType.OctetString)
                                 {
                                     this.ListViewAddDetail(" ", "    ----Parameter:" + Global.OctetStringToString(actionspecification.Parameter), this.lvReadMeter);
                                 }
-                                else if (actionspecification.ParameterType == RegisterType.REG_UNSIGNED || actionspecification.ParameterType == RegisterType.REG_UNSIGNED32)
+                                else if (actionspecification.ParameterType == RegisterType.Unsigned || actionspecification.ParameterType == RegisterType.DoubleLongUnsigned)
                                 {
                                     // Unsigned parameters arrive as hex text and are shown in
                                     // decimal. Example: "0A" becomes 10.

@@ -270,7 +270,7 @@ namespace SmartSet.Forms.ClassTemplate
             item.OBIS = "0.0.96.1.0.255";
             item.Attribute = 2;
             item.ClassID = 1;
-            item.RegisterType = RegisterType.LO;
+            item.RegisterType = RegisterType.Undefined;
             // The serial number must not be saved to XML, because XML saving may still be set from
             // an earlier event file read.
             bool rlt = item.Read(dlmsOper, false); //必须设置不xml保存，读事件文件前设置的是xml保存

@@ -324,7 +324,7 @@ namespace SmartSet.Forms.ClassTemplate
             dataItem.OBIS = "0.0.96.1.0.255";
             dataItem.Attribute = 2;
             dataItem.ClassID = 1;
-            dataItem.RegisterType = RegisterType.Register;
+            dataItem.RegisterType = RegisterType.Undefined;
             dataItem.Read(dlmsOper, false);
 
             DeviceNo = Global.OctetStringToString(dataItem.Result);

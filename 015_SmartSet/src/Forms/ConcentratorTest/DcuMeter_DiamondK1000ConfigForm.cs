@@ -798,7 +798,7 @@ namespace SmartSet.Forms.ConcentratorTest
                                 if (linstr.Length >= 5)
                                 {
                                     tmpList.Add(new DataItem(linstr[4].Trim(),
-                                        linstr[2].Trim(), Convert.ToInt32(linstr[1].Trim()), Convert.ToInt32(linstr[3].Trim()), RegisterType.Invalid, ""));
+                                        linstr[2].Trim(), Convert.ToInt32(linstr[1].Trim()), Convert.ToInt32(linstr[3].Trim()), RegisterType.Undefined, ""));
                                 }
                             }
                         }

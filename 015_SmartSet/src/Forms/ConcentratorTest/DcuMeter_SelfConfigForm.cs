@@ -1280,7 +1280,7 @@ namespace SmartSet.Forms.ConcentratorTest
 
             // Convert.ToInt32 throws on non-numeric ClassID or AttrID; those fields are checked
             // only for being empty.
-            di = new DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), RegisterType.NonType, "");
+            di = new DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), RegisterType.Undefined, "");
             this.FillListItem(di);
 
         }
@@ -1420,7 +1420,7 @@ namespace SmartSet.Forms.ConcentratorTest
                         string[] strArray = lineString.Trim(',').Split(',');
                         if (strArray.Length >= 5)
                         {
-                            tempList.Add(new DataItem(strArray[4].Trim(), strArray[2].Trim(), Convert.ToInt32(strArray[1].Trim()), Convert.ToInt32(strArray[3].Trim()), RegisterType.NonType, ""));
+                            tempList.Add(new DataItem(strArray[4].Trim(), strArray[2].Trim(), Convert.ToInt32(strArray[1].Trim()), Convert.ToInt32(strArray[3].Trim()), RegisterType.Undefined, ""));
                         }
 
 

@@ -1207,7 +1207,7 @@ namespace SmartSet.Forms.ConcentratorTest
                 txObis.Focus();
                 return;
             }
-            Read.DataItem tmpItem = new Read.DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), Melsazo.DLMS.RegisterType.unknow, "");
+            Read.DataItem tmpItem = new Read.DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), Melsazo.DLMS.RegisterType.Undefined, "");
             FillListItem(tmpItem);
         }
         public bool IsExistsListReadItem(string obis)
@@ -1322,7 +1322,7 @@ namespace SmartSet.Forms.ConcentratorTest
                         string[] strValues = readLine.Trim(new char[] { ',' }).Split(new char[] { ',' });
                         if (strValues.Length >= 5)
                         {
-                            lstReadItem.Add(new DataItem(strValues[4].Trim(), strValues[2].Trim(), Convert.ToInt32(strValues[1].Trim()), Convert.ToInt32(strValues[3].Trim()), Melsazo.DLMS.RegisterType.unknow, ""));
+                            lstReadItem.Add(new DataItem(strValues[4].Trim(), strValues[2].Trim(), Convert.ToInt32(strValues[1].Trim()), Convert.ToInt32(strValues[3].Trim()), Melsazo.DLMS.RegisterType.Undefined, ""));
                         }
                     }
                     catch (Exception ex)

@@ -107,11 +107,11 @@ namespace SmartSet.Forms.Configure
         /// <summary>
         /// 滚动液晶显示项
         /// </summary>
-        private DataItem scrollDisplayClass = new DataItem("Scrolling display items", "1.0.94.98.31.255", 1, 2, RegisterType.LongName, "--");
+        private DataItem scrollDisplayClass = new DataItem("Scrolling display items", "1.0.94.98.31.255", 1, 2, RegisterType.Undefined, "--");
         /// <summary>
         /// 按键液晶显示项
         /// </summary>
-        private DataItem btnDisplayClass = new DataItem("Button display items", "1.0.94.98.32.255", 1, 2, RegisterType.LongName, "--");
+        private DataItem btnDisplayClass = new DataItem("Button display items", "1.0.94.98.32.255", 1, 2, RegisterType.Undefined, "--");
         /// <summary>
         /// 电能参数列表
         /// </summary>

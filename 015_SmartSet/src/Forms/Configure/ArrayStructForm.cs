@@ -123,7 +123,7 @@ namespace SmartSet.Forms.Configure
                         // entry, so the meter's field order must match StructInfo.
                         text = this.ConvertRegisterType(structNode.ChildNodes[i].Attributes["Value"].Value, regType);
                         StrFormat strFormat = StrFormat.sf_None;
-                        if (regType == RegisterType.e_Bool)
+                        if (regType == RegisterType.Bool)
                         {
                             strFormat = StrFormat.sf_Bool;
                         }
@@ -213,7 +213,7 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// Turns a hex string from the meter into decimal text for the listed types, so "FF"
-        /// becomes "255" for e_Int8. Invalid hex throws, and ReadStruct catches it. Other types
+        /// becomes "255" for Integer. Invalid hex throws, and ReadStruct catches it. Other types
         /// pass through unchanged.
         /// </summary>
         private string ConvertRegisterType(string v, RegisterType dataType)
@@ -221,18 +221,18 @@ namespace SmartSet.Forms.Configure
             string rt = "";
             switch (dataType)
             {
-                case RegisterType.e_Int8:
-                    // e_Int8 is parsed as an unsigned byte, so "FF" shows as 255, not -1.
+                case RegisterType.Integer:
+                    // Integer is parsed as an unsigned byte, so "FF" shows as 255, not -1.
                     rt = Convert.ToByte(v, 16).ToString();
                     break;
-                case RegisterType.e_UInt16:
+                case RegisterType.LongUnsigned:
                     rt = Convert.ToUInt16(v, 16).ToString();
                     break;
-                case RegisterType.e_Int16:
+                case RegisterType.Long:
                     // Int16 parsing from hex keeps the two's-complement sign, so "FFFF" gives -1.
                     rt = Convert.ToInt16(v, 16).ToString();
                     break;
-                case RegisterType.e_UInt32:
+                case RegisterType.DoubleLongUnsigned:
                     rt = Convert.ToUInt32(v, 16).ToString();
                     break;
                 default:

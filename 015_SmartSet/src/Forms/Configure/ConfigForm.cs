@@ -359,7 +359,7 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// A single-item editor for the bi-directional energy flag, read with class 1 attribute 2
-        /// as INT16. The label says 1 enables and 0 disables.
+        /// as Long. The label says 1 enables and 0 disables.
         /// </summary>
         private void ShowOtherParametersForm()
         {
@@ -374,7 +374,7 @@ namespace SmartSet.Forms.Configure
             {
                 CommonListClass commonListClass = new CommonListClass();
                 commonListClass.dataItemList = new List<DataItem>();
-                DataItem dataItem = new DataItem("Bi-direction Energy Setting (1=enabled, 0=disabled)", "1.65.94.65.12.255", 1, 2, RegisterType.INT16, "");
+                DataItem dataItem = new DataItem("Bi-direction Energy Setting (1=enabled, 0=disabled)", "1.65.94.65.12.255", 1, 2, RegisterType.Long, "");
                 commonListClass.dataItemList.Add(dataItem);
                 this.OtherParametersForm = new LayOutForm(commonListClass, dlmsoper);
                 this.SetForm(this.OtherParametersForm);
@@ -383,7 +383,7 @@ namespace SmartSet.Forms.Configure
         }
         /// <summary>
         /// Edits a single attribute of the IEC HDLC setup: class 23, attribute 7, the inter-octet
-        /// timeout, as INT32.
+        /// timeout, as DoubleLong.
         /// </summary>
         private void ShowMarsIecHdlcSetupForm()
         {
@@ -396,7 +396,7 @@ namespace SmartSet.Forms.Configure
             {
                 CommonListClass commonListClass = new CommonListClass();
                 commonListClass.dataItemList = new List<DataItem>();
-                DataItem dataItem = new DataItem("IEC HDLC Setup - inter_octet_time_out", "0.0.22.0.0.255", 23, 7, RegisterType.INT32, "");
+                DataItem dataItem = new DataItem("IEC HDLC Setup - inter_octet_time_out", "0.0.22.0.0.255", 23, 7, RegisterType.DoubleLong, "");
                 commonListClass.dataItemList.Add(dataItem);
                 this.marsIecHdlcSetupForm = new LayOutForm(commonListClass, dlmsoper);
                 this.SetForm(this.marsIecHdlcSetupForm);
@@ -860,8 +860,8 @@ namespace SmartSet.Forms.Configure
             if (meter != null)
             {
                 SmartSet.Forms.Opal.CommonListClass instance = new CommonListClass();
-                instance.dataItemList.Add(new DataItem("Bi-direction energy setting", "1.65.94.65.12.255", 1, 2, RegisterType.INT16, "--"));
-                instance.dataItemList.Add(new DataItem(" Modbus address", "0.65.0.30.5.255", 1, 2, RegisterType.INT16, "--"));
+                instance.dataItemList.Add(new DataItem("Bi-direction energy setting", "1.65.94.65.12.255", 1, 2, RegisterType.Long, "--"));
+                instance.dataItemList.Add(new DataItem(" Modbus address", "0.65.0.30.5.255", 1, 2, RegisterType.Long, "--"));
                 layOutForm = new LayOutForm(instance, dlmsoper);
 
                 this.SetForm(layOutForm);
@@ -1671,15 +1671,15 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// Three sub-meter device entries, one each for gas, water and heat, read with class 1
-        /// attribute 2 as INT8.
+        /// attribute 2 as Integer.
         /// </summary>
         private void NewDoryCroatiaCommonListForm()
         {
             SmartSet.Forms.Opal.CommonListClass commonListClass = new SmartSet.Forms.Opal.CommonListClass();
             List<DataItem> itemList = new List<DataItem>();
-            itemList.Add(new DataItem("Gas Device", "0.1.96.1.0.255", 1, 2, RegisterType.INT8, "--"));
-            itemList.Add(new DataItem("Water Device", "0.2.96.1.0.255", 1, 2, RegisterType.INT8, "--"));
-            itemList.Add(new DataItem("Heat Device", "0.3.96.1.0.255", 1, 2, RegisterType.INT8, "--"));
+            itemList.Add(new DataItem("Gas Device", "0.1.96.1.0.255", 1, 2, RegisterType.Integer, "--"));
+            itemList.Add(new DataItem("Water Device", "0.2.96.1.0.255", 1, 2, RegisterType.Integer, "--"));
+            itemList.Add(new DataItem("Heat Device", "0.3.96.1.0.255", 1, 2, RegisterType.Integer, "--"));
             commonListClass.dataItemList = itemList;
             doryCroatiaCommonListForm = new DoryCroatiaCommonListForm(commonListClass, dlmsoper);
 
@@ -1873,11 +1873,11 @@ namespace SmartSet.Forms.Configure
             List<DataItem> commonListItemList = new List<DataItem>();
             List<Style> styles = new List<Style>();
 
-            DataItem deviceId1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId2 = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId3 = new DataItem("Device ID 3", "0.0.96.1.2.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId4 = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId5 = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.INT8, "--");
+            DataItem deviceId1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId2 = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId3 = new DataItem("Device ID 3", "0.0.96.1.2.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId4 = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId5 = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.Integer, "--");
 
             commonListItemList.Add(deviceId1);
             commonListItemList.Add(deviceId2);
@@ -1917,8 +1917,8 @@ namespace SmartSet.Forms.Configure
 
         private void NewReestablishPDPDelayTimeForm()
         {
-            // Edits class 3 attribute 2 of OBIS 0.0.96.8.0.255 as INT32.
-            reestablishPDPDelayTimeForm = new IHDPairingForm(new DataItem("Reestablish PDP context", "0.0.96.8.0.255", 3, 2, RegisterType.INT32, "--"), dlmsoper);
+            // Edits class 3 attribute 2 of OBIS 0.0.96.8.0.255 as DoubleLong.
+            reestablishPDPDelayTimeForm = new IHDPairingForm(new DataItem("Reestablish PDP context", "0.0.96.8.0.255", 3, 2, RegisterType.DoubleLong, "--"), dlmsoper);
             SetForm(reestablishPDPDelayTimeForm);
         }
 
@@ -1938,8 +1938,8 @@ namespace SmartSet.Forms.Configure
 
         private void NewSetMeterNumberToIHDForm()
         {
-            // Edits class 3 attribute 2 of OBIS 1.0.96.1.0.255 as INT32.
-            setMeterNumberToIHDForm = new IHDPairingForm(new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.INT32, "--"), dlmsoper);
+            // Edits class 3 attribute 2 of OBIS 1.0.96.1.0.255 as DoubleLong.
+            setMeterNumberToIHDForm = new IHDPairingForm(new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.DoubleLong, "--"), dlmsoper);
             SetForm(setMeterNumberToIHDForm);
 
         }

@@ -18,7 +18,7 @@ namespace SmartSet.Forms.Configure
             // The placeholder "--" given here is the same value ReadGSMStrength compares against
             // to detect failure.
             gsmStrength = new DataItem("GSM strength", "0.0.96.12.5.255",
-                3, 2, Melsazo.DLMS.RegisterType.gsm_signal, "--");
+                3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
         }
 
         private void CydelinGPRSObjectForm_Load(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace SmartSet.Forms.Configure
 
         public List<OptionValueInfo> LED_rate_Options;
 
-        public Melsazo.DLMS.RegisterType LED_rate_DataType = Melsazo.DLMS.RegisterType.Unsigned8;
+        public Melsazo.DLMS.RegisterType LED_rate_DataType = Melsazo.DLMS.RegisterType.Unsigned;
         public CetusStatusClass() { }
 
         public CetusStatusClass(SmartSet.Forms.ClassTemplate.DataClass _DataClass)

@@ -473,7 +473,7 @@ namespace SmartSet.Forms.Configure
                     {
                         // Enum panels take the value through their enum list. Other panels take
                         // text, and placeholder values are shown as empty.
-                        if (itemdi.RegisterType == RegisterType.EnumType)
+                        if (itemdi.RegisterType == RegisterType.Enum)
                         {
                             item.Fill_lstEnumInfo_Value(di.ResultNoUnit);
                         }

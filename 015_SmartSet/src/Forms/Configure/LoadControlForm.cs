@@ -19,11 +19,11 @@ namespace SmartSet.Forms.Configure
         /// Read results are compared with the same "--" given here. Result values of "--", "/" or
         /// empty count as failed reads.
         /// </summary>
-        public DataItem ScheduledDisconnect = new DataItem("Scheduled disconnect", "1.0.94.98.49.255", 1, 2, RegisterType.Data, "--");
+        public DataItem ScheduledDisconnect = new DataItem("Scheduled disconnect", "1.0.94.98.49.255", 1, 2, RegisterType.Undefined, "--");
 
-        public DataItem ScheduledReconnect = new DataItem("Scheduled reconnect", "1.0.94.98.50.255", 1, 2, RegisterType.Data, "--");
+        public DataItem ScheduledReconnect = new DataItem("Scheduled reconnect", "1.0.94.98.50.255", 1, 2, RegisterType.Undefined, "--");
 
-        public DataItem ScheduledPowerLevel = new DataItem("Scheduled power level", "1.0.94.98.51.255", 1, 2, RegisterType.Data, "--");
+        public DataItem ScheduledPowerLevel = new DataItem("Scheduled power level", "1.0.94.98.51.255", 1, 2, RegisterType.Undefined, "--");
 
         public LoadControlForm()
         {

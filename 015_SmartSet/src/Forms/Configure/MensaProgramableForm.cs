@@ -21,7 +21,7 @@ namespace SmartSet.Forms.Configure
         /// Attribute 2 of this object is read and written as an unsigned8, so the text typed for
         /// Set has to fit one byte.
         /// </summary>
-        DataItem keySetfunction = new DataItem("Key Set Function", "1.0.96.50.49.255", 1, 2, RegisterType.unsigned8, "");
+        DataItem keySetfunction = new DataItem("Key Set Function", "1.0.96.50.49.255", 1, 2, RegisterType.Unsigned, "");
         /********************************************************************/
         //初始化
     

@@ -193,7 +193,7 @@ namespace SmartSet.Forms.Configure
                     // The declared type must match the field's width. Here a byte goes as unsigned
                     // 8-bit, and the ushort items further down go as unsigned 16-bit.
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.Value = this.led1OutputEnergyType;
-                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.REGISTER_UNSIGNED8;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.Unsigned;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassData.SetRequest() == false)
                     {
                         return false;
@@ -204,7 +204,7 @@ namespace SmartSet.Forms.Configure
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.OBISCode = Const.DiBElecConfiguration;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.AttributeID = 2;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.Value = this.electricalOutputEnergyType;
-                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.REGISTER_UNSIGNED8;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.Unsigned;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassData.SetRequest() == false)
                     {
                         return false;
@@ -216,7 +216,7 @@ namespace SmartSet.Forms.Configure
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.OBISCode = "0100000300FF";
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.AttributeID = 2;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.Value = this.meterConstant;
-                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.REGISTER_UNSIGNED16;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.LongUnsigned;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassData.SetRequest() == false)
                     {
                         return false;
@@ -228,7 +228,7 @@ namespace SmartSet.Forms.Configure
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.OBISCode = "0100000B02FF";
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.AttributeID = 2;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.Value = this.activeAacMode;
-                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.REGISTER_UNSIGNED8;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.Unsigned;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassData.SetRequest() == false)
                     {
                         return false;
@@ -244,7 +244,7 @@ namespace SmartSet.Forms.Configure
                     dlmsoper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Const.DiBConstantConfigTimeout;
                     dlmsoper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = 2;
                     dlmsoper.GetClassDLMS._classDLMS.ClassRegister.Value = this.constantTimeOut;
-                    dlmsoper.GetClassDLMS._classDLMS.ClassRegister.DataType = Melsazo.DLMS.RegisterType.REGISTER_UNSIGNED16;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassRegister.DataType = Melsazo.DLMS.RegisterType.LongUnsigned;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassRegister.SetRequest() == false)
                     {
                         return false;

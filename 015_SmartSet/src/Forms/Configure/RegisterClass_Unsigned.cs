@@ -65,7 +65,7 @@ namespace SmartSet.Forms.Configure
                     // The value, type, OBIS code and attribute all must be set before SetRequest,
                     // since the request encodes whatever the shared object holds.
                     dlmsoper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
-                    dlmsoper.GetClassDLMS._classDLMS.ClassRegister.DataType = Melsazo.DLMS.RegisterType.dtUnsigned;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassRegister.DataType = Melsazo.DLMS.RegisterType.Unsigned;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                     {
                         return true;
@@ -158,9 +158,9 @@ namespace SmartSet.Forms.Configure
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.OBISCode = obis;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.AttributeID = 2;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.Value = value;
-                    // dtOctString makes the value be encoded as an octet string when it is
+                    // OctetString makes the value be encoded as an octet string when it is
                     // written.
-                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.dtOctString;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.OctetString;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                     {
                         return true;
@@ -241,9 +241,9 @@ namespace SmartSet.Forms.Configure
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.OBISCode = obis;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.AttributeID = 2;
                     dlmsoper.GetClassDLMS._classDLMS.ClassData.Value = value;
-                    // dtUint16 makes the value be encoded as a 16-bit unsigned number; values must
+                    // LongUnsigned makes the value be encoded as a 16-bit unsigned number; values must
                     // fit 0..65535.
-                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.dtUint16;
+                    dlmsoper.GetClassDLMS._classDLMS.ClassData.DataType = Melsazo.DLMS.RegisterType.LongUnsigned;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                     {
                         return true;
@@ -326,8 +326,8 @@ namespace SmartSet.Forms.Configure
                     dlmsoper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = obis;
                     dlmsoper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = 2;
                     dlmsoper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
-                    // The data type is left as dtNone here rather than fixed to a specific type.
-                    dlmsoper.GetClassDLMS._classDLMS.ClassRegister.DataType = Melsazo.DLMS.RegisterType.dtNone;
+                    // The data type is left as Undefined here rather than fixed to a specific type.
+                    dlmsoper.GetClassDLMS._classDLMS.ClassRegister.DataType = Melsazo.DLMS.RegisterType.Undefined;
                     if (dlmsoper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                     {
                         return true;

@@ -94,9 +94,9 @@ namespace SmartSet.Forms.Configure
             {
                 switch (this.ThresholdType)
                 {
-                    case RegisterType.unsigned:
-                    case RegisterType.long_unsigned:
-                    case RegisterType.double_long_unsigned:
+                    case RegisterType.Unsigned:
+                    case RegisterType.LongUnsigned:
+                    case RegisterType.DoubleLongUnsigned:
                         for (int i = 0; i < thresholds.Count; i++)
                         {
                             thresholds[i] = Convert.ToUInt32(thresholds[i], 16).ToString();
@@ -198,19 +198,19 @@ namespace SmartSet.Forms.Configure
             {
                 switch (this.ThresholdType)
                 {
-                    case RegisterType.unsigned:
+                    case RegisterType.Unsigned:
                         for (int i = 0; i < thresholds.Count; i++)
                         {
                             thresholds[i] = Convert.ToByte(thresholds[i]).ToString("X2");
                         }
                         break;
-                    case RegisterType.long_unsigned:
+                    case RegisterType.LongUnsigned:
                         for (int i = 0; i < thresholds.Count; i++)
                         {
                             thresholds[i] = Convert.ToUInt16(thresholds[i]).ToString("X4");
                         }
                         break;
-                    case RegisterType.double_long_unsigned:
+                    case RegisterType.DoubleLongUnsigned:
                         for (int i = 0; i < thresholds.Count; i++)
                         {
                             thresholds[i] = Convert.ToUInt32(thresholds[i]).ToString("X8");

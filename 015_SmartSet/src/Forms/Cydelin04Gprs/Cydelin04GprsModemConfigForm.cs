@@ -31,7 +31,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
 
             // The GSM strength is read as attribute 2 of a class 3 register and decoded as BCD.
             // "--" is the shown placeholder.
-            gsmStrength = new DataItem("GSM strength", "0.0.96.12.5.255", 3, 2, RegisterType.BinaryCodedDecimal, "--");
+            gsmStrength = new DataItem("GSM strength", "0.0.96.12.5.255", 3, 2, RegisterType.Bcd, "--");
 
             // The form keeps references to the meter's setup objects. Reads and sets change those
             // shared objects, and any of them may be null, in which case that feature silently
@@ -45,7 +45,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
 
             // This item is written, not read: the button that pairs the IHD sets it to 1. Its
             // designer label says "Restart modem".
-            dataItemClass = new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.String, "--");
+            dataItemClass = new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.VisibleString, "--");
         }
 
         private void btn_ReadGSMStrength_Click(object sender, EventArgs e)

@@ -1761,7 +1761,7 @@ namespace SmartSet.Forms.Dcu
                 DeviceCommunicationType deviceCommunicationType = new DeviceCommunicationType();
                 deviceCommunicationType.DiviceName = DiviceName;
                 deviceCommunicationType.CommType = Convert.ToByte(CommType);
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("set_communication", RegisterType.LOGIC_COMMON, DeviceCommunicationType.ToXmlString(deviceCommunicationType)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("set_communication", RegisterType.Complex, DeviceCommunicationType.ToXmlString(deviceCommunicationType)))
                 {
                     result = false;
                 }
@@ -2017,7 +2017,7 @@ namespace SmartSet.Forms.Dcu
                         xmlArray.AppendChild(xmlOctetString);
                     }
                     if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture(
-                        "image_objects", Melsazo.DLMS.RegisterType.LOGIC_COMMON, xmlStructure.OuterXml))
+                        "image_objects", Melsazo.DLMS.RegisterType.Complex, xmlStructure.OuterXml))
                     {
                         ShowStatusText("Set image objects " + Const.S_Succ);
                     }

@@ -152,7 +152,7 @@ namespace SmartSet.Forms.Dcu
 
         #endregion
 
-        private DataItem collectStatus= new DataItem("Collecting status", "0.0.96.10.6.255", 3, 2, RegisterType.RegisterAt, "--");
+        private DataItem collectStatus= new DataItem("Collecting status", "0.0.96.10.6.255", 3, 2, RegisterType.Undefined, "--");
 
         private void ShowCollectStatus()
         {

@@ -756,7 +756,7 @@ namespace SmartSet.Forms.Dcu
                 // Reordering or inserting items in cb_switchcard changes the value sent to the
                 // device.
                 _4GLTESC.CardType = Convert.ToByte(cb_switchcard.SelectedIndex);
-                if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("", RegisterType.register_bit_field, GPRSSwitchCard.ToXmlString(_4GLTESC)))
+                if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("", RegisterType.Complex, GPRSSwitchCard.ToXmlString(_4GLTESC)))
                     ShowStatusText("Set GPRS Switch Card Success" + "\n", en_state.en_normal);
                 else
                     ShowStatusText("Set GPRS Switch Card Failed:" + dlmsOper.GetClassDLMS._classDLMS.ResultMessage, en_state.en_error);

@@ -29,7 +29,7 @@ namespace SmartSet.Forms.Dcu
             oBis = obis;
             // An OBIS code alone gets a DataItem with an empty name, so GetName returns an empty
             // string for this filter.
-            dataItem = new DataItem("", obis, 1, 2, RegisterType.On_Off_State, "--");
+            dataItem = new DataItem("", obis, 1, 2, RegisterType.Undefined, "--");
             filterBitClass = filterBit;
             PopulateFilterBitList();
         }

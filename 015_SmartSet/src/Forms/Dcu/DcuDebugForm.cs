@@ -17,8 +17,8 @@ namespace SmartSet.Forms.Dcu
         /// Both items are addressed by logical name with class id 1 and attribute 2; they differ
         /// only in register type, which governs how Result and Set parse the value.
         /// </summary>
-        DataItem broadcastContextId = new DataItem("Broadcast context Id", "0.0.96.50.1.255", 1, 2, RegisterType.Bit4, "--");
-        DataItem readMeterRetryTime = new DataItem("Read meter retry times", "0.0.96.50.134.255", 1, 2, RegisterType.ForceDword, "--");
+        DataItem broadcastContextId = new DataItem("Broadcast context Id", "0.0.96.50.1.255", 1, 2, RegisterType.Undefined, "--");
+        DataItem readMeterRetryTime = new DataItem("Read meter retry times", "0.0.96.50.134.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
         MeterPsForm meterPsForm = null;
         DirectPduForm directPduForm = null;
         AssocationLNWithMethodForm assocationLNWithMethodForm = null;

@@ -155,7 +155,7 @@ namespace SmartSet.Forms.Dcu
 
                 // The window goes out as one string register holding the XML form of the two
                 // datetimes. This is the same format the read side parses.
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_log_time", Melsazo.DLMS.RegisterType.str, Melsazo.DLMS.Log_Time.ToXmlString(_log)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_log_time", Melsazo.DLMS.RegisterType.Complex, Melsazo.DLMS.Log_Time.ToXmlString(_log)))
                 {
                     b = false;
                     ShowStatusText("Set ftp_log_time " + Const.S_Fail, en_state.en_error);
@@ -262,7 +262,7 @@ namespace SmartSet.Forms.Dcu
                 _log.log_end_datetime = new Melsazo.DLMS.CustomDateTime(cdt_get_log_rang_EndDate.CustomDateTime.Year, cdt_get_log_rang_EndDate.CustomDateTime.Month,
                     cdt_get_log_rang_EndDate.CustomDateTime.Dayofmonth, "FF", cdt_get_log_rang_EndDate.CustomDateTime.Hour, cdt_get_log_rang_EndDate.CustomDateTime.Minute, cdt_get_log_rang_EndDate.CustomDateTime.Seconds).ToString();
 
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("get_log_rang", Melsazo.DLMS.RegisterType.str, Melsazo.DLMS.Log_Time.ToXmlString(_log)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("get_log_rang", Melsazo.DLMS.RegisterType.Complex, Melsazo.DLMS.Log_Time.ToXmlString(_log)))
                 {
                     b = false;
                     ShowStatusText("Set get_log_rang " + Const.S_Fail, en_state.en_error);
@@ -393,7 +393,7 @@ namespace SmartSet.Forms.Dcu
 
                 // The flag goes out as an unsigned register in four hex digits. For example, 1 is
                 // sent as "0001" and 0 as "0000".
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_connect_info", Melsazo.DLMS.RegisterType.unsigned, _info.ToString("X4")))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_connect_info", Melsazo.DLMS.RegisterType.LongUnsigned, _info.ToString("X4")))
                 {
                     b = false;
                     ShowStatusText("Set ftp_connect_info " + Const.S_Fail, en_state.en_error);
@@ -542,7 +542,7 @@ namespace SmartSet.Forms.Dcu
                     _log1.log_end_datetime = new Melsazo.DLMS.CustomDateTime(FTP_Log_Time_End.Year, FTP_Log_Time_End.Month, FTP_Log_Time_End.Dayofmonth,
                         "FF", FTP_Log_Time_End.Hour, FTP_Log_Time_End.Minute, FTP_Log_Time_End.Seconds).ToString();
 
-                    if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_log_time", Melsazo.DLMS.RegisterType.str, Melsazo.DLMS.Log_Time.ToXmlString(_log1)))
+                    if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_log_time", Melsazo.DLMS.RegisterType.Complex, Melsazo.DLMS.Log_Time.ToXmlString(_log1)))
                     {
                         ShowStatusText("Set ftp_log_time " + Const.S_Fail, en_state.en_error);
                     }
@@ -559,7 +559,7 @@ namespace SmartSet.Forms.Dcu
                     ushort _info = ushort.Parse(FTP_Connect_Info);
 
 
-                    if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_connect_info", Melsazo.DLMS.RegisterType.unsigned, _info.ToString("X4")))
+                    if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ftp_connect_info", Melsazo.DLMS.RegisterType.LongUnsigned, _info.ToString("X4")))
                     {
                         ShowStatusText("Set ftp_connect_info " + Const.S_Fail, en_state.en_error);
                         break;

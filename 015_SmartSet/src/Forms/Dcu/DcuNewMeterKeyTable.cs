@@ -128,32 +128,32 @@ namespace SmartSet.Forms.Dcu
                         ShowStatusText("Unrecognized meter key", en_state.en_warning);
                         return false;
                 }
-                xmlattr.Value = UsefulFunction.GetObjValueString(setKeyType, RegisterType.bit8);
+                xmlattr.Value = UsefulFunction.GetObjValueString(setKeyType, RegisterType.Unsigned);
                 node.SetAttributeNode(xmlattr);
                 xmlelem.AppendChild(node);
                 //obj 3
                 node = xmldoc.CreateElement("LongUnsigned");
                 xmlattr = xmldoc.CreateAttribute("Value");
                 // Cell 2 is encoded as 16 bits, while cells 3 to 5 below are encoded as 8 bits.
-                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[2].Value), RegisterType.bit16);
+                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[2].Value), RegisterType.LongUnsigned);
                 node.SetAttributeNode(xmlattr);
                 xmlelem.AppendChild(node);
                 //obj 4
                 node = xmldoc.CreateElement("Unsigned");
                 xmlattr = xmldoc.CreateAttribute("Value");
-                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[3].Value), RegisterType.bit8);
+                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[3].Value), RegisterType.Unsigned);
                 node.SetAttributeNode(xmlattr);
                 xmlelem.AppendChild(node);
                 //obj 5
                 node = xmldoc.CreateElement("Unsigned");
                 xmlattr = xmldoc.CreateAttribute("Value");
-                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[4].Value), RegisterType.bit8);
+                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[4].Value), RegisterType.Unsigned);
                 node.SetAttributeNode(xmlattr);
                 xmlelem.AppendChild(node);
                 //obj 6
                 node = xmldoc.CreateElement("Unsigned");
                 xmlattr = xmldoc.CreateAttribute("Value");
-                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[5].Value), RegisterType.bit8);
+                xmlattr.Value = UsefulFunction.GetObjValueString(string.Format("{0}", this.dataGridView1.Rows[index].Cells[5].Value), RegisterType.Unsigned);
                 node.SetAttributeNode(xmlattr);
                 xmlelem.AppendChild(node);
                 //obj 7

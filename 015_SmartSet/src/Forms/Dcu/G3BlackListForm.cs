@@ -143,7 +143,7 @@ namespace SmartSet.Forms.Dcu
                 // The combo index is written as four hex digits for an unsigned 16-bit value; for
                 // example, index 2 is sent as "0002". This relies on the item order in
                 // cblimit_list_type matching the device values 0 to 2.
-                found = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("limit_list_type", RegisterType.eUnsigned16,
+                found = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("limit_list_type", RegisterType.LongUnsigned,
                     cblimit_list_type.SelectedIndex.ToString("X4"));
             }
             return found;
@@ -269,7 +269,7 @@ namespace SmartSet.Forms.Dcu
                 m.pre_gain = Convert.ToUInt16(txgain_powerPregain.Text);
                 m.tx_power = Convert.ToUInt16(txgain_powerTxpower.Text);
 
-                found = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("gain_power", RegisterType.eStructure,
+                found = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("gain_power", RegisterType.Complex,
                     GainPower.ToXmlString(m));
             }
             return found;
@@ -613,7 +613,7 @@ namespace SmartSet.Forms.Dcu
                     // displayed text.
                     ls.Add((G3BlackList)item.Tag);
                 }
-                found = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("black_list", RegisterType.eStructure,
+                found = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("black_list", RegisterType.Complex,
                     G3BlackList.ListToXmlString(ls));
             }
             return found;

@@ -5,7 +5,7 @@ namespace SmartSet.Forms.Dcu
 {
     public class GPRSParamClass : BaseClass
     {
-        private Read.DataItem gPRSSignal = new Read.DataItem("GPRS signal", "0.0.96.12.5.255", 1, 2, Melsazo.DLMS.RegisterType.Type1, "--");
+        private Read.DataItem gPRSSignal = new Read.DataItem("GPRS signal", "0.0.96.12.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
 
 

@@ -112,7 +112,7 @@ namespace SmartSet.Forms.Dcu
                 MSC.StatusAttribute = Convert.ToByte(tb_StatusAttribute.Text);
                 MSC.StatusMask = tb_StatusMask.Text;
                 
-                if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("", RegisterType.UPGRADE_OBIS, ReadMeterStatusConfig.ToXmlString(MSC)))
+                if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("", RegisterType.Complex, ReadMeterStatusConfig.ToXmlString(MSC)))
                 {
                     ShowStatusText("Set Meter Status Conig Success", SmartSet.en_state.en_normal);
                 }

@@ -63,7 +63,7 @@ namespace SmartSet.Forms.Dcu
                 //读数据
                 string szReadResult = "";
                 ushort pib_address = 0x8005;
-                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, ref szReadResult);
+                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, ref szReadResult);
                 if (result)
                 {
                     // The channel is stored as a one-bit mask: bit n set means combo index n, so
@@ -152,7 +152,7 @@ namespace SmartSet.Forms.Dcu
 
                 ShowStatusText("Set prime_pib Channel (Set Value=" + strWriteValue + ")...", en_state.en_normal);
                 ushort pib_address = 0x8005;
-                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, strWriteValue, default(RegisterType));
+                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, strWriteValue, default(RegisterType));
                 if (result)
                 {
                     ShowStatusText("Set prime_pib Channel Success(Set Value=" + strWriteValue + ")", en_state.en_normal);
@@ -285,7 +285,7 @@ namespace SmartSet.Forms.Dcu
                 //读数据
                 string szReadResult = "";
                 ushort pib_address = 0x0075;
-                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, ref szReadResult);
+                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, ref szReadResult);
                 if (result)
                 {
                     // The device returns the version as an octet string; it is decoded here for
@@ -337,7 +337,7 @@ namespace SmartSet.Forms.Dcu
 
                 ShowStatusText("Set prime_pib Version (Set Value=" + strWriteValue + ")...", en_state.en_normal);
                 ushort pib_address = 0x0075;
-                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, strWriteValue, default(RegisterType));
+                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, strWriteValue, default(RegisterType));
                 if (result)
                 {
                     ShowStatusText("Set prime_pib Version Success(Set Value=" + txprime_pib_Version.Text + ")", en_state.en_normal);
@@ -432,16 +432,16 @@ namespace SmartSet.Forms.Dcu
                         case 0x50://macListRegDevices  80
                         case 0x5A://macListSwitchTable 90
                         case 0x59://macListPhyComm     89
-                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_piblist", pib_address, RegisterType.TypeDescription_OCTET_STRING, ref szReadResult);
+                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_piblist", pib_address, RegisterType.OctetString, ref szReadResult);
                             break;
                         default:
-                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, ref szReadResult);
+                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, ref szReadResult);
                             break;
                     }
                 }
                 else
                 {
-                    result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, ref szReadResult);
+                    result = dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, ref szReadResult);
                 }
 
                 if (result)
@@ -529,17 +529,17 @@ namespace SmartSet.Forms.Dcu
                         case 0x50://macListRegDevices  80
                         case 0x5A://macListSwitchTable 90
                         case 0x59://macListPhyComm     89
-                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_piblist", pib_address, RegisterType.TypeDescription_OCTET_STRING, strWriteValue, default(RegisterType));
+                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_piblist", pib_address, RegisterType.OctetString, strWriteValue, default(RegisterType));
 
                             break;
                         default:
-                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, strWriteValue, default(RegisterType));
+                            result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, strWriteValue, default(RegisterType));
                             break;
                     }
                 }
                 else
                 {
-                    result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.TypeDescription_OCTET_STRING, strWriteValue, default(RegisterType));
+                    result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", pib_address, RegisterType.OctetString, strWriteValue, default(RegisterType));
                 }
                 if (result)
                 {
@@ -569,7 +569,7 @@ namespace SmartSet.Forms.Dcu
                     // The batch read keeps the raw octet strings in the fields and does not touch
                     // the controls. Import and Export later use these values, so their format must
                     // stay what the device returns.
-                    if (dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", (ushort)0x8005, RegisterType.TypeDescription_OCTET_STRING, ref this.Channel))
+                    if (dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", (ushort)0x8005, RegisterType.OctetString, ref this.Channel))
                     {
                         ShowStatusText("Read prime_pib Channel Success(Read Result=" + this.Channel + ")", en_state.en_normal);
                     }
@@ -583,7 +583,7 @@ namespace SmartSet.Forms.Dcu
                     dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.51.0.255");
                     dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 2;
 
-                    if (dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", (ushort)0x0075, RegisterType.TypeDescription_OCTET_STRING, ref this.Version))
+                    if (dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture("prime_pib", (ushort)0x0075, RegisterType.OctetString, ref this.Version))
                     {
                         ShowStatusText("Read prime_pib Version Success(Read Result=" + txprime_pib_Version.Text + ")", en_state.en_normal);
                     }
@@ -602,7 +602,7 @@ namespace SmartSet.Forms.Dcu
                         ShowStatusText("Set prime_pib Channel (Set Value=" + this.Channel + ")...", en_state.en_normal);
                         // A failed read leaves Channel null, or it comes from Import, and it is
                         // passed to the write as it is.
-                        if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", (ushort)0x8005, RegisterType.TypeDescription_OCTET_STRING, this.Channel, default(RegisterType)))
+                        if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("prime_pib", (ushort)0x8005, RegisterType.OctetString, this.Channel, default(RegisterType)))
                         {
                             ShowStatusText("Set prime_pib Channel Success(Set Value=" + this.Channel + ")", en_state.en_normal);
                         }

@@ -618,7 +618,7 @@ namespace SmartSet.Forms.Dcu
                 // Convert.ToUInt32 throws on text that is not a number. The catch in
                 // SetListenPortParameter turns that into a line in ErrorMessage.
                 ServerCycle.TimeOut =Convert.ToUInt32(listenport.PingTimeOut);
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ping_server", Melsazo.DLMS.RegisterType.r_struct,  Melsazo.DLMS.ServerCycle.ToXmlString(ServerCycle)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("ping_server", Melsazo.DLMS.RegisterType.Complex,  Melsazo.DLMS.ServerCycle.ToXmlString(ServerCycle)))
                 {
                     IsSucc = false;
                 }
@@ -639,7 +639,7 @@ namespace SmartSet.Forms.Dcu
                 Melsazo.DLMS.ServerCycle ServerCycle = new Melsazo.DLMS.ServerCycle();
                 ServerCycle.ServerAddress = Global.StringToOctetString(listenport.SNTPIPAddress);
                 ServerCycle.TimeOut = Convert.ToUInt32(listenport.SNTPTimeOut);
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("sntp_server", Melsazo.DLMS.RegisterType.r_struct, Melsazo.DLMS.ServerCycle.ToXmlString(ServerCycle)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("sntp_server", Melsazo.DLMS.RegisterType.Complex, Melsazo.DLMS.ServerCycle.ToXmlString(ServerCycle)))
                 {
                     IsSucc = false;
                 }
@@ -657,7 +657,7 @@ namespace SmartSet.Forms.Dcu
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.51.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 1;
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("wakeup_phone_number", Melsazo.DLMS.RegisterType.r_string, Global.StringToOctetString(listenport.WakeUpPhoneNumber)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("wakeup_phone_number", Melsazo.DLMS.RegisterType.VisibleString, Global.StringToOctetString(listenport.WakeUpPhoneNumber)))
                 {
                     IsSucc = false;
                 }
@@ -675,7 +675,7 @@ namespace SmartSet.Forms.Dcu
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.51.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 1;
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("use_peer_dns", Melsazo.DLMS.RegisterType.r_bool, listenport.UserPeerDns))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("use_peer_dns", Melsazo.DLMS.RegisterType.Bool, listenport.UserPeerDns))
                 {
                     IsSucc = false;
                 }

@@ -101,7 +101,7 @@ namespace SmartSet.Forms.Dcu
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 1;
                 // The text is sent as it was typed, with no format check. Any checking of the
                 // prefix happens on the device, and its rejection shows up through ResultMessage.
-                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("RFGW_IPv6_prefix", RegisterType.Char, Global.StringToOctetString(txRFGW_IPv6_prefix.Text));
+                result = dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("RFGW_IPv6_prefix", RegisterType.OctetString, Global.StringToOctetString(txRFGW_IPv6_prefix.Text));
                 if (result)  { ShowStatusText(strTip + "Success", en_state.en_normal); }
                 else { ShowStatusText(strTip + "Failed:" + dlmsOper.GetClassDLMS._classDLMS.ResultMessage, en_state.en_error); }
             }

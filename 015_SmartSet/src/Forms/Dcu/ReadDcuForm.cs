@@ -452,7 +452,7 @@ namespace SmartSet.Forms.Dcu
             didoStatusClass.oBis = didoStatusClass.OBIS = "0000600300FF";
             didoStatusClass.AttrIndex = 2;
             didoStatusClass.ClassID = 1;
-            didoStatusClass.registerType = RegisterType.平均需量寄存器;
+            didoStatusClass.registerType = RegisterType.LongUnsigned;
             //DO I d/O
             for (int i = 0; i < 2; i++)
             {

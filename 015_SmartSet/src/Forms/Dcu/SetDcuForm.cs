@@ -743,7 +743,7 @@ namespace SmartSet.Forms.Dcu
             statusCls.oBis = statusCls.OBIS = "0000600300FF";
             statusCls.AttrIndex = 0x02;
             statusCls.ClassID = 0x01;
-            statusCls.registerType = RegisterType.UINT8;
+            statusCls.registerType = RegisterType.Unsigned;
             // Two groups are built in order, Do first and then Di. The order fixes the bit offsets
             // below.
             for (int i = 0; i < 2; i++)

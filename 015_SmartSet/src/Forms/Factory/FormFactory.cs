@@ -498,11 +498,11 @@ namespace SmartSet.Forms.Factory
         {
             // These four locals only seed the ref arguments; Global.ParseXml overwrites whichever
             // parts the XML supplies, so a field the XML omits reaches LocalAuthProtClass as an
-            // empty string, 0 or RegisterType.NULL.
+            // empty string, 0 or RegisterType.Undefined.
             string str = "";
             ushort index = 0;
             byte att = 0;
-            RegisterType rt = RegisterType.NULL;
+            RegisterType rt = RegisterType.Undefined;
 
             // Parsing must finish before the constructor call because all four values flow
             // straight into it.

@@ -11,19 +11,19 @@ namespace SmartSet.Forms.Octopus03
         private BLL.DLMSOperator dlmsOper;
 
         #region item
-        private SmartSet.Forms.Read.DataItem CurrentA = new SmartSet.Forms.Read.DataItem("Current PhaseA", "1.0.31.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem CurrentB = new SmartSet.Forms.Read.DataItem("Current PhaseB", "1.0.51.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem CurrentC = new SmartSet.Forms.Read.DataItem("Current PhaseC", "1.0.71.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
+        private SmartSet.Forms.Read.DataItem CurrentA = new SmartSet.Forms.Read.DataItem("Current PhaseA", "1.0.31.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem CurrentB = new SmartSet.Forms.Read.DataItem("Current PhaseB", "1.0.51.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem CurrentC = new SmartSet.Forms.Read.DataItem("Current PhaseC", "1.0.71.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
-        private SmartSet.Forms.Read.DataItem VoltageA = new SmartSet.Forms.Read.DataItem("Voltage PhaseA", "1.0.32.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem VoltageB = new SmartSet.Forms.Read.DataItem("Voltage PhaseB", "1.0.52.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem VoltageC = new SmartSet.Forms.Read.DataItem("Voltage PhaseC", "1.0.72.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
+        private SmartSet.Forms.Read.DataItem VoltageA = new SmartSet.Forms.Read.DataItem("Voltage PhaseA", "1.0.32.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem VoltageB = new SmartSet.Forms.Read.DataItem("Voltage PhaseB", "1.0.52.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem VoltageC = new SmartSet.Forms.Read.DataItem("Voltage PhaseC", "1.0.72.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
-        private SmartSet.Forms.Read.DataItem AngleofUba = new SmartSet.Forms.Read.DataItem("Angle of U(b)-U(a)", "1.0.81.7.1.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem AngleofUca = new SmartSet.Forms.Read.DataItem("Angle of U(c)-U(a)", "1.0.81.7.2.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem AngleofIaUa = new SmartSet.Forms.Read.DataItem("Angle of U(a)-I(a)", "1.0.81.7.40.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem AngleofIbUb = new SmartSet.Forms.Read.DataItem("Angle of U(b)-I(b)", "1.0.81.7.51.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
-        private SmartSet.Forms.Read.DataItem AngleofIcUc = new SmartSet.Forms.Read.DataItem("Angle of U(c)-I(c)", "1.0.81.7.62.255", 3, 2, Melsazo.DLMS.RegisterType.ENELMETER_typeCurrentL1, "--");
+        private SmartSet.Forms.Read.DataItem AngleofUba = new SmartSet.Forms.Read.DataItem("Angle of U(b)-U(a)", "1.0.81.7.1.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem AngleofUca = new SmartSet.Forms.Read.DataItem("Angle of U(c)-U(a)", "1.0.81.7.2.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem AngleofIaUa = new SmartSet.Forms.Read.DataItem("Angle of U(a)-I(a)", "1.0.81.7.40.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem AngleofIbUb = new SmartSet.Forms.Read.DataItem("Angle of U(b)-I(b)", "1.0.81.7.51.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private SmartSet.Forms.Read.DataItem AngleofIcUc = new SmartSet.Forms.Read.DataItem("Angle of U(c)-I(c)", "1.0.81.7.62.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
         #endregion
 
         /// <summary>

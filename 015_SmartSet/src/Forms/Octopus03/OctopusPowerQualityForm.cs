@@ -13,17 +13,17 @@ namespace SmartSet.Forms.Octopus03
         /// All items start with the result "--", which GetDataitemValue and ShowStatusText treat as
         /// "no value".
         /// </summary>
-        DataItem CurrentA = new DataItem("Current PhaseA", "1.0.31.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem CurrentB = new DataItem("Current PhaseB", "1.0.51.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem CurrentC = new DataItem("Current PhaseC", "1.0.71.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem VoltageA = new DataItem("Voltage PhaseA", "1.0.32.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem VoltageB = new DataItem("Voltage PhaseB", "1.0.52.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem VoltageC = new DataItem("Voltage PhaseC", "1.0.72.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem AngleofUba = new DataItem("Angle of U(b)-U(a)", "1.0.81.7.1.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem AngleofUca = new DataItem("Angle of U(c)-U(a)", "1.0.81.7.2.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem AngleofIaUa = new DataItem("Angle of I(a)-U(a)", "1.0.81.7.4.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem AngleofIbUb = new DataItem("Angle of I(b)-U(b)", "1.0.81.7.15.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
-        DataItem AngleofIcUc = new DataItem("Angle of I(c)-U(c)", "1.0.81.7.26.255", 3, 2, Melsazo.DLMS.RegisterType.LOAD_PROFILE, "--");
+        DataItem CurrentA = new DataItem("Current PhaseA", "1.0.31.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem CurrentB = new DataItem("Current PhaseB", "1.0.51.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem CurrentC = new DataItem("Current PhaseC", "1.0.71.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem VoltageA = new DataItem("Voltage PhaseA", "1.0.32.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem VoltageB = new DataItem("Voltage PhaseB", "1.0.52.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem VoltageC = new DataItem("Voltage PhaseC", "1.0.72.7.0.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem AngleofUba = new DataItem("Angle of U(b)-U(a)", "1.0.81.7.1.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem AngleofUca = new DataItem("Angle of U(c)-U(a)", "1.0.81.7.2.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem AngleofIaUa = new DataItem("Angle of I(a)-U(a)", "1.0.81.7.4.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem AngleofIbUb = new DataItem("Angle of I(b)-U(b)", "1.0.81.7.15.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        DataItem AngleofIcUc = new DataItem("Angle of I(c)-U(c)", "1.0.81.7.26.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
         public OctopusPowerQualityForm(BLL.DLMSOperator dlmsoper)
         {

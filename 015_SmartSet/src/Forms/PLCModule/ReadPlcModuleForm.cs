@@ -110,7 +110,7 @@ namespace SmartSet.Forms.PLCModule
             {
                 // The firmware version view is a generic register tab built for this single data
                 // item.
-                softwareVersionForm = new SetRegisterTabForm(dlmsOper, new DataItem("Firmware version", "1.0.0.2.0.255", 1, 2, Melsazo.DLMS.RegisterType.CRITICAL_EVENT, "--"));
+                softwareVersionForm = new SetRegisterTabForm(dlmsOper, new DataItem("Firmware version", "1.0.0.2.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--"));
                 SetForm(softwareVersionForm);
             }
         }

@@ -115,7 +115,7 @@ namespace SmartSet.Forms.PLCModule
                 cmnlist.dataItemList = new List<DataItem>();
                 // This form is built from a single inline DataItem, not from meterObjects, so it
                 // opens even when meterObjects is null.
-                DataItem d = new DataItem("Communication Type (0 - PLC, 1 - RS485)", "1.0.1.2.0.255", 1, 2, RegisterType.TYPING, "");
+                DataItem d = new DataItem("Communication Type (0 - PLC, 1 - RS485)", "1.0.1.2.0.255", 1, 2, RegisterType.Undefined, "");
                 d.lstEnumInfo = new List<KeyValuePair<int, string>>();
                 // The enum keys are the values written to the meter: 0 selects PLC and 1 selects
                 // RS485.
@@ -166,7 +166,7 @@ namespace SmartSet.Forms.PLCModule
         {
             // The IHD pairing item is defined inline, so this form does not depend on
             // meterObjects.
-            iHDPairingForm = new IHDPairingForm(new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.STRING, "--"), dlmsOper);
+            iHDPairingForm = new IHDPairingForm(new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.VisibleString, "--"), dlmsOper);
             SetForm(iHDPairingForm);
         }
 

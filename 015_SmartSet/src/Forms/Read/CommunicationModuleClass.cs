@@ -10,9 +10,9 @@ namespace SmartSet.Forms.Read
     public class CommunicationModuleClass : BaseClass
     {
         BaseClass meterBasicStatus;
-        public DataItem cmCSN = new DataItem("CSN", "0000600107FF", 1, 2, Melsazo.DLMS.RegisterType.q_null, "--");
-        public DataItem cmMSN = new DataItem("MSN", "0000600108FF", 1, 2, Melsazo.DLMS.RegisterType.q_null, "--");
-        public DataItem cmType = new DataItem("CM type", "000060010AFF", 1, 2, Melsazo.DLMS.RegisterType.q_null, "--");
+        public DataItem cmCSN = new DataItem("CSN", "0000600107FF", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        public DataItem cmMSN = new DataItem("MSN", "0000600108FF", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        public DataItem cmType = new DataItem("CM type", "000060010AFF", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
         List<DataItem> itemList = new List<DataItem>();
         public CommunicationModuleClass(BaseClass meterbasicstatus)

@@ -1851,19 +1851,19 @@ namespace SmartSet.Forms.Read
                             {
                                 // If a conversion throws, RegisterType picks a wider conversion
                                 // instead.
-                                if (this.RegisterType== RegisterType.Unsigned8)
+                                if (this.RegisterType== RegisterType.Unsigned)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt32(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Unsigned16)
+                                else if (this.RegisterType == RegisterType.LongUnsigned)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt64(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Signed16)
+                                else if (this.RegisterType == RegisterType.Long)
                                 {
                                     Result = ResultNoUnit = Convert.ToInt64(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Signed32)
+                                else if (this.RegisterType == RegisterType.DoubleLong)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt64(value).ToString();
                                 }

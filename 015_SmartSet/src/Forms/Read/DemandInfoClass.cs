@@ -18,29 +18,29 @@ namespace SmartSet.Forms.Read
 
 		#region to Read
 		// Maximum Demand Registers
-		public DataItem MaxDmd_Reg1_ActiveEnergyImport_A = new DataItem("Maximum Demand Register 1 - Active energy import (+A)", "1.0.1.6.0.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg2_ActiveEnergyImport_AR1 = new DataItem("Maximum Demand Register 2 - Active energy import (+A) - rate 1", "1.0.1.6.1.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg3_ActiveEnergyImport_AR2 = new DataItem("Maximum Demand Register 3 - Active energy import (+A) - rate 2", "1.0.1.6.2.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg4_ActiveEnergyImport_AR3 = new DataItem("Maximum Demand Register 4 - Active energy import (+A) - rate 3", "1.0.1.6.3.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg5_ActiveEnergyImport_AR4 = new DataItem("Maximum Demand Register 5 - Active energy import (+A) - rate 4", "1.0.1.6.4.255", 4, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem MaxDmd_Reg1_ActiveEnergyImport_A = new DataItem("Maximum Demand Register 1 - Active energy import (+A)", "1.0.1.6.0.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg2_ActiveEnergyImport_AR1 = new DataItem("Maximum Demand Register 2 - Active energy import (+A) - rate 1", "1.0.1.6.1.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg3_ActiveEnergyImport_AR2 = new DataItem("Maximum Demand Register 3 - Active energy import (+A) - rate 2", "1.0.1.6.2.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg4_ActiveEnergyImport_AR3 = new DataItem("Maximum Demand Register 4 - Active energy import (+A) - rate 3", "1.0.1.6.3.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg5_ActiveEnergyImport_AR4 = new DataItem("Maximum Demand Register 5 - Active energy import (+A) - rate 4", "1.0.1.6.4.255", 4, 0, RegisterType.Undefined, "--");
 
-		public DataItem MaxDmd_Reg6_ActiveEnergyExport_A = new DataItem("Maximum Demand Register 6 - Active energy export (−A)", "1.0.2.6.0.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg7_ActiveEnergyExport_AR1 = new DataItem("Maximum Demand Register 7 - Active energy export (−A) - rate 1", "1.0.2.6.1.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg8_ActiveEnergyExport_AR2 = new DataItem("Maximum Demand Register 8 - Active energy export (−A) - rate 2", "1.0.2.6.2.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg9_ActiveEnergyExport_AR3 = new DataItem("Maximum Demand Register 9 - Active energy export (−A) - rate 3", "1.0.2.6.3.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg10_ActiveEnergyExport_AR4 = new DataItem("Maximum Demand Register 10 - Active energy export (−A) - rate 4", "1.0.2.6.4.255", 4, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem MaxDmd_Reg6_ActiveEnergyExport_A = new DataItem("Maximum Demand Register 6 - Active energy export (−A)", "1.0.2.6.0.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg7_ActiveEnergyExport_AR1 = new DataItem("Maximum Demand Register 7 - Active energy export (−A) - rate 1", "1.0.2.6.1.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg8_ActiveEnergyExport_AR2 = new DataItem("Maximum Demand Register 8 - Active energy export (−A) - rate 2", "1.0.2.6.2.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg9_ActiveEnergyExport_AR3 = new DataItem("Maximum Demand Register 9 - Active energy export (−A) - rate 3", "1.0.2.6.3.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg10_ActiveEnergyExport_AR4 = new DataItem("Maximum Demand Register 10 - Active energy export (−A) - rate 4", "1.0.2.6.4.255", 4, 0, RegisterType.Undefined, "--");
 
-		public DataItem MaxDmd_Reg11_RActiveEnergyImport_R = new DataItem("Maximum Demand Register 11 - Reactive energy import (+R)", "1.0.3.6.0.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg12_RActiveEnergyImport_RR1 = new DataItem("Maximum Demand Register 12 - Reactive energy import (+R) - rate 1", "1.0.3.6.1.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg13_RActiveEnergyImport_RR2 = new DataItem("Maximum Demand Register 13 - Reactive energy import (+R) - rate 2", "1.0.3.6.2.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg14_RActiveEnergyImport_RR3 = new DataItem("Maximum Demand Register 14 - Reactive energy import (+R) - rate 3", "1.0.3.6.3.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg15_RActiveEnergyImport_RR4 = new DataItem("Maximum Demand Register 15 - Reactive energy import (+R) - rate 4", "1.0.3.6.4.255", 4, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem MaxDmd_Reg11_RActiveEnergyImport_R = new DataItem("Maximum Demand Register 11 - Reactive energy import (+R)", "1.0.3.6.0.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg12_RActiveEnergyImport_RR1 = new DataItem("Maximum Demand Register 12 - Reactive energy import (+R) - rate 1", "1.0.3.6.1.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg13_RActiveEnergyImport_RR2 = new DataItem("Maximum Demand Register 13 - Reactive energy import (+R) - rate 2", "1.0.3.6.2.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg14_RActiveEnergyImport_RR3 = new DataItem("Maximum Demand Register 14 - Reactive energy import (+R) - rate 3", "1.0.3.6.3.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg15_RActiveEnergyImport_RR4 = new DataItem("Maximum Demand Register 15 - Reactive energy import (+R) - rate 4", "1.0.3.6.4.255", 4, 0, RegisterType.Undefined, "--");
 
-		public DataItem MaxDmd_Reg16_RActiveEnergyExport_R = new DataItem("Maximum Demand Register 16 - Reactive energy export (-R)", "1.0.4.6.0.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg17_RActiveEnergyExport_RR1 = new DataItem("Maximum Demand Register 17 - Reactive energy export (-R) - rate 1", "1.0.4.6.1.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg18_RActiveEnergyExport_RR2 = new DataItem("Maximum Demand Register 18 - Reactive energy export (-R) - rate 2", "1.0.4.6.2.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg19_RActiveEnergyExport_RR3 = new DataItem("Maximum Demand Register 19 - Reactive energy export (-R) - rate 3", "1.0.4.6.3.255", 4, 0, RegisterType.TotalofAllPhases, "--");
-		public DataItem MaxDmd_Reg20_RActiveEnergyExport_RR4 = new DataItem("Maximum Demand Register 20 - Reactive energy export (-R) - rate 4", "1.0.4.6.4.255", 4, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem MaxDmd_Reg16_RActiveEnergyExport_R = new DataItem("Maximum Demand Register 16 - Reactive energy export (-R)", "1.0.4.6.0.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg17_RActiveEnergyExport_RR1 = new DataItem("Maximum Demand Register 17 - Reactive energy export (-R) - rate 1", "1.0.4.6.1.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg18_RActiveEnergyExport_RR2 = new DataItem("Maximum Demand Register 18 - Reactive energy export (-R) - rate 2", "1.0.4.6.2.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg19_RActiveEnergyExport_RR3 = new DataItem("Maximum Demand Register 19 - Reactive energy export (-R) - rate 3", "1.0.4.6.3.255", 4, 0, RegisterType.Undefined, "--");
+		public DataItem MaxDmd_Reg20_RActiveEnergyExport_RR4 = new DataItem("Maximum Demand Register 20 - Reactive energy export (-R) - rate 4", "1.0.4.6.4.255", 4, 0, RegisterType.Undefined, "--");
 
 		private List<DataItem> ItemList = new List<DataItem>();
 		private List<DemandMaxItem> DemandMaxList = new List<DemandMaxItem>();
@@ -151,13 +151,13 @@ namespace SmartSet.Forms.Read
 
 		#region to Read
 		// Current Average Demand Registers
-		public DataItem Dmd_Reg1_ActiveEnergyImport_A = new DataItem("Demand Register 1 - Active energy import (+A)", "1.0.1.4.0.255", 5, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem Dmd_Reg1_ActiveEnergyImport_A = new DataItem("Demand Register 1 - Active energy import (+A)", "1.0.1.4.0.255", 5, 0, RegisterType.Undefined, "--");
 
-		public DataItem Dmd_Reg2_ActiveEnergyExport_A = new DataItem("Demand Register 2 - Active energy export (−A)", "1.0.2.4.0.255", 5, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem Dmd_Reg2_ActiveEnergyExport_A = new DataItem("Demand Register 2 - Active energy export (−A)", "1.0.2.4.0.255", 5, 0, RegisterType.Undefined, "--");
 
-		public DataItem Dmd_Reg3_ActiveEnergyImport_R = new DataItem("Demand Register 3 - Reactive energy import (+R)", "1.0.3.4.0.255", 5, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem Dmd_Reg3_ActiveEnergyImport_R = new DataItem("Demand Register 3 - Reactive energy import (+R)", "1.0.3.4.0.255", 5, 0, RegisterType.Undefined, "--");
 
-		public DataItem Dmd_Reg4_ActiveEnergyExport_R = new DataItem("Demand Register 4 - Reactive energy export (-R)", "1.0.4.4.0.255", 5, 0, RegisterType.TotalofAllPhases, "--");
+		public DataItem Dmd_Reg4_ActiveEnergyExport_R = new DataItem("Demand Register 4 - Reactive energy export (-R)", "1.0.4.4.0.255", 5, 0, RegisterType.Undefined, "--");
 
 		private List<DataItem> ItemList = new List<DataItem>();
 		private List<DemandItem> DemandList = new List<DemandItem>();

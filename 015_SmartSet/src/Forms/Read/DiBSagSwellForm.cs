@@ -26,60 +26,60 @@ namespace SmartSet.Forms.Read
         /// last argument is assumed to be what Result shows until a read replaces it, so the chart
         /// can draw before any read.
         /// </summary>
-        private DataItem referVoltage = new DataItem("", "1.0.0.6.4.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "220");
-        private DataItem thresholdForVoltageSag1 = new DataItem("", "1.0.12.31.1.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "10%");
-        private DataItem thresholdForVoltageSag2 = new DataItem("", "1.0.12.31.2.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "15%");
-        private DataItem thresholdForVoltageSwell1 = new DataItem("", "1.0.12.35.1.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "10%");
-        private DataItem thresholdForVoltageSwell2 = new DataItem("", "1.0.12.35.2.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "15%");
-        private DataItem timeThresholdForVoltageSag1 = new DataItem("", "1.0.12.43.1.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "1S");
-        private DataItem timeThresholdForVoltageSag2 = new DataItem("", "1.0.12.43.2.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "3S");
-        private DataItem timeThresholdForVoltageSag3 = new DataItem("", "1.0.12.43.3.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "20S");
-        private DataItem timeThresholdForVoltageSag4 = new DataItem("", "1.0.12.43.4.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "60S");
-        private DataItem timeThresholdForVoltageSwell1 = new DataItem("", "1.0.12.44.1.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "1S");
-        private DataItem timeThresholdForVoltageSwell2 = new DataItem("", "1.0.12.44.2.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "3S");
-        private DataItem timeThresholdForVoltageSwell3 = new DataItem("", "1.0.12.44.3.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "20S");
-        private DataItem timeThresholdForVoltageSwell4 = new DataItem("", "1.0.12.44.4.255", 3, 2, Melsazo.DLMS.RegisterType.Void, "60S");
+        private DataItem referVoltage = new DataItem("", "1.0.0.6.4.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "220");
+        private DataItem thresholdForVoltageSag1 = new DataItem("", "1.0.12.31.1.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "10%");
+        private DataItem thresholdForVoltageSag2 = new DataItem("", "1.0.12.31.2.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "15%");
+        private DataItem thresholdForVoltageSwell1 = new DataItem("", "1.0.12.35.1.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "10%");
+        private DataItem thresholdForVoltageSwell2 = new DataItem("", "1.0.12.35.2.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "15%");
+        private DataItem timeThresholdForVoltageSag1 = new DataItem("", "1.0.12.43.1.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "1S");
+        private DataItem timeThresholdForVoltageSag2 = new DataItem("", "1.0.12.43.2.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "3S");
+        private DataItem timeThresholdForVoltageSag3 = new DataItem("", "1.0.12.43.3.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "20S");
+        private DataItem timeThresholdForVoltageSag4 = new DataItem("", "1.0.12.43.4.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "60S");
+        private DataItem timeThresholdForVoltageSwell1 = new DataItem("", "1.0.12.44.1.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "1S");
+        private DataItem timeThresholdForVoltageSwell2 = new DataItem("", "1.0.12.44.2.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "3S");
+        private DataItem timeThresholdForVoltageSwell3 = new DataItem("", "1.0.12.44.3.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "20S");
+        private DataItem timeThresholdForVoltageSwell4 = new DataItem("", "1.0.12.44.4.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "60S");
         /// <summary>
         /// Per-phase counters use class id 1, while the settings above use class id 3. The second
         /// OBIS group picks the phase (32 for L1, 52 for L2, 72 for L3), and the fifth group runs 0
         /// to 5 over the six counter slots.
         /// </summary>
-        private DataItem numberOfVoltageSagL1_1 = new DataItem("", "1.0.32.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL1_2 = new DataItem("", "1.0.32.32.1.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL1_3 = new DataItem("", "1.0.32.32.2.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL1_4 = new DataItem("", "1.0.32.32.3.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL1_5 = new DataItem("", "1.0.32.32.4.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL1_6 = new DataItem("", "1.0.32.32.5.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL1_1 = new DataItem("", "1.0.32.36.0.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL1_2 = new DataItem("", "1.0.32.36.1.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL1_3 = new DataItem("", "1.0.32.36.2.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL1_4 = new DataItem("", "1.0.32.36.3.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL1_5 = new DataItem("", "1.0.32.36.4.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL1_6 = new DataItem("", "1.0.32.36.5.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL2_1 = new DataItem("", "1.0.52.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL2_2 = new DataItem("", "1.0.52.32.1.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL2_3 = new DataItem("", "1.0.52.32.2.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL2_4 = new DataItem("", "1.0.52.32.3.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL2_5 = new DataItem("", "1.0.52.32.4.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL2_6 = new DataItem("", "1.0.52.32.5.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL2_1 = new DataItem("", "1.0.52.36.0.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL2_2 = new DataItem("", "1.0.52.36.1.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL2_3 = new DataItem("", "1.0.52.36.2.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL2_4 = new DataItem("", "1.0.52.36.3.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL2_5 = new DataItem("", "1.0.52.36.4.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL2_6 = new DataItem("", "1.0.52.36.5.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL3_1 = new DataItem("", "1.0.72.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL3_2 = new DataItem("", "1.0.72.32.1.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL3_3 = new DataItem("", "1.0.72.32.2.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL3_4 = new DataItem("", "1.0.72.32.3.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL3_5 = new DataItem("", "1.0.72.32.4.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSagL3_6 = new DataItem("", "1.0.72.32.5.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL3_1 = new DataItem("", "1.0.72.36.0.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL3_2 = new DataItem("", "1.0.72.36.1.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL3_3 = new DataItem("", "1.0.72.36.2.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL3_4 = new DataItem("", "1.0.72.36.3.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL3_5 = new DataItem("", "1.0.72.36.4.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
-        private DataItem numberOfVoltageSwellL3_6 = new DataItem("", "1.0.72.36.5.255", 1, 2, Melsazo.DLMS.RegisterType.Void, "--");
+        private DataItem numberOfVoltageSagL1_1 = new DataItem("", "1.0.32.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL1_2 = new DataItem("", "1.0.32.32.1.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL1_3 = new DataItem("", "1.0.32.32.2.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL1_4 = new DataItem("", "1.0.32.32.3.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL1_5 = new DataItem("", "1.0.32.32.4.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL1_6 = new DataItem("", "1.0.32.32.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL1_1 = new DataItem("", "1.0.32.36.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL1_2 = new DataItem("", "1.0.32.36.1.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL1_3 = new DataItem("", "1.0.32.36.2.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL1_4 = new DataItem("", "1.0.32.36.3.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL1_5 = new DataItem("", "1.0.32.36.4.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL1_6 = new DataItem("", "1.0.32.36.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL2_1 = new DataItem("", "1.0.52.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL2_2 = new DataItem("", "1.0.52.32.1.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL2_3 = new DataItem("", "1.0.52.32.2.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL2_4 = new DataItem("", "1.0.52.32.3.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL2_5 = new DataItem("", "1.0.52.32.4.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL2_6 = new DataItem("", "1.0.52.32.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL2_1 = new DataItem("", "1.0.52.36.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL2_2 = new DataItem("", "1.0.52.36.1.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL2_3 = new DataItem("", "1.0.52.36.2.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL2_4 = new DataItem("", "1.0.52.36.3.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL2_5 = new DataItem("", "1.0.52.36.4.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL2_6 = new DataItem("", "1.0.52.36.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL3_1 = new DataItem("", "1.0.72.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL3_2 = new DataItem("", "1.0.72.32.1.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL3_3 = new DataItem("", "1.0.72.32.2.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL3_4 = new DataItem("", "1.0.72.32.3.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL3_5 = new DataItem("", "1.0.72.32.4.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSagL3_6 = new DataItem("", "1.0.72.32.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL3_1 = new DataItem("", "1.0.72.36.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL3_2 = new DataItem("", "1.0.72.36.1.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL3_3 = new DataItem("", "1.0.72.36.2.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL3_4 = new DataItem("", "1.0.72.36.3.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL3_5 = new DataItem("", "1.0.72.36.4.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
+        private DataItem numberOfVoltageSwellL3_6 = new DataItem("", "1.0.72.36.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
         /// <summary>
         /// Filled once in the constructor and read in that order by btn_read_Click; the paint

@@ -18,52 +18,52 @@ namespace SmartSet.Forms.Read
         private DataItem mbusChannel2ProfileStatus = new DataItem("AMR Profile Status Code M-Bus channel 2", "0.2.96.10.3.255", 1, 2, RegisterType.Enum, "--");
         private DataItem mbusChannel3ProfileStatus = new DataItem("AMR Profile Status Code M-Bus channel 3", "0.3.96.10.3.255", 1, 2, RegisterType.Enum, "--");
         private DataItem mbusChannel4ProfileStatus = new DataItem("AMR Profile Status Code M-Bus channel 4", "0.4.96.10.3.255", 1, 2, RegisterType.Enum, "--");
-        private DataItem deviceID1 = new DataItem("Device ID 1", "0.1.96.1.0.255", 1, 2, RegisterType.Void, "--");
-        private DataItem deviceID2 = new DataItem("Device ID 2", "0.2.96.1.0.255", 1, 2, RegisterType.Void, "--");
-        private DataItem deviceID3 = new DataItem("Device ID 3", "0.3.96.1.0.255", 1, 2, RegisterType.Void, "--");
-        private DataItem deviceID4 = new DataItem("Device ID 4", "0.4.96.1.0.255", 1, 2, RegisterType.Void, "--");
+        private DataItem deviceID1 = new DataItem("Device ID 1", "0.1.96.1.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem deviceID2 = new DataItem("Device ID 2", "0.2.96.1.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem deviceID3 = new DataItem("Device ID 3", "0.3.96.1.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem deviceID4 = new DataItem("Device ID 4", "0.4.96.1.0.255", 1, 2, RegisterType.Undefined, "--");
         /// <summary>
         /// Each M-Bus master value object is read as several attributes of one logical name: 2
         /// gives the value, 3 the scaler/unit, 4 the status and 5 the capture time. The _1 objects
         /// have no scaler/unit item, so only the _2 objects (ItemList2) include one.
         /// </summary>
         private DataItem mbusMaster1 = new DataItem("M-Bus Master Value 1_1", "0.1.24.2.1.255", 4,2, RegisterType.Unsigned, "--");
-        public DataItem mbusMaster1Status = new DataItem("M-Bus Master Value 1_1 Status", "0.1.24.2.1.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster1CaptureTime = new DataItem("M-Bus Master Value 1_1 Capture Time", "0.1.24.2.1.255", 4, 5, RegisterType.Void, "--");
-        private DataItem mbusMaster2 = new DataItem("M-Bus Master Value 1_2", "0.1.24.2.2.255", 4, 2, RegisterType.Void, "--");
-        public DataItem mbusMaster2ScalerUnit = new DataItem("M-Bus Master 1_2 Scaler(Unit)", "0.1.24.2.2.255", 4, 3, RegisterType.ScalerUnit, "--");
-        public DataItem mbusMaster2Status = new DataItem("M-Bus Master Value 1_2 Status", "0.1.24.2.2.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster2CaptureTime = new DataItem("M-Bus Master Value 1_2 Capture Time", "0.1.24.2.2.255", 4, 5, RegisterType.Void, "--");
+        public DataItem mbusMaster1Status = new DataItem("M-Bus Master Value 1_1 Status", "0.1.24.2.1.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster1CaptureTime = new DataItem("M-Bus Master Value 1_1 Capture Time", "0.1.24.2.1.255", 4, 5, RegisterType.Undefined, "--");
+        private DataItem mbusMaster2 = new DataItem("M-Bus Master Value 1_2", "0.1.24.2.2.255", 4, 2, RegisterType.Undefined, "--");
+        public DataItem mbusMaster2ScalerUnit = new DataItem("M-Bus Master 1_2 Scaler(Unit)", "0.1.24.2.2.255", 4, 3, RegisterType.Undefined, "--");
+        public DataItem mbusMaster2Status = new DataItem("M-Bus Master Value 1_2 Status", "0.1.24.2.2.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster2CaptureTime = new DataItem("M-Bus Master Value 1_2 Capture Time", "0.1.24.2.2.255", 4, 5, RegisterType.Undefined, "--");
         private DataItem mbusMaster5 = new DataItem("M-Bus Master Value 2_1", "0.2.24.2.1.255", 4, 2, RegisterType.Unsigned, "--");
-        public DataItem mbusMaster5Status = new DataItem("M-Bus Master Value 2_1 Status", "0.2.24.2.1.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster5CaptureTime = new DataItem("M-Bus Master Value 2_1 Capture Time", "0.2.24.2.1.255", 4, 5, RegisterType.Void, "--");
-        private DataItem mbusMaster6 = new DataItem("M-Bus Master Value 2_2", "0.2.24.2.2.255", 4, 2, RegisterType.Void, "--");
-        public DataItem mbusMaster6ScalerUnit = new DataItem("M-Bus Master 2_2 Scaler(Unit)", "0.2.24.2.2.255", 4, 3, RegisterType.ScalerUnit, "--");
-        public DataItem mbusMaster6Status = new DataItem("M-Bus Master Value 2_2 Status", "0.2.24.2.2.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster6CaptureTime = new DataItem("M-Bus Master Value 2_2 Capture Time", "0.2.24.2.2.255", 4, 5, RegisterType.Void, "--");
+        public DataItem mbusMaster5Status = new DataItem("M-Bus Master Value 2_1 Status", "0.2.24.2.1.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster5CaptureTime = new DataItem("M-Bus Master Value 2_1 Capture Time", "0.2.24.2.1.255", 4, 5, RegisterType.Undefined, "--");
+        private DataItem mbusMaster6 = new DataItem("M-Bus Master Value 2_2", "0.2.24.2.2.255", 4, 2, RegisterType.Undefined, "--");
+        public DataItem mbusMaster6ScalerUnit = new DataItem("M-Bus Master 2_2 Scaler(Unit)", "0.2.24.2.2.255", 4, 3, RegisterType.Undefined, "--");
+        public DataItem mbusMaster6Status = new DataItem("M-Bus Master Value 2_2 Status", "0.2.24.2.2.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster6CaptureTime = new DataItem("M-Bus Master Value 2_2 Capture Time", "0.2.24.2.2.255", 4, 5, RegisterType.Undefined, "--");
         private DataItem mbusMaster9 = new DataItem("M-Bus Master Value 3_1", "0.3.24.2.1.255", 4, 2, RegisterType.Unsigned, "--");
-        public DataItem mbusMaster9Status = new DataItem("M-Bus Master Value 3_1 Status", "0.3.24.2.1.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster9CaptureTime = new DataItem("M-Bus Master Value 3_1 Capture Time", "0.3.24.2.1.255", 4, 5, RegisterType.Void, "--");
-        private DataItem mbusMaster10 = new DataItem("M-Bus Master Value 3_2", "0.3.24.2.2.255", 4, 2, RegisterType.Void, "--");
-        public DataItem mbusMaster10ScalerUnit = new DataItem("M-Bus Master Value 3_2 Scaler(Unit)", "0.3.24.2.2.255", 4, 3, RegisterType.ScalerUnit, "--");
-        public DataItem mbusMaster10Status = new DataItem("M-Bus Master Value 3_2 Status", "0.3.24.2.2.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster10CaptureTime = new DataItem("M-Bus Master Value 3_2 Capture Time", "0.3.24.2.2.255", 4, 5, RegisterType.Void, "--");
+        public DataItem mbusMaster9Status = new DataItem("M-Bus Master Value 3_1 Status", "0.3.24.2.1.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster9CaptureTime = new DataItem("M-Bus Master Value 3_1 Capture Time", "0.3.24.2.1.255", 4, 5, RegisterType.Undefined, "--");
+        private DataItem mbusMaster10 = new DataItem("M-Bus Master Value 3_2", "0.3.24.2.2.255", 4, 2, RegisterType.Undefined, "--");
+        public DataItem mbusMaster10ScalerUnit = new DataItem("M-Bus Master Value 3_2 Scaler(Unit)", "0.3.24.2.2.255", 4, 3, RegisterType.Undefined, "--");
+        public DataItem mbusMaster10Status = new DataItem("M-Bus Master Value 3_2 Status", "0.3.24.2.2.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster10CaptureTime = new DataItem("M-Bus Master Value 3_2 Capture Time", "0.3.24.2.2.255", 4, 5, RegisterType.Undefined, "--");
         private DataItem mbusMaster13 = new DataItem("M-Bus Master Value 4_1", "0.4.24.2.1.255", 4, 2, RegisterType.Unsigned, "--");
-        public DataItem mbusMaster13Status = new DataItem("M-Bus Master Value 4_1 Status", "0.4.24.2.1.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster13CaptureTime = new DataItem("M-Bus Master Value 4_1 Capture Time", "0.4.24.2.1.255", 4, 5, RegisterType.Void, "--");
-        private DataItem mbusMaster14 = new DataItem("M-Bus Master Value 4_2", "0.4.24.2.2.255", 4, 2, RegisterType.Void, "--");
-        public DataItem mbusMaster14ScalerUnit = new DataItem("M-Bus Master 4_2 Scaler(Unit)", "0.4.24.2.2.255", 4, 3, RegisterType.ScalerUnit, "--");
-        public DataItem mbusMaster14Status = new DataItem("M-Bus Master Value 4_2 Status", "0.4.24.2.2.255", 4, 4, RegisterType.Void, "--");
-        public DataItem mbusMaster14CaptureTime = new DataItem("M-Bus Master Value 4_2 Capture Time", "0.4.24.2.2.255", 4, 5, RegisterType.Void, "--");
+        public DataItem mbusMaster13Status = new DataItem("M-Bus Master Value 4_1 Status", "0.4.24.2.1.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster13CaptureTime = new DataItem("M-Bus Master Value 4_1 Capture Time", "0.4.24.2.1.255", 4, 5, RegisterType.Undefined, "--");
+        private DataItem mbusMaster14 = new DataItem("M-Bus Master Value 4_2", "0.4.24.2.2.255", 4, 2, RegisterType.Undefined, "--");
+        public DataItem mbusMaster14ScalerUnit = new DataItem("M-Bus Master 4_2 Scaler(Unit)", "0.4.24.2.2.255", 4, 3, RegisterType.Undefined, "--");
+        public DataItem mbusMaster14Status = new DataItem("M-Bus Master Value 4_2 Status", "0.4.24.2.2.255", 4, 4, RegisterType.Undefined, "--");
+        public DataItem mbusMaster14CaptureTime = new DataItem("M-Bus Master Value 4_2 Capture Time", "0.4.24.2.2.255", 4, 5, RegisterType.Undefined, "--");
         /// <summary>
         /// The M-Bus logs are declared here but are in neither list, so Read and ReadMBus2 never
         /// fetch them.
         /// </summary>
-        public DataItem MBusEventLog = new DataItem("M-Bus event log", "0.0.96.11.3.255", 1, 2, RegisterType.ScalerUnit, "--");
-        public DataItem MBusControlLog1 = new DataItem("M-Bus control log 1", "0.1.96.11.4.255", 1, 2, RegisterType.ScalerUnit, "--");
-        public DataItem MBusControlLog2 = new DataItem("M-Bus control log 2", "0.2.96.11.4.255", 1, 2, RegisterType.ScalerUnit, "--");
-        public DataItem MBusControlLog3 = new DataItem("M-Bus control log 3", "0.3.96.11.4.255", 1, 2, RegisterType.ScalerUnit, "--");
-        public DataItem MBusControlLog4 = new DataItem("M-Bus control log 4", "0.4.96.11.4.255", 1, 2, RegisterType.ScalerUnit, "--");
+        public DataItem MBusEventLog = new DataItem("M-Bus event log", "0.0.96.11.3.255", 1, 2, RegisterType.Undefined, "--");
+        public DataItem MBusControlLog1 = new DataItem("M-Bus control log 1", "0.1.96.11.4.255", 1, 2, RegisterType.Undefined, "--");
+        public DataItem MBusControlLog2 = new DataItem("M-Bus control log 2", "0.2.96.11.4.255", 1, 2, RegisterType.Undefined, "--");
+        public DataItem MBusControlLog3 = new DataItem("M-Bus control log 3", "0.3.96.11.4.255", 1, 2, RegisterType.Undefined, "--");
+        public DataItem MBusControlLog4 = new DataItem("M-Bus control log 4", "0.4.96.11.4.255", 1, 2, RegisterType.Undefined, "--");
         #endregion
 
         private List<DataItem> ItemList = new List<DataItem>();

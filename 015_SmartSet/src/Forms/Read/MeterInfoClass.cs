@@ -15,24 +15,24 @@ namespace SmartSet.Forms.Read
         #region instance vars
         private BaseClass basicStatusClass;
         private DataItem amrProfileStatusCode = new DataItem("AMR Profile Status", "0.0.96.10.2.255", 1, 2, RegisterType.Enum, "--");
-        private DataItem logicalDeviceName = new DataItem("COSEM Logical Device Name", "0.0.42.0.0.255", 1, 2, RegisterType.Void, "--");
-        private DataItem meterSerial = new DataItem("Device ID 1", "0.0.96.1.0.255", 1, 2, RegisterType.Void, "--");
+        private DataItem logicalDeviceName = new DataItem("COSEM Logical Device Name", "0.0.42.0.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem meterSerial = new DataItem("Device ID 1", "0.0.96.1.0.255", 1, 2, RegisterType.Undefined, "--");
         /// <summary>
         /// This item passes an extra true argument that Device ID 1 does not pass, so it is
         /// constructed differently from its neighbours.
         /// </summary>
-        private DataItem equipIdentifer = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.Void, "--", true);
-        private DataItem locationInfo = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.Void, "--");
-        private DataItem hardwareIdentifer = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.Void, "--");
-        private DataItem initialInfo = new DataItem("Device ID 8", "0.0.96.1.7.255", 1, 2, RegisterType.Void, "--");
-        private DataItem deviceOrderInfo = new DataItem("Device ID 9", "0.0.96.1.8.255", 1, 2, RegisterType.Void, "--");
-        private DataItem coreImageIdentifer = new DataItem("Core Active firmware version", "1.0.0.2.0.255", 1, 2, RegisterType.Void, "--");
-        private DataItem coreFirmwareVer = new DataItem("Core Image identification", "1.0.0.2.8.255", 1, 2, RegisterType.Void, "--");
-        private DataItem moduleVerIdentifer = new DataItem("Module Active firmware version", "1.1.0.2.0.255", 1, 2, RegisterType.Void, "--");
-        private DataItem moduleActFirmwareVer = new DataItem("Module Version identification", "1.1.0.2.8.255", 1, 2, RegisterType.Void, "--");
-        private DataItem commModuleVerIdentifer = new DataItem("Communication Module Version Identification", "1.2.0.2.0.255", 1, 2, RegisterType.Void, "--", true);
-        private DataItem commModuleActFirmwareVer = new DataItem("Communication Module Active Firmware Version", "1.2.0.2.8.255", 1, 2, RegisterType.Void, "--");
-        private DataItem p1DsmrVer = new DataItem("P1 port DSMR version", "1.3.0.2.8.255", 1, 2, RegisterType.Void, "--");
+        private DataItem equipIdentifer = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.Undefined, "--", true);
+        private DataItem locationInfo = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem hardwareIdentifer = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem initialInfo = new DataItem("Device ID 8", "0.0.96.1.7.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem deviceOrderInfo = new DataItem("Device ID 9", "0.0.96.1.8.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem coreImageIdentifer = new DataItem("Core Active firmware version", "1.0.0.2.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem coreFirmwareVer = new DataItem("Core Image identification", "1.0.0.2.8.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem moduleVerIdentifer = new DataItem("Module Active firmware version", "1.1.0.2.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem moduleActFirmwareVer = new DataItem("Module Version identification", "1.1.0.2.8.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem commModuleVerIdentifer = new DataItem("Communication Module Version Identification", "1.2.0.2.0.255", 1, 2, RegisterType.Undefined, "--", true);
+        private DataItem commModuleActFirmwareVer = new DataItem("Communication Module Active Firmware Version", "1.2.0.2.8.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem p1DsmrVer = new DataItem("P1 port DSMR version", "1.3.0.2.8.255", 1, 2, RegisterType.Undefined, "--");
         #endregion
 
         public DataItem AmrProfileStatusCode { get => amrProfileStatusCode; set => amrProfileStatusCode = value; }

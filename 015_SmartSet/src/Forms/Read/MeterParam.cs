@@ -230,19 +230,19 @@ namespace SmartSet.Forms.Read
         /// 0.0.42.0.0.255
         /// </summary>
         //1是class id
-        private DataItem cOSEMLogicalDeviceName = new DataItem("COSEM logical device name", "0.0.42.0.0.255", 1, 2, RegisterType.data, "--");
+        private DataItem cOSEMLogicalDeviceName = new DataItem("COSEM logical device name", "0.0.42.0.0.255", 1, 2, RegisterType.Undefined, "--");
 
         /// <summary>
         /// 数据参数版本标识
         /// 1.0.94.98.40.255
         /// </summary>
-        private DataItem dataParameterVersion = new DataItem("Data parameter version", "1.0.94.98.40.255", 1, 2, RegisterType.octet_string, "--");
+        private DataItem dataParameterVersion = new DataItem("Data parameter version", "1.0.94.98.40.255", 1, 2, RegisterType.OctetString, "--");
 
         /// <summary>
         /// 固件版本
         /// 0.1.0.2.1.255
         /// </summary>
-        private DataItem firmwareVersion = new DataItem("Firmware version", Global.ProjectVersion == "Camel" ? "1.0.0.2.0.255" : "0.1.0.2.1.255", 1, 2, RegisterType.none, "--");
+        private DataItem firmwareVersion = new DataItem("Firmware version", Global.ProjectVersion == "Camel" ? "1.0.0.2.0.255" : "0.1.0.2.1.255", 1, 2, RegisterType.Undefined, "--");
 
         //--------------------------------------常规参数----------------------------------------
 

@@ -171,11 +171,11 @@ namespace SmartSet.Forms.Read
                         }
                         this.DictionaryList[0].Add(OBIS + "_ReadValue", item.Result);
                     }
-                    if (item.RegisterType == RegisterType.OCTET_STRING)
+                    if (item.RegisterType == RegisterType.OctetString)
                     {
                         ParseStatusWord(item.Result);
                     }
-                    else if (item.RegisterType == RegisterType.BIT_STRING)
+                    else if (item.RegisterType == RegisterType.BitString)
                     {
                         // A bit string arrives as hex text, so it is parsed in base 16; other
                         // numeric types arrive as decimal text.
@@ -337,14 +337,14 @@ namespace SmartSet.Forms.Read
                 item.ClassID = this.ClassID;
                 item.Attribute = this.AttrIndex;
                 item.RegisterType = this.registerType;
-                if (item.RegisterType == RegisterType.OCTET_STRING)
+                if (item.RegisterType == RegisterType.OctetString)
                 {
                     if (item.Set(dlmsoper, this.EncodeStatusValue(), false))
                     {
                         return true;
                     }
                 }
-                else if (item.RegisterType == RegisterType.BIT_STRING)
+                else if (item.RegisterType == RegisterType.BitString)
                 {
                     // For this project and this OBIS, the value is the first 16 characters of the
                     // reversed bit string packed into hex, followed by the "_SetValue" entry of

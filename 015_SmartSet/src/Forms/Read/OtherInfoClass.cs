@@ -14,18 +14,18 @@ namespace SmartSet.Forms.Read
     {
         #region instance vars
         private BaseClass basicStatusClass;
-        private DataItem activeTariff = new DataItem("Currently active tariff", "0.0.96.14.0.255", 1, 2, RegisterType.Void, "--");
+        private DataItem activeTariff = new DataItem("Currently active tariff", "0.0.96.14.0.255", 1, 2, RegisterType.Undefined, "--");
         private DataItem errorObject = new DataItem("Error Object", "0.0.97.97.0.255", 1, 2, RegisterType.Unsigned, "--");
         private DataItem alarmObject = new DataItem("Alarm Object(Alarm register)", "0.0.97.98.0.255", 1, 2, RegisterType.Unsigned, "--");
         private DataItem alarmFilter = new DataItem("Alarm filter", "0.0.97.98.10.255", 1, 2, RegisterType.Unsigned, "--");
-        private DataItem consumeMessageText = new DataItem("Consumer Message Text", "0.0.96.13.0.255", 1, 2, RegisterType.Void, "--");
-        private DataItem consumeMessageCode = new DataItem("Consumer Message Code", "0.0.96.13.1.255", 1, 2, RegisterType.Void, "--");
-        private DataItem administrativeInOutP3 = new DataItem("Administrative in/out P3", "0.1.94.31.0.255", 1, 2, RegisterType.ScalerUnit, "--");
+        private DataItem consumeMessageText = new DataItem("Consumer Message Text", "0.0.96.13.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem consumeMessageCode = new DataItem("Consumer Message Code", "0.0.96.13.1.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem administrativeInOutP3 = new DataItem("Administrative in/out P3", "0.1.94.31.0.255", 1, 2, RegisterType.Undefined, "--");
         public DataItem ConnectWatchdogTimerP3 = new DataItem("Connection watchdog timer P3", "0.1.94.31.2.255", 1, 2, RegisterType.LongUnsigned, "--");
-        public DataItem ConfigObj = new DataItem("Configuration object", "0.1.94.31.3.255", 1, 2, RegisterType.ScalerUnit, "--");
-        public DataItem StandardEventLog = new DataItem("Standard event Log", "0.0.96.11.0.255", 1, 2, RegisterType.ScalerUnit, "--");
-        public DataItem FraudDetectLog = new DataItem("Fraud detection Log", "0.0.96.11.1.255", 1, 2, RegisterType.ScalerUnit, "--");
-        public DataItem DisConnectControlLog = new DataItem("Disconnector control Log", "0.0.96.11.2.255", 1, 2, RegisterType.ScalerUnit, "--");
+        public DataItem ConfigObj = new DataItem("Configuration object", "0.1.94.31.3.255", 1, 2, RegisterType.Undefined, "--");
+        public DataItem StandardEventLog = new DataItem("Standard event Log", "0.0.96.11.0.255", 1, 2, RegisterType.Undefined, "--");
+        public DataItem FraudDetectLog = new DataItem("Fraud detection Log", "0.0.96.11.1.255", 1, 2, RegisterType.Undefined, "--");
+        public DataItem DisConnectControlLog = new DataItem("Disconnector control Log", "0.0.96.11.2.255", 1, 2, RegisterType.Undefined, "--");
         #endregion
 
         public DataItem ActiveTariff { get => activeTariff; set => activeTariff = value; }

@@ -15,17 +15,17 @@ namespace SmartSet.Forms.Read
         private DLMSOperator dlmsOper;
 
         /// <summary>
-        /// The date items use DoNothing and the count items use Register, and "--" stays as the
+        /// The date items and the count items use Undefined, and "--" stays as the
         /// result until a read replaces it, which is why GetDateTimeOf checks for it.
         /// </summary>
-        private DataItem opToComDt = new DataItem("Last OPTCOM communications date and time", "0.0.0.1.5.255", 3, 2, RegisterType.DoNothing, "--");
-        private DataItem opToComNo = new DataItem("No. of OPTOCOM communications", "0.0.96.3.0.255", 1, 2, RegisterType.Register, "--");
-        private DataItem lastDemandResetDt = new DataItem("Last demand reset date and time", "0.0.0.1.2.255", 3, 2, RegisterType.DoNothing, "--");
-        private DataItem lastDemandResetNo = new DataItem("No. of demand reset", "0.0.0.1.0.255", 1, 2, RegisterType.Register, "--");
-        private DataItem lastProgDt = new DataItem("Last programming date and time", "0.0.0.1.3.255", 3, 2, RegisterType.DoNothing, "--");
-        private DataItem lastProgNo = new DataItem("No. of programming", "0.0.96.2.0.255", 1, 2, RegisterType.Register, "--");
-        private DataItem lastPowerOutageDt = new DataItem("Last power outage date and time", "0.0.0.1.4.255", 3, 2, RegisterType.DoNothing, "--");
-        private DataItem lastPowerOutageNo = new DataItem("No. of power outages", "0.0.96.7.0.255", 1, 2, RegisterType.Register, "--");
+        private DataItem opToComDt = new DataItem("Last OPTCOM communications date and time", "0.0.0.1.5.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem opToComNo = new DataItem("No. of OPTOCOM communications", "0.0.96.3.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem lastDemandResetDt = new DataItem("Last demand reset date and time", "0.0.0.1.2.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem lastDemandResetNo = new DataItem("No. of demand reset", "0.0.0.1.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem lastProgDt = new DataItem("Last programming date and time", "0.0.0.1.3.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem lastProgNo = new DataItem("No. of programming", "0.0.96.2.0.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem lastPowerOutageDt = new DataItem("Last power outage date and time", "0.0.0.1.4.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem lastPowerOutageNo = new DataItem("No. of power outages", "0.0.96.7.0.255", 1, 2, RegisterType.Undefined, "--");
 
         private List<DataItem> dataList = new List<DataItem>();
 

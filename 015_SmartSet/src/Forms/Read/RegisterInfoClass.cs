@@ -20,94 +20,94 @@ namespace SmartSet.Forms.Read
         /// interface class, an attribute index, a value type and a placeholder text; every item
         /// here reads attribute 2.
         /// </summary>
-        public DataItem ClockTimeShiftTime = new DataItem("Clock Time Shift Limit", "1.0.0.9.11.255", 3, 2, RegisterType.longint, "--");
-        public DataItem TimeThresholdForPowerFailure = new DataItem("Time threshold for long power failure", "0.0.96.7.20.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem DurationForPowerFailure = new DataItem("Duration of long power failures", "0.0.96.7.19.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ActiveEnergyImport = new DataItem("+A", "1.0.1.8.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ActiveEnergyExport = new DataItem("-A", "1.0.2.8.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ActiveEnergyImportRate1 = new DataItem("+A Rate1", "1.0.1.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ActiveEnergyImportRate2 = new DataItem("+A Rate2", "1.0.1.8.2.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ActiveEnergyExportRate1 = new DataItem("-A Rate1", "1.0.2.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ActiveEnergyExportRate2 = new DataItem("-A Rate2", "1.0.2.8.2.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ1 = new DataItem("Reactive Energy Q1", "1.0.5.8.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ1Rate1 = new DataItem("Reactive Energy Q1  Rate 1", "1.0.5.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ1Rate2 = new DataItem("Reactive Energy Q1  Rate 2", "1.0.5.8.2.255", 3, 2, RegisterType.longunsigned, "--");
+        public DataItem ClockTimeShiftTime = new DataItem("Clock Time Shift Limit", "1.0.0.9.11.255", 3, 2, RegisterType.DoubleLong, "--");
+        public DataItem TimeThresholdForPowerFailure = new DataItem("Time threshold for long power failure", "0.0.96.7.20.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem DurationForPowerFailure = new DataItem("Duration of long power failures", "0.0.96.7.19.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ActiveEnergyImport = new DataItem("+A", "1.0.1.8.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ActiveEnergyExport = new DataItem("-A", "1.0.2.8.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ActiveEnergyImportRate1 = new DataItem("+A Rate1", "1.0.1.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ActiveEnergyImportRate2 = new DataItem("+A Rate2", "1.0.1.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ActiveEnergyExportRate1 = new DataItem("-A Rate1", "1.0.2.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ActiveEnergyExportRate2 = new DataItem("-A Rate2", "1.0.2.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ1 = new DataItem("Reactive Energy Q1", "1.0.5.8.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ1Rate1 = new DataItem("Reactive Energy Q1  Rate 1", "1.0.5.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ1Rate2 = new DataItem("Reactive Energy Q1  Rate 2", "1.0.5.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
         /// <summary>
         /// The logical name ends with a trailing space, unlike its neighbours; any code that parses
         /// or compares these strings has to cope with it.
         /// </summary>
-        public DataItem ReactiveEnergyQ2 = new DataItem("Reactive Energy Q2", "1.0.6.8.0.255 ", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ2Rate1 = new DataItem("Reactive Energy Q2  Rate 1", "1.0.6.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ2Rate2 = new DataItem("Reactive Energy Q2  Rate 2", "1.0.6.8.2.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ3 = new DataItem("Reactive Energy Q3", "1.0.7.8.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ3Rate1 = new DataItem("Reactive Energy Q3  Rate 1", "1.0.7.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ3Rate2 = new DataItem("Reactive Energy Q3  Rate 2", "1.0.7.8.2.255", 3, 2, RegisterType.longunsigned, "--");
+        public DataItem ReactiveEnergyQ2 = new DataItem("Reactive Energy Q2", "1.0.6.8.0.255 ", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ2Rate1 = new DataItem("Reactive Energy Q2  Rate 1", "1.0.6.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ2Rate2 = new DataItem("Reactive Energy Q2  Rate 2", "1.0.6.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ3 = new DataItem("Reactive Energy Q3", "1.0.7.8.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ3Rate1 = new DataItem("Reactive Energy Q3  Rate 1", "1.0.7.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ3Rate2 = new DataItem("Reactive Energy Q3  Rate 2", "1.0.7.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
         /// <summary>
         /// This logical name also carries a trailing space, the same as Q2 above.
         /// </summary>
-        public DataItem ReactiveEnergyQ4 = new DataItem("Reactive Energy Q4", "1.0.8.8.0.255 ", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ4Rate1 = new DataItem("Reactive Energy Q4  Rate 1", "1.0.8.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ReactiveEnergyQ4Rate2 = new DataItem("Reactive Energy Q4  Rate 2", "1.0.8.8.2.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantVoltageL1 = new DataItem("Instantaneous voltage L1", "1.0.32.7.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageVoltageL1 = new DataItem("Average voltage L1", "1.0.32.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem InstantCurrentL1 = new DataItem("Instantaneous current L1", "1.0.31.7.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageActivePowerImportL1 = new DataItem("Average active power (+P) L1", "1.0.21.24.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem AverageActivePowerExportL1 = new DataItem("Average active power (-P) L1", "1.0.22.24.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePowerImportL1 = new DataItem("Instantaneous active power (+P) L1", "1.0.21.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePowerExportL1 = new DataItem("Instantaneous active power (-P) L1", "1.0.22.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem AverageReactivePowerImportL1 = new DataItem("Average reactive power (+Q) L1", "1.0.23.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageReactivePowerExportL1 = new DataItem("Average reactive power (-Q) L1", "1.0.24.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageCurrentL1 = new DataItem("Average current L1", "1.0.31.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem InstantVoltageL2 = new DataItem("Instantaneous voltage L2", "1.0.52.7.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageVoltageL2 = new DataItem("Average voltage L2", "1.0.52.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem InstantCurrentL2 = new DataItem("Instantaneous current L2", "1.0.51.7.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageActivePowerImportL2 = new DataItem("Average active power (+P) L2", "1.0.41.24.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem AverageActivePowerExportL2 = new DataItem("Average active power (-P) L2", "1.0.42.24.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePowerImportL2 = new DataItem("Instantaneous active power (+P) L2", "1.0.41.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePowerExportL2 = new DataItem("Instantaneous active power (-P) L2", "1.0.42.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem AverageReactivePowerImportL2 = new DataItem("Average reactive power (+Q) L2", "1.0.43.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageReactivePowerExportL2 = new DataItem("Average reactive power (-Q) L2", "1.0.44.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageCurrentL2 = new DataItem("Average current L2", "1.0.51.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem InstantVoltageL3 = new DataItem("Instantaneous voltage L3", "1.0.72.7.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageVoltageL3 = new DataItem("Average voltage L3", "1.0.72.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem InstantCurrentL3 = new DataItem("Instantaneous current L3", "1.0.71.7.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageActivePowerImportL3 = new DataItem("Average active power (+P) L3", "1.0.61.24.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem AverageActivePowerExportL3 = new DataItem("Average active power (-P) L3", "1.0.62.24.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePowerImportL3 = new DataItem("Instantaneous active power (+P) L3", "1.0.61.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePowerExportL3 = new DataItem("Instantaneous active power (-P) L3", "1.0.62.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem AverageReactivePowerImportL3 = new DataItem("Average reactive power (+Q) L3", "1.0.63.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageReactivePowerExportL3 = new DataItem("Average reactive power (-Q) L3", "1.0.64.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem AverageCurrentL3 = new DataItem("Average current L3", "1.0.71.24.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem InstantActivePowerImport = new DataItem("Instantaneous active power (+P)", "1.0.1.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePowerExport = new DataItem("Instantaneous active power (-P)", "1.0.2.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantActivePower = new DataItem("Instantaneous active power", "1.0.16.7.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem InstantCurrentTotal = new DataItem("Instantaneous current total", "1.0.90.7.0.255", 3, 2, RegisterType.unsignedlongint, "--");
+        public DataItem ReactiveEnergyQ4 = new DataItem("Reactive Energy Q4", "1.0.8.8.0.255 ", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ4Rate1 = new DataItem("Reactive Energy Q4  Rate 1", "1.0.8.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ReactiveEnergyQ4Rate2 = new DataItem("Reactive Energy Q4  Rate 2", "1.0.8.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantVoltageL1 = new DataItem("Instantaneous voltage L1", "1.0.32.7.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageVoltageL1 = new DataItem("Average voltage L1", "1.0.32.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem InstantCurrentL1 = new DataItem("Instantaneous current L1", "1.0.31.7.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageActivePowerImportL1 = new DataItem("Average active power (+P) L1", "1.0.21.24.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem AverageActivePowerExportL1 = new DataItem("Average active power (-P) L1", "1.0.22.24.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePowerImportL1 = new DataItem("Instantaneous active power (+P) L1", "1.0.21.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePowerExportL1 = new DataItem("Instantaneous active power (-P) L1", "1.0.22.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem AverageReactivePowerImportL1 = new DataItem("Average reactive power (+Q) L1", "1.0.23.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageReactivePowerExportL1 = new DataItem("Average reactive power (-Q) L1", "1.0.24.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageCurrentL1 = new DataItem("Average current L1", "1.0.31.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem InstantVoltageL2 = new DataItem("Instantaneous voltage L2", "1.0.52.7.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageVoltageL2 = new DataItem("Average voltage L2", "1.0.52.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem InstantCurrentL2 = new DataItem("Instantaneous current L2", "1.0.51.7.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageActivePowerImportL2 = new DataItem("Average active power (+P) L2", "1.0.41.24.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem AverageActivePowerExportL2 = new DataItem("Average active power (-P) L2", "1.0.42.24.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePowerImportL2 = new DataItem("Instantaneous active power (+P) L2", "1.0.41.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePowerExportL2 = new DataItem("Instantaneous active power (-P) L2", "1.0.42.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem AverageReactivePowerImportL2 = new DataItem("Average reactive power (+Q) L2", "1.0.43.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageReactivePowerExportL2 = new DataItem("Average reactive power (-Q) L2", "1.0.44.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageCurrentL2 = new DataItem("Average current L2", "1.0.51.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem InstantVoltageL3 = new DataItem("Instantaneous voltage L3", "1.0.72.7.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageVoltageL3 = new DataItem("Average voltage L3", "1.0.72.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem InstantCurrentL3 = new DataItem("Instantaneous current L3", "1.0.71.7.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageActivePowerImportL3 = new DataItem("Average active power (+P) L3", "1.0.61.24.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem AverageActivePowerExportL3 = new DataItem("Average active power (-P) L3", "1.0.62.24.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePowerImportL3 = new DataItem("Instantaneous active power (+P) L3", "1.0.61.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePowerExportL3 = new DataItem("Instantaneous active power (-P) L3", "1.0.62.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem AverageReactivePowerImportL3 = new DataItem("Average reactive power (+Q) L3", "1.0.63.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageReactivePowerExportL3 = new DataItem("Average reactive power (-Q) L3", "1.0.64.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem AverageCurrentL3 = new DataItem("Average current L3", "1.0.71.24.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem InstantActivePowerImport = new DataItem("Instantaneous active power (+P)", "1.0.1.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePowerExport = new DataItem("Instantaneous active power (-P)", "1.0.2.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantActivePower = new DataItem("Instantaneous active power", "1.0.16.7.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem InstantCurrentTotal = new DataItem("Instantaneous current total", "1.0.90.7.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
         /// <summary>
         /// The reactive +R and -R items are declared for every meter but are added to
         /// EnergyItemList only for the Amber type with the Diamond subtype.
         /// </summary>
-        public DataItem REActiveEnergyImportR = new DataItem("+R", "1.0.3.8.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem REActiveEnergyImportARate1 = new DataItem("+R rate 1", "1.0.3.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem REActiveEnergyImportARate2 = new DataItem("+R rate 2", "1.0.3.8.2.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem REActiveEnergyExportR = new DataItem("-R", "1.0.4.8.0.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem REActiveEnergyExportARate1 = new DataItem("-R rate 1", "1.0.4.8.1.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem REActiveEnergyExportARate2 = new DataItem("-R rate2", "1.0.4.8.2.255", 3, 2, RegisterType.longunsigned, "--");
-        public DataItem ThresholdForVoltageSag = new DataItem("Threshold for voltage sag", "1.0.12.31.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem TimeThresholdForVoltageSag = new DataItem("Time threshold for voltage sag", "1.0.12.43.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem ThresholdForVoltageSwell = new DataItem("Threshold for voltage swell", "1.0.12.35.0.255", 3, 2, RegisterType.unsignedlongint, "--");
-        public DataItem TimeThresholdForVoltageSwell = new DataItem("Time threshold for voltage swell", "1.0.12.44.0.255", 3, 2, RegisterType.unsignedlongint, "--");
+        public DataItem REActiveEnergyImportR = new DataItem("+R", "1.0.3.8.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem REActiveEnergyImportARate1 = new DataItem("+R rate 1", "1.0.3.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem REActiveEnergyImportARate2 = new DataItem("+R rate 2", "1.0.3.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem REActiveEnergyExportR = new DataItem("-R", "1.0.4.8.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem REActiveEnergyExportARate1 = new DataItem("-R rate 1", "1.0.4.8.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem REActiveEnergyExportARate2 = new DataItem("-R rate2", "1.0.4.8.2.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem ThresholdForVoltageSag = new DataItem("Threshold for voltage sag", "1.0.12.31.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem TimeThresholdForVoltageSag = new DataItem("Time threshold for voltage sag", "1.0.12.43.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem ThresholdForVoltageSwell = new DataItem("Threshold for voltage swell", "1.0.12.35.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem TimeThresholdForVoltageSwell = new DataItem("Time threshold for voltage swell", "1.0.12.44.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
         /// <summary>
         /// The counters from here down use interface class 1 rather than 3, so they are read as
         /// plain data objects and not as registers.
         /// </summary>
-        public DataItem NumberOfPowerFailure = new DataItem("Number of power failures", "0.0.96.7.21.255", 1, 2, RegisterType.unsignedlongint, "--");
-        public DataItem NumberOfLongPowerFailure = new DataItem("Number of long power failures", "0.0.96.7.9.255", 1, 2, RegisterType.unsignedlongint, "--");
-        public DataItem NumberOfVoltageSagsL1 = new DataItem("Number of voltage sags in phase L1", "1.0.32.32.0.255", 1, 2, RegisterType.unsignedlongint, "--");
-        public DataItem NumberOfVoltageSagsL2 = new DataItem("Number of voltage sags in phase L2", "1.0.52.32.0.255", 1, 2, RegisterType.unsignedlongint, "--");
-        public DataItem NumberOfVoltageSagsL3 = new DataItem("Number of voltage sags in phase L3", "1.0.72.32.0.255", 1, 2, RegisterType.unsignedlongint, "--");
-        public DataItem NumberOfVoltageSwellsL1 = new DataItem("Number of voltage swells in phase L1", "1.0.32.36.0.255", 1, 2, RegisterType.unsignedlongint, "--");
-        public DataItem NumberOfVoltageSwellsL2 = new DataItem("Number of voltage swells in phase L2", "1.0.52.36.0.255", 1, 2, RegisterType.unsignedlongint, "--");
-        public DataItem NumberOfVoltageSwellsL3 = new DataItem("Number of voltage swells in phase L3", "1.0.72.36.0.255", 1, 2, RegisterType.unsignedlongint, "--");
+        public DataItem NumberOfPowerFailure = new DataItem("Number of power failures", "0.0.96.7.21.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem NumberOfLongPowerFailure = new DataItem("Number of long power failures", "0.0.96.7.9.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem NumberOfVoltageSagsL1 = new DataItem("Number of voltage sags in phase L1", "1.0.32.32.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem NumberOfVoltageSagsL2 = new DataItem("Number of voltage sags in phase L2", "1.0.52.32.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem NumberOfVoltageSagsL3 = new DataItem("Number of voltage sags in phase L3", "1.0.72.32.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem NumberOfVoltageSwellsL1 = new DataItem("Number of voltage swells in phase L1", "1.0.32.36.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem NumberOfVoltageSwellsL2 = new DataItem("Number of voltage swells in phase L2", "1.0.52.36.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem NumberOfVoltageSwellsL3 = new DataItem("Number of voltage swells in phase L3", "1.0.72.36.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
 
         /// <summary>
         /// ItemList is read in insertion order by Read, so the order below is the order of the

@@ -23,10 +23,10 @@ namespace SmartSet.Forms.TUNA
 
         /// <summary>
         /// Describes the attribute read and written by the command billing control group. It is
-        /// stored as an I_2 register with "--" as its unit. The same instance is reused for every
+        /// stored as an Undefined-type register with "--" as its unit. The same instance is reused for every
         /// read and set, so Result holds the most recent read.
         /// </summary>
-        DataItem commondBillingControlClass = new DataItem("Commad billing control","1.0.94.98.49.255",1,2,RegisterType.I_2,"--");
+        DataItem commondBillingControlClass = new DataItem("Commad billing control","1.0.94.98.49.255",1,2,RegisterType.Undefined,"--");
 
         /// <summary>
         /// constructor

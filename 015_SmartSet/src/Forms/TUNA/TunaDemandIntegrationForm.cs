@@ -22,13 +22,13 @@ namespace SmartSet.Forms.TUNA
         protected System.Windows.Forms.Button btn_ReadDemandIntegration;
         protected System.Windows.Forms.Button btn_SetCommandBillingControl;
         protected System.Windows.Forms.Button btn_ReadCommandBillingControl;
-        Read.DataItem dataItem = new Read.DataItem("Demand integration", "1.0.0.8.0.255", 1, 2, Melsazo.DLMS.RegisterType.c, "--");
+        Read.DataItem dataItem = new Read.DataItem("Demand integration", "1.0.0.8.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
         /// <summary>
         /// Reads and writes go through this item as a boolean: a read result of TRUE or 1 selects
         /// index 1 and FALSE or 0 selects index 0, and a write sends true only when index 1 is
         /// selected.
         /// </summary>
-        Read.DataItem commondBillingControlClass = new Read.DataItem("Command billing control", "1.0.94.98.49.255", 1, 2, Melsazo.DLMS.RegisterType.k, "--");
+        Read.DataItem commondBillingControlClass = new Read.DataItem("Command billing control", "1.0.94.98.49.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
         /// <summary>
         /// Parameterless constructor for the designer; dlmsOper stays null, so read and set cannot
         /// reach a meter through it.

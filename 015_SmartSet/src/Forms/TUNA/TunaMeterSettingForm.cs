@@ -22,12 +22,12 @@ namespace SmartSet.Forms.TUNA
 		/// <summary>
 		/// The Boolean register holding the low-credit warning switch.
 		/// </summary>
-		private DataItem lowCreditWarning = new DataItem("Low credit warning", "0.0.96.50.1.255", 1, 2, RegisterType.Boolean, "--");
+		private DataItem lowCreditWarning = new DataItem("Low credit warning", "0.0.96.50.1.255", 1, 2, RegisterType.Bool, "--");
 		/// <summary>
 		/// Holds the quiet-buzzer times, the CO2 factor and the tariff prices as one hex-encoded
 		/// value. FillValue and ShowOthers define its layout.
 		/// </summary>
-		private DataItem noBizzerCo2TariffPrice = new DataItem("noBizzerCo2TariffPrice", "0.0.96.50.2.255", 1, 2, RegisterType.Normal, "--");
+		private DataItem noBizzerCo2TariffPrice = new DataItem("noBizzerCo2TariffPrice", "0.0.96.50.2.255", 1, 2, RegisterType.Undefined, "--");
 		private BLL.DLMSOperator dlmsOper;
 
         private System.ComponentModel.IContainer components = null;

@@ -15,10 +15,10 @@ namespace SmartSet.Forms.TUNA
         /// are read and written as list indices, while the meter ID is a string and the interval a
         /// number.
         /// </summary>
-        private DataItem rFPower = new DataItem("RF power", "0.0.96.50.7.255", 1, 2, RegisterType.None, "--");
-        private DataItem rFRssi = new DataItem("RF rssi", "0.0.96.50.8.255", 1, 2, RegisterType.None, "--");
-        private DataItem setMeterIDtoihd = new DataItem("SetMeterIDtoihd", "1.0.96.1.0.255", 3, 2, RegisterType.String, "--");
-        private DataItem setTimeInterval = new DataItem("Set time interval of updating data to ihd", "0.0.96.50.6.255", 3, 2, RegisterType.Number, "--");
+        private DataItem rFPower = new DataItem("RF power", "0.0.96.50.7.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem rFRssi = new DataItem("RF rssi", "0.0.96.50.8.255", 1, 2, RegisterType.Undefined, "--");
+        private DataItem setMeterIDtoihd = new DataItem("SetMeterIDtoihd", "1.0.96.1.0.255", 3, 2, RegisterType.VisibleString, "--");
+        private DataItem setTimeInterval = new DataItem("Set time interval of updating data to ihd", "0.0.96.50.6.255", 3, 2, RegisterType.Undefined, "--");
         private IContainer components = null;
         private BLL.DLMSOperator dlmsOper = null;
         private System.Windows.Forms.GroupBox gb_CommModuleSettings;

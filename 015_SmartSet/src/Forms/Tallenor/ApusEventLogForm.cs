@@ -9,7 +9,7 @@ namespace SmartSet.Forms.Tallenor
     {
         BLL.DLMSOperator dlmsOper;
         MeterClass meterClass;
-        Read.DataItem dataItem = new Read.DataItem("", "1.0.96.50.38.255", 1, 2, Melsazo.DLMS.RegisterType.None, "--");
+        Read.DataItem dataItem = new Read.DataItem("", "1.0.96.50.38.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
         public ApusEventLogForm()
         {
             InitializeComponent();

@@ -23,7 +23,7 @@ namespace SmartSet.Forms.Tallenor
         /// <summary>
         /// This clock register is not added to either list here.
         /// </summary>
-        private DataItem dateTime = new DataItem("Date time", "0.0.1.0.0.255", 8, 2, RegisterType.STRING, "--");
+        private DataItem dateTime = new DataItem("Date time", "0.0.1.0.0.255", 8, 2, RegisterType.VisibleString, "--");
         private BLL.DLMSOperator dlmsOperator;
         private TimeClock timeClock;
 

@@ -14,7 +14,7 @@ namespace SmartSet.Forms.Tallenor
         /// The second argument is the OBIS code of the register read and written; the "--" is the
         /// item's value before any read.
         /// </summary>
-        private Read.DataItem sppaSerialNumber = new Read.DataItem("SPPA Seria Number", "0.0.96.1.2.255", 1, 2, RegisterType.RegisterClass, "--");
+        private Read.DataItem sppaSerialNumber = new Read.DataItem("SPPA Seria Number", "0.0.96.1.2.255", 1, 2, RegisterType.Undefined, "--");
         #endregion
         
          /// <summary>

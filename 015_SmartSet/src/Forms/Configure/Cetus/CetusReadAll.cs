@@ -152,41 +152,41 @@ namespace SmartSet.Forms.Configure.Cetus
         }
 
         /// <summary>
-        /// An empty, null or unlisted type string yields RegisterType.unknown.
+        /// An empty, null or unlisted type string yields RegisterType.Undefined.
         /// </summary>
         private RegisterType GetTypeByString(string s)
         {
-            RegisterType type = RegisterType.unknown;
+            RegisterType type = RegisterType.Undefined;
             if (!string.IsNullOrEmpty(s))
             { 
                 switch(s)
                 {
                     case "long":
-                        type = RegisterType.dlms_Int32;
+                        type = RegisterType.Long;
                         break;
                     case "unsigned":
-                        type = RegisterType.string_oad;
+                        type = RegisterType.Unsigned;
                         break;
                     case "date_time":
-                        type = RegisterType.dlms_DateTime;
+                        type = RegisterType.DateTime;
                         break;
                     case "integer":
-                        type = RegisterType.dlms_Int16;
+                        type = RegisterType.Integer;
                         break;
                     case "boolean":
-                        type = RegisterType.dlms_Boolean;
+                        type = RegisterType.Bool;
                         break;
                     case "enum":
-                        type = RegisterType.dlms_Enum;
+                        type = RegisterType.Enum;
                         break;
                     case "octet-string":
-                        type = RegisterType.dlms_Octstr;
+                        type = RegisterType.OctetString;
                         break;
                     case "long-unsigned":
-                        type = RegisterType.dlms_DateTime;
+                        type = RegisterType.LongUnsigned;
                         break;
                     case "double-long-unsigned":
-                       type = RegisterType.dlms_Double_Long_Unsigned;
+                       type = RegisterType.DoubleLongUnsigned;
                        break;
                 }
             }

@@ -16,13 +16,13 @@ namespace SmartSet.Forms.Configure.Crot
         /// All items use class 3, attribute 2. The accounts and emergency credit are double words,
         /// the alarm times words holding hour and minute bytes, and the switch a boolean.
         /// </summary>
-        DataItem holidayAccount = new DataItem("Holiday Account", "1.0.96.60.11.255", 3, 2, Melsazo.DLMS.RegisterType.Dword, "--");
-        DataItem weekendAccount = new DataItem("Weekend Account", "1.0.96.60.12.255", 3, 2, Melsazo.DLMS.RegisterType.Dword, "--");
-        DataItem normalAccount = new DataItem("Normal Account", "1.0.96.60.13.255", 3, 2, Melsazo.DLMS.RegisterType.Dword, "--");
-        DataItem emergencyCredit = new DataItem("Emergency Credit", "0.0.128.60.10.255", 3, 2, Melsazo.DLMS.RegisterType.Dword,"--");
-        DataItem alarmStartTime = new DataItem("Alarm close start time", "1.0.96.60.18.255", 3, 2, Melsazo.DLMS.RegisterType.Word, "--");
-        DataItem alarmEndTime = new DataItem("Alarm close end time", "1.0.96.60.19.255", 3, 2, Melsazo.DLMS.RegisterType.Word, "--");
-        DataItem manualSwitch = new DataItem("Prepayment manual switch on enable configure", "1.0.96.60.20.255", 3, 2, Melsazo.DLMS.RegisterType.Boolean, "--");
+        DataItem holidayAccount = new DataItem("Holiday Account", "1.0.96.60.11.255", 3, 2, Melsazo.DLMS.RegisterType.DoubleLongUnsigned, "--");
+        DataItem weekendAccount = new DataItem("Weekend Account", "1.0.96.60.12.255", 3, 2, Melsazo.DLMS.RegisterType.DoubleLongUnsigned, "--");
+        DataItem normalAccount = new DataItem("Normal Account", "1.0.96.60.13.255", 3, 2, Melsazo.DLMS.RegisterType.DoubleLongUnsigned, "--");
+        DataItem emergencyCredit = new DataItem("Emergency Credit", "0.0.128.60.10.255", 3, 2, Melsazo.DLMS.RegisterType.DoubleLongUnsigned,"--");
+        DataItem alarmStartTime = new DataItem("Alarm close start time", "1.0.96.60.18.255", 3, 2, Melsazo.DLMS.RegisterType.LongUnsigned, "--");
+        DataItem alarmEndTime = new DataItem("Alarm close end time", "1.0.96.60.19.255", 3, 2, Melsazo.DLMS.RegisterType.LongUnsigned, "--");
+        DataItem manualSwitch = new DataItem("Prepayment manual switch on enable configure", "1.0.96.60.20.255", 3, 2, Melsazo.DLMS.RegisterType.Bool, "--");
         #endregion
 
         #region constructor

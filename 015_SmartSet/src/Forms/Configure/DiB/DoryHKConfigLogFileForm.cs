@@ -36,7 +36,7 @@ namespace SmartSet.Forms.Configure.DiB
         /// reported as a failed read.
         /// </summary>
         private DataItem reactivePowerLimitExceedThreshold = new DataItem("Reactive Power Limit Exceeded Threshold",
-            Const.DiBReactivePowerLimitExceedThresholdOct, 3, 2, Melsazo.DLMS.RegisterType.Normal, "--");
+            Const.DiBReactivePowerLimitExceedThresholdOct, 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
         #endregion Other
         #endregion Fileds
 

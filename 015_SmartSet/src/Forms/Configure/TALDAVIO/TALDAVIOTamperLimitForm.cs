@@ -8,7 +8,7 @@ namespace SmartSet.Forms.Configure.TALDAVIO
 {
     public class TALDAVIOTamperLimitForm : SmartSet.Forms.Read.TabPageForm
     {
-        private SmartSet.Forms.Read.DataItem dataItem = new SmartSet.Forms.Read.DataItem("Tamper limit", "1.0.94.98.38.255", 1, 2, Melsazo.DLMS.RegisterType.NONE, "--");
+        private SmartSet.Forms.Read.DataItem dataItem = new SmartSet.Forms.Read.DataItem("Tamper limit", "1.0.94.98.38.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
         private System.Windows.Forms.GroupBox gb_TamperLimit;
 

@@ -12,8 +12,8 @@ namespace SmartSet.Forms.Mars.ClassLib
     /// </summary>
     public class MarsGSMFlagClass : BaseClass
     {
-        public DataItem marsGSMFlag = new DataItem("Falg GSM or GPRS", "0.0.97.98.34.255", 1, 2, RegisterType.CLASS_4_DATAREG);
-        public DataItem marsBaudRate = new DataItem("Baud Rate", "0.0.97.98.35.255", 1, 2, RegisterType.CLASS_4_DATAREG);
+        public DataItem marsGSMFlag = new DataItem("Falg GSM or GPRS", "0.0.97.98.34.255", 1, 2, RegisterType.Undefined);
+        public DataItem marsBaudRate = new DataItem("Baud Rate", "0.0.97.98.35.255", 1, 2, RegisterType.Undefined);
 
         #region Public Methods
         public void Read_marsGSMFlag(DLMSOperator dlmsoper)
@@ -49,7 +49,7 @@ namespace SmartSet.Forms.Mars.ClassLib
                 {
                     // The register type is forced back to data register before writing in case it
                     // was changed elsewhere.
-                    marsGSMFlag.RegisterType = RegisterType.CLASS_4_DATAREG;
+                    marsGSMFlag.RegisterType = RegisterType.Undefined;
                     // The result is shown to the user in a message box, so this call needs a UI
                     // thread and blocks until the box is closed.
                     if (marsGSMFlag.Set(dlmsoper, value_s, false))
@@ -105,7 +105,7 @@ namespace SmartSet.Forms.Mars.ClassLib
             {
                 if (marsBaudRate != null)
                 {
-                    marsBaudRate.RegisterType = RegisterType.CLASS_4_DATAREG;
+                    marsBaudRate.RegisterType = RegisterType.Undefined;
                     if (marsBaudRate.Set(dlmsoper, value_s, false))
                     {
                         MessageBox.Show("Set OK");

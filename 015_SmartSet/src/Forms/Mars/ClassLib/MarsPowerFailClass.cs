@@ -25,17 +25,17 @@ namespace SmartSet.Forms.Mars.ClassLib
         /// These counters are declared as extended registers, unlike the data registers in the GSM
         /// class.
         /// </summary>
-        DataItem NumberOfVoltageL1 = new DataItem("Number of voltage sag L1", "1.0.32.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfVoltageL2 = new DataItem("Number of voltage sag L2", "1.0.52.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfVoltageL3 = new DataItem("Number of voltage sag L3", "1.0.72.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfLongPowerFailuresInALLThreePhase = new DataItem("Number of long power failures ,in any phases", "0.0.96.7.5.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfLongPowerFailuresL1 = new DataItem("Number of long power failures L1", "0.0.96.7.6.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfLongPowerFailuresL2 = new DataItem("Number of long power failures L2", "0.0.96.7.7.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfLongPowerFailuresL3 = new DataItem("Number of long power failures L3", "0.0.96.7.8.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfPowerFailuresInAllThreePhases = new DataItem("Number of power failures, in any phases", "0.0.96.7.0.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfPowerFailuresL1 = new DataItem("Number of power failures L1", "0.0.96.7.1.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfPowerFailuresL2 = new DataItem("Number of power failures L2", "0.0.96.7.2.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
-        DataItem NumberOfPowerFailuresL3 = new DataItem("Number of power failures L3", "0.0.96.7.3.255", 1, 2, Melsazo.DLMS.RegisterType.CLASS_1_EXTENDEDREGISTER);
+        DataItem NumberOfVoltageL1 = new DataItem("Number of voltage sag L1", "1.0.32.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfVoltageL2 = new DataItem("Number of voltage sag L2", "1.0.52.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfVoltageL3 = new DataItem("Number of voltage sag L3", "1.0.72.32.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfLongPowerFailuresInALLThreePhase = new DataItem("Number of long power failures ,in any phases", "0.0.96.7.5.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfLongPowerFailuresL1 = new DataItem("Number of long power failures L1", "0.0.96.7.6.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfLongPowerFailuresL2 = new DataItem("Number of long power failures L2", "0.0.96.7.7.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfLongPowerFailuresL3 = new DataItem("Number of long power failures L3", "0.0.96.7.8.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfPowerFailuresInAllThreePhases = new DataItem("Number of power failures, in any phases", "0.0.96.7.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfPowerFailuresL1 = new DataItem("Number of power failures L1", "0.0.96.7.1.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfPowerFailuresL2 = new DataItem("Number of power failures L2", "0.0.96.7.2.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
+        DataItem NumberOfPowerFailuresL3 = new DataItem("Number of power failures L3", "0.0.96.7.3.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined);
         #endregion
 
         #region Public methods

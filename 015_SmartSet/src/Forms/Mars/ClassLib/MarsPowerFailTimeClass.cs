@@ -16,7 +16,7 @@ namespace SmartSet.Forms.Mars.ClassLib
         /// <summary>
         /// Attribute 3 is passed here where the other items in this module pass 1.
         /// </summary>
-        public DataItem marsPowerFailTime = new DataItem("Time threshold for long power failure", "0.0.96.7.20.255", 3, 2, RegisterType.CLASS_1_EXTENDEDREGISTER);
+        public DataItem marsPowerFailTime = new DataItem("Time threshold for long power failure", "0.0.96.7.20.255", 3, 2, RegisterType.Undefined);
         #endregion
 
         #region Public Methods
@@ -57,7 +57,7 @@ namespace SmartSet.Forms.Mars.ClassLib
             {
                 if (marsPowerFailTime != null)
                 {
-                    marsPowerFailTime.RegisterType = RegisterType.CLASS_1_EXTENDEDREGISTER;
+                    marsPowerFailTime.RegisterType = RegisterType.Undefined;
                     if (marsPowerFailTime.Set(dlmsoper, value_s, false))
                     {
                         if (onDelegateRec != null)

@@ -97,7 +97,7 @@ namespace SmartSet.Forms.Mars.ClassLib
                     // from a fresh 0 each time.
                     SeriousAlarm.EncodeStateWord(ref stateValue);
 
-                    if (Global.SetOBISValue(dlmsoper, SeriousAlarm.oBis, "1", 2, stateValue , Melsazo.DLMS.RegisterType.CLASS_6_PROFILEGENERIC))
+                    if (Global.SetOBISValue(dlmsoper, SeriousAlarm.oBis, "1", 2, stateValue , Melsazo.DLMS.RegisterType.Undefined))
                     {
                         return true;
                     }
@@ -126,7 +126,7 @@ namespace SmartSet.Forms.Mars.ClassLib
                    uint value = 0;
                    UnseriousAlarm.EncodeStateWord(ref value);
 
-                    if (Global.SetOBISValue(dlmsoper, UnseriousAlarm.oBis, "1", 2, value, Melsazo.DLMS.RegisterType.CLASS_6_PROFILEGENERIC))
+                    if (Global.SetOBISValue(dlmsoper, UnseriousAlarm.oBis, "1", 2, value, Melsazo.DLMS.RegisterType.Undefined))
                     {
                         return true;
                     }

@@ -303,7 +303,7 @@ namespace SmartSet.Forms.Mars.Config
         /// </summary>
         private bool SetDemandLoack()
         {
-            DataItem item = new DataItem("Demand Lock", "0.0.96.7.21.255", 3, 2, RegisterType.DllsBasicRegister, "--");
+            DataItem item = new DataItem("Demand Lock", "0.0.96.7.21.255", 3, 2, RegisterType.Undefined, "--");
             SmartMarsConfig marsconfig = SmartSetXML.GetInstant().MarsConfig;
             if (string.IsNullOrEmpty(marsconfig._DemandLock._LockOutTime))
             {
@@ -452,7 +452,7 @@ namespace SmartSet.Forms.Mars.Config
                 {
                     // The register type is forced on each shared item before it is written, so the
                     // change remains on those items afterwards.
-                    item.RegisterType = RegisterType.RegCount;
+                    item.RegisterType = RegisterType.Undefined;
                     if (item.Set(dlmsOperator, "0"))
                     {
                         ShowStatusText("Set " + item.Name + " OK");

@@ -22,7 +22,7 @@ namespace SmartSet.Forms.Mars.Config
         /// Meter item addressed by this logical name, interface class 3, attribute 2; Read and Set
         /// below both go through it.
         /// </summary>
-        private DataItem _demandLock = new DataItem("Demand Lock", "0.0.96.7.21.255", 3, 2, Melsazo.DLMS.RegisterType.DATA, "--");
+        private DataItem _demandLock = new DataItem("Demand Lock", "0.0.96.7.21.255", 3, 2, Melsazo.DLMS.RegisterType.Undefined, "--");
 
         /// <summary>
         /// Leaves meter and dlmsOperator null, so the buttons need the two-argument constructor.

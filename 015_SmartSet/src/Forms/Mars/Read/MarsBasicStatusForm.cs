@@ -342,7 +342,7 @@ namespace SmartSet.Forms.Mars.Read
                 // String registers are decoded from octet strings, except the two OBIS codes
                 // excluded here, whose Result is shown as it is. The four codes in the inner test
                 // are decoded as date-times, and every other string register as text.
-                if (data.RegisterType == RegisterType.String &&
+                if (data.RegisterType == RegisterType.VisibleString &&
                     data.OBIS != "1.0.0.2.8.255" && data.OBIS != "0.0.94.34.40.255")
                 {
                     if (data.OBIS == "0.0.96.2.12.255" || data.OBIS == "0.0.96.20.1.255" ||

@@ -14,14 +14,14 @@ namespace SmartSet.Forms.Read.Croatia
         /// Class 3 is a DLMS register and attribute 2 is its value. The holiday, weekend and normal
         /// accounts differ only in the fifth group of the logical name (11, 12, 13).
         /// </summary>
-        DataItem holidayAccount = new DataItem("Holiday Account", "1.0.96.60.11.255", 3, 2, RegisterType.unsigned, "--");
-        DataItem weekendAccount = new DataItem("Weekend Account", "1.0.96.60.12.255", 3, 2, RegisterType.unsigned, "--");
-        DataItem normalAccount = new DataItem("Normal Account", "1.0.96.60.13.255", 3, 2, RegisterType.unsigned, "--");
+        DataItem holidayAccount = new DataItem("Holiday Account", "1.0.96.60.11.255", 3, 2, RegisterType.Unsigned, "--");
+        DataItem weekendAccount = new DataItem("Weekend Account", "1.0.96.60.12.255", 3, 2, RegisterType.Unsigned, "--");
+        DataItem normalAccount = new DataItem("Normal Account", "1.0.96.60.13.255", 3, 2, RegisterType.Unsigned, "--");
         /// <summary>
         /// Read with the same register class and attribute as the accounts, but from a different
         /// logical name.
         /// </summary>
-        DataItem emergencyCredit = new DataItem("Emergency Credit", "0.0.128.60.10.255", 3, 2, RegisterType.unsigned, "--");
+        DataItem emergencyCredit = new DataItem("Emergency Credit", "0.0.128.60.10.255", 3, 2, RegisterType.Unsigned, "--");
         /// <summary>
         /// The balances are read through this object, not through DataItem. It keeps the last
         /// values read, and the Show methods display them.

@@ -20,11 +20,11 @@ namespace SmartSet.Forms.Read.IDIS
         private ColumnHeader columnHeader1;
         private ColumnHeader columnHeader2;
 
-        DataItem deviceID1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.None, "--");
-        DataItem deviceID2 = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.None, "--");
-        DataItem deviceID3 = new DataItem("Device ID 3", "0.0.96.1.2.255", 1, 2, RegisterType.None, "--");
-        DataItem deviceID4 = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.None, "--");
-        DataItem deviceID5 = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.None, "--");
+        DataItem deviceID1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.Undefined, "--");
+        DataItem deviceID2 = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.Undefined, "--");
+        DataItem deviceID3 = new DataItem("Device ID 3", "0.0.96.1.2.255", 1, 2, RegisterType.Undefined, "--");
+        DataItem deviceID4 = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.Undefined, "--");
+        DataItem deviceID5 = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.Undefined, "--");
 
         /// <summary>
         /// Filled once on Load; read and display both walk this list, so an item not added here is

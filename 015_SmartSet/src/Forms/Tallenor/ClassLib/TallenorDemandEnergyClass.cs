@@ -17,23 +17,23 @@ namespace SmartSet.Forms.Tallenor.ClassLib
         /// attribute 5 its capture time. Each reading therefore needs two items on the same OBIS
         /// code.
         /// </summary>
-        private DataItem activeMaxDemand = new DataItem("Active Max Demand", "1.0.15.6.0.255", 4, 2, RegisterType.Unit, "--");
+        private DataItem activeMaxDemand = new DataItem("Active Max Demand", "1.0.15.6.0.255", 4, 2, RegisterType.Undefined, "--");
         private DataItem activeMaxDemandCaptureTime = new DataItem("Active Max Demand -Capture Time", "1.0.15.6.0.255", 4, 5, RegisterType.Time, "--");
         /// <summary>
         /// The fifth OBIS field picks the tariff: 0 is the overall value above, and 1 to 6 are the
         /// rates. For example, 1.0.15.6.3.255 is rate 3.
         /// </summary>
-        private DataItem activeMaxDemandRate1 = new DataItem("Active Max Demand Rate1", "1.0.15.6.1.255", 4, 2, RegisterType.Unit, "--");
+        private DataItem activeMaxDemandRate1 = new DataItem("Active Max Demand Rate1", "1.0.15.6.1.255", 4, 2, RegisterType.Undefined, "--");
         private DataItem activeMaxDemandRate1CaptureTime = new DataItem("Active Max Demand Rate1 -Capture Time", "1.0.15.6.1.255", 4, 5, RegisterType.Time, "--");
-        private DataItem activeMaxDemandRate2 = new DataItem("Active Max Demand Rate2", "1.0.15.6.2.255", 4, 2, RegisterType.Unit, "--");
+        private DataItem activeMaxDemandRate2 = new DataItem("Active Max Demand Rate2", "1.0.15.6.2.255", 4, 2, RegisterType.Undefined, "--");
         private DataItem activeMaxDemandRate2CaptureTime = new DataItem("Active Max Demand Rate2 -Capture Time", "1.0.15.6.2.255", 4, 5, RegisterType.Time, "--");
-        private DataItem activeMaxDemandRate3 = new DataItem("Active Max Demand Rate3", "1.0.15.6.3.255", 4, 2, RegisterType.Unit, "--");
+        private DataItem activeMaxDemandRate3 = new DataItem("Active Max Demand Rate3", "1.0.15.6.3.255", 4, 2, RegisterType.Undefined, "--");
         private DataItem activeMaxDemandRate3CaptureTime = new DataItem("Active Max Demand Rate3 -Capture Time", "1.0.15.6.3.255", 4, 5, RegisterType.Time, "--");
-        private DataItem activeMaxDemandRate4 = new DataItem("Active Max Demand Rate4", "1.0.15.6.4.255", 4, 2, RegisterType.Unit, "--");
+        private DataItem activeMaxDemandRate4 = new DataItem("Active Max Demand Rate4", "1.0.15.6.4.255", 4, 2, RegisterType.Undefined, "--");
         private DataItem activeMaxDemandRate4CaptureTime = new DataItem("Active Max Demand Rate4 -Capture Time", "1.0.15.6.4.255", 4, 5, RegisterType.Time, "--");
-        private DataItem activeMaxDemandRate5 = new DataItem("Active Max Demand Rate5", "1.0.15.6.5.255", 4, 2, RegisterType.Unit, "--");
+        private DataItem activeMaxDemandRate5 = new DataItem("Active Max Demand Rate5", "1.0.15.6.5.255", 4, 2, RegisterType.Undefined, "--");
         private DataItem activeMaxDemandRate5CaptureTime = new DataItem("Active Max Demand Rate5 -Capture Time", "1.0.15.6.5.255", 4, 5, RegisterType.Time, "--");
-        private DataItem activeMaxDemandRate6 = new DataItem("Active Max Demand Rate6", "1.0.15.6.6.255", 4, 2, RegisterType.Unit, "--");
+        private DataItem activeMaxDemandRate6 = new DataItem("Active Max Demand Rate6", "1.0.15.6.6.255", 4, 2, RegisterType.Undefined, "--");
         private DataItem activeMaxDemandRate6CaptureTime = new DataItem("Active Max Demand Rate6 -Capture Time", "1.0.15.6.6.255", 4, 5, RegisterType.Time, "--");
 
 
@@ -41,13 +41,13 @@ namespace SmartSet.Forms.Tallenor.ClassLib
         /// Interface class 3 is a plain register with no capture time, so only attribute 2 is read
         /// for the cumulative values.
         /// </summary>
-        private DataItem cumulativeActiveMaxDemand = new DataItem("Cumulative Active Max Demand", "1.0.15.2.0.255", 3, 2, RegisterType.Unit, "--");
-        private DataItem cumulativeActiveMaxDemandRate1 = new DataItem("Cumulative Active Max Demand Rate1", "1.0.15.2.1.255", 3, 2, RegisterType.Unit, "--");
-        private DataItem cumulativeActiveMaxDemandRate2 = new DataItem("Cumulative Active Max Demand Rate2", "1.0.15.2.2.255", 3, 2, RegisterType.Unit, "--");
-        private DataItem cumulativeActiveMaxDemandRate3 = new DataItem("Cumulative Active Max Demand Rate3", "1.0.15.2.3.255", 3, 2, RegisterType.Unit, "--");
-        private DataItem cumulativeActiveMaxDemandRate4 = new DataItem("Cumulative Active Max Demand Rate4", "1.0.15.2.4.255", 3, 2, RegisterType.Unit, "--");
-        private DataItem cumulativeActiveMaxDemandRate5 = new DataItem("Cumulative Active Max Demand Rate5", "1.0.15.2.5.255", 3, 2, RegisterType.Unit, "--");
-        private DataItem cumulativeActiveMaxDemandRate6 = new DataItem("Cumulative Active Max Demand Rate6", "1.0.15.2.6.255", 3, 2, RegisterType.Unit, "--");
+        private DataItem cumulativeActiveMaxDemand = new DataItem("Cumulative Active Max Demand", "1.0.15.2.0.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem cumulativeActiveMaxDemandRate1 = new DataItem("Cumulative Active Max Demand Rate1", "1.0.15.2.1.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem cumulativeActiveMaxDemandRate2 = new DataItem("Cumulative Active Max Demand Rate2", "1.0.15.2.2.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem cumulativeActiveMaxDemandRate3 = new DataItem("Cumulative Active Max Demand Rate3", "1.0.15.2.3.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem cumulativeActiveMaxDemandRate4 = new DataItem("Cumulative Active Max Demand Rate4", "1.0.15.2.4.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem cumulativeActiveMaxDemandRate5 = new DataItem("Cumulative Active Max Demand Rate5", "1.0.15.2.5.255", 3, 2, RegisterType.Undefined, "--");
+        private DataItem cumulativeActiveMaxDemandRate6 = new DataItem("Cumulative Active Max Demand Rate6", "1.0.15.2.6.255", 3, 2, RegisterType.Undefined, "--");
 
 
 

@@ -27,9 +27,9 @@ namespace SmartSet.Forms.Tallenor.ClassLib
         #endregion
 
         private DataItem dateTime = new DataItem("Date time",
-            "0.0.1.0.0.255", 8, 2, RegisterType.Str, "--");
+            "0.0.1.0.0.255", 8, 2, RegisterType.VisibleString, "--");
         private DataItem logicalDeviceName = new DataItem("Logical Device Number",
-            "0.0.42.0.0.255", 1, 2, RegisterType.Str, "--");
+            "0.0.42.0.0.255", 1, 2, RegisterType.VisibleString, "--");
         private DataItem meterSerialNumber = new DataItem("Meter Serial Number",
             "0.0.96.1.0.255", 1, 2, RegisterType.OctetString, "--");
         private DataItem manufacturerSerialNumber = new DataItem("Manufacturer Serial Number",
@@ -39,75 +39,75 @@ namespace SmartSet.Forms.Tallenor.ClassLib
         private DataItem meterModel = new DataItem("Meter Model",
             "0.0.96.1.3.255", 1, 2, RegisterType.OctetString, "--");
         private DataItem firmwareVersion = new DataItem("Firmware Version",
-            "1.0.0.2.0.255", 1, 2, RegisterType.Str, "--");
+            "1.0.0.2.0.255", 1, 2, RegisterType.VisibleString, "--");
         private DataItem meterPhaseType = new DataItem("Meter Phase Type",
-            "1.0.0.2.4.255", 1, 2, RegisterType.Str, "--");
+            "1.0.0.2.4.255", 1, 2, RegisterType.VisibleString, "--");
         private DataItem transformerRatioCurrentNum = new DataItem("Transformer Ratio - Current (num)",
-            "1.0.0.4.2.255", 1, 2, RegisterType.UInt32, "--");
+            "1.0.0.4.2.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
         private DataItem transformerRatioVoltageNum = new DataItem("Transformer Ratio - Voltage (num)",
-            "1.0.0.4.3.255", 1, 2, RegisterType.UInt32, "--");
+            "1.0.0.4.3.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
         private DataItem transformerRatioCurrentDen = new DataItem("Transformer Ratio - Current (den)",
-            "1.0.0.4.5.255", 1, 2, RegisterType.UInt32, "--");
+            "1.0.0.4.5.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
         private DataItem transformerRatioVoltageDen = new DataItem("Transformer Ratio - Voltage (den)",
-            "1.0.0.4.6.255", 1, 2, RegisterType.UInt32, "--");
+            "1.0.0.4.6.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
 
-        private DataItem powerOffCount = new DataItem("Power Off Count", "0.0.96.7.0.255", 1, 2, RegisterType.UInt32, "--");
-        private DataItem restartCount = new DataItem("Restart Count", "0.0.192.1.0.255", 1, 2, RegisterType.UInt32, "--");
-        private DataItem powerOnTime = new DataItem("Power On Time", "0.0.192.2.0.255", 1, 2, RegisterType.UInt32, "--");
-        private DataItem cumulativeBillingCount = new DataItem("Cumulative Billing Count", "1.0.0.1.0.255", 1, 2, RegisterType.UInt32, "--");
-        private DataItem consumerRequestInfomation = new DataItem("Consumer Request Infomation", "0.0.96.13.0.255", 1, 2, RegisterType.Str, "--");
+        private DataItem powerOffCount = new DataItem("Power Off Count", "0.0.96.7.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        private DataItem restartCount = new DataItem("Restart Count", "0.0.192.1.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        private DataItem powerOnTime = new DataItem("Power On Time", "0.0.192.2.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        private DataItem cumulativeBillingCount = new DataItem("Cumulative Billing Count", "1.0.0.1.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        private DataItem consumerRequestInfomation = new DataItem("Consumer Request Infomation", "0.0.96.13.0.255", 1, 2, RegisterType.VisibleString, "--");
         /// <summary>
         /// Items built with class 4 rather than 1 or 3; the attribute number, not the logical name,
         /// picks which value comes back.
         /// </summary>
-        private DataItem nanCommunicationQuality = new DataItem("NAN Communication Quality", "0.1.96.12.5.255", 4, 2, RegisterType.String, "--");
+        private DataItem nanCommunicationQuality = new DataItem("NAN Communication Quality", "0.1.96.12.5.255", 4, 2, RegisterType.VisibleString, "--");
         /// <summary>
         /// Status and quality of the same link share one logical name and differ only by attribute:
         /// 2 holds the quality, 4 the connectivity status. NAN, HAN and WAN are told apart by the
         /// second group of the logical name (1, 2, 3).
         /// </summary>
-        private DataItem nanConnectivityStatus = new DataItem("NAN Connectivity Status", "0.1.96.12.5.255", 4, 4, RegisterType.String, "--");
+        private DataItem nanConnectivityStatus = new DataItem("NAN Connectivity Status", "0.1.96.12.5.255", 4, 4, RegisterType.VisibleString, "--");
 
-        private DataItem hanCommunicationQuality = new DataItem("HAN Communication Quality", "0.2.96.12.5.255", 4, 2, RegisterType.String, "--");
-        private DataItem hanConnectivityStatus = new DataItem("HAN Connectivity Status", "0.2.96.12.5.255", 4, 4, RegisterType.String, "--");
+        private DataItem hanCommunicationQuality = new DataItem("HAN Communication Quality", "0.2.96.12.5.255", 4, 2, RegisterType.VisibleString, "--");
+        private DataItem hanConnectivityStatus = new DataItem("HAN Connectivity Status", "0.2.96.12.5.255", 4, 4, RegisterType.VisibleString, "--");
 
-        private DataItem wanCommunicationQuality = new DataItem("WAN Communication Quality", "0.3.96.12.5.255", 4, 2, RegisterType.String, "--");
-        private DataItem wanConnectivityStatus = new DataItem("WAN Connectivity Status", "0.3.96.12.5.255", 4, 4, RegisterType.String, "--");
+        private DataItem wanCommunicationQuality = new DataItem("WAN Communication Quality", "0.3.96.12.5.255", 4, 2, RegisterType.VisibleString, "--");
+        private DataItem wanConnectivityStatus = new DataItem("WAN Connectivity Status", "0.3.96.12.5.255", 4, 4, RegisterType.VisibleString, "--");
 
-        private DataItem totalProgramCount = new DataItem("Total Program Count", "0.0.96.2.0.255", 1, 2, RegisterType.UInt32, "--");
-        private DataItem lastProgramDateTime = new DataItem("Last Program Date&Time", "0.0.96.2.1.255", 1, 2, RegisterType.Str, "--");
-        private DataItem lastBillingDateTime = new DataItem("Last Billing Date&Time", "1.0.0.1.2.255", 1, 2, RegisterType.Str, "--");
-        private DataItem paymentType = new DataItem("Payment Type", "0.0.96.1.4.255", 1, 2, RegisterType.String, "--");
+        private DataItem totalProgramCount = new DataItem("Total Program Count", "0.0.96.2.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        private DataItem lastProgramDateTime = new DataItem("Last Program Date&Time", "0.0.96.2.1.255", 1, 2, RegisterType.VisibleString, "--");
+        private DataItem lastBillingDateTime = new DataItem("Last Billing Date&Time", "1.0.0.1.2.255", 1, 2, RegisterType.VisibleString, "--");
+        private DataItem paymentType = new DataItem("Payment Type", "0.0.96.1.4.255", 1, 2, RegisterType.VisibleString, "--");
 
-        public DataItem underVoltageThreshold = new DataItem("Under Voltage Threshold (%)", "1.0.12.31.0.255", 3, 2, RegisterType.Single, "--");
-        public DataItem overVoltageThreshold = new DataItem("Over Voltage Threshold (%)", "1.0.12.35.0.255", 3, 2, RegisterType.Single, "--");
-        public DataItem missingVoltageThreshold = new DataItem("Missing Voltage Threshold(%)", "1.0.12.39.0.255", 3, 2, RegisterType.Single, "--");
-        public DataItem underVoltagePersistenceTime = new DataItem("Under Voltage Persistence Time(s)", "1.0.12.43.0.255", 3, 2, RegisterType.UInt16, "--");
-        public DataItem overVoltagePersistenceTime = new DataItem("Over Voltage Persistence Time(s)", "1.0.12.44.0.255", 3, 2, RegisterType.UInt16, "--");
-        public DataItem missingVoltagePersistenceTime = new DataItem("Missing Voltage Persistence Time(s)", "1.0.12.45.0.255", 3, 2, RegisterType.UInt16, "--");
-        public DataItem exportEnergySetting = new DataItem("Export Energy Setting", "1.65.94.65.11.255", 1, 2, RegisterType.String, "--");
-        public DataItem BiDirectionEnergySetting = new DataItem("Bi-direction Energy Setting", "1.65.94.65.12.255", 1, 2, RegisterType.String, "--");
-        public DataItem demandPeriod = new DataItem("Demand Period(min)", "1.0.0.8.0.255", 1, 2, RegisterType.UInt32, "--");
-        public DataItem billingDate = new DataItem("Billing Date(day)", "1.0.0.8.6.255", 1, 2, RegisterType.Str, "--");
-        public DataItem meterProgramTariffName = new DataItem("Scheme No", "0.0.96.1.10.255", 1, 2, RegisterType.Str, "--");
-        public DataItem meterElectronicPulseConstant = new DataItem("Meter electronic pulse constant", "1.0.0.3.3.255", 1, 2, RegisterType.UInt16, "--");
+        public DataItem underVoltageThreshold = new DataItem("Under Voltage Threshold (%)", "1.0.12.31.0.255", 3, 2, RegisterType.Float32, "--");
+        public DataItem overVoltageThreshold = new DataItem("Over Voltage Threshold (%)", "1.0.12.35.0.255", 3, 2, RegisterType.Float32, "--");
+        public DataItem missingVoltageThreshold = new DataItem("Missing Voltage Threshold(%)", "1.0.12.39.0.255", 3, 2, RegisterType.Float32, "--");
+        public DataItem underVoltagePersistenceTime = new DataItem("Under Voltage Persistence Time(s)", "1.0.12.43.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem overVoltagePersistenceTime = new DataItem("Over Voltage Persistence Time(s)", "1.0.12.44.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem missingVoltagePersistenceTime = new DataItem("Missing Voltage Persistence Time(s)", "1.0.12.45.0.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem exportEnergySetting = new DataItem("Export Energy Setting", "1.65.94.65.11.255", 1, 2, RegisterType.VisibleString, "--");
+        public DataItem BiDirectionEnergySetting = new DataItem("Bi-direction Energy Setting", "1.65.94.65.12.255", 1, 2, RegisterType.VisibleString, "--");
+        public DataItem demandPeriod = new DataItem("Demand Period(min)", "1.0.0.8.0.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem billingDate = new DataItem("Billing Date(day)", "1.0.0.8.6.255", 1, 2, RegisterType.VisibleString, "--");
+        public DataItem meterProgramTariffName = new DataItem("Scheme No", "0.0.96.1.10.255", 1, 2, RegisterType.VisibleString, "--");
+        public DataItem meterElectronicPulseConstant = new DataItem("Meter electronic pulse constant", "1.0.0.3.3.255", 1, 2, RegisterType.LongUnsigned, "--");
         public DataItem meterElectronicPulseOutType = new DataItem("Meter electronic pulse out type", "1.0.0.3.128.255", 1, 2, RegisterType.Enum, "--");
-        public DataItem CurrentReversalThreshold = new DataItem("Current reversal Threshold", "1.0.96.128.52.255", 3, 2, RegisterType.Single, "--");
-        public DataItem UnauthorisedExportOfEnergyThreshold = new DataItem("Unauthorised export of Energy Threshold", "1.0.96.128.51.255", 3, 2, RegisterType.Single, "--");
-        public DataItem StrongMagneticFieldActivatedPersistenceTime = new DataItem("Strong Magnetic Field activated Persistence Time", "0.0.96.128.1.255", 3, 2, RegisterType.UInt16, "--");
-        public DataItem StrongMagneticFieldDeActivatedPersistenceTime = new DataItem("Strong Magnetic Field Deactivated Persistence Time", "0.0.96.128.2.255", 3, 2, RegisterType.UInt16, "--");
-        public DataItem CurrentReversalPersistenceTime = new DataItem("Current reversal Persistence Time", "1.0.96.128.7.255", 3, 2, RegisterType.UInt16, "--");
-        public DataItem UnauthorisedexportofEnergyPersistenceTime = new DataItem("Unauthorised export of Energy Persistence Time", "1.0.96.128.5.255", 3, 2, RegisterType.UInt16, "--");
-        public DataItem WrongPhaseSequencePersistenceTime = new DataItem("Wrong Phase sequence Persistence Time", "1.0.96.128.3.255", 3, 2, RegisterType.UInt16, "--");
+        public DataItem CurrentReversalThreshold = new DataItem("Current reversal Threshold", "1.0.96.128.52.255", 3, 2, RegisterType.Float32, "--");
+        public DataItem UnauthorisedExportOfEnergyThreshold = new DataItem("Unauthorised export of Energy Threshold", "1.0.96.128.51.255", 3, 2, RegisterType.Float32, "--");
+        public DataItem StrongMagneticFieldActivatedPersistenceTime = new DataItem("Strong Magnetic Field activated Persistence Time", "0.0.96.128.1.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem StrongMagneticFieldDeActivatedPersistenceTime = new DataItem("Strong Magnetic Field Deactivated Persistence Time", "0.0.96.128.2.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem CurrentReversalPersistenceTime = new DataItem("Current reversal Persistence Time", "1.0.96.128.7.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem UnauthorisedexportofEnergyPersistenceTime = new DataItem("Unauthorised export of Energy Persistence Time", "1.0.96.128.5.255", 3, 2, RegisterType.LongUnsigned, "--");
+        public DataItem WrongPhaseSequencePersistenceTime = new DataItem("Wrong Phase sequence Persistence Time", "1.0.96.128.3.255", 3, 2, RegisterType.LongUnsigned, "--");
 
-        public DataItem DspPageOneTime = new DataItem("Display page one time", "0.0.96.8.128.255", 3, 2, RegisterType.UInt32, "--");
-        public DataItem DspPageTwoTime = new DataItem("Display page Two time", "0.0.96.8.129.255", 3, 2, RegisterType.UInt32, "--");
-        public DataItem DspPageThreeTime = new DataItem("Display page Three time", "0.0.96.8.130.255", 3, 2, RegisterType.UInt32, "--");
-        public DataItem DspReturnButtonTime = new DataItem("Display return to button time", "0.0.96.8.131.255", 3, 2, RegisterType.UInt32, "--");
-        public DataItem IntervalForOutputPulse = new DataItem("Interval for output pulse", "1.0.0.8.128.255", 3, 2, RegisterType.UInt32, "--");
-        public DataItem WidthForOutputPulse = new DataItem("Width for output pulse", "1.0.0.8.129.255", 3, 2, RegisterType.UInt32, "--");
+        public DataItem DspPageOneTime = new DataItem("Display page one time", "0.0.96.8.128.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem DspPageTwoTime = new DataItem("Display page Two time", "0.0.96.8.129.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem DspPageThreeTime = new DataItem("Display page Three time", "0.0.96.8.130.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem DspReturnButtonTime = new DataItem("Display return to button time", "0.0.96.8.131.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem IntervalForOutputPulse = new DataItem("Interval for output pulse", "1.0.0.8.128.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
+        public DataItem WidthForOutputPulse = new DataItem("Width for output pulse", "1.0.0.8.129.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
 
-        public DataItem ModbusAddress = new DataItem("Modbus Address", "0.65.0.30.5.255", 1, 2, RegisterType.String, "--");
+        public DataItem ModbusAddress = new DataItem("Modbus Address", "0.65.0.30.5.255", 1, 2, RegisterType.VisibleString, "--");
 
         /// <summary>
         /// Parameterless constructor for XML serialization; it leaves the meter and the read list
@@ -476,7 +476,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
                 // request's fields would be sent.
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.97.98.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -500,7 +500,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.97.98.10.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -523,7 +523,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.11.130.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -547,7 +547,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.12.31.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Single;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -569,7 +569,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("1.0.0.3.3.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -593,7 +593,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.12.35.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Single;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -615,7 +615,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.12.39.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Single;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -638,7 +638,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.12.43.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -660,7 +660,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.12.44.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -682,7 +682,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.12.45.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -701,7 +701,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("1.65.94.65.11.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.String;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.VisibleString;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -742,7 +742,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("0.0.96.8.128.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -784,7 +784,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("0.0.96.8.129.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -807,7 +807,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("0.0.96.8.130.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -830,7 +830,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("0.0.96.8.131.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -852,7 +852,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("1.0.0.8.0.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -874,7 +874,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("1.0.0.8.6.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.Str;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.VisibleString;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -897,7 +897,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.1.10.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.Str;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.DataType = RegisterType.VisibleString;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassData.SetRequest())
                 {
@@ -921,7 +921,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.0.8.128.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -943,7 +943,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.0.8.129.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.DoubleLongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1075,7 +1075,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.52.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Single;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1095,7 +1095,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.7.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Single;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1118,7 +1118,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.51.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Single;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1137,7 +1137,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.5.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Single;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1160,7 +1160,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("0.0.96.128.1.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1182,7 +1182,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("0.0.96.128.2.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1204,7 +1204,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.7.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1227,7 +1227,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.5.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1249,7 +1249,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.3.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.UInt16;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {

@@ -32,12 +32,12 @@ namespace SmartSet.Forms.Tallenor.ClassLib
         /// Single register read as class 1, attribute 2, and decoded as a date-time. It stays "--"
         /// until a read fills it.
         /// </summary>
-        public DataItem tariffActivateTime = new DataItem("Scheduled Tariff Activation Date&Time", "1.65.94.65.24.255", 1, 2, RegisterType.DateTimeType, "--");
+        public DataItem tariffActivateTime = new DataItem("Scheduled Tariff Activation Date&Time", "1.65.94.65.24.255", 1, 2, RegisterType.DateTime, "--");
         /// <summary>
         /// Also read as class 1, attribute 2, but decoded as an octet string. Its Result is only
         /// filled by ReadCommitSchedulePage.
         /// </summary>
-        public DataItem commitScheduledPackage = new DataItem("Commit Scheduled Package", "1.65.94.65.25.255", 1, 2, RegisterType.OctString, "--");
+        public DataItem commitScheduledPackage = new DataItem("Commit Scheduled Package", "1.65.94.65.25.255", 1, 2, RegisterType.OctetString, "--");
 
         #region 构造函数
         public TallenorTariffClass()
@@ -68,18 +68,18 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             }
             // Times use logical names ending 100.1 to 100.6 and class 1; the rates below use 101.1
             // to 101.6 and class 3. Position i of the times pairs with position i of the rates.
-            scheduleTariffList.Add(new DataItem("Time1", "1.65.0.100.1.255", 1, 2, RegisterType.DateTimeType, "--"));
-            scheduleTariffList.Add(new DataItem("Time2", "1.65.0.100.2.255", 1, 2, RegisterType.DateTimeType, "--"));
-            scheduleTariffList.Add(new DataItem("Time3", "1.65.0.100.3.255", 1, 2, RegisterType.DateTimeType, "--"));
-            scheduleTariffList.Add(new DataItem("Time4", "1.65.0.100.4.255", 1, 2, RegisterType.DateTimeType, "--"));
-            scheduleTariffList.Add(new DataItem("Time5", "1.65.0.100.5.255", 1, 2, RegisterType.DateTimeType, "--"));
-            scheduleTariffList.Add(new DataItem("Time6", "1.65.0.100.6.255", 1, 2, RegisterType.DateTimeType, "--"));
-            scheduleTariffList.Add(new DataItem("Rate1", "1.65.0.101.1.255", 3, 2, RegisterType.UInt8, "--"));
-            scheduleTariffList.Add(new DataItem("Rate2", "1.65.0.101.2.255", 3, 2, RegisterType.UInt8, "--"));
-            scheduleTariffList.Add(new DataItem("Rate3", "1.65.0.101.3.255", 3, 2, RegisterType.UInt8, "--"));
-            scheduleTariffList.Add(new DataItem("Rate4", "1.65.0.101.4.255", 3, 2, RegisterType.UInt8, "--"));
-            scheduleTariffList.Add(new DataItem("Rate5", "1.65.0.101.5.255", 3, 2, RegisterType.UInt8, "--"));
-            scheduleTariffList.Add(new DataItem("Rate6", "1.65.0.101.6.255", 3, 2, RegisterType.UInt8, "--"));
+            scheduleTariffList.Add(new DataItem("Time1", "1.65.0.100.1.255", 1, 2, RegisterType.DateTime, "--"));
+            scheduleTariffList.Add(new DataItem("Time2", "1.65.0.100.2.255", 1, 2, RegisterType.DateTime, "--"));
+            scheduleTariffList.Add(new DataItem("Time3", "1.65.0.100.3.255", 1, 2, RegisterType.DateTime, "--"));
+            scheduleTariffList.Add(new DataItem("Time4", "1.65.0.100.4.255", 1, 2, RegisterType.DateTime, "--"));
+            scheduleTariffList.Add(new DataItem("Time5", "1.65.0.100.5.255", 1, 2, RegisterType.DateTime, "--"));
+            scheduleTariffList.Add(new DataItem("Time6", "1.65.0.100.6.255", 1, 2, RegisterType.DateTime, "--"));
+            scheduleTariffList.Add(new DataItem("Rate1", "1.65.0.101.1.255", 3, 2, RegisterType.Unsigned, "--"));
+            scheduleTariffList.Add(new DataItem("Rate2", "1.65.0.101.2.255", 3, 2, RegisterType.Unsigned, "--"));
+            scheduleTariffList.Add(new DataItem("Rate3", "1.65.0.101.3.255", 3, 2, RegisterType.Unsigned, "--"));
+            scheduleTariffList.Add(new DataItem("Rate4", "1.65.0.101.4.255", 3, 2, RegisterType.Unsigned, "--"));
+            scheduleTariffList.Add(new DataItem("Rate5", "1.65.0.101.5.255", 3, 2, RegisterType.Unsigned, "--"));
+            scheduleTariffList.Add(new DataItem("Rate6", "1.65.0.101.6.255", 3, 2, RegisterType.Unsigned, "--"));
         }
         private void FillScheduleTariffList()
         {
@@ -89,18 +89,18 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             }
             // Times use logical names ending 102.1 to 102.6 and rates use 103.1 to 103.6, with the
             // same class and type split as the other table.
-            currentTariffList.Add(new DataItem("Time1", "1.65.0.102.1.255", 1, 2, RegisterType.DateTimeType, "--"));
-            currentTariffList.Add(new DataItem("Time2", "1.65.0.102.2.255", 1, 2, RegisterType.DateTimeType, "--"));
-            currentTariffList.Add(new DataItem("Time3", "1.65.0.102.3.255", 1, 2, RegisterType.DateTimeType, "--"));
-            currentTariffList.Add(new DataItem("Time4", "1.65.0.102.4.255", 1, 2, RegisterType.DateTimeType, "--"));
-            currentTariffList.Add(new DataItem("Time5", "1.65.0.102.5.255", 1, 2, RegisterType.DateTimeType, "--"));
-            currentTariffList.Add(new DataItem("Time6", "1.65.0.102.6.255", 1, 2, RegisterType.DateTimeType, "--"));
-            currentTariffList.Add(new DataItem("Rate1", "1.65.0.103.1.255", 3, 2, RegisterType.UInt8, "--"));
-            currentTariffList.Add(new DataItem("Rate2", "1.65.0.103.2.255", 3, 2, RegisterType.UInt8, "--"));
-            currentTariffList.Add(new DataItem("Rate3", "1.65.0.103.3.255", 3, 2, RegisterType.UInt8, "--"));
-            currentTariffList.Add(new DataItem("Rate4", "1.65.0.103.4.255", 3, 2, RegisterType.UInt8, "--"));
-            currentTariffList.Add(new DataItem("Rate5", "1.65.0.103.5.255", 3, 2, RegisterType.UInt8, "--"));
-            currentTariffList.Add(new DataItem("Rate6", "1.65.0.103.6.255", 3, 2, RegisterType.UInt8, "--"));
+            currentTariffList.Add(new DataItem("Time1", "1.65.0.102.1.255", 1, 2, RegisterType.DateTime, "--"));
+            currentTariffList.Add(new DataItem("Time2", "1.65.0.102.2.255", 1, 2, RegisterType.DateTime, "--"));
+            currentTariffList.Add(new DataItem("Time3", "1.65.0.102.3.255", 1, 2, RegisterType.DateTime, "--"));
+            currentTariffList.Add(new DataItem("Time4", "1.65.0.102.4.255", 1, 2, RegisterType.DateTime, "--"));
+            currentTariffList.Add(new DataItem("Time5", "1.65.0.102.5.255", 1, 2, RegisterType.DateTime, "--"));
+            currentTariffList.Add(new DataItem("Time6", "1.65.0.102.6.255", 1, 2, RegisterType.DateTime, "--"));
+            currentTariffList.Add(new DataItem("Rate1", "1.65.0.103.1.255", 3, 2, RegisterType.Unsigned, "--"));
+            currentTariffList.Add(new DataItem("Rate2", "1.65.0.103.2.255", 3, 2, RegisterType.Unsigned, "--"));
+            currentTariffList.Add(new DataItem("Rate3", "1.65.0.103.3.255", 3, 2, RegisterType.Unsigned, "--"));
+            currentTariffList.Add(new DataItem("Rate4", "1.65.0.103.4.255", 3, 2, RegisterType.Unsigned, "--"));
+            currentTariffList.Add(new DataItem("Rate5", "1.65.0.103.5.255", 3, 2, RegisterType.Unsigned, "--"));
+            currentTariffList.Add(new DataItem("Rate6", "1.65.0.103.6.255", 3, 2, RegisterType.Unsigned, "--"));
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using static Melsazo.DLMS.Utils;
 
 namespace SmartSet.Forms.ClassTemplate
 {
@@ -40,7 +39,7 @@ namespace SmartSet.Forms.ClassTemplate
         private System.Windows.Forms.RadioButton rbTxt;
         private System.Windows.Forms.RadioButton rbCSV;
 
-        struct Struct_LoadProfile_Control
+        internal struct Struct_LoadProfile_Control
         {
             public GroupBox gbLoadProfile;
             public ListView lvLoadProfile;

@@ -9,7 +9,7 @@ namespace SmartSet.Forms.Tallenor
 {
     public partial class TallenorMainForm : SmartSet.MainFormNew
     {
-        TorveLor.XMLToolMainForm xmlConfigForm;
+        TorveLor.Main3 xmlConfigForm;
        
         public TallenorMainForm()
         {
@@ -33,7 +33,7 @@ namespace SmartSet.Forms.Tallenor
             }
         }
 
-        protected override void SetDeviceKeyToDevice(Melsazo.DLMS.EN_DeviceType deviceType)
+        protected override void SetDeviceKeyToDevice(EN_DeviceType deviceType)
         {
             if (CurrentItem == null || CurrentItem.Tag == null)
             {
@@ -172,7 +172,7 @@ namespace SmartSet.Forms.Tallenor
                 return;
             }
 
-            xmlConfigForm = new TorveLor.XMLToolMainForm();
+            xmlConfigForm = new TorveLor.Main3();
             xmlConfigForm.StartPosition = FormStartPosition.CenterScreen;
             xmlConfigForm.Show();
             xmlConfigForm.BringToFront();             

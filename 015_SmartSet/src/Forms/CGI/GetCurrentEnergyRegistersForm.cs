@@ -17,14 +17,14 @@ namespace SmartSet.Forms.CGI
 
         private readonly DataItem[] registers =
         {
-            new DataItem("Active energy import (+A)", "1.0.1.8.0.255", 3, 2, RegisterType.None, "--"),
-            new DataItem("Active energy import (+A) rate 1", "1.0.1.8.1.255", 3, 2, RegisterType.None, "--"),
-            new DataItem("Active energy import (+A) rate 2", "1.0.1.8.2.255", 3, 2, RegisterType.None, "--"),
-            new DataItem("Active energy import (+A) rate 3", "1.0.1.8.3.255", 3, 2, RegisterType.None, "--"),
-            new DataItem("Active energy import (+A) rate 4", "1.0.1.8.4.255", 3, 2, RegisterType.None, "--"),
-            new DataItem("Active energy export (-A)", "1.0.2.8.0.255", 3, 2, RegisterType.None, "--"),
-            new DataItem("Reactive energy import (+R)", "1.0.3.8.0.255", 3, 2, RegisterType.None, "--"),
-            new DataItem("Reactive energy export (-R)", "1.0.4.8.0.255", 3, 2, RegisterType.None, "--"),
+            new DataItem("Active energy import (+A)", "1.0.1.8.0.255", 3, 2, RegisterType.Undefined, "--"),
+            new DataItem("Active energy import (+A) rate 1", "1.0.1.8.1.255", 3, 2, RegisterType.Undefined, "--"),
+            new DataItem("Active energy import (+A) rate 2", "1.0.1.8.2.255", 3, 2, RegisterType.Undefined, "--"),
+            new DataItem("Active energy import (+A) rate 3", "1.0.1.8.3.255", 3, 2, RegisterType.Undefined, "--"),
+            new DataItem("Active energy import (+A) rate 4", "1.0.1.8.4.255", 3, 2, RegisterType.Undefined, "--"),
+            new DataItem("Active energy export (-A)", "1.0.2.8.0.255", 3, 2, RegisterType.Undefined, "--"),
+            new DataItem("Reactive energy import (+R)", "1.0.3.8.0.255", 3, 2, RegisterType.Undefined, "--"),
+            new DataItem("Reactive energy export (-R)", "1.0.4.8.0.255", 3, 2, RegisterType.Undefined, "--"),
         };
 
         public GetCurrentEnergyRegistersForm()

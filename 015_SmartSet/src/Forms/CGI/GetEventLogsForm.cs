@@ -97,7 +97,7 @@ namespace SmartSet.Forms.CGI
 
         private void ReadEventLogCounter()
         {
-            DataItem entries = new DataItem(cb_EventType.Text, Common.Common.Hex2OBISCode(SelectedLogOBIS()), 7, 7, RegisterType.UInt32, "--");
+            DataItem entries = new DataItem(cb_EventType.Text, Common.Common.Hex2OBISCode(SelectedLogOBIS()), 7, 7, RegisterType.DoubleLongUnsigned, "--");
             if (entries.Read(dlmsOper, false))
             {
                 tb_EventLogCounter.Text = entries.ResultNoUnit;

@@ -36,7 +36,7 @@ namespace SmartSet.Forms.GPRSModule
                 BringToFront(softwareVersionForm);
             else
             {
-                softwareVersionForm = new PLCModule.SetRegisterTabForm(dlmsOper, new DataItem("Firmware version", "1.0.0.2.0.255", 1, 2, Melsazo.DLMS.RegisterType.CRITICAL_EVENT, "--"));
+                softwareVersionForm = new PLCModule.SetRegisterTabForm(dlmsOper, new DataItem("Firmware version", "1.0.0.2.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--"));
                 SetForm(softwareVersionForm);
                 ShowForm(softwareVersionForm);
             }

@@ -18,10 +18,10 @@ namespace SmartSet.Forms.Mars.Config
         public MarsProgramableParameter(MeterClass meter, DLMSOperator dlms)
             : base(dlms, "Programmable parameters", new DataItem[]
             {
-                new DataItem("Threshold for voltage sag", "1.0.12.31.0.255", 3, 2, RegisterType.UInt16, "--"),
-                new DataItem("Time threshold for voltage sag", "1.0.12.43.0.255", 3, 2, RegisterType.UInt16, "--"),
-                new DataItem("Threshold for voltage swell", "1.0.12.35.0.255", 3, 2, RegisterType.UInt16, "--"),
-                new DataItem("Time threshold for voltage swell", "1.0.12.44.0.255", 3, 2, RegisterType.UInt16, "--"),
+                new DataItem("Threshold for voltage sag", "1.0.12.31.0.255", 3, 2, RegisterType.LongUnsigned, "--"),
+                new DataItem("Time threshold for voltage sag", "1.0.12.43.0.255", 3, 2, RegisterType.LongUnsigned, "--"),
+                new DataItem("Threshold for voltage swell", "1.0.12.35.0.255", 3, 2, RegisterType.LongUnsigned, "--"),
+                new DataItem("Time threshold for voltage swell", "1.0.12.44.0.255", 3, 2, RegisterType.LongUnsigned, "--"),
                 ((MarsMeterClass)meter).marsPowerFailTime.marsPowerFailTime,
             }, true)
         {

@@ -65,7 +65,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 if (singlePhase && Array.IndexOf(SinglePhaseNames, ThreePhase[i, 0]) < 0)
                     continue;
-                instantParamList.Add(new DataItem(ThreePhase[i, 0], ThreePhase[i, 1], 3, 2, RegisterType.None, "--"));
+                instantParamList.Add(new DataItem(ThreePhase[i, 0], ThreePhase[i, 1], 3, 2, RegisterType.Undefined, "--"));
             }
         }
 

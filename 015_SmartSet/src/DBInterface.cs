@@ -245,7 +245,7 @@ namespace SmartSet
             return null;
         }
 
-        internal virtual List<MeterKeyModel> GetAllMetersFromMeterKeyTable()
+        internal virtual List<Melsazo.DLMS.MeterKeyModel> GetAllMetersFromMeterKeyTable()
         {
             return null;
         }

@@ -37,6 +37,7 @@ namespace SmartSet.Forms.Read
         protected Panel panel1;
         protected Button btn_read;
         protected Button btn_Save;
+        protected Button btn_del;
         protected Label lab_cnt;
         protected Label lab_cntval;
 
@@ -82,6 +83,7 @@ namespace SmartSet.Forms.Read
             panel1 = new Panel();
             btn_read = new Button();
             btn_Save = new Button();
+            btn_del = new Button();
             lab_cnt = new Label();
             lab_cntval = new Label();
             SuspendLayout();
@@ -122,18 +124,21 @@ namespace SmartSet.Forms.Read
 
             btn_read.Text = "Query";
             btn_read.Location = new System.Drawing.Point(10, 8);
-            btn_read.Click += new EventHandler(btn_query_Click);
+            btn_read.Click += new EventHandler(btn_read_Click);
             btn_Save.Text = "Save";
             btn_Save.Location = new System.Drawing.Point(100, 8);
             btn_Save.Visible = false;
+            btn_del.Text = "Delete";
+            btn_del.Location = new System.Drawing.Point(190, 8);
+            btn_del.Click += new EventHandler(btn_del_Click);
             lab_cnt.Text = "Count:";
             lab_cnt.AutoSize = true;
-            lab_cnt.Location = new System.Drawing.Point(200, 12);
+            lab_cnt.Location = new System.Drawing.Point(290, 12);
             lab_cntval.AutoSize = true;
-            lab_cntval.Location = new System.Drawing.Point(250, 12);
+            lab_cntval.Location = new System.Drawing.Point(340, 12);
             panel1.Dock = DockStyle.Bottom;
             panel1.Height = 40;
-            panel1.Controls.AddRange(new Control[] { btn_read, btn_Save, lab_cnt, lab_cntval });
+            panel1.Controls.AddRange(new Control[] { btn_read, btn_Save, btn_del, lab_cnt, lab_cntval });
 
             Controls.Add(lv_meter);
             Controls.Add(Grp_Filter);
@@ -150,7 +155,7 @@ namespace SmartSet.Forms.Read
             Global.SetCalendarTime(fdp_to, DateTime.Now);
         }
 
-        private void btn_query_Click(object sender, EventArgs e)
+        protected virtual void btn_read_Click(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
             DateTime from = now.Date;
@@ -188,14 +193,12 @@ namespace SmartSet.Forms.Read
                 {
                     foreach (MeterInf inf in meterinfs)
                     {
-                        ListViewItem item = new ListViewItem((lv_meter.Items.Count + 1).ToString());
-                        item.SubItems.Add(inf.Serialno);
-                        item.SubItems.Add(inf.copydatetime.ToString("yyyy-MM-dd HH:mm:ss"));
-                        item.Tag = inf;
+                        ListViewItem item = new ListViewItem() { Tag = inf };
                         lv_meter.Items.Add(item);
+                        FillListItem(item);
                     }
                 }
-                lab_cntval.Text = lv_meter.Items.Count.ToString();
+                ShowListCount(meterinfs);
             }
             catch (Exception ex)
             {
@@ -205,6 +208,55 @@ namespace SmartSet.Forms.Read
             {
                 Cursor = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// A row from its reading (the Tag): number, meter number, read time.
+        /// </summary>
+        protected void FillListItem(ListViewItem item)
+        {
+            MeterInf inf = (MeterInf)item.Tag;
+            item.SubItems.Clear();
+            item.Text = (item.Index + 1).ToString();
+            item.SubItems.Add(inf.Serialno);
+            item.SubItems.Add(inf.copydatetime.ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        protected void ShowListCount(List<MeterInf> list)
+        {
+            lab_cntval.Text = (list != null ? list.Count : 0).ToString();
+        }
+
+        /// <summary>
+        /// A range of the user's own must not end before it begins.
+        /// </summary>
+        protected bool CheckTimeValid()
+        {
+            if (rb_userdefine.Checked && fdp_from.SelectedDateTime.Date > fdp_to.SelectedDateTime.Date)
+            {
+                DialogForm.Msg("The start date is after the end date.");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Deletes the selected readings after asking, then queries again.
+        /// </summary>
+        protected virtual void btn_del_Click(object sender, EventArgs e)
+        {
+            if (lv_meter.SelectedItems.Count == 0 || !Global.GetAnswered(Const.S_Warn, Const.S_DelItem, "", ""))
+                return;
+            MeterHistory mh = MeterHistory.GetInstance(Global.dbaccess);
+            foreach (ListViewItem item in lv_meter.SelectedItems)
+            {
+                if (!mh.Delete(((MeterInf)item.Tag).ID))
+                {
+                    DialogForm.Msg(((Button)sender).Text + " " + Const.S_Fail);
+                    break;
+                }
+            }
+            btn_read_Click(btn_read, e);
         }
 
         private static MeterData ToMeterData(MeterInf inf)

@@ -837,8 +837,8 @@ namespace SmartSet.Forms.ClassTemplate
             // The row number is the count of items plus one, so after a row is deleted the numbers
             // are not renumbered and can repeat.
             lvi.Text = (lv_CreditChargeConfiguration.Items.Count + 1).ToString();
-            lvi.SubItems.Add(Common.Hex2OBISCode(creditChargeConfig.CreditReference));
-            lvi.SubItems.Add(Common.Hex2OBISCode(creditChargeConfig.ChargeReference));
+            lvi.SubItems.Add(Common.Common.Hex2OBISCode(creditChargeConfig.CreditReference));
+            lvi.SubItems.Add(Common.Common.Hex2OBISCode(creditChargeConfig.ChargeReference));
             string chargeStringResult = GetCollection(creditChargeConfig.CollectionConfiguration);
             lvi.SubItems.Add(chargeStringResult);
             // The item is kept in Tag, and GetCreditChargeConfigurationList reads it back from
@@ -913,8 +913,8 @@ namespace SmartSet.Forms.ClassTemplate
                     ListViewItem lvi = new ListViewItem();
                     // Numbering starts at 1 because the view is cleared first.
                     lvi.Text = (lv_CreditChargeConfiguration.Items.Count + 1).ToString();
-                    lvi.SubItems.Add(Common.Hex2OBISCode(item.CreditReference.ToString()));
-                    lvi.SubItems.Add(Common.Hex2OBISCode(item.ChargeReference.ToString()));
+                    lvi.SubItems.Add(Common.Common.Hex2OBISCode(item.CreditReference.ToString()));
+                    lvi.SubItems.Add(Common.Common.Hex2OBISCode(item.ChargeReference.ToString()));
                     string chargeStringResult = GetCollection(item.CollectionConfiguration);
                     lvi.SubItems.Add(chargeStringResult);
                     lvi.Tag = item;

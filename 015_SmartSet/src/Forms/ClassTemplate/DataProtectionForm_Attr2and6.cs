@@ -326,7 +326,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 foreach (RightInfo item in dataProtectionClass.lstRight)
                 {
-                    if (item.Type == EN_RightType.RT_Show)
+                    if (item.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (item.Id)
                         {

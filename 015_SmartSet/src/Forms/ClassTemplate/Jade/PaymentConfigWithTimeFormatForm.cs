@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Melsazo.DLMS;
+using SmartSet.Forms.Configure;
 
 namespace SmartSet.Forms.ClassTemplate.Jade
 {

@@ -94,7 +94,9 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         internal bool ReadConsumerSupplierPartnerActive(DLMSOperator dlmsOper) { return Read(dlmsOper, 2); }
         internal bool ReadPriceMatrixActive(DLMSOperator dlmsOper) { return Read(dlmsOper, 3); }
         internal bool ReadOperationModeActive(DLMSOperator dlmsOper) { return Read(dlmsOper, 5); }
+        internal bool ReadStandingChargeActive(DLMSOperator dlmsOper) { return Read(dlmsOper, 4); }
         internal bool ReadFundCurrencyActive(DLMSOperator dlmsOper) { return Read(dlmsOper, 6); }
+        internal bool ReadContractActiveStatus(DLMSOperator dlmsOper) { return Read(dlmsOper, 7); }
         internal bool ReadConsumerSupplierPartnerPassive(DLMSOperator dlmsOper) { return Read(dlmsOper, 8); }
         internal bool ReadPriceMatrixPassive(DLMSOperator dlmsOper) { return Read(dlmsOper, 9); }
         internal bool ReadStandingChargePassive(DLMSOperator dlmsOper) { return Read(dlmsOper, 10); }

@@ -58,6 +58,12 @@ namespace SmartSet.Forms.CGI
 
         public DLMSStateChange OnStateChange;
 
+        /// <summary>
+        /// The container's command table and meter, under the names this form uses.
+        /// </summary>
+        private Dictionary<int, MethodEvent> eventMethodList { get { return methodDict; } }
+        private MeterClass curDevice { get { return meter; } }
+
         private System.ComponentModel.IContainer components;
 
         public CGIContainForm()

@@ -40,7 +40,7 @@ namespace SmartSet.Forms.Camel
         protected Button btn_Add;
         protected Button btn_Del;
         protected ListView lv_CaptureObjects;
-        private Panel panel5;
+        protected Panel panel5;
         protected Panel panel4;
         private Button btnExport;
         private ComboBox cbCaptureObjects;

@@ -187,7 +187,7 @@ namespace SmartSet.Forms.DbAcs
                 // helper has set Global.dbaccess.
                 if (Global.dbaccess == null)
                 {
-                    Global.dbaccess = AccessDB.GetInstance();
+                    Global.dbaccess = DAL.AccessDB.GetInstance();
                 }
                 
                ds = Global.dbaccess.GetDataSetBySQL(sql, "tb_eventlog");
@@ -234,7 +234,7 @@ namespace SmartSet.Forms.DbAcs
                 #region 获取日志事件的编码描述
                 if (Global.dbaccess == null)
                 {
-                    Global.dbaccess = AccessDB.GetInstance();
+                    Global.dbaccess = DAL.AccessDB.GetInstance();
                 }
 
                 ds = Global.dbaccess.GetDataSetBySQL(sql, "tb_eventlog");
@@ -273,7 +273,7 @@ namespace SmartSet.Forms.DbAcs
 
                     if (Global.dbaccess == null)
                     {
-                        Global.dbaccess = AccessDB.GetInstance();
+                        Global.dbaccess = DAL.AccessDB.GetInstance();
                     }
 
                     DataSet ds = Global.dbaccess.GetDataSetBySQL(sql, "tb_unit_definition");

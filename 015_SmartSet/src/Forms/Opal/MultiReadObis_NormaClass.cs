@@ -415,7 +415,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                AccessDB db = AccessDB.GetInstance();
+                DAL.AccessDB db = DAL.AccessDB.GetInstance();
                 db.Update_MultiTransfer_MeterNoInfo(this.info.DeviceNo, this.info.iTransferRlt);
                 db.Close();
             }

@@ -379,7 +379,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                AccessDB accdb = AccessDB.GetInstance();
+                DAL.AccessDB accdb = DAL.AccessDB.GetInstance();
                 // iTransferRlt is -1 when untouched, 0 on failure and 1 on success, and is written
                 // as it stands.
                 accdb.Update_MultiTransfer_MeterNoInfo(info.DeviceNo, info.iTransferRlt);

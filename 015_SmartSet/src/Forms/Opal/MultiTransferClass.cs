@@ -370,7 +370,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                AccessDB db = AccessDB.GetInstance();
+                DAL.AccessDB db = DAL.AccessDB.GetInstance();
                 db.Update_MultiTransfer_MeterNoInfo(info.DeviceNo, info.iTransferRlt);
                 db.Close();
             }

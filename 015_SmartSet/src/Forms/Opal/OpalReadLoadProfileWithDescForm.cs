@@ -62,6 +62,23 @@ namespace SmartSet.Forms.Opal
             }
         }
 
+        /// <summary>
+        /// The description the profile holds for one capture object, matched on class id, OBIS and
+        /// attribute; null when it holds none.
+        /// </summary>
+        protected CaptureObjDetail GetCaptureObjDetail(string obis, string classId, string attrId)
+        {
+            if (loadprofile != null && loadprofile.CaptureObjDetails != null)
+            {
+                foreach (CaptureObjDetail obj in loadprofile.CaptureObjDetails)
+                {
+                    if (obj.ClassId == classId && obj.Obis == obis && obj.AttributeId == attrId)
+                        return obj;
+                }
+            }
+            return null;
+        }
+
         private void InitializeComponent()
         {
             this.btn_Reset = new Button();

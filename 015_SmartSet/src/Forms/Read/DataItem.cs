@@ -64,6 +64,14 @@ namespace SmartSet.Forms.Read
 
         public DataItem() { }
 
+        /// <summary>
+        /// Not read yet ("--"); the type is found from the reply when none is given.
+        /// </summary>
+        public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype = RegisterType.Undefined)
+            : this(name, obis, classid, attribute, registertype, "--")
+        {
+        }
+
         public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype, string result)
         {
             Name = name;

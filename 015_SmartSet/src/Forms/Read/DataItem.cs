@@ -65,7 +65,7 @@ namespace SmartSet.Forms.Read
         public DataItem() { }
 
         /// <summary>
-        /// Not read yet ("--"); the type is found from the reply when none is given.
+        /// Starts as not read ("--"); without a register type it is Undefined.
         /// </summary>
         public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype = RegisterType.Undefined)
             : this(name, obis, classid, attribute, registertype, "--")

@@ -63,7 +63,7 @@ namespace SmartSet.Forms.Cetus
                 // Callbacks are rebound before every step, so progress and state events reach this
                 // form whichever step runs first.
                 this.imageTransferClass.onFirmwareUpdateStateNotify = new FirmwareUpdateStateNotify(this.onFirmwareUpdateStateNotify);
-                this.imageTransferClass.onUpdateProcess = new UpdateProcess(this.OnUpdateProcess);
+                this.imageTransferClass.onUpdateProcess = new FirmwareUpdateProcessNotify(this.OnUpdateProcess);
                 string imgidentifier = this.GetImageIdetifier(this.tb_ImageIdentifier.Text);
                 // The starting value -2 is only seen if the call is removed; any nonzero result is
                 // turned into text by Global.GetUpdateErrInfo.
@@ -109,7 +109,7 @@ namespace SmartSet.Forms.Cetus
             if (this.imageTransferClass != null)
             {
                 this.imageTransferClass.onFirmwareUpdateStateNotify = new FirmwareUpdateStateNotify(this.onFirmwareUpdateStateNotify);
-                this.imageTransferClass.onUpdateProcess = new UpdateProcess(this.OnUpdateProcess);
+                this.imageTransferClass.onUpdateProcess = new FirmwareUpdateProcessNotify(this.OnUpdateProcess);
                 string imgidentifier = this.GetImageIdetifier(this.tb_ImageIdentifier.Text);
                 int ret = -2;
                 ret = this.imageTransferClass.UpdateImage_Cetus_2NoSecurity(this.tb_path.Text, imgidentifier, this.dlmsOper);
@@ -156,7 +156,7 @@ namespace SmartSet.Forms.Cetus
             if (this.imageTransferClass != null)
             {
                 this.imageTransferClass.onFirmwareUpdateStateNotify = new FirmwareUpdateStateNotify(this.onFirmwareUpdateStateNotify);
-                this.imageTransferClass.onUpdateProcess = new UpdateProcess(this.OnUpdateProcess);
+                this.imageTransferClass.onUpdateProcess = new FirmwareUpdateProcessNotify(this.OnUpdateProcess);
                 string imgidentifier = this.GetImageIdetifier(this.tb_ImageIdentifier.Text);
                 int ret = -2;
                 if (this.ck_ActivateImage.Checked)

@@ -7,6 +7,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
     using System.ComponentModel;
     using System.Windows.Forms;
     using Utils;
+    using XMLConfig = SmartSet.Forms.XMLConfig;
 
     public class Cydelin04ReadHistoryForm : QueryHistoryForm
     {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Tallenor.ClassLib;
+using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Tallenor
 {

@@ -61,6 +61,10 @@ namespace Melsazo.DLMS
     {
         DriverBy = 0,
         Drivebyone = 1,
+        // The program's connect objects: each opens the HDLC or Wrap data link after the radio link.
+        Object_Dcu = 2,
+        Object_Meter = 3,
+        Object_OnlyWrap = 4,
     }
 
     /// <summary>Baud rates as the COSEM port setup objects enumerate them.</summary>

@@ -89,6 +89,7 @@ namespace Melsazo.DLMS
         AT_GMAC = 5,
         AT_SHA256 = 6,
         AT_ECDSA = 7,
+        KAP = 8,
     }
 
     /// <summary>How APDUs are ciphered.</summary>

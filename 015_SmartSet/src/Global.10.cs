@@ -137,7 +137,7 @@ namespace SmartSet
                 dlmsOper.bReadFrameCounterOBIS = "00002A0000FF";
             }
 
-            if (IsGetMeterKeysFromHes && GetMeterKeysMode == EN_GetMeterKeysMode.C_EN_GM_By_GET_DIRECTLY)
+            if (IsGetMeterKeysFromHes && GetMeterKeysMode == EN_GetMeterKeysMode.Online)
             {
                 dlmsOper.bGetMeterKeysFromHES = IsGetMeterKeysFromHes;
             }

@@ -429,15 +429,15 @@ namespace SmartSet
                     return "Activate Fail";
                 case FirmwareUpdateState.Initializing:
                     return "Initializing...";
-                case FirmwareUpdateState.ImageBlockTransferring:
+                case FirmwareUpdateState.Transfering:
                     return "Transfering...";
-                case FirmwareUpdateState.CheckingImageIntactness:
+                case FirmwareUpdateState.IntactnessChecking:
                     return "Intactness checking...";
                 case FirmwareUpdateState.Verifying:
                     return "Verifying...";
-                case FirmwareUpdateState.ImageBlockTransferred:
+                case FirmwareUpdateState.TransferOver:
                     return "Transfer over";
-                case FirmwareUpdateState.Activing:
+                case FirmwareUpdateState.Activating:
                     return "Firmware activating...";
                 case FirmwareUpdateState.Activated:
                     return "Firmware activated";

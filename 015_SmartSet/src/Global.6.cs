@@ -524,7 +524,7 @@ namespace SmartSet
                 }
 
                 // For the "Aries" project the batch operation type also counts. For All, any right
-                // except ST_No allows; for MeterClass, only ST_All allows; any other type denies.
+                // except ST_No allows; for ReadToSet, only ST_All allows; any other type denies.
                 if (Global.ProjectVersion == "Aries")
                 {
                     if (right.Type == en_AttrMethod.en_Attribute && right.Id == AttrID)
@@ -538,7 +538,7 @@ namespace SmartSet
                             else
                                 return true;
                         }
-                        else if (Global.BatchOperateType == Enum_TreeNodeType.TreeNodeType_MeterClass)
+                        else if (Global.BatchOperateType == Enum_TreeNodeType.TreeNodeType_ReadToSet)
                         {
                             if (right.Right == EN_ShowType.ST_All)
                             {

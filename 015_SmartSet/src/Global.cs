@@ -31,7 +31,7 @@ namespace SmartSet
         /// <summary>
         /// frame counter plus or time stamp
         /// </summary>
-        public static Enum_FrameCounterPlusTime FrameCounterPlusTime = Enum_FrameCounterPlusTime.TimeEpoch_2000;
+        public static Enum_FrameCounterPlusTime FrameCounterPlusTime = Enum_FrameCounterPlusTime.PlusInSend;
 
         public static SmartSet.Forms.Configure.CamelNextForm Camelnextform;
         public static LicenceInfo CamelLicInfo;

@@ -137,7 +137,7 @@ namespace SmartSet
                     Licence.LicenceClass licenece = new Licence.LicenceClass();
                     Licence.LicState state = licenece.ReadLicenceFile(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Lic");
                     bool state2 = false;
-                    if (state == Licence.LicState.NoSmartSetLicenceFile)
+                    if (state == Licence.LicState.LIC_NOEXISTED)
                     {
                         if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Rawx") == false)
                         {
@@ -159,12 +159,12 @@ namespace SmartSet
                     }
                     switch (state)
                     {
-                        case Licence.LicState.LicenceIsInValid:
-                        case Licence.LicState.LicenceInvalidMAC:
+                        case Licence.LicState.LIC_INVALID:
+                        case Licence.LicState.LIC_MACNOAUTHORIZED:
                             {
                                 if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Lic") &&
-                                    state != Licence.LicState.LicenceIsInValid &&
-                                    state != Licence.LicState.LicenceInvalidMAC)
+                                    state != Licence.LicState.LIC_INVALID &&
+                                    state != Licence.LicState.LIC_MACNOAUTHORIZED)
                                 {
                                     try
                                     {
@@ -182,25 +182,25 @@ namespace SmartSet
                                         if (CheckMacAddr(Global.CamelLicInfo.MAC) == false &&
                                             Global.CamelLicInfo.MAC != "")
                                         {
-                                            state = Licence.LicState.LicenceInvalidMAC;
+                                            state = Licence.LicState.LIC_MACNOAUTHORIZED;
                                         }
                                         else if (CheckCPUSr(Global.CamelLicInfo.CPU) == false)
                                         {
-                                            state = Licence.LicState.LicenceInvalidCPU;
+                                            state = Licence.LicState.LIC_CPUNOAUTHORIZED;
                                         }
                                         else if (System.DateTime.Now.CompareTo(Global.CamelLicInfo.StartDate) <= 0)
                                         {
-                                            state = Licence.LicState.LicenceIllegalTime;
+                                            state = Licence.LicState.LIC_EXPIRED;
                                             Global.CamelLicInfo.LastLoginTime = System.DateTime.Now;
                                         }
                                         else if (System.DateTime.Now.CompareTo(Global.CamelLicInfo.EndDate) >= 0)
                                         {
-                                            state = Licence.LicState.LicenceIllegalTime;
+                                            state = Licence.LicState.LIC_EXPIRED;
                                             Global.CamelLicInfo.LastLoginTime = System.DateTime.Now;
                                         }
                                         else if (System.DateTime.Now.CompareTo(Global.CamelLicInfo.LastLoginTime) <= 0)
                                         {
-                                            state = Licence.LicState.LicenceInvalidSystemTime;
+                                            state = Licence.LicState.LIC_SYSTEMTIMECHANGED;
                                         }
                                         else
                                         {
@@ -233,8 +233,8 @@ namespace SmartSet
                                         }
                                     }
                                 }
-                                if ((state == Licence.LicState.LicenceIsInValid ||
-                                     state == Licence.LicState.LicenceInvalidMAC) || state2 == true)
+                                if ((state == Licence.LicState.LIC_INVALID ||
+                                     state == Licence.LicState.LIC_MACNOAUTHORIZED) || state2 == true)
                                 {
                                     if (!state2)
                                     {
@@ -257,7 +257,7 @@ namespace SmartSet
                                 }
                                 else
                                 {
-                                    if (Global.HideSmartSetDB && state != Licence.LicState.NoSmartSetLicenceFile)
+                                    if (Global.HideSmartSetDB && state != Licence.LicState.LIC_NOEXISTED)
                                     {
                                         if (licenece.LeftDays() < 0 && !Global.isSimpleVersion)
                                         {

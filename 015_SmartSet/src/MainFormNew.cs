@@ -968,7 +968,7 @@ namespace SmartSet
             }
             // Any state other than OnConnected is treated as a lost connection, and every item is
             // marked disconnected.
-            if (type == StateType.OnConnected)
+            if (type == StateType.Connected)
             {
                 RecvSubFormMessage(Const.S_ConnSucc);
 

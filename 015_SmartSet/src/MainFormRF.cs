@@ -1391,7 +1391,7 @@ namespace SmartSet
             {
                 return;
             }
-            if (type == StateType.en_connect)
+            if (type == StateType.Connected)
             {
 
                 if (!treeView1.InvokeRequired)

@@ -143,11 +143,11 @@ namespace SmartSet.BatchSetting
                         string str2 = string.Empty;
                         // Authentication types other than PAP and CHAP leave the text empty after
                         // the label.
-                        if (pPPSetupClass.AuthenticationType == PppAuthenticationType.Pap)
+                        if (pPPSetupClass.AuthenticationType == PppAuthenticationType.PapLogin)
                         {
                             str2 = "PAP login - User name:" + pPPSetupClass.UserName + ", Password:" + pPPSetupClass.PapPassword;
                         }
-                        else if (pPPSetupClass.AuthenticationType == PppAuthenticationType.Chap)
+                        else if (pPPSetupClass.AuthenticationType == PppAuthenticationType.ChapAlgorithm)
                         {
                             str2 = "CHAP algorithm - User name:" + pPPSetupClass.UserName + ", AlgorithmId:" + pPPSetupClass.AlgorithmId;
                         }
@@ -258,11 +258,11 @@ namespace SmartSet.BatchSetting
                 if (flag)
                 {
                     string text = string.Empty;
-                    if (pPPSetupClass.AuthenticationType == PppAuthenticationType.Pap)
+                    if (pPPSetupClass.AuthenticationType == PppAuthenticationType.PapLogin)
                     {
                         text = "PAP login - User name:" + pPPSetupClass.UserName + ", Password:" + pPPSetupClass.PapPassword;
                     }
-                    else if (pPPSetupClass.AuthenticationType == PppAuthenticationType.Chap)
+                    else if (pPPSetupClass.AuthenticationType == PppAuthenticationType.ChapAlgorithm)
                     {
                         text = "CHAP algorithm - User name:" + pPPSetupClass.UserName + ", AlgorithmId:" + pPPSetupClass.AlgorithmId;
                     }
@@ -327,11 +327,11 @@ namespace SmartSet.BatchSetting
                     {
                         flag = tag.SetPPPauthentication(dlmsOper, false);
                         text = string.Empty;
-                        if (tag.AuthenticationType == PppAuthenticationType.Pap)
+                        if (tag.AuthenticationType == PppAuthenticationType.PapLogin)
                         {
                             text = "PAP login - User name:" + tag.UserName + ", Password:" + tag.PapPassword;
                         }
-                        else if (tag.AuthenticationType == PppAuthenticationType.Chap)
+                        else if (tag.AuthenticationType == PppAuthenticationType.ChapAlgorithm)
                         {
                             text = "CHAP algorithm - User name:" + tag.UserName + ", AlgorithmId:" + tag.AlgorithmId;
                         }

@@ -39,10 +39,10 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "logical_name:" + primePlcMacSetupClass.LogicalName.ToString();
-                    // Both onlyShow and onlyExport write an export row. Only onlyRead skips it.
+                    // onlyExport and ShowAndExport write an export row. Only onlyShow skips it.
                     // Each row is an empty first cell, the name with its colon, and the value
                     // text.
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "logical_name:", primePlcMacSetupClass.LogicalName.ToString() });
                 }
             }
@@ -53,7 +53,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_min_switch_search_time:" + primePlcMacSetupClass.MacMinSwitchSearchTime.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_min_switch_search_time:", primePlcMacSetupClass.MacMinSwitchSearchTime.ToString() });
                 }
             }
@@ -64,7 +64,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_max_promotion_pdu:" + primePlcMacSetupClass.MacMaxPromotionPdu.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_max_promotion_pdu:", primePlcMacSetupClass.MacMaxPromotionPdu.ToString() });
                 }
             }
@@ -75,7 +75,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_promotion_pdu_tx_period:" + primePlcMacSetupClass.MacPromotionPduTxPeriod.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_promotion_pdu_tx_period:", primePlcMacSetupClass.MacPromotionPduTxPeriod.ToString() });
                 }
             }
@@ -86,7 +86,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_beacons_per_frame:" + primePlcMacSetupClass.MacBeaconsPerFrame.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_beacons_per_frame:", primePlcMacSetupClass.MacBeaconsPerFrame.ToString() });
                 }
             }
@@ -97,7 +97,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_scp_max_tx_attempts:" + primePlcMacSetupClass.MacScpMaxTxAttempts.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_scp_max_tx_attempts:", primePlcMacSetupClass.MacScpMaxTxAttempts.ToString() });
                 }
             }
@@ -108,7 +108,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_ctl_re_tx_timer:" + primePlcMacSetupClass.MacCtlReTxTimer.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_ctl_re_tx_timer:", primePlcMacSetupClass.MacCtlReTxTimer.ToString() });
                 }
             }
@@ -119,7 +119,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_max_ctl_re_tx:" + primePlcMacSetupClass.MacMaxCtlReTx.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_max_ctl_re_tx:", primePlcMacSetupClass.MacMaxCtlReTx.ToString() });
                 }
             }
@@ -461,7 +461,7 @@ namespace SmartSet.BatchSetting
         /// <summary>
         /// Same pattern as the MAC setup refresh: one attribute is read per call, chosen by
         /// substring match on the child text. The tree is updated unless the mode is onlyExport,
-        /// and an export row is written unless the mode is onlyRead.
+        /// and an export row is written unless the mode is onlyShow.
         /// </summary>
         public bool RefreshTreeNode_PrimePlcMacFunctionalParametersClass(BLL.DLMSOperator dlmsOper, TreeNode child, SmartSet.Forms.Opal.PrimePlcMacFunctionalParametersClass primePlcMacFunctionalParametersClass, Enum_ReadType readType = Enum_ReadType.ReadType_onlyShow)
         {
@@ -477,7 +477,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "logical_name:" + primePlcMacFunctionalParametersClass.LogicalName.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "logical_name:", primePlcMacFunctionalParametersClass.LogicalName.ToString() });
                 }
             }
@@ -488,7 +488,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_LNID:" + primePlcMacFunctionalParametersClass.MacLnid.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_LNID:", primePlcMacFunctionalParametersClass.MacLnid.ToString() });
                 }
             }
@@ -499,7 +499,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_LSID:" + primePlcMacFunctionalParametersClass.MacLsid.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_LSID:", primePlcMacFunctionalParametersClass.MacLsid.ToString() });
                 }
             }
@@ -510,7 +510,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_SID:" + primePlcMacFunctionalParametersClass.MacSid.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_SID:", primePlcMacFunctionalParametersClass.MacSid.ToString() });
                 }
             }
@@ -521,7 +521,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_SNA:" + primePlcMacFunctionalParametersClass.MacSna.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_SNA:", primePlcMacFunctionalParametersClass.MacSna.ToString() });
                 }
             }
@@ -532,7 +532,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_state:" + primePlcMacFunctionalParametersClass.MacState.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_state:", primePlcMacFunctionalParametersClass.MacState.ToString() });
                 }
             }
@@ -543,7 +543,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_scp_length:" + primePlcMacFunctionalParametersClass.MacScpLength.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_scp_length:", primePlcMacFunctionalParametersClass.MacScpLength.ToString() });
                 }
             }
@@ -554,7 +554,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_node_hierarchy_level:" + primePlcMacFunctionalParametersClass.MacNodeHierarchyLevel.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_node_hierarchy_level:", primePlcMacFunctionalParametersClass.MacNodeHierarchyLevel.ToString() });
                 }
             }
@@ -565,7 +565,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_beacon_slot_count:" + primePlcMacFunctionalParametersClass.MacBeaconSlotCount.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_beacon_slot_count:", primePlcMacFunctionalParametersClass.MacBeaconSlotCount.ToString() });
                 }
             }
@@ -576,7 +576,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_beacon_rx_slot:" + primePlcMacFunctionalParametersClass.MacBeaconRxSlot.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_beacon_rx_slot:", primePlcMacFunctionalParametersClass.MacBeaconRxSlot.ToString() });
                 }
             }
@@ -587,7 +587,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_beacon_tx_slot:" + primePlcMacFunctionalParametersClass.MacBeaconTxSlot.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_beacon_tx_slot:", primePlcMacFunctionalParametersClass.MacBeaconTxSlot.ToString() });
                 }
             }
@@ -598,7 +598,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_beacon_rx_frequency:" + primePlcMacFunctionalParametersClass.MacBeaconRxFrequency.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_beacon_rx_frequency:", primePlcMacFunctionalParametersClass.MacBeaconRxFrequency.ToString() });
                 }
             }
@@ -609,7 +609,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_beacon_tx_frequency:" + primePlcMacFunctionalParametersClass.MacBeaconTxFrequency.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_beacon_tx_frequency:", primePlcMacFunctionalParametersClass.MacBeaconTxFrequency.ToString() });
                 }
             }
@@ -620,7 +620,7 @@ namespace SmartSet.BatchSetting
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                         child.Text = "mac_capabilities:" + primePlcMacFunctionalParametersClass.MacCapabilities.ToString();
-                    if (readType != Enum_ReadType.ReadType_onlyRead)
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
                         SaveExportResult(new string[] { "", "mac_capabilities:", primePlcMacFunctionalParametersClass.MacCapabilities.ToString() });
                 }
             }

@@ -988,7 +988,7 @@ namespace SmartSet.Tools
                 dlmsOper.GetClassDLMS.classPppSetup.AttributeID = 0x05;
                 dlmsOper.GetClassDLMS.classPppSetup.UserName = "cmnet";
                 dlmsOper.GetClassDLMS.classPppSetup.PapPassword = "cmnet";
-                dlmsOper.GetClassDLMS.classPppSetup.AuthenticationType = PppAuthenticationType.Pap;
+                dlmsOper.GetClassDLMS.classPppSetup.AuthenticationType = PppAuthenticationType.PapLogin;
                 bPppSetup = dlmsOper.GetClassDLMS.classPppSetup.Set();
             }
             // && order matters: the APN and PIN are written only after PPP setup succeeds, and the

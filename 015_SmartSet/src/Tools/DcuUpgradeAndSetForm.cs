@@ -538,7 +538,7 @@ namespace SmartSet.Tools
 			{
 				if (this.Dlmsoper != null)
 				{
-					FirmwareUpdateState state = FirmwareUpdateState.None;
+					FirmwareUpdateState state = FirmwareUpdateState.Initializing;
                     //设置OBIS
                     Dlmsoper.GetClassDLMS.classImageTransfer.OBISCode = "00002C0000FF";
 

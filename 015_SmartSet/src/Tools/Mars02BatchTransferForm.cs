@@ -691,7 +691,7 @@ namespace SmartSet.Tools
             if (this.imageTransferClass != null)
             {
                 showInformation("Check Image Transfer Status ......");
-                ImageTransferStatus status = ImageTransferStatus.Initiated;
+                ImageTransferStatus status = ImageTransferStatus.NotInitiated;
                 bool bRes = imageTransferClass.CheckImageTransferStatus(ref status, this.dlmsOper);
                 if (bRes)
                 {

@@ -764,7 +764,7 @@ namespace SmartSet.Tools
             if (imageTransferClass != null)
             {
                 showInformation("Check Image Transfer Status ......");
-                ImageTransferStatus currentstatus = ImageTransferStatus.DISABLED;
+                ImageTransferStatus currentstatus = ImageTransferStatus.NotInitiated;
                 bool result = imageTransferClass.CheckImageTransferStatus(ref currentstatus, dlmsOper);
                 if (result)
                 {

@@ -74,22 +74,22 @@ namespace SmartSet.Tools
             // unlisted type leaves the selection unchanged.
             switch (dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType)
             {
-                case AlgorithmTypeInHighSecurity.Low:
+                case AlgorithmTypeInHighSecurity.AT_Default:
                     cbAuthenticationMechanism.SelectedIndex = 0;
                     break;
-                case AlgorithmTypeInHighSecurity.Hls_MD5:
+                case AlgorithmTypeInHighSecurity.AT_MD5:
                     cbAuthenticationMechanism.SelectedIndex = 1;
                     break;
-                case AlgorithmTypeInHighSecurity.Hls_SHA1:
+                case AlgorithmTypeInHighSecurity.AT_SHA1:
                     cbAuthenticationMechanism.SelectedIndex = 2;
                     break;
-                case AlgorithmTypeInHighSecurity.Hls_GMAC:
+                case AlgorithmTypeInHighSecurity.AT_GMAC:
                     cbAuthenticationMechanism.SelectedIndex = 3;
                     break;
-                case AlgorithmTypeInHighSecurity.Hls_SHA256:
+                case AlgorithmTypeInHighSecurity.AT_SHA256:
                     cbAuthenticationMechanism.SelectedIndex = 4;
                     break;
-                case AlgorithmTypeInHighSecurity.Hls_ECDSA:
+                case AlgorithmTypeInHighSecurity.AT_ECDSA:
                     cbAuthenticationMechanism.SelectedIndex = 5;
                     break;
             }
@@ -242,22 +242,22 @@ namespace SmartSet.Tools
             switch (cbAuthenticationMechanism.SelectedIndex)
             {
                 case 0:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.Low;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_Default;
                     break;
                 case 1:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.Hls_MD5;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_MD5;
                     break;
                 case 2:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.Hls_SHA1;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_SHA1;
                     break;
                 case 3:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.Hls_GMAC;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_GMAC;
                     break;
                 case 4:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.Hls_SHA256;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_SHA256;
                     break;
                 case 5:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.Hls_ECDSA;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_ECDSA;
                     break;
             }
 

@@ -875,7 +875,7 @@ namespace SmartSet.Tools
             if (imageTransferClass != null)
             {
                 showInformation("Check Image Transfer Status ......", en_state.en_normal, 2);
-                Melsazo.DLMS.ImageTransferStatus its = Melsazo.DLMS.ImageTransferStatus.New;
+                Melsazo.DLMS.ImageTransferStatus its = Melsazo.DLMS.ImageTransferStatus.NotInitiated;
                 if (imageTransferClass.CheckImageTransferStatus(ref its, dlmsOper))
                 {
                     string showMsg = "Check Image Transfer Status OK";

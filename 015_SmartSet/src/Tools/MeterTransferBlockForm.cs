@@ -770,7 +770,7 @@ namespace SmartSet.Tools
             {
                 showInformation("Check Image Transfer Status ......");
 
-                ImageTransferStatus rRes = ImageTransferStatus.no_initiated;
+                ImageTransferStatus rRes = ImageTransferStatus.NotInitiated;
                 if (imageTransferClass.CheckImageTransferStatus(ref rRes, dlmsOper))
                 {
                     string sResult = "Check Image Transfer Status OK";

@@ -1186,7 +1186,7 @@ namespace SmartSet.Tools
             if (imageTransferClass != null)
             {
                 this.showInformation("Check Image Transfer Status .", false, en_state.en_normal, 2);
-                Melsazo.DLMS.ImageTransferStatus _status = Melsazo.DLMS.ImageTransferStatus.image_transfer_initiated;
+                Melsazo.DLMS.ImageTransferStatus _status = Melsazo.DLMS.ImageTransferStatus.NotInitiated;
                 bool ret = imageTransferClass.CheckImageTransferStatus(ref _status, dlmsOper);
 
                 if (ret)

@@ -1094,7 +1094,7 @@ namespace SmartSet.Tools
             if (imageTransferClass != null)
             {
                 showInformation("Check Image Transfer Status .", false, en_state.en_normal, 2);
-                ImageTransferStatus status = ImageTransferStatus.Image_Transfer_initiated;
+                ImageTransferStatus status = ImageTransferStatus.NotInitiated;
                 bool bRlt = imageTransferClass.CheckImageTransferStatus(ref status, dlmsOper);
 
                 if (bRlt)

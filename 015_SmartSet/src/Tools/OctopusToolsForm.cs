@@ -493,7 +493,7 @@ namespace SmartSet.Tools
 
 		protected override void ConnectState(StateType type)
 		{
-			if (type == StateType.Success)
+			if (type == StateType.Connected)
 			{
 				// Connection results may arrive on a worker thread, so list changes are marshalled
 				// to the UI thread.

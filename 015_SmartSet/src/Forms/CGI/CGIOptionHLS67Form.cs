@@ -46,27 +46,27 @@ namespace SmartSet.Forms.CGI
         {
             if (this.rb_Default.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.DEFAULT;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.AT_Default;
             }
             else if (this.rb_MD5.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.MD5;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.AT_MD5;
             }
             else if (this.rb_SHA1.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.SHA1;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.AT_SHA1;
             }
             else if (this.rb_GMAC.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.GMAC;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.AT_GMAC;
             }
             else if (rb_SHA256.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.SHA256;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.AT_SHA256;
             }
             else if (this.rb_ECDSA.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.ECDSA;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = Melsazo.DLMS.AlgorithmTypeInHighSecurity.AT_ECDSA;
                 // The signing key is loaded only when ECDSA is applied. A load failure is shown as
                 // a message, the algorithm type stays ECDSA, and KeyPair_Signing keeps its earlier
                 // value.

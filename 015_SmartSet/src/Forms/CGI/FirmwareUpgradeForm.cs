@@ -316,21 +316,21 @@ namespace SmartSet.Forms.CGI
         {
             switch (imageTransferStatus)
             {
-                case ImageTransferStatus.Image_Transfer_Not_Initiated:
+                case ImageTransferStatus.NotInitiated:
                     return "(0) Image Transfer Not Initiated";
-                case ImageTransferStatus.Image_Transfer_Initiated:
+                case ImageTransferStatus.TransferInitiated:
                     return "(1) Image Transfer Initiated";
-                case ImageTransferStatus.Image_Verification_Initiated:
+                case ImageTransferStatus.VerificationInitiated:
                     return "(2) Image Verification Initiated";
-                case ImageTransferStatus.Image_Verification_Successful:
+                case ImageTransferStatus.VerificationSuccessful:
                     return "(3) Image Verification Successful";
-                case ImageTransferStatus.Image_Verification_Failed:
+                case ImageTransferStatus.VerificationFailed:
                     return "(4) Image Verification Failed";
-                case ImageTransferStatus.Image_Activation_Initiated:
+                case ImageTransferStatus.ActivationInitiated:
                     return "(5) Image Activation Initiated";
-                case ImageTransferStatus.Image_Activation_Successful:
+                case ImageTransferStatus.ActivationSuccessful:
                     return "(6) Image Activation Successful";
-                case ImageTransferStatus.Image_Activation_Failed:
+                case ImageTransferStatus.ActivationFailed:
                     return "(7) Image Activation Failed";
             }
 

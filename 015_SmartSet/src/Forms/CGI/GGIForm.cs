@@ -295,7 +295,7 @@ namespace SmartSet.Forms.CGI
         {
             if (this.deviceClass != null)
             {
-                if (type == StateType.Success)
+                if (type == StateType.Connected)
                 {
                     deviceClass.connected = ConnectResult.ConnectOk;
                 }

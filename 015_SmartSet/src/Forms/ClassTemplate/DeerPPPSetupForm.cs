@@ -412,7 +412,7 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (pPPSetupClass != null)
             {
-                pPPSetupClass.AuthenticationType = PppAuthenticationType.PAP;
+                pPPSetupClass.AuthenticationType = PppAuthenticationType.PapLogin;
                 pPPSetupClass.UserName = tb_UserName.Text;
                 pPPSetupClass.PapPassword = tb_Password.Text;
 
@@ -880,8 +880,8 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 // Exactly one radio button becomes checked only for PAP or CHAP. Any other type
                 // leaves both unchecked, and neither group is filled.
-                this.rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PAP;
-                this.rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.CHAP;
+                this.rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PapLogin;
+                this.rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.ChapAlgorithm;
 
                 //PAP login
                 if (this.rb_PAPlogin.Checked)
@@ -1041,7 +1041,7 @@ namespace SmartSet.Forms.ClassTemplate
                 //PAP login
                 if (this.rb_PAPlogin.Checked)
                 {
-                    pPPSetupClass.AuthenticationType = PppAuthenticationType.PAP;
+                    pPPSetupClass.AuthenticationType = PppAuthenticationType.PapLogin;
 
                     pPPSetupClass.UserName = this.tb_UserName.Text;
                     pPPSetupClass.PapPassword = this.tb_Password.Text;
@@ -1050,7 +1050,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // CHAP writes the shared UserName from the CHAP box. The PAP password is left
                     // as it was.
-                    pPPSetupClass.AuthenticationType = PppAuthenticationType.CHAP;
+                    pPPSetupClass.AuthenticationType = PppAuthenticationType.ChapAlgorithm;
 
                     pPPSetupClass.UserName = this.tb_ChapAlgorithmUserName.Text;
                     pPPSetupClass.AlgorithmId = GetAlgorithmId();

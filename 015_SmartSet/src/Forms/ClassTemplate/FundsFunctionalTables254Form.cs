@@ -397,8 +397,8 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 // Each radio button is set by its own comparison. A status that is neither off nor
                 // on leaves both buttons unchecked.
-                rb_Inactive.Checked = fundsFunctionalTableClass.Emergency_credit_status == emergency_credit_status_type.off;
-                rb_Active.Checked = fundsFunctionalTableClass.Emergency_credit_status == emergency_credit_status_type.on;
+                rb_Inactive.Checked = fundsFunctionalTableClass.Emergency_credit_status == emergency_credit_status_type.Inactive;
+                rb_Active.Checked = fundsFunctionalTableClass.Emergency_credit_status == emergency_credit_status_type.Active;
             }
         }
 

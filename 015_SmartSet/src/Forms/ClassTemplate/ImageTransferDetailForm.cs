@@ -351,28 +351,28 @@ namespace SmartSet.Forms.ClassTemplate
         {
             switch (imageTransferStatus)
             {
-                case Melsazo.DLMS.ImageTransferStatus.Not_initiated:
+                case Melsazo.DLMS.ImageTransferStatus.NotInitiated:
                     return "(0) Image transfer not initiated";
                     
-                case Melsazo.DLMS.ImageTransferStatus.Transfer_initiated:
+                case Melsazo.DLMS.ImageTransferStatus.TransferInitiated:
                     return "(1) Image transfer initiated";
                     
-                case Melsazo.DLMS.ImageTransferStatus.Verification_initiated:
+                case Melsazo.DLMS.ImageTransferStatus.VerificationInitiated:
                     return "(2) Image verification initiated";
 
-                case Melsazo.DLMS.ImageTransferStatus.Verification_successful:
+                case Melsazo.DLMS.ImageTransferStatus.VerificationSuccessful:
                     return "(3) Image verification successful";
 
-                case Melsazo.DLMS.ImageTransferStatus.Verification_failed:
+                case Melsazo.DLMS.ImageTransferStatus.VerificationFailed:
                     return "(4) Image verification failed";
 
-                case Melsazo.DLMS.ImageTransferStatus.Activation_initiated:
+                case Melsazo.DLMS.ImageTransferStatus.ActivationInitiated:
                     return "(5) Image activation initiated";
 
-                case Melsazo.DLMS.ImageTransferStatus.Activation_successful:
+                case Melsazo.DLMS.ImageTransferStatus.ActivationSuccessful:
                     return "(6) Image activation successful";
 
-                case Melsazo.DLMS.ImageTransferStatus.Activation_failed:
+                case Melsazo.DLMS.ImageTransferStatus.ActivationFailed:
                     return "(7) Image activation failed";
                 
             }

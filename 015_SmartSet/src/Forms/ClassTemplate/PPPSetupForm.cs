@@ -368,7 +368,7 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (pPPSetupClass != null)
             {
-                pPPSetupClass.AuthenticationType = PppAuthenticationType.PAP;
+                pPPSetupClass.AuthenticationType = PppAuthenticationType.PapLogin;
                 pPPSetupClass.UserName = this.tb_UserName.Text;
                 pPPSetupClass.PapPassword = this.tb_Password.Text;
 
@@ -813,8 +813,8 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (pPPSetupClass != null)
             {
-                rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PAP;
-                rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.CHAP;
+                rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PapLogin;
+                rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.ChapAlgorithm;
 
                 if (rb_PAPlogin.Checked)
                 {
@@ -935,13 +935,13 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (rb_PAPlogin.Checked)
                 {
-                    pPPSetupClass.AuthenticationType = PppAuthenticationType.PAP;
+                    pPPSetupClass.AuthenticationType = PppAuthenticationType.PapLogin;
                     pPPSetupClass.UserName = tb_UserName.Text;
                     pPPSetupClass.PapPassword = tb_Password.Text;
                 }
                 else if (rb_CHAPalgorithm.Checked)
                 {
-                    pPPSetupClass.AuthenticationType = PppAuthenticationType.CHAP;
+                    pPPSetupClass.AuthenticationType = PppAuthenticationType.ChapAlgorithm;
                     pPPSetupClass.UserName = tb_ChapAlgorithmUserName.Text;
                     pPPSetupClass.AlgorithmId = GetAlgorithmId();
                 }
@@ -1725,8 +1725,8 @@ namespace SmartSet.Forms.ClassTemplate
                         Data.UserName = pPPSetupClass.UserName;
                         Data.PapPassword = pPPSetupClass.PapPassword;
                         Data.AlgorithmId = pPPSetupClass.AlgorithmId;
-                        rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PAP;
-                        rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.CHAP;
+                        rb_PAPlogin.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.PapLogin;
+                        rb_CHAPalgorithm.Checked = pPPSetupClass.AuthenticationType == PppAuthenticationType.ChapAlgorithm;
 
                         if (rb_PAPlogin.Checked)
                         {

@@ -33,7 +33,7 @@ namespace SmartSet.Forms.ConcentratorTest
         private byte tmpUserLevel = 0;
         private string tmpclientMacAddr = "";
         private string tmpApplicationContextName = "";
-        private Melsazo.DLMS.AlgorithmTypeInHighSecurity tmpAlgorithmType = AlgorithmTypeInHighSecurity.AES128GCM;
+        private Melsazo.DLMS.AlgorithmTypeInHighSecurity tmpAlgorithmType = AlgorithmTypeInHighSecurity.AT_GMAC;
 
         private List<CountInfo> infoList = new List<CountInfo>();
         private DBAccessEx dbAccessObj = new DBAccessEx();

@@ -784,8 +784,8 @@ namespace SmartSet.Forms.Configure
             ck_Content4.Checked = true;
             // Exactly one of the two radio buttons is expected to match. When the type is neither,
             // both end up unchecked and no field is filled.
-            rb_Text4.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Octetstring;
-            rb_LogicName4.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.LogicalName;
+            rb_Text4.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.OctetString;
+            rb_LogicName4.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Structure;
 
             if (rb_Text4.Checked)
             {
@@ -803,8 +803,8 @@ namespace SmartSet.Forms.Configure
         private void ShowMessageContent3(Melsazo.DLMS.ConfigurationObj_MessageContent messagecontent)
         {
             ck_Content3.Checked = true;
-            rb_Text3.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Octetstring;
-            rb_LogicName3.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.LogicalName;
+            rb_Text3.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.OctetString;
+            rb_LogicName3.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Structure;
 
             if (rb_Text3.Checked)
             {
@@ -820,8 +820,8 @@ namespace SmartSet.Forms.Configure
         private void ShowMessageContent2(Melsazo.DLMS.ConfigurationObj_MessageContent messagecontent)
         {
             ck_Content2.Checked = true;
-            rb_Text2.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Octetstring;
-            rb_LogicName2.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.LogicalName;
+            rb_Text2.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.OctetString;
+            rb_LogicName2.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Structure;
 
             if (rb_Text2.Checked)
             {
@@ -837,8 +837,8 @@ namespace SmartSet.Forms.Configure
         private void ShowMessageContent1(Melsazo.DLMS.ConfigurationObj_MessageContent messagecontent)
         {
             ck_Content1.Checked = true;
-            rb_Text1.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Octetstring;
-            rb_LogicName1.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.LogicalName;
+            rb_Text1.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.OctetString;
+            rb_LogicName1.Checked = messagecontent.OctetStringOrStruct == Melsazo.DLMS.ConfigurationObj_MessageContent.MessageContentType.Structure;
 
             if (rb_Text1.Checked)
             {

@@ -233,7 +233,7 @@ public partial class CamelNextForm : ContainForm
             {
                 switch (pdenodeclass.layOut)
                 {
-                    case LayOut.lo_Tab:
+                    case LayOut.lo_TabPage:
                         // Global returns a count, so subtracting 1 gives the zero-based index of
                         // the tab just added.
                         return Global.AddChildToParentForm(nodeclass.basicForm, pdenodeclass.basicForm, nodeclass.tItle) - 1;
@@ -258,7 +258,7 @@ public partial class CamelNextForm : ContainForm
         {
             switch (parentnode.layOut)
             {
-                case LayOut.lo_Tab:
+                case LayOut.lo_TabPage:
                     return Global.AddChildToParentForm(basicform, parentnode.basicForm, title) - 1;
 
                 case LayOut.lo_MDI:

@@ -502,7 +502,7 @@ namespace SmartSet.Forms.Configure
                     if (Global.IsDeerVersion && Global.userman.clientMacAddr == "16" && Global.userman.UserName.Equals("public", StringComparison.OrdinalIgnoreCase))
                     {
                         dlmsOper.GetClassDLMS.communicationParameters.AARQParam.ApplicationContextName = "LN";
-                        dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AGMT_GCM;
+                        dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_GMAC;
                     }
                     Global.SetDLMSOperatorValue(dlmsOper);
 
@@ -882,7 +882,7 @@ namespace SmartSet.Forms.Configure
                 // handler.
                 if (dlmsOper.GetClassDLMS._classDLMS.OnStateChange != null)
                 {
-                    dlmsOper.GetClassDLMS._classDLMS.OnStateChange(StateType.Disconnect);
+                    dlmsOper.GetClassDLMS._classDLMS.OnStateChange(StateType.Disconnected);
                 }
                 // When the tool type is 24, failures are swallowed and only reported through
                 // connected and the state event.
@@ -905,7 +905,7 @@ namespace SmartSet.Forms.Configure
                     if (Global.IsDeerVersion && Global.userman.clientMacAddr == "16" && Global.userman.UserName.Equals("public", StringComparison.OrdinalIgnoreCase))
                     {
                         dlmsOper.GetClassDLMS.communicationParameters.AARQParam.ApplicationContextName = "LN";
-                        dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AGMT_GCM;
+                        dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_GMAC;
                     }
                     Global.SetDLMSOperatorValue(dlmsOper);
 

@@ -79,23 +79,23 @@ namespace SmartSet.Forms.ConnByRF
 
             int nAlgorithm = inifile.ReadInteger(Global.SecuritySetupSec, "AlgorithmType", 4);
             // A value outside 1..6 leaves AlgorithmType as it already was on the operator. The
-            // default of 4 selects GMAC_GCM with SHA-256.
+            // default of 4 selects AT_SHA256.
             switch (nAlgorithm)
             {
                 case 1:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.GMAC_GCM;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_GMAC;
                     break;
                 case 2:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.GMAC_GCM_Hash_MD5;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_MD5;
                     break;
                 case 3:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.GMAC_GCM_Hash_SHA_1;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_SHA1;
                     break;
                 case 4:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.GMAC_GCM_Hash_SHA_256;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_SHA256;
                     break;
                 case 5:
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.ECDSA;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_ECDSA;
                     break;
                 case 6:
                     dlmsOper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.KAP;
@@ -135,8 +135,8 @@ namespace SmartSet.Forms.ConnByRF
 
 
                 PhysicalParameterDriverBy phyDriverBy = InitPhyDriverBy(inifile);
-                EN_DriverByConnObject connObj = EN_DriverByConnObject.Object_None;
-                EN_DriverByConnType connType = EN_DriverByConnType.Type_WRAP;
+                EN_DriverByConnObject connObj = EN_DriverByConnObject.DriverBy;
+                EN_DriverByConnType connType = EN_DriverByConnType.ConnByWrap;
 
                 switch (deviceType)
                 {
@@ -149,13 +149,13 @@ namespace SmartSet.Forms.ConnByRF
                         // A value of 0 selects the WRAP framing, and any other value selects DLMS
                         // over HDLC. The default of 1 means concentrators use HDLC unless
                         // configured otherwise.
-                        connType = inifile.ReadInteger(Global.DriverBySec, "ConnectToDcuProtocol", 1) == 0 ? EN_DriverByConnType.Type_WRAP : EN_DriverByConnType.Type_DLMS_HDLC;
+                        connType = inifile.ReadInteger(Global.DriverBySec, "ConnectToDcuProtocol", 1) == 0 ? EN_DriverByConnType.ConnByWrap : EN_DriverByConnType.ConnByHDLC;
                         break;
                     case EN_DeviceType.dt_Meter:
                         connObj = EN_DriverByConnObject.Object_Meter;
                         // For meters the default is 0, so meters use WRAP unless configured
                         // otherwise.
-                        connType = inifile.ReadInteger(Global.DriverBySec, "ConnectToMeterProtocol", 0) == 0 ? EN_DriverByConnType.Type_WRAP : EN_DriverByConnType.Type_DLMS_HDLC;
+                        connType = inifile.ReadInteger(Global.DriverBySec, "ConnectToMeterProtocol", 0) == 0 ? EN_DriverByConnType.ConnByWrap : EN_DriverByConnType.ConnByHDLC;
                         // When the meter sits under a concentrator, the radio link is addressed to
                         // that concentrator. Under any other parent it is addressed to the parent
                         // as an end device, and with no parent, to the meter itself. The meter's
@@ -186,9 +186,9 @@ namespace SmartSet.Forms.ConnByRF
                         }
                         break;
                     // A repeater is reached at the radio level only. No DLMS association is
-                    // opened, and the connect object stays Object_None.
+                    // opened, and the connect object stays DriverBy.
                     case EN_DeviceType.dt_Repeater:
-                        connObj = EN_DriverByConnObject.Object_None;
+                        connObj = EN_DriverByConnObject.DriverBy;
                         phyDriverBy.DcuAddress = "0000000000000000";
                         phyDriverBy.EndAddress = GetConnectDeviceNo(DeviceNo);
                         phyDriverBy.IsDcu = false;
@@ -276,7 +276,7 @@ namespace SmartSet.Forms.ConnByRF
                 phyDriverBy.IsNeedDlmsConn = false;
                 // The connect type is read the same way as in the full concentrator connect. The
                 // Object_OnlyWrap object still means no DLMS association is opened.
-                EN_DriverByConnType connType = inifile.ReadInteger(Global.DriverBySec, "ConnectToDcuProtocol", 1) == 0 ? EN_DriverByConnType.Type_WRAP : EN_DriverByConnType.Type_DLMS_HDLC;
+                EN_DriverByConnType connType = inifile.ReadInteger(Global.DriverBySec, "ConnectToDcuProtocol", 1) == 0 ? EN_DriverByConnType.ConnByWrap : EN_DriverByConnType.ConnByHDLC;
                 dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.PhysicalParameterSerialPort = phySerialPort;
                 dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.PhysicalParameterDriverBy = phyDriverBy;
                 dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.DriverByConnType = connType;
@@ -336,7 +336,7 @@ namespace SmartSet.Forms.ConnByRF
             phyDriverBy.IsNeedDlmsConn = false;
             dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.PhysicalParameterSerialPort = phySerialPort;
             dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.PhysicalParameterDriverBy = phyDriverBy;
-            dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.DriverByConnType = EN_DriverByConnType.Type_WRAP;
+            dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.DriverByConnType = EN_DriverByConnType.ConnByWrap;
             dlmsOper.GetClassDLMS.communicationParameters.DriverByParam.DriverByConnObject = EN_DriverByConnObject.Object_OnlyWrap;
             ConnectResult ret = dlmsOper.DriverByRFConnect();
             if (ret == ConnectResult.ConnectOk)

@@ -150,19 +150,19 @@ namespace SmartSet.Forms.ConnByRF
             // If no algorithm button is checked, the connection keeps its current AlgorithmType.
             if (this.rb_Default.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.Default;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_Default;
             }
             else if (this.rb_MD5.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.MD5;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_MD5;
             }
             else if (this.rb_SHA1.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.SHA_1;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_SHA1;
             }
             else if (this.rb_GMAC.Checked)
             {
-                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.GMAC;
+                dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType = AlgorithmTypeInHighSecurity.AT_GMAC;
             }
         }
 

@@ -326,7 +326,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
             if (pPPSetup != null)
             {
                 // The authentication type is forced to PAP on every set, whatever was read before.
-                pPPSetup.AuthenticationType = PppAuthenticationType.Pap;
+                pPPSetup.AuthenticationType = PppAuthenticationType.PapLogin;
                 pPPSetup.UserName = tb_UserName.Text;
                 pPPSetup.PapPassword = tb_Password.Text;
 

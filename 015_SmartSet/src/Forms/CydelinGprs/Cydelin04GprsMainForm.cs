@@ -434,7 +434,7 @@ namespace SmartSet.Forms.CydelinGprs
 
         protected override void ConnectState(StateType type)
         {
-            if (type == StateType.State_Connect)
+            if (type == StateType.Connected)
             {
                 // Connection state can arrive from a worker thread. ListView items may only be
                 // touched on the UI thread, so the update is marshalled through Invoke.

@@ -508,7 +508,7 @@ namespace SmartSet.Forms.Dcu
                 dlmsOper.GetClassDLMS.classPppSetup.AttributeID = 5;
                 dlmsOper.GetClassDLMS.classPppSetup.UserName = dialup.PPPUser;
                 dlmsOper.GetClassDLMS.classPppSetup.PapPassword = dialup.PPPPassword;
-                dlmsOper.GetClassDLMS.classPppSetup.AuthenticationType = Melsazo.DLMS.PppAuthenticationType.PAP;
+                dlmsOper.GetClassDLMS.classPppSetup.AuthenticationType = Melsazo.DLMS.PppAuthenticationType.PapLogin;
                 //有些模块可能不支持扩展的某些属性，因此将其不作为必达，不成功会记录
                 if (dlmsOper.GetClassDLMS.classPppSetup.Set())
                 {

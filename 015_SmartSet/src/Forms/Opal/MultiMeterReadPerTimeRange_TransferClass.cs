@@ -633,7 +633,7 @@ namespace SmartSet.Forms.Opal
                 RecvSubFormMessageState("Check Image Transfer Status ......", en_state.en_normal);
                 // The initial value is only a placeholder for the ref parameter. The call
                 // overwrites it.
-                ImageTransferStatus imageTransferStatus = ImageTransferStatus.image_transfer_initiated;
+                ImageTransferStatus imageTransferStatus = ImageTransferStatus.NotInitiated;
                 bool result = imageTransferClass.CheckImageTransferStatus(ref imageTransferStatus, dlmsOper);
 
                 if (result)

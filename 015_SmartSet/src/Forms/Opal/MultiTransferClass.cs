@@ -964,7 +964,7 @@ namespace SmartSet.Forms.Opal
             if (this.imageTransferClass != null)
             {
                 RecvSubFormMessageState("Check Image Transfer Status ......", en_state.en_normal);
-                ImageTransferStatus status = ImageTransferStatus.DLMS;
+                ImageTransferStatus status = ImageTransferStatus.NotInitiated;
                 bool rlt = this.imageTransferClass.CheckImageTransferStatus(ref status, dlmsOper);
                 if (rlt == true)
                 {

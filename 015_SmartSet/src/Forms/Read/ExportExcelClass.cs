@@ -2816,13 +2816,13 @@ namespace SmartSet.Forms.Read
                             // both, and other modes leave both empty.
                             switch (access.AccessMode)
                             {
-                                case _AccessMode.Read:
+                                case _AccessMode.ReadOnly:
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 4, "X");
                                     break;
-                                case _AccessMode.Write:
+                                case _AccessMode.WriteOnly:
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 5, "X");
                                     break;
-                                case _AccessMode.Read | _AccessMode.Write:
+                                case _AccessMode.ReadOnly | _AccessMode.WriteOnly:
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 4, "X");
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 5, "X");
                                     break;

@@ -163,7 +163,7 @@ namespace SmartSet.Forms.Read
                                     // The only difference from the default branch is the tamper
                                     // section: normal poly-phase meters use "PPTheftStatus", and
                                     // every other type uses "PPCTTheftStatus".
-                                    case EN_PPMeterType.MT_NORMAL://非CT型多相
+                                    case EN_PPMeterType.pmt_PPDC://非CT型多相
                                         switch (node.Name)
                                         {
                                             case "PPWorkStatusWord":

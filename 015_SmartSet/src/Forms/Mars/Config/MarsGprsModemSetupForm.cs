@@ -167,9 +167,9 @@ namespace SmartSet.Forms.Mars.Config {
         /// </summary>
         private void SetPAPLogin() {
             if (pPPSetup != null) {
-                // The authentication type is set to papOrchap on every write, whatever the meter
+                // The authentication type is set to PapLogin on every write, whatever the meter
                 // held before.
-                pPPSetup.AuthenticationType = PppAuthenticationType.papOrchap;
+                pPPSetup.AuthenticationType = PppAuthenticationType.PapLogin;
                 pPPSetup.UserName = tb_UserName.Text;
                 pPPSetup.PapPassword = tb_Password.Text;
                 if (pPPSetup.SetPAPLogin(dlmsOper, false)) {

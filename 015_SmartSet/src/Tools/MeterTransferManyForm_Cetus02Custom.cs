@@ -486,7 +486,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(this.dlmsOper))
                     {
                         showInformation("Disconnect OK", false, en_state.en_normal, 1);
-                        Global._connected = ConnectResult.Other;
+                        Global._connected = ConnectResult.Unknown;
                     }
                 }
                 catch (Exception e)
@@ -611,7 +611,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult bRst = ConnectResult.Other;
+            ConnectResult bRst = ConnectResult.Unknown;
             for (int i = 0; i < 3; i++)
             {
                 if (ResumeCount > ResumeMaxCount) break;
@@ -845,7 +845,7 @@ namespace SmartSet.Tools
         /// </summary>
         private void ReadFirmwareVersionRefreshResult()
         {
-            ConnectResult rst = ConnectResult.Other;
+            ConnectResult rst = ConnectResult.Unknown;
             //Check Connected
             if (device.connected != ConnectResult.ConnectOk)
             {
@@ -866,7 +866,7 @@ namespace SmartSet.Tools
             if (rst == ConnectResult.ConnectOk)
             {
                 showInformation("Read Active firmware identifier 1...", false, en_state.en_normal, 2);
-                DataItem dataItem = new DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1, 2, RegisterType.Octet_String, "");
+                DataItem dataItem = new DataItem("Active firmware identifier 1", "1.1.0.2.0.255", 1, 2, RegisterType.OctetString, "");
                 if (dataItem.Read(dlmsOper, false))
                 {
                     string strActiveImage1 = Global.OctetStringToString(dataItem.ResultNoUnit);
@@ -909,11 +909,11 @@ namespace SmartSet.Tools
             if (ResumeCount < ResumeMaxCount)
             {
                 ResumeCount++;
-                ConnectResult rstResume = ConnectResult.Other;
+                ConnectResult rstResume = ConnectResult.Unknown;
                 //update meter can receive data
                 if (bImageblockSize || bMaxinfolengthtransmit || bMaxinfolengthreceive)
                 {
-                    ConnectResult rstSet = ConnectResult.Other;
+                    ConnectResult rstSet = ConnectResult.Unknown;
                     //Check Connected
                     if (this.device.connected != ConnectResult.ConnectOk)
                     {
@@ -942,7 +942,7 @@ namespace SmartSet.Tools
                             #region Set ImageTransferEnabled false
 
                             // The same item is reused for both writes: first "0", then "1".
-                            DataItem dItemFalse = new DataItem("ImageTransferEnabled", "0.0.44.0.0.255", 18, 5, RegisterType.Boolean, "");
+                            DataItem dItemFalse = new DataItem("ImageTransferEnabled", "0.0.44.0.0.255", 18, 5, RegisterType.Bool, "");
                             if (dItemFalse.Set(this.dlmsOper, "0", false))
                             {
                                 showInformation("Set ImageTransferEnabled(False) success", true, en_state.en_normal, 1);
@@ -1030,7 +1030,7 @@ namespace SmartSet.Tools
                 // Whether the link is usable is decided by the meter's answer, not only by
                 // device.connected. A link marked connected that cannot read the meter number is
                 // reconnected.
-                rstResume = ConnectResult.Other;
+                rstResume = ConnectResult.Unknown;
                 //Check Connected
                 if (this.device.connected != ConnectResult.ConnectOk)
                 {
@@ -1094,7 +1094,7 @@ namespace SmartSet.Tools
             if (imageTransferClass != null)
             {
                 showInformation("Check Image Transfer Status .", false, en_state.en_normal, 2);
-                ImageTransferStatus status = ImageTransferStatus.Image_Transfer_initiated;
+                ImageTransferStatus status = ImageTransferStatus.NotInitiated;
                 bool bRlt = imageTransferClass.CheckImageTransferStatus(ref status, dlmsOper);
 
                 if (bRlt)

@@ -325,7 +325,7 @@ namespace SmartSet.Forms.ClassTemplate
             dataItem.OBIS = "0.0.96.1.0.255";
             dataItem.Attribute = 2;
             dataItem.ClassID = 1;
-            dataItem.RegisterType = RegisterType.Register;
+            dataItem.RegisterType = RegisterType.Undefined;
             dataItem.Read(dlmsOper, false);
 
             DeviceNo = Global.OctetStringToString(dataItem.Result);
@@ -837,7 +837,7 @@ namespace SmartSet.Forms.ClassTemplate
                                                             }
                                                         }
 
-                                                        rltProfile = loadprofileex.GetProfileList(dlmsOper, start, end, null, (byte)ReadProfileType.PART);
+                                                        rltProfile = loadprofileex.GetProfileList(dlmsOper, start, end, null, (byte)2);
                                                     }
                                                     else
                                                         continue;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Melsazo.DLMS
 {
     ////////////////////////////////////////////////////////////////
-    public struct key_info_element
+    public partial struct key_info_element
     {
         /// <summary>
         /// key_info_type chooses the options struct stored in key_info_options:

@@ -6,7 +6,17 @@ namespace Melsazo.DLMS
     public enum CosemClassId : ushort
     {
         Data = 1,
+        Register = 3,
+        ExtendRegister = 4,
         DemandRegister = 5,
+        RegisterActivation = 6,
+        ProfileGeneric = 7,
+        Clock = 8,
+        ScriptTable = 9,
+        SpecialDaysTable = 11,
+        ImageTransfer = 18,
+        ActivityCalendar = 20,
+        IecHdlcSetup = 23,
         AssociationLN = 15,
         AutoAnswer = 28,
         AutoConnect = 29,
@@ -17,7 +27,14 @@ namespace Melsazo.DLMS
         SFSKReportingSystemList = 56,
         SecuritySetup = 64,
         Disconnect = 70,
+        MBusClient = 72,
         ServerMBusPortSetup = 76,
+        MBusDiagnostic = 77,
+        Prime_Plc_Cl432_Setup_Class = 80,
+        Prime_Plc_Physical_Layer_Counters_Class = 81,
+        Prime_Plc_Application_Identification = 86,
+        G3PlcMacLayerCounters = 90,
+        Credit = 112,
     }
 
     /// <summary>Attribute numbers of the data, demand register and disconnect control classes.</summary>

@@ -25,7 +25,7 @@ namespace SmartSet.BatchSetting
         /// overwritten, so repeated reads pile up in the same file. Any exception is swallowed, so
         /// a failed write silently loses that line and the caller is not told.
         /// </summary>
-        public void SaveExportResult(string[] lstStr)
+        public void SaveExportResult(params string[] lstStr)
         {
             try
             {

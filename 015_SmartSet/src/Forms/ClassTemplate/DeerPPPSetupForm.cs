@@ -652,7 +652,7 @@ namespace SmartSet.Forms.ClassTemplate
                 bool bRead = false; bool bSet = false;
                 foreach (RightInfo right in pPPSetupClass.lstRight)
                 {
-                    if (right.Type == EN_ComponentType.EN_Type_DLMS_Control)
+                    if (right.Type == en_AttrMethod.en_Attribute)
                     {
                         // The id is the attribute number the right applies to: 2 is PHY reference,
                         // 3 is LCP options, 4 is IPCP options and 5 is PPP authentication. The

@@ -604,7 +604,7 @@ namespace SmartSet.Forms.ClassTemplate
                 bool IsReadEnabled = false, IsSetEnabled = false;
                 foreach (RightInfo _right in pPPSetupClass.lstRight)
                 {
-                    if (_right.Type == EN_RightType.enumAttribute)
+                    if (_right.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (_right.Id)
                         {

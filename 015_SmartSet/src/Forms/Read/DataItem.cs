@@ -64,6 +64,14 @@ namespace SmartSet.Forms.Read
 
         public DataItem() { }
 
+        /// <summary>
+        /// Starts as not read ("--"); without a register type it is Undefined.
+        /// </summary>
+        public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype = RegisterType.Undefined)
+            : this(name, obis, classid, attribute, registertype, "--")
+        {
+        }
+
         public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype, string result)
         {
             Name = name;

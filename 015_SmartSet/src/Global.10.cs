@@ -41,7 +41,7 @@ namespace SmartSet
                         dlmsOper.GetClassDLMS.SC_SecurityControl = 0x10;
                     }
                     dlmsOper.GetClassDLMS.communicationParameters.AARQParam.UsageDedicatedKey = false;
-                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.NONE;
+                    dlmsOper.GetClassDLMS.communicationParameters.AARQParam.GeneralProtectionType = Melsazo.DLMS.GeneralProtection.General_None;
                     dlmsOper.GetClassDLMS.bPreEstablished = false;
                     dlmsOper.GetClassDLMS.KeyAgreementEnable = false;
                 }
@@ -138,7 +138,7 @@ namespace SmartSet
                 dlmsOper.bReadFrameCounterOBIS = "00002A0000FF";
             }
 
-            if (IsGetMeterKeysFromHes && GetMeterKeysMode == EN_GetMeterKeysMode.C_EN_GM_By_GET_DIRECTLY)
+            if (IsGetMeterKeysFromHes && GetMeterKeysMode == EN_GetMeterKeysMode.Online)
             {
                 dlmsOper.bGetMeterKeysFromHES = IsGetMeterKeysFromHes;
             }

@@ -244,10 +244,10 @@ namespace SmartSet
                         // longer connected.
                         if (!dlmsOper.GetClassDLMS.Connected)
                         {
-                            this.GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                            this.GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                             this.GPRSMeterConnList[0].IsOnline = false;
                         }
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
 
                     if (connectServer)
@@ -640,13 +640,13 @@ namespace SmartSet
         /// <returns></returns>
         protected ConnectResult ConnectmeterForDiBTest(ListViewItem item, string p)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (item != null && item.Tag != null)
             {
                 DeviceClass device = (DeviceClass)item.Tag;
                 if (device == null || this.dlmsOper == null)
                 {
-                    return ConnectResult.Failed;
+                    return ConnectResult.ConnectFailed;
                 }
 
                 try
@@ -676,7 +676,7 @@ namespace SmartSet
         /// <returns></returns>
         private ConnectResult ConnectDiBTest(DeviceClass device)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (device != null)
             {
                 DisonnectPrevConnMeter(device);
@@ -753,7 +753,7 @@ namespace SmartSet
                 {
                     if (this.DeviceDisconnect(device))
                     {
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)
@@ -1593,10 +1593,10 @@ namespace SmartSet
                 }
                 if (!dlmsOper.GetClassDLMS.Connected)
                 {
-                    GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                    GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                     GPRSMeterConnList[0].IsOnline = false;
                 }
-                Global._connected = ConnectResult.Failed;
+                Global._connected = ConnectResult.ConnectFailed;
             }
             if (connectServer)
             {
@@ -1811,10 +1811,10 @@ namespace SmartSet
                             }
                             if (!dlmsOper.GetClassDLMS.Connected)
                             {
-                                GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                                GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                                 GPRSMeterConnList[0].IsOnline = false;
                             }
-                            Global._connected = ConnectResult.Failed;
+                            Global._connected = ConnectResult.ConnectFailed;
                         }
                         if (connectServer)
                         {
@@ -1831,9 +1831,9 @@ namespace SmartSet
                         dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
                         if (!dlmsOper.GetClassDLMS.Connected)
                         {
-                            GPRSMeterConnList[0].connected = ConnectResult.Failed;
+                            GPRSMeterConnList[0].connected = ConnectResult.ConnectFailed;
                         }
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                         SetItemImage();
                     }
                 }
@@ -1976,13 +1976,13 @@ namespace SmartSet
 
         private ConnectResult Connectmeter(TreeNode node, string p)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (node != null && node.Tag != null && node.Tag is DeviceClass)
             {
                 DeviceClass device = (DeviceClass)node.Tag;
                 if (device == null || dlmsOper == null)
                 {
-                    return ConnectResult.Failed;
+                    return ConnectResult.ConnectFailed;
                 }
                 try
                 {
@@ -2026,13 +2026,13 @@ namespace SmartSet
 
         protected override ConnectResult Connectmeter(ListViewItem item, string p)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (item != null && item.Tag != null)
             {
                 DeviceClass device = (DeviceClass)item.Tag;
                 if (device == null || dlmsOper == null)
                 {
-                    return ConnectResult.Failed;
+                    return ConnectResult.ConnectFailed;
                 }
                 try
                 {
@@ -2048,7 +2048,7 @@ namespace SmartSet
                                 string msg = " The phone number is must in modem comunication. you could input it in \"Edit meter\" function.";
                                 DialogForm.Msg(msg);
                                 RecvSubFormMessageState(msg, en_state.en_error);
-                                return ConnectResult.Failed;
+                                return ConnectResult.ConnectFailed;
                             }
                             dlmsOper.GetClassDLMS.communicationParameters.GprsParam.RemoteDeviceAddress = device.ipAddr;
                         }
@@ -2078,7 +2078,7 @@ namespace SmartSet
 
         public ConnectResult Connect(DeviceClass device)
         {
-            ConnectResult connect = ConnectResult.Failed;
+            ConnectResult connect = ConnectResult.ConnectFailed;
             if (device != null)
             {
                 try
@@ -2324,7 +2324,7 @@ namespace SmartSet
                 }
                 else if (MechName.CompareTo(Const.S_HighLevel) == 0)//保存HLS密钥
                 {
-                    if (Global.userman.UserLevel == (int)EN_UserLevel.Admin)
+                    if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                     {
                         DbAcsClass.SaveKeyToDB(device, acskey, EN_KeyType.kt_UpgradeKey);
                     }
@@ -2349,7 +2349,7 @@ namespace SmartSet
             }
             else if (MechName.CompareTo(Const.S_HighLevel) == 0)//保存HLS密钥
             {
-                if (Global.userman.UserLevel == (int)EN_UserLevel.Admin)
+                if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                 {
                     DbAcsClass.SaveKeyToDB(device, keyform.acskey, EN_KeyType.kt_UpgradeKey);
                 }
@@ -2449,7 +2449,7 @@ namespace SmartSet
                         // shows as connected.
                         if (tempdevice != device)
                         {
-                            tempdevice.connected = ConnectResult.Failed;
+                            tempdevice.connected = ConnectResult.ConnectFailed;
                         }
                         tempdevice = device;
                         GPRSMeterConnList[0] = tempdevice;
@@ -2481,7 +2481,7 @@ namespace SmartSet
                         if (tempdevice != null && tempdevice != device)
                         {
                             this.Disonnectmeter(tempdevice);
-                            tempdevice.connected = ConnectResult.Failed;
+                            tempdevice.connected = ConnectResult.ConnectFailed;
 
                             SetItemImage();
                             RefreshNavigateTreeNodeImageIndex();
@@ -2636,7 +2636,7 @@ namespace SmartSet
                         if (this.DeviceDisconnect(device))
                         {
                             RecvSubFormMessage("Disconnect OK");
-                            Global._connected = ConnectResult.Failed;
+                            Global._connected = ConnectResult.ConnectFailed;
                         }
                     }
                     catch (Exception ex)
@@ -2668,7 +2668,7 @@ namespace SmartSet
                     if (this.DeviceDisconnect(device))
                     {
                         RecvSubFormMessage(Common.Lang.Get("Disconnect") + " " + Common.Lang.Get("OK"));
-                        Global._connected = ConnectResult.Failed;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)
@@ -2726,14 +2726,14 @@ namespace SmartSet
             {
                 // Every listed device is marked failed and given its plain icon; errors are only
                 // logged when a PDU log path is set.
-                Global._connected = ConnectResult.Failed;
+                Global._connected = ConnectResult.ConnectFailed;
 
                 foreach (ListViewItem item in listView1.Items)
                 {
                     DeviceClass device = (DeviceClass)item.Tag;
                     if (device != null)
                     {
-                        device.connected = ConnectResult.Failed;
+                        device.connected = ConnectResult.ConnectFailed;
                         if (device.DeviceType == EN_DeviceType.dt_Meter)
                         {
                             item.ImageIndex = img_Meter;
@@ -3295,7 +3295,7 @@ namespace SmartSet
                     {
                         smet1Psform = new Smet1MeterPsForm(this.dlmsOper, (MeterClass)CurrentItem.Tag);
                     }
-                    else if (Global.userman.UserLevel == (int)EN_UserLevel.Admin)
+                    else if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                     {
                         changePsForm = new UpgradeKeyForm(this.dlmsOper, (MeterClass)CurrentItem.Tag);
                     }

@@ -501,7 +501,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        SmartSet.Global._connected = ConnectResult.none;
+                        SmartSet.Global._connected = ConnectResult.NotConnected;
                     }
                 }
                 catch (Exception ex)
@@ -715,7 +715,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult rlt = ConnectResult.none;
+            ConnectResult rlt = ConnectResult.NotConnected;
             for (int i = 0; i < 1; i++)
             {
                 if (bStop || (!bRepeatAlways && RepeatCount >= RepeatMaxCount)) break;
@@ -833,7 +833,7 @@ namespace SmartSet.Tools
                 if (!bRepeatAlways && RepeatCount >= RepeatMaxCount)
                     break;
 
-                ConnectResult rlt = ConnectResult.none;
+                ConnectResult rlt = ConnectResult.NotConnected;
                 if (bStop) break;
 
                 rlt = ConnectMeter();
@@ -927,7 +927,7 @@ namespace SmartSet.Tools
                     default:
                         try
                         {
-                            SmartSet.Forms.Read.DataItem d = new SmartSet.Forms.Read.DataItem(p.Description, p.OBIS, p.ClassId, p.AttributeIndex, RegisterType.None, "");
+                            SmartSet.Forms.Read.DataItem d = new SmartSet.Forms.Read.DataItem(p.Description, p.OBIS, p.ClassId, p.AttributeIndex, RegisterType.Undefined, "");
                             bRead = d.Read(dlmsOper, false);
                             if (bRead)
                                 strMsg = "Result : " + d.ResultNoUnit;

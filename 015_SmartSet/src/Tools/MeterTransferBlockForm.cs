@@ -508,7 +508,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        Global._connected = ConnectResult.Fail;
+                        Global._connected = ConnectResult.ConnectFailed;
 
                     }
 
@@ -544,7 +544,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult bRes = ConnectResult.Fail;
+            ConnectResult bRes = ConnectResult.ConnectFailed;
             int i = 0;
             while (!bStop && 3 > i++)
             {
@@ -770,7 +770,7 @@ namespace SmartSet.Tools
             {
                 showInformation("Check Image Transfer Status ......");
 
-                ImageTransferStatus rRes = ImageTransferStatus.no_initiated;
+                ImageTransferStatus rRes = ImageTransferStatus.NotInitiated;
                 if (imageTransferClass.CheckImageTransferStatus(ref rRes, dlmsOper))
                 {
                     string sResult = "Check Image Transfer Status OK";

@@ -64,6 +64,14 @@ namespace SmartSet.Forms.Read
 
         public DataItem() { }
 
+        /// <summary>
+        /// Starts as not read ("--"); without a register type it is Undefined.
+        /// </summary>
+        public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype = RegisterType.Undefined)
+            : this(name, obis, classid, attribute, registertype, "--")
+        {
+        }
+
         public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype, string result)
         {
             Name = name;
@@ -1851,19 +1859,19 @@ namespace SmartSet.Forms.Read
                             {
                                 // If a conversion throws, RegisterType picks a wider conversion
                                 // instead.
-                                if (this.RegisterType== RegisterType.Unsigned8)
+                                if (this.RegisterType== RegisterType.Unsigned)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt32(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Unsigned16)
+                                else if (this.RegisterType == RegisterType.LongUnsigned)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt64(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Signed16)
+                                else if (this.RegisterType == RegisterType.Long)
                                 {
                                     Result = ResultNoUnit = Convert.ToInt64(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Signed32)
+                                else if (this.RegisterType == RegisterType.DoubleLong)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt64(value).ToString();
                                 }

@@ -13,6 +13,7 @@ using BLL;
 using Utils;
 using PublicClass;
 using SmartSet.Forms;
+using SmartSet.Forms.Configure;
 using SmartSet.Forms.Configure.Amber;
 
 #endregion

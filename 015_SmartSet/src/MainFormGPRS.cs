@@ -35,6 +35,9 @@ namespace SmartSet
         private List<DeviceClass> GPRSMeterConnList = new List<DeviceClass>();
         protected DeviceClass selDevice = null;        
         protected bool selRoot = false;
+        // The link and the device the option form chose, as Global keeps them.
+        protected EN_CommType commType { get { return Global.commType; } }
+        protected EN_ConnectType connectType { get { return Global.connectType; } }
         //Auto Register
         protected FrontDevice frontDevice = null;
         /// <summary>
@@ -135,7 +138,7 @@ namespace SmartSet
             passedt.UserRec = temprec;
             if (passedt.ShowDialog() == DialogResult.OK)
             {
-                UserRecord curRec = Global.userman;                
+                UserRecord curRec = passedt.UserRec;
             }
         }
 
@@ -2341,6 +2344,14 @@ namespace SmartSet
         /// <param name="device"></param>
         /// <param name="MechName"></param>
         /// <param name="keyform"></param>
+        /// <summary>
+        /// The device refused the association: the user is asked for the key and it is tried again.
+        /// </summary>
+        private bool IsNeedAuth(ConnectResult connect)
+        {
+            return connect == ConnectResult.DlmsConnectFail;
+        }
+
         private static void NewMethod(DeviceClass device, string MechName, EnterKeyForm keyform)
         {
             if (MechName.CompareTo(Const.S_LowLevel) == 0)//保存LLS密钥

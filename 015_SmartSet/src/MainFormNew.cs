@@ -3045,7 +3045,7 @@ namespace SmartSet
             if (!Global.GetAnswered(Const.S_Warn, Const.S_SureChangeUser, Const.S_Yes, Const.S_No))
                 return;
             this.Hide();
-            Forms.LoginForm f = new LoginForm();
+            LoginForm f = new LoginForm();
             f.IsChangeUser = true;
             if (f.ShowDialog() == DialogResult.OK)
             {

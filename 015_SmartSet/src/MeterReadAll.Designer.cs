@@ -41,8 +41,8 @@ namespace SmartSet {
             // 
             // statusStrip1
             // 
-            this.statusStrip1.Location = new System.Drawing.Point(0, 512);
-            this.statusStrip1.Size = new System.Drawing.Size(842, 52);
+            this.statusbar.Location = new System.Drawing.Point(0, 512);
+            this.statusbar.Size = new System.Drawing.Size(842, 52);
             // 
             // MeterReadAll
             // 

@@ -45,9 +45,9 @@ namespace SmartSet
             //
             //read all
             //
-            if (_meter != null)
+            if (meter != null)
             {
-                marsReadAllForm = new MarsAllReadForm(dlmsOper, _meter);
+                marsReadAllForm = new MarsAllReadForm(dlmsOper, meter);
                 SetForm(marsReadAllForm);
             }
         }
@@ -63,7 +63,7 @@ namespace SmartSet
             }
             else
             {
-                // NewMeterReadAllForm builds nothing when _meter is null, so ShowForm then gets
+                // NewMeterReadAllForm builds nothing when meter is null, so ShowForm then gets
                 // the old field value, which is either null or a disposed form.
                 NewMeterReadAllForm();
                 ShowForm(marsReadAllForm);
@@ -71,14 +71,14 @@ namespace SmartSet
         }
         #endregion
         /// <summary>
-        /// Registers ShowReadAllForm under event id 311. Nothing is registered when dicEventTable
+        /// Registers ShowReadAllForm under event id 311. Nothing is registered when methodDict
         /// is null.
         /// </summary>
         protected override void InitMethodList()
         {
-            if (dicEventTable != null)
+            if (methodDict != null)
             {
-                dicEventTable.Add(311, new MethodEvent(ShowReadAllForm));
+                methodDict.Add(311, new MethodEvent(ShowReadAllForm));
             }
         }
         /// <summary>
@@ -239,11 +239,11 @@ namespace SmartSet
         {
             this.treeView1.Nodes.Clear();
 
-            if (_treeConfig != null)
+            if (treeConfig != null)
             {
-                if (_treeConfig.RootElement != null)
+                if (treeConfig.RootElement != null)
                 {
-                    foreach (XmlNode xn in _treeConfig.RootElement.ChildNodes)
+                    foreach (XmlNode xn in treeConfig.RootElement.ChildNodes)
                     {
                         if (xn.Name == "treeviewall")
                         {
@@ -260,9 +260,9 @@ namespace SmartSet
         }
         void ShowMeterInf()
         {
-            if (this._meter != null)
+            if (this.meter != null)
             {
-                this.sslMeter.Text = "Meter:" + this._meter.serialno;
+                this.sl_meter.Text = "Meter:" + this.meter.serialno;
             }
         }
         /// <summary>

@@ -852,9 +852,9 @@ namespace SmartSet.Forms
         protected virtual void FillTreeView()
         {
             this.treeView1.Nodes.Clear();
-            if (this.treeconfig != null && this.treeconfig.RootElement != null)
+            if (this.treeConfig != null && this.treeConfig.RootElement != null)
             {
-                foreach (XmlNode xmlnode in this.treeconfig.RootElement.ChildNodes)
+                foreach (XmlNode xmlnode in this.treeConfig.RootElement.ChildNodes)
                 {
                     if (xmlnode.Name == Global.Sys_Read)
                     {

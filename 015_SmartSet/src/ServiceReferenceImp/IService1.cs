@@ -14,6 +14,6 @@ namespace SmartSet.ServiceReferenceImp
         SmartSet.ServiceReferenceImp.CompositeType GetDataUsingDataContract(SmartSet.ServiceReferenceImp.CompositeType composite);
 
         [System.ServiceModel.OperationContractAttribute(Action = "http://tempuri.org/IService1/Get_Keys_From_KPayVending", ReplyAction = "http://tempuri.org/IService1/Get_Keys_From_KPayVendingResponse")]
-        string Get_Keys_From_KPayVending();
+        string Get_Keys_From_KPayVending(string request);
     }
 }

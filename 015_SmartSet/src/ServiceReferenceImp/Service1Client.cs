@@ -32,8 +32,8 @@ namespace SmartSet.ServiceReferenceImp {
             return base.Channel.GetDataUsingDataContract(composite);
         }
         
-        public string Get_Keys_From_KPayVending() {
-            return base.Channel.Get_Keys_From_KPayVending();
+        public string Get_Keys_From_KPayVending(string request) {
+            return base.Channel.Get_Keys_From_KPayVending(request);
         }
     }
 }

@@ -132,6 +132,12 @@ namespace DAL
                 return ExecuteSQL("Update tb_SimNo set SIMNO=? where MeterNO=?", new[] { Param("@SIMNO", simno), Param("@MeterNO", meterno) }) > 0;
             return ExecuteSQL("Insert into tb_SimNo(MeterNO,SIMNO) Values(?,?)", new[] { Param("@MeterNO", meterno), Param("@SIMNO", simno) }) > 0;
         }
+
+        internal override string QuerySimNo(string meterno)
+        {
+            var rows = Query("Select SIMNO from tb_SimNo where MeterNO=?", Param("@MeterNO", meterno)).Rows;
+            return rows.Count > 0 ? rows[0]["SIMNO"].ToString() : string.Empty;
+        }
         #endregion
 
         #region Areas, concentrators and meters (tb_Area, tb_Concentrator, tb_Meter)

@@ -73,7 +73,7 @@ namespace SmartSet {
                 op.GetClassDLMS.communicationParameters.HDLCParam.ResponseTimeout = 3000;
 
                 op.GetClassDLMS.communicationParameters.AARQParam.ClientMaxReceivePDUSize = 65535;
-                op.GetClassDLMS.ProjectType = (SscProjectType)((int)EN_ProjectType.Classic);
+                op.GetClassDLMS.ProjectType = (int)EN_ProjectType.Classic;
                 op.GetClassDLMS.ProjectSubType = (int)EN_ProjectSubType.Classic_silicon;
                 Global.metertype = EN_MeterType.Mt_DiB;
                 // ClientMACAddress is assigned a second time after Global.SetDLMSOperatorValue, so
@@ -169,7 +169,7 @@ namespace SmartSet {
                 op.GetClassDLMS.communicationParameters.AARQParam.ClientMaxReceivePDUSize = 65535;
                 // This overload targets the IvoryHK project, while the overload without macAddr
                 // targets Classic.
-                op.GetClassDLMS.ProjectType = (SscProjectType)((int)EN_ProjectType.IvoryHK);
+                op.GetClassDLMS.ProjectType = (int)EN_ProjectType.IvoryHK;
                 op.GetClassDLMS.ProjectSubType = (int)EN_ProjectSubType.IvoryHK_silicon;
                 Global.metertype = EN_MeterType.Mt_IvoryHK;
                 // The client MAC address comes from the caller and is set last, so it wins over

@@ -189,6 +189,11 @@ namespace SmartSet
             return false;
         }
 
+        internal virtual string QuerySimNo(string meterno)
+        {
+            return string.Empty;
+        }
+
 
         internal virtual List<DeviceRecord> GetMeters()
         {

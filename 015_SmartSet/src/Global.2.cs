@@ -622,7 +622,7 @@ namespace SmartSet
         {
             if (dlmsoper != null)
             {
-                return Lang.Get(dlmsoper.GetDLMSService.GetOBISDescription(obis, classid));
+                return Lang.Get(dlmsoper.GetDLMSService.GetOBISDescription(obis, classid.ToString()));
             }
             return "";
         }

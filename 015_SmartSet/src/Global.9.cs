@@ -222,7 +222,7 @@ namespace SmartSet
                             Convert.ToByte(cCNode.InnerText);
                             break;
                         case "DATATYPE":
-                            if (GetDateType(cCNode.InnerText) != EN_DATATYPE.OBIS_OCTET_STRING)
+                            if (GetDateType(cCNode.InnerText) != RegisterType.OctetString)
                             {
                                 break;
                             }

@@ -12,6 +12,7 @@ using SmartSet.Forms;
 using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ConnByRF;
+using DriverByClass = SmartSet.Forms.ConnByRF.DriverByClass;
 using SmartSet.Forms.Dcu;
 using SmartSet.Forms.DbAcs;
 using SmartSet.Forms.Opal;

@@ -39,6 +39,8 @@ namespace SmartSet.Forms
         protected TabPage tab_MDApparent = new TabPage("Apparent");
         protected TabPage tab_Pf = new TabPage("Power factor");
         protected TabPage tab_BillingTime = new TabPage("Billing time");
+        protected ColumnHeader columnHeader7 = new ColumnHeader { Text = "+R", Width = 116 };
+        protected ColumnHeader columnHeader8 = new ColumnHeader { Text = "-R", Width = 116 };
         protected ListView lv_energyactive, lv_energyreactive, lv_energyapparent, lv_mdactive, lv_mdapparent, lv_other, lv_billdate;
         protected Panel panel2 = new Panel();
         protected Button btn_read = new Button();
@@ -49,7 +51,8 @@ namespace SmartSet.Forms
             Text = "Billing data";
             ClientSize = new Size(633, 565);
             lv_energyactive = NewListView(tab_EnergyActive, "Period", 9);
-            lv_energyreactive = NewListView(tab_EnergyReactive, "Period", 2);
+            lv_energyreactive = NewListView(tab_EnergyReactive, "Period", 0);
+            lv_energyreactive.Columns.AddRange(new[] { columnHeader7, columnHeader8 });
             lv_energyapparent = NewListView(tab_EnergyApparent, "Period", 9);
             lv_mdactive = NewListView(tab_MDActive, "Period", 9);
             lv_mdapparent = NewListView(tab_MDApparent, "Period", 9);
@@ -84,13 +87,14 @@ namespace SmartSet.Forms
         }
 
         /// <summary>
-        /// A table with the period column, the total and tariffs-1 tariff columns.
+        /// A table with the period column, the total and tariffs-1 tariff columns (none for 0).
         /// </summary>
         private static ListView NewListView(TabPage page, string first, int tariffs)
         {
             ListView lv = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true };
             lv.Columns.Add(first, 83);
-            lv.Columns.Add("Total", 116);
+            if (tariffs > 0)
+                lv.Columns.Add("Total", 116);
             for (int i = 1; i < tariffs; i++)
                 lv.Columns.Add("T" + i, 116);
             page.Controls.Add(lv);

@@ -38,7 +38,7 @@ namespace SmartSet.Forms
         public ContainLogForm(MeterClass meter, DLMSOperator dlms)
         {
             InitializeComponent();
-            afw = meter;
+            this.meter = meter;
             dlmsOper = dlms;
             AddLogStatusButton();
         }

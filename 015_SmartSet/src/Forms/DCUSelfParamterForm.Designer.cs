@@ -693,7 +693,7 @@ namespace SmartSet.Forms
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.TextBox tb_RootPassword;
         private System.Windows.Forms.GroupBox gb_MeterConnectInfo;
-        private DataItem gPRSCommunicationStatistics = new DataItem("GPRS communication statistics", "0.1.96.55.25.255");
+        private DataItem gPRSCommunicationStatistics = new DataItem("GPRS communication statistics", "0.1.96.55.25.255", 1, 2);
         private System.Windows.Forms.Button btn_ReadRootPassword;
         private System.Windows.Forms.Button btn_ReadWebUserPassword;
         private System.Windows.Forms.Button btn_ReadPlcMacAddress;
@@ -721,11 +721,11 @@ namespace SmartSet.Forms
         private System.Windows.Forms.ColumnHeader columnHeader9;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel3;
-        private DataItem broadcastContextId = new DataItem("Broadcast context Id", "0.0.96.50.1.255");
+        private DataItem broadcastContextId = new DataItem("Broadcast context Id", "0.0.96.50.1.255", 1, 2);
         private DataItem gPRSSignal = new DataItem("GPRS signal", "0.0.96.12.5.255", 1, 2, RegisterType.Integer, "--");
         private DataItem pLCMACAddress = new DataItem("PLC MAC address", "0.0.96.50.9.255", 1, 2, RegisterType.VisibleString, "--");
         private DataItem webUserPassword = new DataItem("Web user password", "0.0.96.50.2.255", 1, 2, RegisterType.VisibleString, "--");
-        private DataItem rootPassword = new DataItem("Root password", "0.0.96.50.3.255");
+        private DataItem rootPassword = new DataItem("Root password", "0.0.96.50.3.255", 1, 2);
         private DataItem unreachableTime = new DataItem("Unreachable time", "0.0.96.50.7.255", 1, 2, RegisterType.DoubleLongUnsigned, "--");
         private MeterConnectInfoClass meterConnectInfoClass = new MeterConnectInfoClass("0.0.96.50.4.255");
         private GPRSCommunicationParameterClass gPRSCommunicationParameterClass = new GPRSCommunicationParameterClass("0.0.96.50.8.255");

@@ -568,7 +568,7 @@ namespace SmartSet.Forms
         public bool GetProfileList(BLL.DLMSOperator dlmsoper, CustomDateTime _fromTime, CustomDateTime _toTime, List<CaptureObject> selectObjs, string obis, byte attrid)
         {
             ClearDataPackage();
-            byte[] obiscode = SmartSet.Common.Common.Hex2OBISCode(obis);
+            string obiscode = SmartSet.Common.Common.Hex2OBISCode(obis);
             if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try
@@ -846,7 +846,7 @@ namespace SmartSet.Forms
             }
         }
 
-        public bool GetProfileList(BLL.DLMSOperator _dlmsoper, CustomDateTime dtfrom, CustomDateTime dtto, List<CaptureObject> selectobjs, byte p)
+        public bool GetProfileList(BLL.DLMSOperator _dlmsoper, CustomDateTime dtfrom, CustomDateTime dtto, List<CaptureObject> selectobjs, byte p = 2)
 		{
 
             if (_dlmsoper != null && _dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)

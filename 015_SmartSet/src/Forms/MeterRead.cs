@@ -3109,7 +3109,7 @@ namespace SmartSet.Forms
         }
         protected void NewDemandCumForm()
         {
-            this.demandcumform = new DemandCumForm(this.dlmsOper);
+            this.demandcumform = new DemandCumForm(this.dlmsOper, this.meter);
             this.SetForm(this.demandcumform);
         }
 

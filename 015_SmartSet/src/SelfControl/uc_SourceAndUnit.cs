@@ -253,7 +253,7 @@ namespace SmartSet.SelfControl
                 {
                     // tb_value gets the raw register value. tb_ValueWithUnit gets the formatted
                     // Result.
-                    tb_value.Text = ((ClassData)dlmsOper.GetClassDLMS.classRegister).Value.ToString();
+                    tb_value.Text = ((BLL.ClassData)dlmsOper.GetClassDLMS.classRegister).Value.ToString();
                     tb_ValueWithUnit.Text = dataItemClass.Result;
                     ShowStatusText("Read " + dataItemClass.Name + " OK.", en_state.en_normal);
                     SetImageStatus(en_state.en_normal);

@@ -200,8 +200,14 @@ namespace SmartSet
         public static int DiBTotalTariffNum = 13;
         public static int IndiaTotalTariffNum = 9;
         public static int DiBBillingDataCaptureObjCount;
-        public static Color BillClassColor;
-        public static int SecondToDateTime_YearStart;
+        /// <summary>
+        /// The class rows of the billing tables (A, +A, -A ...), set apart from the period rows.
+        /// </summary>
+        public static Color BillClassColor = Color.LightBlue;
+        /// <summary>
+        /// The year a count of seconds (format "st") starts at, as the program's other time counts (2000).
+        /// </summary>
+        public static int SecondToDateTime_YearStart = 2000;
         public static bool IsShowDcuBillingDirect;
         public static bool IsLoadDcuConfigByXML;
         public static bool IsVisiableDcuConfigByXML;
@@ -247,8 +253,11 @@ namespace SmartSet
         public static bool LanguageXml;
         public static string[] LanguageList;
         public static Language.LanguageClass myLanguageClass;
-        public static string dateymd;
-        public static string datedmy;
+        /// <summary>
+        /// The order CustomDateTimeToString writes a meter time in, shown beside it.
+        /// </summary>
+        public static string dateymd = "yyyy/mm/dd hh:mm:ss";
+        public static string datedmy = "dd/mm/yyyy hh:mm:ss";
         /// <summary>
         /// Sections of the program's .config whose children make the configure, read and command
         /// trees (ConfigForm, MeterRead, MeterAllForm).

@@ -38,10 +38,8 @@ namespace SmartSet.Forms.CGI
 
             // The logical name string is passed through unchanged; every read, write, upload and
             // activation on this form goes to this one object.
-            imageTransferClass = new Forms.ClassTemplate.ImageTransferClass(this.device, "00002C0000FF");
-            // The device is cast to MeterClass here, so constructing the form with any other
-            // DeviceClass type throws at this point.
-            singleActionSchedule = new Forms.Configure.SingleActionSchedule((SmartSet.Forms.Configure.MeterClass)this.device, "00000F0002FF");
+            imageTransferClass = new Forms.ClassTemplate.ImageTransferClass(this.deviceClass, "00002C0000FF");
+            singleActionSchedule = new Forms.Configure.SingleActionSchedule(this.deviceClass, "00000F0002FF");
         }
         #endregion
 

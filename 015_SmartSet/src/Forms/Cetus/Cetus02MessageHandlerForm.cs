@@ -147,7 +147,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -244,7 +244,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -272,9 +272,9 @@ namespace SmartSet.Forms.Cetus
                     cdt_end_time.CustomDateTime = new CustomDateTimeCtrl.CustomDateTime(cdt_value.Year, cdt_value.Month, cdt_value.Dayofmonth, cdt_value.Dayofweek, cdt_value.Hour, cdt_value.Minute, cdt_value.Seconds);
                 }
 
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
         private void btnSet_Listening_window_Click(object sender, EventArgs e)
@@ -297,7 +297,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gbListening_window.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -317,9 +317,9 @@ namespace SmartSet.Forms.Cetus
             // and the bin file, and the status text names the one used.
             if (myClass.Set2_Listening_window(dlmsOper, IsDoSaveToBinFile))
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gbListening_window.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gbListening_window.Text + " " + Const.S_Fail, en_state.en_error);
 
 
         }
@@ -334,7 +334,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gbMessage_content.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -352,9 +352,9 @@ namespace SmartSet.Forms.Cetus
             if (myClass.Read3_Message_content(dlmsOper))
             {
                 txtMessage_content.Text = myClass.Message_content;
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Read + gbMessage_content.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Read + gbMessage_content.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -368,7 +368,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Set + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Set + gbMessage_content.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -384,9 +384,9 @@ namespace SmartSet.Forms.Cetus
 
             if (myClass.Set3_Message_content(dlmsOper, false))
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Set + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Set + gbMessage_content.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Set + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Set + gbMessage_content.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -590,7 +590,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gblist_of_senders_and_actions.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -619,9 +619,9 @@ namespace SmartSet.Forms.Cetus
                         FillListItem(item, gp, this.lvlist_of_senders_and_actions.Items.Count.ToString());
                     }
                 }
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Read + gblist_of_senders_and_actions.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Read + gblist_of_senders_and_actions.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -646,7 +646,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -668,9 +668,9 @@ namespace SmartSet.Forms.Cetus
 
             if (myClass.Set4_list_of_senders_and_actions(dlmsOper, IsDoSaveToBinFile))
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -711,7 +711,7 @@ namespace SmartSet.Forms.Cetus
                 IsShowSaveToBinFile_3_list_of_senders_and_actions = false;
                 foreach (RightInfo r in myClass.lstRight)
                 {
-                    if (r.Type == RightType.RT_Component)
+                    if (r.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (r.Id)
                         {

@@ -151,7 +151,7 @@ namespace SmartSet.Forms.Cetus
                     if (SmartSet.Forms.DbAcs.DbAcsClass.SaveKeyToDB(MeterNo, currentPskKek, EN_KeyType.kt_KEK, "PSK"))
                         ShowStatusText("Save PSK_KEK Ok.");
                     else
-                        ShowStatusText("Save PSK_KEK " + SmartSet.Utils.Const.S_Fail + ":Save To DB Fail", en_state.en_error);
+                        ShowStatusText("Save PSK_KEK " + Const.S_Fail + ":Save To DB Fail", en_state.en_error);
                 }
             }
             finally
@@ -188,10 +188,10 @@ namespace SmartSet.Forms.Cetus
                 {
                     string psk = txtPLCG3_PSK.Text;
                     //kek
-                    byte[] nwkKeyBytes = psk.OctetStringToByteArray();
-                    byte[] key = currentPskKek.OctetStringToByteArray();
+                    byte[] nwkKeyBytes = Global.OctetStringToByteArray(psk);
+                    byte[] key = Global.OctetStringToByteArray(currentPskKek);
                     // The key goes to the meter only in wrapped form.
-                    string wrapKey = (new EncryptAlgorithm()).AESWrapData(nwkKeyBytes, key);
+                    string wrapKey = (new EncryptAlgorithm()).AESWrapData(nwkKeyBytes, key, null);
 
                     bool succeeded = dataItem_Psk.Set(dlmsOperator, wrapKey, false);
 
@@ -205,7 +205,7 @@ namespace SmartSet.Forms.Cetus
                         if (succ2)
                             ShowStatusText("Save PSK Ok.");
                         else
-                            ShowStatusText("Save PSK " + SmartSet.Utils.Const.S_Fail + ":Save To DB Fail", en_state.en_error);
+                            ShowStatusText("Save PSK " + Const.S_Fail + ":Save To DB Fail", en_state.en_error);
                         
                     }
                     else
@@ -282,9 +282,9 @@ namespace SmartSet.Forms.Cetus
                 {
                     string psk_kek = txtPLCG3_PSK_KEK.Text;
                     //kek
-                    byte[] nwkKeyBytes = psk_kek.OctetStringToByteArray();
-                    byte[] key = currentPskKek.OctetStringToByteArray();
-                    string wrapKey = (new EncryptAlgorithm()).AESWrapData(nwkKeyBytes, key);
+                    byte[] nwkKeyBytes = Global.OctetStringToByteArray(psk_kek);
+                    byte[] key = Global.OctetStringToByteArray(currentPskKek);
+                    string wrapKey = (new EncryptAlgorithm()).AESWrapData(nwkKeyBytes, key, null);
 
                     bool succeeded = dataItem_PskKek.Set(dlmsOperator, wrapKey, false);
 

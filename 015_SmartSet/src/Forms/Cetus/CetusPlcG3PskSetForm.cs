@@ -74,10 +74,10 @@ namespace SmartSet.Forms.Cetus
                     {
                         Key_KEK = Global.sKEK;
                     }
-                    byte[] nwkKeyBytes = psk.OctetStringToByteArray();
-                    byte[] key = Key_KEK.OctetStringToByteArray();
+                    byte[] nwkKeyBytes = Global.OctetStringToByteArray(psk);
+                    byte[] key = Global.OctetStringToByteArray(Key_KEK);
                     // Only the wrapped form is sent. The unwrapped key is not stored by this form.
-                    string wrapKey = (new Melsazo.DLMS.EncryptAlgorithm()).AESWrapData(nwkKeyBytes, key);
+                    string wrapKey = (new Melsazo.DLMS.EncryptAlgorithm()).AESWrapData(nwkKeyBytes, key, null);
 
                     bool succeeded = dataItem.Set(dlmsOperator, wrapKey, false);
 

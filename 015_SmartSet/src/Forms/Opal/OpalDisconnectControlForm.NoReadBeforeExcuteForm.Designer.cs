@@ -35,8 +35,8 @@ namespace SmartSet.Forms.Opal
             this.tabPage1.SuspendLayout();
             this.gbMethod.SuspendLayout();
             this.gbControlMode.SuspendLayout();
-            this.afe.SuspendLayout();
-            this.aff.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.groupBox5.SuspendLayout();
             this.gbOutputState.SuspendLayout();
             this.gbControlState.SuspendLayout();
             this.SuspendLayout();
@@ -75,8 +75,8 @@ namespace SmartSet.Forms.Opal
             this.gbMethod.ResumeLayout(false);
             this.gbControlMode.ResumeLayout(false);
             this.gbControlMode.PerformLayout();
-            this.afe.ResumeLayout(false);
-            this.aff.ResumeLayout(false);
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox5.ResumeLayout(false);
             this.gbOutputState.ResumeLayout(false);
             this.gbOutputState.PerformLayout();
             this.gbControlState.ResumeLayout(false);

@@ -47,7 +47,7 @@ namespace SmartSet.Forms.TUNA
 
                     CaptureObjectEx co = default(CaptureObjectEx);
                     // The OBIS text is stored in hex form, as produced by OBISCode2Hex.
-                    string obis = Common.OBISCode2Hex(value.Value);
+                    string obis = Common.Common.OBISCode2Hex(value.Value);
                     // A non-numeric or out-of-range ClassId throws here, inside the type
                     // initializer, which makes the class unusable for the rest of the run.
                     ushort clsId = Convert.ToUInt16(classid.Value);

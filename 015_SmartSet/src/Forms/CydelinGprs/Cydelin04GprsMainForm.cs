@@ -429,7 +429,7 @@ namespace SmartSet.Forms.CydelinGprs
 
         private string GetSimNoString(string meterNo)
         {
-            return MeterSim.GetInstance(Global.dbaccess).QuerySimNo(meterNo);
+            return MeterKey.MeterSim.GetInstance(Global.dbaccess).QuerySimNo(meterNo);
         }
 
         protected override void ConnectState(StateType type)

@@ -56,7 +56,7 @@ namespace SmartSet.Forms.Mars.Config
             }
             catch (Exception ex)
             {
-                ShowStatusText(ex.Message, SmartSetMover.en_state.en_error);
+                ShowStatusText(ex.Message, en_state.en_error);
             }
             finally
             {

@@ -885,7 +885,7 @@ namespace SmartSet.Forms.Mars.Read
                     int curCount = 1;
                     // The list is enumerated as ExtendedRegisterClass. If any element has a
                     // different type, the cast throws and the whole demand read returns false.
-                    foreach (ExtendedRegisterClass r in marsDemand.marsDemandList)
+                    foreach (SmartSet.Forms.ClassTemplate.ExtendedRegisterClass r in marsDemand.marsDemandList)
                     {
                         
                         List<string> list = new List<string>();

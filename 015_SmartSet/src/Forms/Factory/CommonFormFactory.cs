@@ -11,7 +11,7 @@ namespace SmartSet.Forms.Factory
         {
             // Any Read.DataItem opens the generic register form; a data object of another type
             // throws at the cast.
-            return new SetRegisterForm ( (Read.DataItem)baseclass,  dlmsoper);
+            return new SmartSet.Forms.PLCModule.SetRegisterTabForm(dlmsoper, (Read.DataItem)baseclass);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace SmartSet
     /// string `const` members are copied into every calling assembly at build time, so changing one
     /// means rebuilding those callers. The `static` string fields are read at run time instead.
     /// </summary>
-    public class Const
+    public partial class Const
     {
         /// <summary>
         /// Kind of a line in a tool's message log; it picks the line's background (error light

@@ -712,7 +712,7 @@ namespace SmartSet.Forms.Commands
         {
             int v_timezone = _timezone;
             if (Global.metertype != EN_MeterType.Mt_DiB ||
-                Global.meterSubType != EN_SubMeterType.Normal)
+                Global.meterSubType != EN_MeterSubType.ms_Standard)
             {
                 v_timezone = -1 * _timezone;
             }
@@ -1003,7 +1003,7 @@ namespace SmartSet.Forms.Commands
                     ComboBoxItem cbi = (ComboBoxItem)cb_timezone.SelectedItem;
 
                     if ((int)Global.metertype != (int)EN_MeterType.Mt_DiB ||
-                        (int)Global.meterSubType != (int)EN_SubMeterType.Normal)
+                        (int)Global.meterSubType != (int)EN_MeterSubType.ms_Standard)
                     {
                         timeclock.timezone = 0 - (int)cbi.value;
                     }

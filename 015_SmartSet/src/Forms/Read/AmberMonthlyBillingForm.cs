@@ -188,13 +188,13 @@ namespace SmartSet.Forms.Read
         /// <summary>
         /// Finds the capture object whose OBIS code matches and whose AttributeID string equals
         /// attr, and returns the first match. Its position in DefCaptureObjects is also its index
-        /// in profilelists. An index of -1 with a null defcapobj means no match.
+        /// in profilelists. An index of -1 with an empty defcapobj means no match.
         /// </summary>
         private CaptureIndex GetCapObjIndex(string obis, int attr)
         {
             CaptureIndex ci;
             ci.index = -1;
-            ci.defcapobj = null;
+            ci.defcapobj = default(DefineCaptureObject);
 
             if (billingprofile.DefCaptureObjects != null)
             {
@@ -282,7 +282,7 @@ namespace SmartSet.Forms.Read
         {
             CaptureIndex ci;
             ci.index = -1;
-            ci.defcapobj = null;
+            ci.defcapobj = default(DefineCaptureObject);
 
             if (billingprofile.DefCaptureObjects != null)
             {

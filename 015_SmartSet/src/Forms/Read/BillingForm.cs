@@ -96,8 +96,8 @@ namespace SmartSet.Forms.Read
             Global.SetCalendarTime(fdp_from, System.DateTime.Now.AddDays(-7));
 
             // Hiding the checkbox does not clear Checked, and ReadBillingData still reads it.
-            if (Global.metertype == SmartSet.BLL.EN_METERTYPE.EN_SINGLE &&
-                Global.meterSubType == SmartSet.BLL.EN_METERSUBTYPE.EN_SINGLE)
+            if (Global.metertype == EN_MeterType.Mt_DiB &&
+                Global.meterSubType == EN_MeterSubType.MeterSubType_Single)
             {
                 this.ck_daylightactive.Visible = false;
             }

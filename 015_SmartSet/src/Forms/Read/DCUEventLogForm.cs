@@ -239,7 +239,7 @@ namespace SmartSet.Forms.Read
             // inside a parent control.
             if (contextMenuStrip1.SourceControl.GetType().Name == "ListView")
             {
-                bool successfull = new DataExchange.PC.ExportExcelClass(onDelegateProgress).ExportListViewToExcelorCSVorTXT((ListView)contextMenuStrip1.SourceControl, contextMenuStrip1.SourceControl.Parent.Text);
+                bool successfull = new ExportExcelClass(onDelegateProgress).ExportListViewToExcelorCSVorTXT((ListView)contextMenuStrip1.SourceControl, contextMenuStrip1.SourceControl.Parent.Text);
 
                 if (successfull)
                     ShowStatusText("Export OK");

@@ -391,7 +391,7 @@ namespace SmartSet.Forms.Read
                                 // Objects beyond the defined capture object list produce no cell.
                                 if (loadProfileClass.DefCaptureObjects.Count > j)
                                 {
-                                    Melsazo.DLMS.Units Unit = DbAcsClass.GetUnit(loadProfileClass.DefCaptureObjects[j].UnitID);
+                                    string Unit = DbAcsClass.GetUnit(loadProfileClass.DefCaptureObjects[j].UnitID);
                                     CapturePoint cp = loadProfileClass.profilelists[j][i];
                                     string classId = loadProfileClass.DefCaptureObjects[j].ClassID;
                                     switch (classId)

@@ -251,8 +251,8 @@ namespace SmartSet.Forms.Read
                     // range is not sent with a mismatched flag.
                     if (ck_daylightactive.Checked)
                     {
-                        fromDate.ClockStatus = Global.GetClockStatus(fromDate.ClockStatus, (int)en_ClockState.DayLight, true);
-                        toDate.ClockStatus = Global.GetClockStatus(toDate.ClockStatus, (int)en_ClockState.DayLight, true);
+                        fromDate.ClockStatus = Global.GetClockStatus(fromDate.ClockStatus, (int)EN_ClockStatus_Or_Dir.ECSOD_InDaylightSaving, true);
+                        toDate.ClockStatus = Global.GetClockStatus(toDate.ClockStatus, (int)EN_ClockStatus_Or_Dir.ECSOD_InDaylightSaving, true);
                     }
                 }
                 var loadProfileClass = tabPage.Tag as LoadProfileClass;
@@ -524,7 +524,7 @@ namespace SmartSet.Forms.Read
                             // Reply columns beyond the known capture objects are skipped.
                             if (loadProfileClass.DefCaptureObjects.Count > j)
                             {
-                                ObisClass obisClass = loadProfileClass.DefCaptureObjects[j];
+                                DefineCaptureObject obisClass = loadProfileClass.DefCaptureObjects[j];
                                 var UnitName = DbAcsClass.GetUnit(loadProfileClass.DefCaptureObjects[j].UnitID);
                                 CapturePoint capturePoint = loadProfileClass.profilelists[j][i];
                                 string cotClassId = obisClass.ClassID;
@@ -591,7 +591,7 @@ namespace SmartSet.Forms.Read
                         {
                             if (loadProfileClass.DefCaptureObjects.Count > j)
                             {
-                                ObisClass obisClass = loadProfileClass.DefCaptureObjects[j];
+                                DefineCaptureObject obisClass = loadProfileClass.DefCaptureObjects[j];
                                 var UnitName = DbAcsClass.GetUnit(loadProfileClass.DefCaptureObjects[j].UnitID);
                                 CapturePoint capturePoint = loadProfileClass.profilelists[j][i];
                                 string cotClassId = obisClass.ClassID;

@@ -8,7 +8,7 @@ namespace SmartSet.Forms.Read
     {
         public string ReadItem;
         public int ClassID;
-        public int AttributeID;
+        public byte AttributeID;
         public string Value;
         public int RowIndex;
         public int ColumnIndex;

@@ -517,7 +517,7 @@ namespace SmartSet.Forms.Read
                         // demand table still shows them, only without a unit.
                         if (billingprofile.DefCaptureObjects.Count > i)
                         {
-                            DefCaptureObject defCaptureObject = billingprofile.DefCaptureObjects[i];
+                            DefineCaptureObject defCaptureObject = billingprofile.DefCaptureObjects[i];
                             string unit = "";
                             if (billingprofile.DefCaptureObjects.Count > i)
                             {
@@ -773,6 +773,7 @@ namespace SmartSet.Forms.Read
         private TabPage tab_ExportReactive;
         private TabControl tc_Apparent;
         private TabPage tab_ImportApp;
+        private TabPage tab_ExportApp;
         private ListView lv_ImportActive;
         private ColumnHeader columnHeader6;
         private ColumnHeader columnHeader8;

@@ -76,7 +76,7 @@ namespace SmartSet.Forms.Read
                     case "OBIS":
                         // The OBIS text is kept in hex form in both oBis and OBIS; reads and
                         // writes turn it back with Hex2OBISCode.
-                        oBis = node.InnerText.ToString().OBISCode2Hex();
+                        oBis = Common.Common.OBISCode2Hex(node.InnerText.ToString());
                         OBIS = oBis;
                         break;
                     case "ATTRIBUTEID":
@@ -147,7 +147,7 @@ namespace SmartSet.Forms.Read
             {
                 DataItem item = new DataItem();
                 item.oBis = this.OBIS;
-                item.OBIS = this.OBIS.Hex2OBISCode();
+                item.OBIS = Common.Common.Hex2OBISCode(this.OBIS);
                 item.ClassID = this.ClassID;
                 item.Attribute = this.AttrIndex;
                 item.RegisterType = this.registerType;
@@ -333,7 +333,7 @@ namespace SmartSet.Forms.Read
             {
                 DataItem item = new DataItem();
                 item.oBis = this.OBIS;
-                item.OBIS = this.OBIS.Hex2OBISCode();
+                item.OBIS = Common.Common.Hex2OBISCode(this.OBIS);
                 item.ClassID = this.ClassID;
                 item.Attribute = this.AttrIndex;
                 item.RegisterType = this.registerType;

@@ -86,7 +86,7 @@ namespace SmartSet.Forms.Read
                     {
                         // The dates are sent in the meter's own calendar, so a Persian meter gets
                         // Persian year, month and day.
-                        if (loadProfile.calendar == (int)EN_DateFormate.Date_Persian)//依据日期类型分析
+                        if (loadProfile.calendar == (int)EN_Calendar.EN_Persion)//依据日期类型分析
                         {
                             PersianDate fpersiante = PersianDateConverter.ToPersianDate(fdp_from.SelectedDateTime);
                             start_year = fpersiante.Year.ToString();
@@ -115,13 +115,13 @@ namespace SmartSet.Forms.Read
                     // Daylight saving is marked only when the checkbox is both shown and checked.
                     if (this.ck_daylightactive.Visible == true && this.ck_daylightactive.Checked == true)
                     {
-                        start.ClockStatus = Global.GetClockStatus(start.ClockStatus, (int)en_clockstatus.DaylightSavingActive, true);
-                        end.ClockStatus = Global.GetClockStatus(end.ClockStatus, (int)en_clockstatus.DaylightSavingActive, true);
+                        start.ClockStatus = Global.GetClockStatus(start.ClockStatus, (int)EN_ClockStatus_Or_Dir.ECSOD_InDaylightSaving, true);
+                        end.ClockStatus = Global.GetClockStatus(end.ClockStatus, (int)EN_ClockStatus_Or_Dir.ECSOD_InDaylightSaving, true);
                     }
                     ShowStatusText(Const.S_Reading);
                     try
                     {
-                        if (loadProfile.GetProfileList(dlmsOper, start, end, (int)enums.PeriodType.GAS, false))
+                        if (loadProfile.GetProfileList(dlmsOper, start, end, 2, false))
                         {
                             ShowProfileList(loadProfile.profilelists, loadProfile.DefCaptureObjects);
                             ShowStatusText(btn_read.Text + " " + Const.S_Succ);
@@ -378,10 +378,10 @@ namespace SmartSet.Forms.Read
             if (dataItemList != null && dlmsOper != null)
             {
                 List<DlmsObjectInstantce> dlmsobjs = Global.ConvertDataItemToDlmsObjList(dataItemList);
-                if (dlmsOper.GetDLMSService.ReadValueWithList(dlmsobjs) == (int)enums.meterReadCode.RESULT_OK)
+                if (dlmsOper.GetDLMSService.ReadValueWithList(dlmsobjs) == (int)RetVal.Success)
                 {
                     List<DlmsObjectInstantce> scaledlmsobjs = Global.GetScaleDlmsObjectList(dlmsobjs);
-                    if (dlmsOper.GetDLMSService.ReadValueWithList(scaledlmsobjs) == (int)enums.meterReadCode.RESULT_OK)
+                    if (dlmsOper.GetDLMSService.ReadValueWithList(scaledlmsobjs) == (int)RetVal.Success)
                     {
                         Global.ParseScaleUnit(dlmsobjs, scaledlmsobjs);
                         Global.SetDlmsObjValueToDataItemList(dataItemList, dlmsobjs);

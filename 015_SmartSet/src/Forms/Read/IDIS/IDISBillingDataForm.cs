@@ -30,7 +30,7 @@ namespace SmartSet.Forms.Read.IDIS
                     // indexing past the end of DefCaptureObjects.
                     if (billingprofile.DefCaptureObjects.Count > j)
                     {
-                        DefineCaptureObject obj = billingprofile.DefCaptureObjects[j] as DefineCaptureObject;
+                        DefineCaptureObject obj = billingprofile.DefCaptureObjects[j];
                         string unit = "";
                         if (billingprofile.DefCaptureObjects.Count > j)
                             unit = DbAcs.DbAcsClass.GetUnit(billingprofile.DefCaptureObjects[j].UnitID);
@@ -38,7 +38,7 @@ namespace SmartSet.Forms.Read.IDIS
                         // the register's unit.
                         for (int k = 0; k < billingprofile.profilelists[j].Count; k++)
                         {
-                            CapturePoint point = billingprofile.profilelists[j][k] as CapturePoint;
+                            CapturePoint point = billingprofile.profilelists[j][k];
                             FillValue(obj, k, point, unit);
                         }
                     }

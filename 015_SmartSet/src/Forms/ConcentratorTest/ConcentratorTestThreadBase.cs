@@ -68,7 +68,7 @@ namespace SmartSet.Forms.ConcentratorTest
         }
 
         /// <summary>
-        /// Reads one meter once it is connected; seg names the hour slot ("08:00-09:00").
+        /// Reads one meter once it is connected; seg names the hour slot ("08:00:00-08:59:59").
         /// </summary>
         protected abstract bool TestMeter(ConcentratorInfo meter, string seg);
 
@@ -92,7 +92,7 @@ namespace SmartSet.Forms.ConcentratorTest
                         if (!SleepWithEvent(10000)) break;
                         continue;
                     }
-                    string seg = string.Format("{0:D2}:00-{1:D2}:00", hour, (hour + 1) % 24);
+                    string seg = string.Format("{0:D2}:00:00-{0:D2}:59:59", hour);
                     bool failed = false;
                     foreach (ConcentratorInfo meter in spid ?? new ConcentratorInfo[0])
                     {

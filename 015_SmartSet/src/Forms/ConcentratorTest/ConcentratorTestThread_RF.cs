@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Melsazo.DLMS;
 using SmartSet.Common;
 
 namespace SmartSet.Forms.ConcentratorTest

@@ -1124,13 +1124,11 @@ namespace SmartSet.Forms.ConcentratorTest
                 _timeSelectIndex = tsF.GetCheckedIndex();
                 if (_timeSelectIndex != null)
                 {
-                    // The list shows the first Length slot names, _timeSeg[i], not _timeSeg at the
-                    // checked indices.
                     listCount = _timeSelectIndex.Length;
                     listBoxTimeSel.Items.Clear();
                     for (int i = 0; i < listCount; i++)
                     {
-                        listBoxTimeSel.Items.Add(_timeSeg[i]);
+                        listBoxTimeSel.Items.Add(_timeSeg[_timeSelectIndex[i]]);
                     }
                 }
                 else

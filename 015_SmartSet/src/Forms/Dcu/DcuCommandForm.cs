@@ -24,6 +24,12 @@ namespace SmartSet.Forms.Dcu
 
         private System.ComponentModel.IContainer components;
         private Label label1;
+        // The concentrator, the command list and the tree file are the base's; the concentrator's
+        // number shows in the base's status bar.
+        private MeterClass conf { get { return meter; } }
+        private Dictionary<int, MethodEvent> allMethods { get { return methodDict; } }
+        private XMLConfig xmlConfig { get { return treeConfig; } }
+        private ToolStripStatusLabel lbl_deviceno { get { return sl_meter; } }
         #endregion
 
         #region constructors

@@ -946,6 +946,8 @@ namespace SmartSet.Forms.Dcu
             }
         }
 
+        private delegate void SyncListviewDelegate(string id, string[] value);
+
         private void SyncToListview(string id, string[] value)
         {
             foreach (ListViewItem item in this.lv_rfparameter.Items)

@@ -53,6 +53,12 @@ namespace SmartSet.Forms.Dcu
         private CamelDcuLoadProfileOfMeterForm dcuLoadProfileOfMeterForm_PrisaVexTamper2EventLog;
         private LineLossForm lineLossForm;
         private XMLConfig appConfig;
+        // The concentrator, the page list and the tree file are the base's; the concentrator's
+        // number shows in the base's status bar.
+        private MeterClass dcuclass { get { return meter; } }
+        private Dictionary<int, MethodEvent> methods { get { return methodDict; } }
+        private XMLConfig m_xml { get { return appConfig; } }
+        private ToolStripStatusLabel label1 { get { return sl_meter; } }
         private System.ComponentModel.IContainer components;
         #endregion
 
@@ -580,9 +586,8 @@ namespace SmartSet.Forms.Dcu
                     dcuclass.MultiMonthlyBillingClass.SetOBIS(Global.DcuMonthlyBillingApparentEnergy_ImportS, Global.DcuMonthlyBillingApparentEnergy_ExportS, Global.DcuMonthlyBillingActiveEnergy_Active, Global.DcuMonthlyBillingActiveEnergy_ImportActive, Global.DcuMonthlyBillingActiveEnergy_ExportActive, Global.DcuMonthlyBillingReactiveEnergy_ImportReactive, Global.DcuMonthlyBillingReactiveEnergy_ExportReactive, Global.DcuMonthlyBillingReactiveEnergy_Reactive1, Global.DcuMonthlyBillingReactiveEnergy_Reactive2, Global.DcuMonthlyBillingReactiveEnergy_Reactive3, Global.DcuMonthlyBillingReactiveEnergy_Reactive4, Global.DcuMonthlyBillingDemandDeviation, Global.DcuMonthlyBillingMaximumDemand_Channel1, Global.DcuMonthlyBillingMaximumDemand_Channel2);
                 }
 
-                // The field has the DcuMultiBillingDataForm type, but the object made here is a
-                // DcuMultiMonthlyBillingForm.
-                dcuMonthlyBillingDataForm = new DcuMultiMonthlyBillingForm(dlmsOper, dcuclass.MultiMonthlyBillingClass);
+                // The monthly profile is shown by the same window as the daily one.
+                dcuMonthlyBillingDataForm = new DcuMultiBillingDataForm(dlmsOper, dcuclass.MultiMonthlyBillingClass);
                 SetForm(dcuMonthlyBillingDataForm);
             }
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using SmartSet.Forms.Configure;
+using SmartSet.Forms.Dcu.Croatia;
 using SmartSet.Forms.Commands;
 using Melsazo.DLMS;
 using SmartSet.Forms.ClassTemplate;
@@ -114,6 +115,11 @@ namespace SmartSet.Forms.Dcu
         private DcuWatchDogTimerForm dcuWatchDogTimerForm;
 
         private System.ComponentModel.IContainer components = null;
+
+        // The concentrator is the base's meter, and its number shows in the base's status bar.
+        private MeterClass m { get { return meter; } }
+        private ToolStripStatusLabel lblTittleDeviceSN { get { return sl_meter; } }
+        private Panel panelBottom = new Panel();
 
         #endregion
 
@@ -721,7 +727,7 @@ namespace SmartSet.Forms.Dcu
         private void NewModemConfigurationForm()
         {
             ModemConfiguratioClass cls = new ModemConfiguratioClass(null, "0000020000FF");
-            modemConfigurationForm = new DcuModemConfigurationForm(cls, dlmsOper);
+            modemConfigurationForm = new ModemConfigurationForm(cls, dlmsOper);
             SetForm(modemConfigurationForm);
         }
 

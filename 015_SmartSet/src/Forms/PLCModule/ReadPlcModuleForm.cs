@@ -16,6 +16,9 @@ namespace SmartSet.Forms.PLCModule
         private SetRegisterTabForm softwareVersionForm = null;
         private PlcBasicStatusForm plcBasicStatusForm = null;
         private ReadRegForm readRegForm = null;
+        // The module and the tree file are the base's.
+        private MeterClass g_meter { get { return meter; } }
+        private XMLConfig g_xmlconfig { get { return treeConfig; } }
 
         public ReadPlcModuleForm()
         {

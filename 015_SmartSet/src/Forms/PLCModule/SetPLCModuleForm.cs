@@ -31,6 +31,8 @@ namespace SmartSet.Forms.PLCModule
         IHDPairingForm iHDPairingForm;
         UpdateFirmwareForm UpgradeFirmwareForm;
         LayOutForm CommunicationTypeForm;
+        // The module is the base's meter.
+        private MeterClass meterObjects { get { return meter; } }
         private System.ComponentModel.IContainer components;
 
         /// <summary>

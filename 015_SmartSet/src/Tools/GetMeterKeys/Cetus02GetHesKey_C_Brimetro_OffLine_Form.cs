@@ -3,6 +3,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using SmartSet.Common;
+using static SmartSet.Forms.DolphinGetMeterKeys;
+using DAL;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,6 +12,16 @@ namespace SmartSet.Forms
         public int ControlMode;
 
         public int ControlState;
+
+        /// <summary>
+        /// The values of ControlState (disconnect control, attribute 3).
+        /// </summary>
+        public enum en_ControlState
+        {
+            DisConnect = 0,
+            Connect = 1,
+            ReadyForReconnect = 2
+        }
         
         public string LogicalName;
 

@@ -855,7 +855,7 @@ namespace SmartSet.Forms.Camel
                                 break;
                         }
                     }
-                    else if (i.Type == SmartSet.Common.Forms.en_AttrMethod.en_Method)
+                    else if (i.Type == en_AttrMethod.en_Method)
                     {
                         switch (i.Id)
                         {

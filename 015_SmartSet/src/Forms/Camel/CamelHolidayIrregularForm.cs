@@ -5,7 +5,7 @@ using System;
 
 namespace SmartSet.Forms.Camel
 {
-    public class CamelHolidayIrregularForm : HolidayForm
+    public class CamelHolidayIrregularForm : CamelHolidayForm
     {
         private System.ComponentModel.IContainer components;
 

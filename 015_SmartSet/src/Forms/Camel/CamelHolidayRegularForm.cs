@@ -8,7 +8,7 @@ using BLL;
 
 namespace SmartSet.Forms.Camel
 {
-    public class CamelHolidayRegularForm : HolidayForm
+    public class CamelHolidayRegularForm : CamelHolidayForm
     {
         private System.ComponentModel.IContainer components;
         private ComboBox comboBox1;

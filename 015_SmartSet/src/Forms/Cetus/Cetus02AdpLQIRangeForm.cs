@@ -58,7 +58,7 @@ namespace SmartSet.Forms.Cetus
         {
             // Copied to a local so the check and the call see one delegate; if none is set, Exit
             // does nothing.
-            Action delegateClose = onDelagateClose;
+            DelegateClose delegateClose = onDelagateClose;
             if (delegateClose != null)
             {
                 delegateClose();

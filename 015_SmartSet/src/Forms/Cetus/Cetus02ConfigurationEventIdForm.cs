@@ -63,7 +63,7 @@ namespace SmartSet.Forms.Cetus
         {
             // Copied to a local so the null check and the call see one delegate; with none set,
             // Exit does nothing.
-            Action delegateClose = onDelagateClose;
+            DelegateClose delegateClose = onDelagateClose;
             if (delegateClose != null)
             {
                 delegateClose();

@@ -635,7 +635,7 @@ namespace SmartSet.Forms.Mars.Read
                 // For DATA registers, most values are octet strings turned into text. The four
                 // OBIS codes listed are decoded as dates instead. The two codes excluded are left
                 // exactly as read.
-                if (v.RegisterType == EN_MARS_SCALER_UNIT.DATA)
+                if (v.ClassID == 1)
                 {
                     if (v.OBIS != "1.0.0.2.8.255" && v.OBIS != "0.0.94.34.40.255")
                     {

@@ -465,4 +465,20 @@ namespace SmartSet.Forms.Factory
             return new SmartSet.Forms.Dcu.AssocationLNWithMethodForm(dlmsoper, (AssociationLNClass)baseclass);
         }
     }
+
+    public class ContractFunctionalParametersFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new ContractFunctionalParametersForm((ContractFunctionalParametersClass)baseclass, dlmsoper);
+        }
+    }
+
+    public class MBusClientSMR5DetailIVFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new MBusClientSMR5Form((MBusClientSetupClass)baseclass, dlmsoper);
+        }
+    }
 }

@@ -787,7 +787,7 @@ namespace SmartSet
 				}
 				tcpUdpSetupClass = new Forms.Configure.TcpUdpSetupClass(this, "0000190000FF");
 				iPv4SetupClass = new Forms.Configure.IPv4SetupClass(this, "0000190100FF");
-				mbusPortSetupClass = new Forms.Configure.MBusPortSetupClass(this, "0001180600FF", "0002180600FF", "0003180600FF", "0004180600FF", "0000180000FF");
+				mbusPortSetupClass = new Forms.Configure.MBusPortSetupClass(this, "0000180000FF", "0001180600FF", "0002180600FF", "0003180600FF", "0004180600FF");
 
 				mbusDisconnectorSriptClass = new Forms.Commands.ScriptTableClass(this, "00010A006AFF");
 				disconnectorSriptClass = new Forms.Commands.ScriptTableClass(this, "00000A006AFF");

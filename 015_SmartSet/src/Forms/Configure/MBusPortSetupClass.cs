@@ -24,7 +24,11 @@ namespace SmartSet.Forms.Configure
         public byte SlaveAddrState;
         public byte SlaveBusAddress;
 
-        public MBusPortSetupClass(MeterClass meterclass, string port1Obis, string port2Obis, string port3Obis, string port4Obis, string slaveObis)
+        /// <summary>
+        /// The slave port (the meter's own DLMS port) first, then master port channels 1 to 4, as
+        /// the M-Bus port lists of the function list give them.
+        /// </summary>
+        public MBusPortSetupClass(MeterClass meterclass, string slaveObis, string port1Obis, string port2Obis, string port3Obis, string port4Obis)
         {
             this.meterClass = meterclass;
             this.portObis = new string[] { port1Obis, port2Obis, port3Obis, port4Obis };

@@ -17,6 +17,16 @@ namespace SmartSet
         /// </summary>
         public enum Status { error = 0, Recv = 1, Send = 2 }
 
+        /// <summary>
+        /// COSEM interface classes by id, as the tools compare them.
+        /// </summary>
+        public enum eClass { TimeClock = 8 }
+
+        /// <summary>
+        /// Attributes of the clock (class 8) by index.
+        /// </summary>
+        public enum eAtrribID { Time = 2, TimeZone = 3, DayLightBegin = 5, DayLightEnd = 6, Deviation = 7, DaylightEnable = 8 }
+
         #region 常量
         /// <summary>
         /// These are permission codes for user and group management. They sit well below the menu

@@ -14,6 +14,8 @@ namespace SmartSet
         ST_AllAndSaveToBin,
         ST_Null,
         ST_OnlyList,
-        ForServer
+        ForServer,
+        // One schedule entry is edited on its own (ScheduleForm shows the entry editor and Set).
+        EditSingle
     }
 }

@@ -1309,14 +1309,14 @@ namespace SmartSet.Tools
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).AttributeID = 0x02;
                             if (((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).GetRequest())
                             {
-                                lstNumber[i1].ResultDetail = Global.OctetStringToString(((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).Value.ToString());
+                                lstNumber[i1].ResultDetail = Global.OctetStringToString(lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData.Value.ToString());
                             }
 
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).OBISCode = "0001000201FF";
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).AttributeID = 0x02;
                             if (((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).GetRequest())
                             {
-                                lstNumber[i1].ImageTransferredBlocksStatus = Global.OctetStringToString(((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).Value.ToString());
+                                lstNumber[i1].ImageTransferredBlocksStatus = Global.OctetStringToString(lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData.Value.ToString());
                             }
                         }
                         Global.Disconnect(lstNumber[i1].loraOneTransferClass.dlmsOper);
@@ -1331,14 +1331,14 @@ namespace SmartSet.Tools
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).AttributeID = 0x02;
                             if (((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).GetRequest())
                             {
-                                lstNumber[i1].ResultDetail = Global.OctetStringToString(((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).Value.ToString());
+                                lstNumber[i1].ResultDetail = Global.OctetStringToString(lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData.Value.ToString());
                             }
 
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).OBISCode = "0100000200FF";
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).AttributeID = 0x02;
                             if (((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).GetRequest())
                             {
-                                lstNumber[i1].ImageTransferredBlocksStatus = "APP1:" + Global.OctetStringToString(((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).Value.ToString());
+                                lstNumber[i1].ImageTransferredBlocksStatus = "APP1:" + Global.OctetStringToString(lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData.Value.ToString());
                             }
 
                             ((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).OBISCode = "0101000200FF";
@@ -1347,7 +1347,7 @@ namespace SmartSet.Tools
                             {
                                 // Appended to the APP1 text, so it is written only if the APP1
                                 // read set the field first.
-                                lstNumber[i1].ImageTransferredBlocksStatus += "  APP2:" + Global.OctetStringToString(((Melsazo.DLMS.ClassBase)lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData).Value.ToString());
+                                lstNumber[i1].ImageTransferredBlocksStatus += "  APP2:" + Global.OctetStringToString(lstNumber[i1].loraOneTransferClass.dlmsOper.GetClassDLMS._classDLMS.ClassData.Value.ToString());
                             }
                         }
                         Global.Disconnect(lstNumber[i1].loraOneTransferClass.dlmsOper);

@@ -79,7 +79,7 @@ namespace SmartSet.Tools
             this.form = _form;
             // The image transfer object is created only by this constructor. With the other
             // constructor, Transfer and ResumeTransfer return false at once.
-            imageTransferClass = new ImageTransferClass(device, "0.0.44.0.0.255".OBISCode2Hex());
+            imageTransferClass = new ImageTransferClass(device, SmartSet.Common.Common.OBISCode2Hex("0.0.44.0.0.255"));
         }
         private void AddLogStatusButton()
         {
@@ -836,7 +836,7 @@ namespace SmartSet.Tools
         {
             if (dlmsOper != null)
             {
-                SingleRegisterData obj = dlmsOper.GetDLMSService.Read("0.0.96.1.0.255".OBISCode2Hex(), "1", 0x02);
+                SingleRegisterData obj = dlmsOper.GetDLMSService.Read(SmartSet.Common.Common.OBISCode2Hex("0.0.96.1.0.255"), "1", 0x02);
                 if (obj != null)
                 {
                     if (obj.Result != null)

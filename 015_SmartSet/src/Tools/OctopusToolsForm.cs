@@ -237,7 +237,7 @@ namespace SmartSet.Tools
 				if (CurrentItem.ImageIndex == 5 || Connectmeter(CurrentItem, "") == ConnectResult.ConnectOk)
 				{
 					base.Cursor = Cursors.WaitCursor;
-					SetControlEnable(isEnable: false);
+					SetControlEnable(false);
 					try
 					{
 						if ((DeviceClass)CurrentItem.Tag != null)
@@ -256,7 +256,7 @@ namespace SmartSet.Tools
 					finally
 					{
 						base.Cursor = Cursors.Default;
-						SetControlEnable(isEnable: true);
+						SetControlEnable(true);
 						RecvSubFormProgress(0);
 					}
 				}
@@ -493,7 +493,7 @@ namespace SmartSet.Tools
 
 		protected override void ConnectState(StateType type)
 		{
-			if (type == StateType.Success)
+			if (type == StateType.Connected)
 			{
 				// Connection results may arrive on a worker thread, so list changes are marshalled
 				// to the UI thread.
@@ -704,14 +704,14 @@ namespace SmartSet.Tools
 		private string GetMeterType()
 		{
 			DataItem dataItem = new DataItem("Meter type identifier", "1.0.94.98.41.255", 1, 2, RegisterType.VisibleString, "--");
-			dataItem.Read(dlmsOper, isRecvInvoke: true);
+			dataItem.Read(dlmsOper);
 			return dataItem.Result;
 		}
 
 		private string GetMeterSerialNO()
 		{
 			DataItem dataItem = new DataItem("Meter type identifier", "0.0.96.1.0.255", 1, 2, default(RegisterType), "--");
-			dataItem.Read(dlmsOper, isRecvInvoke: true);
+			dataItem.Read(dlmsOper);
 			return dataItem.Result;
 		}
 

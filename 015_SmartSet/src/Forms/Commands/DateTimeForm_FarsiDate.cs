@@ -2514,7 +2514,7 @@ namespace SmartSet.Forms.Commands
         protected System.Windows.Forms.ComboBox cb_calendar;
         protected System.Windows.Forms.Label label13;
         private System.Windows.Forms.Button btn_exit;
-        private System.Windows.Forms.Button btn_eu;
+        protected System.Windows.Forms.Button btn_eu;
         private System.Windows.Forms.GroupBox gb_PresetAdjustTime;
         private Usercontrol.CustomDatePicker cdp_ValidityIntervalStart;
         private Usercontrol.CustomDatePicker cdp_ValidityIntervalEnd;

@@ -671,7 +671,7 @@ namespace SmartSet.Forms.ConcentratorTest
                     foreach (Melsazo.DLMS.MeterParamEntry param in conCentrator.meterParamList)
                     {
                         ListViewItem tmpListItem = new ListViewItem();
-                        tmpListItem.Tag = param as Melsazo.DLMS.MeterParamEntry;
+                        tmpListItem.Tag = param;
 
                         FillListItem(tmpListItem);
 

@@ -423,7 +423,7 @@ namespace SmartSet.Forms.Dcu
                 // Key population fills empty keys with defaults, so the lists tested here are
                 // normally non-empty. The user is asked only if some entry still has an empty
                 // secret or cryphering key. Answering No stops before anything is written.
-                if (CheckItemNull(list) && !Global.GetAnswered(Const.S_Warn, "Dev cryphering/secret is empty,Are you sure to continue?", "Yes", "No", false))
+                if (CheckItemNull(list) && !Global.GetAnswered(Const.S_Warn, "Dev cryphering/secret is empty,Are you sure to continue?", "Yes", "No"))
                 {
                     return;
                 }

@@ -646,7 +646,7 @@ namespace SmartSet.Forms.Dcu
                 ShowStatusText(readActionName + "...", en_state.en_tip);
                 // Reading uses attribute 1 of this OBIS object. The switch card setting below
                 // writes attribute 2 of the same object.
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.51.0.255"); ;
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.OBISCode2Hex("0.0.96.51.0.255"); ;
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 0x01;
                 string dcusimsInfoXml = "";
                 // The reply comes back as DLMS XML in dcusimsInfoXml. This call's result decides
@@ -747,7 +747,7 @@ namespace SmartSet.Forms.Dcu
             // If nothing is selected, only a status message is shown and nothing is written.
             if (cb_switchcard.SelectedItem != null)
             {
-                dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.Common.OBISCode2Hex("0.0.96.51.0.255"); ;        
+                dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.OBISCode2Hex("0.0.96.51.0.255"); ;        
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 0x02;
                 GPRSSwitchCard _4GLTESC = new GPRSSwitchCard();
                 // This octet string is sent as it stands as the first structure element.

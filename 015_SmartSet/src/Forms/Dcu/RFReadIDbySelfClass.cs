@@ -4,6 +4,7 @@ namespace SmartSet.Forms.Dcu
 
     using BLL;
     using Common = SmartSet.Common.Common;
+    using XMLConfig = SmartSet.Forms.XMLConfig;
     using Common;
     using System;
     using System.Collections.Generic;

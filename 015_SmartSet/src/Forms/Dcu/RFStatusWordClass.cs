@@ -2,6 +2,7 @@ namespace SmartSet.Forms.Dcu
 {
     using BLL;
     using Common = SmartSet.Common.Common;
+    using XMLConfig = SmartSet.Forms.XMLConfig;
     using Common;
     using Forms.Read;
     using System;

@@ -46,7 +46,7 @@ namespace SmartSet.Forms.Dcu
         {
             // The entry editor and Set are shown only in single-edit mode or in the two named
             // builds. Otherwise Read moves into Set's slot so the button row has no gap.
-            if (showType != ShowType.EditSingle && !Global.IsRoseVersion && !Global.IsCuskVersion)
+            if (showType != EN_ShowType.EditSingle && !Global.IsRoseVersion && !Global.IsCuskVersion)
             {
                 gb_ScheduleTableEntry.Visible = false;
                 btn_Set.Visible = false;

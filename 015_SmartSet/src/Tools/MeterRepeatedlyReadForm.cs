@@ -809,7 +809,7 @@ namespace SmartSet.Tools
                 // Implemented". Every other class goes through the generic DataItem read.
                 if (stru.ClassId == 8)
                 {
-                    TimeClock meter = new TimeClock((SmartSet.Forms.Configure.MeterClass)device);
+                    TimeClock meter = new TimeClock((MeterClass)device);
                     meter.oBis = Common.Common.OBISCode2Hex(stru.OBIS);
                     switch (stru.AttributeIndex)
                     {
@@ -932,7 +932,7 @@ namespace SmartSet.Tools
         {
             if (this.dlmsOper != null)
             {
-                Utils.SingleRegisterData register = this.dlmsOper.GetDLMSService.Read(Common.Common.OBISCode2Hex("0.0.96.1.0.255"), "1", (byte)DLMS_ATTRIBUTE.VALUE);
+                Utils.SingleRegisterData register = this.dlmsOper.GetDLMSService.Read(Common.Common.OBISCode2Hex("0.0.96.1.0.255"), "1", 2);
                 if (register == null)
                 {
                     return false;

@@ -1611,7 +1611,7 @@ namespace SmartSet.Tools
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MeterTransferManyForm27_Cetus02Custom));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MeterTransferManyForm3309_Cetus02Custom));
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.pnl_Log = new System.Windows.Forms.Panel();
             this.rtb_Log = new System.Windows.Forms.RichTextBox();

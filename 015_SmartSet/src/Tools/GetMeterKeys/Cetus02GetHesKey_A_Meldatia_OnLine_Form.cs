@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using BLL;
 using EncryDecryLib;
 using Melsazo.DLMS;
+using Melsazo.DLMS.Algorithm;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using SmartSet.Common;

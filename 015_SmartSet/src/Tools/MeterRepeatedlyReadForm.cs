@@ -932,7 +932,7 @@ namespace SmartSet.Tools
         {
             if (this.dlmsOper != null)
             {
-                Utils.SingleRegisterData register = this.dlmsOper.GetDLMSService.Read(Common.Common.OBISCode2Hex("0.0.96.1.0.255"), "1", 2);
+                Utils.SingleRegisterData register = this.dlmsOper.GetDLMSService.Read(Common.Common.OBISCode2Hex("0.0.96.1.0.255"), "1", Melsazo.DLMS.CosemAttribute.Value);
                 if (register == null)
                 {
                     return false;

@@ -603,7 +603,7 @@ namespace SmartSet.Tools
                 // A successful read of 0.0.96.1.0.255 with a non-null result is taken as proof
                 // that the link is up. A null operator, a null response or a null result all count
                 // as disconnected.
-                Utils.SingleRegisterData res = dlmsOper.GetDLMSService.Read(Common.Common.OBISCode2Hex("0.0.96.1.0.255"), "1", 2);
+                Utils.SingleRegisterData res = dlmsOper.GetDLMSService.Read(Common.Common.OBISCode2Hex("0.0.96.1.0.255"), "1", Melsazo.DLMS.CosemAttribute.Value);
                 if (res != null)
                 {
                     if (res.Result != null)

@@ -66,7 +66,7 @@ namespace SmartSet.Forms.ConcentratorTest
 			onDelegateRecState = new Common.Forms.DelegateRecvState(RecvShowStatusInfo);
 			
             SaveTmpConnectParameters();
-            bool ret=Global.GetIsAutoConnDiscFEPandDCU();
+            Global.GetIsAutoConnDiscFEPandDCU();
             tb_timeTrigger.Text= Global.GetStringFromIni("ZirconDCUTest", "StartClickTime", "");
             tb_CustomerSendTime.Text = Global.GetStringFromIni("ZirconDCUTest", "CustomerSendTime", "");
             tb_CustomerTimeTrigger.Text = Global.GetStringFromIni("ZirconDCUTest", "CustomerTimeTrigger", "");

@@ -12,6 +12,7 @@ using SmartSet.Forms;
 using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ConnByRF;
+using DriverByClass = SmartSet.Forms.ConnByRF.DriverByClass;
 using SmartSet.Forms.Dcu;
 using SmartSet.Forms.DbAcs;
 using SmartSet.Forms.Opal;
@@ -1391,7 +1392,7 @@ namespace SmartSet
             {
                 return;
             }
-            if (type == StateType.en_connect)
+            if (type == StateType.Connected)
             {
 
                 if (!treeView1.InvokeRequired)

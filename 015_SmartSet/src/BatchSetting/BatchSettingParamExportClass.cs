@@ -239,7 +239,7 @@ namespace SmartSet.BatchSetting
                     // In batch read mode only data items with show type ST_All are listed. Count
                     // therefore gives the number of listed items, which can be fewer than in
                     // dataItemList.
-                    if (Global.BatchOperateType == BatchOperateType.BOT_Read && dataitem.showType != EN_ShowType.ST_All)
+                    if (Global.BatchOperateType == Enum_TreeNodeType.TreeNodeType_onlyRead && dataitem.showType != EN_ShowType.ST_All)
                     {
                         continue;
                     }
@@ -430,7 +430,7 @@ namespace SmartSet.BatchSetting
                 // caller passed.
                 CreateTreeNode_AssociationLNClass(treenode, nodeclass, Enum_TreeNodeType.TreeNodeType_ReadToSet);
             }
-            else if (nodeclass.baseClass is SmartSet.Forms.Configure.Beryl06.Beryl06FriendlyPeriodClass)
+            else if (nodeclass.baseClass is SmartSet.Forms.ClassTemplate.Beryl06FriendlyPeriodClass)
             {
                 CreateTreeNode_Beryl06FriendlyPeriodClass(treenode, nodeclass);
             }

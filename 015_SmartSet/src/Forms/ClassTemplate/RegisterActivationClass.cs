@@ -17,6 +17,10 @@ namespace SmartSet.Forms.ClassTemplate
         public List<RegisterActMask> MaskList = new List<RegisterActMask>();
         public string ActiveMask;
 
+        public RegisterActivationClass()
+        {
+        }
+
         public RegisterActivationClass(MeterClass meterclass, String obis)
         {
             this.meterClass = meterclass;

@@ -15,6 +15,10 @@ namespace SmartSet.Forms.ClassTemplate
         private MeterClass meterClass;
         public List<AssList> SAPAssignmentList = new List<AssList>();
 
+        public SAPAssignmentClass()
+        {
+        }
+
         public SAPAssignmentClass(MeterClass meterclass, String obis)
         {
             this.meterClass = meterclass;

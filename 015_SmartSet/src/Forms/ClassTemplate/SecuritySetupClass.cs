@@ -19,6 +19,10 @@ namespace SmartSet.Forms.ClassTemplate
         public string ServerSystemTitle;
         public List<certificate_info> Certificates = new List<certificate_info>();
 
+        public SecuritySetupClass()
+        {
+        }
+
         public SecuritySetupClass(MeterClass meterclass, String obis)
         {
             this.meterClass = meterclass;

@@ -17,6 +17,10 @@ namespace SmartSet.Forms.Configure
         public QosElement DefaultQos;
         public QosElement RequestQos;
 
+        public GPRSModernSetupClass()
+        {
+        }
+
         public GPRSModernSetupClass(MeterClass meterclass, String obis)
         {
             this.meterClass = meterclass;

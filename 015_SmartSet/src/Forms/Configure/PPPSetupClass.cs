@@ -21,6 +21,10 @@ namespace SmartSet.Forms.Configure
         public string PapPassword;
         public byte AlgorithmId;
 
+        public PPPSetupClass()
+        {
+        }
+
         public PPPSetupClass(MeterClass meterclass, String obis)
         {
             this.meterClass = meterclass;

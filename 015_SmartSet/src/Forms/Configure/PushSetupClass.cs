@@ -21,6 +21,10 @@ namespace SmartSet.Forms.Configure
         public Byte NumberOfRetries;
         public UInt16 RepetitionDelay;
 
+        public PushSetupClass()
+        {
+        }
+
         public PushSetupClass(MeterClass meterclass, String obis)
         {
             this.meterClass = meterclass;

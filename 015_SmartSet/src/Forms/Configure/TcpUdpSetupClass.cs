@@ -18,6 +18,10 @@ namespace SmartSet.Forms.Configure
         public byte NbOfSimConn;
         public UInt16 InactivityTimeOut;
 
+        public TcpUdpSetupClass()
+        {
+        }
+
         public TcpUdpSetupClass(MeterClass meterclass, String obis)
         {
             this.meterClass = meterclass;

@@ -28,6 +28,12 @@ namespace SmartSet.Forms.Configure
         public byte? SyncLimit;
         public byte StatusCode;
         public string SyncLimitObis = "010000090BFF";
+        // When set, a date-time write sends these deviation and clock-status values instead of
+        // the ones in the value written.
+        public bool Attr2_IsFixSetDeviation;
+        public bool Attr2_IsFixSetStatus;
+        public string Attr2_FixSetDeviationVal = "8000";
+        public string Attr2_FixSetStatusVal = "FF";
 
         public TimeClock()
         {
@@ -140,6 +146,10 @@ namespace SmartSet.Forms.Configure
         {
             if (dlmsOper == null) return false;
             BLL.ClassClock clock = Clock(dlmsOper, 2);
+            if (Attr2_IsFixSetDeviation && !string.IsNullOrEmpty(Attr2_FixSetDeviationVal))
+                dt.Deviation = Attr2_FixSetDeviationVal;
+            if (Attr2_IsFixSetStatus && !string.IsNullOrEmpty(Attr2_FixSetStatusVal))
+                dt.ClockStatus = Attr2_FixSetStatusVal;
             clock.RealTimeClock = dt;
             if (!clock.Set()) return false;
             meterdatetime = dt;

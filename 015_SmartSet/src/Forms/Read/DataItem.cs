@@ -527,7 +527,7 @@ namespace SmartSet.Forms.Read
                 {
                     vzValue = Convert.ToByte(di.ResultNoUnit);
                 }
-                ShowStateText("Read VZ " + (rc ? "Success" : "Failed"), rc ? SmartSet.Common.en_state.en_normal : SmartSet.en_state.en_error);
+                ShowStateText("Read VZ " + (rc ? "Success" : "Failed"), rc ? SmartSet.en_state.en_normal : SmartSet.en_state.en_error);
                 return vzValue;
             }
             catch
@@ -1818,7 +1818,7 @@ namespace SmartSet.Forms.Read
                         Object value = new object();
                         // On this meter type the value is shown through its own ToString. On other
                         // types, numeric types are normalised first.
-                        if (App.Global.metertype == App.Global.EN_MeterType.Mt_Mars)
+                        if (Global.metertype == EN_MeterType.Mt_Mars)
                         {
                             Result = ResultNoUnit = dlmsoper.GetClassDLMS.classRegister.Value.ToString();
                         }
@@ -2031,7 +2031,7 @@ namespace SmartSet.Forms.Read
                 // Only this project variant strips the unit and reverses the scaler on the entered
                 // value, using the LoadProfile_ParseOBIS.ini entry for this object. Other variants
                 // pass the value through unchanged.
-                if (App.Global.ProjectVersion.Contains("Leo"))
+                if (Global.ProjectVersion.Contains("Leo"))
                 {
                     string sIndex = string.Empty;
                     // A dotted OBIS is used as the ini key as is. Any other OBIS is taken as hex
@@ -2103,7 +2103,7 @@ namespace SmartSet.Forms.Read
                     default:
                         // Every class without its own setter goes through the generic
                         // SetOBISValue, typed by RegisterType.
-                        _rc_ = App.Global.SetOBISValue(dlmsoper,OBIS, ClassID.ToString(), (byte)Attribute, value, RegisterType);
+                        _rc_ = Global.SetOBISValue(dlmsoper,OBIS, ClassID.ToString(), (byte)Attribute, value, RegisterType);
                         break;
                 }
 

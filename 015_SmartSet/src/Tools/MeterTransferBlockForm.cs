@@ -332,7 +332,7 @@ namespace SmartSet.Tools
             }
 
             sb_rgbar.Value = val;
-            RecvSubFormMessageState(val.ToString() + "%", Common.Common.en_state.en_normal);
+            RecvSubFormMessageState(val.ToString() + "%", en_state.en_normal);
             Application.DoEvents();
         }
 
@@ -472,9 +472,9 @@ namespace SmartSet.Tools
 
             // Text colour follows the state: green for normal, dark orange for warning, dark red
             // for error.
-            txtMemo.SelectionColor = (status == Common.Common.en_state.en_normal) ? Color.Green :
-                (status == Common.Common.en_state.en_warning) ? Color.DarkOrange :
-                (status == Common.Common.en_state.en_error) ? Color.DarkRed : Color.Black;
+            txtMemo.SelectionColor = (status == en_state.en_normal) ? Color.Green :
+                (status == en_state.en_warning) ? Color.DarkOrange :
+                (status == en_state.en_error) ? Color.DarkRed : Color.Black;
             // Background colour follows iType: 0 marks a failure line, 1 a success line, and any
             // other value a plain progress line.
             txtMemo.SelectionBackColor = (iType == 0) ? Color.LightYellow : (iType == 1) ? Color.Azure : Color.LightGray;

@@ -115,7 +115,7 @@ namespace SmartSet.Forms.CGI
             // fdp_date_new
             // 
             this.fdp_date_new.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.fdp_date_new.calendar = DateFormt.DateFmtPicker.CalendarType.solarCalendar;
+            this.fdp_date_new.calendar = DateFormt.CalendarType.Persian;
             this.fdp_date_new.ispersian = true;
             this.fdp_date_new.Location = new System.Drawing.Point(217, 180);
             this.fdp_date_new.Margin = new System.Windows.Forms.Padding(3, 28, 3, 28);

@@ -17,7 +17,7 @@ namespace SmartSet.Forms.ConcentratorTest
 
         protected override bool TestMeter(ConcentratorInfo meter, string seg)
         {
-            if (_conCentrator.connected != ConnectResult.ConnectOk && !Global.ConnectDCU_InCommunicationTest(_conCentrator, _dlmsOper))
+            if (_conCentrator.connected != Melsazo.DLMS.ConnectResult.ConnectOk && !Global.ConnectDCU_InCommunicationTest(_conCentrator, _dlmsOper))
                 return false;
             bool all = true;
             foreach (RF_ITEM item in rf_item)

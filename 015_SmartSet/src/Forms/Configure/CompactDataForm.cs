@@ -488,7 +488,7 @@ namespace SmartSet.Forms.Configure
             {
                 foreach (RightInfo item in CompactData.lstRight)
                 {
-                    if (item.Type == RightInfo.EN_Type.TpGbox)
+                    if (item.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (item.Id)
                         {

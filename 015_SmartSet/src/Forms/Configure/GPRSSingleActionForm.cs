@@ -117,9 +117,9 @@ namespace SmartSet.Forms.Configure
                 {
                     foreach (RightInfo rightInfo in singleAction.lstRight)
                     {
-                        // Only rights entries of type ST_Both are applied here. ST_No hides the
+                        // Only attribute rights entries are applied here. ST_No hides the
                         // whole group box rather than single buttons.
-                        if (rightInfo.Type == EN_ShowType.ST_All)
+                        if (rightInfo.Type == en_AttrMethod.en_Attribute)
                         {
                             switch (rightInfo.Id)
                             {

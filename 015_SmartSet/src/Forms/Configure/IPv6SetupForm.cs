@@ -1664,7 +1664,7 @@ namespace SmartSet.Forms.Configure
             // throw.
             if (!this.DesignMode)
             {
-                string type = Global.metertype;
+                string type = Global.metertype.ToString();
                 DoComponentRights();
             }
         }

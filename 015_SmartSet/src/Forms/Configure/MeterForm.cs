@@ -131,7 +131,7 @@ namespace SmartSet.Forms.Configure
                 Meter.LowerAddr = LowerAddress;
                 Meter.UpperAddr = UpperAddress;
                 Meter.connect(Dlmsoper);
-                if (Meter.connected == ConnectResult.ConnectOk && Meter.ReadMeterNo(Dlmsoper))
+                if (Meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk && Meter.ReadMeterNo(Dlmsoper))
                 {
                     MeterSerialNumber = Meter.SerialInMeter;
                     Meter.serialno = Meter.SerialInMeter;

@@ -61,9 +61,9 @@ namespace SmartSet.Forms.Opal
                 // ST_All or ST_Read still counts after a later ST_No.
                 foreach (RightInfo item in iecHdlcSetupClass.lstRight)
                 {
-                    // Only SingleListener entries drive individual rows. Entries of any other type
+                    // Only attribute entries drive individual rows. Entries of any other type
                     // are ignored here.
-                    if (item.Type == EN_ListenerType.SingleListener)
+                    if (item.Type == en_AttrMethod.en_Attribute)
                     {
                         // Ids 2 to 9 each map to one setting row: comm speed, window size
                         // transmit, window size receive, max info length transmit, max info length

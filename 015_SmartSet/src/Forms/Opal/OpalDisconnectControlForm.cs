@@ -58,9 +58,9 @@ namespace SmartSet.Forms.Opal
             {
                 if (disconnControlClass.ReadControlState(dlmsOper))
                 {
-                    rb_disconn.Checked = (disconnControlClass.ControlState == (int)DisconnectClass.en_ControlState.DisConnect);
-                    rb_conn.Checked = (disconnControlClass.ControlState == (int)DisconnectClass.en_ControlState.Connect);
-                    rb_ready.Checked = (disconnControlClass.ControlState == (int)DisconnectClass.en_ControlState.ReadyForReconnect);
+                    rb_disconn.Checked = (disconnControlClass.ControlState == (int)Melsazo.DLMS.ControlState.Disconnected);
+                    rb_conn.Checked = (disconnControlClass.ControlState == (int)Melsazo.DLMS.ControlState.Connected);
+                    rb_ready.Checked = (disconnControlClass.ControlState == (int)Melsazo.DLMS.ControlState.ReadyForReconnection);
 
                     ShowStatusText("Read control state OK");
                 }
@@ -527,9 +527,9 @@ namespace SmartSet.Forms.Opal
                     // Load only displays stored values and makes no meter call.
                     rb_outputclose.Checked = disconnControlClass.OutputState;
                     rb_outputopen.Checked = !rb_outputclose.Checked;
-                    rb_disconn.Checked = (disconnControlClass.ControlState == (int)DisconnectClass.en_ControlState.DisConnect);
-                    rb_conn.Checked = (disconnControlClass.ControlState == (int)DisconnectClass.en_ControlState.Connect);
-                    rb_ready.Checked = (disconnControlClass.ControlState == (int)DisconnectClass.en_ControlState.ReadyForReconnect);
+                    rb_disconn.Checked = (disconnControlClass.ControlState == (int)Melsazo.DLMS.ControlState.Disconnected);
+                    rb_conn.Checked = (disconnControlClass.ControlState == (int)Melsazo.DLMS.ControlState.Connected);
+                    rb_ready.Checked = (disconnControlClass.ControlState == (int)Melsazo.DLMS.ControlState.ReadyForReconnection);
                     tb_controlMode.Text = disconnControlClass.ControlMode.ToString();
                     break;
 
@@ -583,13 +583,13 @@ namespace SmartSet.Forms.Opal
                     // Value attribute.
                     switch (Data.ControlState)
                     {
-                        case (int)DisconnectClass.en_ControlState.DisConnect:
+                        case (int)Melsazo.DLMS.ControlState.Disconnected:
                             xmlItemElement.SetAttribute("Value", "DisConnected");
                             break;
-                        case (int)DisconnectClass.en_ControlState.Connect:
+                        case (int)Melsazo.DLMS.ControlState.Connected:
                             xmlItemElement.SetAttribute("Value", "Connect");
                             break;
-                        case (int)DisconnectClass.en_ControlState.ReadyForReconnect:
+                        case (int)Melsazo.DLMS.ControlState.ReadyForReconnection:
                             xmlItemElement.SetAttribute("Value", "Ready for connect");
                             break;
                     }

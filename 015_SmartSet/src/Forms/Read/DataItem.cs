@@ -306,22 +306,22 @@ namespace SmartSet.Forms.Read
         {
             try
             {
-                switch (((MeterClass)(ClassID)))
+                switch (((CosemClassId)(ClassID)))
                 {
-                    case MeterClass.Data:
+                    case CosemClassId.Data:
                         Result = ResultNoUnit = Global.GetOBISValue(dlmsOper,OBIS, ClassID.ToString(), (byte)Attribute);
-                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
+                        if (RegisterType.OctetString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
                         {
                             Result = ResultNoUnit = Global.OctetStringToString(Result);
                         }
                         break;
-                    case MeterClass.Register:
+                    case CosemClassId.Register:
                         ReadRegisterAndParseUnit(dlmsOper);
                         break;
-                    case MeterClass.ExtendRegister:
+                    case CosemClassId.ExtendRegister:
                         ReadExtendRegisterAndParseUnit(dlmsOper);
                         break;
-                    case MeterClass.ProfileGeneric:
+                    case CosemClassId.ProfileGeneric:
                         ReadLoadProfile(dlmsOper);
                         break;
                 }
@@ -350,7 +350,7 @@ namespace SmartSet.Forms.Read
                     if (Attribute == 2)
                     {
                         Result = ResultNoUnit = dlmsOper.GetClassDLMS.classExtendRegister.Value.ToString();
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString)
+                        if (RegisterType != RegisterType.OctetString)
                         {
                             dlmsOper.GetClassDLMS.classExtendRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsOper.GetClassDLMS.classExtendRegister.AttributeID = (byte)3;
@@ -392,7 +392,7 @@ namespace SmartSet.Forms.Read
                     if (Attribute == 2)
                     {
                         Result = ResultNoUnit = dlmsOper.GetClassDLMS.classRegister.Value.ToString();
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString)
+                        if (RegisterType != RegisterType.OctetString)
                         {
                             dlmsOper.GetClassDLMS.classRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsOper.GetClassDLMS.classRegister.AttributeID = (byte)3;
@@ -574,79 +574,79 @@ namespace SmartSet.Forms.Read
                         return false;
                     }
                 }
-                switch (((MeterClass)(ClassID)))
+                switch (((CosemClassId)(ClassID)))
                 {
-                    case MeterClass.Data:
+                    case CosemClassId.Data:
                         // The Data class reports success through the ref argument. Every other
                         // class returns its own bool.
                         Result = ResultNoUnit = Global.GetOBISValue(dlmsOper, OBIS, ClassID.ToString(), (byte)Attribute, ref _rc_);
                         // The octet-string-to-text conversion runs only when it was asked for and
                         // a real value came back. Both the "--" placeholder and the read-null
                         // marker are left untouched.
-                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
+                        if (RegisterType.OctetString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
                         {
                             Result = ResultNoUnit = Global.OctetStringToString(Result);
                         }
                         break;
-                    case MeterClass.Register:
+                    case CosemClassId.Register:
                         _rc_ = ReadRegister(dlmsOper,isReadScaleUnit);
                         break;
-                    case MeterClass.ExtendRegister:
+                    case CosemClassId.ExtendRegister:
                         _rc_ = ReadExtendRegister(dlmsOper,isReadScaleUnit);
                         break;
-                    case MeterClass.DemandRegister:
+                    case CosemClassId.DemandRegister:
                         _rc_ = ReadDemandRegister(dlmsOper);
                         break;
-                    case MeterClass.RegisterActivation:
+                    case CosemClassId.RegisterActivation:
                         _rc_ = ReadRegisterActivation(dlmsOper);
                         break;
-                    case MeterClass.ProfileGeneric:
+                    case CosemClassId.ProfileGeneric:
                         _rc_ = ReadLoadProfile(dlmsOper);
                         break;
-                    case MeterClass.Clock:
+                    case CosemClassId.Clock:
                         _rc_ = ReadClockEx(dlmsOper);
                         break;
-                    case MeterClass.ScriptTable:
+                    case CosemClassId.ScriptTable:
                         _rc_ = ReadScriptTableObjects(dlmsOper);
                         break;
-                    case MeterClass.G3PlcMacLayerCounters:
+                    case CosemClassId.G3PlcMacLayerCounters:
                         _rc_ = ReadG3PLCCounter(dlmsOper);
                         break;
-                    case MeterClass.SpecialDaysTable:
+                    case CosemClassId.SpecialDaysTable:
                         _rc_ = ReadSpecialDaysTable(dlmsOper);
                         break;
 
-                    case MeterClass.ImageTransfer:
+                    case CosemClassId.ImageTransfer:
                         _rc_ = ReadImageTransfer(dlmsOper);
                         break;
 
-                    case MeterClass.ActivityCalendar:
+                    case CosemClassId.ActivityCalendar:
                         _rc_ = ReadActivityCalendar(dlmsOper);
                         break;
 
-                    case MeterClass.IecHdlcSetup:
+                    case CosemClassId.IecHdlcSetup:
                         _rc_ = ReadIecHdlcSetup(dlmsOper);
                         break;
 
-                    case MeterClass.Disconnect:
+                    case CosemClassId.Disconnect:
                         _rc_ = ReadDisconnect(dlmsOper);
                         break;
-                    case MeterClass.MBusClient:
+                    case CosemClassId.MBusClient:
                         _rc_ = ReadMBusClient(dlmsOper);
                         break;
-                    case MeterClass.MBusDiagnostic:
+                    case CosemClassId.MBusDiagnostic:
                         _rc_ = ReadMBusDiagnostic(dlmsOper);
                         break;
-                    case MeterClass.Prime_Plc_Cl432_Setup_Class:
+                    case CosemClassId.Prime_Plc_Cl432_Setup_Class:
                         _rc_ = ReadPrimePlcCl432SetupClass(dlmsOper);
                         break;
-                    case MeterClass.Prime_Plc_Physical_Layer_Counters_Class:
+                    case CosemClassId.Prime_Plc_Physical_Layer_Counters_Class:
                         _rc_ = ReadPrimePlcPhysicalLayerCountersClass(dlmsOper);
                         break;
-                    case MeterClass.Prime_Plc_Application_Identification:
+                    case CosemClassId.Prime_Plc_Application_Identification:
                         _rc_ = ReadPrimePlcApplicationIdentification(dlmsOper);
                         break;
-                    case MeterClass.Credit:
+                    case CosemClassId.Credit:
                         _rc_ = ReadCreditClass(dlmsOper);
                         break;
                     default:
@@ -1664,11 +1664,11 @@ namespace SmartSet.Forms.Read
         {
             if (dlmsOper != null)
             {
-                switch ((MeterClass)ClassID)
+                switch ((CosemClassId)ClassID)
                 {
-                    case MeterClass.Register:
+                    case CosemClassId.Register:
                         return ResetRegister(dlmsOper);
-                    case MeterClass.ExtendRegister:
+                    case CosemClassId.ExtendRegister:
                         return ResetExtendRegister(dlmsOper);
                 }
             }
@@ -1778,7 +1778,7 @@ namespace SmartSet.Forms.Read
             {
                 // Date-time structs are only split by spaces and written to both Result and
                 // ResultNoUnit. No parser or profile lookup is applied to them.
-                if (RegisterType == SmartSet.Form.RegisterType16.StructDateTime)
+                if (RegisterType == RegisterType.DateTime)
                 {
                     ResultNoUnit = Result = Global.SplitBySpace(ResultNoUnit);
                     return;
@@ -1883,9 +1883,9 @@ namespace SmartSet.Forms.Read
                         }
                         Result = ResultNoUnit;
 
-                        // Scaling is skipped for hex command strings and for empty values, because
+                        // Scaling is skipped for octet strings and for empty values, because
                         // the number parse would fail on them.
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString && !string.IsNullOrEmpty(ResultNoUnit))
+                        if (RegisterType != RegisterType.OctetString && !string.IsNullOrEmpty(ResultNoUnit))
                         {
                             dlmsoper.GetClassDLMS.classRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsoper.GetClassDLMS.classRegister.AttributeID = (byte)3;
@@ -1973,7 +1973,7 @@ namespace SmartSet.Forms.Read
                     if (Attribute == 2)
                     {
                         Result = ResultNoUnit = dlmsoper.GetClassDLMS.classExtendRegister.Value.ToString();
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString)
+                        if (RegisterType != RegisterType.OctetString)
                         {
                             dlmsoper.GetClassDLMS.classExtendRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsoper.GetClassDLMS.classExtendRegister.AttributeID = (byte)3;
@@ -2079,32 +2079,32 @@ namespace SmartSet.Forms.Read
                 // ParseClass.Decode and the date-time space stripping expect the bare value.
                 value = DecodeValue(value);
 
-                switch ((MeterClass)ClassID)
+                switch ((CosemClassId)ClassID)
                 {
-                    case MeterClass.ProfileGeneric:
+                    case CosemClassId.ProfileGeneric:
                         _rc_ = SetLoadProfile(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.ImageTransfer:
+                    case CosemClassId.ImageTransfer:
                         _rc_ = SetImageTransfer(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.ActivityCalendar:
+                    case CosemClassId.ActivityCalendar:
                         _rc_ = SetActivityCalendar(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.IecHdlcSetup:
+                    case CosemClassId.IecHdlcSetup:
                         _rc_ = SetIecHdlcSetup(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.Disconnect:
+                    case CosemClassId.Disconnect:
                         _rc_ = SetDisconnect(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.Prime_Plc_Physical_Layer_Counters_Class:
+                    case CosemClassId.Prime_Plc_Physical_Layer_Counters_Class:
                         _rc_ = SetPrimePlcPhysicalLayerCountersClass(dlmsoper, value.ToString());
                         break;
-                    case MeterClass.Credit:
+                    case CosemClassId.Credit:
                         _rc_ = SetCreditClass(dlmsoper, value.ToString());
                         break;
 
@@ -2138,7 +2138,7 @@ namespace SmartSet.Forms.Read
         /// </summary>
         private object DecodeValue(object value)
         {
-            if (this.RegisterType == SmartSet.Form.RegisterType16.StructDateTime && value!=null)
+            if (this.RegisterType == RegisterType.DateTime && value!=null)
             {
                 return value.ToString().Replace(" ", "");
             }

@@ -81,13 +81,13 @@ namespace SmartSet.Forms.Mars.ClassLib
 
         private DataItem LastProgramChangedObject = new DataItem("Object of last program changed ", "0.0.96.99.2.255", 1, 2, RegisterType.Undefined, "--");
 
-        private DataItem DurationOfVoltageHolesL1 = new DataItem("Duration of the voltage holes L1", "1.0.32.33.0.255 ", 1, 2, RegisterType.OctetString, "--");
+        private DataItem DurationOfVoltageHolesL1 = new DataItem("Duration of the voltage holes L1", "1.0.32.33.0.255 ", 1, 2, RegisterType.Undefined, "--");
 
-        private DataItem DurationOfVoltageHolesL2 = new DataItem("Duration of the voltage holes L2", "1.0.52.33.0.255 ", 1, 2, RegisterType.OctetString, "--");
+        private DataItem DurationOfVoltageHolesL2 = new DataItem("Duration of the voltage holes L2", "1.0.52.33.0.255 ", 1, 2, RegisterType.Undefined, "--");
 
-        private DataItem DurationOfVoltageHolesL3 = new DataItem("Duration of the voltage holes L3", "1.0.72.33.0.255 ", 1, 2, RegisterType.OctetString, "--");
+        private DataItem DurationOfVoltageHolesL3 = new DataItem("Duration of the voltage holes L3", "1.0.72.33.0.255 ", 1, 2, RegisterType.Undefined, "--");
 
-        private DataItem DurationOfVoltageHolesAnyPhase = new DataItem("Duration of the voltage holes in any phase", "1.0.12.33.0.255 ", 1, 2, RegisterType.OctetString, "--");
+        private DataItem DurationOfVoltageHolesAnyPhase = new DataItem("Duration of the voltage holes in any phase", "1.0.12.33.0.255 ", 1, 2, RegisterType.Undefined, "--");
 
         /// <summary>
         /// The threshold items are public, so other code can reach them directly rather than
@@ -195,84 +195,84 @@ namespace SmartSet.Forms.Mars.ClassLib
 
         private DataItem MagneticFieldEvent_TimeStampOfFirstEvent = new DataItem("magnetic field event, time stamp of first event", "0.0.96.20.16.255", 1, 2, RegisterType.Undefined, "--");
 
-        private DataItem MeterOpenEvent_DurationStampOfFirstEvent = new DataItem("Meter open event,duration stamp of first event", "0.0.96.20.2.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem MeterOpenEvent_DurationStampOfFirstEvent = new DataItem("Meter open event,duration stamp of first event", "0.0.96.20.2.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem MagneticFieldEvent_DurationOfFirstEvent = new DataItem("Magnetic field event,duration of first event", "0.0.96.20.17.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem MagneticFieldEvent_DurationOfFirstEvent = new DataItem("Magnetic field event,duration of first event", "0.0.96.20.17.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ResetStatusWordCounter = new DataItem("Reset status word counter", "0.0.97.97.128", 1, 2, RegisterType.OctetString, "--");
+        private DataItem ResetStatusWordCounter = new DataItem("Reset status word counter", "0.0.97.97.128", 1, 2, RegisterType.Undefined, "--");
 
         #endregion
         #region meterTotalEnergyList
         //list-3
-        private DataItem ActiveElectricityImportAggregated = new DataItem("Active electricity import Total(+A)", "1.0.1.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityImportAggregated = new DataItem("Active electricity import Total(+A)", "1.0.1.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ActiveElectricityImportImportedL1 = new DataItem("Active electricity import imported L1", "1.0.21.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityImportImportedL1 = new DataItem("Active electricity import imported L1", "1.0.21.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ActiveElectricityImportImportedL2 = new DataItem("Active electricity import imported L2", "1.0.41.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityImportImportedL2 = new DataItem("Active electricity import imported L2", "1.0.41.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ActiveElectricityImportImportedL3 = new DataItem("Active electricity import imported L3", "1.0.61.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityImportImportedL3 = new DataItem("Active electricity import imported L3", "1.0.61.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
         /// <summary>
         /// The export total is quantity 2. Its phases follow the same +20, +40, +60 rule: 22, 42
         /// and 62.
         /// </summary>
-        private DataItem ActiveElectricityExportAggregated = new DataItem("Active electricity export Total(–A))", "1.0.2.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityExportAggregated = new DataItem("Active electricity export Total(–A))", "1.0.2.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ActiveElectricityExportImportedL1 = new DataItem("Active electricity export imported L1", "1.0.22.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityExportImportedL1 = new DataItem("Active electricity export imported L1", "1.0.22.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ActiveElectricityExportImportedL2 = new DataItem("Active electricity export imported L2", "1.0.42.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityExportImportedL2 = new DataItem("Active electricity export imported L2", "1.0.42.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ActiveElectricityExportImportedL3 = new DataItem("Active electricity export imported L3", "1.0.62.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ActiveElectricityExportImportedL3 = new DataItem("Active electricity export imported L3", "1.0.62.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
         /// <summary>
         /// Reactive quadrant Q1 is quantity 5, with phases 25, 45 and 65. Q2 to Q4 follow as 6 to
         /// 8.
         /// </summary>
-        private DataItem InductiveReactiveElectricityQ1Aggregated = new DataItem("Inductive reactive electricity \"Q1\" Total", "1.0.5.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ1Aggregated = new DataItem("Inductive reactive electricity \"Q1\" Total", "1.0.5.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ1L1 = new DataItem("Inductive reactive electricity \"Q1\" L1", "1.0.25.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ1L1 = new DataItem("Inductive reactive electricity \"Q1\" L1", "1.0.25.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ1L2 = new DataItem("Inductive reactive electricity \"Q1\" L2", "1.0.45.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ1L2 = new DataItem("Inductive reactive electricity \"Q1\" L2", "1.0.45.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ1L3 = new DataItem("Inductive reactive electricity \"Q1\" L3", "1.0.65.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ1L3 = new DataItem("Inductive reactive electricity \"Q1\" L3", "1.0.65.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ReactiveReactiveElectricityQ2Aggregated = new DataItem("Reactive reactive electricity \"Q2\" Total", "1.0.6.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ReactiveReactiveElectricityQ2Aggregated = new DataItem("Reactive reactive electricity \"Q2\" Total", "1.0.6.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ2L1 = new DataItem("Inductive reactive electricity \"Q2\" L1", "1.0.26.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ2L1 = new DataItem("Inductive reactive electricity \"Q2\" L1", "1.0.26.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ2L2 = new DataItem("Inductive reactive electricity \"Q2\" L2", "1.0.46.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ2L2 = new DataItem("Inductive reactive electricity \"Q2\" L2", "1.0.46.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ2L3 = new DataItem("Inductive reactive electricity \"Q2\" L3", "1.0.66.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ2L3 = new DataItem("Inductive reactive electricity \"Q2\" L3", "1.0.66.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
         private DataItem InductiveReactiveElectricityQ3Aggregated = new DataItem("Inductive reactive electricity \"Q3\" Total", "1.0.7.8.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "--");
 
-        private DataItem InductiveReactiveElectricityQ3L1 = new DataItem("Inductive reactive electricity \"Q3\" L1", "1.0.27.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ3L1 = new DataItem("Inductive reactive electricity \"Q3\" L1", "1.0.27.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ3L2 = new DataItem("Inductive reactive electricity \"Q3\" L2", "1.0.47.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ3L2 = new DataItem("Inductive reactive electricity \"Q3\" L2", "1.0.47.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ3L3 = new DataItem("Inductive reactive electricity \"Q3\" L3", "1.0.67.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ3L3 = new DataItem("Inductive reactive electricity \"Q3\" L3", "1.0.67.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem ReactiveReactiveElectricityQ4Aggregated = new DataItem("Reactive reactive electricity \"Q4\" Total", "1.0.8.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem ReactiveReactiveElectricityQ4Aggregated = new DataItem("Reactive reactive electricity \"Q4\" Total", "1.0.8.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ4L1 = new DataItem("Inductive reactive electricity \"Q4\" L1", "1.0.28.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ4L1 = new DataItem("Inductive reactive electricity \"Q4\" L1", "1.0.28.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ4L2 = new DataItem("Inductive reactive electricity \"Q4\" L2", "1.0.48.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ4L2 = new DataItem("Inductive reactive electricity \"Q4\" L2", "1.0.48.8.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InductiveReactiveElectricityQ4L3 = new DataItem("Inductive reactive electricity \"Q4\" L3", "1.0.68.8.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InductiveReactiveElectricityQ4L3 = new DataItem("Inductive reactive electricity \"Q4\" L3", "1.0.68.8.0.255", 3, 2, RegisterType.Undefined, "--");
         #endregion
         #region meterInstantaneousPatametersList
         //List-1
-        private DataItem InstantaneousActiveImportPower = new DataItem("Instantaneous active import power (+A)", "1.0.1.7.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InstantaneousActiveImportPower = new DataItem("Instantaneous active import power (+A)", "1.0.1.7.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InstantaneousActiveExportPower = new DataItem("Instantaneous active export power (-A) ", "1.0.2.7.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InstantaneousActiveExportPower = new DataItem("Instantaneous active export power (-A) ", "1.0.2.7.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InstantaneousReactivePowerQ1 = new DataItem("Instantaneous reactive power Q1", "1.0.5.7.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InstantaneousReactivePowerQ1 = new DataItem("Instantaneous reactive power Q1", "1.0.5.7.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InstantaneousReactivePowerQ2 = new DataItem("Instantaneous reactive power Q2", "1.0.6.7.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InstantaneousReactivePowerQ2 = new DataItem("Instantaneous reactive power Q2", "1.0.6.7.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InstantaneousReactivePowerQ3 = new DataItem("Instantaneous reactive power Q3", "1.0.7.7.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InstantaneousReactivePowerQ3 = new DataItem("Instantaneous reactive power Q3", "1.0.7.7.0.255", 3, 2, RegisterType.Undefined, "--");
 
-        private DataItem InstantaneousReactivePowerQ4 = new DataItem("Instantaneous reactive power Q4", "1.0.8.7.0.255", 3, 2, RegisterType.OctetString, "--");
+        private DataItem InstantaneousReactivePowerQ4 = new DataItem("Instantaneous reactive power Q4", "1.0.8.7.0.255", 3, 2, RegisterType.Undefined, "--");
 
         /// <summary>
         /// Phase currents use 31, 51 and 71, and phase voltages 32, 52 and 72. The power factors at
@@ -454,27 +454,27 @@ namespace SmartSet.Forms.Mars.ClassLib
                 dataItem = "1.0.1.8." + tariffindex.ToString() + ".255";
                 // Tariff entries pass an empty string as the last argument, where the fixed
                 // registers use "--".
-                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.OctetString, ""));
+                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.Undefined, ""));
 
                 name = "Active electricity export Total";
                 dataItem = "1.0.2.8." + tariffindex.ToString() + ".255";
-                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.OctetString, ""));
+                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.Undefined, ""));
 
                 name = "Inductive reactive electricity \"Q1\" Total";
                 dataItem = "1.0.5.8." + tariffindex.ToString() + ".255";
-                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.OctetString, ""));
+                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.Undefined, ""));
 
                 name = "Reactive capactive electricity \"Q2\" Total";
                 dataItem = "1.0.6.8." + tariffindex.ToString() + ".255";
-                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.OctetString, ""));
+                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.Undefined, ""));
 
                 name = "Inductive reactive electricity \"Q3\" Total";
                 dataItem = "1.0.7.8." + tariffindex.ToString() + ".255";
-                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.OctetString, ""));
+                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.Undefined, ""));
 
                 name = "Reactive capactive electricity \"Q4\" Total";
                 dataItem = "1.0.8.8." + tariffindex.ToString() + ".255";
-                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.OctetString, ""));
+                meterTariffEnergyList.Add(new DataItem(name, dataItem, 3, 2, RegisterType.Undefined, ""));
 
             }
 

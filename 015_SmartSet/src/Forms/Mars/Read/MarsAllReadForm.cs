@@ -635,7 +635,7 @@ namespace SmartSet.Forms.Mars.Read
                 // For DATA registers, most values are octet strings turned into text. The four
                 // OBIS codes listed are decoded as dates instead. The two codes excluded are left
                 // exactly as read.
-                if (v.RegisterType == EN_MARS_SCALER_UNIT.DATA)
+                if (v.ClassID == 1)
                 {
                     if (v.OBIS != "1.0.0.2.8.255" && v.OBIS != "0.0.94.34.40.255")
                     {
@@ -885,7 +885,7 @@ namespace SmartSet.Forms.Mars.Read
                     int curCount = 1;
                     // The list is enumerated as ExtendedRegisterClass. If any element has a
                     // different type, the cast throws and the whole demand read returns false.
-                    foreach (ExtendedRegisterClass r in marsDemand.marsDemandList)
+                    foreach (SmartSet.Forms.ClassTemplate.ExtendedRegisterClass r in marsDemand.marsDemandList)
                     {
                         
                         List<string> list = new List<string>();

@@ -55,7 +55,7 @@ namespace SmartSet.Forms.Cydelin05
                 MeterClass meter = temp.meter;
 
                 AmberMeterForm form = new AmberMeterForm(xmlconfig, node);
-                form.OperateState = MeterForm.OpState.op_edit;
+                form.OperateState = Configure.MeterForm.OpState.op_edit;
                 form.MeterName = CurrentItem.Text;
                 // These sub-item indexes must match the column order built in SetListItem: 1
                 // serial, 2 lower, 3 upper, 5 SAP, 6 IP, 7 port. Column 4 (SerialInMeter) is

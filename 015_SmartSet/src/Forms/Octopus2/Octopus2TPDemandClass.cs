@@ -25,7 +25,7 @@ namespace SmartSet.Forms.Octopus2
                         deEntity.ColumnIndex = j + 1;
                         deEntity.Value = "";
                         deEntity.RowIndex = (6 + i) * 2 + k;
-                        deEntity.AttributeID = k == 0 ? 2 : 5;
+                        deEntity.AttributeID = (byte)(k == 0 ? 2 : 5);
                         deEntity.ClassID = 4;
                         deEntity.ReadItem = "1.0." + phases[i] + ".6." + j + ".255";
                         aLists.Add(deEntity);

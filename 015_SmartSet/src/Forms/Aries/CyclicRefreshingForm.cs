@@ -449,16 +449,12 @@ namespace SmartSet.Forms.Aries
             ShowStatusText("Export success:" + sfd.FileName);
         }
 
-        [DllImport("gdi32.dll")]
-        static extern int GetDeviceCaps(IntPtr hDc, int nIndex);
         private double GetScreenScalingFactor()
         {
-           
-            IntPtr hdc = Graphics.FromHwnd(IntPtr.Zero).GetHdc();
-           
-            // Index 117 asks for the physical screen height. Dividing it by the logical height
-            // from Screen gives the display scaling factor.
-            int physicalScreenHeight = GetDeviceCaps(hdc, 117);
+            // The physical screen height in pixels. Dividing it by the logical height from Screen
+            // gives the display scaling factor. Under X11 a program's coordinates are not scaled,
+            // so the screen's bounds are its pixels.
+            int physicalScreenHeight = Screen.FromControl(meterControl1).Bounds.Height;
 
             var logicalScreenHeight = Screen.FromControl(meterControl1).Bounds.Height;
            

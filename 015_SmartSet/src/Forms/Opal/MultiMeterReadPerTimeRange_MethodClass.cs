@@ -69,7 +69,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.port = info.Port;
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
             deviceClass.connected = ConnectResult.NotConnected;
-            deviceClass.remoteConnType = ConnectType.RCT_NetWork;
+            deviceClass.remoteConnType = 7;
             // Connection parameters come from the ini file after the address fields are set; they
             // default to SapId 1, UpperAddr 1 and LowerAddr 17.
             GetParameter_DeviceClass();

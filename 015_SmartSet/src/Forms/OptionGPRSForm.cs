@@ -73,7 +73,7 @@ namespace SmartSet.Forms
         protected RadioButton rb_GPRS = new RadioButton();
         // Security: application context, authentication algorithm and system title.
         protected TabPage tab_Security = new TabPage("Security");
-        protected TabPage tabPage1 = new TabPage("Key");
+        public TabPage tabPage1 = new TabPage("Key");
         protected TabPage tabPage2 = new TabPage("Other");
         protected GroupBox gbApplicationcontextname = new GroupBox();
         protected RadioButton rb_LN = new RadioButton();

@@ -19,7 +19,7 @@ namespace SmartSet.Forms
         public bool bReLoad;
         public bool bMeterReLoad;
 
-        protected TabControl tabControl1 = new TabControl();
+        public TabControl tabControl1 = new TabControl();
         protected TabPage tab_Comm = new TabPage("Communication");
         protected TabPage tab_Files = new TabPage("Files");
         protected GroupBox gb_comm = new GroupBox();

@@ -452,7 +452,7 @@ namespace SmartSet.Tools
 
         private void onFirmwareUpdateStateNotify(BLL.FirmwareUpdateState state)
         {
-            ShowStatusText(state.GetActivateStatusDescription());
+            ShowStatusText(Global.GetActivateStatusDescription(state));
         }
 
         /// <summary>

@@ -331,9 +331,8 @@ namespace SmartSet.Forms.TUNA
                         if (form.acskey.CompareTo("<ACCESS_KEY>") == 0)
                         {
                             // The meter is written only after both the password and this
-                            // confirmation; answering No leaves the meter untouched, and the
-                            // default answer passed here is false.
-                            if (Global.GetAnswered(Const.S_Warn, "This operation will clear all the history captured data, \r\nAre you sure to continue?", "Yes", "No", false))
+                            // confirmation; answering No leaves the meter untouched.
+                            if (Global.GetAnswered(Const.S_Warn, "This operation will clear all the history captured data, \r\nAre you sure to continue?", "Yes", "No"))
                             {
                                 SetCaptureObject();
                             }

@@ -9,13 +9,23 @@ namespace SmartSet
     /// string `const` members are copied into every calling assembly at build time, so changing one
     /// means rebuilding those callers. The `static` string fields are read at run time instead.
     /// </summary>
-    public class Const
+    public partial class Const
     {
         /// <summary>
         /// Kind of a line in a tool's message log; it picks the line's background (error light
         /// yellow, received azure, sent gray), as the tools that pass plain 0, 1 and 2 do.
         /// </summary>
         public enum Status { error = 0, Recv = 1, Send = 2 }
+
+        /// <summary>
+        /// COSEM interface classes by id, as the tools compare them.
+        /// </summary>
+        public enum eClass { TimeClock = 8 }
+
+        /// <summary>
+        /// Attributes of the clock (class 8) by index.
+        /// </summary>
+        public enum eAtrribID { Time = 2, TimeZone = 3, DayLightBegin = 5, DayLightEnd = 6, Deviation = 7, DaylightEnable = 8 }
 
         #region 常量
         /// <summary>

@@ -320,7 +320,8 @@ namespace SmartSet
         }
 
         /// <summary>
-        /// The GPRS-family link that the option form saves: CommProfileType/Value picks the serial
+        /// The GPRS-family link that the option form saves (where config.ini has no CommProfileType
+        /// section, commType stays the serial port): CommProfileType/Value picks the serial
         /// port (0 with IEC opening, 1 direct HDLC), the front-end server over TCP/IP (2), the
         /// network (3) or IEC through several FEPs (4); the TCPIP section holds the server's address
         /// and the device refresh.
@@ -328,8 +329,9 @@ namespace SmartSet
         public static void PopulateCommProfile(IniFile inifile, DLMSOperator dlmsOper)
         {
             int profile = inifile.ReadInteger(CommProfileType, "Value", 2);
-            commType = profile <= 1 ? EN_CommType.ct_Comport : profile == 2 ? EN_CommType.ct_GPRS
-                     : profile == 3 ? EN_CommType.ct_Ethernet : EN_CommType.ct_ByIECmanyFEPs;
+            if (inifile.IsExistsSection(CommProfileType))
+                commType = profile <= 1 ? EN_CommType.ct_Comport : profile == 2 ? EN_CommType.ct_GPRS
+                         : profile == 3 ? EN_CommType.ct_Ethernet : EN_CommType.ct_ByIECmanyFEPs;
             bRefreshDevices = inifile.ReadBool(TCPIPSec, "RefreshDevices", false);
             RefreshInterval = Math.Max(1, inifile.ReadInteger(TCPIPSec, "RefreshInterval", 30));
             if (dlmsOper != null && commType == EN_CommType.ct_GPRS)

@@ -846,7 +846,7 @@ namespace SmartSet.Forms
             }
         }
 
-        public bool GetProfileList(BLL.DLMSOperator _dlmsoper, CustomDateTime dtfrom, CustomDateTime dtto, List<CaptureObject> selectobjs, byte p = 2)
+        public bool GetProfileList(BLL.DLMSOperator _dlmsoper, CustomDateTime dtfrom, CustomDateTime dtto, List<CaptureObject> selectobjs, byte p)
 		{
 
             if (_dlmsoper != null && _dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)

@@ -652,7 +652,7 @@ namespace SmartSet.Forms
             }
             return false;
         }
-        public bool GetProfileList(BLL.DLMSOperator dlmsOper, CustomDateTime dtfrom, CustomDateTime dtto,List<CaptureObject> selectobjs,Byte attr)
+        public bool GetProfileList(BLL.DLMSOperator dlmsOper, CustomDateTime dtfrom, CustomDateTime dtto,List<CaptureObject> selectobjs,Byte attr = 2)
         {
             if (loadprofile != null)
             {

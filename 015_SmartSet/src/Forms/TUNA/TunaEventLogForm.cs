@@ -262,7 +262,8 @@ namespace SmartSet.Forms.TUNA
                         {
                             eventlogs.EventTypes.TryGetValue(timevalue, out eventDescription);
                         }
-                        ExportEventLogToExcel(eventDescription, evengProfile, saveFileDialog1.FileName);
+                        new ExportExcelClass(onDelegateProgress).ExportEventLogListToExcel(eventlogs.Meter, saveFileDialog1.FileName,
+                            new Dictionary<string, string> { { timevalue, eventDescription } }, new Dictionary<string, EventLogProfile> { { timevalue, evengProfile } });
                     }
                 }
             }

@@ -9,7 +9,9 @@ namespace SmartSet.Forms
     /// <summary>
     /// The connection options of the GPRS-family main forms: on top of the serial settings, the
     /// communication profile (HDLC with IEC, direct HDLC, TCP/IP through the front-end server) kept
-    /// as CommProfileType/Value in config.ini, the server's address and the device refresh.
+    /// as CommProfileType/Value in config.ini, the server's address and the device refresh, and the
+    /// association's security (application context in AARQParams as ParamsGet reads it, system
+    /// title; the authentication algorithm goes to the connection only).
     /// </summary>
     public class OptionGPRSForm : OptionNewForm
     {
@@ -259,12 +261,12 @@ namespace SmartSet.Forms
                 rb_PLC.Checked = device == (int)EN_ConnectType.ct_PLCModule;
                 rb_GPRS.Checked = device == (int)EN_ConnectType.ct_GPRSModule;
                 rb_Meter.Checked = !rb_PLC.Checked && !rb_GPRS.Checked;
-                rb_LNC.Checked = ini.ReadBool(Global.SecuritySetupSec, "ApplicationContextName", false);
+                rb_LNC.Checked = ini.ReadString("AARQParams", "ApplicationContextName", "") == "LNC";
                 rb_LN.Checked = !rb_LNC.Checked;
-                int algorithm = ini.ReadInteger(Global.SecuritySetupSec, "AlgorithmType", (int)AlgorithmTypeInHighSecurity.AT_Default);
-                rb_MD5.Checked = algorithm == (int)AlgorithmTypeInHighSecurity.AT_MD5;
-                rb_SHA1.Checked = algorithm == (int)AlgorithmTypeInHighSecurity.AT_SHA1;
-                rb_GMAC.Checked = algorithm == (int)AlgorithmTypeInHighSecurity.AT_GMAC;
+                AlgorithmTypeInHighSecurity algorithm = dlmsoper != null ? dlmsoper.GetClassDLMS.communicationParameters.AARQParam.AlgorithmType : AlgorithmTypeInHighSecurity.AT_Default;
+                rb_MD5.Checked = algorithm == AlgorithmTypeInHighSecurity.AT_MD5;
+                rb_SHA1.Checked = algorithm == AlgorithmTypeInHighSecurity.AT_SHA1;
+                rb_GMAC.Checked = algorithm == AlgorithmTypeInHighSecurity.AT_GMAC;
                 rb_Default.Checked = !rb_MD5.Checked && !rb_SHA1.Checked && !rb_GMAC.Checked;
                 tb_sysytemTitle.Text = ini.ReadString(Global.SecuritySetupSec, "SystemTitle", "0000000000000000");
                 GetSecuritySuiteId_FromInifile(ini);
@@ -394,8 +396,7 @@ namespace SmartSet.Forms
             int device = rb_PLC.Checked ? (int)EN_ConnectType.ct_PLCModule : rb_GPRS.Checked ? (int)EN_ConnectType.ct_GPRSModule : (int)EN_ConnectType.ct_Meter;
             ini.WriteInteger(ComPortSection, "ConnectType", device);
             Global.connectType = (EN_ConnectType)device;
-            ini.WriteBool(Global.SecuritySetupSec, "ApplicationContextName", rb_LNC.Checked);
-            ini.WriteInteger(Global.SecuritySetupSec, "AlgorithmType", (int)SelectedAlgorithm());
+            ini.WriteString("AARQParams", "ApplicationContextName", rb_LNC.Checked ? "LNC" : "LN");
             ini.WriteString(Global.SecuritySetupSec, "SystemTitle", tb_sysytemTitle.Text.Trim());
             SetSecuritySuiteId_SaveToInifile(ini);
             SaveDedicatedKey();

@@ -3,6 +3,7 @@ using SmartSet.Common;
 using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
+using SmartSet.Forms.EditForm;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.TUNA;
 using SmartSet.UserOriented;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BLL;
 using SmartSet.Common;
+using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Dcu
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
 using Melsazo.DLMS;
+using SmartSet.Forms.IVY;
 
 namespace SmartSet.Forms.Factory
 {

@@ -3,6 +3,7 @@ using SmartSet.Common.Forms;
 using SmartSet.Common;
 using SmartSet.Forms.Read;
 using Melsazo.DLMS;
+using SmartSet.Forms.IVY;
 
 namespace SmartSet.Forms.Factory
 {

@@ -1,0 +1,14 @@
+using BLL;
+namespace SmartSet.Forms.Opal
+{
+    /// <summary>
+    /// Reads the load profile with its description (the entry with Excel export), with the reset and capture methods.
+    /// </summary>
+    public class OpalLoadProfileWithDescExImExcelForm : OpalReadLoadProfileWithDescForm
+    {
+        public OpalLoadProfileWithDescExImExcelForm(DLMSOperator dlmsoper, SmartSet.Forms.LoadProfileExtend loadprofile)
+            : base(loadprofile, dlmsoper, true, true)
+        {
+        }
+    }
+}

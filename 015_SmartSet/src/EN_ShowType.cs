@@ -11,6 +11,7 @@ namespace SmartSet
         ST_All,
         ST_No,
         ST_SetAndSaveToBin,
-        ST_AllAndSaveToBin
+        ST_AllAndSaveToBin,
+        ForServer
     }
 }

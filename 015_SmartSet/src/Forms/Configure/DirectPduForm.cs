@@ -1,36 +1,39 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml;
 using BLL;
 
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// Sends a request written by hand (in the XML form the protocol layer speaks) to the meter
-    /// on the open connection and shows the meter's answer.
+    /// Reads or writes any attribute by hand: class id, OBIS code and attribute go out as a Get,
+    /// and the reply's data is shown as XML; Set sends the data XML typed in the box.
     /// </summary>
-    public class DirectPduForm : SmartSet.Common.Forms.BasicForm
+    public class DirectPduForm : SmartSet.Forms.Read.TabPageForm
     {
         protected DLMSOperator dlmsOper;
-        protected TextBox tb_Request = new TextBox();
-        protected TextBox tb_Response = new TextBox();
-        protected Button btn_Send = new Button();
+        protected TextBox tb_ClassId = new TextBox();
+        protected TextBox tb_Obis = new TextBox();
+        protected TextBox tb_Attribute = new TextBox();
+        protected TextBox tb_Data = new TextBox();
 
         public DirectPduForm()
         {
-            tb_Request.Multiline = true;
-            tb_Request.Dock = DockStyle.Top;
-            tb_Request.Height = 160;
-            tb_Response.Multiline = true;
-            tb_Response.ReadOnly = true;
-            tb_Response.ScrollBars = ScrollBars.Both;
-            tb_Response.Dock = DockStyle.Fill;
-            btn_Send.Text = "Send";
-            btn_Send.Dock = DockStyle.Top;
-            btn_Send.Click += btn_Send_Click;
-            Controls.Add(tb_Response);
-            Controls.Add(btn_Send);
-            Controls.Add(tb_Request);
+            Panel pnl = new Panel();
+            pnl.Dock = DockStyle.Top;
+            pnl.Height = 32;
+            AddField(pnl, "Class", tb_ClassId, 0, "1");
+            AddField(pnl, "OBIS", tb_Obis, 110, "0.0.1.0.0.255");
+            AddField(pnl, "Attribute", tb_Attribute, 300, "2");
+            tb_Data.Multiline = true;
+            tb_Data.ScrollBars = ScrollBars.Both;
+            tb_Data.Dock = DockStyle.Fill;
+            tabPage1.Controls.Add(tb_Data);
+            tabPage1.Controls.Add(pnl);
+            tabPage1.Text = "PDU";
+            btn_read.Click += (s, e) => Run((Button)s, Get);
+            btn_Set.Click += (s, e) => Run((Button)s, Set);
         }
 
         public DirectPduForm(DLMSOperator dlmsoper)
@@ -39,21 +42,33 @@ namespace SmartSet.Forms.Configure
             dlmsOper = dlmsoper;
         }
 
-        private void btn_Send_Click(object sender, EventArgs e)
+        private static void AddField(Panel pnl, string text, TextBox tb, int x, string value)
         {
-            btn_Send.Enabled = false;
+            Label lab = new Label();
+            lab.Text = text;
+            lab.AutoSize = true;
+            lab.Location = new Point(x + 3, 8);
+            tb.Location = new Point(x + 60, 4);
+            tb.Width = text == "OBIS" ? 120 : 40;
+            tb.Text = value;
+            pnl.Controls.Add(lab);
+            pnl.Controls.Add(tb);
+        }
+
+        /// <summary>Hides the tab strip, for a host that shows this form inside its own tab.</summary>
+        public void HideTabHeader()
+        {
+            tabControl1.Appearance = TabAppearance.FlatButtons;
+            tabControl1.ItemSize = new Size(0, 1);
+            tabControl1.SizeMode = TabSizeMode.Fixed;
+        }
+
+        private void Run(Button button, Action action)
+        {
+            Global.Start(button, this);
             try
             {
-                string response = "";
-                if (dlmsOper.GetClassDLMS._classDLMS.ProtocolManager.SendRecvXml(tb_Request.Text.Trim(), ref response))
-                {
-                    tb_Response.Text = response;
-                    ShowStatusText("Send " + Const.S_Succ, en_state.en_normal);
-                }
-                else
-                {
-                    ShowStatusText("Send " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
-                }
+                action();
             }
             catch (Exception ex)
             {
@@ -61,8 +76,34 @@ namespace SmartSet.Forms.Configure
             }
             finally
             {
-                btn_Send.Enabled = true;
+                Global.End(button, this);
             }
+        }
+
+        private string Obis()
+        {
+            return SmartSet.Common.Common.OBISCode2Hex(tb_Obis.Text.Trim());
+        }
+
+        private void Get()
+        {
+            XmlNodeList nodes = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, Obis(), Convert.ToInt32(tb_ClassId.Text), Convert.ToInt32(tb_Attribute.Text));
+            string xml = "";
+            foreach (XmlNode node in nodes)
+                xml += node.OuterXml;
+            tb_Data.Text = Global.ShowFormatXml(xml);
+            ShowStatusText(Const.S_ReadSuccess, en_state.en_normal);
+        }
+
+        private void Set()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(tb_Data.Text.Trim());
+            XmlElement data = doc.DocumentElement;
+            if (Global.Set_DirectlySendAndRecvXml(doc, dlmsOper, Obis(), Convert.ToInt32(tb_ClassId.Text), Convert.ToInt32(tb_Attribute.Text), data))
+                ShowStatusText(Const.S_SetSuccess, en_state.en_normal);
+            else
+                ShowStatusText(Const.S_SetFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
         }
     }
 }

@@ -1,0 +1,19 @@
+using BLL;
+
+namespace SmartSet.Forms.Configure
+{
+    /// <summary>
+    /// The tariff editor of these meters: the shared tariff editor.
+    /// </summary>
+    public class LionTariffForm : TariffForm
+    {
+        public LionTariffForm()
+        {
+        }
+
+        public LionTariffForm(DLMSOperator dlmsoper, ActiveCalendar activecalendar)
+            : base(dlmsoper, activecalendar)
+        {
+        }
+    }
+}

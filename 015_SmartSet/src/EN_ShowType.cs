@@ -12,6 +12,10 @@ namespace SmartSet
         ST_No,
         ST_SetAndSaveToBin,
         ST_AllAndSaveToBin,
-        ForServer
+        ST_Null,
+        ST_OnlyList,
+        ForServer,
+        // One schedule entry is edited on its own (ScheduleForm shows the entry editor and Set).
+        EditSingle
     }
 }

@@ -332,7 +332,7 @@ namespace SmartSet.Tools
             }
 
             sb_rgbar.Value = val;
-            RecvSubFormMessageState(val.ToString() + "%", Common.Common.en_state.en_normal);
+            RecvSubFormMessageState(val.ToString() + "%", en_state.en_normal);
             Application.DoEvents();
         }
 
@@ -472,9 +472,9 @@ namespace SmartSet.Tools
 
             // Text colour follows the state: green for normal, dark orange for warning, dark red
             // for error.
-            txtMemo.SelectionColor = (status == Common.Common.en_state.en_normal) ? Color.Green :
-                (status == Common.Common.en_state.en_warning) ? Color.DarkOrange :
-                (status == Common.Common.en_state.en_error) ? Color.DarkRed : Color.Black;
+            txtMemo.SelectionColor = (status == en_state.en_normal) ? Color.Green :
+                (status == en_state.en_warning) ? Color.DarkOrange :
+                (status == en_state.en_error) ? Color.DarkRed : Color.Black;
             // Background colour follows iType: 0 marks a failure line, 1 a success line, and any
             // other value a plain progress line.
             txtMemo.SelectionBackColor = (iType == 0) ? Color.LightYellow : (iType == 1) ? Color.Azure : Color.LightGray;
@@ -508,7 +508,7 @@ namespace SmartSet.Tools
                     if (meter.DisConnect(dlmsOper))
                     {
                         showInformation("Disconnect OK", en_state.en_normal, 1);
-                        Global._connected = ConnectResult.Fail;
+                        Global._connected = ConnectResult.ConnectFailed;
 
                     }
 
@@ -544,7 +544,7 @@ namespace SmartSet.Tools
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult bRes = ConnectResult.Fail;
+            ConnectResult bRes = ConnectResult.ConnectFailed;
             int i = 0;
             while (!bStop && 3 > i++)
             {
@@ -770,7 +770,7 @@ namespace SmartSet.Tools
             {
                 showInformation("Check Image Transfer Status ......");
 
-                ImageTransferStatus rRes = ImageTransferStatus.no_initiated;
+                ImageTransferStatus rRes = ImageTransferStatus.NotInitiated;
                 if (imageTransferClass.CheckImageTransferStatus(ref rRes, dlmsOper))
                 {
                     string sResult = "Check Image Transfer Status OK";

@@ -1,7 +1,6 @@
 using BLL;
 using DAL;
 using Melsazo.DLMS;
-using RightInfo = SmartSet.RightInfo;
 
 using SmartSet.Common.Forms;
 using System;
@@ -148,7 +147,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -245,7 +244,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -273,9 +272,9 @@ namespace SmartSet.Forms.Cetus
                     cdt_end_time.CustomDateTime = new CustomDateTimeCtrl.CustomDateTime(cdt_value.Year, cdt_value.Month, cdt_value.Dayofmonth, cdt_value.Dayofweek, cdt_value.Hour, cdt_value.Minute, cdt_value.Seconds);
                 }
 
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Read + gbListening_window.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
         private void btnSet_Listening_window_Click(object sender, EventArgs e)
@@ -298,7 +297,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gbListening_window.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -318,9 +317,9 @@ namespace SmartSet.Forms.Cetus
             // and the bin file, and the status text names the one used.
             if (myClass.Set2_Listening_window(dlmsOper, IsDoSaveToBinFile))
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gbListening_window.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gbListening_window.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gbListening_window.Text + " " + Const.S_Fail, en_state.en_error);
 
 
         }
@@ -335,7 +334,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gbMessage_content.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -353,9 +352,9 @@ namespace SmartSet.Forms.Cetus
             if (myClass.Read3_Message_content(dlmsOper))
             {
                 txtMessage_content.Text = myClass.Message_content;
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Read + gbMessage_content.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Read + gbMessage_content.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -369,7 +368,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Set + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Set + gbMessage_content.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -385,9 +384,9 @@ namespace SmartSet.Forms.Cetus
 
             if (myClass.Set3_Message_content(dlmsOper, false))
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Set + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Set + gbMessage_content.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Set + gbMessage_content.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Set + gbMessage_content.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -591,7 +590,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText(Const.S_Read + gblist_of_senders_and_actions.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -620,9 +619,9 @@ namespace SmartSet.Forms.Cetus
                         FillListItem(item, gp, this.lvlist_of_senders_and_actions.Items.Count.ToString());
                     }
                 }
-                ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText(Const.S_Read + gblist_of_senders_and_actions.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText(Melsazo.SmartSet.Common.Const.S_Read + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText(Const.S_Read + gblist_of_senders_and_actions.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -647,7 +646,7 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail + ":" + ex.Message, en_state.en_error);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
             }
             finally
             {
@@ -669,9 +668,9 @@ namespace SmartSet.Forms.Cetus
 
             if (myClass.Set4_list_of_senders_and_actions(dlmsOper, IsDoSaveToBinFile))
             {
-                ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Succ, en_state.en_normal);
+                ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Const.S_Succ, en_state.en_normal);
             }
-            else ShowStatusText((IsDoSaveToBinFile ? Melsazo.SmartSet.Common.Const.S_SaveToBinFile : Melsazo.SmartSet.Common.Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Melsazo.SmartSet.Common.Const.S_Fail, en_state.en_error);
+            else ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + gblist_of_senders_and_actions.Text + " " + Const.S_Fail, en_state.en_error);
         }
 
 
@@ -712,7 +711,7 @@ namespace SmartSet.Forms.Cetus
                 IsShowSaveToBinFile_3_list_of_senders_and_actions = false;
                 foreach (RightInfo r in myClass.lstRight)
                 {
-                    if (r.Type == RightType.RT_Component)
+                    if (r.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (r.Id)
                         {

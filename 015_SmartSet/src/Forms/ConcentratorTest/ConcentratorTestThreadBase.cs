@@ -68,7 +68,7 @@ namespace SmartSet.Forms.ConcentratorTest
         }
 
         /// <summary>
-        /// Reads one meter once it is connected; seg names the hour slot ("08:00-09:00").
+        /// Reads one meter once it is connected; seg names the hour slot ("08:00:00-08:59:59").
         /// </summary>
         protected abstract bool TestMeter(ConcentratorInfo meter, string seg);
 
@@ -92,7 +92,7 @@ namespace SmartSet.Forms.ConcentratorTest
                         if (!SleepWithEvent(10000)) break;
                         continue;
                     }
-                    string seg = string.Format("{0:D2}:00-{1:D2}:00", hour, (hour + 1) % 24);
+                    string seg = string.Format("{0:D2}:00:00-{0:D2}:59:59", hour);
                     bool failed = false;
                     foreach (ConcentratorInfo meter in spid ?? new ConcentratorInfo[0])
                     {
@@ -163,14 +163,14 @@ namespace SmartSet.Forms.ConcentratorTest
                 ShowStatus(e.Message, en_state.en_error);
                 return false;
             }
-            bool ok = _conCentrator.connected == ConnectResult.crOk;
+            bool ok = _conCentrator.connected == ConnectResult.ConnectOk;
             ShowStatus(ok ? Const.S_ConnSucc : Const.S_ConnFail, ok ? en_state.en_normal : en_state.en_error);
             return ok;
         }
 
         private void Disconnect()
         {
-            if (_conCentrator.connected == ConnectResult.crOk)
+            if (_conCentrator.connected == ConnectResult.ConnectOk)
                 _conCentrator.DisConnect(_dlmsOper);
         }
     }

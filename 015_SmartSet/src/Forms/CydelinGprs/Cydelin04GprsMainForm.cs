@@ -429,12 +429,12 @@ namespace SmartSet.Forms.CydelinGprs
 
         private string GetSimNoString(string meterNo)
         {
-            return MeterSim.GetInstance(Global.dbaccess).QuerySimNo(meterNo);
+            return MeterKey.MeterSim.GetInstance(Global.dbaccess).QuerySimNo(meterNo);
         }
 
         protected override void ConnectState(StateType type)
         {
-            if (type == StateType.State_Connect)
+            if (type == StateType.Connected)
             {
                 // Connection state can arrive from a worker thread. ListView items may only be
                 // touched on the UI thread, so the update is marshalled through Invoke.

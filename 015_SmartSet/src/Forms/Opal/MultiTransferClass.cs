@@ -92,7 +92,7 @@ namespace SmartSet.Forms.Opal
             deviceClass.port = info.Port;
 
             deviceClass.DeviceType = EN_DeviceType.dt_Meter;
-            deviceClass.connected = ConnectResult.INITIAL;
+            deviceClass.connected = ConnectResult.Unknown;
             deviceClass.remoteConnType = 7;
 
             // Must run after deviceClass is created, because it writes SapId and the addresses
@@ -370,7 +370,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                AccessDB db = AccessDB.GetInstance();
+                DAL.AccessDB db = DAL.AccessDB.GetInstance();
                 db.Update_MultiTransfer_MeterNoInfo(info.DeviceNo, info.iTransferRlt);
                 db.Close();
             }
@@ -393,7 +393,7 @@ namespace SmartSet.Forms.Opal
                 try
                 {
                     dlmsOper.DisConnected(Global.IsNeedDlmsDisconnect);
-                    deviceClass.connected = ConnectResult.INITIAL;
+                    deviceClass.connected = ConnectResult.Unknown;
                     if (info.iTransferRlt == 1)
                     {
                         RecvSubFormMessageState("Transfer Success. " + Const.S_DisconnSucc, en_state.en_normal);
@@ -795,7 +795,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         private ConnectResult ConnectMeter()
         {
-            ConnectResult ret = ConnectResult.INITIAL;
+            ConnectResult ret = ConnectResult.Unknown;
 
             for (int i = 0; i < 3; i++)
             {
@@ -892,7 +892,7 @@ namespace SmartSet.Forms.Opal
                 }
                 #endregion
 
-                ConnectResult ret = ConnectResult.INITIAL;
+                ConnectResult ret = ConnectResult.Unknown;
 
                 #region Connect to meter if not connected
 
@@ -964,7 +964,7 @@ namespace SmartSet.Forms.Opal
             if (this.imageTransferClass != null)
             {
                 RecvSubFormMessageState("Check Image Transfer Status ......", en_state.en_normal);
-                ImageTransferStatus status = ImageTransferStatus.DLMS;
+                ImageTransferStatus status = ImageTransferStatus.NotInitiated;
                 bool rlt = this.imageTransferClass.CheckImageTransferStatus(ref status, dlmsOper);
                 if (rlt == true)
                 {
@@ -1008,7 +1008,7 @@ namespace SmartSet.Forms.Opal
                 }
                 else if (MechName.CompareTo(Const.S_HighLevel) == 0)
                 {
-                    if (Global.userman.UserLevel == (int)EN_USERLEVEL.ul_factory)
+                    if (Global.userman.UserLevel == (int)EN_UserLevel.UpgradeFWLevel)
                     {
                         DbAcsClass.SaveKeyToDB((MeterClass)device, acskey, EN_KeyType.kt_UpgradeKey);
                     }
@@ -1022,11 +1022,11 @@ namespace SmartSet.Forms.Opal
 
         /// <summary>
         /// Loads the meter's keys before connecting, so the session uses keys specific to this
-        /// meter. Any exception returns INITIAL, which the callers treat as a failed connect.
+        /// meter. Any exception returns Unknown, which the callers treat as a failed connect.
         /// </summary>
         private Melsazo.DLMS.ConnectResult Connect(DeviceClass device)
         {
-            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.INITIAL;
+            Melsazo.DLMS.ConnectResult ret = Melsazo.DLMS.ConnectResult.Unknown;
             if (device != null)
             {
                 RecvSubFormMessageState(Const.S_Conning, en_state.en_normal);
@@ -1055,18 +1055,18 @@ namespace SmartSet.Forms.Opal
 
                         RecvSubFormMessageState(Const.S_ConnSucc, en_state.en_normal);
 
-                        if (Global.metertype == EN_MeterType.Mt_DellHK
+                        if (Global.metertype == EN_MeterType.Mt_DiB
                             || Global.metertype == EN_MeterType.Mt_TuNa
                             || Global.metertype == EN_MeterType.Mt_DoryHK
                             || Global.metertype == EN_MeterType.Mt_IvoryHK)//HK
                         {
-                            if (Global.metertype == EN_MeterType.Mt_DellHK)//HK
+                            if (Global.metertype == EN_MeterType.Mt_DiB)//HK
                             {
                                 //read meter calenday
                                 device.ReadMeterCalendar(this.dlmsOper);
                             }
 
-                            if (Global.connectType == EN_ConnectType.ct_BluetoothModule
+                            if (Global.connectType == EN_ConnectType.ct_Meter
                                 && device.DeviceType == EN_DeviceType.dt_Meter)
                             {
                                 device.ReadMeterType(this.dlmsOper);

@@ -64,6 +64,14 @@ namespace SmartSet.Forms.Read
 
         public DataItem() { }
 
+        /// <summary>
+        /// Starts as not read ("--"); without a register type it is Undefined.
+        /// </summary>
+        public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype = RegisterType.Undefined)
+            : this(name, obis, classid, attribute, registertype, "--")
+        {
+        }
+
         public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype, string result)
         {
             Name = name;
@@ -298,22 +306,22 @@ namespace SmartSet.Forms.Read
         {
             try
             {
-                switch (((MeterClass)(ClassID)))
+                switch (((CosemClassId)(ClassID)))
                 {
-                    case MeterClass.Data:
+                    case CosemClassId.Data:
                         Result = ResultNoUnit = Global.GetOBISValue(dlmsOper,OBIS, ClassID.ToString(), (byte)Attribute);
-                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
+                        if (RegisterType.OctetString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
                         {
                             Result = ResultNoUnit = Global.OctetStringToString(Result);
                         }
                         break;
-                    case MeterClass.Register:
+                    case CosemClassId.Register:
                         ReadRegisterAndParseUnit(dlmsOper);
                         break;
-                    case MeterClass.ExtendRegister:
+                    case CosemClassId.ExtendRegister:
                         ReadExtendRegisterAndParseUnit(dlmsOper);
                         break;
-                    case MeterClass.ProfileGeneric:
+                    case CosemClassId.ProfileGeneric:
                         ReadLoadProfile(dlmsOper);
                         break;
                 }
@@ -342,7 +350,7 @@ namespace SmartSet.Forms.Read
                     if (Attribute == 2)
                     {
                         Result = ResultNoUnit = dlmsOper.GetClassDLMS.classExtendRegister.Value.ToString();
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString)
+                        if (RegisterType != RegisterType.OctetString)
                         {
                             dlmsOper.GetClassDLMS.classExtendRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsOper.GetClassDLMS.classExtendRegister.AttributeID = (byte)3;
@@ -384,7 +392,7 @@ namespace SmartSet.Forms.Read
                     if (Attribute == 2)
                     {
                         Result = ResultNoUnit = dlmsOper.GetClassDLMS.classRegister.Value.ToString();
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString)
+                        if (RegisterType != RegisterType.OctetString)
                         {
                             dlmsOper.GetClassDLMS.classRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsOper.GetClassDLMS.classRegister.AttributeID = (byte)3;
@@ -527,7 +535,7 @@ namespace SmartSet.Forms.Read
                 {
                     vzValue = Convert.ToByte(di.ResultNoUnit);
                 }
-                ShowStateText("Read VZ " + (rc ? "Success" : "Failed"), rc ? SmartSet.Common.en_state.en_normal : SmartSet.en_state.en_error);
+                ShowStateText("Read VZ " + (rc ? "Success" : "Failed"), rc ? SmartSet.en_state.en_normal : SmartSet.en_state.en_error);
                 return vzValue;
             }
             catch
@@ -566,79 +574,79 @@ namespace SmartSet.Forms.Read
                         return false;
                     }
                 }
-                switch (((MeterClass)(ClassID)))
+                switch (((CosemClassId)(ClassID)))
                 {
-                    case MeterClass.Data:
+                    case CosemClassId.Data:
                         // The Data class reports success through the ref argument. Every other
                         // class returns its own bool.
                         Result = ResultNoUnit = Global.GetOBISValue(dlmsOper, OBIS, ClassID.ToString(), (byte)Attribute, ref _rc_);
                         // The octet-string-to-text conversion runs only when it was asked for and
                         // a real value came back. Both the "--" placeholder and the read-null
                         // marker are left untouched.
-                        if (SmartSet.Form.RegisterType16.CommandStringHexRetuenString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
+                        if (RegisterType.OctetString == RegisterType && NeedConvert && Result.CompareTo("--") != 0 && Result.CompareTo(SmartSet.Const.S_ReadNullValue) != 0)
                         {
                             Result = ResultNoUnit = Global.OctetStringToString(Result);
                         }
                         break;
-                    case MeterClass.Register:
+                    case CosemClassId.Register:
                         _rc_ = ReadRegister(dlmsOper,isReadScaleUnit);
                         break;
-                    case MeterClass.ExtendRegister:
+                    case CosemClassId.ExtendRegister:
                         _rc_ = ReadExtendRegister(dlmsOper,isReadScaleUnit);
                         break;
-                    case MeterClass.DemandRegister:
+                    case CosemClassId.DemandRegister:
                         _rc_ = ReadDemandRegister(dlmsOper);
                         break;
-                    case MeterClass.RegisterActivation:
+                    case CosemClassId.RegisterActivation:
                         _rc_ = ReadRegisterActivation(dlmsOper);
                         break;
-                    case MeterClass.ProfileGeneric:
+                    case CosemClassId.ProfileGeneric:
                         _rc_ = ReadLoadProfile(dlmsOper);
                         break;
-                    case MeterClass.Clock:
+                    case CosemClassId.Clock:
                         _rc_ = ReadClockEx(dlmsOper);
                         break;
-                    case MeterClass.ScriptTable:
+                    case CosemClassId.ScriptTable:
                         _rc_ = ReadScriptTableObjects(dlmsOper);
                         break;
-                    case MeterClass.G3PlcMacLayerCounters:
+                    case CosemClassId.G3PlcMacLayerCounters:
                         _rc_ = ReadG3PLCCounter(dlmsOper);
                         break;
-                    case MeterClass.SpecialDaysTable:
+                    case CosemClassId.SpecialDaysTable:
                         _rc_ = ReadSpecialDaysTable(dlmsOper);
                         break;
 
-                    case MeterClass.ImageTransfer:
+                    case CosemClassId.ImageTransfer:
                         _rc_ = ReadImageTransfer(dlmsOper);
                         break;
 
-                    case MeterClass.ActivityCalendar:
+                    case CosemClassId.ActivityCalendar:
                         _rc_ = ReadActivityCalendar(dlmsOper);
                         break;
 
-                    case MeterClass.IecHdlcSetup:
+                    case CosemClassId.IecHdlcSetup:
                         _rc_ = ReadIecHdlcSetup(dlmsOper);
                         break;
 
-                    case MeterClass.Disconnect:
+                    case CosemClassId.Disconnect:
                         _rc_ = ReadDisconnect(dlmsOper);
                         break;
-                    case MeterClass.MBusClient:
+                    case CosemClassId.MBusClient:
                         _rc_ = ReadMBusClient(dlmsOper);
                         break;
-                    case MeterClass.MBusDiagnostic:
+                    case CosemClassId.MBusDiagnostic:
                         _rc_ = ReadMBusDiagnostic(dlmsOper);
                         break;
-                    case MeterClass.Prime_Plc_Cl432_Setup_Class:
+                    case CosemClassId.Prime_Plc_Cl432_Setup_Class:
                         _rc_ = ReadPrimePlcCl432SetupClass(dlmsOper);
                         break;
-                    case MeterClass.Prime_Plc_Physical_Layer_Counters_Class:
+                    case CosemClassId.Prime_Plc_Physical_Layer_Counters_Class:
                         _rc_ = ReadPrimePlcPhysicalLayerCountersClass(dlmsOper);
                         break;
-                    case MeterClass.Prime_Plc_Application_Identification:
+                    case CosemClassId.Prime_Plc_Application_Identification:
                         _rc_ = ReadPrimePlcApplicationIdentification(dlmsOper);
                         break;
-                    case MeterClass.Credit:
+                    case CosemClassId.Credit:
                         _rc_ = ReadCreditClass(dlmsOper);
                         break;
                     default:
@@ -1656,11 +1664,11 @@ namespace SmartSet.Forms.Read
         {
             if (dlmsOper != null)
             {
-                switch ((MeterClass)ClassID)
+                switch ((CosemClassId)ClassID)
                 {
-                    case MeterClass.Register:
+                    case CosemClassId.Register:
                         return ResetRegister(dlmsOper);
-                    case MeterClass.ExtendRegister:
+                    case CosemClassId.ExtendRegister:
                         return ResetExtendRegister(dlmsOper);
                 }
             }
@@ -1770,7 +1778,7 @@ namespace SmartSet.Forms.Read
             {
                 // Date-time structs are only split by spaces and written to both Result and
                 // ResultNoUnit. No parser or profile lookup is applied to them.
-                if (RegisterType == SmartSet.Form.RegisterType16.StructDateTime)
+                if (RegisterType == RegisterType.DateTime)
                 {
                     ResultNoUnit = Result = Global.SplitBySpace(ResultNoUnit);
                     return;
@@ -1818,7 +1826,7 @@ namespace SmartSet.Forms.Read
                         Object value = new object();
                         // On this meter type the value is shown through its own ToString. On other
                         // types, numeric types are normalised first.
-                        if (App.Global.metertype == App.Global.EN_MeterType.Mt_Mars)
+                        if (Global.metertype == EN_MeterType.Mt_Mars)
                         {
                             Result = ResultNoUnit = dlmsoper.GetClassDLMS.classRegister.Value.ToString();
                         }
@@ -1851,19 +1859,19 @@ namespace SmartSet.Forms.Read
                             {
                                 // If a conversion throws, RegisterType picks a wider conversion
                                 // instead.
-                                if (this.RegisterType== RegisterType.Unsigned8)
+                                if (this.RegisterType== RegisterType.Unsigned)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt32(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Unsigned16)
+                                else if (this.RegisterType == RegisterType.LongUnsigned)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt64(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Signed16)
+                                else if (this.RegisterType == RegisterType.Long)
                                 {
                                     Result = ResultNoUnit = Convert.ToInt64(value).ToString();
                                 }
-                                else if (this.RegisterType == RegisterType.Signed32)
+                                else if (this.RegisterType == RegisterType.DoubleLong)
                                 {
                                     Result = ResultNoUnit = Convert.ToUInt64(value).ToString();
                                 }
@@ -1875,9 +1883,9 @@ namespace SmartSet.Forms.Read
                         }
                         Result = ResultNoUnit;
 
-                        // Scaling is skipped for hex command strings and for empty values, because
+                        // Scaling is skipped for octet strings and for empty values, because
                         // the number parse would fail on them.
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString && !string.IsNullOrEmpty(ResultNoUnit))
+                        if (RegisterType != RegisterType.OctetString && !string.IsNullOrEmpty(ResultNoUnit))
                         {
                             dlmsoper.GetClassDLMS.classRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsoper.GetClassDLMS.classRegister.AttributeID = (byte)3;
@@ -1965,7 +1973,7 @@ namespace SmartSet.Forms.Read
                     if (Attribute == 2)
                     {
                         Result = ResultNoUnit = dlmsoper.GetClassDLMS.classExtendRegister.Value.ToString();
-                        if (RegisterType != SmartSet.Form.RegisterType16.CommandStringHexRetuenString)
+                        if (RegisterType != RegisterType.OctetString)
                         {
                             dlmsoper.GetClassDLMS.classExtendRegister.OBISCode = Common.Common.OBISCode2Hex(this.OBIS);
                             dlmsoper.GetClassDLMS.classExtendRegister.AttributeID = (byte)3;
@@ -2031,7 +2039,7 @@ namespace SmartSet.Forms.Read
                 // Only this project variant strips the unit and reverses the scaler on the entered
                 // value, using the LoadProfile_ParseOBIS.ini entry for this object. Other variants
                 // pass the value through unchanged.
-                if (App.Global.ProjectVersion.Contains("Leo"))
+                if (Global.ProjectVersion.Contains("Leo"))
                 {
                     string sIndex = string.Empty;
                     // A dotted OBIS is used as the ini key as is. Any other OBIS is taken as hex
@@ -2071,39 +2079,39 @@ namespace SmartSet.Forms.Read
                 // ParseClass.Decode and the date-time space stripping expect the bare value.
                 value = DecodeValue(value);
 
-                switch ((MeterClass)ClassID)
+                switch ((CosemClassId)ClassID)
                 {
-                    case MeterClass.ProfileGeneric:
+                    case CosemClassId.ProfileGeneric:
                         _rc_ = SetLoadProfile(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.ImageTransfer:
+                    case CosemClassId.ImageTransfer:
                         _rc_ = SetImageTransfer(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.ActivityCalendar:
+                    case CosemClassId.ActivityCalendar:
                         _rc_ = SetActivityCalendar(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.IecHdlcSetup:
+                    case CosemClassId.IecHdlcSetup:
                         _rc_ = SetIecHdlcSetup(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.Disconnect:
+                    case CosemClassId.Disconnect:
                         _rc_ = SetDisconnect(dlmsoper, value.ToString());
                         break;
 
-                    case MeterClass.Prime_Plc_Physical_Layer_Counters_Class:
+                    case CosemClassId.Prime_Plc_Physical_Layer_Counters_Class:
                         _rc_ = SetPrimePlcPhysicalLayerCountersClass(dlmsoper, value.ToString());
                         break;
-                    case MeterClass.Credit:
+                    case CosemClassId.Credit:
                         _rc_ = SetCreditClass(dlmsoper, value.ToString());
                         break;
 
                     default:
                         // Every class without its own setter goes through the generic
                         // SetOBISValue, typed by RegisterType.
-                        _rc_ = App.Global.SetOBISValue(dlmsoper,OBIS, ClassID.ToString(), (byte)Attribute, value, RegisterType);
+                        _rc_ = Global.SetOBISValue(dlmsoper,OBIS, ClassID.ToString(), (byte)Attribute, value, RegisterType);
                         break;
                 }
 
@@ -2130,7 +2138,7 @@ namespace SmartSet.Forms.Read
         /// </summary>
         private object DecodeValue(object value)
         {
-            if (this.RegisterType == SmartSet.Form.RegisterType16.StructDateTime && value!=null)
+            if (this.RegisterType == RegisterType.DateTime && value!=null)
             {
                 return value.ToString().Replace(" ", "");
             }

@@ -140,97 +140,97 @@ namespace SmartSet.Forms.Read
         // 实时量通道工作状态
         private String measureChnlStatus = "--";
 
-        public DataItem meterDateTime = new DataItem(Const.S_MeterDateTime, "0000010000FF", (byte)8, (byte)2, RegisterType.None);
-        public DataItem currentEnergyTariff = new DataItem("Currently energy tariff", "0000600E00FF", (byte)1, (byte)2, RegisterType.None);
-        public DataItem currentDemandTariff = new DataItem("Currently demand tariff", "0000600E01FF", (byte)1, (byte)2, RegisterType.None);
-        public DataItem energyReverseCount = new DataItem("Number of energy reverse", "01005E622BFF", (byte)1, (byte)2, RegisterType.None);
-        public DataItem powerFailCount = new DataItem("Number of power failures", "0000600715FF", (byte)1, (byte)2, RegisterType.None);
+        public DataItem meterDateTime = new DataItem(Const.S_MeterDateTime, "0000010000FF", (byte)8, (byte)2, RegisterType.Undefined);
+        public DataItem currentEnergyTariff = new DataItem("Currently energy tariff", "0000600E00FF", (byte)1, (byte)2, RegisterType.Undefined);
+        public DataItem currentDemandTariff = new DataItem("Currently demand tariff", "0000600E01FF", (byte)1, (byte)2, RegisterType.Undefined);
+        public DataItem energyReverseCount = new DataItem("Number of energy reverse", "01005E622BFF", (byte)1, (byte)2, RegisterType.Undefined);
+        public DataItem powerFailCount = new DataItem("Number of power failures", "0000600715FF", (byte)1, (byte)2, RegisterType.Undefined);
 
-        public DataItem powerFailuresL1Count = new DataItem("Number of power failures in L1 phases", "0000600716FF", (byte)1, (byte)2, RegisterType.None);
-        public DataItem powerFailuresL2Count = new DataItem("Number of power failures in L2 phases", "0000600717FF", (byte)1, (byte)2, RegisterType.None);
-        public DataItem powerFailuresL3Count = new DataItem("Number of power failures in L3 phases", "0000600718FF", (byte)1, (byte)2, RegisterType.None);
-        public DataItem measureChnlStatusList = new DataItem("Measure channel status", "01005E621CFF", (byte)1, (byte)2, RegisterType.None);
+        public DataItem powerFailuresL1Count = new DataItem("Number of power failures in L1 phases", "0000600716FF", (byte)1, (byte)2, RegisterType.Undefined);
+        public DataItem powerFailuresL2Count = new DataItem("Number of power failures in L2 phases", "0000600717FF", (byte)1, (byte)2, RegisterType.Undefined);
+        public DataItem powerFailuresL3Count = new DataItem("Number of power failures in L3 phases", "0000600718FF", (byte)1, (byte)2, RegisterType.Undefined);
+        public DataItem measureChnlStatusList = new DataItem("Measure channel status", "01005E621CFF", (byte)1, (byte)2, RegisterType.Undefined);
         //  itembasicstatus
-        public DataItem activeEnergyForList = new DataItem("A", "01000F0800FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem activeEnergyScaleUnit = new DataItem("A-ScaleUnit", "01000F0800FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem importActiveEnergyForList = new DataItem("+A", "0100010800FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem importActiveEnergyScaleUnit = new DataItem("+A-ScaleUnit", "0100010800FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem exportActiveEnergyForList = new DataItem("-A", "0100020800FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem exportActiveEnergyScaleUnit = new DataItem("-A-ScaleUnit", "0100020800FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem importReactiveEnergyForList = new DataItem("+R", "0100030800FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem importReactiveEnergyScaleUnit = new DataItem("+R-ScaleUnit", "0100030800FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem exportReactiveEnergyForList = new DataItem("-R", "0100040800FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem exportReactiveEnergyScaleUnit = new DataItem("-R-ScaleUnit", "0100040800FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem fRequency = new DataItem(Const.S_Frequency, "01000E0700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem fRequencyScaleUnit = new DataItem(Const.S_Frequency + "ScaleUnit", "01000E0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusP_L1 = new DataItem("+P-L1", "0100150700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusP_L1ScaleUnit = new DataItem("+P-L1 ScaleUnit", "0100150700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusP_L2 = new DataItem("+P-L2", "0100290700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusP_L2ScaleUnit = new DataItem("+P-L2 ScaleUnit", "0100290700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusP_L3 = new DataItem("+P-L3", "01003D0700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusP_L3ScaleUnit = new DataItem("+P-L3 ScaleUnit", "01003D0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusP_Total = new DataItem("+P-Total", "0100010700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusP_TotalScaleUnit = new DataItem("P-Total ScaleUnit", "0100010700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveP_L1 = new DataItem("-P-L1", "0100160700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveP_L1ScaleUnit = new DataItem("-P-L1 ScaleUnit", "0100160700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveP_L2 = new DataItem("-P-L2", "01002A0700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveP_L2ScaleUnit = new DataItem("-P-L2 ScaleUnit", "01002A0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveP_L3 = new DataItem("-P-L3", "01003E0700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveP_L3ScaleUnit = new DataItem("-P-L3 ScaleUnit", "01003E0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveP_Total = new DataItem("-P-Total", "0100020700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveP_TotalScaleUnit = new DataItem("-P-Total ScaleUnit", "0100020700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusQ_L1 = new DataItem("+Q-L1", "0100170700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusQ_L1ScaleUnit = new DataItem("+Q-L1 ScaleUnit", "0100170700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusQ_L2 = new DataItem("+Q-L2", "01002B0700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusQ_L2ScaleUnit = new DataItem("+Q-L2 ScaleUnit", "01002B0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusQ_L3 = new DataItem("+Q-L3", "01003F0700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusQ_L3ScaleUnit = new DataItem("+Q-L3 ScaleUnit", "01003F0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusQ_Total = new DataItem("+Q-Total", "0100030700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusQ_TotalScaleUnit = new DataItem("+Q-Total ScaleUnit", "0100030700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveQ_L1 = new DataItem("-Q-L1", "0100180700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveQ_L1ScaleUnit = new DataItem("-Q-L1 ScaleUnit", "0100180700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveQ_L2 = new DataItem("-Q-L2", "01002C0700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveQ_L2ScaleUnit = new DataItem("-Q-L2 ScaleUnit", "01002C0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveQ_L3 = new DataItem("-Q-L3", "0100400700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveQ_L3ScaleUnit = new DataItem("-Q-L3 ScaleUnit", "0100400700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveQ_Total = new DataItem("-Q-Total", "0100040700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveQ_TotalScaleUnit = new DataItem("-Q-Total ScaleUnit", "0100040700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusS_L1 = new DataItem("+S-L1", "01001D0700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusS_L1ScaleUnit = new DataItem("+S-L1 ScaleUnit", "01001D0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusS_L2 = new DataItem("+S-L2", "0100310700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusS_L2ScaleUnit = new DataItem("+S-L2 ScaleUnit", "0100310700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusS_L3 = new DataItem("+S-L3", "0100450700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusS_L3ScaleUnit = new DataItem("+S-L3 ScaleUnit", "0100450700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem PlusS_Total = new DataItem("+S-Total", "0100090700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem PlusS_TotalScaleUnit = new DataItem("+S-Total ScaleUnit", "0100090700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveS_L1 = new DataItem("-S-L1", "01001E0700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveS_L1ScaleUnit = new DataItem("-S-L1 ScaleUnit", "01001E0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveS_L2 = new DataItem("-S-L2", "0100320700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveS_L2ScaleUnit = new DataItem("-S-L2 ScaleUnit", "0100320700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveS_L3 = new DataItem("-S-L3", "0100460700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveS_L3ScaleUnit = new DataItem("-S-L3 ScaleUnit", "0100460700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem NegtiveS_Total = new DataItem("-S-Total", "01000A0700FF", (byte)3, (byte)2, RegisterType.Negative);
-        public DataItem NegtiveS_TotalScaleUnit = new DataItem("-S-Total ScaleUnit", "01000A0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem U_L1 = new DataItem("U-L1", "0100200700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem U_L1ScaleUnit = new DataItem("U-L1 ScaleUnit", "0100200700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem U_L2 = new DataItem("U-L2", "0100340700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem U_L2ScaleUnit = new DataItem("U-L2 ScaleUnit", "0100340700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem U_L3 = new DataItem("U-L3", "0100480700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem U_L3ScaleUnit = new DataItem("U-L3 ScaleUnit", "0100480700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem I_L1 = new DataItem("I-L1", "01001F0700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem I_L1ScaleUnit = new DataItem("I-L1 ScaleUnit", "01001F0700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem I_L2 = new DataItem("I-L2", "0100330700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem I_L2ScaleUnit = new DataItem("I-L2 ScaleUnit", "0100330700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem I_L3 = new DataItem("I-L3", "0100470700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem I_L3ScaleUnit = new DataItem("I-L3 ScaleUnit", "0100470700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem Pf_L1 = new DataItem("PF-L1", "0100210700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem Pf_L1ScaleUnit = new DataItem("PF-L1 ScaleUnit", "0100210700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem Pf_L2 = new DataItem("PF-L2", "0100350700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem Pf_L2ScaleUnit = new DataItem("PF-L2 ScaleUnit", "0100350700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem Pf_L3 = new DataItem("PF-L3", "0100490700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem Pf_L3ScaleUnit = new DataItem("PF-L3 ScaleUnit", "0100490700FF", (byte)3, (byte)3, RegisterType.None);
-        public DataItem Pf_Total = new DataItem("PF-Total", "01000D0700FF", (byte)3, (byte)2, RegisterType.None);
-        public DataItem Pf_TotalScaleUnit = new DataItem("PF-Total ScaleUnit", "01000D0700FF", (byte)3, (byte)3, RegisterType.None);
+        public DataItem activeEnergyForList = new DataItem("A", "01000F0800FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem activeEnergyScaleUnit = new DataItem("A-ScaleUnit", "01000F0800FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem importActiveEnergyForList = new DataItem("+A", "0100010800FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem importActiveEnergyScaleUnit = new DataItem("+A-ScaleUnit", "0100010800FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem exportActiveEnergyForList = new DataItem("-A", "0100020800FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem exportActiveEnergyScaleUnit = new DataItem("-A-ScaleUnit", "0100020800FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem importReactiveEnergyForList = new DataItem("+R", "0100030800FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem importReactiveEnergyScaleUnit = new DataItem("+R-ScaleUnit", "0100030800FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem exportReactiveEnergyForList = new DataItem("-R", "0100040800FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem exportReactiveEnergyScaleUnit = new DataItem("-R-ScaleUnit", "0100040800FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem fRequency = new DataItem(Const.S_Frequency, "01000E0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem fRequencyScaleUnit = new DataItem(Const.S_Frequency + "ScaleUnit", "01000E0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusP_L1 = new DataItem("+P-L1", "0100150700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusP_L1ScaleUnit = new DataItem("+P-L1 ScaleUnit", "0100150700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusP_L2 = new DataItem("+P-L2", "0100290700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusP_L2ScaleUnit = new DataItem("+P-L2 ScaleUnit", "0100290700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusP_L3 = new DataItem("+P-L3", "01003D0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusP_L3ScaleUnit = new DataItem("+P-L3 ScaleUnit", "01003D0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusP_Total = new DataItem("+P-Total", "0100010700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusP_TotalScaleUnit = new DataItem("P-Total ScaleUnit", "0100010700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveP_L1 = new DataItem("-P-L1", "0100160700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveP_L1ScaleUnit = new DataItem("-P-L1 ScaleUnit", "0100160700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveP_L2 = new DataItem("-P-L2", "01002A0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveP_L2ScaleUnit = new DataItem("-P-L2 ScaleUnit", "01002A0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveP_L3 = new DataItem("-P-L3", "01003E0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveP_L3ScaleUnit = new DataItem("-P-L3 ScaleUnit", "01003E0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveP_Total = new DataItem("-P-Total", "0100020700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveP_TotalScaleUnit = new DataItem("-P-Total ScaleUnit", "0100020700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusQ_L1 = new DataItem("+Q-L1", "0100170700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusQ_L1ScaleUnit = new DataItem("+Q-L1 ScaleUnit", "0100170700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusQ_L2 = new DataItem("+Q-L2", "01002B0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusQ_L2ScaleUnit = new DataItem("+Q-L2 ScaleUnit", "01002B0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusQ_L3 = new DataItem("+Q-L3", "01003F0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusQ_L3ScaleUnit = new DataItem("+Q-L3 ScaleUnit", "01003F0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusQ_Total = new DataItem("+Q-Total", "0100030700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusQ_TotalScaleUnit = new DataItem("+Q-Total ScaleUnit", "0100030700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveQ_L1 = new DataItem("-Q-L1", "0100180700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveQ_L1ScaleUnit = new DataItem("-Q-L1 ScaleUnit", "0100180700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveQ_L2 = new DataItem("-Q-L2", "01002C0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveQ_L2ScaleUnit = new DataItem("-Q-L2 ScaleUnit", "01002C0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveQ_L3 = new DataItem("-Q-L3", "0100400700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveQ_L3ScaleUnit = new DataItem("-Q-L3 ScaleUnit", "0100400700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveQ_Total = new DataItem("-Q-Total", "0100040700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveQ_TotalScaleUnit = new DataItem("-Q-Total ScaleUnit", "0100040700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusS_L1 = new DataItem("+S-L1", "01001D0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusS_L1ScaleUnit = new DataItem("+S-L1 ScaleUnit", "01001D0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusS_L2 = new DataItem("+S-L2", "0100310700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusS_L2ScaleUnit = new DataItem("+S-L2 ScaleUnit", "0100310700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusS_L3 = new DataItem("+S-L3", "0100450700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusS_L3ScaleUnit = new DataItem("+S-L3 ScaleUnit", "0100450700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem PlusS_Total = new DataItem("+S-Total", "0100090700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem PlusS_TotalScaleUnit = new DataItem("+S-Total ScaleUnit", "0100090700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveS_L1 = new DataItem("-S-L1", "01001E0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveS_L1ScaleUnit = new DataItem("-S-L1 ScaleUnit", "01001E0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveS_L2 = new DataItem("-S-L2", "0100320700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveS_L2ScaleUnit = new DataItem("-S-L2 ScaleUnit", "0100320700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveS_L3 = new DataItem("-S-L3", "0100460700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveS_L3ScaleUnit = new DataItem("-S-L3 ScaleUnit", "0100460700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem NegtiveS_Total = new DataItem("-S-Total", "01000A0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem NegtiveS_TotalScaleUnit = new DataItem("-S-Total ScaleUnit", "01000A0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem U_L1 = new DataItem("U-L1", "0100200700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem U_L1ScaleUnit = new DataItem("U-L1 ScaleUnit", "0100200700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem U_L2 = new DataItem("U-L2", "0100340700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem U_L2ScaleUnit = new DataItem("U-L2 ScaleUnit", "0100340700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem U_L3 = new DataItem("U-L3", "0100480700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem U_L3ScaleUnit = new DataItem("U-L3 ScaleUnit", "0100480700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem I_L1 = new DataItem("I-L1", "01001F0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem I_L1ScaleUnit = new DataItem("I-L1 ScaleUnit", "01001F0700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem I_L2 = new DataItem("I-L2", "0100330700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem I_L2ScaleUnit = new DataItem("I-L2 ScaleUnit", "0100330700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem I_L3 = new DataItem("I-L3", "0100470700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem I_L3ScaleUnit = new DataItem("I-L3 ScaleUnit", "0100470700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem Pf_L1 = new DataItem("PF-L1", "0100210700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem Pf_L1ScaleUnit = new DataItem("PF-L1 ScaleUnit", "0100210700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem Pf_L2 = new DataItem("PF-L2", "0100350700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem Pf_L2ScaleUnit = new DataItem("PF-L2 ScaleUnit", "0100350700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem Pf_L3 = new DataItem("PF-L3", "0100490700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem Pf_L3ScaleUnit = new DataItem("PF-L3 ScaleUnit", "0100490700FF", (byte)3, (byte)3, RegisterType.Undefined);
+        public DataItem Pf_Total = new DataItem("PF-Total", "01000D0700FF", (byte)3, (byte)2, RegisterType.Undefined);
+        public DataItem Pf_TotalScaleUnit = new DataItem("PF-Total ScaleUnit", "01000D0700FF", (byte)3, (byte)3, RegisterType.Undefined);
 
         /// <summary>
         /// 基本数据项列表
@@ -1316,7 +1316,7 @@ namespace SmartSet.Forms.Read
                         // The measure channel status is read only for single-phase Diamond or
                         // IvoryN meters.
                         if (Global.meterSubType == EN_MeterSubType.ms_Diamond
-                            || (Global.meterSubType == EN_MeterSubType.ms_NA
+                            || (Global.meterSubType == EN_MeterSubType.ms_Ivory
                             && Global.ivoryType == EN_IvoryType.it_IvoryN))
                         {
                             if (this.meter.issp)
@@ -1330,11 +1330,11 @@ namespace SmartSet.Forms.Read
                         }
                     }
 
-                    // Energy totals are read per type. India NA reads kWh, lag/lead kvarh and
+                    // Energy totals are read per type. India Ivory reads kWh, lag/lead kvarh and
                     // kVAh. Diamond also reads tariff registers T1 to T4 and maximum demand.
                     if (Global.metertype == EN_MeterType.Mt_India)
                     {
-                        if (Global.meterSubType == EN_MeterSubType.ms_NA)
+                        if (Global.meterSubType == EN_MeterSubType.ms_Ivory)
                         {
                             //累积电能
                             //kwh
@@ -2112,10 +2112,10 @@ namespace SmartSet.Forms.Read
 
                 this.measureChnlStatus = meterBasicStatusData.sMeasureChnlStatus;
 
-                // India NA records carry the single totals in the phase A power slots, so the same
+                // India Ivory records carry the single totals in the phase A power slots, so the same
                 // source fields are copied into PlusReactivePower and PlusActivePower as well.
                 if (Global.metertype == EN_MeterType.Mt_India
-                    && Global.meterSubType == EN_MeterSubType.ms_NA)
+                    && Global.meterSubType == EN_MeterSubType.ms_Ivory)
                 {
                     this.PlusReactivePower = meterBasicStatusData.sPlusReactivepowerA;
                     this.PlusActivePower = meterBasicStatusData.sPlusActivepowerA;

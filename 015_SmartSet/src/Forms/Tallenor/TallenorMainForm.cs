@@ -4,12 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Tallenor.ClassLib;
+using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Tallenor
 {
     public partial class TallenorMainForm : SmartSet.MainFormNew
     {
-        TorveLor.XMLToolMainForm xmlConfigForm;
+        TorveLor.Main3 xmlConfigForm;
        
         public TallenorMainForm()
         {
@@ -172,7 +173,7 @@ namespace SmartSet.Forms.Tallenor
                 return;
             }
 
-            xmlConfigForm = new TorveLor.XMLToolMainForm();
+            xmlConfigForm = new TorveLor.Main3();
             xmlConfigForm.StartPosition = FormStartPosition.CenterScreen;
             xmlConfigForm.Show();
             xmlConfigForm.BringToFront();             

@@ -1129,7 +1129,7 @@ namespace SmartSet.Forms
         {
             if (this.meter != null)
             {
-                heatLoadProfileForm = new Forms.Read.Croatia.CrotReadGasLoadProfileForm(dlmsOper, this.meter.HeatLoadProfile);
+                heatLoadProfileForm = new Forms.Read.DiB.DoryCrotReadGasLoadProfileForm(dlmsOper, this.meter.HeatLoadProfile);
                 // ReadType tells the shared gas profile form which medium it is reading, here
                 // "Heat".
                 heatLoadProfileForm.ReadType = "Heat";
@@ -1603,15 +1603,15 @@ namespace SmartSet.Forms
                         }
                         break;
                     case EN_MeterType.Mt_IvoryHK:
-                        this.readstatusform = new IvoryHKStatusWordForm(this.dlmsOper, this.meter.statuswords);
+                        this.readstatusform = new IvoryStatusWordForm(this.dlmsOper, this.meter.statuswords);
                         break;
                     case EN_MeterType.Mt_DoryHK:
-                        // The Croatia form is the default for DoryHK and is overwritten when
+                        // DoryHK meters take the plain status word form, whether or not
                         // character 5 of the meter type is 'A'.
-                        this.readstatusform = new Forms.Read.Croatia.CrotStatusWordForm(this.dlmsOper, this.meter.statuswords);
+                        this.readstatusform = new ReadStatusWord(this.dlmsOper, this.meter.statuswords);
                         if (meter.meterparam.metertype[5] == 'A')
                         {
-                            this.readstatusform = new ApusStatusWordForm(this.dlmsOper, this.meter.statuswords);
+                            this.readstatusform = new ReadStatusWord(this.dlmsOper, this.meter.statuswords);
                         }
                         break;
                 }
@@ -2547,7 +2547,7 @@ namespace SmartSet.Forms
                 // form with the same profile object.
                 if (Global.metertype == EN_MeterType.Mt_DoryHK)
                 {
-                    readWaterProfileForm = new Forms.Read.Croatia.CrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBWaterLoadProfile);
+                    readWaterProfileForm = new Forms.Read.DiB.DoryCrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBWaterLoadProfile);
                 }
                 else
                 {
@@ -2589,7 +2589,7 @@ namespace SmartSet.Forms
                 // form with the same profile object.
                 if (Global.metertype == EN_MeterType.Mt_DoryHK)
                 {
-                    readGasProfileForm = new Forms.Read.Croatia.CrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBGasLoadProfile);
+                    readGasProfileForm = new Forms.Read.DiB.DoryCrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBGasLoadProfile);
                 }
                 else
                 {
@@ -3354,13 +3354,13 @@ namespace SmartSet.Forms
                 {
 
                     case EN_MeterType.Mt_DoryHK:
-                        this.meterparamform = new Forms.Read.Croatia.CrotMeterParamForm(this.dlmsOper, this.meter);
+                        this.meterparamform = new MeterNewParamForm(this.dlmsOper, this.meter);
                         break;
                     case EN_MeterType.Mt_Tallenor:
                         this.meterparamform = new TallenorMeterParameterForm(this.dlmsOper, this.meter);
                         break;
                     default:
-                        this.meterparamform = new MeterParamForm(this.dlmsOper, this.meter);
+                        this.meterparamform = new MeterNewParamForm(this.dlmsOper, this.meter);
                         break;
                 }
                 this.SetForm(this.meterparamform);

@@ -34,7 +34,7 @@ namespace SmartSet.Forms.Read
             Load += new EventHandler(DemandCumForm_Load);
         }
 
-        public DemandCumForm(DLMSOperator dlms, MeterClass meter)
+        public DemandCumForm(DLMSOperator dlms, MeterClass meter = null)
             : this()
         {
             dlmsOper = dlms;

@@ -14,6 +14,12 @@ namespace SmartSet.Forms.Read.DiB
             InitializeComponent();
         }
 
+        public DoryCrotReadGasLoadProfileForm(DLMSOperator _dlmsoper, LoadProfileClass _loadprofile)
+            : base(_dlmsoper, _loadprofile)
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -64,7 +64,15 @@ namespace SmartSet.Forms.Read
 
         public DataItem() { }
 
-        public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype, string result = "--")
+        /// <summary>
+        /// Starts as not read ("--"); without a register type it is Undefined.
+        /// </summary>
+        public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype = RegisterType.Undefined)
+            : this(name, obis, classid, attribute, registertype, "--")
+        {
+        }
+
+        public DataItem(string name, string obis, int classid, int attribute, RegisterType registertype, string result)
         {
             Name = name;
             OBIS = obis;
@@ -1875,7 +1883,7 @@ namespace SmartSet.Forms.Read
                         }
                         Result = ResultNoUnit;
 
-                        // Scaling is skipped for hex command strings and for empty values, because
+                        // Scaling is skipped for octet strings and for empty values, because
                         // the number parse would fail on them.
                         if (RegisterType != RegisterType.OctetString && !string.IsNullOrEmpty(ResultNoUnit))
                         {

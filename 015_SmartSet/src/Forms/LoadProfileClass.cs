@@ -568,7 +568,7 @@ namespace SmartSet.Forms
         public bool GetProfileList(BLL.DLMSOperator dlmsoper, CustomDateTime _fromTime, CustomDateTime _toTime, List<CaptureObject> selectObjs, string obis, byte attrid)
         {
             ClearDataPackage();
-            byte[] obiscode = SmartSet.Common.Common.Hex2OBISCode(obis);
+            string obiscode = SmartSet.Common.Common.Hex2OBISCode(obis);
             if (dlmsoper != null && dlmsoper.Connected(Global.connectkey) == ConnectResult.ConnectOk)
             {
                 try

@@ -324,6 +324,10 @@ namespace Melsazo.DLMS
     {
         public byte Id;
         public List<DayProfileAction> Schedule;
+        // The activity calendar object the profile belongs to: class id, attribute and OBIS code.
+        public string ClassID;
+        public string AttributeID;
+        public string OBIS;
     }
 
     /// <summary>Demand management period.</summary>

@@ -29,6 +29,7 @@ namespace SmartSet.Common.Forms
 
         public EN_ShowType showType;
         public string tItle;
+        public string Title { get { return tItle; } set { tItle = value; } }
         /// <summary>
         /// The form's last summary; the host shows it again when the form comes to the front.
         /// </summary>

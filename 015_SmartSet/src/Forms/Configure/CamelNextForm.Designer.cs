@@ -43,9 +43,9 @@ namespace SmartSet.Forms.Configure
             this.splitContainer1.Size = new System.Drawing.Size(884, 532);
             this.splitContainer1.SplitterDistance = 229;
             // 
-            // agb
+            // pnl_Log
             // 
-            this.agb.Location = new System.Drawing.Point(0, 563);
+            this.pnl_Log.Location = new System.Drawing.Point(0, 563);
             // 
             // label1
             // 
@@ -89,7 +89,7 @@ namespace SmartSet.Forms.Configure
             this.Text = "Form";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OpalConfigForm_FormClosing);
             this.Load += new System.EventHandler(this.CamelConfigForm_Load);
-            this.Controls.SetChildIndex(this.agb, 0);
+            this.Controls.SetChildIndex(this.pnl_Log, 0);
             this.Controls.SetChildIndex(this.panel1, 0);
             this.Controls.SetChildIndex(this.splitContainer1, 0);
             this.splitContainer1.Panel1.ResumeLayout(false);

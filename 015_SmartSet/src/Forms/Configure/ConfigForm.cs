@@ -173,7 +173,7 @@ namespace SmartSet.Forms.Configure
         }
         /// <summary>
         /// The order here matters. InitializeComponent must run first so treeView1 and the other
-        /// designer controls exist. afx must be set before the Load event, because FillTreeView
+        /// designer controls exist. treeConfig must be set before the Load event, because FillTreeView
         /// reads it there. Both lookup lists are filled before Load, so the tree can be coloured
         /// and selections dispatched.
         /// </summary>
@@ -186,7 +186,7 @@ namespace SmartSet.Forms.Configure
             this.log = _log;
             this.pcconfigmanager = _pcconfigmanager;
             this.meterdatamanager = _meterdatamanager;
-            this.afx = _treeconfig;
+            this.treeConfig = _treeconfig;
             // Puts the shared container form into its "set" mode, as opposed to reading.
             showType = EN_ShowType.ST_Set;
             AddLogStatusButton();
@@ -780,8 +780,8 @@ namespace SmartSet.Forms.Configure
         {
             if ((this.meter != null) && (this.meter is MarsMeterClass))
             {
-                // Built only for Mars meters, but it is passed afw and not the meter.
-                associationLN_SetKey3_MarsForm = new AssociationLN_SetKey3_MarsForm(dlmsoper, afw);
+                // Built only for Mars meters.
+                associationLN_SetKey3_MarsForm = new AssociationLN_SetKey3_MarsForm(dlmsoper, meter);
                 this.SetForm(associationLN_SetKey3_MarsForm);
 
             }
@@ -1160,15 +1160,15 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// Rebuilds the tree from the Sys_Config section of the XML configuration. Only child
-        /// elements of that section become top-level nodes. Nothing is shown when afx or its root
+        /// elements of that section become top-level nodes. Nothing is shown when treeConfig or its root
         /// element is null, and the tree is then left empty.
         /// </summary>
         protected virtual void FillTreeView()
         {
             treeView1.Nodes.Clear();
-            if (afx != null && afx.RootElement != null)
+            if (treeConfig != null && treeConfig.RootElement != null)
             {
-                foreach (XmlNode node in afx.RootElement.ChildNodes)
+                foreach (XmlNode node in treeConfig.RootElement.ChildNodes)
                 {
                     if (node.Name == Global.Sys_Config)
                     {
@@ -1423,7 +1423,7 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private void NewCDMAModemSetupForm()
         {
-            GPRSModernSetupClass gprsModernSetupClass = new GPRSModernSetupClass(this.afw, "0001190400FF");
+            GPRSModernSetupClass gprsModernSetupClass = new GPRSModernSetupClass(this.meter, "0001190400FF");
             cDMAModemSetupForm = new CDMAModemSetupForm(gprsModernSetupClass, this.dlmsoper);
             this.SetFormInTabPage(cDMAModemSetupForm);
         }
@@ -1643,7 +1643,7 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private void NewPPPSetupForm()
         {
-            PPPSetupClass pPPSetupClass = new PPPSetupClass(this.afw, Common.Common.OBISCode2Hex("0.0.25.3.0.255"));
+            PPPSetupClass pPPSetupClass = new PPPSetupClass(this.meter, Common.Common.OBISCode2Hex("0.0.25.3.0.255"));
             pPPPSetupForm = new PPPSetupForm(pPPSetupClass, this.dlmsoper, true, true);
             pPPPSetupForm.CHAPalgorithmUserNameLen = 63;
             this.SetFormInTabPage(pPPPSetupForm);
@@ -3527,7 +3527,7 @@ namespace SmartSet.Forms.Configure
         {
             if (meter != null)
             {
-                downloadform = new DownloadForm(dlmsoper, meter, pcconfigmanager, afx, meterdatamanager);
+                downloadform = new DownloadForm(dlmsoper, meter, pcconfigmanager, treeConfig, meterdatamanager);
                 SetForm(downloadform);
             }
         }
@@ -3604,7 +3604,7 @@ namespace SmartSet.Forms.Configure
         {
             if (meter != null)
             {
-                afz.Text = "Meter:" + meter.serialno;
+                sl_meter.Text = "Meter:" + meter.serialno;
                 if ((int)Global.metertype == 0 && meter.meterparam != null && meter.meterparam.DataParameterVersion != null)
                 {
                     this.Text += " " + meter.meterparam.DataParameterVersion.Result;
@@ -4104,10 +4104,10 @@ namespace SmartSet.Forms.Configure
             this.splitContainer1.Size = new System.Drawing.Size(840, 506);
             this.splitContainer1.SplitterDistance = 182;
             // 
-            // agb
+            // pnl_Log
             // 
-            this.agb.Location = new System.Drawing.Point(0, 510);
-            this.agb.Size = new System.Drawing.Size(840, 52);
+            this.pnl_Log.Location = new System.Drawing.Point(0, 510);
+            this.pnl_Log.Size = new System.Drawing.Size(840, 52);
             // 
             // ConfigForm
             // 

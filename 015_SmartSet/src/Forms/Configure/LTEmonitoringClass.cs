@@ -24,7 +24,7 @@ namespace SmartSet.Forms.Configure
         internal bool Read(DLMSOperator dlmsOper)
         {
             if (dlmsOper == null) return false;
-            ClassLTEmonitoring lte = new ClassLTEmonitoring(dlmsOper.GetClassDLMS);
+            BLL.ClassLTEmonitoring lte = new BLL.ClassLTEmonitoring(dlmsOper.GetClassDLMS);
             lte.OBISCode = oBis;
             lte.AttributeID = 2;
             if (!lte.Get()) return false;
@@ -35,7 +35,7 @@ namespace SmartSet.Forms.Configure
         internal bool Set(DLMSOperator dlmsOper)
         {
             if (dlmsOper == null) return false;
-            ClassLTEmonitoring lte = new ClassLTEmonitoring(dlmsOper.GetClassDLMS);
+            BLL.ClassLTEmonitoring lte = new BLL.ClassLTEmonitoring(dlmsOper.GetClassDLMS);
             lte.OBISCode = oBis;
             lte.AttributeID = 2;
             lte.Lte_quality_of_service = lte_quality_of_service;

@@ -1119,10 +1119,10 @@ namespace SmartSet.Forms.Configure
             this.splitContainer1.Size = new System.Drawing.Size(842, 508);
             this.splitContainer1.SplitterDistance = 206;
             // 
-            // agb
+            // pnl_Log
             // 
-            this.agb.Location = new System.Drawing.Point(0, 512);
-            this.agb.Size = new System.Drawing.Size(842, 52);
+            this.pnl_Log.Location = new System.Drawing.Point(0, 512);
+            this.pnl_Log.Size = new System.Drawing.Size(842, 52);
             // 
             // imageList1
             // 

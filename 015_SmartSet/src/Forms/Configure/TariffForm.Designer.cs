@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
+using SmartSet.Common.Forms;
 using Usercontrol;
 
 namespace SmartSet.Forms.Configure
@@ -380,6 +381,18 @@ namespace SmartSet.Forms.Configure
             item.SubItems.Add(day.Year.ToUpper() == "FFFF" ? " * " : day.Year);
             item.SubItems.Add(day.Month.ToUpper() == "FF" ? " * " : day.Month);
             item.SubItems.Add(day.DayOfMonth.ToUpper() == "FF" ? " * " : day.DayOfMonth);
+        }
+
+        /// <summary>A holiday needs its day ID chosen before it is added or changed.</summary>
+        private bool CheckValid()
+        {
+            if (cb_day.Text.Trim() == "")
+            {
+                DialogForm.Msg("Please select the day ID");
+                cb_day.Focus();
+                return false;
+            }
+            return true;
         }
 
         /// <summary>Puts the selected holiday into the date picker and the day ID list.</summary>

@@ -801,7 +801,7 @@ namespace SmartSet.Forms.Configure
                         lv_daytariff.Items.Add(item);
                         DayProfile dayprofile = new DayProfile();
                         dayprofile.Id = dayid;
-                        dayprofile.ClassID = ((ClassBase)dlmsoper.GetClassDLMS.classActivityCalendar).ClassID.ToString();
+                        dayprofile.ClassID = ((BLL.ClassBase)dlmsoper.GetClassDLMS.classActivityCalendar).ClassID.ToString();
                         // The attribute index depends on whether the tariff object is flagged
                         // active: 5 if so, 9 if not.
                         dayprofile.AttributeID = activecalendar.PassiveTariff.IsActiveTariff ? "5" : "9";

@@ -9,17 +9,21 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The display settings editor: scroll display time and button display time (manufacturer data objects), with the number of items each list holds.
+    /// The display settings page: a model's form puts its display times and lists on the tab and
+    /// reads and writes them through dlmsOper; ScrollDisplayCount and ButtonDisplayCount give how
+    /// many items each list holds.
     /// </summary>
-    public class PakistanDisplayListForm : LayOutForm
+    public class PakistanDisplayListForm : SmartSet.Forms.Read.TabPageForm
     {
+        protected DLMSOperator dlmsOper;
+
         public PakistanDisplayListForm()
         {
         }
 
         public PakistanDisplayListForm(DLMSOperator dlmsoper)
-            : base(new CommonListClass(), dlmsoper)
         {
+            dlmsOper = dlmsoper;
         }
 
         protected virtual int ScrollDisplayCount()

@@ -28,11 +28,11 @@ namespace SmartSet.Forms.Configure.TALDAVIO
         {
             InitializeComponent();
 
-            scrollDisplayTime = new ConfigureClass(new BLL.Register_Unsigned());
+            scrollDisplayTime = new ConfigureClass(new Register_Unsigned());
             // OBIS codes are written in dotted form and converted to the hex form stored in oBis.
             scrollDisplayTime.oBis = Common.Common.OBISCode2Hex("1.0.94.98.33.255");
 
-            buttonDisplayTime = new ConfigureClass(new BLL.Register_Unsigned());
+            buttonDisplayTime = new ConfigureClass(new Register_Unsigned());
             buttonDisplayTime.oBis = Common.Common.OBISCode2Hex("1.0.94.98.34.255");
         }
 

@@ -110,6 +110,25 @@ namespace BLL
             return _dlms._classDLMS.ReadValueWithList(dlmsObjs.ToArray());
         }
 
+        /// <summary>
+        /// Status word n (1 work state, 2 internal errors, 3 external errors, 4 tamper state, 5 past
+        /// tamper state): the value of the status word object 0.0.96.5.(n-1).255, as bit characters,
+        /// most significant first ("00000101"); null when the read fails.
+        /// </summary>
+        public string GetStatusWord(int type)
+        {
+            bool rlt = false;
+            Melsazo.DLMS.ClassData engine = _dlms._classDLMS.ClassData;
+            SingleRegisterData data = Read("00006005" + (type - 1).ToString("X2") + "FF", "1", 2, ref rlt);
+            if (data == null)
+                return null;
+            object value = engine.Value;
+            if (value is string)
+                return ((string)value).Trim();
+            string bits = Convert.ToString(Convert.ToInt64(value), 2);
+            return bits.PadLeft((bits.Length + 7) / 8 * 8, '0');
+        }
+
         public string GetOBISDescription(string obis, string classid)
         {
             return DB.GetOBISDescription(obis, classid);

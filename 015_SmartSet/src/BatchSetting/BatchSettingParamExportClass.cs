@@ -34,9 +34,8 @@ namespace SmartSet.BatchSetting
                 {
                     return;
                 }
-                // Takes the folder part of the path, up to the last backslash. A path with no
-                // backslash makes Substring throw; the catch below then drops the line.
-                string FileFolder = path_ResultExport.Substring(0, path_ResultExport.LastIndexOf("\\"));
+                // Takes the folder part of the path.
+                string FileFolder = Path.GetDirectoryName(path_ResultExport);
                 if (!Directory.Exists(FileFolder))
                 {
                     Directory.CreateDirectory(FileFolder);

@@ -235,7 +235,7 @@ namespace SmartSet.Forms.Read
                 return false;
 
             //检查要要导出数据的文件夹是否存在，如果不存在则直接创建一个。
-            string directoryName = dialog.FileName.Substring(0, dialog.FileName.LastIndexOf("\\"));
+            string directoryName = Path.GetDirectoryName(dialog.FileName);
             if (!Directory.Exists(directoryName))
                 Directory.CreateDirectory(directoryName);
             Cursor.Current = Cursors.WaitCursor;
@@ -298,7 +298,7 @@ namespace SmartSet.Forms.Read
                 return false;
 
             //检查要要导出数据的文件夹是否存在，如果不存在则直接创建一个。
-            string directoryName = filename.Substring(0, filename.LastIndexOf("\\"));
+            string directoryName = Path.GetDirectoryName(filename);
             if (!Directory.Exists(directoryName))
                 Directory.CreateDirectory(directoryName);
 

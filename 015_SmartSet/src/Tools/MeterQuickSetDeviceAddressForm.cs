@@ -124,7 +124,7 @@ namespace SmartSet.Tools
 
             device.ipAddr = "";
             device.port = "";
-            device.remoteConnType = EnumRemoteConnType.rct_Home;
+            device.remoteConnType = (byte)EN_RemoteConnType.Hdlc_Server;
             device.connected = ConnectResult.ConnectFailed;
 
             return device;

@@ -19,6 +19,11 @@ namespace SmartSet.Forms.Dcu
     public class DcuIPv4Form : IPv4SetupForm
     {
         private System.ComponentModel.IContainer components = null;
+        // IPv4SetupForm now lays its items out in its own body panel; the tab and group of its
+        // former layout that this form trims are kept here on their own.
+        private TabControl tabControl2 = new TabControl();
+        private TabPage tab_General = new TabPage();
+        private GroupBox gb_General = new GroupBox();
 
         public DcuIPv4Form():base()
         {

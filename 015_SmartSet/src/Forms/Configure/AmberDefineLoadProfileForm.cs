@@ -1190,9 +1190,9 @@ namespace SmartSet.Forms.Configure
             {
                 foreach (RightInfo info in loadProfile.lstRight)
                 {
-                    // Only table-type rights are used. The id is the attribute number of the
+                    // Only attribute rights are used. The id is the attribute number of the
                     // profile, 3 to 8.
-                    if (info.Type == TypeOfObject.Table)
+                    if (info.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (info.Id)
                         {

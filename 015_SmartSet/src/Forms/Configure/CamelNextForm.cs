@@ -497,7 +497,7 @@ public partial class CamelNextForm : ContainForm
                             return;
                     }
                     {
-                        SmartSet.Forms.LayOutForm f = ((SmartSet.Forms.LayOutForm)(tb[9].Controls[0]));
+                        SmartSet.Forms.Configure.LayOutForm f = ((SmartSet.Forms.Configure.LayOutForm)(tb[9].Controls[0]));
                         // A null sender and null event arguments are passed, so this handler must
                         // not rely on either.
                         f.btn_Set_Click(null, null);

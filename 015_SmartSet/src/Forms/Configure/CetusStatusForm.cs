@@ -163,7 +163,7 @@ namespace SmartSet.Forms.Configure
             {
                 if (this.cb_LedSource.SelectedItem != null)
                 {
-                    CT.certification_LED_source = Convert.ToUInt32(((ComboBoxItem)this.cb_LedSource.SelectedItem).value);
+                    CT.certification_LED_source = Convert.ToUInt16(((ComboBoxItem)this.cb_LedSource.SelectedItem).value);
                 }
                 else
                 {

@@ -1146,7 +1146,7 @@ namespace SmartSet.Forms.Configure
 			{
 				foreach (RightInfo info in this.loadProfile.lstRight)
 				{
-					if (info.Type == EN_RIType.RI_SetDefConfig)
+					if (info.Type == en_AttrMethod.en_Attribute)
 					{
 						switch (info.Id)
 						{

@@ -1112,7 +1112,7 @@ namespace SmartSet.Forms.Configure
         {
             if (dlmsOper != null)
             {
-                return dlmsOper.GetClassDLMS._classDLMS.Unregister(null);
+                return dlmsOper.GetClassDLMS._classDLMS.Unregister((byte[])null);
             }
             return false;
         }

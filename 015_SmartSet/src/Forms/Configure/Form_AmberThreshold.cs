@@ -1233,7 +1233,7 @@ namespace SmartSet.Forms.Configure
 
                     foreach (RightInfo rightInfo in limiterClass.lstRight)
                     {
-                        if (rightInfo.Type == EN_RightType.RT_comm)
+                        if (rightInfo.Type == en_AttrMethod.en_Attribute)
                         {
                             en_CommPara tpPara = (en_CommPara)rightInfo.Id;
 

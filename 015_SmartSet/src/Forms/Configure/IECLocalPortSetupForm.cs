@@ -830,10 +830,10 @@ namespace SmartSet.Forms.Configure
 
                 foreach (RightInfo myRight in iecLocalPortSetupClass.lstRight)
                 {
-                    // Only record-type rights are examined. Ids 2 to 9 map, in order, to default
+                    // Only attribute rights are examined. Ids 2 to 9 map, in order, to default
                     // mode, default baud, proposed baud, response time, device address, P1, P2 and
                     // W5. Any other id or type is ignored.
-                    if (myRight.Type == EN_RightType.RT_Record)
+                    if (myRight.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (myRight.Id)
                         {

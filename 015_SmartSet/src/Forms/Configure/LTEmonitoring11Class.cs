@@ -6,10 +6,9 @@ namespace SmartSet.Forms.Configure
     public class LTEmonitoring11Class : BaseClass
     {
         /// <summary>
-        /// Stays null until a successful Read, and Set sends whatever value is held here, including
-        /// null.
+        /// Holds zeros until a successful Read, and Set sends whatever value is held here.
         /// </summary>
-        public LTE_qos_type11 lte_quality_of_service = null;
+        public LTE_qos_type11 lte_quality_of_service;
 
         private MeterClass meterClass;
 

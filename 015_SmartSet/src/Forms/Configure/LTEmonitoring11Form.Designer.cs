@@ -256,7 +256,7 @@ namespace SmartSet.Forms.Configure
 				bool canSet = false;
 				foreach (RightInfo r in lTEmonitoring11Class.lstRight)
 				{
-					if (r.Type == EN_RightType.ComponentRight)
+					if (r.Type == en_AttrMethod.en_Attribute)
 					{
 						switch (r.Id)
 						{

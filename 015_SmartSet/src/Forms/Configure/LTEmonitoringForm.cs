@@ -231,11 +231,11 @@ namespace SmartSet.Forms.Configure
 
                 foreach (RightInfo item in lTEmonitoringClass.lstRight)
                 {
-                    if (item.Type == EN_DATASET.DS_Config)
+                    if (item.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (item.Id)
                         {
-                            // Only entries of type DS_Config with Id 2 affect these buttons; all
+                            // Only attribute rights with Id 2 affect these buttons; all
                             // other entries are ignored.
                             case 2:
                                 {

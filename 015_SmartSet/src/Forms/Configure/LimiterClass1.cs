@@ -20,7 +20,7 @@ namespace SmartSet.Forms.Configure
     public class LimiterClass1 : BaseClass
     {
         private MeterClass meterClass;
-        private ValueObject monitoredValue = null;
+        private ValueObject monitoredValue;
         private float thresholdActive = 0;
         private float thresholdNormal = 0;
         private uint thresholdEmergency = 0;

@@ -36,8 +36,9 @@ namespace SmartSet.Forms.Dcu
             grid.Columns.Add("Result", "Result");
             grid.Columns[0].ReadOnly = grid.Columns[2].ReadOnly = true;
             grid.Columns[1].ReadOnly = !settable;
+            // A COSEM item shows as its label and logical name, a named entry as its name.
             foreach (string item in items)
-                grid.Rows.Add(item, "", "");
+                grid.Rows.Add(item.Contains(" ") ? item.Substring(item.IndexOf(' ') + 1) + " (" + item.Split(':')[1] + ")" : item, "", "");
             tabPage1.Controls.Add(grid);
             btn_Set.Visible = settable;
             btn_read.Click += btn_read_Click;

@@ -899,9 +899,8 @@ namespace SmartSet.Forms.Opal
             {
                 if (device.DeviceType == EN_DeviceType.dt_Meter)
                 {
-                    // The class name has 40 while the menu method names have 27. Go by the class
-                    // shown here when changing it.
-                    SmartSet.Tools.MeterTransferManyForm40_Cetus02Custom form = new SmartSet.Tools.MeterTransferManyForm40_Cetus02Custom(dlmsOper, device);
+                    // The menu names this transfer window 27 and 40; its class is the 3309 one.
+                    SmartSet.Tools.MeterTransferManyForm3309_Cetus02Custom form = new SmartSet.Tools.MeterTransferManyForm3309_Cetus02Custom(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
                     aau = new CommunicationLog(form.OnSendData);
@@ -1806,7 +1805,7 @@ namespace SmartSet.Forms.Opal
         }
         private void tsbtn_Beryl06KeyImportForm_Click(object sender, EventArgs e)
         {
-            SmartSet.Tools.Beryl06KeyImportForm form = new SmartSet.Tools.Beryl06KeyImportForm();
+            SmartSet.Tools.Beryl06KeyImportExportForm form = new SmartSet.Tools.Beryl06KeyImportExportForm();
             form.ShowDialog();
         }
 

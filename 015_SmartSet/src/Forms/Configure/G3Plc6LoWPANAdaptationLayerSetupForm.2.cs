@@ -862,7 +862,7 @@ namespace SmartSet.Forms.Configure
         {
             if (item != null && item.Tag != null)
             {
-                PrefixTableEntry tmpInfo = item.Tag as PrefixTableEntry;
+                PrefixTableEntry tmpInfo = (PrefixTableEntry)item.Tag;
                 // SubItems is cleared first so that refilling a row does not append a second set
                 // of columns.
                 item.SubItems.Clear();
@@ -956,7 +956,7 @@ namespace SmartSet.Forms.Configure
         {
             if (item != null && item.Tag != null)
             {
-                RoutingConfiguration tmpInfo = item.Tag as RoutingConfiguration;
+                RoutingConfiguration tmpInfo = (RoutingConfiguration)item.Tag;
                 item.SubItems.Clear();
                 item.Text = tmpInfo.AdpNetTraversalTime.ToString();
                 // Columns are added in a fixed order that must match the column order of
@@ -1037,7 +1037,7 @@ namespace SmartSet.Forms.Configure
         {
             if (item != null && item.Tag != null)
             {
-                RoutingTableItem tmpInfo = item.Tag as RoutingTableItem;
+                RoutingTableItem tmpInfo = (RoutingTableItem)item.Tag;
                 item.SubItems.Clear();
                 // Destination, next hop, cost, hop count, weak link count and valid time must stay
                 // in the column order of lv_AdpRoutingTable.
@@ -1109,7 +1109,7 @@ namespace SmartSet.Forms.Configure
         {
             if (item != null && item.Tag != null)
             {
-                ContextInformationTableItem tmpInfo = item.Tag as ContextInformationTableItem;
+                ContextInformationTableItem tmpInfo = (ContextInformationTableItem)item.Tag;
                 item.SubItems.Clear();
                 item.Text = tmpInfo.Context;
                 // Context and Cid are added as they are, with no ToString, so they must already be

@@ -542,8 +542,8 @@ namespace SmartSet.Forms.Configure
                     // to bytes, and those bytes are read as UTF-32 before parsing, so a file
                     // written by the XML export path in this form will not load here without that
                     // encoding step.
-                    ResultXml.LoadXml(System.Text.Encoding.UTF32.GetString(Convert.FromBase64String(File.ReadAllText(openfiledialog.FileName))));
-                    foreach (XmlElement item in ResultXml.ChildNodes)
+                    SmartSet.Common.Forms.BasicForm.ResultXml.LoadXml(System.Text.Encoding.UTF32.GetString(Convert.FromBase64String(File.ReadAllText(openfiledialog.FileName))));
+                    foreach (XmlElement item in SmartSet.Common.Forms.BasicForm.ResultXml.ChildNodes)
                     {
                         if (item.Name == "FunctionList")
                         {

@@ -1,5 +1,6 @@
 using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure.Beryl06;
+using SmartSet.Forms.ClassTemplate;
 using BLL;
 
 namespace SmartSet.Forms.Factory

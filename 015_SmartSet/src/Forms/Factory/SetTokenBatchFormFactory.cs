@@ -9,7 +9,7 @@ namespace SmartSet.Forms.Factory
 		{
 			// This form takes the operator first and the data second, unlike SetTokenFormFactory;
 			// the cast requires a SetTokenBatchClass.
-			return new Configure.SetTokenBatchForm(dlmsoper, (Configure.SetTokenBatchClass)baseclass);
+			return new Configure.SetTokenBatchForm(dlmsoper, (ClassTemplate.SetTokenBatchClass)baseclass);
 		}
 	}
 }

@@ -230,8 +230,21 @@ namespace SmartSet.Forms.Read
                 {
                     if (channel.series == null)
                         continue;
-                    List<CapturePoint> points = profileLists[channel.index];
-                    item.SubItems.Add(k < points.Count ? ParseScalueValue(points[k].Value, channel.capobj) : string.Empty);
+                    List<CapturePoint> points = channel.index < profileLists.Count ? profileLists[channel.index] : new List<CapturePoint>();
+                    string text = string.Empty;
+                    if (k < points.Count)
+                    {
+                        try
+                        {
+                            text = ParseScalueValue(points[k].Value, channel.capobj);
+                        }
+                        catch (Exception)
+                        {
+                            // A value the family's scaling cannot parse is listed as read.
+                            text = points[k].Value;
+                        }
+                    }
+                    item.SubItems.Add(text);
                 }
                 lv_detail.Items.Add(item);
             }

@@ -55,5 +55,15 @@ namespace SmartSet.Forms.Configure
         protected virtual void EnableCompontent_Beryl06()
         {
         }
+
+        /// <summary>
+        /// Hides the key page's exit button, for a window that embeds the page in one of its tabs
+        /// (closing it would leave the tab empty).
+        /// </summary>
+        public void HideExitButton()
+        {
+            foreach (Control c in Controls.Find("btn_exit", true))
+                c.Visible = false;
+        }
     }
 }

@@ -211,7 +211,10 @@ namespace SmartSet
         public static bool IsShowDcuBillingDirect;
         public static bool IsLoadDcuConfigByXML;
         public static bool IsVisiableDcuConfigByXML;
-        public static string DcuCommTypeDesc_7;
+        /// <summary>
+        /// The name of DCU communication type 7, as the archive form's designer names it.
+        /// </summary>
+        public static string DcuCommTypeDesc_7 = "RF_OAK3";
         public static string DcuLoadProfile;
         public static string DcuDailyBillingActiveEnergy_Active;
         public static string DcuDailyBillingActiveEnergy_ImportActive;

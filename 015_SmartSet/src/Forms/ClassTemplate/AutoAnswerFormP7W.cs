@@ -15,7 +15,7 @@ namespace SmartSet.Forms.ClassTemplate
     /// This class is a basic AutoAnswerForm in generation 7.
     /// It shows a limited set of AutoAnswer features.
     /// </summary>
-    public class AutoAnswerFormP7W : AutoAnswerForm
+    public partial class AutoAnswerFormP7W : AutoAnswerForm
     {
         private System.ComponentModel.IContainer components;
 
@@ -24,6 +24,7 @@ namespace SmartSet.Forms.ClassTemplate
         /// </summary>
         public AutoAnswerFormP7W()
         {
+            CreateAllowedCallersControls();
             InitializeComponent();
         }
 
@@ -33,6 +34,8 @@ namespace SmartSet.Forms.ClassTemplate
         public AutoAnswerFormP7W(AutoAnswerClass autoanswerclass, DLMSOperator dlmsoper)
             : base(autoanswerclass, dlmsoper)
         {
+            autoAnswerClass = autoanswerclass;
+            CreateAllowedCallersControls();
             // Must follow the base constructor so the base layout is overridden, not replaced.
             InitializeComponent();
         }

@@ -9,7 +9,7 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The single action schedule editor of the M-Bus and switch schedules; a model hooks how the script and execution times are shown and filled.
+    /// The single action schedule editor of the M-Bus and switch schedules: the schedule editor of AmberSwitchSingleActionForm.
     /// </summary>
     public class MBusSingleActionForm : AmberSwitchSingleActionForm
     {
@@ -19,22 +19,6 @@ namespace SmartSet.Forms.Configure
 
         public MBusSingleActionForm(DLMSOperator dlmsoper, SingleActionSchedule singleaction)
             : base(dlmsoper, singleaction)
-        {
-        }
-
-        protected virtual void AddExecuteTime()
-        {
-        }
-
-        protected virtual void FillInterfaceScriptType(ScriptType scriptType)
-        {
-        }
-
-        protected virtual void FillScriptType()
-        {
-        }
-
-        protected virtual void FillListItem(ListViewItem item)
         {
         }
     }

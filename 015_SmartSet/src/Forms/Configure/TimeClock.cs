@@ -28,12 +28,26 @@ namespace SmartSet.Forms.Configure
         public byte? SyncLimit;
         public byte StatusCode;
         public string SyncLimitObis = "010000090BFF";
-        // When set, a date-time write sends these deviation and clock-status values instead of
-        // the ones in the value written.
+        // When set, a write of the date-time (attribute 2) or daylight begin/end (5, 6) sends
+        // these deviation, clock-status and hundredths values instead of the ones in the value,
+        // and the weekday worked out from the date.
         public bool Attr2_IsFixSetDeviation;
         public bool Attr2_IsFixSetStatus;
         public string Attr2_FixSetDeviationVal = "8000";
         public string Attr2_FixSetStatusVal = "FF";
+        public bool Attr2_IsFixSetWeek;
+        public bool Attr5_IsFixSetDeviation;
+        public bool Attr5_IsFixSetStatus;
+        public string Attr5_FixSetDeviationVal = "8000";
+        public string Attr5_FixSetStatusVal = "FF";
+        public bool Attr5_IsFixSetWeek;
+        public string Attr5_FixSetHundredsecondsVal;
+        public bool Attr6_IsFixSetDeviation;
+        public bool Attr6_IsFixSetStatus;
+        public string Attr6_FixSetDeviationVal = "8000";
+        public string Attr6_FixSetStatusVal = "FF";
+        public bool Attr6_IsFixSetWeek;
+        public string Attr6_FixSetHundredsecondsVal;
 
         public TimeClock()
         {
@@ -146,14 +160,33 @@ namespace SmartSet.Forms.Configure
         {
             if (dlmsOper == null) return false;
             BLL.ClassClock clock = Clock(dlmsOper, 2);
-            if (Attr2_IsFixSetDeviation && !string.IsNullOrEmpty(Attr2_FixSetDeviationVal))
-                dt.Deviation = Attr2_FixSetDeviationVal;
-            if (Attr2_IsFixSetStatus && !string.IsNullOrEmpty(Attr2_FixSetStatusVal))
-                dt.ClockStatus = Attr2_FixSetStatusVal;
+            FixDateTime(ref dt, Attr2_IsFixSetDeviation, Attr2_FixSetDeviationVal, Attr2_IsFixSetStatus, Attr2_FixSetStatusVal, Attr2_IsFixSetWeek, null);
             clock.RealTimeClock = dt;
             if (!clock.Set()) return false;
             meterdatetime = dt;
             return true;
+        }
+
+        private static void FixDateTime(ref CustomDateTime value, bool isFixDeviation, string deviation, bool isFixStatus, string status, bool isFixWeek, string hundredths)
+        {
+            if (isFixDeviation && !string.IsNullOrEmpty(deviation))
+                value.Deviation = deviation;
+            if (isFixStatus && !string.IsNullOrEmpty(status))
+                value.ClockStatus = status;
+            if (!string.IsNullOrEmpty(hundredths))
+                value.Hundredseconds = hundredths;
+            if (isFixWeek)
+            {
+                if (value.Year == "FFFF" || value.Month == "FF" || value.Dayofmonth == "FF")
+                {
+                    value.Dayofweek = "FF";
+                }
+                else
+                {
+                    DateTime date = new DateTime(Convert.ToInt32(value.Year), Convert.ToInt32(value.Month), Convert.ToInt32(value.Dayofmonth));
+                    value.Dayofweek = ((byte)Global.GetDayOfWeekByDlms(date.DayOfWeek)).ToString("X2");
+                }
+            }
         }
 
         public bool SetTimeZone(DLMSOperator dlmsOper)
@@ -168,7 +201,9 @@ namespace SmartSet.Forms.Configure
         {
             if (dlmsOper == null) return false;
             BLL.ClassClock clock = Clock(dlmsOper, 5);
-            clock.DaylightBegin = daylightbegin;
+            CustomDateTime begin = daylightbegin;
+            FixDateTime(ref begin, Attr5_IsFixSetDeviation, Attr5_FixSetDeviationVal, Attr5_IsFixSetStatus, Attr5_FixSetStatusVal, Attr5_IsFixSetWeek, Attr5_FixSetHundredsecondsVal);
+            clock.DaylightBegin = begin;
             return clock.Set();
         }
 
@@ -176,7 +211,9 @@ namespace SmartSet.Forms.Configure
         {
             if (dlmsOper == null) return false;
             BLL.ClassClock clock = Clock(dlmsOper, 6);
-            clock.DaylightEnd = daylightend;
+            CustomDateTime end = daylightend;
+            FixDateTime(ref end, Attr6_IsFixSetDeviation, Attr6_FixSetDeviationVal, Attr6_IsFixSetStatus, Attr6_FixSetStatusVal, Attr6_IsFixSetWeek, Attr6_FixSetHundredsecondsVal);
+            clock.DaylightEnd = end;
             return clock.Set();
         }
 

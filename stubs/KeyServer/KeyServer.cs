@@ -1,6 +1,6 @@
 // Stands in for the HES key server that the meter-key forms call over REST: it answers their key
-// requests from a small key table, each key wrapped (RFC 3394) with the transport key of the label
-// asked for.
+// requests from a small key table, each key wrapped (RFC 3394) with a transport key of the table
+// (the label asked for, or for a crypto set the first) and crypto-set keys signed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,13 +9,18 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using Newtonsoft.Json.Linq;
+using Org.BouncyCastle.Asn1.X9;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Crypto.Signers;
+using Org.BouncyCastle.Math;
 
 namespace KeyServer
 {
     /// <summary>
-    /// The key table: the user the server accepts, the transport keys by label and the meter keys
-    /// by device, role and key type. File lines: "user=name;password", "transport=label;kek hex",
-    /// "key=device;role;key type;key hex"; "#" starts a comment.
+    /// The key table: the user the server accepts, the transport keys by label, the meter keys by
+    /// device, role and key type, and the P-256 key that signs the keys of a crypto-set reply.
+    /// File lines: "user=name;password", "transport=label;kek hex", "key=device;role;key type;key
+    /// hex", "signkey=private key hex"; "#" starts a comment.
     /// </summary>
     public class KeyTable
     {
@@ -23,6 +28,7 @@ namespace KeyServer
         public string Password = "";
         public readonly Dictionary<string, byte[]> Transport = new Dictionary<string, byte[]>();
         public readonly Dictionary<string, byte[]> Keys = new Dictionary<string, byte[]>();
+        public byte[] SigningKey;
 
         public static KeyTable Load(string path)
         {
@@ -39,6 +45,7 @@ namespace KeyServer
                     case "user": t.User = f[0]; t.Password = f[1]; break;
                     case "transport": t.Transport[f[0]] = Hex(f[1]); break;
                     case "key": t.Keys[Id(f[0], f[1], f[2])] = Hex(f[3]); break;
+                    case "signkey": t.SigningKey = Hex(f[0]); break;
                 }
             }
             return t;
@@ -116,6 +123,69 @@ namespace KeyServer
         }
 
         /// <summary>
+        /// A crypto-set request (GET .../{device}/{cryptoSet}): every key of the device for that
+        /// role, wrapped with the first transport key of the table and signed (ECDSA P-256 with
+        /// SHA-256, DER) over the wrapped bytes with the signing key. Null when the device has none.
+        /// </summary>
+        public JObject AnswerCryptoSet(string path)
+        {
+            string[] parts = path.Trim('/').Split('/');
+            if (parts.Length < 2 || table.Transport.Count == 0 || table.SigningKey == null)
+                return null;
+            string device = Uri.UnescapeDataString(parts[parts.Length - 2]), role = Uri.UnescapeDataString(parts[parts.Length - 1]);
+            string label = table.Transport.Keys.First();
+            JArray keys = new JArray();
+            foreach (KeyValuePair<string, byte[]> kv in table.Keys.Where(k => k.Key.StartsWith(device + ";" + role + ";")))
+            {
+                byte[] wrapped = new RFC3394.KeyWrapAlgorithm(table.Transport[label]).WrapKey(kv.Value);
+                keys.Add(new JObject(new JProperty("id", Guid.NewGuid().ToString()), new JProperty("type", kv.Key.Split(';')[2]),
+                    new JProperty("key", Convert.ToBase64String(wrapped)), new JProperty("signature", Convert.ToBase64String(Sign(wrapped))),
+                    new JProperty("version", 1), new JProperty("status", "ACTIVE")));
+            }
+            if (keys.Count == 0)
+                return null;
+            return new JObject(new JProperty("cryptoSet", new JObject(new JProperty("id", Guid.NewGuid().ToString()), new JProperty("label", role), new JProperty("keys", keys))),
+                new JProperty("keyEncryptionKeyLabel", label), new JProperty("signingCertificate", ""));
+        }
+
+        /// <summary>
+        /// The public key of the signing key as "04" + X + Y in hex.
+        /// </summary>
+        public string PublicKeyHex()
+        {
+            X9ECParameters curve = ECNamedCurveTable.GetByName("P-256");
+            return table.SigningKey == null ? "" : BitConverter.ToString(curve.G.Multiply(new BigInteger(1, table.SigningKey)).Normalize().GetEncoded(false)).Replace("-", "");
+        }
+
+        /// <summary>
+        /// DER signature whose r and s each take 32 bytes (33 with a leading zero), as readers of
+        /// fixed-size halves expect; a shorter one is made again.
+        /// </summary>
+        private byte[] Sign(byte[] content)
+        {
+            X9ECParameters curve = ECNamedCurveTable.GetByName("P-256");
+            ECDsaSigner signer = new ECDsaSigner();
+            signer.Init(true, new ECPrivateKeyParameters(new BigInteger(1, table.SigningKey), new ECDomainParameters(curve.Curve, curve.G, curve.N, curve.H)));
+            byte[] hash;
+            using (SHA256 sha = SHA256.Create())
+                hash = sha.ComputeHash(content);
+            while (true)
+            {
+                BigInteger[] rs = signer.GenerateSignature(hash);
+                byte[] r = rs[0].ToByteArray(), sv = rs[1].ToByteArray();
+                if (r.Length < 32 || sv.Length < 32)
+                    continue;
+                List<byte> der = new List<byte> { 0x02, (byte)r.Length };
+                der.AddRange(r);
+                der.Add(0x02);
+                der.Add((byte)sv.Length);
+                der.AddRange(sv);
+                der.InsertRange(0, new byte[] { 0x30, (byte)der.Count });
+                return der.ToArray();
+            }
+        }
+
+        /// <summary>
         /// The key wrapped with the label's transport key; null when either is not in the table.
         /// </summary>
         private byte[] Wrap(string device, string role, string keyType, string label, out byte[] key)
@@ -142,6 +212,8 @@ namespace KeyServer
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             Console.WriteLine("Key server on http://127.0.0.1:" + port + "/ with " + path);
+            // The crypto-set key form takes this as its certificate: "Test_" and the key.
+            Console.WriteLine("Signing public key: Test_" + service.PublicKeyHex());
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
@@ -154,6 +226,12 @@ namespace KeyServer
                     {
                         status = 401;
                         reply = "{\"error\":\"unauthorized\"}";
+                    }
+                    else if (ctx.Request.HttpMethod == "GET")
+                    {
+                        JObject set = service.AnswerCryptoSet(ctx.Request.Url.AbsolutePath);
+                        status = set == null ? 404 : 200;
+                        reply = set == null ? "{\"error\":\"no keys for this device and crypto set\"}" : set.ToString();
                     }
                     else
                     {

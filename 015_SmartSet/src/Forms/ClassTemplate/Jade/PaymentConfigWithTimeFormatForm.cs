@@ -9,7 +9,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
     /// Adds a UTC, Local or Normal choice for how no-disconnect calendar start and end times are
     /// formatted.
     /// </summary>
-    public class PaymentConfigWithTimeFormatForm:PaymentConfigForm
+    public partial class PaymentConfigWithTimeFormatForm:PaymentConfigForm
     {
         private IContainer components;
         private System.Windows.Forms.RadioButton rb_Local;
@@ -17,12 +17,15 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         private System.Windows.Forms.RadioButton rb_Utc;
         public PaymentConfigWithTimeFormatForm()
         {
+            CreateNoDisconnectCalendarControls();
             InitializeComponent();
         }
 
 
         public PaymentConfigWithTimeFormatForm(PaymentConfigClass paymentConfig, BLL.DLMSOperator dlms): base(paymentConfig, dlms)
         {
+            paymentConfigClass = paymentConfig;
+            CreateNoDisconnectCalendarControls();
             InitializeComponent();
         }
 
@@ -70,26 +73,6 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             this.rb_Utc = new System.Windows.Forms.RadioButton();
             this.gb_NoDisconnectCalendar.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // btn_ReadExportEnergy
-            // 
-            this.btn_ReadExportEnergy.Location = new System.Drawing.Point(553, 25);
-            // 
-            // btn_ReadTouBlockCredit
-            // 
-            this.btn_ReadTouBlockCredit.Location = new System.Drawing.Point(553, 25);
-            // 
-            // btn_ReadTouBlockEnergy
-            // 
-            this.btn_ReadTouBlockEnergy.Location = new System.Drawing.Point(553, 25);
-            // 
-            // btn_ReadTouOnlyCredit
-            // 
-            this.btn_ReadTouOnlyCredit.Location = new System.Drawing.Point(553, 154);
-            // 
-            // btn_ReadTouOnlyEnergy
-            // 
-            this.btn_ReadTouOnlyEnergy.Location = new System.Drawing.Point(553, 149);
             // 
             // btn_ReadNoDisconnectCalendar
             // 

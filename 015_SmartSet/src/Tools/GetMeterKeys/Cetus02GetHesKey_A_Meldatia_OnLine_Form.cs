@@ -383,7 +383,7 @@ namespace SmartSet.Tools.GetMeterKeys
         /// </summary>
         /// <param name="signature"></param>
         /// <returns></returns>
-        private byte[] Handlingdifferences(byte[] signature)
+        internal static byte[] Handlingdifferences(byte[] signature)
         {
             // Converts a DER Ecdsa-Sig-Value (SEQUENCE { r INTEGER, s INTEGER }) into the 64-byte
             // r||s form passed to VerifySignature. The outer length is taken to be one byte, so

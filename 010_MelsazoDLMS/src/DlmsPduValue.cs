@@ -360,7 +360,7 @@ namespace Melsazo.DLMS
         /// <summary>
         /// 解析cosem Pdu部分
         /// </summary>
-        private void ParseCosemPduString()
+        internal void ParseCosemPduString()
         {
             if (cosemPduString.Length <= 0)
             {

@@ -15,6 +15,7 @@ namespace SmartSet
         ms_norma_t,
         Meter_IndiaEDMI_V2,
         MeterSubType_Single,
-        ms_Standard
+        ms_Standard,
+        Ziv
     }
 }

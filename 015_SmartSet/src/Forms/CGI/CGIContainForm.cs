@@ -8,6 +8,7 @@ using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;
 
 using SmartSet.Forms.Read;
+using MeterSubType = SmartSet.EN_MeterSubType;
 
 namespace SmartSet.Forms.CGI
 {

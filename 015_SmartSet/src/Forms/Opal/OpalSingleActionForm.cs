@@ -14,19 +14,28 @@ namespace SmartSet.Forms.Opal
         }
 
         /// <summary>
-        /// Writes the execution times (attribute 4) shown on the form, or only stores the request
-        /// in the bin file when IsDoSaveToBinFile is set.
+        /// Writes the execution times listed on the form (attribute 4), or only stores the request
+        /// in the bin file when IsDoSaveToBinFile is set; under CamelNextFormNow a failure is shown
+        /// and recorded in CamelNextFormNowWithError.
         /// </summary>
         public void SetExecTime(bool IsDoSaveToBinFile)
         {
-            foreach (CommonSetPanel panel in afs)
+            System.Collections.Generic.List<Melsazo.DLMS.ExecutionDateTime> times = new System.Collections.Generic.List<Melsazo.DLMS.ExecutionDateTime>();
+            foreach (System.Windows.Forms.ListViewItem item in lv_Time.Items)
+                if (item.Tag != null) times.Add((Melsazo.DLMS.ExecutionDateTime)item.Tag);
+            singleAction.scheduletime = times;
+            if (singleAction.SetScheduleTime(dlmsOper, IsDoSaveToBinFile))
             {
-                if (panel.dataItemClass.Attribute != 4)
-                    continue;
-                if (IsDoSaveToBinFile)
-                    panel.ReturnSetPdu();
-                else
-                    panel.SetOBISValue();
+                ShowStatusText(btn_SetExecTime.Text + " " + Const.S_Succ, en_state.en_normal);
+            }
+            else
+            {
+                ShowStatusText(btn_SetExecTime.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                if (Global.CamelNextFormNow)
+                {
+                    System.Windows.Forms.MessageBox.Show(Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    Global.CamelNextFormNowWithError = true;
+                }
             }
         }
     }

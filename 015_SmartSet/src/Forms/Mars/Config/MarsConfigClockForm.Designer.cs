@@ -77,13 +77,13 @@ namespace SmartSet.Forms.Mars.Config
             // 
             this.ck_daylight.Size = new System.Drawing.Size(162, 16);
             // 
-            // labdaylight_savings_end
+            // label5 (daylight savings end)
             // 
-            this.labdaylight_savings_end.Size = new System.Drawing.Size(29, 12);
+            this.label5.Size = new System.Drawing.Size(29, 12);
             // 
-            // labdaylight_savings_begin
+            // label4 (daylight savings begin)
             // 
-            this.labdaylight_savings_begin.Size = new System.Drawing.Size(41, 12);
+            this.label4.Size = new System.Drawing.Size(41, 12);
             // 
             // ck_deviation
             // 

@@ -139,9 +139,9 @@ namespace SmartSet.Forms.Mars.Read
             // 
             this.lab_SyncLimit.Visible = false;
             // 
-            // lab_timezone
+            // label1 (time zone)
             // 
-            this.lab_timezone.Visible = false;
+            this.label1.Visible = false;
             // 
             // ud_SyncLimit
             // 

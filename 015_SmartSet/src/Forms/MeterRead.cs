@@ -3301,7 +3301,7 @@ namespace SmartSet.Forms
                     this.tariffform = new TariffForm(this.dlmsOper, this.meter.tariff);
                 }
                 // ShowType is set before SetForm so the form is in read mode when it is attached.
-                this.tariffform.ShowType = ShowType;
+                this.tariffform.showType = ShowType;
                 this.SetForm(this.tariffform);
             }
         }

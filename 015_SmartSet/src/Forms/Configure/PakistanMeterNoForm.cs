@@ -15,5 +15,10 @@ namespace SmartSet.Forms.Configure
             : base(dlmsoper, meter)
         {
         }
+
+        public PakistanMeterNoForm(DLMSOperator dlmsoper, MeterClass meter, bool onlyread)
+            : base(dlmsoper, meter, onlyread)
+        {
+        }
     }
 }

@@ -3487,7 +3487,7 @@ namespace SmartSet.Forms.Opal
         {
             if (Global.isSimpleVersion || Global.IsCetus02BEVVersion || Global.IsCetus02ETSVersion)
             {
-                SetComForm form = new SetComForm(dlmsOper);
+                SetComTcpIpForm form = new SetComTcpIpForm(dlmsOper);
                 form.ShowDialog();
             }
             else

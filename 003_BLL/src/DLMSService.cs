@@ -129,6 +129,25 @@ namespace BLL
             return bits.PadLeft((bits.Length + 7) / 8 * 8, '0');
         }
 
+        /// <summary>
+        /// The calendar the meter shows (EN_Calendar's numbers: 0 Gregorian, 1 Persian), the value of
+        /// its calendar configuration object 1.0.96.50.22.255; -1 when the read fails.
+        /// </summary>
+        public int ReadMeterCalenderDisplay()
+        {
+            bool rlt = false;
+            if (Read("0100603216FF", "1", 2, ref rlt) == null)
+                return -1;
+            try
+            {
+                return Convert.ToInt32(_dlms._classDLMS.ClassData.Value);
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
         public string GetOBISDescription(string obis, string classid)
         {
             return DB.GetOBISDescription(obis, classid);

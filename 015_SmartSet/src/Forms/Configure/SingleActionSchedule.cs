@@ -12,7 +12,7 @@ namespace SmartSet.Forms.Configure
     /// request.
     /// </summary>
     [Serializable]
-    public class SingleActionSchedule : BaseClass
+    public partial class SingleActionSchedule : BaseClass
     {
         private MeterClass meterClass;
         public ScriptType ScriptType;

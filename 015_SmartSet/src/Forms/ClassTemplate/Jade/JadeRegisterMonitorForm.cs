@@ -12,7 +12,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
     /// for the monitored value. Access rights from the register monitor decide on load which
     /// sections and buttons are shown.
     /// </summary>
-    public class JadeRegisterMonitorForm:RegisterMonitorForm
+    public partial class JadeRegisterMonitorForm:RegisterMonitorForm
     {
         private IContainer components;
         private System.Windows.Forms.Button btn_DeleteThreshold;
@@ -25,12 +25,14 @@ namespace SmartSet.Forms.ClassTemplate.Jade
 
         public JadeRegisterMonitorForm()
         {
+            CreateRegisterMonitorControls();
             InitializeComponent();
         }
 
         public JadeRegisterMonitorForm(BLL.DLMSOperator dlmsoper, RegisterMonitorClass registermonitorclass)
             : base(dlmsoper, registermonitorclass)
         {
+            CreateRegisterMonitorControls();
             InitializeComponent();
         }
 
@@ -65,14 +67,14 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             if (registerMonitorClass != null)
             {
                 FillThreshold();
-                if (registerMonitorClass.SetThreshold(dlmsOper))
+                if (registerMonitorClass.SetThreshold(dlmsOperator))
                 {
                     ShowStatusText(Const.S_Set + gb_Threshold.Text + " " + Const.S_Succ, en_state.en_normal);
                     return true;
                 }
                 else
                 {
-                    ShowStatusText(Const.S_Set + gb_Threshold.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                    ShowStatusText(Const.S_Set + gb_Threshold.Text + " " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
             }
             return false;
@@ -160,7 +162,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             {
                 foreach (var item in registerMonitorClass.lstRight)
                 {
-                    if (item.Type == TypeAttributeClass.TypeEntity)
+                    if (item.Type == en_AttrMethod.en_Attribute)
                     {
                         // Ids match the register monitor attributes: 2 is thresholds, 3 is the
                         // monitored value, 4 is actions.
@@ -286,13 +288,13 @@ namespace SmartSet.Forms.ClassTemplate.Jade
                     registerMonitorClass.MonitoredValue.ClassId = Convert.ToUInt16(tb_ClassID.Text);
                     registerMonitorClass.MonitoredValue.OBIS = SmartSet.Common.Common.OBISCode2Hex(tb_LogicalName.Text);
                     registerMonitorClass.MonitoredValue.AttributeIndex = Convert.ToSByte(tb_Attr.Text);
-                    if (registerMonitorClass.SetMonitorValue(dlmsOper))
+                    if (registerMonitorClass.SetMonitorValue(dlmsOperator))
                     {
                         ShowStatusText(Const.S_Set + gb_MonVal.Text + " " + Const.S_Succ, en_state.en_normal);
                     }
                     else
                     {
-                        ShowStatusText(Const.S_Set + gb_MonVal.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        ShowStatusText(Const.S_Set + gb_MonVal.Text + " " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     }
                 }
             }

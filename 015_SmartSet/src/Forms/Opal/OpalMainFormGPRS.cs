@@ -2076,7 +2076,7 @@ namespace SmartSet.Forms.Opal
                     // iConnectType 4 is set only while the dialog is open and reset to 0
                     // afterwards. If ShowDialog throws, the reset is skipped and 4 stays in place.
                     dlmsOper.GetClassDLMS.iConnectType = 4;
-                    SmartSet.Tools.MeterSendRecvPduDirectlyForm form = new SmartSet.Tools.MeterSendRecvPduDirectlyForm(dlmsOper, this, device);
+                    SmartSet.Tools.MeterENCSForm form = new SmartSet.Tools.MeterENCSForm(dlmsOper, this, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
                     this.aau = new CommunicationLog(form.OnSendData);
@@ -2149,7 +2149,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (device.DeviceType == EN_DeviceType.dt_Meter)
                 {
-                    SmartSet.Tools.NormaSendRecvPduDirectlyForm form = new SmartSet.Tools.NormaSendRecvPduDirectlyForm(dlmsOper, device);
+                    SmartSet.Tools.NormaPduTestForm form = new SmartSet.Tools.NormaPduTestForm(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
                     this.aau = new CommunicationLog(form.OnSendData);

@@ -1,0 +1,71 @@
+// Meter stand-in: a DLMS/COSEM meter (server) over the TCP wrapper of IEC 62056-47 on 127.0.0.1, for trying SmartSet's meter jobs.
+// Usage: mono MeterStandIn.exe [port (4059)] [settings file (MeterStandIn.ini beside the exe)]
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace MeterStandIn
+{
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            int port = args.Length > 0 ? int.Parse(args[0]) : 4059;
+            string settings = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.ini");
+            var values = File.ReadAllLines(settings).Where(l => l.Contains('=') && !l.TrimStart().StartsWith(";"))
+                .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim(), l => l.Substring(l.IndexOf('=') + 1).Trim());
+            Meter meter = new Meter(values["LlsPassword"]);
+            int maxPdu = int.Parse(values["MaxPduSize"]);
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Console.WriteLine("Meter stand-in listening on 127.0.0.1:" + port);
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                new Thread(() => Serve(client, new Session(meter, maxPdu))) { IsBackground = true }.Start();
+            }
+        }
+
+        /// <summary>Wrapper frames: version 0001, source wPort, destination wPort, length, then the APDU; answers go back with the wPorts swapped.</summary>
+        static void Serve(TcpClient client, Session session)
+        {
+            using (client)
+            using (NetworkStream stream = client.GetStream())
+            {
+                byte[] head = new byte[8];
+                while (Read(stream, head))
+                {
+                    byte[] apdu = new byte[head[6] << 8 | head[7]];
+                    if ((head[0] << 8 | head[1]) != 1 || !Read(stream, apdu)) return;
+                    byte[] answer;
+                    try { answer = session.Handle(apdu); }
+                    catch (Exception e)
+                    {
+                        Console.Error.WriteLine(e);
+                        answer = Session.Exception("02", "03"); // other reason
+                    }
+                    byte[] frame = new byte[8 + answer.Length];
+                    frame[1] = 1;
+                    frame[2] = head[4];
+                    frame[3] = head[5];
+                    frame[4] = head[2];
+                    frame[5] = head[3];
+                    frame[6] = (byte)(answer.Length >> 8);
+                    frame[7] = (byte)answer.Length;
+                    answer.CopyTo(frame, 8);
+                    stream.Write(frame, 0, frame.Length);
+                }
+            }
+        }
+
+        static bool Read(Stream stream, byte[] buffer)
+        {
+            for (int got = 0, n; got < buffer.Length; got += n)
+                if ((n = stream.Read(buffer, got, buffer.Length - got)) <= 0) return false;
+            return true;
+        }
+    }
+}

@@ -47,37 +47,39 @@ namespace SmartSet.Tests
             this.meter = meter;
         }
 
-        ClassDLMS Connect(string mechanism, string password, ConnectResult expected = ConnectResult.ConnectOk)
+        /// <summary>Connects as the program does for a meter on TCP (BLL's DLMSOperator, communication type 2), behind the licence check.</summary>
+        BLL.DLMSOperator Connect(string mechanism, string password, ConnectResult expected = ConnectResult.ConnectOk)
         {
             ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
-            ClassDLMS dlms = new ClassDLMS();
-            dlms.CommunicationParam.GprsParam.ServerIpAddress = "127.0.0.1";
-            dlms.CommunicationParam.GprsParam.ServerIpPort = meter.Port.ToString();
-            dlms.CommunicationParam.GprsParam.SourceAddr = 0x10;
-            dlms.CommunicationParam.GprsParam.DestinedAddr = 0x01;
-            dlms.CommunicationParam.AARQParam.ApplicationContextName = "LN";
-            dlms.CommunicationParam.AARQParam.MechanismName = mechanism;
-            dlms.CommunicationParam.AARQParam.ClientMaxReceivePDUSize = 0xFFFF;
-            dlms.CommunicationParam.AARQParam.ConfirmService = true;
-            dlms.CommunicationParam.SecInfo.UsingLlsKey = password;
-            dlms.SetCommunicationType(2);
-            Assert.Equal(expected, dlms.DeviceConnect());
-            return dlms;
+            BLL.DLMSOperator oper = new BLL.DLMSOperator();
+            CommunicationParameters param = oper.GetClassDLMS._classDLMS.CommunicationParam;
+            param.GprsParam.ServerIpAddress = "127.0.0.1";
+            param.GprsParam.ServerIpPort = meter.Port.ToString();
+            param.GprsParam.SourceAddr = 0x10;
+            param.GprsParam.DestinedAddr = 0x01;
+            param.AARQParam.ApplicationContextName = "LN";
+            param.AARQParam.MechanismName = mechanism;
+            param.AARQParam.ClientMaxReceivePDUSize = 0xFFFF;
+            param.AARQParam.ConfirmService = true;
+            param.SecInfo.UsingLlsKey = password;
+            Assert.Equal(expected, oper.GprsDirectlyConnect());
+            return oper;
         }
 
         [Fact]
         public void ConnectsOverTcp_AndDisconnects()
         {
-            ClassDLMS dlms = Connect("LOW SECURITY", MeterStandInFixture.Password);
-            Assert.True(dlms.DeviceConnected);
-            Assert.True(dlms.DeviceDisconnect(true));
-            Assert.False(dlms.DeviceConnected);
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            Assert.True(oper.GetClassDLMS._classDLMS.DeviceConnected);
+            Assert.True(oper.GprsDirectlyDisconnect());
+            Assert.False(oper.GetClassDLMS._classDLMS.DeviceConnected);
         }
 
         [Fact]
         public void Clock_IsRead_Set_AndReadBackChanged()
         {
-            ClassDLMS dlms = Connect("NO SECURITY", "");
+            BLL.DLMSOperator oper = Connect("NO SECURITY", "");
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
             ClassClock clock = dlms.ClassClock;
             clock.OBISCode = "0000010000FF";
             clock.AttributeID = 2;
@@ -88,13 +90,14 @@ namespace SmartSet.Tests
             clock.RealTime = CustomDateTime.Zero;
             Assert.True(clock.GetRequest(), dlms.ResultMessage);
             Assert.Equal("2031-05-06 07:08", clock.RealTime.GetDateTime(false).ToString("yyyy-MM-dd HH:mm"));
-            dlms.DeviceDisconnect(true);
+            oper.GprsDirectlyDisconnect();
         }
 
         [Fact]
         public void Register_GivesValueScalerAndUnit()
         {
-            ClassDLMS dlms = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
             ClassRegister voltage = dlms.ClassRegister;
             voltage.OBISCode = "0100200700FF";
             voltage.AttributeID = 0; // value and scaler_unit in one request with list
@@ -102,43 +105,65 @@ namespace SmartSet.Tests
             Assert.Equal(230.0, Convert.ToDouble(voltage.Value)); // 2300 with the scaler applied
             Assert.Equal(-1, voltage.ScalerUnit.Scaler);
             Assert.Equal(35, voltage.ScalerUnit.Unit); // V
-            dlms.DeviceDisconnect(true);
+            oper.GprsDirectlyDisconnect();
         }
 
         [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
-            ClassDLMS dlms = Connect("LOW SECURITY", MeterStandInFixture.Password);
-            ClassProfileGeneric profile = dlms.ClassProfileGeneric;
-            profile.OBISCode = "0100630100FF";
-            Assert.True(profile.GetBufferData(new CustomDateTime("2024", "01", "01", "FF", "00", "30", "00"),
-                new CustomDateTime("2024", "01", "01", "FF", "01", "00", "00"), null), dlms.ResultMessage);
-            // Column by column: the capture times 00:30, 00:45 and 01:00, then the energy captured at each
-            Assert.Equal(new[] { "07E8010101001E0000800000", "07E8010101002D0000800000", "07E801010101000000800000" }, profile.Buffer[0]);
-            Assert.Equal(new[] { "100500", "100750", "101000" }, profile.Buffer[1]);
-            dlms.DeviceDisconnect(true);
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
+            BLL.CatchDataPackage data = oper.GetDLMSService.GetCaptureData(new CustomDateTime("2024", "01", "01", "FF", "00", "30", "00"),
+                new CustomDateTime("2024", "01", "01", "FF", "01", "00", "00"), null, "0100630100FF", 2, false);
+            Assert.True(data != null, BLL.ClassDLMS._errMessage);
+            Assert.Equal(new[] { "0000010000FF", "0100010800FF" }, data.DefineCapObjLists.ConvertAll(c => c.OBISCode).ToArray());
+            // The energy captured at 00:30, 00:45 and 01:00
+            Assert.Equal(new[] { "100500", "100750", "101000" }, data.ListOfCapturePoints[1].ConvertAll(p => p.Value).ToArray());
+            oper.GprsDirectlyDisconnect();
         }
 
         [Fact]
         public void ObjectList_IsReadInBlocks()
         {
-            ClassDLMS dlms = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
             ClassAssociationLN association = dlms.ClassAssociationLN;
             association.OBISCode = "0000280000FF";
             association.AttributeID = 2;
+            string received = "";
+            dlms.OnReceivedData = frame => received += frame;
             Assert.True(association.GetRequest(), dlms.ResultMessage);
+            // The list is longer than the meter sends at once (512 bytes): get-response-with-datablock, blocks 1 and 2 (last)
+            Assert.Contains(" C4 02 C1 00 00 00 00 01 00 ", received);
+            Assert.Contains(" C4 02 C1 01 00 00 00 02 00 ", received);
             Assert.Contains(association.ObjectList, o => o.ClassId == 70 && o.LogicalName == "0000600310FF");
             Assert.Contains(association.ObjectList, o => o.ClassId == 7 && o.LogicalName == "0100630100FF");
-            dlms.DeviceDisconnect(true);
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
+        public void DisconnectControl_DisconnectsAndReconnects()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            BLL.ClassDisconnect relay = oper.GetClassDLMS.classDisconnect;
+            relay.OBISCode = "0000600310FF";
+            relay.AttributeID = 3; // control state
+            Assert.True(relay.RemoteDisconnect(0), BLL.ClassDLMS._errMessage);
+            Assert.True(relay.Get());
+            Assert.Equal(0, relay.ControlState); // disconnected
+            Assert.True(relay.RemoteReconnect(), BLL.ClassDLMS._errMessage);
+            Assert.True(relay.Get());
+            Assert.Equal(1, relay.ControlState); // connected
+            oper.GprsDirectlyDisconnect();
         }
 
         [Fact]
         public void WrongLlsPassword_IsRefused()
         {
-            ClassDLMS dlms = Connect("LOW SECURITY", "WRONG999", ConnectResult.DlmsConnectFail);
-            Assert.Equal("Association rejected", dlms.ResultMessage);
-            Assert.False(dlms.DeviceConnected);
-            dlms.DeviceDisconnect(false);
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", "WRONG999", ConnectResult.DlmsConnectFail);
+            Assert.Equal("Association rejected", BLL.ClassDLMS._errMessage);
+            Assert.False(oper.GetClassDLMS._classDLMS.DeviceConnected);
+            oper.GprsDirectlyDisconnect();
         }
     }
 }

@@ -1,5 +1,5 @@
-// Meter stand-in: a DLMS/COSEM meter (server) over the TCP wrapper of IEC 62056-47 on 127.0.0.1, for trying SmartSet's meter jobs.
-// Usage: mono MeterStandIn.exe [port (4059)] [settings file (MeterStandIn.ini beside the exe)]
+// Meter stand-in: a DLMS/COSEM meter (server) over the TCP wrapper of IEC 62056-47 on 127.0.0.1, or over HDLC on a pty, for SmartSet's meter jobs.
+// Usage: mono MeterStandIn.exe [port (4059) | --hdlc] [settings file (MeterStandIn.ini beside the exe)]
 using System;
 using System.IO;
 using System.Linq;
@@ -13,15 +13,23 @@ namespace MeterStandIn
     {
         static int Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 4059;
+            bool hdlc = args.Length > 0 && args[0] == "--hdlc";
+            int port = args.Length > 0 && !hdlc ? int.Parse(args[0]) : 4059;
             string settings = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.ini");
             var values = File.ReadAllLines(settings).Where(l => l.Contains('=') && !l.TrimStart().StartsWith(";"))
                 .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim(), l => l.Substring(l.IndexOf('=') + 1).Trim());
             Meter meter = new Meter(values["LlsPassword"]);
             int maxPdu = int.Parse(values["MaxPduSize"]);
+            if (hdlc)
+            {
+                HdlcLink link = new HdlcLink(() => new Session(meter, maxPdu));
+                Console.WriteLine("Meter stand-in (DLMS/COSEM over HDLC) on " + link.SlavePath);
+                link.Serve();
+                return 0;
+            }
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
-            Console.WriteLine("Meter stand-in listening on 127.0.0.1:" + port);
+            Console.WriteLine("Meter stand-in (DLMS/COSEM over the TCP wrapper) listening on 127.0.0.1:" + port);
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
@@ -40,13 +48,7 @@ namespace MeterStandIn
                 {
                     byte[] apdu = new byte[head[6] << 8 | head[7]];
                     if ((head[0] << 8 | head[1]) != 1 || !Read(stream, apdu)) return;
-                    byte[] answer;
-                    try { answer = session.Handle(apdu); }
-                    catch (Exception e)
-                    {
-                        Console.Error.WriteLine(e);
-                        answer = Session.Exception("02", "03"); // other reason
-                    }
+                    byte[] answer = session.Reply(apdu);
                     byte[] frame = new byte[8 + answer.Length];
                     frame[1] = 1;
                     frame[2] = head[4];

@@ -30,7 +30,18 @@ namespace MeterStandIn
         static string Val(XmlElement parent, string name) { return ((XmlElement)parent[name]).GetAttribute("Value"); }
         static int Num(XmlElement parent, string name) { return Convert.ToInt32(Val(parent, name), 16); }
 
-        public byte[] Handle(byte[] apdu)
+        /// <summary>The answer to one APDU; a request the stand-in trips over gets an exception-response (other reason).</summary>
+        public byte[] Reply(byte[] apdu)
+        {
+            try { return Handle(apdu); }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e);
+                return Exception("02", "03");
+            }
+        }
+
+        byte[] Handle(byte[] apdu)
         {
             XmlElement req;
             try { req = Codec.ToXml(apdu); }
@@ -109,7 +120,7 @@ namespace MeterStandIn
             return Exception("02", "02");
         }
 
-        public static byte[] Exception(string state, string service)
+        static byte[] Exception(string state, string service)
         {
             return Codec.ToPdu("<ExceptionResponse>" + V("StateError", state) + V("ServiceError", service) + "</ExceptionResponse>");
         }

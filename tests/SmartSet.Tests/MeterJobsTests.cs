@@ -22,12 +22,18 @@ namespace SmartSet.Tests
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            Assert.StartsWith("Meter stand-in (DLMS/COSEM over the TCP wrapper) listening", Start(Port.ToString(), out process));
+        }
+
+        /// <summary>Starts the stand-in with the given first argument and its own settings file; gives its first line.</summary>
+        public static string Start(string mode, out Process process)
+        {
             string dir = Path.GetDirectoryName(typeof(MeterStandInFixture).Assembly.Location);
-            string settings = Path.Combine(Path.GetTempPath(), "meter_stand_in_" + Port + ".ini");
+            string settings = Path.Combine(Path.GetTempPath(), "meter_stand_in_" + Guid.NewGuid().ToString("N") + ".ini");
             File.WriteAllText(settings, "LlsPassword=" + Password + "\nMaxPduSize=512\n");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "MeterStandIn.exe") + "\" " + Port + " \"" + settings + "\"")
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "MeterStandIn.exe") + "\" " + mode + " \"" + settings + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = dir });
-            Assert.StartsWith("Meter stand-in listening", process.StandardOutput.ReadLine());
+            return process.StandardOutput.ReadLine();
         }
 
         public void Dispose()
@@ -38,6 +44,7 @@ namespace SmartSet.Tests
     }
 
     // The meter jobs through Melsazo.DLMS's ClassDLMS (what BLL's DLMSOperator wraps) over the TCP wrapper to the stand-in.
+    [Collection("ClassDLMS.IsCheckedLic")] // the licence flag is static: not side by side with the test of the refusal
     public class MeterJobsTests : IClassFixture<MeterStandInFixture>
     {
         readonly MeterStandInFixture meter;
@@ -155,6 +162,52 @@ namespace SmartSet.Tests
             Assert.True(relay.Get());
             Assert.Equal(1, relay.ControlState); // connected
             oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
+        public void ConnectsOverHdlcOnAPty_WithTheIecOpening_AndReadsTheObjectList()
+        {
+            Process hdlc;
+            string line = MeterStandInFixture.Start("--hdlc", out hdlc);
+            try
+            {
+                Assert.StartsWith("Meter stand-in (DLMS/COSEM over HDLC) on /dev/", line);
+                Environment.SetEnvironmentVariable("SMARTSET_COM8", line.Substring(line.IndexOf("/dev/")));
+                ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+                BLL.DLMSOperator oper = new BLL.DLMSOperator();
+                ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
+                CommunicationParameters param = dlms.CommunicationParam;
+                param.CommPortParam.PortNumber = 8;
+                param.HDLCParam.ClientMACAddress = 0x10;
+                param.HDLCParam.ServerAddressSize = 4;
+                param.HDLCParam.ServerUpperMACAddressValue = 1;
+                param.HDLCParam.ServerLowerMACAddressValue = 17;
+                param.HDLCParam.Baud = 9600;
+                param.HDLCParam.ResponseTimeout = 3000;
+                param.HDLCParam.InterFrameTimeout = 500;
+                param.HDLCParam.InactivityTimeout = 120000;
+                param.HDLCParam.DiscToNDMTimeout = 3000;
+                param.HDLCParam.OpeningUsesIEC = true;
+                param.IECParam.OpeningBaud = 300;
+                param.IECParam.MaxBaud = 9600;
+                param.AARQParam.ApplicationContextName = "LN";
+                param.AARQParam.MechanismName = "LOW SECURITY";
+                param.AARQParam.ClientMaxReceivePDUSize = 0xFFFF;
+                param.AARQParam.ConfirmService = true;
+                param.SecInfo.UsingLlsKey = MeterStandInFixture.Password;
+                dlms.SetCommunicationType(0);
+                Assert.Equal(ConnectResult.ConnectOk, oper.DeviceConnect());
+                dlms.ClassAssociationLN.OBISCode = "0000280000FF"; // the object list: segmented I-frames as well as blocks
+                dlms.ClassAssociationLN.AttributeID = 2;
+                Assert.True(dlms.ClassAssociationLN.GetRequest(), dlms.ResultMessage);
+                Assert.Equal(9, dlms.ClassAssociationLN.ObjectList.Length);
+                Assert.True(oper.DeviceDisconnect());
+            }
+            finally
+            {
+                hdlc.Kill();
+                hdlc.WaitForExit();
+            }
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using OleDbSqlite;
 using System.IO;
 
 namespace DAL
@@ -31,8 +31,9 @@ namespace DAL
             // the connection string.
             string dName = "DB\\SmartSet.mdb;";
             // The existence check uses the name without the semicolon; if the DB file is absent,
-            // the fallback file in the base directory is used instead.
-            if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "DB\\SmartSet.mdb"))
+            // the fallback file in the base directory is used instead. When neither is there (the
+            // first start), the DB file is made from its schema script DB\SmartSet.sql.
+            if (!JetFile.Ensure(AppDomain.CurrentDomain.BaseDirectory + "DB\\SmartSet.mdb", AppDomain.CurrentDomain.BaseDirectory + "FarsiLibrary.mdb"))
                 dName = "FarsiLibrary.mdb;";
             connectString = string.Format(connectString,AppDomain.CurrentDomain.BaseDirectory + dName);
             oleConn = new OleDbConnection(connectString);

@@ -5,19 +5,12 @@ using DAL;
 using Licence;
 using PublicClass;
 using DataExchange_PC;
-using NLog;
 using System.Windows.Forms;
-using Utils.Helper;
-using Dlms;
 using System.Xml.Serialization;
 using SmartSet.Forms;
-using SystemControl;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.TestCom;
-using CS_DEMO;
 using DataExchange_Download;
 using System.Data.SQLite;
-using Dlms.TranseFrame.Meter;
 using EncryDecryLib;
 
 namespace SmartSet
@@ -218,6 +211,11 @@ namespace SmartSet
         public virtual int AddDeviceInDB(SmartSet.Forms.Configure.DeviceClass newdevice)
         {
             return 0;
+        }
+
+        internal virtual List<SmartSet.Forms.Configure.AreaClass> GetAreas()
+        {
+            return null;
         }
 
         internal virtual void UpdateAreaInDB(SmartSet.Forms.Configure.AreaClass areaClass)

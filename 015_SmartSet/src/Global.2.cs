@@ -10,22 +10,17 @@ using System.Security.Cryptography;
 
 using Melsazo.DLMS;
 using SmartSet.Forms;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Common;
 using BLL;
 using Utils;
 
 using iTextSharp.text.pdf;
-using DataExchange.DownloadUpload;
 
 namespace SmartSet
 {
-    public class Global
+    public partial class Global
     {
-        /// <summary>
-        /// 最大假期数量，默认49
-        /// </summary>
-        public const byte MaxHolidayNum = 49;
-
         /// <summary>
         /// 配置文件路径
         /// </summary>

@@ -13,12 +13,9 @@ using BLL;
 using DataExchange_PC;
 using Melsazo;
 using Melsazo.DLMS;
-using Melsazo.Parameter;
-using Melsazo.Primitive;
 using SmartSet;
 using SmartSet.Forms;
-using SmartSet.Forms.Amber;
-using SmartSet.Forms.Amber.ClassLib;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Configure.Amber;
 using SmartSet.Forms.DbAcs;
@@ -1003,13 +1000,13 @@ namespace SmartSet
         /// </summary>
         protected virtual void SetCurItemConn()
         {
-            Global._connected = ConnectResult.Succeed;
+            Global._connected = ConnectResult.ConnectOk;
 
             if (CurrentItem != null)
             {
                 ListObject listObject = (ListObject)CurrentItem.Tag;
                 MeterClass m = listObject.meter;
-                if (m != null) m.connected = ConnectResult.Succeed;
+                if (m != null) m.connected = ConnectResult.ConnectOk;
 
                 CurrentItem.ImageIndex = img_conn;
                 Toolbtnconfig();
@@ -1130,7 +1127,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            bool bconn = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.Succeed;
+            bool bconn = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk;
             Menu_Conn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_disconn));
             Menu_Disconn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_conn));
             tsmi_DelMeter.Enabled = (CurrentItem != null);
@@ -1882,7 +1879,7 @@ namespace SmartSet
                 try
                 {
                     connresult = listObject.meter.connected;
-                    if (connresult != ConnectResult.Succeed)
+                    if (connresult != ConnectResult.ConnectOk)
                     {
                         PopulateMeterKeys(listObject.meter);
                         connresult = Connect(item);
@@ -1929,7 +1926,7 @@ namespace SmartSet
                     if (enterkeyForm.ShowDialog() == DialogResult.OK)
                     {
                         dlmsOper.GetClassDLMS.CurrentUsingKey = enterkeyForm.acskey;
-                        if (Connect(item) == ConnectResult.Succeed)
+                        if (Connect(item) == ConnectResult.ConnectOk)
                         {
                             SaveMeterKeyToDB(listObject.meter, MechName, enterkeyForm.acskey);
                         }
@@ -2034,7 +2031,7 @@ namespace SmartSet
                     m.connect(dlmsOper);
                     connresult = m.connected;
                     Global._connected = connresult;
-                    if (connresult == ConnectResult.Succeed)
+                    if (connresult == ConnectResult.ConnectOk)
                     {
                         SetConnMeter(listObject);
                         RecvSubFormMessage(Const.S_ConnSucc);
@@ -2044,7 +2041,7 @@ namespace SmartSet
                             // The post-connect reads run only for local connections. Amber reads
                             // the calendar first, then every listed type reads the meter type, and
                             // Tallenor also reads its sub-type.
-                            if ((EN_ConnectType)Global.connectType == EN_ConnectType.ct_Local)
+                            if ((EN_ConnectType)Global.connectType == EN_ConnectType.ct_Meter)
                             {
                                 if (Global.metertype == EN_MeterType.Mt_Amber)
                                     listObject.meter.ReadMeterCalendar(dlmsOper);
@@ -2537,10 +2534,10 @@ namespace SmartSet
                 if (listObject.node != null && listObject.meter != null)
                 {
                     MeterClass m = listObject.meter;
-                    if (m != null && m.connected == ConnectResult.Succeed)
+                    if (m != null && m.connected == ConnectResult.ConnectOk)
                     {
                         item.ImageIndex = img_conn;
-                        Global._connected = ConnectResult.Succeed;
+                        Global._connected = ConnectResult.ConnectOk;
                     }
                     else
                     {
@@ -2567,7 +2564,7 @@ namespace SmartSet
         protected virtual void Disonnectmeter(ListObject listObject)
         {
             if (listObject.meter == null) return;
-            if (listObject.meter.connected == ConnectResult.Succeed)
+            if (listObject.meter.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessage(Const.S_Disconn);
                 Cursor = Cursors.WaitCursor;
@@ -2604,7 +2601,7 @@ namespace SmartSet
         protected void Disonnectmeter(MeterClass meter)
         {
             if (meter == null) return;
-            if (meter.connected == ConnectResult.Succeed)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessage("Disconnecting...");
                 try
@@ -2646,7 +2643,7 @@ namespace SmartSet
                 if (item.Tag != null)
                 {
                     MeterClass m = ((ListObject)item.Tag).meter;
-                    if (m != null && m.connected == ConnectResult.Succeed)
+                    if (m != null && m.connected == ConnectResult.ConnectOk)
                     {
                         Disonnectmeter((ListObject)item.Tag);
                     }
@@ -2760,7 +2757,7 @@ namespace SmartSet
 
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.Succeed)
+                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     SmartSet.Common.Forms.DialogForm.Msg(Const.S_ConnFail);
                     return;
@@ -2935,7 +2932,7 @@ namespace SmartSet
                     MeterClass m = listObject.meter;
                     if (m != null && m.serialno == meterno)
                     {
-                        m.connected = ConnectResult.Succeed;
+                        m.connected = ConnectResult.ConnectOk;
                         SetItemImage();
                     }
                 }
@@ -3164,14 +3161,14 @@ namespace SmartSet
                 tsmi_SetDcuKey_ToDCU.Visible = visible;
                 tsmi_SetMeterKey_ToMeter.Visible = visible;
 
-                bool visible1 = Global.connectType == EN_ConnectType.ct_Local &&
+                bool visible1 = Global.connectType == EN_ConnectType.ct_Meter &&
                                    (Global.metertype == EN_MeterType.Mt_Amber
                                    || Global.metertype == EN_MeterType.Mt_DoryHK || Global.metertype == EN_MeterType.Mt_IvoryHK
                                    || (Global.metertype == EN_MeterType.Mt_India && Global.meterSubType == EN_MeterSubType.ms_Ivory));
 
                 toolbtn_readall.Visible = visible1;
                 Menu_readsetting.Visible = visible1;
-                Menu_ReadConfiguration.Visible = Global.connectType == EN_ConnectType.ct_Local && Global.metertype == EN_MeterType.Mt_DiB;
+                Menu_ReadConfiguration.Visible = Global.connectType == EN_ConnectType.ct_Meter && Global.metertype == EN_MeterType.Mt_DiB;
             }
 
 
@@ -3344,7 +3341,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.Succeed)
+                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     SmartSet.Common.Forms.DialogForm.Msg(Const.S_ConnFail);
                     return;
@@ -3402,7 +3399,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.Succeed)
+                if (CurrentItem.ImageIndex != img_hhu && Connectmeter(CurrentItem, "") != ConnectResult.ConnectOk)
                 {
                     SmartSet.Common.Forms.DialogForm.Msg(Const.S_ConnFail);
                     return;

@@ -3,18 +3,16 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
 
-using INVOKE_CTR;
 
 using DAL;
 using BLL;
 
 using DateFormt;
 
-using SmartSet.Mars.Read;
 using SmartSet.Forms;
+using XMLConfig = SmartSet.Forms.XMLConfig;
 using SmartSet.Forms.Mars.Read;
 using SmartSet.Forms.Configure;
-using SmartSet.Forms.Configure.ReadxmlAll;
 
 namespace SmartSet
 {

@@ -3,7 +3,6 @@ using SmartSet.Forms;
 using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.UserControldll;
 using System;
 using System.Data;
 using System.Xml;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.Text;
 using BLL;
 using DAL;
-using Dlms;
 
 namespace SmartSet.BatchSetting
 {
@@ -282,7 +280,7 @@ namespace SmartSet.BatchSetting
             try
             {
                 DataItem data = (DataItem)child.Tag;
-                if (data.showType == EN_ShowType.ST_All || data.showType == EN_ShowType.ST_Write)
+                if (data.showType == EN_ShowType.ST_All || data.showType == EN_ShowType.ST_Set)
                 {
                     // "--" and "/" are treated like an empty value, and nothing is sent to the
                     // meter.

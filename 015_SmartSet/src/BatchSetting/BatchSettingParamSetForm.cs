@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using SmartSet.Common.Forms;
-using SmartSet.Online;
 using Utils;
-using DataExchange.CommandClass;
 using System.Xml;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using BLL;
-using Protocol.Data.Def;
 using System.Resources;
-using Protocol;
 using Melsazo.DLMS;
 
 namespace SmartSet.BatchSetting
@@ -548,7 +544,7 @@ namespace SmartSet.BatchSetting
                 showInformation("Start Setting...", en_state.en_normal, 2);
                 // The connection is opened only when needed. form.Connect runs on its own UI
                 // thread through Invoke, and the worker waits for it before checking the result.
-                if (device.connected != ConnectResult.Successed)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting....", en_state.en_normal, 2);
                     device.onDelegateRecState = new DelegateRecvState(RecvSubFormMessageState);
@@ -565,7 +561,7 @@ namespace SmartSet.BatchSetting
                         form.Connect(device);
                     }
 
-                    if (device.connected == ConnectResult.Successed)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }
@@ -821,7 +817,7 @@ namespace SmartSet.BatchSetting
                     showInformation("Set-With-List Error:list is null.", en_state.en_error, 0);
                     return;
                 }
-                if (device.connected != ConnectResult.Successed)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting....", en_state.en_normal, 2);
                     device.onDelegateRecState = new DelegateRecvState(RecvSubFormMessageState);
@@ -838,7 +834,7 @@ namespace SmartSet.BatchSetting
                         form.Connect(device);
                     }
 
-                    if (device.connected == ConnectResult.Successed)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using DataExchange;
 using Melsazo.DLMS;
 using BLL;
 using Utils;
@@ -494,7 +493,7 @@ namespace SmartSet.Tools
         {
             if (meter == null) return;
 
-            if (meter.connected == Melsazo.DLMS.ConnectResult.connOK)
+            if (meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
 
                 showInformation("Disconnecting...");
@@ -734,7 +733,7 @@ namespace SmartSet.Tools
                     // When the meter is already connected and auto connect/disconnect is off, that
                     // connection is reused without reconnecting. When the option is on, the meter
                     // is disconnected first so each pass opens a fresh link.
-                    if (device.connected == Melsazo.DLMS.ConnectResult.connOK)
+                    if (device.connected == Melsazo.DLMS.ConnectResult.ConnectOk)
                     {
                         if (bAutoConnDisc)
                         {
@@ -751,14 +750,14 @@ namespace SmartSet.Tools
                     DeviceConnect();
 
                     rlt = device.connected;
-                    if (rlt == ConnectResult.connOK)
+                    if (rlt == ConnectResult.ConnectOk)
                     {
-                        showInformation("Connect to Meter " + SmartSet.Common.Const.S_Succ, en_state.en_normal, 1);
+                        showInformation("Connect to Meter " + SmartSet.Const.S_Succ, en_state.en_normal, 1);
                         break;
                     }
                     else
                     {
-                        showInformation("Connect to Meter " + SmartSet.Common.Const.S_Fail, en_state.en_error, 0);
+                        showInformation("Connect to Meter " + SmartSet.Const.S_Fail, en_state.en_error, 0);
                     }
                 }
                 catch (Exception ex)
@@ -841,10 +840,10 @@ namespace SmartSet.Tools
                 rlt = ConnectMeter();
                 if (bStop) break;
 
-                if (rlt == ConnectResult.connOK)
+                if (rlt == ConnectResult.ConnectOk)
                 {
                     Read();
-                    if (device.connected == ConnectResult.connOK && bAutoConnDisc)
+                    if (device.connected == ConnectResult.ConnectOk && bAutoConnDisc)
                     {
                         Disonnectmeter(device);
                     }

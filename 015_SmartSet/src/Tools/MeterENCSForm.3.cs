@@ -226,7 +226,7 @@ namespace SmartSet.Tools
             // currently on screen.
             Save_ModifyParametersToDlms();
 
-            if (dlmsOper.HdlcConnect() == Melsazo.DLMS.ConnectResult.DLMS_SUCCESS)
+            if (dlmsOper.HdlcConnect() == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 // This text doubles as the connection state: HdlcConnectByCheck reads it to decide
                 // whether to connect again.
@@ -360,7 +360,7 @@ namespace SmartSet.Tools
         private void DlmsConnect_SendXMLorPDU()
         {
             //----HDLC-Connect 根据必要性请求一次
-            if (Global.commType == EN_CommType.ct_Hdlc)
+            if (Global.commType == EN_CommType.ct_Comport)
             {
                 HdlcConnectByCheck();
             }
@@ -383,7 +383,7 @@ namespace SmartSet.Tools
             {
                 rtxDlmsRecv.Text = Global.GetFormatPduString(recv);
             }
-             if (result == Melsazo.DLMS.ConnectResult.DLMS_SUCCESS)
+             if (result == Melsazo.DLMS.ConnectResult.ConnectOk)
             {
                 showInformation("Dlms Connect OK", en_state.en_normal, 1, true);
             }
@@ -457,7 +457,7 @@ namespace SmartSet.Tools
         private void Identification_SendXMLorPDU()
         {
             //----HDLC-Connect 根据必要性请求一次
-            if (Global.commType == EN_CommType.ct_Hdlc)
+            if (Global.commType == EN_CommType.ct_Comport)
             {
                 HdlcConnectByCheck();
             }

@@ -9,7 +9,6 @@ using Melsazo.DLMS;
 using Utils;
 using SmartSet.Forms.Configure;
 using SmartSet.Common.Forms;
-using SmartSet.FormsComponents;
 using AuthorizeDBAccess;
 
 namespace SmartSet.Tools
@@ -469,14 +468,14 @@ namespace SmartSet.Tools
 
         private void btnReadParameters_Click(object sender, EventArgs e)
         {
-            Common.Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             setComponentEnable(false);
 
             try
             {
                 // The device connects only when it is not already connected. An earlier session is
                 // reused when Auto Disconnect was off.
-                if (device.connected != ConnectResult.Success)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting...." + "", en_state.en_normal, 2);
 
@@ -485,7 +484,7 @@ namespace SmartSet.Tools
                     device.onDelegateRecState = new DelegateRecvState(this.RecvSubFormMessageState);
 
                     form.Connect(device);
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }
@@ -513,7 +512,7 @@ namespace SmartSet.Tools
             finally
             {
                 setComponentEnable(true);
-                Common.Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
@@ -554,7 +553,7 @@ namespace SmartSet.Tools
             }
 
             // Nothing is sent when the meter is not marked as connected.
-            if (meter.connected == ConnectResult.Success)
+            if (meter.connected == ConnectResult.ConnectOk)
             {
                 showInformation("Disconnecting..." + "", en_state.en_normal, 2);
                 try
@@ -577,7 +576,7 @@ namespace SmartSet.Tools
 
         private void btnSetParameters_Click(object sender, EventArgs e)
         {
-            Common.Forms.Global.Start((Button)sender, this);
+            SmartSet.Global.Start((Button)sender, this);
             setComponentEnable(false);
             try
             {
@@ -589,14 +588,14 @@ namespace SmartSet.Tools
                     return;
                 }
 
-                if (device.connected != ConnectResult.Success)
+                if (device.connected != ConnectResult.ConnectOk)
                 {
                     showInformation("Connecting...." + "", en_state.en_normal, 2);
 
                     device.onDelegateRecState = new DelegateRecvState(this.RecvSubFormMessageState);
 
                     form.Connect(device);
-                    if (device.connected == ConnectResult.Success)
+                    if (device.connected == ConnectResult.ConnectOk)
                     {
                         showInformation("Connect OK", en_state.en_normal, 1);
                     }
@@ -623,7 +622,7 @@ namespace SmartSet.Tools
             finally
             {
                 setComponentEnable(true);
-                Common.Forms.Global.End((Button)sender, this);
+                SmartSet.Global.End((Button)sender, this);
             }
         }
 
@@ -633,7 +632,7 @@ namespace SmartSet.Tools
         /// </summary>
         private void tb_DeviceAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Common.Forms.Global.CheckNumber(sender, e);
+            SmartSet.Global.CheckNumber(sender, e);
         }
 
         private void SetDeviceAddress()

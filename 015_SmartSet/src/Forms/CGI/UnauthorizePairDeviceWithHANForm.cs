@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using BLL;
 using System.Windows.Forms;
-using SmartSet.Forms.ClassTemplate.General;
 using SmartSet.Forms.ClassTemplate.ZigBee;
-using SmartSet.Forms.ClassTemplate.Time;
 using SmartSet.Forms.Configure;
 
 namespace SmartSet.Forms.CGI
@@ -73,7 +71,7 @@ namespace SmartSet.Forms.CGI
                 }
                 else
                 {
-                    ShowStatusText(btn_Set.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, Forms.en_state.en_error);
+                    ShowStatusText(btn_Set.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
                 }
             }
 

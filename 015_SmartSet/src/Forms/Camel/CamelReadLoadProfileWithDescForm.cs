@@ -7,19 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 using AuthorizeDBAccess;
 using BLL;
-using Dlms;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Forms.DbAcs;
 using SmartSet.Forms.Opal;
 using SmartSet.Forms.Read;
-using SmartSet.Forms.Scripts;
-using SmartSet.Forms.Set;
-using SmartSet.Forms.Melsazo;
 using DAL;
 using Utils;
-using SmartSet.Forms.Views;
-using SmartSet.Forms.DLMSCaptureObjects;
 
 namespace SmartSet.Forms.Camel
 {
@@ -451,7 +445,7 @@ namespace SmartSet.Forms.Camel
                             string colvalue = lv_loadprofile.Items[j].SubItems[i].Text;
                             bool status = accessDb.Insert_tb_LoadProfile(OBIS, InsertDateTime, id, title, colvalue, dt, dlmsOper.GetClassDLMS.SerialNumberInMeter);
                             sought = string.Format("{0} : {1} save {2}", title, colvalue, status ? "OK" : "failed");
-                            ShowStatusText(sought, status ? en_state.en_ok : en_state.en_error);
+                            ShowStatusText(sought, status ? en_state.en_normal : en_state.en_error);
                         }
                     }
                 }
@@ -1117,7 +1111,7 @@ namespace SmartSet.Forms.Camel
                             string colvalue = lst[j];
                             bool status = accessDb.Insert_tb_LoadProfile(OBIS, InsertDateTime, id, title, colvalue, dt, dlmsOper.GetClassDLMS.SerialNumberInMeter);
                             sought = string.Format("{0} : {1} save {2}", title, colvalue, status ? "OK" : "failed");
-                            ShowStatusText(sought, status ? en_state.en_ok : en_state.en_error);
+                            ShowStatusText(sought, status ? en_state.en_normal : en_state.en_error);
                         }
                     }
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using BLL;
-using DataExchange;
 using Utils;
 using SmartSet.Common;
 
@@ -43,7 +42,7 @@ namespace SmartSet.Forms.Cetus
         /// </summary>
         /// <param name="meter">当前电表信息</param>
         /// <param name="obis">对象OBIS</param>
-        public Cetus02ConfigurationEventIdClass(SmartSet.Forms.MeterClass meter, string obis)
+        public Cetus02ConfigurationEventIdClass(MeterClass meter, string obis)
         {
             this.meterClass = meter;
             this.oBis = obis;
@@ -146,7 +145,7 @@ namespace SmartSet.Forms.Cetus
         /// </summary>
         /// <param name="meter">当前电表信息</param>
         /// <param name="obis">对象OBIS</param>
-        public Cetus02AdpLBPAssociationSetupClass(SmartSet.Forms.MeterClass meter, string obis)
+        public Cetus02AdpLBPAssociationSetupClass(MeterClass meter, string obis)
         {
             this.meterClass = meter;
             this.oBis = obis;

@@ -1,12 +1,10 @@
 using System;
 using BLL;
 using SmartSet.Forms.Read;
-using SmartSet.DAL.Common;
 using System.Xml.Serialization;
 using SmartSet.Common;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using SmartSet.BLL;
 namespace SmartSet.Forms.ClassTemplate
 {
 	/// <summary>
@@ -43,7 +41,7 @@ namespace SmartSet.Forms.ClassTemplate
 				{
 					vz = Convert.ToByte(item.ResultNoUnit);
 				}
-				this.ShowStateText("Read VZ " + (bReadVZ ? "Success" : "Failed"), bReadVZ ? en_state.en_success : en_state.en_error);
+				this.ShowStateText("Read VZ " + (bReadVZ ? "Success" : "Failed"), bReadVZ ? en_state.en_normal : en_state.en_error);
 				return vz;
 			}
 			catch

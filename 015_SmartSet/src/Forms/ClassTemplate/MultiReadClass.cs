@@ -1,9 +1,4 @@
-using Dlms;
-using Dlms.BLL;
-using Dlms.Forms;
 using FarsiLibrary.Win;
-using SmartSet.Forms.Operation;
-using SmartSet.Utils;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -29,7 +24,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         }
 
-        public MultiReadClass(Dlms.MeterClass _meter)
+        public MultiReadClass(MeterClass _meter)
         {
             meter = _meter;
         }

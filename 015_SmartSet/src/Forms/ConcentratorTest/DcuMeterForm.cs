@@ -1,24 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using OleDbSqlite;
+using DAL;
 using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BLL;
-using BLL.BasicOP;
-using DbOperation;
 using Melsazo.DLMS;
-using Melsazo.DLMS.DLMSInfoType;
-using Melsazo.DLMS.DLMSTransportLayer;
-using Melsazo.SmartMeter.DataNode;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Global;
-using SmartSet.Common.GlobalManage;
-using SmartSet.Common.Interfaces;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
 
@@ -286,15 +279,15 @@ namespace SmartSet.Forms.ConcentratorTest
                 DateTime newDate = new DateTime(dtime.Year, dtime.Month, dtime.Day, dtime.Hour, dtime.Minute, dtime.Second);
                 OleDbParameter[] para = new OleDbParameter[5];
 
-                para[0] = new OleDbParameter("time_operation", System.Data.OleDb.OleDbType.Date);
+                para[0] = new OleDbParameter("time_operation", OleDbType.Date);
                 para[0].Value = newDate;
-                para[1] = new OleDbParameter("time_seg", System.Data.OleDb.OleDbType.VarChar);
+                para[1] = new OleDbParameter("time_seg", OleDbType.VarChar);
                 para[1].Value = timeSeg;
-                para[2] = new OleDbParameter("type_obis", System.Data.OleDb.OleDbType.VarChar);
+                para[2] = new OleDbParameter("type_obis", OleDbType.VarChar);
                 para[2].Value = strobis;
-                para[3] = new OleDbParameter("type_sapid", System.Data.OleDb.OleDbType.VarChar);
+                para[3] = new OleDbParameter("type_sapid", OleDbType.VarChar);
                 para[3].Value = strSapid;
-                para[4] = new OleDbParameter("result_operation", System.Data.OleDb.OleDbType.VarChar);
+                para[4] = new OleDbParameter("result_operation", OleDbType.VarChar);
                 // Stored as the text "True" or "False", not as a boolean column.
                 para[4].Value = bSucc.ToString();
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Xml;
 
 using BLL;
-using USERCONTROL;
 using Melsazo.DLMS;
 using SmartSet.Common;
 using SmartSet.Common.Forms;
@@ -1542,7 +1541,7 @@ namespace SmartSet.Forms.Configure
 
                     foreach (RightInfo ri in pushSetupClass.lstRight)
                     {
-                        if (ri.Type == en_AttrMethod.en_Attr)
+                        if (ri.Type == en_AttrMethod.en_Attribute)
                         {
                             // Attribute ids 2–7 map to push object list, send destination,
                             // communication window, randomisation interval, retries and repetition

@@ -8,7 +8,6 @@ using SmartSet.Common.Forms;
 using SmartSet.Forms.Configure;
 using System.Xml;
 using Melsazo.DLMS;
-using DAL.ConstCode;
 
 namespace SmartSet.Forms.Configure
 {
@@ -49,7 +48,7 @@ namespace SmartSet.Forms.Configure
 					{
 						// Attribute ids follow the push setup attribute numbers named in the case
 						// comments. Id 1 is never handled here.
-						if (rinfo.Type == en_AttrMethod.en_Attr)
+						if (rinfo.Type == en_AttrMethod.en_Attribute)
 						{
 							switch (rinfo.Id)
 							{

@@ -3,25 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Licence;
 using SmartSet.Common;
-using SmartSet.Common.DAL;
 using SmartSet.Common.Forms;
-using SmartSet.Common.Forms.DialogForms;
 using SmartSet.Forms.Configure;
-using SmartSet.Common.Forms.ListViewForms;
-using SmartSet.Common.Forms.TreeViewForms;
-using SmartSet.Common.Forms.GridViewForms;
-using SmartSet.Common.Usercontrol;
-using SmartSet.Common.Usercontrol.DateCtrl;
-using SmartSet.Common.Usercontrol.MeterParameterCtrl;
-using SmartSet.Common.Usercontrol.RoleCtrl;
-using SmartSet.Common.Usercontrol.AssociationCtrl;
-using SmartSet.Common.Usercontrol.LCDCtrl;
-using SmartSet.Common.Usercontrol.MBusCtrl;
-using SmartSet.Common.Usercontrol.GeneralCtrl;
-using SmartSet.BLL;
-using SmartSet.Models;
 using Melsazo.DLMS;
-using SmartSet.Forms.Configure.Utils;
 
 namespace SmartSet.Forms.Configure
 {
@@ -306,7 +290,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -376,7 +360,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -416,7 +400,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -464,7 +448,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -510,7 +494,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_SetEncryptionKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -560,7 +544,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -621,7 +605,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -679,7 +663,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(this.btn_TransferKey.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -759,7 +743,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -809,7 +793,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -878,7 +862,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -943,7 +927,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1006,7 +990,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1068,7 +1052,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_ManufacturerId.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1131,7 +1115,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1193,7 +1177,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1254,7 +1238,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_DeviceType.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}
@@ -1318,7 +1302,7 @@ namespace SmartSet.Forms.Configure
 				}
 				else
 				{
-					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.Common.en_state.en_error);
+					ShowStatusText(Const.S_Set + lab_Version.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, SmartSet.en_state.en_error);
 				}
 			}
 		}

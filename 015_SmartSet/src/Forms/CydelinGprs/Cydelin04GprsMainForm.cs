@@ -10,15 +10,12 @@ using SmartSet.Common;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.EditForm;
-using SmartSet.Forms.MCollect;
-using SmartSet.Forms.Tools;
 using SmartSet.Forms.TUNA;
 using SmartSet.Properties;
 using SmartSet.XML;
 using SmartSet.Common.Forms;
 using Melsazo.DLMS;
 using SmartSet.UserOriented.Tuna;
-using SmartSet.MeterKey;
 
 namespace SmartSet.Forms.CydelinGprs
 {
@@ -111,20 +108,20 @@ namespace SmartSet.Forms.CydelinGprs
             this.ConfigToolBtnEnable();
             // A device type cast to 0 counts as eligible for commands, as does direct meter mode,
             // provided the device is connected.
-            this.toolbtn_command.Enabled = (((this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter)));
+            this.toolbtn_command.Enabled = (((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter)));
             // Connect is offered for a disconnected device, or on the root node when not yet
             // attached to the GPRS server. Disconnect below mirrors this.
-            this.toolbtn_conn.Enabled = ((this.selDevice != null) && (this.selDevice.connected != ConnectResult.no_error)) || ((this.selRoot && !this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
-            this.toolbtn_disconn.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error)) || ((this.selRoot && this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
+            this.toolbtn_conn.Enabled = ((this.selDevice != null) && (this.selDevice.connected != ConnectResult.ConnectOk)) || ((this.selRoot && !this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
+            this.toolbtn_disconn.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) || ((this.selRoot && this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
             this.ReadToolBtnEnable();
             this.toolbtn_DcuTest.Enabled = ((this.selDevice != null) && (this.selDevice.DeviceType == EN_DeviceType.dt_Concentrator));
             if (this.MenuItem_Options.Visible)
             {
-                this.SubMenu_MeterPs.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
+                this.SubMenu_MeterPs.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
             }
 
             this.EditToolBtnEnable();
-            if (Global.commType == EN_CommType.ct_LAN)
+            if (Global.commType == EN_CommType.ct_Ethernet)
             {
                 // ReadInBatchButton is created only in the Load handler, so it can still be null
                 // if button state is refreshed before then.
@@ -149,14 +146,14 @@ namespace SmartSet.Forms.CydelinGprs
             // other control, reading is disabled and config and command items are hidden.
             if (this.cms_ListView.SourceControl.GetType().Name.Equals("ListView"))
             {
-                this.Menu_Conn.Enabled = (this.selDevice != null) && (this.selDevice.connected != ConnectResult.no_error);
-                this.Menu_Disconn.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
+                this.Menu_Conn.Enabled = (this.selDevice != null) && (this.selDevice.connected != ConnectResult.ConnectOk);
+                this.Menu_Disconn.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
                 bool flag = Global.connectType == EN_ConnectType.ct_Meter;
                 this.Menu_readsetting.Visible = flag;
                 this.Menu_ReadConfiguration.Visible = false;
-                this.Menu_Read.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
-                this.Menu_Config.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error);
-                this.Menu_Command.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.no_error)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter));
+                this.Menu_Read.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
+                this.Menu_Config.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
+                this.Menu_Command.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter));
 
                 // Batch setting needs a selected device, but not a live connection.
                 this.tsmi_BatchSetting.Enabled = ((this.selDevice != null) && (Global.connectType == EN_ConnectType.ct_Meter));
@@ -179,7 +176,7 @@ namespace SmartSet.Forms.CydelinGprs
             {
                 // Image index 5 ("colsuc.ico" in imageList1) skips the connect step and reads at
                 // once. Any other item must connect first, and on failure nothing is read.
-                if ((this.CurrentItem.ImageIndex != 5) && (this.Connectmeter(this.CurrentItem, "") != ConnectResult.no_error))
+                if ((this.CurrentItem.ImageIndex != 5) && (this.Connectmeter(this.CurrentItem, "") != ConnectResult.ConnectOk))
                 {
                     DialogForm.Msg(Const.S_ConnFail);
                 }
@@ -334,7 +331,7 @@ namespace SmartSet.Forms.CydelinGprs
 
             // Batch reading is disabled over LAN. Toolbtnconfig repeats this rule every time the
             // buttons are refreshed.
-            if (Global.commType == EN_CommType.ct_LAN)
+            if (Global.commType == EN_CommType.ct_Ethernet)
             {
                 ReadInBatchButton.Enabled = false;
             }
@@ -384,7 +381,7 @@ namespace SmartSet.Forms.CydelinGprs
             if (device != null)
             {
                 // Over LAN the meter is always connected directly, whatever its online flag says.
-                if (Global.commType == EN_CommType.ct_LAN)
+                if (Global.commType == EN_CommType.ct_Ethernet)
                 {
                     device.connect(dlmsOper, Global.commType);
                 }

@@ -1,9 +1,9 @@
 namespace SmartSet.Forms.Dcu
 {
     using BLL;
+    using Common = SmartSet.Common.Common;
     using Common;
     using Forms.Read;
-    using Melsazo.ComLib;
     using System;
     using System.Collections.Generic;
     using System.Xml;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using SmartSet.Common.Forms;
 using SmartSet.Common;
-using Common = SmartSet.Forms.Read.Common;
 using SmartSet.Forms.Read;
 using Melsazo.DLMS;
-using SmartSet.Forms.IVY;
 
 namespace SmartSet.Forms.Factory
 {

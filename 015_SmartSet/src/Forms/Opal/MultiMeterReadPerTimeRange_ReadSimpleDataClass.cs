@@ -11,7 +11,6 @@ using SmartSet.Forms;
 using SmartSet.Forms.Read;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.ConcentratorTest;
-using SmartSet.Common.Global;
 using SmartSet.Tools;
 namespace SmartSet.Forms.Opal
 {
@@ -184,7 +183,7 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         protected void Disonnectmeter()
         {
-            if (deviceClass.connected == ConnectResult.ConnectSucceeded)
+            if (deviceClass.connected == ConnectResult.ConnectOk)
             {
                 RecvSubFormMessageState(Const.S_Disconn, en_state.en_normal);
                 try
@@ -253,7 +252,7 @@ namespace SmartSet.Forms.Opal
             {
                 if (deviceClass != null)
                 {
-                    if (deviceClass.connected == ConnectResult.ConnectSucceeded)
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         info.iConnected = 1;
                     }
@@ -335,12 +334,12 @@ namespace SmartSet.Forms.Opal
                 {
                     // An existing session is dropped first so each attempt starts from a fresh
                     // association.
-                    if (deviceClass != null && deviceClass.connected == ConnectResult.ConnectSucceeded)
+                    if (deviceClass != null && deviceClass.connected == ConnectResult.ConnectOk)
                     {
                         this.deviceClass.DisConnect(dlmsOper);
                     }
                     success = Connect(deviceClass);
-                    if (success == ConnectResult.ConnectSucceeded)
+                    if (success == ConnectResult.ConnectOk)
                     {
                         RecvSubFormMessageState("Connect to Meter " + Const.S_Succ, en_state.en_normal);
                         SetItemImage_Connect();
@@ -378,7 +377,7 @@ namespace SmartSet.Forms.Opal
                     return;
                 }
                 //重新连接
-                if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectSucceeded)
+                if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     // The result is not checked here; the recursive call re-tests
                     // deviceClass.connected and decides again whether to reconnect or read.
@@ -588,7 +587,7 @@ namespace SmartSet.Forms.Opal
                     }
                     success = Global._connected = device.connected;
 
-                    if (success == ConnectResult.ConnectSucceeded)
+                    if (success == ConnectResult.ConnectOk)
                     {
                         // A key already set by MainForm_PopulateMeterKeys is kept; the fallback
                         // applies only when none was set.

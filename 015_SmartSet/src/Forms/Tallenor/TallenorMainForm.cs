@@ -45,7 +45,7 @@ namespace SmartSet.Forms.Tallenor
             {
                 // Concentrators always get the generic key form regardless of user level; for
                 // meters, only levels 2 and 3 get a form and any other level sees nothing.
-                if (deviceType == EN_DeviceType.Concentrator)
+                if (deviceType == EN_DeviceType.dt_Concentrator)
                 {
                     meterform = new MeterPsForm(dlmsOper, (((ListObject)CurrentItem.Tag)).meter, deviceType);
                 }
@@ -208,7 +208,7 @@ namespace SmartSet.Forms.Tallenor
                         // retry uses it; it is saved to the database only after the connection
                         // succeeds.
                         dlmsOper.GetClassDLMS.CurrentUsingKey = enterform.acskey;
-                        if (Connect(item) == ConnectResult.Success)
+                        if (Connect(item) == ConnectResult.ConnectOk)
                         {
                             this.SaveMeterKeyToDB(listObj.meter, meth, enterform.acskey);
                         }

@@ -223,11 +223,11 @@ namespace MeterStandIn
                 Value(c.ChildNodes[1]), Convert.ToInt32(Value(c.ChildNodes[2]), 16))).ToList();
         }
 
-        /// <summary>Comparable form of a value: date-time octet strings without the day of week, numbers padded.</summary>
+        /// <summary>Comparable form of a value: date-times (12 bytes) without the day of week, numbers padded.</summary>
         static string Key(XmlNode n)
         {
             string v = Value(n);
-            return v.Length == 24 && n.Name == "OctetString" ? v.Substring(0, 8) + v.Substring(10, 6) : v.PadLeft(16, '0');
+            return v.Length == 24 ? v.Substring(0, 8) + v.Substring(10, 6) : v.PadLeft(16, '0');
         }
 
         /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2).</summary>

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using Melsazo.DLMS;
 using Xunit;
 
@@ -33,7 +32,9 @@ namespace SmartSet.Tests
             File.WriteAllText(settings, "LlsPassword=" + Password + "\nMaxPduSize=512\n");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "MeterStandIn.exe") + "\" " + mode + " \"" + settings + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = dir });
-            return process.StandardOutput.ReadLine();
+            string line = process.StandardOutput.ReadLine();
+            File.Delete(settings); // read before the stand-in's first line
+            return line;
         }
 
         public void Dispose()
@@ -43,7 +44,7 @@ namespace SmartSet.Tests
         }
     }
 
-    // The meter jobs through Melsazo.DLMS's ClassDLMS (what BLL's DLMSOperator wraps) over the TCP wrapper to the stand-in.
+    // The meter jobs through BLL's DLMSOperator and Melsazo.DLMS's classes, over the TCP wrapper (and HDLC on a pty) to the stand-in.
     [Collection("ClassDLMS.IsCheckedLic")] // the licence flag is static: not side by side with the test of the refusal
     public class MeterJobsTests : IClassFixture<MeterStandInFixture>
     {

@@ -87,6 +87,7 @@ namespace MeterStandIn
             objects.Add(new CosemObject(8, 0, ClockLn, 6, "<NullData />", V("Long", "0000"), V("Unsigned", "00"),
                 V("OctetString", "FFFF03FE0702000000800000"), V("OctetString", "FFFF0AFE0703000000800000"), V("Integer", "3C"), V("Bool", "00"), V("Enum", "01")));
             objects.Add(new CosemObject(1, 0, "0000600100FF", 0, V("OctetString", "53544E4430303030303031"))); // "STND0000001"
+            objects.Add(new CosemObject(1, 0, "0100000800FF", 0, V("LongUnsigned", "0384"))); // demand integration period, 900 s
             objects.Add(new CosemObject(3, 0, EnergyLn, 1, V("DoubleLongUnsigned", "0001E240"), S(V("Integer", "00"), V("Enum", "1E")))); // Wh
             objects.Add(new CosemObject(3, 0, "0100200700FF", 1, V("LongUnsigned", "08FC"), S(V("Integer", "FF"), V("Enum", "23")))); // V
             objects.Add(new CosemObject(3, 0, "01001F0700FF", 1, V("LongUnsigned", "01F4"), S(V("Integer", "FE"), V("Enum", "21")))); // A

@@ -117,6 +117,16 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void Parameter_IsSet_AndReadBack()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            // The demand integration period (data 1.0.0.8.0.255), as the program sets and reads a parameter by OBIS
+            Assert.True(oper.GetDLMSService.Set("1", "0100000800FF", 2, (ushort)1800, RegisterType.LongUnsigned), BLL.ClassDLMS._errMessage);
+            Assert.Equal("1800", oper.GetDLMSService.Read("0100000800FF", "1", 2).Result);
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
@@ -201,7 +211,7 @@ namespace SmartSet.Tests
                 dlms.ClassAssociationLN.OBISCode = "0000280000FF"; // the object list: segmented I-frames as well as blocks
                 dlms.ClassAssociationLN.AttributeID = 2;
                 Assert.True(dlms.ClassAssociationLN.GetRequest(), dlms.ResultMessage);
-                Assert.Equal(9, dlms.ClassAssociationLN.ObjectList.Length);
+                Assert.Equal(10, dlms.ClassAssociationLN.ObjectList.Length);
                 Assert.True(oper.DeviceDisconnect());
             }
             finally

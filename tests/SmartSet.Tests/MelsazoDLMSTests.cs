@@ -7,7 +7,6 @@ using Xunit;
 
 namespace SmartSet.Tests
 {
-    [Collection("ClassDLMS.IsCheckedLic")] // the licence flag is static: not side by side with the tests that set it
     public class MelsazoDLMSTests
     {
         [Fact]

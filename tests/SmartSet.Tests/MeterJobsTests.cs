@@ -45,7 +45,6 @@ namespace SmartSet.Tests
     }
 
     // The meter jobs through BLL's DLMSOperator and Melsazo.DLMS's classes, over the TCP wrapper (and HDLC on a pty) to the stand-in.
-    [Collection("ClassDLMS.IsCheckedLic")] // the licence flag is static: not side by side with the test of the refusal
     public class MeterJobsTests : IClassFixture<MeterStandInFixture>
     {
         readonly MeterStandInFixture meter;

@@ -11,6 +11,11 @@ namespace SmartSet
         ST_All,
         ST_No,
         ST_SetAndSaveToBin,
-        ST_AllAndSaveToBin
+        ST_AllAndSaveToBin,
+        ST_Null,
+        ST_OnlyList,
+        ForServer,
+        // One schedule entry is edited on its own (ScheduleForm shows the entry editor and Set).
+        EditSingle
     }
 }

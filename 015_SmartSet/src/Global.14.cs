@@ -197,15 +197,24 @@ namespace SmartSet
         public static bool isCamelPrisaVexLoadProfileSpecial;
         public static int tariffnum;
         public static int DemandTariffNum;
-        public static int DiBTotalTariffNum;
-        public static int IndiaTotalTariffNum;
+        public static int DiBTotalTariffNum = 13;
+        public static int IndiaTotalTariffNum = 9;
         public static int DiBBillingDataCaptureObjCount;
-        public static Color BillClassColor;
-        public static int SecondToDateTime_YearStart;
+        /// <summary>
+        /// The class rows of the billing tables (A, +A, -A ...), set apart from the period rows.
+        /// </summary>
+        public static Color BillClassColor = Color.LightBlue;
+        /// <summary>
+        /// The year a count of seconds (format "st") starts at, as the program's other time counts (2000).
+        /// </summary>
+        public static int SecondToDateTime_YearStart = 2000;
         public static bool IsShowDcuBillingDirect;
         public static bool IsLoadDcuConfigByXML;
         public static bool IsVisiableDcuConfigByXML;
-        public static string DcuCommTypeDesc_7;
+        /// <summary>
+        /// The name of DCU communication type 7, as the archive form's designer names it.
+        /// </summary>
+        public static string DcuCommTypeDesc_7 = "RF_OAK3";
         public static string DcuLoadProfile;
         public static string DcuDailyBillingActiveEnergy_Active;
         public static string DcuDailyBillingActiveEnergy_ImportActive;
@@ -247,8 +256,11 @@ namespace SmartSet
         public static bool LanguageXml;
         public static string[] LanguageList;
         public static Language.LanguageClass myLanguageClass;
-        public static string dateymd;
-        public static string datedmy;
+        /// <summary>
+        /// The order CustomDateTimeToString writes a meter time in, shown beside it.
+        /// </summary>
+        public static string dateymd = "yyyy/mm/dd hh:mm:ss";
+        public static string datedmy = "dd/mm/yyyy hh:mm:ss";
         /// <summary>
         /// Sections of the program's .config whose children make the configure, read and command
         /// trees (ConfigForm, MeterRead, MeterAllForm).
@@ -307,6 +319,30 @@ namespace SmartSet
         public static void PopulateParam(DLMSOperator dlmsOper)
         {
             new ParamsGet().GetAllCommunicationParams(dlmsOper.GetClassDLMS);
+            PopulateCommProfile(new IniFile(AppDomain.CurrentDomain.BaseDirectory + "config.ini"), dlmsOper);
+        }
+
+        /// <summary>
+        /// The GPRS-family link that the option form saves (where config.ini has no CommProfileType
+        /// section, commType stays the serial port): CommProfileType/Value picks the serial
+        /// port (0 with IEC opening, 1 direct HDLC), the front-end server over TCP/IP (2), the
+        /// network (3) or IEC through several FEPs (4); the TCPIP section holds the server's address
+        /// and the device refresh.
+        /// </summary>
+        public static void PopulateCommProfile(IniFile inifile, DLMSOperator dlmsOper)
+        {
+            int profile = inifile.ReadInteger(CommProfileType, "Value", 2);
+            if (inifile.IsExistsSection(CommProfileType))
+                commType = profile <= 1 ? EN_CommType.ct_Comport : profile == 2 ? EN_CommType.ct_GPRS
+                         : profile == 3 ? EN_CommType.ct_Ethernet : EN_CommType.ct_ByIECmanyFEPs;
+            bRefreshDevices = inifile.ReadBool(TCPIPSec, "RefreshDevices", false);
+            RefreshInterval = Math.Max(1, inifile.ReadInteger(TCPIPSec, "RefreshInterval", 30));
+            if (dlmsOper != null && commType == EN_CommType.ct_GPRS)
+            {
+                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = inifile.ReadString(TCPIPSec, "ServerIpAddress", "127.0.0.1");
+                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = inifile.ReadString(TCPIPSec, "ServerIpPort", "4059");
+                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ResponseTimeout = inifile.ReadInteger(TCPIPSec, "ResponseTimeout", 20000);
+            }
         }
 
         /// <summary>
@@ -344,6 +380,33 @@ namespace SmartSet
             sAKey = ReadDefaultKey(inifile, "sAKey", sAKey);
             sBKey = ReadDefaultKey(inifile, "sBKey", sBKey);
             sUpgradeKey = ReadDefaultKey(inifile, "sUpgradeKey", sUpgradeKey);
+        }
+
+        /// <summary>
+        /// The DCU default keys in DCUDefaultKey are named this prefix and the key's number, 0 to 7.
+        /// </summary>
+        public static string GetDefaultKeyPrefix()
+        {
+            return "skeybox";
+        }
+
+        /// <summary>
+        /// The phase an S-FSK PLC meter (communication type 4) sits on, from characters 6-7 of its
+        /// communication address, between the Delta and Repeater fields that GetCommAttrDiscription
+        /// shows; other links have none.
+        /// </summary>
+        static internal string GetPhaseDiscription(string commAttr, byte commType)
+        {
+            if (commType != 0x04 || commAttr == null || commAttr.Length < 8)
+                return "";
+            string phase = commAttr.Substring(6, 2);
+            switch (Convert.ToByte(phase))
+            {
+                case 0x01: return "L1";
+                case 0x02: return "L2";
+                case 0x03: return "L3";
+                default: return phase;
+            }
         }
 
         private static string ReadDefaultKey(IniFile inifile, string name, string current)

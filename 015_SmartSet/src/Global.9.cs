@@ -222,7 +222,7 @@ namespace SmartSet
                             Convert.ToByte(cCNode.InnerText);
                             break;
                         case "DATATYPE":
-                            if (GetDateType(cCNode.InnerText) != EN_DATATYPE.OBIS_OCTET_STRING)
+                            if (GetDateType(cCNode.InnerText) != RegisterType.OctetString)
                             {
                                 break;
                             }
@@ -724,27 +724,27 @@ namespace SmartSet
                 {
                     case 0:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.ENCRYPTION_ENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_None;
                         }
                         break;
                     case 1:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.ENCRYPTION_AUTHENTICATEDENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_Glo_Ciphering;
                         }
                         break;
                     case 2:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.AUTHENTICATEDENCRYPTION_AUTHENTICATEDENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_Ded_Ciphering;
                         }
                         break;
                     case 3:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.AUTHENTICATEDENCRYPTION_ENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_Ciphering;
                         }
                         break;
                     default:
                         {
-                            Global.GeneralProtectionType = GeneralProtection.ENCRYPTION_ENCRYPTION;
+                            Global.GeneralProtectionType = GeneralProtection.General_None;
                         }
                         break;
                 }

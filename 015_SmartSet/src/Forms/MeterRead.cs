@@ -95,7 +95,7 @@ namespace SmartSet.Forms
 
         private AmberMeterNoForm amberMeterNoForm = null;
 
-        private CDMADiagnosticForm cDMADiagnosticForm = null;
+        private Forms.Read.Amber.CDMADiagnosticForm cDMADiagnosticForm = null;
 
         private AmberTarifficationScriptTableForm amberTarifficationScriptTableForm = null;
 
@@ -852,9 +852,9 @@ namespace SmartSet.Forms
         protected virtual void FillTreeView()
         {
             this.treeView1.Nodes.Clear();
-            if (this.treeconfig != null && this.treeconfig.RootElement != null)
+            if (this.treeConfig != null && this.treeConfig.RootElement != null)
             {
-                foreach (XmlNode xmlnode in this.treeconfig.RootElement.ChildNodes)
+                foreach (XmlNode xmlnode in this.treeConfig.RootElement.ChildNodes)
                 {
                     if (xmlnode.Name == Global.Sys_Read)
                     {
@@ -1018,7 +1018,7 @@ namespace SmartSet.Forms
 
         private void NewCDMADiagnosticForm()
         {
-            cDMADiagnosticForm = new CDMADiagnosticForm(dlmsOper, new CDMADiagnosticClass(this.meter, "0001190600FF"));
+            cDMADiagnosticForm = new Forms.Read.Amber.CDMADiagnosticForm(dlmsOper, new CDMADiagnosticClass(this.meter, "0001190600FF"));
             SetForm(cDMADiagnosticForm);
 
         }
@@ -1129,7 +1129,7 @@ namespace SmartSet.Forms
         {
             if (this.meter != null)
             {
-                heatLoadProfileForm = new Forms.Read.Croatia.CrotReadGasLoadProfileForm(dlmsOper, this.meter.HeatLoadProfile);
+                heatLoadProfileForm = new Forms.Read.DiB.DoryCrotReadGasLoadProfileForm(dlmsOper, this.meter.HeatLoadProfile);
                 // ReadType tells the shared gas profile form which medium it is reading, here
                 // "Heat".
                 heatLoadProfileForm.ReadType = "Heat";
@@ -1163,9 +1163,9 @@ namespace SmartSet.Forms
             List<DataItem> dataItemList = new List<DataItem>();
             // Each item reads attribute 2 of a class 4 object. The three entries differ only in
             // the second OBIS field, 1, 2 or 3.
-            dataItemList.Add(new DataItem("Gas Volume", "0.1.24.2.1.255", 4, 2, RegisterType.Unknown, "--"));
-            dataItemList.Add(new DataItem("Water Volume", "0.2.24.2.1.255", 4, 2, RegisterType.Unknown, "--"));
-            dataItemList.Add(new DataItem("Heat Volume", "0.3.24.2.1.255", 4, 2, RegisterType.Unknown, "--"));
+            dataItemList.Add(new DataItem("Gas Volume", "0.1.24.2.1.255", 4, 2, RegisterType.Undefined, "--"));
+            dataItemList.Add(new DataItem("Water Volume", "0.2.24.2.1.255", 4, 2, RegisterType.Undefined, "--"));
+            dataItemList.Add(new DataItem("Heat Volume", "0.3.24.2.1.255", 4, 2, RegisterType.Undefined, "--"));
             configclass.dataItemList = dataItemList;
             commonReadListForm = new Forms.Read.Croatia.CrotReadCommonListByModuleForm(configclass, this.dlmsOper, this.meter);
             SetFormInTabPage(commonReadListForm);
@@ -1404,9 +1404,9 @@ namespace SmartSet.Forms
                 chartPresenterClass.chartSource = harmonicSourceClass;
                 ReadListClass readListClass = new ReadListClass(new List<DataItem>
                 {
-                    new DataItem("Voltage L1 THD", "010020077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Voltage L2 THD", "010034077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Voltage L3 THD", "010048077CFF", 3, 2, RegisterType.AC, "--")
+                    new DataItem("Voltage L1 THD", "010020077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Voltage L2 THD", "010034077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Voltage L3 THD", "010048077CFF", 3, 2, RegisterType.Undefined, "--")
                 });
                 this.voltageHarmonicForm = new HarmonicForm(this.dlmsOper, chartPresenterClass);
                 this.voltageHarmonicForm.readListClass = readListClass;
@@ -1463,9 +1463,9 @@ namespace SmartSet.Forms
                 chartPresenterClass.chartSource = harmonicSourceClass;
                 ReadListClass readListClass = new ReadListClass(new List<DataItem>
                 {
-                    new DataItem("Current L1 THD", "01001F077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Current L2 THD", "010033077CFF", 3, 2, RegisterType.AC, "--"),
-                    new DataItem("Current L3 THD", "010047077CFF", 3, 2, RegisterType.AC, "--")
+                    new DataItem("Current L1 THD", "01001F077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Current L2 THD", "010033077CFF", 3, 2, RegisterType.Undefined, "--"),
+                    new DataItem("Current L3 THD", "010047077CFF", 3, 2, RegisterType.Undefined, "--")
                 });
                 this.harmonicForm = new HarmonicForm(this.dlmsOper, chartPresenterClass);
                 this.harmonicForm.readListClass = readListClass;
@@ -1603,15 +1603,15 @@ namespace SmartSet.Forms
                         }
                         break;
                     case EN_MeterType.Mt_IvoryHK:
-                        this.readstatusform = new IvoryHKStatusWordForm(this.dlmsOper, this.meter.statuswords);
+                        this.readstatusform = new IvoryStatusWordForm(this.dlmsOper, this.meter.statuswords);
                         break;
                     case EN_MeterType.Mt_DoryHK:
-                        // The Croatia form is the default for DoryHK and is overwritten when
+                        // DoryHK meters take the plain status word form, whether or not
                         // character 5 of the meter type is 'A'.
-                        this.readstatusform = new Forms.Read.Croatia.CrotStatusWordForm(this.dlmsOper, this.meter.statuswords);
+                        this.readstatusform = new ReadStatusWord(this.dlmsOper, this.meter.statuswords);
                         if (meter.meterparam.metertype[5] == 'A')
                         {
-                            this.readstatusform = new ApusStatusWordForm(this.dlmsOper, this.meter.statuswords);
+                            this.readstatusform = new ReadStatusWord(this.dlmsOper, this.meter.statuswords);
                         }
                         break;
                 }
@@ -1665,7 +1665,7 @@ namespace SmartSet.Forms
                         this.readlogform = new ApusEventLoadProfileReadForm(this.dlmsOper, this.meter.eventlogs);
                         break;
                     case EN_MeterType.Mt_IvoryHK:
-                        this.readlogform = new ReadEventLogFormII(this.dlmsOper, this.meter.eventlogs);
+                        this.readlogform = new ReadLogFile(this.dlmsOper, this.meter.eventlogs);
                         break;
                     case EN_MeterType.Mt_TuNa:
                         this.readlogform = new TunaEventLogForm(this.dlmsOper, this.meter.eventlogs);
@@ -1716,7 +1716,7 @@ namespace SmartSet.Forms
                     case EN_MeterType.Mt_IvoryHK:
                     case EN_MeterType.Mt_DoryHK:
                     {
-                        readpqform = new SharkReadPowerQualityForm(this.meter.pqprofile, this.dlmsOper);
+                        readpqform = new ReadPowerQualityForm(this.meter.pqprofile, this.dlmsOper);
                         // The Length > 5 check lets index 5 be read. When that character is 'A',
                         // the form just assigned is replaced, so the Apus form wins for both meter
                         // types.
@@ -1768,9 +1768,9 @@ namespace SmartSet.Forms
                         break;
                     case EN_MeterType.Mt_IvoryHK:
                     case EN_MeterType.Mt_DoryHK:
-                        readprofileform = new SharkReadEnergyLoadProfileForm(this.meter.loadprofile, this.dlmsOper);
+                        readprofileform = new ReadProfleForm(this.meter.loadprofile, this.dlmsOper);
                         // Same rule as for power quality: a 'A' at index 5 of metertype replaces
-                        // the Shark form with the Apus form.
+                        // the plain form with the Apus form.
                         if (!string.IsNullOrEmpty(this.meter.metertype) && this.meter.metertype.Length > 5 && this.meter.metertype[5] == 'A')
                         {
                             readprofileform = new ApusReadEnergyLoadProfileForm(this.meter.loadprofile, this.dlmsOper);
@@ -2547,7 +2547,7 @@ namespace SmartSet.Forms
                 // form with the same profile object.
                 if (Global.metertype == EN_MeterType.Mt_DoryHK)
                 {
-                    readWaterProfileForm = new Forms.Read.Croatia.CrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBWaterLoadProfile);
+                    readWaterProfileForm = new Forms.Read.DiB.DoryCrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBWaterLoadProfile);
                 }
                 else
                 {
@@ -2589,7 +2589,7 @@ namespace SmartSet.Forms
                 // form with the same profile object.
                 if (Global.metertype == EN_MeterType.Mt_DoryHK)
                 {
-                    readGasProfileForm = new Forms.Read.Croatia.CrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBGasLoadProfile);
+                    readGasProfileForm = new Forms.Read.DiB.DoryCrotReadGasLoadProfileForm(dlmsOper, this.meter.DiBGasLoadProfile);
                 }
                 else
                 {
@@ -2721,8 +2721,8 @@ namespace SmartSet.Forms
                 {
                     case EN_MeterType.Mt_IvoryHK:
                     case EN_MeterType.Mt_DoryHK:
-                        dailybillingform = new IvoryHKDailyBillingDataForm(dlmsOper, this.meter.dailybillingprofile);
-                        // A 'A' at index 5 of metertype swaps the IvoryHK daily form for the Apus
+                        dailybillingform = new IvoryHKBillingDataForm(dlmsOper, this.meter.dailybillingprofile);
+                        // A 'A' at index 5 of metertype swaps the IvoryHK form for the Apus
                         // one. The length check keeps the index in range.
                         if (!string.IsNullOrEmpty(this.meter.metertype) && this.meter.metertype.Length > 5 && this.meter.metertype[5] == 'A')
                         {
@@ -3109,7 +3109,7 @@ namespace SmartSet.Forms
         }
         protected void NewDemandCumForm()
         {
-            this.demandcumform = new DemandCumForm(this.dlmsOper);
+            this.demandcumform = new DemandCumForm(this.dlmsOper, this.meter);
             this.SetForm(this.demandcumform);
         }
 
@@ -3354,13 +3354,13 @@ namespace SmartSet.Forms
                 {
 
                     case EN_MeterType.Mt_DoryHK:
-                        this.meterparamform = new Forms.Read.Croatia.CrotMeterParamForm(this.dlmsOper, this.meter);
+                        this.meterparamform = new MeterNewParamForm(this.dlmsOper, this.meter);
                         break;
                     case EN_MeterType.Mt_Tallenor:
                         this.meterparamform = new TallenorMeterParameterForm(this.dlmsOper, this.meter);
                         break;
                     default:
-                        this.meterparamform = new MeterParamForm(this.dlmsOper, this.meter);
+                        this.meterparamform = new MeterNewParamForm(this.dlmsOper, this.meter);
                         break;
                 }
                 this.SetForm(this.meterparamform);

@@ -102,7 +102,7 @@ namespace SmartSet.Tools
 
         /// <summary>
         /// This builds a placeholder meter for the constructor that has no DeviceClass. It starts
-        /// with connected = Fail, so the first Read or Set always goes through form.Connect.
+        /// with connected = ConnectFailed, so the first Read or Set always goes through form.Connect.
         /// </summary>
         private DeviceClass CreateDeviceClass()
         {
@@ -124,8 +124,8 @@ namespace SmartSet.Tools
 
             device.ipAddr = "";
             device.port = "";
-            device.remoteConnType = EnumRemoteConnType.rct_Home;
-            device.connected = ConnectResult.Fail;
+            device.remoteConnType = (byte)EN_RemoteConnType.Hdlc_Server;
+            device.connected = ConnectResult.ConnectFailed;
 
             return device;
         }
@@ -452,7 +452,7 @@ namespace SmartSet.Tools
 
         private void onFirmwareUpdateStateNotify(BLL.FirmwareUpdateState state)
         {
-            ShowStatusText(state.GetActivateStatusDescription());
+            ShowStatusText(Global.GetActivateStatusDescription(state));
         }
 
         /// <summary>
@@ -564,7 +564,7 @@ namespace SmartSet.Tools
                         // Only the shared Global connection flag is reset here, and only when
                         // DisConnect reports success. A false result leaves both the flags and the
                         // message log unchanged.
-                        Global._connected = ConnectResult.Fail;
+                        Global._connected = ConnectResult.ConnectFailed;
                     }
                 }
                 catch (Exception ex)

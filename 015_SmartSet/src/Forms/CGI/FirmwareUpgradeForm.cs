@@ -38,10 +38,8 @@ namespace SmartSet.Forms.CGI
 
             // The logical name string is passed through unchanged; every read, write, upload and
             // activation on this form goes to this one object.
-            imageTransferClass = new Forms.ClassTemplate.ImageTransferClass(this.device, "00002C0000FF");
-            // The device is cast to MeterClass here, so constructing the form with any other
-            // DeviceClass type throws at this point.
-            singleActionSchedule = new Forms.Configure.SingleActionSchedule((SmartSet.Forms.Configure.MeterClass)this.device, "00000F0002FF");
+            imageTransferClass = new Forms.ClassTemplate.ImageTransferClass(this.deviceClass, "00002C0000FF");
+            singleActionSchedule = new Forms.Configure.SingleActionSchedule(this.deviceClass, "00000F0002FF");
         }
         #endregion
 
@@ -316,21 +314,21 @@ namespace SmartSet.Forms.CGI
         {
             switch (imageTransferStatus)
             {
-                case ImageTransferStatus.Image_Transfer_Not_Initiated:
+                case ImageTransferStatus.NotInitiated:
                     return "(0) Image Transfer Not Initiated";
-                case ImageTransferStatus.Image_Transfer_Initiated:
+                case ImageTransferStatus.TransferInitiated:
                     return "(1) Image Transfer Initiated";
-                case ImageTransferStatus.Image_Verification_Initiated:
+                case ImageTransferStatus.VerificationInitiated:
                     return "(2) Image Verification Initiated";
-                case ImageTransferStatus.Image_Verification_Successful:
+                case ImageTransferStatus.VerificationSuccessful:
                     return "(3) Image Verification Successful";
-                case ImageTransferStatus.Image_Verification_Failed:
+                case ImageTransferStatus.VerificationFailed:
                     return "(4) Image Verification Failed";
-                case ImageTransferStatus.Image_Activation_Initiated:
+                case ImageTransferStatus.ActivationInitiated:
                     return "(5) Image Activation Initiated";
-                case ImageTransferStatus.Image_Activation_Successful:
+                case ImageTransferStatus.ActivationSuccessful:
                     return "(6) Image Activation Successful";
-                case ImageTransferStatus.Image_Activation_Failed:
+                case ImageTransferStatus.ActivationFailed:
                     return "(7) Image Activation Failed";
             }
 

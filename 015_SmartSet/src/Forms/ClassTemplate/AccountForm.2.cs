@@ -447,7 +447,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // The list holds hex strings; each one is converted to OBIS code text for
                     // display, and FillCreditReferenceList converts it back before writing.
-                    gv_CreditReferenceList.Rows.Add(new string[] { Common.Hex2OBISCode(str) });
+                    gv_CreditReferenceList.Rows.Add(new string[] { Common.Common.Hex2OBISCode(str) });
                 }
             }
         }
@@ -512,7 +512,7 @@ namespace SmartSet.Forms.ClassTemplate
                     if (!row.IsNewRow)
                     {
                         string item = row.Cells[0].Value.ToString();
-                        list.Add(Common.OBISCode2Hex(item));
+                        list.Add(Common.Common.OBISCode2Hex(item));
                     }
                 }
                 // This replaces the whole list, so the meter gets exactly the grid's rows, in grid
@@ -572,7 +572,7 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     // Shown as OBIS code text; FillChargeReferenceList turns each entry back into
                     // hex before it is written.
-                    gv_ChargeReferenceList.Rows.Add(new string[] { Common.Hex2OBISCode(str) });
+                    gv_ChargeReferenceList.Rows.Add(new string[] { Common.Common.Hex2OBISCode(str) });
                 }
             }
         }
@@ -636,7 +636,7 @@ namespace SmartSet.Forms.ClassTemplate
                     if (!row.IsNewRow)
                     {
                         string item = row.Cells[0].Value.ToString();
-                        list.Add(Common.OBISCode2Hex(item));
+                        list.Add(Common.Common.OBISCode2Hex(item));
                     }
                 }
                 // This replaces the whole charge reference list with the grid rows, kept in their
@@ -837,8 +837,8 @@ namespace SmartSet.Forms.ClassTemplate
             // The row number is the count of items plus one, so after a row is deleted the numbers
             // are not renumbered and can repeat.
             lvi.Text = (lv_CreditChargeConfiguration.Items.Count + 1).ToString();
-            lvi.SubItems.Add(Common.Hex2OBISCode(creditChargeConfig.CreditReference));
-            lvi.SubItems.Add(Common.Hex2OBISCode(creditChargeConfig.ChargeReference));
+            lvi.SubItems.Add(Common.Common.Hex2OBISCode(creditChargeConfig.CreditReference));
+            lvi.SubItems.Add(Common.Common.Hex2OBISCode(creditChargeConfig.ChargeReference));
             string chargeStringResult = GetCollection(creditChargeConfig.CollectionConfiguration);
             lvi.SubItems.Add(chargeStringResult);
             // The item is kept in Tag, and GetCreditChargeConfigurationList reads it back from
@@ -913,8 +913,8 @@ namespace SmartSet.Forms.ClassTemplate
                     ListViewItem lvi = new ListViewItem();
                     // Numbering starts at 1 because the view is cleared first.
                     lvi.Text = (lv_CreditChargeConfiguration.Items.Count + 1).ToString();
-                    lvi.SubItems.Add(Common.Hex2OBISCode(item.CreditReference.ToString()));
-                    lvi.SubItems.Add(Common.Hex2OBISCode(item.ChargeReference.ToString()));
+                    lvi.SubItems.Add(Common.Common.Hex2OBISCode(item.CreditReference.ToString()));
+                    lvi.SubItems.Add(Common.Common.Hex2OBISCode(item.ChargeReference.ToString()));
                     string chargeStringResult = GetCollection(item.CollectionConfiguration);
                     lvi.SubItems.Add(chargeStringResult);
                     lvi.Tag = item;

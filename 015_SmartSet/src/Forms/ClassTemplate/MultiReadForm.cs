@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Melsazo.DLMS;
-using static Melsazo.DLMS.Utils;
 
 namespace SmartSet.Forms.ClassTemplate
 {
@@ -40,7 +39,7 @@ namespace SmartSet.Forms.ClassTemplate
         private System.Windows.Forms.RadioButton rbTxt;
         private System.Windows.Forms.RadioButton rbCSV;
 
-        struct Struct_LoadProfile_Control
+        internal struct Struct_LoadProfile_Control
         {
             public GroupBox gbLoadProfile;
             public ListView lvLoadProfile;
@@ -270,7 +269,7 @@ namespace SmartSet.Forms.ClassTemplate
             item.OBIS = "0.0.96.1.0.255";
             item.Attribute = 2;
             item.ClassID = 1;
-            item.RegisterType = RegisterType.LO;
+            item.RegisterType = RegisterType.Undefined;
             // The serial number must not be saved to XML, because XML saving may still be set from
             // an earlier event file read.
             bool rlt = item.Read(dlmsOper, false); //必须设置不xml保存，读事件文件前设置的是xml保存
@@ -375,7 +374,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         #region ListView
 
-        private static void ListViewAddTitle(string ReadItem, ListView lst)
+        private void ListViewAddTitle(string ReadItem, ListView lst)
         {
             ListViewItem lvItem = new ListViewItem();
             lvItem.SubItems.Clear();
@@ -387,7 +386,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         }
 
-        private static void ListViewAddDetail(string DetailTitle, string Detail, ListView lst)
+        private void ListViewAddDetail(string DetailTitle, string Detail, ListView lst)
         {
             ListViewItem lvItem = new ListViewItem();
             lvItem.SubItems.Clear();

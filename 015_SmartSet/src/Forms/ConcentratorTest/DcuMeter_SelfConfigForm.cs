@@ -671,7 +671,7 @@ namespace SmartSet.Forms.ConcentratorTest
                     foreach (Melsazo.DLMS.MeterParamEntry param in conCentrator.meterParamList)
                     {
                         ListViewItem tmpListItem = new ListViewItem();
-                        tmpListItem.Tag = param as Melsazo.DLMS.MeterParamEntry;
+                        tmpListItem.Tag = param;
 
                         FillListItem(tmpListItem);
 
@@ -1124,13 +1124,11 @@ namespace SmartSet.Forms.ConcentratorTest
                 _timeSelectIndex = tsF.GetCheckedIndex();
                 if (_timeSelectIndex != null)
                 {
-                    // The list shows the first Length slot names, _timeSeg[i], not _timeSeg at the
-                    // checked indices.
                     listCount = _timeSelectIndex.Length;
                     listBoxTimeSel.Items.Clear();
                     for (int i = 0; i < listCount; i++)
                     {
-                        listBoxTimeSel.Items.Add(_timeSeg[i]);
+                        listBoxTimeSel.Items.Add(_timeSeg[_timeSelectIndex[i]]);
                     }
                 }
                 else
@@ -1280,7 +1278,7 @@ namespace SmartSet.Forms.ConcentratorTest
 
             // Convert.ToInt32 throws on non-numeric ClassID or AttrID; those fields are checked
             // only for being empty.
-            di = new DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), RegisterType.NonType, "");
+            di = new DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), RegisterType.Undefined, "");
             this.FillListItem(di);
 
         }
@@ -1420,7 +1418,7 @@ namespace SmartSet.Forms.ConcentratorTest
                         string[] strArray = lineString.Trim(',').Split(',');
                         if (strArray.Length >= 5)
                         {
-                            tempList.Add(new DataItem(strArray[4].Trim(), strArray[2].Trim(), Convert.ToInt32(strArray[1].Trim()), Convert.ToInt32(strArray[3].Trim()), RegisterType.NonType, ""));
+                            tempList.Add(new DataItem(strArray[4].Trim(), strArray[2].Trim(), Convert.ToInt32(strArray[1].Trim()), Convert.ToInt32(strArray[3].Trim()), RegisterType.Undefined, ""));
                         }
 
 

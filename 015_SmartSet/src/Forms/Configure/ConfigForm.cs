@@ -173,7 +173,7 @@ namespace SmartSet.Forms.Configure
         }
         /// <summary>
         /// The order here matters. InitializeComponent must run first so treeView1 and the other
-        /// designer controls exist. afx must be set before the Load event, because FillTreeView
+        /// designer controls exist. treeConfig must be set before the Load event, because FillTreeView
         /// reads it there. Both lookup lists are filled before Load, so the tree can be coloured
         /// and selections dispatched.
         /// </summary>
@@ -186,7 +186,7 @@ namespace SmartSet.Forms.Configure
             this.log = _log;
             this.pcconfigmanager = _pcconfigmanager;
             this.meterdatamanager = _meterdatamanager;
-            this.afx = _treeconfig;
+            this.treeConfig = _treeconfig;
             // Puts the shared container form into its "set" mode, as opposed to reading.
             showType = EN_ShowType.ST_Set;
             AddLogStatusButton();
@@ -359,7 +359,7 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// A single-item editor for the bi-directional energy flag, read with class 1 attribute 2
-        /// as INT16. The label says 1 enables and 0 disables.
+        /// as Long. The label says 1 enables and 0 disables.
         /// </summary>
         private void ShowOtherParametersForm()
         {
@@ -374,7 +374,7 @@ namespace SmartSet.Forms.Configure
             {
                 CommonListClass commonListClass = new CommonListClass();
                 commonListClass.dataItemList = new List<DataItem>();
-                DataItem dataItem = new DataItem("Bi-direction Energy Setting (1=enabled, 0=disabled)", "1.65.94.65.12.255", 1, 2, RegisterType.INT16, "");
+                DataItem dataItem = new DataItem("Bi-direction Energy Setting (1=enabled, 0=disabled)", "1.65.94.65.12.255", 1, 2, RegisterType.Long, "");
                 commonListClass.dataItemList.Add(dataItem);
                 this.OtherParametersForm = new LayOutForm(commonListClass, dlmsoper);
                 this.SetForm(this.OtherParametersForm);
@@ -383,7 +383,7 @@ namespace SmartSet.Forms.Configure
         }
         /// <summary>
         /// Edits a single attribute of the IEC HDLC setup: class 23, attribute 7, the inter-octet
-        /// timeout, as INT32.
+        /// timeout, as DoubleLong.
         /// </summary>
         private void ShowMarsIecHdlcSetupForm()
         {
@@ -396,7 +396,7 @@ namespace SmartSet.Forms.Configure
             {
                 CommonListClass commonListClass = new CommonListClass();
                 commonListClass.dataItemList = new List<DataItem>();
-                DataItem dataItem = new DataItem("IEC HDLC Setup - inter_octet_time_out", "0.0.22.0.0.255", 23, 7, RegisterType.INT32, "");
+                DataItem dataItem = new DataItem("IEC HDLC Setup - inter_octet_time_out", "0.0.22.0.0.255", 23, 7, RegisterType.DoubleLong, "");
                 commonListClass.dataItemList.Add(dataItem);
                 this.marsIecHdlcSetupForm = new LayOutForm(commonListClass, dlmsoper);
                 this.SetForm(this.marsIecHdlcSetupForm);
@@ -780,8 +780,8 @@ namespace SmartSet.Forms.Configure
         {
             if ((this.meter != null) && (this.meter is MarsMeterClass))
             {
-                // Built only for Mars meters, but it is passed afw and not the meter.
-                associationLN_SetKey3_MarsForm = new AssociationLN_SetKey3_MarsForm(dlmsoper, afw);
+                // Built only for Mars meters.
+                associationLN_SetKey3_MarsForm = new AssociationLN_SetKey3_MarsForm(dlmsoper, meter);
                 this.SetForm(associationLN_SetKey3_MarsForm);
 
             }
@@ -860,8 +860,8 @@ namespace SmartSet.Forms.Configure
             if (meter != null)
             {
                 SmartSet.Forms.Opal.CommonListClass instance = new CommonListClass();
-                instance.dataItemList.Add(new DataItem("Bi-direction energy setting", "1.65.94.65.12.255", 1, 2, RegisterType.INT16, "--"));
-                instance.dataItemList.Add(new DataItem(" Modbus address", "0.65.0.30.5.255", 1, 2, RegisterType.INT16, "--"));
+                instance.dataItemList.Add(new DataItem("Bi-direction energy setting", "1.65.94.65.12.255", 1, 2, RegisterType.Long, "--"));
+                instance.dataItemList.Add(new DataItem(" Modbus address", "0.65.0.30.5.255", 1, 2, RegisterType.Long, "--"));
                 layOutForm = new LayOutForm(instance, dlmsoper);
 
                 this.SetForm(layOutForm);
@@ -1160,15 +1160,15 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// Rebuilds the tree from the Sys_Config section of the XML configuration. Only child
-        /// elements of that section become top-level nodes. Nothing is shown when afx or its root
+        /// elements of that section become top-level nodes. Nothing is shown when treeConfig or its root
         /// element is null, and the tree is then left empty.
         /// </summary>
         protected virtual void FillTreeView()
         {
             treeView1.Nodes.Clear();
-            if (afx != null && afx.RootElement != null)
+            if (treeConfig != null && treeConfig.RootElement != null)
             {
-                foreach (XmlNode node in afx.RootElement.ChildNodes)
+                foreach (XmlNode node in treeConfig.RootElement.ChildNodes)
                 {
                     if (node.Name == Global.Sys_Config)
                     {
@@ -1423,7 +1423,7 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private void NewCDMAModemSetupForm()
         {
-            GPRSModernSetupClass gprsModernSetupClass = new GPRSModernSetupClass(this.afw, "0001190400FF");
+            GPRSModernSetupClass gprsModernSetupClass = new GPRSModernSetupClass(this.meter, "0001190400FF");
             cDMAModemSetupForm = new CDMAModemSetupForm(gprsModernSetupClass, this.dlmsoper);
             this.SetFormInTabPage(cDMAModemSetupForm);
         }
@@ -1643,7 +1643,7 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private void NewPPPSetupForm()
         {
-            PPPSetupClass pPPSetupClass = new PPPSetupClass(this.afw, Common.Common.OBISCode2Hex("0.0.25.3.0.255"));
+            PPPSetupClass pPPSetupClass = new PPPSetupClass(this.meter, Common.Common.OBISCode2Hex("0.0.25.3.0.255"));
             pPPPSetupForm = new PPPSetupForm(pPPSetupClass, this.dlmsoper, true, true);
             pPPPSetupForm.CHAPalgorithmUserNameLen = 63;
             this.SetFormInTabPage(pPPPSetupForm);
@@ -1671,15 +1671,15 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// Three sub-meter device entries, one each for gas, water and heat, read with class 1
-        /// attribute 2 as INT8.
+        /// attribute 2 as Integer.
         /// </summary>
         private void NewDoryCroatiaCommonListForm()
         {
             SmartSet.Forms.Opal.CommonListClass commonListClass = new SmartSet.Forms.Opal.CommonListClass();
             List<DataItem> itemList = new List<DataItem>();
-            itemList.Add(new DataItem("Gas Device", "0.1.96.1.0.255", 1, 2, RegisterType.INT8, "--"));
-            itemList.Add(new DataItem("Water Device", "0.2.96.1.0.255", 1, 2, RegisterType.INT8, "--"));
-            itemList.Add(new DataItem("Heat Device", "0.3.96.1.0.255", 1, 2, RegisterType.INT8, "--"));
+            itemList.Add(new DataItem("Gas Device", "0.1.96.1.0.255", 1, 2, RegisterType.Integer, "--"));
+            itemList.Add(new DataItem("Water Device", "0.2.96.1.0.255", 1, 2, RegisterType.Integer, "--"));
+            itemList.Add(new DataItem("Heat Device", "0.3.96.1.0.255", 1, 2, RegisterType.Integer, "--"));
             commonListClass.dataItemList = itemList;
             doryCroatiaCommonListForm = new DoryCroatiaCommonListForm(commonListClass, dlmsoper);
 
@@ -1873,11 +1873,11 @@ namespace SmartSet.Forms.Configure
             List<DataItem> commonListItemList = new List<DataItem>();
             List<Style> styles = new List<Style>();
 
-            DataItem deviceId1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId2 = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId3 = new DataItem("Device ID 3", "0.0.96.1.2.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId4 = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.INT8, "--");
-            DataItem deviceId5 = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.INT8, "--");
+            DataItem deviceId1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId2 = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId3 = new DataItem("Device ID 3", "0.0.96.1.2.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId4 = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId5 = new DataItem("Device ID 5", "0.0.96.1.4.255", 1, 2, RegisterType.Integer, "--");
 
             commonListItemList.Add(deviceId1);
             commonListItemList.Add(deviceId2);
@@ -1917,8 +1917,8 @@ namespace SmartSet.Forms.Configure
 
         private void NewReestablishPDPDelayTimeForm()
         {
-            // Edits class 3 attribute 2 of OBIS 0.0.96.8.0.255 as INT32.
-            reestablishPDPDelayTimeForm = new IHDPairingForm(new DataItem("Reestablish PDP context", "0.0.96.8.0.255", 3, 2, RegisterType.INT32, "--"), dlmsoper);
+            // Edits class 3 attribute 2 of OBIS 0.0.96.8.0.255 as DoubleLong.
+            reestablishPDPDelayTimeForm = new IHDPairingForm(new DataItem("Reestablish PDP context", "0.0.96.8.0.255", 3, 2, RegisterType.DoubleLong, "--"), dlmsoper);
             SetForm(reestablishPDPDelayTimeForm);
         }
 
@@ -1938,8 +1938,8 @@ namespace SmartSet.Forms.Configure
 
         private void NewSetMeterNumberToIHDForm()
         {
-            // Edits class 3 attribute 2 of OBIS 1.0.96.1.0.255 as INT32.
-            setMeterNumberToIHDForm = new IHDPairingForm(new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.INT32, "--"), dlmsoper);
+            // Edits class 3 attribute 2 of OBIS 1.0.96.1.0.255 as DoubleLong.
+            setMeterNumberToIHDForm = new IHDPairingForm(new DataItem("IHD Pairing", "1.0.96.1.0.255", 3, 2, RegisterType.DoubleLong, "--"), dlmsoper);
             SetForm(setMeterNumberToIHDForm);
 
         }
@@ -3527,7 +3527,7 @@ namespace SmartSet.Forms.Configure
         {
             if (meter != null)
             {
-                downloadform = new DownloadForm(dlmsoper, meter, pcconfigmanager, afx, meterdatamanager);
+                downloadform = new DownloadForm(dlmsoper, meter, pcconfigmanager, treeConfig, meterdatamanager);
                 SetForm(downloadform);
             }
         }
@@ -3604,7 +3604,7 @@ namespace SmartSet.Forms.Configure
         {
             if (meter != null)
             {
-                afz.Text = "Meter:" + meter.serialno;
+                sl_meter.Text = "Meter:" + meter.serialno;
                 if ((int)Global.metertype == 0 && meter.meterparam != null && meter.meterparam.DataParameterVersion != null)
                 {
                     this.Text += " " + meter.meterparam.DataParameterVersion.Result;
@@ -4104,10 +4104,10 @@ namespace SmartSet.Forms.Configure
             this.splitContainer1.Size = new System.Drawing.Size(840, 506);
             this.splitContainer1.SplitterDistance = 182;
             // 
-            // agb
+            // pnl_Log
             // 
-            this.agb.Location = new System.Drawing.Point(0, 510);
-            this.agb.Size = new System.Drawing.Size(840, 52);
+            this.pnl_Log.Location = new System.Drawing.Point(0, 510);
+            this.pnl_Log.Size = new System.Drawing.Size(840, 52);
             // 
             // ConfigForm
             // 

@@ -6,7 +6,6 @@ using Microsoft.Office.Interop.Excel;
 using SmartSet.Common;
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -21,7 +20,7 @@ namespace SmartSet.Forms.Configure
     public class LimiterClass1 : BaseClass
     {
         private MeterClass meterClass;
-        private ValueObject monitoredValue = null;
+        private ValueObject monitoredValue;
         private float thresholdActive = 0;
         private float thresholdNormal = 0;
         private uint thresholdEmergency = 0;

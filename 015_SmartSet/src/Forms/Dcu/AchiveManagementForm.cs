@@ -423,7 +423,7 @@ namespace SmartSet.Forms.Dcu
                 // Key population fills empty keys with defaults, so the lists tested here are
                 // normally non-empty. The user is asked only if some entry still has an empty
                 // secret or cryphering key. Answering No stops before anything is written.
-                if (CheckItemNull(list) && !Global.GetAnswered(Const.S_Warn, "Dev cryphering/secret is empty,Are you sure to continue?", "Yes", "No", false))
+                if (CheckItemNull(list) && !Global.GetAnswered(Const.S_Warn, "Dev cryphering/secret is empty,Are you sure to continue?", "Yes", "No"))
                 {
                     return;
                 }
@@ -1761,7 +1761,7 @@ namespace SmartSet.Forms.Dcu
                 DeviceCommunicationType deviceCommunicationType = new DeviceCommunicationType();
                 deviceCommunicationType.DiviceName = DiviceName;
                 deviceCommunicationType.CommType = Convert.ToByte(CommType);
-                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("set_communication", RegisterType.LOGIC_COMMON, DeviceCommunicationType.ToXmlString(deviceCommunicationType)))
+                if (!dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture("set_communication", RegisterType.Complex, DeviceCommunicationType.ToXmlString(deviceCommunicationType)))
                 {
                     result = false;
                 }
@@ -2017,7 +2017,7 @@ namespace SmartSet.Forms.Dcu
                         xmlArray.AppendChild(xmlOctetString);
                     }
                     if (dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture(
-                        "image_objects", Melsazo.DLMS.RegisterType.LOGIC_COMMON, xmlStructure.OuterXml))
+                        "image_objects", Melsazo.DLMS.RegisterType.Complex, xmlStructure.OuterXml))
                     {
                         ShowStatusText("Set image objects " + Const.S_Succ);
                     }

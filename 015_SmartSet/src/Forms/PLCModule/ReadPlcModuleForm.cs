@@ -16,6 +16,9 @@ namespace SmartSet.Forms.PLCModule
         private SetRegisterTabForm softwareVersionForm = null;
         private PlcBasicStatusForm plcBasicStatusForm = null;
         private ReadRegForm readRegForm = null;
+        // The module and the tree file are the base's.
+        private MeterClass g_meter { get { return meter; } }
+        private XMLConfig g_xmlconfig { get { return treeConfig; } }
 
         public ReadPlcModuleForm()
         {
@@ -110,7 +113,7 @@ namespace SmartSet.Forms.PLCModule
             {
                 // The firmware version view is a generic register tab built for this single data
                 // item.
-                softwareVersionForm = new SetRegisterTabForm(dlmsOper, new DataItem("Firmware version", "1.0.0.2.0.255", 1, 2, Melsazo.DLMS.RegisterType.CRITICAL_EVENT, "--"));
+                softwareVersionForm = new SetRegisterTabForm(dlmsOper, new DataItem("Firmware version", "1.0.0.2.0.255", 1, 2, Melsazo.DLMS.RegisterType.Undefined, "--"));
                 SetForm(softwareVersionForm);
             }
         }

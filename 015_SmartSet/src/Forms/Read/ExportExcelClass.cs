@@ -235,7 +235,7 @@ namespace SmartSet.Forms.Read
                 return false;
 
             //检查要要导出数据的文件夹是否存在，如果不存在则直接创建一个。
-            string directoryName = dialog.FileName.Substring(0, dialog.FileName.LastIndexOf("\\"));
+            string directoryName = Path.GetDirectoryName(dialog.FileName);
             if (!Directory.Exists(directoryName))
                 Directory.CreateDirectory(directoryName);
             Cursor.Current = Cursors.WaitCursor;
@@ -298,7 +298,7 @@ namespace SmartSet.Forms.Read
                 return false;
 
             //检查要要导出数据的文件夹是否存在，如果不存在则直接创建一个。
-            string directoryName = filename.Substring(0, filename.LastIndexOf("\\"));
+            string directoryName = Path.GetDirectoryName(filename);
             if (!Directory.Exists(directoryName))
                 Directory.CreateDirectory(directoryName);
 
@@ -2816,13 +2816,13 @@ namespace SmartSet.Forms.Read
                             // both, and other modes leave both empty.
                             switch (access.AccessMode)
                             {
-                                case _AccessMode.Read:
+                                case _AccessMode.ReadOnly:
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 4, "X");
                                     break;
-                                case _AccessMode.Write:
+                                case _AccessMode.WriteOnly:
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 5, "X");
                                     break;
-                                case _AccessMode.Read | _AccessMode.Write:
+                                case _AccessMode.ReadOnly | _AccessMode.WriteOnly:
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 4, "X");
                                     excelWrite.SetCellValue(attributeSheetName, attributeRow, 5, "X");
                                     break;

@@ -4,12 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Tallenor.ClassLib;
+using SmartSet.Common.Forms;
 
 namespace SmartSet.Forms.Tallenor
 {
     public partial class TallenorMainForm : SmartSet.MainFormNew
     {
-        TorveLor.XMLToolMainForm xmlConfigForm;
+        TorveLor.Main3 xmlConfigForm;
        
         public TallenorMainForm()
         {
@@ -33,7 +34,7 @@ namespace SmartSet.Forms.Tallenor
             }
         }
 
-        protected override void SetDeviceKeyToDevice(Melsazo.DLMS.EN_DeviceType deviceType)
+        protected override void SetDeviceKeyToDevice(EN_DeviceType deviceType)
         {
             if (CurrentItem == null || CurrentItem.Tag == null)
             {
@@ -172,7 +173,7 @@ namespace SmartSet.Forms.Tallenor
                 return;
             }
 
-            xmlConfigForm = new TorveLor.XMLToolMainForm();
+            xmlConfigForm = new TorveLor.Main3();
             xmlConfigForm.StartPosition = FormStartPosition.CenterScreen;
             xmlConfigForm.Show();
             xmlConfigForm.BringToFront();             

@@ -11,12 +11,13 @@ namespace SmartSet.Forms.Configure
     /// <summary>
     /// The display list editor: scroll, standard and second display lists of DisplayListClass, one row each; the hooks let a model show each list in its own list view.
     /// </summary>
-    public class DisplayListForm : LayOutForm
+    public partial class DisplayListForm : LayOutForm
     {
         protected DisplayListClass displayListClass;
 
         public DisplayListForm()
         {
+            InitDisplayControls();
         }
 
         public DisplayListForm(DLMSOperator dlmsoper, DisplayListClass displaylistclass)
@@ -26,6 +27,7 @@ namespace SmartSet.Forms.Configure
                 ConfigItems.Of(displaylistclass.SecondDisplayListClass == null ? null : displaylistclass.SecondDisplayListClass.oBis, "Second display list", 1, 2)), dlmsoper)
         {
             displayListClass = displaylistclass;
+            InitDisplayControls();
         }
 
         protected virtual void LoadAllDisplayList() { }

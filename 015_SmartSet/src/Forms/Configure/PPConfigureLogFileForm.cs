@@ -11,15 +11,17 @@ namespace SmartSet.Forms.Configure
     /// <summary>
     /// The configuration log file editor of poly-phase meters.
     /// </summary>
-    public class PPConfigureLogFileForm : ConfigLogFileForm
+    public partial class PPConfigureLogFileForm : ConfigLogFileForm
     {
         public PPConfigureLogFileForm()
         {
+            InitExtraEvents();
         }
 
         public PPConfigureLogFileForm(DLMSOperator dlmsoper, ConfigLogFileClass configlogfileclass)
             : base(dlmsoper, configlogfileclass)
         {
+            InitExtraEvents();
         }
     }
 }

@@ -11,15 +11,17 @@ namespace SmartSet.Forms.Configure
     /// <summary>
     /// The billing date editor: the execution times of the billing single action schedule (class 22, attribute 4).
     /// </summary>
-    public class SimpleDemandResetForm : LayOutForm
+    public partial class SimpleDemandResetForm : LayOutForm
     {
         public SimpleDemandResetForm()
         {
+            InitBillingDay(null);
         }
 
         public SimpleDemandResetForm(DLMSOperator dlmsoper, SingleActionSchedule demandreset)
             : base(ConfigItems.Of(demandreset, "Billing date", 22, 4), dlmsoper)
         {
+            InitBillingDay(demandreset);
         }
     }
 }

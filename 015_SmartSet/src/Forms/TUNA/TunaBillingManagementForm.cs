@@ -229,7 +229,7 @@ namespace SmartSet.Forms.TUNA
             {
                 if (dlmsoper != null)
                 {
-                    ((ClassBase)this.dlmsoper.GetClassDLMS.classProfileGeneric).OBISCode = "0100620101FF";
+                    ((BLL.ClassBase)this.dlmsoper.GetClassDLMS.classProfileGeneric).OBISCode = "0100620101FF";
 
                     // The profile object is shared through GetClassDLMS, so the OBIS code set just
                     // above must be assigned before CaptureOnceAgain. It stays assigned after this

@@ -200,8 +200,14 @@ namespace SmartSet
         public static int DiBTotalTariffNum = 13;
         public static int IndiaTotalTariffNum = 9;
         public static int DiBBillingDataCaptureObjCount;
-        public static Color BillClassColor;
-        public static int SecondToDateTime_YearStart;
+        /// <summary>
+        /// The class rows of the billing tables (A, +A, -A ...), set apart from the period rows.
+        /// </summary>
+        public static Color BillClassColor = Color.LightBlue;
+        /// <summary>
+        /// The year a count of seconds (format "st") starts at, as the program's other time counts (2000).
+        /// </summary>
+        public static int SecondToDateTime_YearStart = 2000;
         public static bool IsShowDcuBillingDirect;
         public static bool IsLoadDcuConfigByXML;
         public static bool IsVisiableDcuConfigByXML;
@@ -247,8 +253,11 @@ namespace SmartSet
         public static bool LanguageXml;
         public static string[] LanguageList;
         public static Language.LanguageClass myLanguageClass;
-        public static string dateymd;
-        public static string datedmy;
+        /// <summary>
+        /// The order CustomDateTimeToString writes a meter time in, shown beside it.
+        /// </summary>
+        public static string dateymd = "yyyy/mm/dd hh:mm:ss";
+        public static string datedmy = "dd/mm/yyyy hh:mm:ss";
         /// <summary>
         /// Sections of the program's .config whose children make the configure, read and command
         /// trees (ConfigForm, MeterRead, MeterAllForm).
@@ -311,7 +320,8 @@ namespace SmartSet
         }
 
         /// <summary>
-        /// The GPRS-family link that the option form saves: CommProfileType/Value picks the serial
+        /// The GPRS-family link that the option form saves (where config.ini has no CommProfileType
+        /// section, commType stays the serial port): CommProfileType/Value picks the serial
         /// port (0 with IEC opening, 1 direct HDLC), the front-end server over TCP/IP (2), the
         /// network (3) or IEC through several FEPs (4); the TCPIP section holds the server's address
         /// and the device refresh.
@@ -319,8 +329,9 @@ namespace SmartSet
         public static void PopulateCommProfile(IniFile inifile, DLMSOperator dlmsOper)
         {
             int profile = inifile.ReadInteger(CommProfileType, "Value", 2);
-            commType = profile <= 1 ? EN_CommType.ct_Comport : profile == 2 ? EN_CommType.ct_GPRS
-                     : profile == 3 ? EN_CommType.ct_Ethernet : EN_CommType.ct_ByIECmanyFEPs;
+            if (inifile.IsExistsSection(CommProfileType))
+                commType = profile <= 1 ? EN_CommType.ct_Comport : profile == 2 ? EN_CommType.ct_GPRS
+                         : profile == 3 ? EN_CommType.ct_Ethernet : EN_CommType.ct_ByIECmanyFEPs;
             bRefreshDevices = inifile.ReadBool(TCPIPSec, "RefreshDevices", false);
             RefreshInterval = Math.Max(1, inifile.ReadInteger(TCPIPSec, "RefreshInterval", 30));
             if (dlmsOper != null && commType == EN_CommType.ct_GPRS)

@@ -6,28 +6,24 @@ namespace SmartSet.Forms.Configure
 {
     /// <summary>
     /// Events 33-42 of the poly-phase log record (fields 51-60, after the 32 counts the base form
-    /// reads), in the base form's event group, one row on from event 32.
+    /// reads), placed in the base form's event group one row on from event 32.
     /// </summary>
     public partial class PPConfigureLogFileForm
     {
-        protected NumericUpDown numEvent33 = new NumericUpDown(), numEvent34 = new NumericUpDown(), numEvent35 = new NumericUpDown(), numEvent36 = new NumericUpDown(), numEvent37 = new NumericUpDown(),
-            numEvent38 = new NumericUpDown(), numEvent39 = new NumericUpDown(), numEvent40 = new NumericUpDown(), numEvent41 = new NumericUpDown(), numEvent42 = new NumericUpDown();
-        protected Label label2 = new Label(), label3 = new Label(), label4 = new Label(), label5 = new Label(), label6 = new Label(), label7 = new Label(), label8 = new Label(), label9 = new Label(), label10 = new Label(), label11 = new Label();
-
         private NumericUpDown[] ExtraEvents
         {
             get { return new[] { numEvent33, numEvent34, numEvent35, numEvent36, numEvent37, numEvent38, numEvent39, numEvent40, numEvent41, numEvent42 }; }
         }
 
-        private void InitExtraEvents()
+        /// <summary>Places events 33-42 one row on from event 32, seven a row as the base form's are.</summary>
+        private void PlaceExtraEvents()
         {
             Label[] labels = { label8, label7, label6, label5, label4, label3, label2, label11, label10, label9 };
             for (int i = 0; i < 10; i++)
             {
                 int col = (32 + i) % 7, row = (32 + i) / 7;
-                ExtraEvents[i].Maximum = 50; ExtraEvents[i].SetBounds(41 + 79 * col, 32 + 32 * row, 36, 22);
-                labels[i].Text = (33 + i) + ":"; labels[i].SetBounds(14 + 79 * col, 35 + 32 * row, 26, 16);
-                groupBox2.Controls.Add(ExtraEvents[i]); groupBox2.Controls.Add(labels[i]);
+                ExtraEvents[i].SetBounds(41 + 79 * col, 32 + 32 * row, 36, 22);
+                labels[i].Text = (33 + i) + ":"; labels[i].Location = new System.Drawing.Point(14 + 79 * col, 35 + 32 * row);
             }
         }
 

@@ -1,6 +1,6 @@
 using BLL;
 
-namespace SmartSet.Forms.Configure
+namespace SmartSet.Forms.Configure.DiB
 {
     /// <summary>
     /// The tariff editor of prepayment meters: the shared tariff editor.

@@ -13,7 +13,7 @@ namespace SmartSet.Forms.Configure
     /// display parameters, the power-off display and the message page a model fills. Read reads
     /// the three lists and shows them through the Show*DisplayList hooks.
     /// </summary>
-    public class DisplayListForm : SmartSet.Forms.Read.TabPageForm
+    public partial class DisplayListForm : SmartSet.Forms.Read.TabPageForm
     {
         protected DisplayListClass displayListClass;
         protected DLMSOperator dlmsOper;

@@ -4559,7 +4559,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                DcuMeter_CamelTestForm frm = new DcuMeter_CamelTestForm((DeviceClass)CurrentItem.Tag, dlmsOper);
+                DcuMeter_ZirconTestForm frm = new DcuMeter_ZirconTestForm((DeviceClass)CurrentItem.Tag, dlmsOper);
                 frm.FormBorderStyle = FormBorderStyle.Sizable;
                 frm.ShowDialog();
             }

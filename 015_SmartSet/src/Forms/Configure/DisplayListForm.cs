@@ -13,7 +13,7 @@ namespace SmartSet.Forms.Configure
     /// display parameters, the power-off display and the message page a model fills. Read reads
     /// the three lists and shows them through the Show*DisplayList hooks.
     /// </summary>
-    public class DisplayListForm : SmartSet.Forms.Read.TabPageForm
+    public partial class DisplayListForm : SmartSet.Forms.Read.TabPageForm
     {
         protected DisplayListClass displayListClass;
         protected DLMSOperator dlmsOper;
@@ -89,9 +89,9 @@ namespace SmartSet.Forms.Configure
             columnHeader2.Width = 220;
             columnHeader3.Text = "ID";
             lv_AllDisplayList.Columns.AddRange(new[] { columnHeader1, columnHeader2, columnHeader3 });
-            tab_Scroll.Controls.Add(lv_AutomaticScrollList);
-            tab_Manual.Controls.Add(lv_ManualScrollList);
-            tab_Pagethree.Controls.Add(lv_SecondManualScrollList);
+            Box(tab_Scroll, groupBox16, lv_AutomaticScrollList, lvScrollDisplayItems);
+            Box(tab_Manual, groupBox17, lv_ManualScrollList, lvStandDisplayItems);
+            Box(tab_Pagethree, groupBox18, lv_SecondManualScrollList, lvSecondDisplayItems);
             tc_All.TabPages.AddRange(new[] { tab_Scroll, tab_Manual, tab_Pagethree });
             tc_All.Dock = DockStyle.Fill;
 
@@ -114,11 +114,11 @@ namespace SmartSet.Forms.Configure
             pick.Controls.AddRange(new Control[] { add, remove, buttonSave });
 
             SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
-            split.Panel1.Controls.Add(lv_AllDisplayList);
+            Box(split.Panel1, groupBox19, lv_AllDisplayList, lvDisplayListItems);
             split.Panel2.Controls.Add(tc_All);
 
-            groupBox16.Text = "Display";
-            groupBox16.Dock = DockStyle.Fill;
+            groupBox1.Text = "Display";
+            groupBox1.Dock = DockStyle.Fill;
             FlowLayoutPanel parameters = new FlowLayoutPanel { Dock = DockStyle.Fill };
             AddNumber(parameters, label23, "Display period (s)", numDisplayPeriod);
             AddNumber(parameters, label24, "Display timeout (s)", numDisplayTimeout);
@@ -128,15 +128,11 @@ namespace SmartSet.Forms.Configure
             AddNumber(parameters, label132, "Communication limit", numCommunicationLimit);
             AddNumber(parameters, label133, "Backlight (normal)", numBacklightNormal);
             AddNumber(parameters, label134, "Backlight (power off)", numBacklightPowerOff);
-            groupBox16.Controls.Add(parameters);
-            tab_Parameter.Controls.Add(groupBox16);
-            groupBox17.Text = "Power off display";
-            groupBox17.Dock = DockStyle.Fill;
-            groupBox17.Controls.Add(lvDisplayListItems);
-            tab_PowerOff.Controls.Add(groupBox17);
-            groupBox18.Text = "Message";
-            groupBox18.Dock = DockStyle.Fill;
-            tab_Message.Controls.Add(groupBox18);
+            groupBox1.Controls.Add(parameters);
+            tab_Parameter.Controls.Add(groupBox1);
+            groupBox2.Text = "Power off display";
+            groupBox2.Dock = DockStyle.Fill;
+            tab_PowerOff.Controls.Add(groupBox2);
             tc_DisplayControl.TabPages.AddRange(new[] { tab_Parameter, tab_PowerOff, tab_Message });
             tc_DisplayControl.Dock = DockStyle.Bottom;
             tc_DisplayControl.Height = 160;
@@ -147,6 +143,19 @@ namespace SmartSet.Forms.Configure
             btn_read.Click += btn_read_Click;
             btn_Set.Visible = false;
             rb_Scroll.Checked = true;
+        }
+
+        /// <summary>
+        /// A list in its group box, with the box's list of the model forms (hidden until a model
+        /// form lays it out): the model designers order and fill these group boxes.
+        /// </summary>
+        private static void Box(Control parent, GroupBox box, ListView shown, ListView model)
+        {
+            box.Dock = DockStyle.Fill;
+            model.Visible = false;
+            box.Controls.Add(model);
+            box.Controls.Add(shown);
+            parent.Controls.Add(box);
         }
 
         private static void AddNumber(FlowLayoutPanel panel, Label label, string text, NumericUpDown number)

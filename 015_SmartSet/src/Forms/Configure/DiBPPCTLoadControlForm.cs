@@ -11,7 +11,7 @@ namespace SmartSet.Forms.Configure
     /// <summary>
     /// The load control editor of poly-phase CT meters; FillYValue sets the demand ranges, which a derived model may widen.
     /// </summary>
-    public class DiBPPCTLoadControlForm : LoadControlForm
+    public partial class DiBPPCTLoadControlForm : LoadControlForm
     {
         protected CheckBox ck_CTPT = new CheckBox();
         protected DomainUpDown dud_DemandAlg_Normal = new DomainUpDown();

@@ -8,7 +8,7 @@ namespace SmartSet.Forms.Configure
     /// ten more event log numbers (numEvent33 to numEvent42, captioned by label2 to label11) in
     /// the event box; a model form places and reads them.
     /// </summary>
-    public class PPConfigureLogFileForm : ConfigLogFileForm
+    public partial class PPConfigureLogFileForm : ConfigLogFileForm
     {
         protected NumericUpDown numEvent33 = new NumericUpDown(), numEvent34 = new NumericUpDown(), numEvent35 = new NumericUpDown(),
             numEvent36 = new NumericUpDown(), numEvent37 = new NumericUpDown(), numEvent38 = new NumericUpDown(), numEvent39 = new NumericUpDown(),
@@ -19,12 +19,14 @@ namespace SmartSet.Forms.Configure
         public PPConfigureLogFileForm()
         {
             AddEvents();
+            PlaceExtraEvents();
         }
 
         public PPConfigureLogFileForm(DLMSOperator dlmsoper, ConfigLogFileClass configlogfileclass)
             : base(dlmsoper, configlogfileclass)
         {
             AddEvents();
+            PlaceExtraEvents();
         }
 
         private void AddEvents()

@@ -23,6 +23,7 @@ namespace SmartSet
         Mt_Saturn2,
         Mt_Opal_st_binding,
         Mt_Max,
-        Mt_Beyond
+        Mt_Beyond,
+        Mt_Commercial
     }
 }

@@ -37,7 +37,7 @@ namespace SmartSet.Forms.Configure.Crot
             {
                 // Commercial meters keep the full layout; every other meter type gets the reduced
                 // layout below.
-                if (Global.metertype == SmartSet.MeterConfiguration.MeterType.Commercial)
+                if (Global.metertype == EN_MeterType.Mt_Commercial)
                     return;
 
                 gb_calendar.Visible = false;

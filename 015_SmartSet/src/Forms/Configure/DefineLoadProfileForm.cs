@@ -1399,7 +1399,7 @@ namespace SmartSet.Forms.Configure
 				Global.Start(sender as Button, this);
 				try
 				{
-					SmartConfig mConfig = SmartSetXML.GetInstant().MarsConfig;
+					SmartMarsConfig mConfig = SmartSetXML.GetInstant().MarsConfig;
 					ShowStatusText("");
 
 					// Adds only OBIS values that are not already in the setup, then saves the
@@ -1517,7 +1517,7 @@ namespace SmartSet.Forms.Configure
 				try
 				{
 					// The config is loaded, but nothing from it is shown in this form.
-					SmartConfig mConfig = SmartSetXML.LoadXml(new MeterClass()).MarsConfig;
+					SmartMarsConfig mConfig = SmartSetXML.LoadXml(new MeterClass()).MarsConfig;
 					ShowStatusText("Load OK(Path:" + SmartSetXML.GetDefXMLPath() + ")");
 				}
 				catch (Exception ex)

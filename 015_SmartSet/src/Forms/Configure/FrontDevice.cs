@@ -7,6 +7,7 @@ using SmartSet.Forms.TUNA;
 using Melsazo.DLMS;
 using Utils;
 using BLL;
+using DAL;
 using SmartSet;
 using System.Linq;
 namespace SmartSet.Forms.Configure

@@ -41,7 +41,7 @@ namespace SmartSet.Forms.Configure
                 {
                     // Only entries of this Type are looked at. Entries of any other Type are
                     // skipped and change neither the controls nor the flags.
-                    if (ri.Type == SmartSet.DataExchange.EN_EditText.LEL_Decimal)
+                    if (ri.Type == en_AttrMethod.en_Attribute)
                     {
                         switch (ri.Id)
                         {

@@ -46,9 +46,9 @@ namespace SmartSet.Forms.Configure
             {
                 pnl_sp.Visible = loadControlClass.IsSp;
                 pnl_pp.Visible = !loadControlClass.IsSp;
-                panel3.Enabled = Global.meterSubType != MeterSubType.SubType_1P;
+                panel3.Enabled = Global.meterSubType != EN_MeterSubType.MeterSubType_Single;
 
-                panel2.Enabled = Global.meterSubType != MeterSubType.SubType_1P;
+                panel2.Enabled = Global.meterSubType != EN_MeterSubType.MeterSubType_Single;
             }
             // The combo boxes must be filled before ShowLoadControlConfig, because SetValue
             // selects entries by index or text.

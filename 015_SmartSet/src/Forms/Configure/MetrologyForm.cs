@@ -64,7 +64,7 @@ namespace SmartSet.Forms.Configure
 
             // Runs before Load. LoadMetrologyValue shows any value other than 3 or 6 as "A", so 0
             // appears as "A" on these meters.
-            if (Global.metertype == MeterType.Comm && Global.meterSubType == MeterSubType.Single)
+            if (Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.MeterSubType_Single)
             {
                 //single phase meter default value
                 metrology.Led1OutputEnergyType = 0;
@@ -120,7 +120,7 @@ namespace SmartSet.Forms.Configure
 
         private void MetrologyForm_Load(object sender, EventArgs e)
         {
-            if (Global.metertype == MeterType.Comm && Global.meterSubType == MeterSubType.Single)
+            if (Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.MeterSubType_Single)
             {
                 this.ck_ElectricalOutputEnergyType.Visible = false;
                 this.cbElecConfigure.Visible = false;
@@ -178,7 +178,7 @@ namespace SmartSet.Forms.Configure
                    
                     if (ck_Led1OutputEnergyType.Checked)
                     {
-                        if (Global.metertype == MeterType.Comm && Global.meterSubType == MeterSubType.Single)
+                        if (Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.MeterSubType_Single)
                         {
 
                             // The single-phase list holds only "A" and "R", but the stored value
@@ -294,7 +294,7 @@ namespace SmartSet.Forms.Configure
 
                 if (ck_Led1OutputEnergyType.Checked)
                 {
-                    if (Global.metertype == MeterType.Comm && Global.meterSubType == MeterSubType.Single)
+                    if (Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.MeterSubType_Single)
                     {
                         // This is the reverse of the mapping in LoadMetrologyValue. List index 0
                         // ("A") is stored as 3 and index 1 ("R") as 6.

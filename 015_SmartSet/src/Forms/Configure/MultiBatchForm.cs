@@ -446,7 +446,7 @@ namespace SmartSet.Forms.Configure
             this.FillTreeView();
 
             //以下是设置默认Check
-            if (meterClass.DeviceType == DeviceType.DCU)
+            if (((DeviceClass)meterClass).DeviceType == EN_DeviceType.dt_Concentrator)
             {
                 LoadSetDcuForm();
 

@@ -34,7 +34,7 @@ namespace SmartSet.Forms.Configure
         protected TabControl tc_main = new TabControl();
         protected TabControl tc_tariff = new TabControl();
         protected TabControl tabControlHoliday = new TabControl();
-        protected ComboBox cb_seltariff = new ComboBox();
+        protected internal ComboBox cb_seltariff = new ComboBox();
         protected ListView lv_daytariff = Lv("Day ID", "Switching times");
         protected ListView lv_week = Lv("Name", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat", "Sun");
         protected ListView lv_season = Lv("Name", "Start (month-day)", "Week profile");
@@ -57,7 +57,7 @@ namespace SmartSet.Forms.Configure
         protected Button btn_daynew, btn_dayacpt, btn_daydel, btn_setday, btn_readday;
         protected Button btn_weeknew, btn_weekacpt, btn_weekdel, btn_setweek, btn_readweek;
         protected Button btn_seasonnew, btn_seasonacpt, btn_seasondel, btn_setseason, btn_readseason;
-        protected Button btn_read, btn_Set, btn_load, btn_save, btn_exit, btn_Method1;
+        protected internal Button btn_read, btn_Set, btn_load, btn_save, btn_exit, btn_Method1;
         protected Button btn_new, btn_modify, btn_del, btn_accepttometer, btn_delfrommeter;
         protected Button btn_readholiday, btn_setholiday, btn_loadholiday, btn_saveHoliday, btn_holexit;
         protected Button btnReadTariff, btnSetTariff, btn_Exit02;

@@ -21,7 +21,7 @@ namespace SmartSet.Forms.Camel
         private Button btn_exit;
         private Button btn_ok;
         protected Button btn_read;
-        protected Button btn_Set;
+        protected internal Button btn_Set;
         protected Panel panel1;
         private GroupBox groupBox1;
         private ColumnHeader columnHeader3;
@@ -327,7 +327,7 @@ namespace SmartSet.Forms.Camel
         /// <summary>
         /// Exceptions during writing are reported in the status bar rather than propagated.
         /// </summary>
-        protected virtual void btn_Set_Click(object sender, EventArgs e)
+        protected internal virtual void btn_Set_Click(object sender, EventArgs e)
         {
             Global.Start((System.Windows.Forms.Button)sender, this);
             try

@@ -76,7 +76,7 @@ namespace SmartSet.Forms.Camel
             camelDisplayListClass2.CheckDisplayList = list;
         }
 
-        protected override void btn_Set_Click(object sender, EventArgs e)
+        protected internal override void btn_Set_Click(object sender, EventArgs e)
         {
             Global.Start((Button)sender, this);
             try

@@ -9,7 +9,7 @@ namespace SmartSet.Forms.Factory
         {
 			// Opens the form for active and passive tariff times; the data object must be an
 			// ActiveCalendar.
-			return new Configure.ActivePassiveTariffTimeForm(dlmsoper, (ActiveCalendar)baseclass);
+			return new Configure.TariffForm(dlmsoper, (ActiveCalendar)baseclass);
         }
 	}
 }

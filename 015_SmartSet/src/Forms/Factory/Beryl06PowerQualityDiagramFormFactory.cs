@@ -10,7 +10,7 @@ namespace SmartSet.Forms.Factory
         {
             // The diagram form takes only the operator; the data object passed to the factory is
             // ignored.
-            return new Beryl06PowerQualityDiagramForm(dlmsoper);
+            return new SmartSet.Forms.Octopus03.OctopusPowerQualityForm(dlmsoper);
         }
     }
 }

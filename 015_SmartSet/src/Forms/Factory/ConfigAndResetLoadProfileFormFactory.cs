@@ -4,7 +4,7 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Factory
 {
     /// <summary>
-    /// 创建 OpalLoadProfileWithResetForm
+    /// 创建 OpalLoadProfileWithDescShowResetNoCaptureForm
     /// </summary>
     public class ConfigAndResetLoadProfileFormFactory : FormFactory
     {
@@ -12,7 +12,7 @@ namespace SmartSet.Forms.Factory
         {
             // Opens the Opal load profile form with reset; it needs a LoadProfileExtend, like the
             // plain configuration form.
-            return new SmartSet.Forms.Opal.OpalLoadProfileWithResetForm(dlmsoper, (LoadProfileExtend)baseclass);
+            return new SmartSet.Forms.Opal.OpalLoadProfileWithDescShowResetNoCaptureForm(dlmsoper, (LoadProfileExtend)baseclass);
         }
     }
 }

@@ -4,7 +4,7 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Factory
 {
     /// <summary>
-    /// 创建 OpalLoadProfileForm
+    /// 创建 OpalLoadProfileWithDescNoResetNoCaptureForm
     /// </summary>
     public class ConfigLoadProfileFormFactory : FormFactory
     {
@@ -12,7 +12,7 @@ namespace SmartSet.Forms.Factory
         {
             // The data object is the whole LoadProfileExtend, not just its LoadProfile as in
             // MultiBillingProfileClassFactory.
-            return new Opal.OpalLoadProfileForm(dlmsoper, (LoadProfileExtend)baseclass);
+            return new Opal.OpalLoadProfileWithDescNoResetNoCaptureForm(dlmsoper, (LoadProfileExtend)baseclass);
         }
     }
 }

@@ -213,7 +213,7 @@ namespace SmartSet.Forms.Factory
         public override BasicForm ObjectCreate(BaseClass baseclass, DLMSOperator dlmsoper)
         {
             // Both arguments are ignored; the window opens with no meter object or session.
-            return new OperatorSelectionForm();
+            return new SmartSet.Forms.CGI.CGIOperatorSelectionForm();
         }
     }
     public class AmberStatusClassFormFactory : FormFactory
@@ -552,7 +552,7 @@ namespace SmartSet.Forms.Factory
     {
         public override BasicForm ObjectCreate(BaseClass baseclass, DLMSOperator dlmsoper)
         {
-            return new SmartSet.Forms.Commands.DirectPduMultiForm(dlmsoper);
+            return new DirectPduForm(dlmsoper);
         }
     }
 

@@ -12,7 +12,7 @@ namespace SmartSet.Forms.Factory
         {
             // Builds the display from a CommonListClass; the data object must be that type or the
             // cast throws.
-            return new ReadCommonListSetScalerUnitForm((CommonListClass)baseclass, dlmsoper);
+            return new SmartSet.Forms.Read.ReadCommonListWithUnitForm((CommonListClass)baseclass, dlmsoper);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace SmartSet.Forms.Factory
         public override SmartSet.Common.Forms.BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
         {
 			// The tariff mode form edits an ActiveCalendar, with the operator passed first.
-			return new TariffModeForm (dlmsoper, (ActiveCalendar)baseclass );
+			return new Configure.TariffForm(dlmsoper, (ActiveCalendar)baseclass);
         }
 	}
 }

@@ -1,7 +1,7 @@
 namespace SmartSet.Forms.Factory
 {
 	/// <summary>
-	/// 创建ActivePassiveTariffTimeForm
+	/// 创建ActivePassiveTariffTimeForm: the tariff form, which edits the active and passive calendars
 	/// </summary>
 	public class ActivePassiveTariffTimeFormFactory : FormFactory
 	{

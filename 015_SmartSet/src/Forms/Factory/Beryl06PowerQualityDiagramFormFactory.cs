@@ -2,7 +2,7 @@
 namespace SmartSet.Forms.Factory
 {
     /// <summary>
-    /// 创建Beryl06PowerQualityDiagramForm
+    /// 创建Beryl06PowerQualityDiagramForm: the three-phase power quality form with its phasor diagram (OctopusPowerQualityForm)
     /// </summary>
     public class Beryl06PowerQualityDiagramFormFactory : FormFactory
     {

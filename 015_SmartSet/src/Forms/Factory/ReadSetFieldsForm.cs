@@ -10,7 +10,7 @@ namespace SmartSet.Forms.Factory
     /// <summary>
     /// Plain read/set form for a data class that holds its values in public fields and properties:
     /// Read and Set call the class's own methods; the values stand in a name/value grid (list
-    /// elements as name[i].field), where simple values can be edited before Set.
+    /// elements as name[i].field), where simple values (the OBIS too) can be edited before Read or Set.
     /// </summary>
     public class ReadSetFieldsForm : TabPageForm
     {
@@ -58,8 +58,7 @@ namespace SmartSet.Forms.Factory
             Global.Start(button, this);
             try
             {
-                if (!isRead)
-                    CollectFields();
+                CollectFields();
                 bool ok = isRead ? read(dlmsOper) : set(dlmsOper);
                 if (isRead)
                     ShowFields();

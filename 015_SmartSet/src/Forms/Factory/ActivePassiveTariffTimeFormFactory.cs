@@ -1,7 +1,7 @@
 namespace SmartSet.Forms.Factory
 {
 	/// <summary>
-	/// 创建ActivePassiveTariffTimeForm
+	/// 创建ActivePassiveTariffTimeForm: the tariff form, which edits the active and passive calendars
 	/// </summary>
 	public class ActivePassiveTariffTimeFormFactory : FormFactory
 	{
@@ -9,7 +9,7 @@ namespace SmartSet.Forms.Factory
         {
 			// Opens the form for active and passive tariff times; the data object must be an
 			// ActiveCalendar.
-			return new Configure.ActivePassiveTariffTimeForm(dlmsoper, (ActiveCalendar)baseclass);
+			return new Configure.TariffForm(dlmsoper, (ActiveCalendar)baseclass);
         }
 	}
 }

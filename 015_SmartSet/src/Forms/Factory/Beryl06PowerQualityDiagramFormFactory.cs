@@ -2,7 +2,7 @@
 namespace SmartSet.Forms.Factory
 {
     /// <summary>
-    /// 创建Beryl06PowerQualityDiagramForm
+    /// 创建Beryl06PowerQualityDiagramForm: the three-phase power quality form with its phasor diagram (OctopusPowerQualityForm)
     /// </summary>
     public class Beryl06PowerQualityDiagramFormFactory : FormFactory
     {
@@ -10,7 +10,7 @@ namespace SmartSet.Forms.Factory
         {
             // The diagram form takes only the operator; the data object passed to the factory is
             // ignored.
-            return new Beryl06PowerQualityDiagramForm(dlmsoper);
+            return new SmartSet.Forms.Octopus03.OctopusPowerQualityForm(dlmsoper);
         }
     }
 }

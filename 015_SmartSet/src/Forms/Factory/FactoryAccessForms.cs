@@ -131,7 +131,7 @@ namespace SmartSet.Forms.Factory
             return new Opal.OpalReadLoadProfileWithDescForm((LoadProfileExtend)baseclass, dlmsoper);
         }
     }
-    public class ReadLoadProfileWithDescriptionFormVZFactory : FormFactory
+    public class ReadLoadProfileWithDescriptionVZFormFactory : FormFactory
     {
         public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
         {

@@ -481,4 +481,100 @@ namespace SmartSet.Forms.Factory
             return new MBusClientSMR5Form((MBusClientSetupClass)baseclass, dlmsoper);
         }
     }
+
+    public class IvyGroupedConnectControlFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new IvyGroupedConnectControlForm((DataItem)baseclass, dlmsoper);
+        }
+    }
+
+    public class CL_432SetupFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PrimePlcCl432SetupForm(dlmsoper, (PrimePlcCl432SetupClass)baseclass);
+        }
+    }
+
+    public class PrimePlcPhysicalLayerCountersFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PrimePlcPhysicalLayerCountersForm(dlmsoper, (PrimePlcPhysicalLayerCountersClass)baseclass);
+        }
+    }
+
+    public class PrimePlcMacSetupFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PrimePlcMacSetupForm(dlmsoper, (PrimePlcMacSetupClass)baseclass);
+        }
+    }
+
+    public class PrimePlcMacFunctionalParametersFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PrimePlcMacFunctionalParametersForm(dlmsoper, (PrimePlcMacFunctionalParametersClass)baseclass);
+        }
+    }
+
+    public class PrimePlcMacCountersFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PrimePlcMacCountersForm(dlmsoper, (PrimePlcMacCountersClass)baseclass);
+        }
+    }
+
+    public class PrimePlcMacNetworkAdministrationDataFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PrimePlcMacNetworkAdministrationDataForm(dlmsoper, (PrimePlcMacNetworkAdministrationDataClass)baseclass);
+        }
+    }
+
+    public class PrimePlcApplicationIdentificationFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new PrimePlcApplicationIdentificationForm(dlmsoper, (PrimePlcApplicationIdentificationClass)baseclass);
+        }
+    }
+
+    public class SMTPSetupFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new SMTPSetupForm(dlmsoper, (SMTPSetupClass)baseclass);
+        }
+    }
+
+    public class MBusDiagnosticFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new MBusDiagnosticForm(dlmsoper, (MBusDiagnosticClass)baseclass);
+        }
+    }
+
+    public class MBusMasterPortSetupFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new MBusMasterPortSetupForm(dlmsoper, (MBusMasterPortSetupClass)baseclass);
+        }
+    }
+
+    public class MixedTariffFormFactory : FormFactory
+    {
+        public override BasicForm ObjectCreate(BaseClass baseclass, BLL.DLMSOperator dlmsoper)
+        {
+            return new MixedTariffForm(dlmsoper, (DataClass)baseclass);
+        }
+    }
 }

@@ -42,6 +42,25 @@ namespace SmartSet.Forms.Factory
             ShowFields();
         }
 
+        /// <summary>
+        /// Runs every method of the object named prefix* that takes only the operator and returns
+        /// bool (one per attribute, as the COSEM classes read them); true when all of them succeed.
+        /// </summary>
+        protected static Func<DLMSOperator, bool> All(object obj, string prefix)
+        {
+            return oper =>
+            {
+                bool ok = true;
+                foreach (MethodInfo mi in obj.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                {
+                    ParameterInfo[] ps = mi.GetParameters();
+                    if (mi.Name.StartsWith(prefix) && mi.ReturnType == typeof(bool) && ps.Length == 1 && ps[0].ParameterType == typeof(DLMSOperator))
+                        ok &= (bool)mi.Invoke(obj, new object[] { oper });
+                }
+                return ok;
+            };
+        }
+
         /// <summary>Adds a button beside Exit that appends one entry to the object's table and shows it.</summary>
         protected void AddEntryButton(Action addEntry)
         {

@@ -126,7 +126,7 @@ namespace SmartSet.Forms.Factory
             return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal);
         }
 
-        /// <summary>Fills the grid: the object's OBIS, its simple members and each list element's simple members.</summary>
+        /// <summary>Fills the grid: the object's OBIS and logical name, its simple members and each list element's simple members.</summary>
         protected void ShowFields()
         {
             gv_Fields.Rows.Clear();
@@ -134,7 +134,10 @@ namespace SmartSet.Forms.Factory
                 return;
             BaseClass bc = data as BaseClass;
             if (bc != null)
+            {
                 gv_Fields.Rows.Add("oBis", bc.oBis);
+                gv_Fields.Rows.Add("LogicalName", bc.LogicalName);
+            }
             foreach (MemberInfo m in Members(data.GetType()))
             {
                 object value;

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace SmartSet.Tests
@@ -56,6 +60,51 @@ namespace SmartSet.Tests
             {
                 File.WriteAllText(Ini, saved);
             }
+        }
+        [Fact]
+        public void GprsMainForm_EachToolsMenuItemOpensWithoutAnError()
+        {
+            string saved = File.ReadAllText(Ini);
+            BLL.IniFile ini = new BLL.IniFile(Ini);
+            ini.WriteString("Version", "MeterType", ((int)EN_MeterType.Mt_Opal).ToString());
+            foreach (string key in new[] { "IsShowImportFtpEispForm", "IsShowDcuCheckTools", "IsShowScriptSet", "IsShowDcuSetUpgradeForm",
+                "IsShowMeterGprsQuickSet", "IsShowMeterQuickSetDeviceAddress", "IsShowMeterResumeTransfer", "IsShowMeterTransferBlock",
+                "IsShowMeterRepeatedlyRead", "IsShowMeterCommunicationTest", "IsShowMultiBatchSetting", "IsShowMeterReadCompareTest",
+                "IsShowNormaPduTestForm", "IsShowDataModelRightCheck", "IsShowMeterPsForm_CepehusByXml", "IsShowMeterMbusClientCaptureTest",
+                "IsShowMeterTransferTest", "IsShowSMR5P1PortTest", "IsShowNormaSendRecvPduDirectly" })
+                ini.WriteString("Other", key, "true");
+            foreach (string key in new[] { "IsShowBatchSaveToBinbyTreeNodes", "IsShowBatchReadbyTreeNodes", "IsShowBatchSetbyTreeNodes", "IsShowBatchReadSetbyTreeNodes" })
+                ini.WriteString("BatchSetting", key, "true");
+            ini.WriteString("MultiBatchForm", "IsShowMultiBatchForm", "true");
+            List<string> errors = new List<string>();
+            ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
+            Application.ThreadException += onError;
+            try
+            {
+                using (Form main = StartMainForm())
+                using (Timer closer = new Timer { Interval = 300 })
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    // Closes whatever the click opened, modal or not.
+                    closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close(); };
+                    closer.Start();
+                    ToolStripMenuItem tools = (ToolStripMenuItem)typeof(Forms.Opal.OpalMainFormGPRS)
+                        .GetField("tsmi_TestTool", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    Assert.True(tools.DropDownItems.Count >= 20);
+                    foreach (ToolStripItem item in tools.DropDownItems.Cast<ToolStripItem>().ToList())
+                    {
+                        try { item.PerformClick(); Application.DoEvents(); }
+                        catch (Exception ex) { errors.Add(item.Text + ": " + ex); }
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+                File.WriteAllText(Ini, saved);
+            }
+            Assert.Empty(errors);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace SmartSet.Tests
 {
     // The main forms as the program's start picks them from config.ini.
     [Collection("Base folder")]
-    public class MainFormsTests : IClassFixture<FirstStartDatabase>
+    public class ProgramStartTests : IClassFixture<FirstStartDatabase>
     {
         static readonly string Ini = AppDomain.CurrentDomain.BaseDirectory + "config.ini";
 

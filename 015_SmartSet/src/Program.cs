@@ -2,6 +2,9 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
+// The tests reach the database wrapper's internal listings as the GPRS main forms do.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("SmartSet.Tests")]
+
 namespace SmartSet
 {
     internal static class Program

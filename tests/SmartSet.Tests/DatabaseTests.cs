@@ -7,6 +7,7 @@ using AuthorizeDBAccess;
 using DAL;
 using EncryDecryLib;
 using OleDbSqlite;
+using SmartSet;
 using Xunit;
 
 namespace SmartSet.Tests
@@ -18,6 +19,9 @@ namespace SmartSet.Tests
 
         public static void Delete()
         {
+            // The program's shared wrapper keeps its connection open; a removed file is only made again for new connections.
+            if (Global.dbaccess != null)
+                Global.dbaccess.Close();
             foreach (string suffix in new[] { "", "-wal", "-shm" })
                 System.IO.File.Delete(File + suffix);
         }
@@ -156,6 +160,31 @@ namespace SmartSet.Tests
             Assert.Equal(expiry, rows.Rows[1]["ExpiryTime"]);
             DataTable top = Rows(db, "select top 1 * from tb_MeterKeyExpiryTime where MeterNo like ? order by MeterNo desc", new OleDbParameter("@MeterNo", "M-200%"));
             Assert.Equal("M-2002", Assert.Single(top.Rows.Cast<DataRow>())["MeterNo"]);
+        }
+
+        [Fact]
+        public void Login_ShippedUserPassesFindUserFromListAndAWrongPasswordIsRefused()
+        {
+            new DBAccess(); // as on the program's start, before the singletons below use the file
+            Global.InitDbInstance();
+            Assert.False(Global.userman.FindUserFromList("admin", "wrong"));
+            Assert.True(Global.userman.FindUserFromList("Admin", "admin"));
+            Assert.Equal(3, Global.userman.UserLevel);
+        }
+
+        [Fact]
+        public void MeterKey_SavedAsTheKeyFormsDoIsReadBackThroughIUser()
+        {
+            new DBAccess();
+            Global.InitDbInstance();
+            Assert.True(SmartSet.Forms.DbAcs.DbAcsClass.SaveKeyToDB("M-3001", "000102030405060708090A0B0C0D0E0F", EN_KeyType.kt_HLSKey_Unicast));
+            Assert.True(SmartSet.Forms.DbAcs.DbAcsClass.SaveKeyToDB("M-3001", "0F0E0D0C0B0A09080706050403020100", EN_KeyType.kt_AKey));
+            string hls, akey;
+            Assert.True(Global.userman.GetMeterHlsUnicastKey("M-3001", out hls));
+            Assert.True(Global.userman.GetMeterAKey("M-3001", out akey));
+            Assert.Equal("000102030405060708090A0B0C0D0E0F", hls);
+            Assert.Equal("0F0E0D0C0B0A09080706050403020100", akey);
+            Assert.False(Global.userman.GetMeterAKey("M-3002", out akey));
         }
 
         [Fact]

@@ -213,6 +213,7 @@ namespace SmartSet.Forms
                 user.GroupID = SelectedGroupID();
                 user.UserDescrip = tb_Descrip.Text;
                 Global.userman.EditUser(user);
+                Global.userman.EditPassword(user); // EditUser keeps the stored password
             }
             else if (tag is GroupRecord)
             {

@@ -22,9 +22,9 @@ namespace SmartSet.Forms.EditForm
             Load += (s, e) =>
             {
                 FillCombo(cb_Concentrator, concentratorTable, deviceClass.concentratorID, o => ((DeviceClass)o).iD, o => ((DeviceClass)o).Name);
+                int selected = cb_Concentrator.SelectedIndex;
                 cb_Concentrator.Items.Insert(0, new ComboItem { Id = 0, Name = "" });
-                if (cb_Concentrator.SelectedIndex < 0)
-                    cb_Concentrator.SelectedIndex = 0;
+                cb_Concentrator.SelectedIndex = selected + 1;
             };
         }
 

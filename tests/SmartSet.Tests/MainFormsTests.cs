@@ -1,0 +1,240 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using SmartSet.Common.Forms;
+using SmartSet.Forms;
+using SmartSet.Forms.Configure;
+using SmartSet.Forms.EditForm;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    /// <summary>The main form and its dialogs, as a user drives them; modal dialogs are answered from a timer inside their loop.</summary>
+    [Collection("Base folder")]
+    public class MainFormsTests : IClassFixture<FirstStartDatabase>
+    {
+        static string Base { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+
+        /// <summary>When a dialog of type T opens, hands it to answer.</summary>
+        static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        static void Click(Form form, string text)
+        {
+            AllControls(form).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        static void LogIn()
+        {
+            new DAL.DBAccess(); // the start makes the database again where a fixture removed it under the program's singletons
+            Global.ConfigIniFilePath = Base + "config.ini";
+            Global.InitMainFormConfig();
+            Global.PopulateProjectType();
+            Global.InitDbInstance();
+            Assert.True(Global.userman.FindUserFromList("admin", "admin"));
+        }
+
+        class UserMan : UserManForm
+        {
+            public void Section(int tag) { treeView1.SelectedNode = treeView1.Nodes.Cast<TreeNode>().First(n => (int)n.Tag == tag); }
+            public void Select(string name) { listView1.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == name).Selected = true; }
+            public bool Lists(string name) { return listView1.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == name); }
+            public void Fill(string name, string password, string memo) { tb_Name.Text = name; tb_Password.Text = password; tb_Descrip.Text = memo; }
+            public void Add() { AddRecord(); }
+            public void Edit() { EditRecord(); }
+            public void Delete() { DeleteRecord(); }
+        }
+
+        [Fact]
+        public void UserManForm_AddsEditsAndDeletesAUserWhoCanThenLogIn()
+        {
+            LogIn();
+            using (var form = new UserMan())
+            {
+                form.Show();
+                form.Fill("op1", "pw1", "it's me");
+                form.Add();
+                Assert.True(Global.userman.FindUserFromList("op1", "pw1"));
+                form.Select("op1");
+                form.Fill("op2", "pw2", "memo");
+                form.Edit();
+                Assert.True(form.Lists("op2"));
+                Assert.True(Global.userman.FindUserFromList("op2", "pw2"));
+                form.Select("op2");
+                form.Delete();
+                Assert.False(form.Lists("op2"));
+                Assert.False(Global.userman.FindUserFromList("op2", "pw2"));
+            }
+        }
+
+        [Fact]
+        public void UserManForm_AddsEditsAndDeletesAGroup()
+        {
+            LogIn();
+            using (var form = new UserMan())
+            {
+                form.Show();
+                form.Section(3200);
+                form.Fill("Readers", "", "read only");
+                form.Add();
+                form.Select("Readers");
+                form.Fill("Setters", "", "set");
+                form.Edit();
+                Assert.Contains(Global.userman.GetAllGroup(), g => g.GroupName == "Setters" && g.GroupDescrip == "set");
+                form.Select("Setters");
+                form.Delete();
+                Assert.False(form.Lists("Setters"));
+                Assert.DoesNotContain(Global.userman.GetAllGroup(), g => g.GroupName == "Setters");
+            }
+        }
+
+        [Fact]
+        public void GprsEditForms_AddAnAreaADcuAndAMeterThatAccessDBListsBack()
+        {
+            LogIn();
+            var area = new AreaClass(0, "");
+            using (var form = new EditAreaForm(area))
+            {
+                form.Show();
+                form.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "North";
+                Click(form, "OK");
+            }
+            Assert.Contains(Global.dbaccess.GetAreas(), a => a.iD == area.iD && a.areaName == "North");
+            var table = new System.Collections.Hashtable { { area.iD, area } };
+            var dcu = new DeviceClass("", "", "", "DCU 1", 0, area.iD, EN_DeviceType.dt_Concentrator, 1, null) { LowerAddr = "256" };
+            using (var form = new EditConcentratorForm(dcu) { areaTable = table })
+            {
+                form.Show();
+                form.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ElementAt(1).Text = "D-1";
+                Click(form, "OK");
+            }
+            var meter = new DeviceClass("", "", "", "Meter 1", dcu.iD, area.iD, EN_DeviceType.dt_Meter, 1, null) { LowerAddr = "256" };
+            using (var form = new EditMeterForm(meter) { areaTable = table, concentratorTable = new System.Collections.Hashtable { { dcu.iD, dcu } } })
+            {
+                form.Show();
+                form.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ElementAt(1).Text = "M-1";
+                Click(form, "OK");
+            }
+            var devices = Global.dbaccess.GetAreaDeviceList("North", null);
+            Assert.Equal(new[] { "D-1", "M-1" }, devices.Select(d => d.DeviceNo));
+            Assert.Equal(dcu.iD, devices[1].concentratorID);
+            Assert.Equal("M-1", Assert.Single(Global.dbaccess.GetDeviceList("D-1", null)).DeviceNo);
+        }
+
+        class Main : MainFormNew
+        {
+            public void NewSite() { toolbtn_newsite_Click(null, EventArgs.Empty); }
+            public void NewMeter() { toolbtn_newmeter_Click(null, EventArgs.Empty); }
+            public void EditMeter(int i) { CurrentItem = listView1.Items[i]; toolbtn_editmeter_Click(null, EventArgs.Empty); }
+            public void DelMeter(int i) { listView1.Items[i].Selected = true; toolbtn_DelMeter_Click(null, EventArgs.Empty); }
+            public void Options() { Menu_Setting_Click(null, EventArgs.Empty); }
+            public void Run(string handler) { typeof(MainFormNew).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, new object[] { null, EventArgs.Empty }); }
+            public TreeNode Current { get { return CurrentNode; } }
+            public void Pick(TreeNode node) { treeView1_NodeMouseClick(null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0)); }
+            public string[] Meters { get { return listView1.Items.Cast<ListViewItem>().Select(i => i.Text + "/" + i.SubItems[1].Text).ToArray(); } }
+        }
+
+        static void WithSavedFiles(Action test, params string[] files)
+        {
+            string[] saved = files.Select(f => File.ReadAllText(Base + f)).ToArray();
+            try
+            {
+                test();
+            }
+            finally
+            {
+                for (int i = 0; i < files.Length; i++)
+                    File.WriteAllText(Base + files[i], saved[i]);
+            }
+        }
+
+        static void NewMeter(Main form, string name, string serial)
+        {
+            Answer<MeterForm>(f => { f.MeterName = name; f.MeterSerialNumber = serial; Click(f, "OK"); });
+            form.NewMeter();
+        }
+
+        [Fact]
+        public void MainFormNew_AddsASiteWithTwoMetersEditsOneDeletesOneAndKeepsThemInSetting()
+        {
+            WithSavedFiles(() =>
+            {
+                LogIn();
+                using (var form = new Main())
+                {
+                    form.Show();
+                    Answer<SiteForm>(f => { f.Controls.OfType<TextBox>().First().Text = "Site2"; Click(f, "OK"); });
+                    form.NewSite();
+                    TreeNode site = form.Current.Nodes.Cast<TreeNode>().Single(n => n.Text == "Site2");
+                    form.Pick(site);
+                    NewMeter(form, "Meter A", "1001");
+                    NewMeter(form, "Meter B", "1002");
+                    Answer<MeterForm>(f => { f.MeterName = "Meter A2"; Click(f, "OK"); });
+                    form.EditMeter(0);
+                    Answer<DialogForm>(f => f.DialogResult = DialogResult.Yes);
+                    form.DelMeter(1);
+                    Assert.Equal(new[] { "Meter A2/1001" }, form.Meters);
+                }
+                XElement saved = XDocument.Load(Base + "Setting").Descendants("Site").Single(s => (string)s.Attribute("name") == "Site2");
+                XElement meter = Assert.Single(saved.Elements("Meter"));
+                Assert.Equal("Meter A2", (string)meter.Element("name"));
+                Assert.Equal("1001", (string)meter.Element("serialno"));
+            }, "Setting");
+        }
+
+        [Fact]
+        public void OptionNewForm_OpensWithConfigIniAndSavesItsChanges()
+        {
+            WithSavedFiles(() =>
+            {
+                LogIn();
+                using (var form = new Main())
+                {
+                    Answer<OptionNewForm>(f =>
+                    {
+                        CheckBox echo = AllControls(f).OfType<CheckBox>().First(c => c.Text == "Echoing");
+                        Assert.False(echo.Checked);
+                        echo.Checked = true;
+                        Click(f, "OK");
+                    });
+                    form.Options();
+                }
+                Assert.Contains("Echoing=true", File.ReadAllLines(Base + "config.ini"), StringComparer.OrdinalIgnoreCase);
+            }, "config.ini");
+        }
+
+        static Control[] AllControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
+        }
+
+        [Fact]
+        public void MainFormNew_OpensAboutAndTheCommunicationLog()
+        {
+            LogIn();
+            using (var form = new Main())
+            {
+                bool about = false, log = false;
+                Answer<AboutForm>(f => { about = true; f.Close(); });
+                form.Run("aboutToolStripMenuItem_Click");
+                Answer<CommLogForm>(f => { log = true; f.Close(); });
+                form.Run("toolbtn_Protocal_Click");
+                Assert.True(about && log);
+            }
+        }
+    }
+}

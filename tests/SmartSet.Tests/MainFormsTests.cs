@@ -228,12 +228,22 @@ namespace SmartSet.Tests
             LogIn();
             using (var form = new Main())
             {
-                bool about = false, log = false;
+                bool about = false;
+                string log = null;
                 Answer<AboutForm>(f => { about = true; f.Close(); });
                 form.Run("aboutToolStripMenuItem_Click");
-                Answer<CommLogForm>(f => { log = true; f.Close(); });
-                form.Run("toolbtn_Protocal_Click");
-                Assert.True(about && log);
+                try
+                {
+                    BLL.LogManager.GetInstance(Global.PduLogPathFileName).WriteLog("Send: 7E A0 07 03 21 93 0F 01 7E");
+                    Answer<CommLogForm>(f => { log = f.Controls.Find("tb_Log", true)[0].Text; f.Close(); });
+                    form.Run("toolbtn_Protocal_Click");
+                }
+                finally
+                {
+                    File.Delete(Global.PduLogPathFileName);
+                }
+                Assert.True(about);
+                Assert.Contains("Send: 7E A0 07 03 21 93 0F 01 7E", log);
             }
         }
     }

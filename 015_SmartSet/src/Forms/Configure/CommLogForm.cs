@@ -23,6 +23,10 @@ namespace SmartSet.Forms.Configure
             : base()
         {
             log = _log;
+            // The main form's log writes to Global.PduLogPathFileName; the form shows that file.
+            TextBox text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Name = "tb_Log" };
+            Controls.Add(text);
+            Load += (s, e) => text.Text = System.IO.File.Exists(Global.PduLogPathFileName) ? System.IO.File.ReadAllText(Global.PduLogPathFileName) : "";
         }
     }
 }

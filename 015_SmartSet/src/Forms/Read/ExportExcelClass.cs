@@ -658,7 +658,8 @@ namespace SmartSet.Forms.Read
                 // A very wide custom page is used so that tables with many columns fit on one
                 // line.
                 itextsharp.text.Document document = new itextsharp.text.Document(new itextsharp.text.Rectangle(2600, 1300), 10, 5, 5, 5);
-                itextsharp.text.pdf.PdfWriter writer = itextsharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write));
+                FileStream pdfStream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
+                itextsharp.text.pdf.PdfWriter writer = itextsharp.text.pdf.PdfWriter.GetInstance(document, pdfStream);
                 // Loads a font file from the Windows fonts folder with Identity-H encoding, so
                 // text outside Latin-1 can be drawn; Global.PdfFontPath picks another font where it is absent.
                 itextsharp.text.pdf.BaseFont baseFont = itextsharp.text.pdf.BaseFont.CreateFont(Global.PdfFontPath(@"C:\Windows\Fonts\simsun.ttc,0"), itextsharp.text.pdf.BaseFont.IDENTITY_H, true);
@@ -700,6 +701,7 @@ namespace SmartSet.Forms.Read
                 }
 
                 document.Close();
+                pdfStream.Close();
                 return true;
             }
             return false;

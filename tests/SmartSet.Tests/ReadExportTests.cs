@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using SmartSet;
+using SmartSet.Forms;
+using SmartSet.Forms.Read;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    public class ReadExportTests
+    {
+        // A small read result as the read forms list it: OBIS, value, unit; leading zeros must survive.
+        static ListView ReadResult()
+        {
+            ListView list = new ListView();
+            list.Columns.Add("OBIS", 100);
+            list.Columns.Add("Value", 100);
+            list.Columns.Add("Unit", 60);
+            list.Items.Add(new ListViewItem(new[] { "1.0.1.8.0.255", "00012.500", "kWh" }));
+            list.Items.Add(new ListViewItem(new[] { "0.0.96.1.0.255", "000123", "" }));
+            return list;
+        }
+
+        static ISheet ReadBack(string path)
+        {
+            using (FileStream stream = File.OpenRead(path))
+                return WorkbookFactory.Create(stream).GetSheetAt(0);
+        }
+
+        static string Temp(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N") + ext);
+        }
+
+        [Fact]
+        public void ExportExcelClass_WritesAReadResultToCsvTxtAndExcelThatReadBack()
+        {
+            ExportExcelClass export = new ExportExcelClass();
+            string csv = Temp(".csv"), txt = Temp(".txt"), xls = Temp(".xls");
+            try
+            {
+                Assert.True(export.ExportListViewToCSVorTXT(ReadResult(), csv));
+                string[] lines = File.ReadAllLines(csv, Encoding.UTF8);
+                Assert.Equal("\"OBIS\",\"Value\",\"Unit\",", lines[0]);
+                Assert.Equal("\" 1.0.1.8.0.255\",\" 00012.500\",\" kWh\",", lines[1]);
+
+                // A .txt name goes to the aligned-text writer.
+                Assert.True(export.ExportListViewToCSVorTXT(ReadResult(), txt));
+                lines = File.ReadAllLines(txt);
+                Assert.StartsWith("OBIS" + new string(' ', 15) + "|  Value", lines[0]);
+                Assert.Equal(new[] { "0.0.96.1.0.255", "000123", "" }, lines[2].Split('|').Take(3).Select(s => s.Trim()));
+
+                Assert.True(export.ExportListView(ReadResult(), xls));
+                ISheet sheet = ReadBack(xls);
+                Assert.Equal("Value", sheet.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal("00012.500", sheet.GetRow(1).GetCell(1).StringCellValue);
+                Assert.Equal("0.0.96.1.0.255", sheet.GetRow(2).GetCell(0).StringCellValue);
+            }
+            finally
+            {
+                File.Delete(csv); File.Delete(txt); File.Delete(xls);
+            }
+        }
+            [Fact]
+        public void ExportExcelClass_WritesAReadResultToNpoiExcelAndPdfThatReadBack()
+        {
+            ExportExcelClass export = new ExportExcelClass();
+            string xls = Temp(".xls"), pdf = Temp(".pdf");
+            try
+            {
+                Assert.True(export.ExportListViewToNPOIExcel_filename(ReadResult(), xls));
+                ISheet sheet = ReadBack(xls);
+                Assert.Equal("Unit", sheet.GetRow(0).GetCell(2).StringCellValue);
+                Assert.Equal("000123", sheet.GetRow(2).GetCell(1).StringCellValue);
+
+                // The Windows font is absent here: Global.PdfFontPath falls back to DejaVu.
+                Assert.True(export.ExportListViewToPDF(ReadResult(), pdf));
+                Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+                iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pdf);
+                Assert.Equal(1, reader.NumberOfPages);
+                string page = Encoding.GetEncoding(28591).GetString(reader.GetPageContent(1));
+                // The text is drawn as glyph ids (Identity-H); the font's ToUnicode map turns the value into them.
+                iTextSharp.text.pdf.PdfDictionary fonts = reader.GetPageN(1).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Font);
+                iTextSharp.text.pdf.PdfDictionary font = fonts.GetAsDict(fonts.Keys.Cast<iTextSharp.text.pdf.PdfName>().First());
+                string toUnicode = Encoding.ASCII.GetString(iTextSharp.text.pdf.PdfReader.GetStreamBytes(
+                    (iTextSharp.text.pdf.PrStream)iTextSharp.text.pdf.PdfReader.GetPdfObject(font.Get(iTextSharp.text.pdf.PdfName.Tounicode))));
+                reader.Close();
+                string glyphs = string.Concat("00012.500".Select(c => "\0" + (char)Convert.ToInt32(
+                    Regex.Match(toUnicode, "<([0-9a-f]{4})><[0-9a-f]{4}><" + ((int)c).ToString("x4") + ">").Groups[1].Value, 16)));
+                Assert.Contains("(" + glyphs + ")Tj", page);
+            }
+            finally
+            {
+                File.Delete(xls); File.Delete(pdf);
+            }
+        }
+
+        [Fact]
+        public void ReadItem_OpensMeterReadWithTheReadTreeOfTheProgramsConfig()
+        {
+            // As MainFormNew's Read item builds it: the meter, the DLMS operator and SmartSet.exe.config.
+            XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+            using (MeterRead form = new MeterRead(new MeterClass(), new BLL.DLMSOperator(), appconfig))
+            {
+                form.Show();
+                TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
+                Assert.Equal(8, tree.Nodes.Count);
+                Assert.Equal("Instantaneous Values", tree.Nodes[0].Text);
+                Assert.Equal("3", tree.Nodes[2].Tag);
+                Assert.Equal("Tariff", tree.Nodes[7].Text);
+            }
+        }
+    }
+}

@@ -1,12 +1,17 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Melsazo.DLMS;
+using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using SmartSet;
 using SmartSet.Forms;
+using SmartSet.Forms.ConcentratorTest;
+using SmartSet.Forms.Configure;
 using SmartSet.Forms.Read;
 using Xunit;
 
@@ -113,6 +118,70 @@ namespace SmartSet.Tests
                 Assert.Equal("Instantaneous Values", tree.Nodes[0].Text);
                 Assert.Equal("3", tree.Nodes[2].Tag);
                 Assert.Equal("Tariff", tree.Nodes[7].Text);
+            }
+        }
+            static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        [Fact]
+        public void DcuMeterCompare_ExportsTheComparedSheetThroughExcelWriteAndNpoiReadsItBack()
+        {
+            // The sheet the user imports (room, serial, phase) and the concentrator's meter table.
+            string sheetPath = Temp(".xls"), outPath = Temp(".xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet input = book.CreateSheet("DCU1");
+            string[][] rows = { new[] { "Room", "Serial", "Phase" }, new[] { "101", "ABCDE0000001", "L1" }, new[] { "102", "ABCDE0000002", "L2" } };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = input.CreateRow(r);
+                for (int c = 0; c < 3; c++)
+                    row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (FileStream stream = File.Create(sheetPath))
+                book.Write(stream);
+            DeviceClass dcu = new DeviceClass();
+            foreach (string ldn in new[] { "ABCDEFGHI0000001", "ABCDEFGHI0000009" })
+                dcu.meterParamList.Add(new MeterParamEntry { LogicalDevName = BitConverter.ToString(Encoding.ASCII.GetBytes(ldn)).Replace("-", ""), CommunicationType = 4, CommunicationAddress = "00000001" });
+            try
+            {
+                using (DcuMeterCompareForm form = new DcuMeterCompareForm(dcu, new BLL.DLMSOperator()))
+                {
+                    // Import as the Import button does, pick the sheet's node, then Compare and Export.
+                    Concentrator concentrator = new Concentrator { name = "DCU1" };
+                    ExcelWrite excel = new ExcelWrite();
+                    excel.Create();
+                    excel.Open(sheetPath);
+                    foreach (Microsoft.Office.Interop.Excel._Worksheet work in excel.wb.Worksheets)
+                        Call(concentrator, "FillMeterList", (Microsoft.Office.Interop.Excel.Worksheet)work);
+                    excel.Close();
+                    ((System.Collections.Generic.List<Concentrator>)typeof(DcuMeterCompareForm).GetField("concentratorList",
+                        BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Add(concentrator);
+                    Call(form, "FillTreeView");
+                    TreeView tree = (TreeView)form.Controls.Find("tv_Concentrator", true)[0];
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    Call(form, "tv_Concentrator_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.SelectedNode, MouseButtons.Left, 1, 0, 0));
+                    Call(form, "btn_Set_Click", null, EventArgs.Empty);
+                    excel = new ExcelWrite();
+                    excel.Create();
+                    Call(form, "WriteMeterToExcel", concentrator, excel);
+                    excel.SaveAs(outPath);
+                    excel.Close();
+                }
+                ISheet sheet = ReadBack(outPath);
+                string[][] expected = {
+                    new[] { "101", "ABCDE0000001", "Pass", "L1", "Pass" },
+                    new[] { "102", "ABCDE0000002", "Fail", "L2", "--" },
+                    new[] { "--", "ABCDEFGHI0000009", "Error" },
+                    new[] { "Total:2", "Find:1" } };
+                for (int r = 0; r < expected.Length; r++)
+                    Assert.Equal(expected[r], Enumerable.Range(0, expected[r].Length).Select(c => sheet.GetRow(r + 1).GetCell(c).StringCellValue));
+                Assert.True(sheet.GetRow(1).GetCell(2).CellStyle.GetFont(sheet.Workbook).IsBold);
+            }
+            finally
+            {
+                File.Delete(sheetPath); File.Delete(outPath);
             }
         }
     }

@@ -4,14 +4,17 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Xml;
 using System.Windows.Forms;
 using Melsazo.DLMS;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using SmartSet;
+using SmartSet.BatchSetting;
 using SmartSet.Forms;
 using SmartSet.Forms.ConcentratorTest;
 using SmartSet.Forms.Configure;
+using SmartSet.Forms.Opal;
 using SmartSet.Forms.Read;
 using Xunit;
 
@@ -122,7 +125,10 @@ namespace SmartSet.Tests
         }
             static object Call(object target, string name, params object[] args)
         {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+            Type type = target.GetType();
+            while (type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+                type = type.BaseType;
+            return type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
         [Fact]
@@ -182,6 +188,48 @@ namespace SmartSet.Tests
             finally
             {
                 File.Delete(sheetPath); File.Delete(outPath);
+            }
+        }
+            [Fact]
+        public void BatchSettingFile_TheFormWritesIsReadBackByItsImportWithTheSameValues()
+        {
+            string path = Temp(".xml");
+            using (BatchSettingParamExportForm form = new BatchSettingParamExportForm(new BLL.DLMSOperator(), new BatchSettingParamXmlFunClass()))
+            {
+                // A group with one list function of two read items, typed as the function list types them.
+                TreeNode group = new TreeNode("Billing") { Tag = new NodeClass { tItle = "Billing" }, Checked = true };
+                TreeNode function = group.Nodes.Add("Energy");
+                function.Tag = new NodeClass { tItle = "Energy", baseClass = new CommonListClass() };
+                function.Nodes.Add(new TreeNode("A+") { Tag = new DataItem("Active energy import", "1.0.1.8.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "12.500 kWh") { fullRegisterType = "DoubleLongUnsigned", ResultNoUnit = "12.500", Unit = "kWh" }, Checked = true });
+                function.Nodes.Add(new TreeNode("Clock") { Tag = new DataItem("Clock", "0.0.1.0.0.255", 8, 2, RegisterType.OctetString, "2026-01-02 03:04:05") { fullRegisterType = "OctetString" } });
+                ((TreeView)form.Controls.Find("treeView1", true)[0]).Nodes.Add(group);
+
+                // Export_ToConf without its save dialog: the BatchSetting root around the tree's nodes.
+                XmlDocument doc = new XmlDocument();
+                XmlElement root = doc.CreateElement("BatchSetting");
+                Call(form, "CreateXMLbyTreeViewNodes", group.TreeView.Nodes, doc, root);
+                doc.AppendChild(root);
+                doc.Save(path);
+            }
+            try
+            {
+                TreeView loaded = new TreeView();
+                new BatchSettingParamExportClass().FillTreeView_ByLoadXml(loaded, path, true);
+                TreeNode function = loaded.Nodes[0].Nodes[0];
+                Assert.Equal("Billing", loaded.Nodes[0].Text);
+                Assert.True(loaded.Nodes[0].Checked);
+                Assert.Equal("Energy", function.Text);
+                DataItem[] items = ((CommonListClass)((NodeClass)function.Tag).baseClass).dataItemList.ToArray();
+                Assert.Equal(new[] { "1.0.1.8.0.255", "0.0.1.0.0.255" }, items.Select(i => i.OBIS));
+                Assert.Equal(new[] { 3, 8 }, items.Select(i => i.ClassID));
+                Assert.Equal("12.500", items[0].ResultNoUnit);
+                Assert.Equal("kWh", items[0].Unit);
+                Assert.Equal("2026-01-02 03:04:05", items[1].Result);
+                Assert.Equal(new[] { true, false }, function.Nodes.Cast<TreeNode>().Select(n => n.Checked));
+            }
+            finally
+            {
+                File.Delete(path);
             }
         }
     }

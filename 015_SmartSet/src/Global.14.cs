@@ -168,7 +168,7 @@ namespace SmartSet
         public static int KeySetSubfield;
         public static bool IsGetMeterKeysFromHes;
         public static bool IsNeedSaveToDBWhenSetKeyToMeter;
-        public static Dictionary<string, string> Keylable_TransportKey_dic;
+        public static Dictionary<string, string> Keylable_TransportKey_dic = new Dictionary<string, string>();
         public static bool bShowSetFrameCounter;
         public static bool bLoadFrameCounterByMeterUser;
         public static bool IsActionFrameCounter;

@@ -35,6 +35,7 @@ namespace SmartSet.Tests
                 "key=K-77;005;HLS_SECRET;30303030303030303030303030303031\n");
             Process server = Process.Start(new ProcessStartInfo("mono", "\"" + Base + "KeyServer.exe\" " + port + " \"" + table + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
+            new DAL.DBAccess(); // makes the database again where the fixture removed it under the program's singletons
             DAL.AccessDB db = DAL.AccessDB.GetInstance();
             try
             {

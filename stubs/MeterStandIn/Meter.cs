@@ -34,7 +34,7 @@ namespace MeterStandIn
     class Meter
     {
         public const string ClockLn = "0000010000FF", EnergyLn = "0100010800FF", ProfileLn = "0100630100FF",
-            AssociationLn = "0000280000FF", CalendarLn = "00000D0000FF", DisconnectLn = "0000600310FF";
+            AssociationLn = "0000280000FF", CalendarLn = "00000D0000FF", DisconnectLn = "000060030AFF";
         public string Password;
         readonly List<CosemObject> objects = new List<CosemObject>();
         readonly List<string> profileRows = new List<string>();

@@ -55,7 +55,7 @@ namespace SmartSet.Tests
         }
 
         /// <summary>Connects as the program does for a meter on TCP (BLL's DLMSOperator, communication type 2), behind the licence check.</summary>
-        BLL.DLMSOperator Connect(string mechanism, string password, ConnectResult expected = ConnectResult.ConnectOk)
+        internal BLL.DLMSOperator Connect(string mechanism, string password, ConnectResult expected = ConnectResult.ConnectOk)
         {
             ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
             BLL.DLMSOperator oper = new BLL.DLMSOperator();
@@ -153,7 +153,7 @@ namespace SmartSet.Tests
             // The list is longer than the meter sends at once (512 bytes): get-response-with-datablock, blocks 1 and 2 (last)
             Assert.Contains(" C4 02 C1 00 00 00 00 01 00 ", received);
             Assert.Contains(" C4 02 C1 01 00 00 00 02 00 ", received);
-            Assert.Contains(association.ObjectList, o => o.ClassId == 70 && o.LogicalName == "0000600310FF");
+            Assert.Contains(association.ObjectList, o => o.ClassId == 70 && o.LogicalName == "000060030AFF");
             Assert.Contains(association.ObjectList, o => o.ClassId == 7 && o.LogicalName == "0100630100FF");
             oper.GprsDirectlyDisconnect();
         }
@@ -163,7 +163,7 @@ namespace SmartSet.Tests
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
             BLL.ClassDisconnect relay = oper.GetClassDLMS.classDisconnect;
-            relay.OBISCode = "0000600310FF";
+            relay.OBISCode = "000060030AFF";
             relay.AttributeID = 3; // control state
             Assert.True(relay.RemoteDisconnect(0), BLL.ClassDLMS._errMessage);
             Assert.True(relay.Get());

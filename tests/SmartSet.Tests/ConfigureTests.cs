@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Melsazo.DLMS;
+using SmartSet.Common;
+using SmartSet.Common.Forms;
+using SmartSet.Forms;
+using SmartSet.Forms.Configure;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    // ConfigForm's editors and MeterAllForm's commands, as the main form opens them.
+    public class ConfigureTests : IClassFixture<MeterStandInFixture>
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/";
+        readonly MeterStandInFixture meter;
+
+        public ConfigureTests(MeterStandInFixture meter)
+        {
+            this.meter = meter;
+        }
+
+        static T Field<T>(object o, Type type, string name)
+        {
+            return (T)type.GetField(name, Any).GetValue(o);
+        }
+
+        /// <summary>The program's DLMS operator on the stand-in, as a meter on TCP.</summary>
+        BLL.DLMSOperator Connect()
+        {
+            return new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+        }
+
+        /// <summary>ConfigForm over the Config tree of SmartSet.exe.config, shown as Menu_Config_Click shows it.</summary>
+        static ConfigForm OpenConfigForm(BLL.DLMSOperator oper)
+        {
+            XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
+            ConfigForm form = new ConfigForm(new DeviceClass(appconfig), oper, null, new DataExchange_PC.PC_ConfigManager(), appconfig, new DataExchange_PC.MeterDataManager());
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void ConfigTree_EveryNodeOpensItsEditor()
+        {
+            using (ConfigForm form = OpenConfigForm(new BLL.DLMSOperator()))
+            {
+                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                RichTextBox log = Field<RichTextBox>(form, typeof(ContainForm), "rtb_OperLog");
+                List<TreeNode> nodes = new List<TreeNode>();
+                Action<TreeNodeCollection> walk = null;
+                walk = c => { foreach (TreeNode n in c) { nodes.Add(n); walk(n.Nodes); } };
+                walk(tree.Nodes);
+                Assert.Equal(6, nodes.Count); // the Config section's nodes
+                foreach (TreeNode node in nodes)
+                {
+                    string before = log.Text;
+                    tree.SelectedNode = node;
+                    Control front = Field<SplitContainer>(form, typeof(ContainForm), "splitContainer1").Panel2.Controls[0];
+                    Assert.True(front is BasicForm && front.Visible, node.Text + " opened no editor");
+                    string added = log.Text.Substring(before.Length);
+                    Assert.True(added == "" || added.Contains(((BasicForm)front).StatusText), node.Text + ": " + added);
+                }
+            }
+        }
+
+        [Fact]
+        public void ClockEditor_SetsTheMeterClock_AndItReadsBack()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (ConfigForm form = OpenConfigForm(oper))
+            {
+                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "13"); // Time Setup
+                SmartSet.Forms.Commands.DateTimeForm editor = Field<SmartSet.Forms.Commands.DateTimeForm>(form, typeof(ConfigForm), "datetimeform");
+                Type farsi = typeof(SmartSet.Forms.Commands.DateTimeForm_FarsiDate);
+                Field<CheckBox>(editor, farsi, "ck_pctime").Checked = false;
+                Field<FarsiLibrary.Win.Controls.FADatePicker>(editor, farsi, "fdp_date_new").SelectedDateTime = new DateTime(2031, 5, 6);
+                Field<DateTimePicker>(editor, farsi, "dtp_time").Value = new DateTime(2031, 5, 6, 7, 8, 9);
+                Field<Button>(editor, farsi, "btn_datetime").PerformClick(); // the editor's Set date and time
+                TimeClock clock = Field<TimeClock>(editor, farsi, "timeclock");
+                clock.meterdatetime = CustomDateTime.Zero;
+                Assert.True(clock.FillDateTime(oper), oper.GetClassDLMS.ErrorMessage);
+                Assert.Equal("2031-05-06 07:08", clock.meterdatetime.GetDateTime(false).ToString("yyyy-MM-dd HH:mm"));
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
+        public void CommandTree_RelayControl_DisconnectsTheMeter()
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_Amber; // the meter family whose relay control is the disconnect control's methods
+            BLL.DLMSOperator oper = Connect();
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
+                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                {
+                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig); // it reads the running exe's .config: here the test host's
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    Assert.Equal(4, tree.Nodes.Count); // the Command section's nodes
+                    TreeNode relay = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "22");
+                    typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(relay, MouseButtons.Left, 1, 0, 0) });
+                    var editor = Field<SmartSet.Forms.Commands.AmberSwitchControlForm>(form, typeof(MeterAllForm), "amberSwitchControlForm");
+                    Field<RadioButton>(editor, editor.GetType(), "rb_discMethod").Checked = true;
+                    editor.GetType().GetMethod("tsSetOption_SetToMeter_Method_Click", Any).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                BLL.ClassDisconnect disconnect = oper.GetClassDLMS.classDisconnect;
+                disconnect.OBISCode = "000060030AFF";
+                disconnect.AttributeID = 2;
+                Assert.True(disconnect.Get(), oper.GetClassDLMS.ErrorMessage);
+                Assert.False(disconnect.OutputState);
+            }
+            finally
+            {
+                Global.metertype = type;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+    }
+}

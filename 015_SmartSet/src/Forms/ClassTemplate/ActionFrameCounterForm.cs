@@ -8,9 +8,8 @@ namespace SmartSet.Forms.ClassTemplate
     /// <summary>
     /// Reads the meter's frame counter through its challenge action.
     /// </summary>
-    public class ActionFrameCounterForm : BasicForm
+    public class ActionFrameCounterForm : ReadFormBase
     {
-        private DLMSOperator dlmsOper;
         private ActionFrameCounterClass actionFrameCounterClass;
         private TextBox tb_FrameCounter;
 
@@ -25,33 +24,8 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (actionFrameCounterClass == null || dlmsOper == null)
                 return;
-            Global.Start((Button)sender, this);
-            try
-            {
-                if (actionFrameCounterClass.ReadFrameCounter(dlmsOper))
-                {
-                    tb_FrameCounter.Text = actionFrameCounterClass.FrameCounter.ToString();
-                    ShowStatusText(Const.S_Read + " " + Const.S_Succ, en_state.en_normal);
-                }
-                else
-                {
-                    ShowStatusText(Const.S_Read + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
-                }
-            }
-            catch (Exception ex)
-            {
-                ShowStatusText(ex.Message, en_state.en_error);
-            }
-            finally
-            {
-                Global.End((Button)sender, this);
-            }
-        }
-
-        private void btn_exit_Click(object sender, EventArgs e)
-        {
-            if (onDelagateClose != null)
-                onDelagateClose();
+            RunRead(sender, () => actionFrameCounterClass.ReadFrameCounter(dlmsOper),
+                () => tb_FrameCounter.Text = actionFrameCounterClass.FrameCounter.ToString());
         }
 
         private void InitializeComponent()

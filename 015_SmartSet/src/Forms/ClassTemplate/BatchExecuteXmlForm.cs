@@ -12,9 +12,8 @@ namespace SmartSet.Forms.ClassTemplate
     /// form, its path relative to the program unless rooted) is sent as it stands, and its reply
     /// decides the entry's result: a Result other than Success or a data access error fails it.
     /// </summary>
-    public class BatchExecuteXmlForm : BasicForm
+    public class BatchExecuteXmlForm : ReadFormBase
     {
-        private DLMSOperator dlmsOper;
         private BatchExecuteXmlClass batchExecuteXmlClass;
         private ListView lv_Xml;
 
@@ -85,32 +84,15 @@ namespace SmartSet.Forms.ClassTemplate
             }
         }
 
-        private void btn_exit_Click(object sender, EventArgs e)
-        {
-            if (onDelagateClose != null)
-                onDelagateClose();
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            lv_Xml = new ListView();
-            lv_Xml.View = View.Details;
+            lv_Xml = NewListView(12, 12, 620, 300);
             lv_Xml.CheckBoxes = true;
-            lv_Xml.FullRowSelect = true;
             lv_Xml.Columns.Add("Name", 200);
             lv_Xml.Columns.Add("XML file", 300);
             lv_Xml.Columns.Add("Result", 100);
-            lv_Xml.SetBounds(12, 12, 620, 300);
-            Button btn_Execute = new Button();
-            btn_Execute.Text = "Execute";
-            btn_Execute.SetBounds(422, 324, 100, 28);
-            btn_Execute.Click += new EventHandler(btn_Execute_Click);
-            Button btn_exit = new Button();
-            btn_exit.Text = "Exit";
-            btn_exit.SetBounds(532, 324, 100, 28);
-            btn_exit.Click += new EventHandler(btn_exit_Click);
-            this.Controls.AddRange(new Control[] { lv_Xml, btn_Execute, btn_exit });
+            AddWithButtons(lv_Xml, NewButton("Execute", new EventHandler(btn_Execute_Click)));
             this.ClientSize = new System.Drawing.Size(645, 365);
             this.Name = "BatchExecuteXmlForm";
             this.Text = "Batch execute XML";

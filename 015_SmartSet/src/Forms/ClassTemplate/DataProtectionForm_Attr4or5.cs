@@ -10,9 +10,8 @@ namespace SmartSet.Forms.ClassTemplate
     /// Reads and sets the protection parameters of a data protection object: attribute 4 (for
     /// get) or 5 (for set), as the form is opened with.
     /// </summary>
-    public class DataProtectionForm_Attr4or5 : BasicForm
+    public class DataProtectionForm_Attr4or5 : ReadFormBase
     {
-        private DLMSOperator dlmsOper;
         private DataProtectionClass dataProtectionClass;
         private int attributeId;
         private CtrProtection_parameters ctrProtection_parameters;
@@ -30,22 +29,7 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (dataProtectionClass == null || dlmsOper == null)
                 return;
-            Global.Start(sender, this);
-            try
-            {
-                if (action())
-                    ShowStatusText(what + " " + this.Text + " " + Const.S_Succ, en_state.en_normal);
-                else
-                    ShowStatusText(what + " " + this.Text + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
-            }
-            catch (Exception ex)
-            {
-                ShowStatusText(ex.Message, en_state.en_error);
-            }
-            finally
-            {
-                Global.End(sender, this);
-            }
+            RunAction(sender, what + " " + this.Text, action);
         }
 
         private void btn_read_Click(object sender, EventArgs e)
@@ -80,30 +64,12 @@ namespace SmartSet.Forms.ClassTemplate
             });
         }
 
-        private void btn_exit_Click(object sender, EventArgs e)
-        {
-            if (onDelagateClose != null)
-                onDelagateClose();
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
             ctrProtection_parameters = new CtrProtection_parameters();
             ctrProtection_parameters.SetBounds(12, 12, 620, 360);
-            Button btn_read = new Button();
-            btn_read.Text = "Read";
-            btn_read.SetBounds(312, 384, 100, 28);
-            btn_read.Click += new EventHandler(btn_read_Click);
-            Button btn_Set = new Button();
-            btn_Set.Text = "Set to meter";
-            btn_Set.SetBounds(422, 384, 100, 28);
-            btn_Set.Click += new EventHandler(btn_Set_Click);
-            Button btn_exit = new Button();
-            btn_exit.Text = "Exit";
-            btn_exit.SetBounds(532, 384, 100, 28);
-            btn_exit.Click += new EventHandler(btn_exit_Click);
-            this.Controls.AddRange(new Control[] { ctrProtection_parameters, btn_read, btn_Set, btn_exit });
+            AddWithButtons(ctrProtection_parameters, NewButton("Read", new EventHandler(btn_read_Click)), NewButton("Set to meter", new EventHandler(btn_Set_Click)));
             this.ClientSize = new System.Drawing.Size(645, 425);
             this.Name = "DataProtectionForm_Attr4or5";
             this.ResumeLayout(false);

@@ -9,13 +9,10 @@ namespace SmartSet.Forms.ClassTemplate
     /// <summary>
     /// Reads and lists the SAP assignment of the meter: each SAP with its logical device name.
     /// </summary>
-    public class SAPAssignmentForm : BasicForm
+    public class SAPAssignmentForm : ReadFormBase
     {
-        private DLMSOperator dlmsOper;
         private SAPAssignmentClass sapAssignmentClass;
         private ListView lv_SAPAssignment;
-        private Button btn_read;
-        private Button btn_exit;
 
         public SAPAssignmentForm()
         {
@@ -33,59 +30,25 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (sapAssignmentClass == null || dlmsOper == null)
                 return;
-            Global.Start((Button)sender, this);
-            try
+            lv_SAPAssignment.Items.Clear();
+            RunRead(sender, () => sapAssignmentClass.ReadSAPAssignmentList(dlmsOper), () =>
             {
-                lv_SAPAssignment.Items.Clear();
-                if (sapAssignmentClass.ReadSAPAssignmentList(dlmsOper))
+                foreach (AssList item in sapAssignmentClass.SAPAssignmentList)
                 {
-                    foreach (AssList item in sapAssignmentClass.SAPAssignmentList)
-                    {
-                        ListViewItem row = new ListViewItem(item.SAP.ToString());
-                        row.SubItems.Add(item.LogicalDeviceName);
-                        lv_SAPAssignment.Items.Add(row);
-                    }
-                    ShowStatusText(Const.S_Read + " " + Const.S_Succ, en_state.en_normal);
+                    ListViewItem row = new ListViewItem(item.SAP.ToString());
+                    row.SubItems.Add(item.LogicalDeviceName);
+                    lv_SAPAssignment.Items.Add(row);
                 }
-                else
-                {
-                    ShowStatusText(Const.S_Read + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
-                }
-            }
-            catch (Exception ex)
-            {
-                ShowStatusText(ex.Message, en_state.en_error);
-            }
-            finally
-            {
-                Global.End((Button)sender, this);
-            }
-        }
-
-        private void btn_exit_Click(object sender, EventArgs e)
-        {
-            if (onDelagateClose != null)
-                onDelagateClose();
+            });
         }
 
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            lv_SAPAssignment = new ListView();
-            lv_SAPAssignment.View = View.Details;
-            lv_SAPAssignment.FullRowSelect = true;
+            lv_SAPAssignment = NewListView(12, 12, 600, 260);
             lv_SAPAssignment.Columns.Add("SAP", 100);
             lv_SAPAssignment.Columns.Add("Logical device name", 400);
-            lv_SAPAssignment.SetBounds(12, 12, 600, 260);
-            btn_read = new Button();
-            btn_read.Text = "Read";
-            btn_read.SetBounds(402, 284, 100, 28);
-            btn_read.Click += new EventHandler(btn_read_Click);
-            btn_exit = new Button();
-            btn_exit.Text = "Exit";
-            btn_exit.SetBounds(512, 284, 100, 28);
-            btn_exit.Click += new EventHandler(btn_exit_Click);
-            this.Controls.AddRange(new Control[] { lv_SAPAssignment, btn_read, btn_exit });
+            AddWithButtons(lv_SAPAssignment, NewButton("Read", new EventHandler(btn_read_Click)));
             this.ClientSize = new System.Drawing.Size(630, 325);
             this.Name = "SAPAssignmentForm";
             this.Text = "SAP assignment";

@@ -10,13 +10,10 @@ namespace SmartSet.Forms.ClassTemplate
     /// Reads one token gateway object: the last token, its time, description, delivery method and
     /// status.
     /// </summary>
-    public class TokenGatewayForm : BasicForm
+    public class TokenGatewayForm : ReadFormBase
     {
-        private DLMSOperator dlmsOper;
         private TokenGatewayClass tokenGatewayClass;
         private ListView lv_Token;
-        private Button btn_read;
-        private Button btn_exit;
 
         public TokenGatewayForm()
         {
@@ -67,30 +64,13 @@ namespace SmartSet.Forms.ClassTemplate
             }
         }
 
-        private void btn_exit_Click(object sender, EventArgs e)
-        {
-            if (onDelagateClose != null)
-                onDelagateClose();
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            lv_Token = new ListView();
-            lv_Token.View = View.Details;
-            lv_Token.FullRowSelect = true;
+            lv_Token = NewListView(12, 12, 600, 260);
             lv_Token.Columns.Add("Attribute", 180);
             lv_Token.Columns.Add("Value", 400);
-            lv_Token.SetBounds(12, 12, 600, 260);
-            btn_read = new Button();
-            btn_read.Text = "Read";
-            btn_read.SetBounds(402, 284, 100, 28);
-            btn_read.Click += new EventHandler(btn_read_Click);
-            btn_exit = new Button();
-            btn_exit.Text = "Exit";
-            btn_exit.SetBounds(512, 284, 100, 28);
-            btn_exit.Click += new EventHandler(btn_exit_Click);
-            this.Controls.AddRange(new Control[] { lv_Token, btn_read, btn_exit });
+            AddWithButtons(lv_Token, NewButton("Read", new EventHandler(btn_read_Click)));
             this.ClientSize = new System.Drawing.Size(630, 325);
             this.Name = "TokenGatewayForm";
             this.Text = "Token gateway";

@@ -77,18 +77,7 @@ namespace SmartSet.Forms.Configure
                     ppp.AlgorithmId = AlgorithmId;
                     break;
             }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-            bool returnVal = ppp.SetRequest();
-            if (returnVal && IsDoSaveToBinFile)
-            {
-                SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-            }
-            else if (!returnVal)
-            {
-                BLL.ClassDLMS._errMessage = dlmsOper.GetClassDLMS._classDLMS.ResultMessage;
-            }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
-            return returnVal;
+            return SetRequestHelper.Send(dlmsOper, ppp.SetRequest, IsDoSaveToBinFile);
         }
 
         internal bool ReadPhyReference(DLMSOperator dlmsOper) { return Read(dlmsOper, 2); }

@@ -75,18 +75,7 @@ namespace SmartSet.Forms.Configure
                 case 6: push.NumberOfRetries = NumberOfRetries; break;
                 case 7: push.RepetitionDelay = RepetitionDelay; break;
             }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-            bool returnVal = push.SetRequest();
-            if (returnVal && IsDoSaveToBinFile)
-            {
-                SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-            }
-            else if (!returnVal)
-            {
-                BLL.ClassDLMS._errMessage = dlmsOper.GetClassDLMS._classDLMS.ResultMessage;
-            }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
-            return returnVal;
+            return SetRequestHelper.Send(dlmsOper, push.SetRequest, IsDoSaveToBinFile);
         }
 
         internal bool ReadPushObjectList(DLMSOperator dlmsOper) { return Read(dlmsOper, 2); }

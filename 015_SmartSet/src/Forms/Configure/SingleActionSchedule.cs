@@ -68,18 +68,7 @@ namespace SmartSet.Forms.Configure
             sas.ExecutedScript = ScriptType;
             sas.ExecutedType = ExecutedType;
             sas.ExecuteDateTimes = scheduletime;
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-            bool returnVal = sas.SetRequest();
-            if (returnVal && IsDoSaveToBinFile)
-            {
-                SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-            }
-            else if (!returnVal)
-            {
-                BLL.ClassDLMS._errMessage = dlmsOper.GetClassDLMS._classDLMS.ResultMessage;
-            }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
-            return returnVal;
+            return SetRequestHelper.Send(dlmsOper, sas.SetRequest, IsDoSaveToBinFile);
         }
 
         internal bool ReadScript(DLMSOperator dlmsOper) { return Read(dlmsOper, 2); }

@@ -9,9 +9,8 @@ namespace SmartSet.Forms.ClassTemplate.Jade
     /// The change of tenant or supplier object: the passive start time, tenant reference, supplier
     /// reference and supplier id, and the activation time, read and set together.
     /// </summary>
-    public class CoTSObjectForm : BasicForm
+    public class CoTSObjectForm : ReadFormBase
     {
-        protected DLMSOperator dlmsOper;
         protected CoTSClass coTSClass;
         protected CustomDateTimeCtrl.CustomDateTimeControl cdt_PassiveDateTime;
         protected TextBox tb_PassiveTenantReference;
@@ -30,22 +29,7 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         {
             if (coTSClass == null || dlmsOper == null)
                 return;
-            Global.Start(sender, this);
-            try
-            {
-                if (action())
-                    ShowStatusText(what + " " + Const.S_Succ, en_state.en_normal);
-                else
-                    ShowStatusText(what + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
-            }
-            catch (Exception ex)
-            {
-                ShowStatusText(ex.Message, en_state.en_error);
-            }
-            finally
-            {
-                Global.End(sender, this);
-            }
+            RunAction(sender, what, action);
         }
 
         private void btn_read_Click(object sender, EventArgs e)
@@ -89,12 +73,6 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             Melsazo.DLMS.CustomDateTime result = new Melsazo.DLMS.CustomDateTime(t.Year, t.Month, t.Dayofmonth, t.Dayofweek, t.Hour, t.Minute, t.Seconds);
             result.Hundredseconds = t.Hundredseconds;
             return result;
-        }
-
-        private void btn_exit_Click(object sender, EventArgs e)
-        {
-            if (onDelagateClose != null)
-                onDelagateClose();
         }
 
         private void AddRow(string caption, Control field, int y)

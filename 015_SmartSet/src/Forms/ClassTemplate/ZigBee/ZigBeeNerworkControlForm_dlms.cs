@@ -9,9 +9,8 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
     /// The ZigBee network control object: joining enabled and join timeout (read and set), and the
     /// network methods that need no more than a device's IEEE address.
     /// </summary>
-    public class ZigBeeNerworkControlForm_dlms : BasicForm
+    public class ZigBeeNerworkControlForm_dlms : ReadFormBase
     {
-        private DLMSOperator dlmsOper;
         private ZigBeeNetworkControlClass_dlms networkControl;
         private CheckBox ck_EnableDisableJoining;
         private TextBox tb_JoinTimeout;
@@ -28,22 +27,7 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
         {
             if (networkControl == null || dlmsOper == null)
                 return;
-            Global.Start(sender, this);
-            try
-            {
-                if (action())
-                    ShowStatusText(what + " " + Const.S_Succ, en_state.en_normal);
-                else
-                    ShowStatusText(what + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
-            }
-            catch (Exception ex)
-            {
-                ShowStatusText(ex.Message, en_state.en_error);
-            }
-            finally
-            {
-                Global.End(sender, this);
-            }
+            RunAction(sender, what, action);
         }
 
         private void btn_read_Click(object sender, EventArgs e)
@@ -66,12 +50,6 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
                 networkControl.JoinTimeout = Convert.ToUInt16(tb_JoinTimeout.Text.Trim());
                 return networkControl.SetEnableDisableJoining(dlmsOper) && networkControl.SetJoinTimeout(dlmsOper);
             });
-        }
-
-        private void btn_exit_Click(object sender, EventArgs e)
-        {
-            if (onDelagateClose != null)
-                onDelagateClose();
         }
 
         private void AddButton(string text, int x, int y, EventHandler click)

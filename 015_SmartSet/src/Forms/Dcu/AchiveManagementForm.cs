@@ -1416,7 +1416,8 @@ namespace SmartSet.Forms.Dcu
 
         private void cms_Column_Opened(object sender, EventArgs e)
         {
-            EnumChildWindows(lv_MeterParamTable.Handle, new EnumWinCallBack(EnumWindowCallBack), IntPtr.Zero);
+            // The header starts at the list view's client area; Mono's WinForms has no user32 to enumerate it.
+            _headerRect = lv_MeterParamTable.RectangleToScreen(lv_MeterParamTable.ClientRectangle);
             int x = Control.MousePosition.X - _headerRect.Left;
             editColumn = GetEditColumn(x);
         }

@@ -1,0 +1,236 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Xml;
+using System.Windows.Forms;
+using Melsazo.DLMS;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using SmartSet;
+using SmartSet.BatchSetting;
+using SmartSet.Forms;
+using SmartSet.Forms.ConcentratorTest;
+using SmartSet.Forms.Configure;
+using SmartSet.Forms.Opal;
+using SmartSet.Forms.Read;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    public class ReadExportTests
+    {
+        // A small read result as the read forms list it: OBIS, value, unit; leading zeros must survive.
+        static ListView ReadResult()
+        {
+            ListView list = new ListView();
+            list.Columns.Add("OBIS", 100);
+            list.Columns.Add("Value", 100);
+            list.Columns.Add("Unit", 60);
+            list.Items.Add(new ListViewItem(new[] { "1.0.1.8.0.255", "00012.500", "kWh" }));
+            list.Items.Add(new ListViewItem(new[] { "0.0.96.1.0.255", "000123", "" }));
+            return list;
+        }
+
+        static ISheet ReadBack(string path)
+        {
+            using (FileStream stream = File.OpenRead(path))
+                return WorkbookFactory.Create(stream).GetSheetAt(0);
+        }
+
+        static string Temp(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N") + ext);
+        }
+
+        [Fact]
+        public void ExportExcelClass_WritesAReadResultToCsvTxtAndExcelThatReadBack()
+        {
+            ExportExcelClass export = new ExportExcelClass();
+            string csv = Temp(".csv"), txt = Temp(".txt"), xls = Temp(".xls");
+            try
+            {
+                Assert.True(export.ExportListViewToCSVorTXT(ReadResult(), csv));
+                string[] lines = File.ReadAllLines(csv, Encoding.UTF8);
+                Assert.Equal("\"OBIS\",\"Value\",\"Unit\",", lines[0]);
+                Assert.Equal("\" 1.0.1.8.0.255\",\" 00012.500\",\" kWh\",", lines[1]);
+
+                // A .txt name goes to the aligned-text writer.
+                Assert.True(export.ExportListViewToCSVorTXT(ReadResult(), txt));
+                lines = File.ReadAllLines(txt);
+                Assert.StartsWith("OBIS" + new string(' ', 15) + "|  Value", lines[0]);
+                Assert.Equal(new[] { "0.0.96.1.0.255", "000123", "" }, lines[2].Split('|').Take(3).Select(s => s.Trim()));
+
+                Assert.True(export.ExportListView(ReadResult(), xls));
+                ISheet sheet = ReadBack(xls);
+                Assert.Equal("Value", sheet.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal("00012.500", sheet.GetRow(1).GetCell(1).StringCellValue);
+                Assert.Equal("0.0.96.1.0.255", sheet.GetRow(2).GetCell(0).StringCellValue);
+            }
+            finally
+            {
+                File.Delete(csv); File.Delete(txt); File.Delete(xls);
+            }
+        }
+            [Fact]
+        public void ExportExcelClass_WritesAReadResultToNpoiExcelAndPdfThatReadBack()
+        {
+            ExportExcelClass export = new ExportExcelClass();
+            string xls = Temp(".xls"), pdf = Temp(".pdf");
+            try
+            {
+                Assert.True(export.ExportListViewToNPOIExcel_filename(ReadResult(), xls));
+                ISheet sheet = ReadBack(xls);
+                Assert.Equal("Unit", sheet.GetRow(0).GetCell(2).StringCellValue);
+                Assert.Equal("000123", sheet.GetRow(2).GetCell(1).StringCellValue);
+
+                // The Windows font is absent here: Global.PdfFontPath falls back to DejaVu.
+                Assert.True(export.ExportListViewToPDF(ReadResult(), pdf));
+                Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+                iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pdf);
+                Assert.Equal(1, reader.NumberOfPages);
+                string page = Encoding.GetEncoding(28591).GetString(reader.GetPageContent(1));
+                // The text is drawn as glyph ids (Identity-H); the font's ToUnicode map turns the value into them.
+                iTextSharp.text.pdf.PdfDictionary fonts = reader.GetPageN(1).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Font);
+                iTextSharp.text.pdf.PdfDictionary font = fonts.GetAsDict(fonts.Keys.Cast<iTextSharp.text.pdf.PdfName>().First());
+                string toUnicode = Encoding.ASCII.GetString(iTextSharp.text.pdf.PdfReader.GetStreamBytes(
+                    (iTextSharp.text.pdf.PrStream)iTextSharp.text.pdf.PdfReader.GetPdfObject(font.Get(iTextSharp.text.pdf.PdfName.Tounicode))));
+                reader.Close();
+                string glyphs = string.Concat("00012.500".Select(c => "\0" + (char)Convert.ToInt32(
+                    Regex.Match(toUnicode, "<([0-9a-f]{4})><[0-9a-f]{4}><" + ((int)c).ToString("x4") + ">").Groups[1].Value, 16)));
+                Assert.Contains("(" + glyphs + ")Tj", page);
+            }
+            finally
+            {
+                File.Delete(xls); File.Delete(pdf);
+            }
+        }
+
+        [Fact]
+        public void ReadItem_OpensMeterReadWithTheReadTreeOfTheProgramsConfig()
+        {
+            // As MainFormNew's Read item builds it: the meter, the DLMS operator and SmartSet.exe.config.
+            XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+            using (MeterRead form = new MeterRead(new MeterClass(), new BLL.DLMSOperator(), appconfig))
+            {
+                form.Show();
+                TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
+                Assert.Equal(8, tree.Nodes.Count);
+                Assert.Equal("Instantaneous Values", tree.Nodes[0].Text);
+                Assert.Equal("3", tree.Nodes[2].Tag);
+                Assert.Equal("Tariff", tree.Nodes[7].Text);
+            }
+        }
+            static object Call(object target, string name, params object[] args)
+        {
+            Type type = target.GetType();
+            while (type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+                type = type.BaseType;
+            return type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        [Fact]
+        public void DcuMeterCompare_ExportsTheComparedSheetThroughExcelWriteAndNpoiReadsItBack()
+        {
+            // The sheet the user imports (room, serial, phase) and the concentrator's meter table.
+            string sheetPath = Temp(".xls"), outPath = Temp(".xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet input = book.CreateSheet("DCU1");
+            string[][] rows = { new[] { "Room", "Serial", "Phase" }, new[] { "101", "ABCDE0000001", "L1" }, new[] { "102", "ABCDE0000002", "L2" } };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = input.CreateRow(r);
+                for (int c = 0; c < 3; c++)
+                    row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (FileStream stream = File.Create(sheetPath))
+                book.Write(stream);
+            DeviceClass dcu = new DeviceClass();
+            foreach (string ldn in new[] { "ABCDEFGHI0000001", "ABCDEFGHI0000009" })
+                dcu.meterParamList.Add(new MeterParamEntry { LogicalDevName = BitConverter.ToString(Encoding.ASCII.GetBytes(ldn)).Replace("-", ""), CommunicationType = 4, CommunicationAddress = "00000001" });
+            try
+            {
+                using (DcuMeterCompareForm form = new DcuMeterCompareForm(dcu, new BLL.DLMSOperator()))
+                {
+                    // Import as the Import button does, pick the sheet's node, then Compare and Export.
+                    Concentrator concentrator = new Concentrator { name = "DCU1" };
+                    ExcelWrite excel = new ExcelWrite();
+                    excel.Create();
+                    excel.Open(sheetPath);
+                    foreach (Microsoft.Office.Interop.Excel._Worksheet work in excel.wb.Worksheets)
+                        Call(concentrator, "FillMeterList", (Microsoft.Office.Interop.Excel.Worksheet)work);
+                    excel.Close();
+                    ((System.Collections.Generic.List<Concentrator>)typeof(DcuMeterCompareForm).GetField("concentratorList",
+                        BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Add(concentrator);
+                    Call(form, "FillTreeView");
+                    TreeView tree = (TreeView)form.Controls.Find("tv_Concentrator", true)[0];
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    Call(form, "tv_Concentrator_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.SelectedNode, MouseButtons.Left, 1, 0, 0));
+                    Call(form, "btn_Set_Click", null, EventArgs.Empty);
+                    excel = new ExcelWrite();
+                    excel.Create();
+                    Call(form, "WriteMeterToExcel", concentrator, excel);
+                    excel.SaveAs(outPath);
+                    excel.Close();
+                }
+                ISheet sheet = ReadBack(outPath);
+                string[][] expected = {
+                    new[] { "101", "ABCDE0000001", "Pass", "L1", "Pass" },
+                    new[] { "102", "ABCDE0000002", "Fail", "L2", "--" },
+                    new[] { "--", "ABCDEFGHI0000009", "Error" },
+                    new[] { "Total:2", "Find:1" } };
+                for (int r = 0; r < expected.Length; r++)
+                    Assert.Equal(expected[r], Enumerable.Range(0, expected[r].Length).Select(c => sheet.GetRow(r + 1).GetCell(c).StringCellValue));
+                Assert.True(sheet.GetRow(1).GetCell(2).CellStyle.GetFont(sheet.Workbook).IsBold);
+            }
+            finally
+            {
+                File.Delete(sheetPath); File.Delete(outPath);
+            }
+        }
+            [Fact]
+        public void BatchSettingFile_TheFormWritesIsReadBackByItsImportWithTheSameValues()
+        {
+            string path = Temp(".xml");
+            using (BatchSettingParamExportForm form = new BatchSettingParamExportForm(new BLL.DLMSOperator(), new BatchSettingParamXmlFunClass()))
+            {
+                // A group with one list function of two read items, typed as the function list types them.
+                TreeNode group = new TreeNode("Billing") { Tag = new NodeClass { tItle = "Billing" }, Checked = true };
+                TreeNode function = group.Nodes.Add("Energy");
+                function.Tag = new NodeClass { tItle = "Energy", baseClass = new CommonListClass() };
+                function.Nodes.Add(new TreeNode("A+") { Tag = new DataItem("Active energy import", "1.0.1.8.0.255", 3, 2, RegisterType.DoubleLongUnsigned, "12.500 kWh") { fullRegisterType = "DoubleLongUnsigned", ResultNoUnit = "12.500", Unit = "kWh" }, Checked = true });
+                function.Nodes.Add(new TreeNode("Clock") { Tag = new DataItem("Clock", "0.0.1.0.0.255", 8, 2, RegisterType.OctetString, "2026-01-02 03:04:05") { fullRegisterType = "OctetString" } });
+                ((TreeView)form.Controls.Find("treeView1", true)[0]).Nodes.Add(group);
+
+                // Export_ToConf without its save dialog: the BatchSetting root around the tree's nodes.
+                XmlDocument doc = new XmlDocument();
+                XmlElement root = doc.CreateElement("BatchSetting");
+                Call(form, "CreateXMLbyTreeViewNodes", group.TreeView.Nodes, doc, root);
+                doc.AppendChild(root);
+                doc.Save(path);
+            }
+            try
+            {
+                TreeView loaded = new TreeView();
+                new BatchSettingParamExportClass().FillTreeView_ByLoadXml(loaded, path, true);
+                TreeNode function = loaded.Nodes[0].Nodes[0];
+                Assert.Equal("Billing", loaded.Nodes[0].Text);
+                Assert.True(loaded.Nodes[0].Checked);
+                Assert.Equal("Energy", function.Text);
+                DataItem[] items = ((CommonListClass)((NodeClass)function.Tag).baseClass).dataItemList.ToArray();
+                Assert.Equal(new[] { "1.0.1.8.0.255", "0.0.1.0.0.255" }, items.Select(i => i.OBIS));
+                Assert.Equal(new[] { 3, 8 }, items.Select(i => i.ClassID));
+                Assert.Equal("12.500", items[0].ResultNoUnit);
+                Assert.Equal("kWh", items[0].Unit);
+                Assert.Equal("2026-01-02 03:04:05", items[1].Result);
+                Assert.Equal(new[] { true, false }, function.Nodes.Cast<TreeNode>().Select(n => n.Checked));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}

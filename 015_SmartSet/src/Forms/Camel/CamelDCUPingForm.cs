@@ -100,7 +100,7 @@ namespace SmartSet.Forms.Camel
                                                         </AccessParameters> 
                                                     </AccessSelection> 
                                               </GetRequestNormal> 
-                                          </GetRequest> ", dataitem.Attribute.ToString("00"), Global.StringToOctetString(tb_MeterNo.Text.ToString()), Common.Common.OBISCode2Hex(dataitem.OBIS), service);
+                                          </GetRequest> ", dataitem.Attribute.ToString("X2"), Global.StringToOctetString(tb_MeterNo.Text.ToString()), Common.Common.OBISCode2Hex(dataitem.OBIS), service);
                 string response = dlmsOper.DirectlySendAndRecvXml(str);
                 XmlDocument doc = new XmlDocument();
                 // A null or empty reply means nothing was received. This check stops before

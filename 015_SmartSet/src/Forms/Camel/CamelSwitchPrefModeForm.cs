@@ -84,7 +84,7 @@ namespace SmartSet.Forms.Camel
                                                "            </AccessSelection> \n" +
                                                "      </GetRequestNormal> \n" +
                                               "  </GetRequest> "
-                                              , this.dataitem.Attribute.ToString("00"));
+                                              , this.dataitem.Attribute.ToString("X2"));
 
                 // An empty or null reply counts as a failure and is reported before any XML
                 // parsing takes place.
@@ -306,7 +306,7 @@ namespace SmartSet.Forms.Camel
                                                            "            </AccessSelection> \n" +
                                                            "      </GetRequestNormal> \n" +
                                                           "  </GetRequest> "
-                                                          , this.dataitem.Attribute.ToString("00"));
+                                                          , this.dataitem.Attribute.ToString("X2"));
 
                             string pduHexStr = this.dlmsOper.DirectlySendAndRecvXml(xml_string);
 

@@ -55,14 +55,7 @@ namespace SmartSet.Forms.ClassTemplate
             ra.RegisterAssignment = RegisterAssignment;
             ra.MaskList = MaskList;
             ra.ActiveMask = ActiveMask;
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-            bool returnVal = ra.Set();
-            if (returnVal && IsDoSaveToBinFile)
-            {
-                SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-            }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
-            return returnVal;
+            return SmartSet.Forms.Configure.SetRequestHelper.Send(dlmsOper, ra.Set, IsDoSaveToBinFile);
         }
 
         internal bool ReadRegisterAssignment(DLMSOperator dlmsOper) { return Read(dlmsOper, 2); }

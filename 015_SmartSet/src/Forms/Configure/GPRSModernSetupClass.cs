@@ -66,14 +66,7 @@ namespace SmartSet.Forms.Configure
             gprs.PINCode = PINCode;
             gprs.DefaultQos = DefaultQos;
             gprs.RequestQos = RequestQos;
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-            bool returnVal = gprs.Set();
-            if (returnVal && IsDoSaveToBinFile)
-            {
-                SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-            }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
-            return returnVal;
+            return SmartSet.Forms.Configure.SetRequestHelper.Send(dlmsOper, gprs.Set, IsDoSaveToBinFile);
         }
 
         internal bool ReadAPN(DLMSOperator dlmsOper) { return Read(dlmsOper, 2); }

@@ -60,14 +60,7 @@ namespace SmartSet.Forms.Configure
             tcp.Mss = Mss;
             tcp.NbOfSimConn = NbOfSimConn;
             tcp.InactivityTimeOut = InactivityTimeOut;
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-            bool returnVal = tcp.Set();
-            if (returnVal && IsDoSaveToBinFile)
-            {
-                SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-            }
-            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
-            return returnVal;
+            return SmartSet.Forms.Configure.SetRequestHelper.Send(dlmsOper, tcp.Set, IsDoSaveToBinFile);
         }
 
         internal bool ReadTcpUdpPort(DLMSOperator dlmsOper) { return Read(dlmsOper, 2); }

@@ -62,6 +62,27 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void FileHeader_WritesTheHeaderStructThenTheSourceAndRefusesAMissingFolderOrSource()
+        {
+            // HHU_FileHeader.dll's replacement (stubs/native/hhu) through 015's AddEISPFileHeader, as TunaHistoryForm calls it.
+            string source = System.IO.Path.GetTempFileName(), dest = source + ".ech";
+            System.IO.File.WriteAllText(source, "ABC");
+            var header = new YourNameSpace.FileHeaderAPI.HeaderStructure { FileFormat = 0x401, MainVer = 1, SubVer = 0, FlagCompression = 0, FlagEncryption = 1 };
+            try
+            {
+                Assert.Equal(0, YourNameSpace.AddEISPFileHeader.AddFileHeaderToFile(source, dest, header));
+                Assert.Equal(Hex("010401000001414243"), System.IO.File.ReadAllBytes(dest));
+                Assert.Equal(1, YourNameSpace.AddEISPFileHeader.AddFileHeaderToFile(source, "/nonexistent/x.ech", header));
+                Assert.Equal(2, YourNameSpace.AddEISPFileHeader.AddFileHeaderToFile(source + ".none", dest, header));
+            }
+            finally
+            {
+                System.IO.File.Delete(source);
+                System.IO.File.Delete(dest);
+            }
+        }
+
+        [Fact]
         public void Digests_MatchRfc1321AndFips180()
         {
             Assert.Equal("900150983CD24FB0D6963F7D28E17F72", Alg.MD5Compute(Hex("616263")));

@@ -319,28 +319,15 @@ namespace SmartSet
                 if (Global.ProjectVersion == "Camel")
                 {
                     string macAdress = string.Empty;
-                    ManagementClass mc;
-                    mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                    ManagementObjectCollection moc = mc.GetInstances();
-                    // Every adapter that reports a MacAddress overwrites the previous one, so the
-                    // last adapter in WMI enumeration order wins. If no adapter reports one, the
-                    // string stays empty.
-                    foreach (ManagementObject mo in moc)
+                    // Every adapter that reports an address overwrites the previous one, so the last
+                    // adapter wins; if none reports one, the string stays empty. (The adapters come
+                    // from the framework's list: WMI is not there under Mono.)
+                    foreach (System.Net.NetworkInformation.NetworkInterface adapter in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
                     {
-                        try
+                        byte[] address = adapter.GetPhysicalAddress().GetAddressBytes();
+                        if (address.Length > 0)
                         {
-                            if (mo != null && mo["MacAddress"] != null)
-                            {
-                                macAdress = mo["MacAddress"].ToString();
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            throw ex;
-                        }
-                        finally
-                        {
-                            mo.Dispose();
+                            macAdress = BitConverter.ToString(address).Replace("-", ":");
                         }
                     }
                     ShowMiddleText("MAC: " + macAdress, en_state.en_normal);

@@ -19,7 +19,7 @@ namespace SmartSet.Tests
         static string Base { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
         /// <summary>When a dialog of type T opens, hands it to answer.</summary>
-        static void Answer<T>(Action<T> answer) where T : Form
+        internal static void Answer<T>(Action<T> answer) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -33,7 +33,7 @@ namespace SmartSet.Tests
             timer.Start();
         }
 
-        static void Click(Form form, string text)
+        internal static void Click(Form form, string text)
         {
             AllControls(form).OfType<Button>().First(b => b.Text == text).PerformClick();
         }

@@ -106,5 +106,75 @@ namespace SmartSet.Tests
             }
             Assert.Empty(errors);
         }
+    
+
+        [Fact]
+        public void GprsMainForm_EachConcentratorMenuItemOpensItsFormWithoutAnError()
+        {
+            string saved = File.ReadAllText(Ini), obis = AppDomain.CurrentDomain.BaseDirectory + "DcuMeter_ReadLoadProfileObis.xml";
+            BLL.IniFile ini = new BLL.IniFile(Ini);
+            ini.WriteString("Version", "MeterType", ((int)EN_MeterType.Mt_Opal).ToString());
+            ini.WriteString("Version", "IsCamelDcuTestVersion", "true");
+            ini.WriteString("Other", "IsShowDcuTestRF", "true");
+            File.WriteAllText(obis, "<Obis/>"); // the load profile test shows where its list is beside the program
+            List<string> errors = new List<string>(), opened = new List<string>();
+            HashSet<string> clicked = new HashSet<string> { "Connect", "Disconnect", "Delete concentrator" }; // jobs, not forms
+            ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
+            Application.ThreadException += onError;
+            try
+            {
+                foreach (string version in new[] { "Camel", "DiamondK1000" }) // each shows items of its own
+                {
+                    ini.WriteString("Version", "ProjectVersion", version);
+                    using (Form main = StartMainForm())
+                    using (Timer closer = new Timer { Interval = 300 })
+                    {
+                        main.Show();
+                        Application.DoEvents();
+                        Func<string, object> field = name => typeof(MainFormGPRS).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                        Action<Control, string, EventArgs> raise = (c, on, e) => c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+                        // A new area, and a concentrator in it, through the main form's own menu and edit forms.
+                        MainFormsTests.Answer<Forms.EditForm.EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Dcu area"; MainFormsTests.Click(f, "OK"); });
+                        ((ToolStripMenuItem)field("tsmi_NewAreaII")).PerformClick();
+                        TreeView areas = (TreeView)field("tv_Area");
+                        Func<TreeNode> area = () => areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Last(n => n.Text.Contains("Dcu area"));
+                        raise(areas, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(area(), MouseButtons.Left, 1, 0, 0));
+                        MainFormsTests.Answer<Forms.EditForm.EditConcentratorForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ElementAt(1).Text = "D-" + version; MainFormsTests.Click(f, "OK"); });
+                        ((ToolStripMenuItem)field("tsmi_NewDcuIII")).PerformClick();
+                        raise(areas, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(area(), MouseButtons.Left, 1, 0, 0));
+                        ListView list = (ListView)typeof(MainFormNew).GetField("listView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                        ListViewItem dcu = list.Items.Cast<ListViewItem>().Single(i => ((Forms.Configure.DeviceClass)i.Tag).DeviceNo == "D-" + version);
+                        ((Forms.Configure.DeviceClass)dcu.Tag).connected = Melsazo.DLMS.ConnectResult.ConnectOk; // as if connected: the stand-in serves no concentrator
+                        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) { opened.Add(f.GetType().Name); f.Close(); } };
+                        closer.Start();
+                        ContextMenuStrip menu = (ContextMenuStrip)field("cms_Concentrator");
+                        foreach (ToolStripItem item in menu.Items.OfType<ToolStripMenuItem>().ToList())
+                        {
+                            // Right-clicks the concentrator in the list, as the menu is reached.
+                            raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, dcu.Bounds.X + 5, dcu.Bounds.Y + 5, 0));
+                            Assert.Same(menu, list.ContextMenuStrip);
+                            menu.Show(list, dcu.Bounds.Location);
+                            bool shown = item.Available && item.Enabled;
+                            menu.Close();
+                            Application.DoEvents();
+                            if (!shown || !clicked.Add(item.Text))
+                                continue;
+                            int before = opened.Count;
+                            try { item.PerformClick(); Application.DoEvents(); }
+                            catch (Exception ex) { errors.Add(item.Text + ": " + ex); }
+                            if (opened.Count == before)
+                                errors.Add(item.Text + ": opened nothing");
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+                File.WriteAllText(Ini, saved);
+                File.Delete(obis);
+            }
+            Assert.Empty(errors);
+        }
     }
 }

@@ -114,21 +114,24 @@ namespace SmartSet.Tests
             string saved = File.ReadAllText(Ini), obis = AppDomain.CurrentDomain.BaseDirectory + "DcuMeter_ReadLoadProfileObis.xml";
             BLL.IniFile ini = new BLL.IniFile(Ini);
             ini.WriteString("Version", "MeterType", ((int)EN_MeterType.Mt_Opal).ToString());
-            ini.WriteString("Version", "IsCamelDcuTestVersion", "true");
             ini.WriteString("Other", "IsShowDcuTestRF", "true");
             File.WriteAllText(obis, "<Obis/>"); // the load profile test shows where its list is beside the program
             List<string> errors = new List<string>(), opened = new List<string>();
-            HashSet<string> clicked = new HashSet<string> { "Connect", "Disconnect", "Delete concentrator" }; // jobs, not forms
+            HashSet<string> clicked = new HashSet<string> { "Connect", "Disconnect", "Delete concentrator" }, walked = new HashSet<string>(); // jobs, not forms
+            List<Form> walking = new List<Form>();
             ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
             Application.ThreadException += onError;
             try
             {
-                foreach (string version in new[] { "Camel", "DiamondK1000" }) // each shows items of its own
+                foreach (string version in new[] { "DiamondK1000", "Camel" }) // each shows items of its own
                 {
                     ini.WriteString("Version", "ProjectVersion", version);
+                    ini.WriteString("Version", "IsCamelDcuTestVersion", (version == "Camel").ToString());
                     using (Form main = StartMainForm())
                     using (Timer closer = new Timer { Interval = 300 })
                     {
+                        // The program's trees beside it, as SmartSet.exe finds them (the test host is another executable).
+                        typeof(MainFormNew).GetField("appconfig", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, new Forms.XMLConfig(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.exe.config"));
                         main.Show();
                         Application.DoEvents();
                         Func<string, object> field = name => typeof(MainFormGPRS).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
@@ -145,7 +148,20 @@ namespace SmartSet.Tests
                         ListView list = (ListView)typeof(MainFormNew).GetField("listView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                         ListViewItem dcu = list.Items.Cast<ListViewItem>().Single(i => ((Forms.Configure.DeviceClass)i.Tag).DeviceNo == "D-" + version);
                         ((Forms.Configure.DeviceClass)dcu.Tag).connected = Melsazo.DLMS.ConnectResult.ConnectOk; // as if connected: the stand-in serves no concentrator
-                        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) { opened.Add(f.GetType().Name); f.Close(); } };
+                        closer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.TopLevel && !walking.Contains(f)).ToList())
+                            {
+                                opened.Add(f.GetType().Name);
+                                if (f is Forms.Configure.ContainForm && walked.Add(f.GetType().Name))
+                                {
+                                    walking.Add(f);
+                                    WalkTree((Forms.Configure.ContainForm)f, errors);
+                                    walking.Remove(f);
+                                }
+                                f.Close();
+                            }
+                        };
                         closer.Start();
                         ContextMenuStrip menu = (ContextMenuStrip)field("cms_Concentrator");
                         foreach (ToolStripItem item in menu.Items.OfType<ToolStripMenuItem>().ToList())
@@ -175,6 +191,43 @@ namespace SmartSet.Tests
                 File.Delete(obis);
             }
             Assert.Empty(errors);
+        }
+    
+        /// <summary>Picks each page of a concentrator window's tree, as the user opens it; a page wired to nothing, throwing or showing no window is an error.</summary>
+        static void WalkTree(Forms.Configure.ContainForm form, List<string> errors)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var pages = (Dictionary<int, MethodEvent>)typeof(Forms.Configure.ContainForm).GetField("methodDict", flags).GetValue(form);
+            bool chart = false;
+            foreach (int id in pages.Keys.ToList())
+            {
+                MethodEvent page = pages[id];
+                // Mono's charting library throws NotImplementedException from every member: a page with a chart is let go.
+                pages[id] = () => { try { page(); } catch (NotImplementedException ex) when (ex.StackTrace.Contains(".Charting.")) { chart = true; } catch (Exception ex) { errors.Add(form.GetType().Name + " page " + id + ": " + ex); } };
+            }
+            TreeView tree = (TreeView)typeof(Forms.Configure.ContainForm).GetField("treeView1", flags).GetValue(form);
+            Assert.NotEmpty(tree.Nodes);
+            tree.SelectedNode = null; // the first page may be picked as the window opens
+            Form top = null;
+            foreach (TreeNode node in tree.Nodes.Cast<TreeNode>().ToList())
+            {
+                if (!pages.ContainsKey(Convert.ToInt32(node.Tag)))
+                    errors.Add(form.GetType().Name + " page " + node.Text + ": wired to nothing");
+                chart = false;
+                tree.SelectedNode = node;
+                Application.DoEvents();
+                Form shown = Children(form).FirstOrDefault(c => c.Visible && c.Parent.Controls.GetChildIndex(c) == 0);
+                if (shown == top && !chart)
+                    errors.Add(form.GetType().Name + " page " + node.Text + ": showed no window");
+                top = shown ?? top;
+            }
+        }
+
+        static IEnumerable<Form> Children(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+                foreach (Form f in (c is Form ? new[] { (Form)c } : new Form[0]).Concat(Children(c)))
+                    yield return f;
         }
     }
 }

@@ -20,7 +20,9 @@ using Xunit;
 
 namespace SmartSet.Tests
 {
-    public class ReadExportTests
+    // The template exports open Template\... from the base folder, which DatabaseTests' fixture gives its closing separator.
+    [Collection("Base folder")]
+    public class ReadExportTests : IClassFixture<FirstStartDatabase>
     {
         // A small read result as the read forms list it: OBIS, value, unit; leading zeros must survive.
         static ListView ReadResult()
@@ -105,6 +107,33 @@ namespace SmartSet.Tests
             finally
             {
                 File.Delete(xls); File.Delete(pdf);
+            }
+        }
+
+        [Fact]
+        public void AssociationObjectList_IsWrittenIntoTheShippedAccessRightTemplate()
+        {
+            // What AssociationLNForm's "Export to excel" hands on: the read object list, into Template\AccessRight.xls.
+            ObjectListElement clock = new ObjectListElement { ClassId = 8, LogicalName = "0000010000FF" };
+            clock.AccessRight.AttributeAccess = new[] { new AttributeAccessItem { AttributeId = 1, AccessMode = _AccessMode.ReadOnly },
+                new AttributeAccessItem { AttributeId = 2, AccessMode = _AccessMode.ReadAndWrite }, new AttributeAccessItem { AttributeId = 3, AccessMode = _AccessMode.WriteOnly } };
+            clock.AccessRight.MethodAccess = new[] { new MethodAccessItem { MethodId = 1, AccessMode = 2 } };
+            string path = Temp(".xlsx");
+            try
+            {
+                new ExportExcelClass().ExportObjectListToExcel(new[] { clock }, path);
+                IWorkbook book;
+                using (FileStream stream = File.OpenRead(path))
+                    book = WorkbookFactory.Create(stream);
+                Func<string, int, string> row = (sheet, r) => string.Join("|", Enumerable.Range(0, 5).Select(c => book.GetSheet(sheet).GetRow(r)?.GetCell(c)?.ToString() ?? ""));
+                Assert.Equal("Object|Class|Attribute|Read|Write", row("Attribute", 0));
+                // Each row is made from the one above: a write-only attribute after a read-write one keeps no Read mark.
+                Assert.Equal(new[] { "[0.0.1.0.0.255]|8|1|X|", "[0.0.1.0.0.255]|8|2|X|X", "[0.0.1.0.0.255]|8|3||X" }, new[] { 1, 2, 3 }.Select(r => row("Attribute", r)));
+                Assert.Equal("[0.0.1.0.0.255,1]|8||X|", row("Method", 1));
+            }
+            finally
+            {
+                File.Delete(path);
             }
         }
 

@@ -111,6 +111,32 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MarsReport_OnTheShippedRdlc_SavesItsParametersAndTablesToExcel()
+        {
+            // As MarsAllReadForm's read-all makes its report: the shipped DB\SmartReport.rdlc, parameters, then a table.
+            var report = new SmartSet.Forms.Mars.MarsReportBll(new Microsoft.Reporting.WinForms.ReportViewer());
+            report.SetSerialNo("12345678");
+            var table = new SmartSet.Forms.Mars.ClassLib.ClassDataSetItem { Name = "DataSetLoad", dtable = new System.Data.DataTable() };
+            table.AddColums(new System.Collections.Generic.List<string> { "Time", "Energy" });
+            table.AddRows(new System.Collections.Generic.List<string> { "2026-12-13 00:00", "00012.5" });
+            report.SetTableData(table);
+            string xls = Temp(".xls");
+            try
+            {
+                report.SaveToExcel(xls);
+                ISheet sheet = ReadBack(xls);
+                string[] cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow)
+                    .Where(r => r != null).SelectMany(r => r.Cells.Select(c => c.StringCellValue)).ToArray();
+                Assert.Contains("12345678", cells);
+                Assert.Contains("00012.5", cells);
+            }
+            finally
+            {
+                File.Delete(xls);
+            }
+        }
+
+        [Fact]
         public void AssociationObjectList_IsWrittenIntoTheShippedAccessRightTemplate()
         {
             // What AssociationLNForm's "Export to excel" hands on: the read object list, into Template\AccessRight.xls.

@@ -24,6 +24,11 @@ namespace SmartSet
         Mt_Opal_st_binding,
         Mt_Max,
         Mt_Beyond,
-        Mt_Commercial
+        Mt_Commercial,
+        // No file names a type for these four; they exist so that the start can open their main forms.
+        Mt_Cydelin04Gprs,
+        Mt_SYLETIA1004,
+        Mt_Cydelin05,
+        Mt_Pakistan
     }
 }

@@ -28,6 +28,11 @@ namespace SmartSet
             // After PopulateProjectType: the meter type picks the user class.
             Global.InitDbInstance();
 
+            // InitMainFormConfig reads whether the tool type (iToolType 10..14) is asked at each start.
+            if (Global.IsShowChooseNBIoTForm && new ChooseCetus02NBIoTForm().ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             using (LoginForm login = new LoginForm())
             {
                 if (login.ShowDialog() != DialogResult.OK)
@@ -59,6 +64,18 @@ namespace SmartSet
                     return new Forms.Tallenor.TallenorMainForm();
                 case EN_MeterType.Mt_TuNa:
                     return new Forms.TUNA.TunaMainForm();
+                case EN_MeterType.Mt_Cydelin04Gprs:
+                    // Its meters are Tuna's (TunaMeterClass; its batch read takes the Tuna branch).
+                    Global.metertype = EN_MeterType.Mt_TuNa;
+                    return new Forms.CydelinGprs.Cydelin04GprsMainForm();
+                case EN_MeterType.Mt_SYLETIA1004:
+                    return new SYLETIA1004MainForm();
+                case EN_MeterType.Mt_Cydelin05:
+                    return new Forms.Cydelin05.Cydelin05MainForm();
+                case EN_MeterType.Mt_Pakistan:
+                    // Amber's main form with one handler more: the Amber branches apply.
+                    Global.metertype = EN_MeterType.Mt_Amber;
+                    return new Forms.Pakistan.PakistanMainForm();
                 default:
                     return new MainFormNew();
             }

@@ -17,8 +17,9 @@ namespace SmartSet.Tests
         static readonly string Ini = AppDomain.CurrentDomain.BaseDirectory + "config.ini";
 
         /// <summary>Reads config.ini as Program.Main does, logs in as the shipped admin and gives the main form Program picks.</summary>
-        static Form StartMainForm()
+        internal static Form StartMainForm()
         {
+            new DAL.DBAccess(); // the start makes the database again where a fixture removed it under the program's singletons
             Global.ConfigIniFilePath = Ini;
             Global.InitMainFormConfig();
             Global.PopulateProjectType();
@@ -37,8 +38,10 @@ namespace SmartSet.Tests
             {
                 typeof(MainFormNew), null, typeof(AmberMainFormGPRS), typeof(Forms.Opal.OpalMainFormGPRS),
                 typeof(Forms.TUNA.TunaMainForm), null, null, typeof(JadeMainFormGPRS), typeof(Forms.CGI.CGIMainForm),
-                typeof(Forms.Tallenor.TallenorMainForm), typeof(Forms.Opal.OpalMainFormGPRS)
-            }; // indexed by EN_MeterType, up to Mt_Mars
+                typeof(Forms.Tallenor.TallenorMainForm), typeof(Forms.Opal.OpalMainFormGPRS),
+                null, null, null, null, null, null, null, null, null, typeof(Forms.CydelinGprs.Cydelin04GprsMainForm),
+                typeof(SYLETIA1004MainForm), typeof(Forms.Cydelin05.Cydelin05MainForm), typeof(Forms.Pakistan.PakistanMainForm)
+            }; // indexed by EN_MeterType, up to Mt_Pakistan
             string saved = File.ReadAllText(Ini);
             try
             {

@@ -1129,7 +1129,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            bool bconn = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk;
+            bool bconn = CurrentItem != null && CurrentItem.Tag != null && ((ListObject)CurrentItem.Tag).meter.connected == ConnectResult.ConnectOk;
             Menu_Conn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_disconn));
             Menu_Disconn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_conn));
             tsmi_DelMeter.Enabled = (CurrentItem != null);
@@ -3415,11 +3415,12 @@ namespace SmartSet
             }
         }
 
+        // The GPRS forms tag each row with its device, this form with a ListObject holding it.
         private void tsmi_MeterTest_LoadProfile_Click(object sender, EventArgs e)
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm meterForm = new SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm(((DeviceClass)CurrentItem.Tag), dlmsOper);
+                SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm meterForm = new SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm(CurrentItem.Tag as DeviceClass ?? (DeviceClass)((ListObject)CurrentItem.Tag).meter, dlmsOper);
                 meterForm.FormBorderStyle = FormBorderStyle.Sizable;
                 meterForm.ShowDialog();
             }
@@ -3429,7 +3430,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                string deviceNumber = ((DeviceClass)CurrentItem.Tag).DeviceNo;
+                string deviceNumber = (CurrentItem.Tag as DeviceClass ?? (DeviceClass)((ListObject)CurrentItem.Tag).meter).DeviceNo;
                 SmartSet.Forms.Configure.SetFrameCounterForm setFrameCounterForm = new SmartSet.Forms.Configure.SetFrameCounterForm(dlmsOper, deviceNumber);
                 if (setFrameCounterForm.ShowDialog() == DialogResult.OK)
                 {

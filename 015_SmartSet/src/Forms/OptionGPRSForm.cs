@@ -175,6 +175,8 @@ namespace SmartSet.Forms
                 devices[i].SetBounds(10 + i * 130, 5, 120, 20);
             rb_Meter.Checked = true;
             pnl_DeviceToConn.Controls.AddRange(devices);
+            // The derived option forms' designers place linkLabel1 in this panel.
+            pnl_DeviceToConn.Controls.Add(linkLabel1);
             tab_Comm.Controls.Add(pnl_DeviceToConn);
             // Security.
             gbApplicationcontextname.Text = "Application context name";

@@ -61,6 +61,13 @@ namespace SmartSet.Tests
                 File.WriteAllText(Ini, saved);
             }
         }
+
+        /// <summary>Runs a protected event handler of the form, as its control would.</summary>
+        static void Run(Form form, string handler, object sender, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new[] { sender, e });
+        }
+
         [Fact]
         public void GprsMainForm_EachToolsMenuItemOpensWithoutAnError()
         {
@@ -71,12 +78,13 @@ namespace SmartSet.Tests
                 "IsShowMeterGprsQuickSet", "IsShowMeterQuickSetDeviceAddress", "IsShowMeterResumeTransfer", "IsShowMeterTransferBlock",
                 "IsShowMeterRepeatedlyRead", "IsShowMeterCommunicationTest", "IsShowMultiBatchSetting", "IsShowMeterReadCompareTest",
                 "IsShowNormaPduTestForm", "IsShowDataModelRightCheck", "IsShowMeterPsForm_CepehusByXml", "IsShowMeterMbusClientCaptureTest",
-                "IsShowMeterTransferTest", "IsShowSMR5P1PortTest", "IsShowNormaSendRecvPduDirectly" })
+                "IsShowMeterTransferTest", "IsShowSMR5P1PortTest", "IsShowNormaSendRecvPduDirectly", "IsShowMeterSendRecvPduDirectly" })
                 ini.WriteString("Other", key, "true");
             foreach (string key in new[] { "IsShowBatchSaveToBinbyTreeNodes", "IsShowBatchReadbyTreeNodes", "IsShowBatchSetbyTreeNodes", "IsShowBatchReadSetbyTreeNodes" })
                 ini.WriteString("BatchSetting", key, "true");
             ini.WriteString("MultiBatchForm", "IsShowMultiBatchForm", "true");
-            List<string> errors = new List<string>();
+            ini.WriteString("CommProfileType", "Value", "3"); // connect to the device itself (TCP/IP)
+            List<string> errors = new List<string>(), opened = new List<string>(), none = new List<string>();
             ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
             Application.ThreadException += onError;
             try
@@ -86,16 +94,36 @@ namespace SmartSet.Tests
                 {
                     main.Show();
                     Application.DoEvents();
-                    // Closes whatever the click opened, modal or not.
-                    closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close(); };
+                    // Closes whatever the click opened, modal or not; a new meter's form first gets its number.
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                        {
+                            opened.Add(f.GetType().Name);
+                            if (f is Forms.EditForm.EditMeterForm)
+                            {
+                                f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ElementAt(1).Text = "M-T";
+                                f.AcceptButton.PerformClick();
+                            }
+                            else
+                                f.Close();
+                        }
+                    };
                     closer.Start();
+                    Run(main, "toolbtn_newmeter_Click", null, EventArgs.Empty);
+                    ListView list = (ListView)main.Controls.Find("listView1", true)[0];
+                    ListViewItem meter = list.Items.Cast<ListViewItem>().Single(i => ((Forms.Configure.DeviceClass)i.Tag).DeviceNo == "M-T");
+                    Run(main, "listView1_MouseDown", list, new MouseEventArgs(MouseButtons.Left, 1, meter.Bounds.X + 2, meter.Bounds.Y + 2, 0));
                     ToolStripMenuItem tools = (ToolStripMenuItem)typeof(Forms.Opal.OpalMainFormGPRS)
                         .GetField("tsmi_TestTool", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                     Assert.True(tools.DropDownItems.Count >= 20);
                     foreach (ToolStripItem item in tools.DropDownItems.Cast<ToolStripItem>().ToList())
                     {
+                        opened.Clear();
                         try { item.PerformClick(); Application.DoEvents(); }
                         catch (Exception ex) { errors.Add(item.Text + ": " + ex); }
+                        if (!opened.Except(new[] { "MessageBoxForm", "DialogForm" }).Any())
+                            none.Add(item.Text);
                     }
                 }
             }
@@ -105,6 +133,8 @@ namespace SmartSet.Tests
                 File.WriteAllText(Ini, saved);
             }
             Assert.Empty(errors);
+            // Each item opened its own window but those that first connect the device (a concentrator; the meter for Multi Batch).
+            Assert.Equal(new[] { "Dcu Check Tool", "Dcu Quick Set", "Multi Batch" }, none);
         }
     }
 }

@@ -335,6 +335,7 @@ namespace SmartSet.Tools
             this.label6.Text = "Security Policy";
             this.cbSecurityPolicy.Width = 240;
             this.cbSecurityPolicy.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbSecurityPolicy.Items.AddRange(new object[] { "(0) nothing", "(1) all messages authenticated", "(2) all messages encrypted", "(3) all messages authenticated and encrypted" });
             this.label7.AutoSize = true;
             this.label7.Text = "Device Lower Address";
             this.gbDevice.Text = "Device";
@@ -379,6 +380,7 @@ namespace SmartSet.Tools
             this.label9.Text = "Server System Title";
             this.cbAuthenticationMechanism.Width = 240;
             this.cbAuthenticationMechanism.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbAuthenticationMechanism.Items.AddRange(new object[] { "Default", "MD5", "SHA-1", "GMAC", "SHA-256", "ECDSA" });
             this.groupBox2.Text = "group Box2";
             this.btnExit_ModifyParameters.Text = "Exit Modify Parameters";
             this.btnExit_ModifyParameters.AutoSize = true;
@@ -484,6 +486,7 @@ namespace SmartSet.Tools
             this.labEncrypt_ProtectionType.Text = "Encrypt Protection Type";
             this.cbEncrypt_SecurityPolicy.Width = 240;
             this.cbEncrypt_SecurityPolicy.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbEncrypt_SecurityPolicy.Items.AddRange(new object[] { "(0) nothing", "(1) all messages authenticated", "(2) all messages encrypted", "(3) all messages authenticated and encrypted" });
             this.labEncrypt_SecurityPolicy.AutoSize = true;
             this.labEncrypt_SecurityPolicy.Text = "Encrypt Security Policy";
             this.txEncrypt_AKey.Width = 240;

@@ -3537,6 +3537,7 @@ namespace SmartSet.Forms.Opal
                 Add_tsbtn_MeterMbusClientCaptureTest();
                 Add_tsbtn_MeterTransferTest();
                 Add_tsbtn_SMR5P1PortTest();
+                Add_tsbtn_MeterSendRecvPduDirectly();
                 Add_tsbtn_NormaSendRecvPduDirectly();
                 Add_tsbtn_NormaPduTestForm();
                 Add_tsbtn_IvyImportFtpEispForm();

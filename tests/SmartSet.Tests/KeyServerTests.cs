@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -10,7 +11,7 @@ using Xunit;
 
 namespace SmartSet.Tests
 {
-    /// <summary>Meter keys from the HES key server (the stand-in stubs/KeyServer on a free loopback port) into the database.</summary>
+    /// <summary>Meter keys from the HES key server (the stand-in stubs/KeyServer on a free loopback port) into the database, through customers A's, B's and C's forms.</summary>
     [Collection("Base folder")]
     public class KeyServerTests : IClassFixture<FirstStartDatabase>
     {
@@ -22,7 +23,7 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void CustomerBForm_FetchesTheKeysOfADeviceAndStoresThem()
+        public void CustomerKeyForms_FetchTheKeysOfADeviceAndStoreThem()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -32,7 +33,10 @@ namespace SmartSet.Tests
             string env = File.ReadAllText(envFile), config = File.ReadAllText(ini);
             File.WriteAllText(table, "user=smartset;smartset\ntransport=TK01;000102030405060708090A0B0C0D0E0F\n" +
                 "key=K-77;005;GAK;32323232323232323232323232323232\nkey=K-77;005;GUEK;31313131313131313131313131313131\n" +
-                "key=K-77;005;HLS_SECRET;30303030303030303030303030303031\n");
+                "key=K-77;005;HLS_SECRET;30303030303030303030303030303030\n" +
+                "signkey=0101010101010101010101010101010101010101010101010101010101010101\nkey=K-78;mm;GUEK;34343434343434343434343434343434\n" +
+                "key=K-78;mm;AK;35353535353535353535353535353535\nkey=K-78;mm;HLSSECRET;36363636363636363636363636363636\n" +
+                "key=K-79;IC;4;37373737373737373737373737373737\nkey=K-79;IC;6;38383838383838383838383838383838\nkey=K-79;IC;12;39393939393939393939393939393939\n");
             Process server = Process.Start(new ProcessStartInfo("mono", "\"" + Base + "KeyServer.exe\" " + port + " \"" + table + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
             new DAL.DBAccess(); // makes the database again where the fixture removed it under the program's singletons
@@ -40,9 +44,11 @@ namespace SmartSet.Tests
             try
             {
                 Assert.StartsWith("Key server on", server.StandardOutput.ReadLine());
+                string publicKey = server.StandardOutput.ReadLine().Split(' ').Last();
                 File.WriteAllText(envFile, env.Replace("127.0.0.1:8089", "127.0.0.1:" + port));
                 new BLL.IniFile(ini).WriteString("GetMeterKeys", "Environment", "Local");
                 Global.ConfigIniFilePath = ini;
+                Global.PopulateProjectType();
                 Global.InitDbInstance();
                 Global.CustomName = "B";
                 Global.B_SaveTransfer_WrapKey2 = "00112233445566778899AABBCCDDEEFF00112233445566778899AABBCCDDEEFF"; // no file sets it (see report)
@@ -64,10 +70,30 @@ namespace SmartSet.Tests
                     Click(form, "bt_GetMeterKey");
                     Assert.Equal("K-77: 3 key(s) saved", form.Controls.Find("rtb_log", true)[0].Text.Trim());
                 }
+                // Customer A: the crypto set of a device, each key's signature checked with the server's public key.
+                using (var form = new Cetus02GetHesKey_A_Meldatia_OffLine_Form())
+                {
+                    form.Show();
+                    form.Controls.Find("tb_publicKeyPEM", true)[0].Text = publicKey;
+                    form.Controls.Find("rtb_DeviceID", true)[0].Text = "K-78";
+                    Click(form, "bt_GetMeterKey");
+                    Assert.Equal("K-78: 3 key(s) saved", form.Controls.Find("rtb_log", true)[0].Text.Trim());
+                }
+                // Customer C: one request a key, each checked by its fingerprint.
+                using (var form = new Cetus02GetHesKey_C_Brimetro_OffLine_Form())
+                {
+                    form.Show();
+                    form.Controls.Find("rtb_DeviceID", true)[0].Text = "K-79";
+                    foreach (string box in new[] { "cb_HLS_SM_IC", "cb_GUEK_SM_IC", "cb_GAK_SM_IC" })
+                        ((CheckBox)form.Controls.Find(box, true)[0]).Checked = true;
+                    Click(form, "bt_GetMeterKey");
+                }
                 string ekey, akey, hls;
-                Assert.True(BLL.DBObjectLists.GetInstance().GetMeterKey("K-77", out ekey, out akey, out hls, "5"));
-                Assert.Equal(new[] { "31313131313131313131313131313131", "32323232323232323232323232323232", "30303030303030303030303030303031" },
-                    new[] { ekey, akey, hls });
+                foreach (var meter in new[] { new[] { "K-77", "5", "31", "32", "30" }, new[] { "K-78", "6", "34", "35", "36" }, new[] { "K-79", "5", "37", "38", "39" } })
+                {
+                    Assert.True(BLL.DBObjectLists.GetInstance().GetMeterKey(meter[0], out ekey, out akey, out hls, meter[1]), meter[0]);
+                    Assert.Equal(new[] { meter[2], meter[3], meter[4] }.Select(b => string.Concat(Enumerable.Repeat(b, 16))), new[] { ekey, akey, hls });
+                }
             }
             finally
             {
@@ -76,7 +102,11 @@ namespace SmartSet.Tests
                 File.Delete(table);
                 File.WriteAllText(envFile, env);
                 File.WriteAllText(ini, config);
-                db.ExecuteSQL("Delete from tb_MeterKey where MeterNo=?", new[] { new OleDbParameter("@MeterNo", "K-77") });
+                foreach (string meter in new[] { "K-77", "K-78", "K-79" })
+                {
+                    db.ExecuteSQL("Delete from tb_MeterKey where MeterNo=?", new[] { new OleDbParameter("@MeterNo", meter) });
+                    db.ExecuteSQL("Delete from tb_MeterKeyExpiryTime where MeterNo=?", new[] { new OleDbParameter("@MeterNo", meter) });
+                }
                 db.ExecuteSQL("Delete from tb_TransportKey where TransportKeyName=?", new[] { new OleDbParameter("@Name", "TK01") });
             }
         }

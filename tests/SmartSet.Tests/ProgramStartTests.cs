@@ -198,12 +198,10 @@ namespace SmartSet.Tests
         {
             const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             var pages = (Dictionary<int, MethodEvent>)typeof(Forms.Configure.ContainForm).GetField("methodDict", flags).GetValue(form);
-            bool chart = false;
             foreach (int id in pages.Keys.ToList())
             {
                 MethodEvent page = pages[id];
-                // Mono's charting library throws NotImplementedException from every member: a page with a chart is let go.
-                pages[id] = () => { try { page(); } catch (NotImplementedException ex) when (ex.StackTrace.Contains(".Charting.")) { chart = true; } catch (Exception ex) { errors.Add(form.GetType().Name + " page " + id + ": " + ex); } };
+                pages[id] = () => { try { page(); } catch (Exception ex) { errors.Add(form.GetType().Name + " page " + id + ": " + ex); } };
             }
             TreeView tree = (TreeView)typeof(Forms.Configure.ContainForm).GetField("treeView1", flags).GetValue(form);
             Assert.NotEmpty(tree.Nodes);
@@ -213,11 +211,10 @@ namespace SmartSet.Tests
             {
                 if (!pages.ContainsKey(Convert.ToInt32(node.Tag)))
                     errors.Add(form.GetType().Name + " page " + node.Text + ": wired to nothing");
-                chart = false;
                 tree.SelectedNode = node;
                 Application.DoEvents();
                 Form shown = Children(form).FirstOrDefault(c => c.Visible && c.Parent.Controls.GetChildIndex(c) == 0);
-                if (shown == top && !chart)
+                if (shown == top)
                     errors.Add(form.GetType().Name + " page " + node.Text + ": showed no window");
                 top = shown ?? top;
             }

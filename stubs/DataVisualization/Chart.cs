@@ -173,7 +173,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             step *= new[] { 1.0, 2, 5, 10 }.First(f => f * step * 5 >= yMax - yMin);
             yMin = Math.Floor(yMin / step) * step;
             yMax = Math.Max(Math.Ceiling(yMax / step) * step, yMin + step);
-            double xMin = indexed ? 1 : all.Select(p => p.XValue).DefaultIfEmpty(0).Min(), xMax = indexed ? count : all.Select(p => p.XValue).DefaultIfEmpty(1).Max();
+            double xMin = indexed ? 1 : all.Select(p => p.XValue).DefaultIfEmpty(0).Min(), xMax = indexed ? Math.Max(count, 1) : all.Select(p => p.XValue).DefaultIfEmpty(1).Max();
             double slot = count > 1 ? (xMax - xMin) / (count - 1) : 1;
             if (slot <= 0)
                 slot = 1;
@@ -198,7 +198,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             using (StringFormat center = new StringFormat { Alignment = StringAlignment.Center })
             {
                 List<double> ticks = new List<double>();
-                for (double x = xMin + slot / 2; x <= xMax; x += slot)
+                for (double x = xMin + slot / 2; count > 0 && x <= xMax; x += slot)
                     ticks.Add(x);
                 Series first = Series.FirstOrDefault(s => s.Points.Count == count);
                 Func<int, string> text = i => indexed ? (first.Points[i].AxisLabel.Length > 0 ? first.Points[i].AxisLabel : (i + 1).ToString()) : ticks[i].ToString("G6");

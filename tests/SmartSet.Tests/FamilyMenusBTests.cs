@@ -63,6 +63,7 @@ namespace SmartSet.Tests
         }
 
         [Theory]
+        [InlineData(EN_MeterType.Mt_DiB)]
         [InlineData(EN_MeterType.Mt_TuNa)]
         [InlineData(EN_MeterType.Mt_CGI)]
         [InlineData(EN_MeterType.Mt_Tallenor)]

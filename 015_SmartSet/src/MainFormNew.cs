@@ -1129,7 +1129,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            bool bconn = CurrentItem != null && CurrentItem.Tag != null && ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk;
+            bool bconn = CurrentItem != null && CurrentItem.Tag != null && CurrentMeter.connected == ConnectResult.ConnectOk;
             Menu_Conn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_disconn));
             Menu_Disconn.Enabled = (CurrentItem != null && (CurrentItem.ImageIndex == img_conn));
             tsmi_DelMeter.Enabled = (CurrentItem != null);
@@ -3419,7 +3419,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm meterForm = new SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm(((DeviceClass)CurrentItem.Tag), dlmsOper);
+                SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm meterForm = new SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm(((DeviceClass)CurrentMeter), dlmsOper);
                 meterForm.FormBorderStyle = FormBorderStyle.Sizable;
                 meterForm.ShowDialog();
             }
@@ -3429,7 +3429,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                string deviceNumber = ((DeviceClass)CurrentItem.Tag).DeviceNo;
+                string deviceNumber = GetMeterNoForKey(CurrentItem);
                 SmartSet.Forms.Configure.SetFrameCounterForm setFrameCounterForm = new SmartSet.Forms.Configure.SetFrameCounterForm(dlmsOper, deviceNumber);
                 if (setFrameCounterForm.ShowDialog() == DialogResult.OK)
                 {
@@ -3627,8 +3627,17 @@ namespace SmartSet
                 mKeyForm.meterNo = GetMeterNoForKey(currentItem);
                 mKeyForm.ShowDialog();
 
-                Global.MainForm_PopulateMeterKeys(((DeviceClass)CurrentItem.Tag).DeviceNo, dlmsOper, false);
+                Global.MainForm_PopulateMeterKeys(GetMeterNoForKey(currentItem), dlmsOper, false);
             }
+        }
+
+        /// <summary>
+        /// The selected row's meter: the site list tags each row with a ListObject holding it, the
+        /// GPRS lists with the device itself.
+        /// </summary>
+        protected MeterClass CurrentMeter
+        {
+            get { return CurrentItem.Tag is ListObject ? ((ListObject)CurrentItem.Tag).meter : (MeterClass)CurrentItem.Tag; }
         }
 
         protected virtual string GetMeterNoForKey(ListViewItem currentItem)

@@ -124,7 +124,7 @@ namespace SmartSet.Forms.Configure
         }
 
         public MeterPsForm(DLMSOperator _dlmsoper, MeterClass _meter)
-            : base()
+            : this()
         {
             dlmsOper = _dlmsoper;
             meter = _meter;
@@ -132,7 +132,7 @@ namespace SmartSet.Forms.Configure
         }
 
         public MeterPsForm(DLMSOperator _dlmsoper, MeterClass _meter, EN_DeviceType _deviceType)
-            : base()
+            : this()
         {
             dlmsOper = _dlmsoper;
             meter = _meter;

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SmartSet.Forms.Configure;
+using SmartSet.Forms.EditForm;
+using Timer = System.Windows.Forms.Timer;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    // The meter-family main forms' own menus, toolbar and meter menu, as the program's start opens them.
+    [Collection("Base folder")]
+    public class FamilyMenusTests : IClassFixture<FirstStartDatabase>
+    {
+        static readonly string Base = AppDomain.CurrentDomain.BaseDirectory;
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+
+        static object Get(Form form, string field)
+        {
+            Type t = form.GetType();
+            while (t.GetField(field, Any) == null)
+                t = t.BaseType;
+            return t.GetField(field, Any).GetValue(form);
+        }
+
+        static void Call(Form form, string handler, object sender, EventArgs e)
+        {
+            Type t = form.GetType();
+            while (t.GetMethod(handler, Any) == null)
+                t = t.BaseType;
+            t.GetMethod(handler, Any).Invoke(form, new[] { sender, e });
+        }
+
+        /// <summary>When a dialog of type T opens, fills it and presses OK.</summary>
+        static void AnswerOK<T>(Action<T> fill) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                fill(form);
+                AllControls(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+        }
+
+        static Control[] AllControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
+        }
+
+        static TextBox EditBox(Form f, int i) { return f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ElementAt(i); }
+
+        /// <summary>The items a user reaches: shown, not separators, and the leaves of drop-downs.</summary>
+        static IEnumerable<ToolStripItem> Leaves(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().Where(i => i.Available && !(i is ToolStripSeparator)).SelectMany(i =>
+                i is ToolStripDropDownItem && ((ToolStripDropDownItem)i).DropDownItems.Count > 0 ? Leaves(((ToolStripDropDownItem)i).DropDownItems) : new[] { i }).ToList();
+        }
+
+        [Fact]
+        public void FamilyMainForms_EachMenuToolbarAndMeterMenuItemOpensWithoutAnError()
+        {
+            var families = new Dictionary<EN_MeterType, string[]> // forms of the family's own that its items open
+            {
+                { EN_MeterType.Mt_Amber, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "ConfigForm" } },
+                { EN_MeterType.Mt_Opal, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
+                { EN_MeterType.Mt_Jade, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "OpalConfigForm" } },
+                { EN_MeterType.Mt_Mars, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
+            };
+            string[] files = { "config.ini", "Setting" };
+            string[] saved = files.Select(f => File.ReadAllText(Base + f)).ToArray();
+            List<string> errors = new List<string>();
+            ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
+            Application.ThreadException += onError;
+            try
+            {
+                foreach (var family in families)
+                {
+                    new BLL.IniFile(Base + "config.ini").WriteString("Version", "MeterType", ((int)family.Key).ToString());
+                    new DAL.DBAccess(); // made again where another class's fixture removed it
+                    Global.ConfigIniFilePath = Base + "config.ini";
+                    Global.InitMainFormConfig();
+                    Global.PopulateProjectType();
+                    Global.InitIsLicense();
+                    Global.InitDbInstance();
+                    Assert.True(Global.userman.FindUserFromList("admin", "admin"));
+                    var opened = new HashSet<string>();
+                    using (Form main = (Form)typeof(Global).Assembly.GetType("SmartSet.Program")
+                        .GetMethod("CreateMainForm", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null))
+                    using (Timer closer = new Timer { Interval = 150 })
+                    {
+                        main.Show();
+                        Application.DoEvents();
+                        ToolStrip tools = (ToolStrip)Get(main, "toolStrip1");
+                        ListView list = (ListView)Get(main, "listView1");
+                        // A meter to select: the GPRS forms keep it in an area of the database, the others in a site of Setting.
+                        if (main is MainFormGPRS)
+                        {
+                            AnswerOK<EditAreaForm>(f => EditBox(f, 0).Text = "Area " + family.Key);
+                            tools.Items["toolbtn_newsite"].PerformClick();
+                            TreeView areas = (TreeView)Get(main, "tv_Area");
+                            TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == "Area " + family.Key);
+                            Call(main, "tv_Area_NodeMouseClick", areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0));
+                            AnswerOK<EditMeterForm>(f => EditBox(f, 1).Text = "M-" + family.Key);
+                        }
+                        else
+                        {
+                            TreeNode site = ((TreeView)Get(main, "treeView1")).Nodes[0];
+                            while (site.Nodes.Count > 0)
+                                site = site.Nodes[0];
+                            Call(main, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(site, MouseButtons.Left, 1, 0, 0));
+                            AnswerOK<MeterForm>(f => { f.MeterName = "Meter A"; f.MeterSerialNumber = "1001"; });
+                        }
+                        tools.Items["toolbtn_newmeter"].PerformClick();
+                        Application.DoEvents();
+                        Assert.NotEmpty(list.Items);
+                        // Closes whatever a click opened, modal or not.
+                        closer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                            {
+                                opened.Add(f.GetType().Name);
+                                f.Close();
+                            }
+                        };
+                        closer.Start();
+                        ContextMenuStrip meterMenu = (ContextMenuStrip)Get(main, "cms_ListView");
+                        foreach (ToolStripItem item in Leaves(((MenuStrip)Get(main, "Mainmenu")).Items).Concat(Leaves(tools.Items)).Concat(Leaves(meterMenu.Items))
+                            .Where(i => !new[] { "MenuItem_Exit", "toolbtn_exit", "MenuItem_ChangeUser" }.Contains(i.Name) && (i.OwnerItem == null || i.OwnerItem.Name != "TestToolMenuItem")))
+                        {
+                            System.Drawing.Rectangle row = list.Items[0].Bounds;
+                            Call(main, "listView1_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
+                            if (item.Owner == meterMenu)
+                            {   // as Mono's right click shows the list's menu
+                                typeof(ContextMenuStrip).GetMethod("SetSourceControl", Any).Invoke(meterMenu, new object[] { list });
+                                meterMenu.Show(list, row.Location);
+                            }
+                            try
+                            {
+                                if (item.Enabled)
+                                    item.PerformClick();
+                                meterMenu.Close();
+                                Application.DoEvents();
+                            }
+                            catch (Exception ex) { errors.Add(family.Key + " " + item.Name + ": " + ex); }
+                        }
+                    }
+                    Assert.Empty(errors);
+                    Assert.Empty(families[family.Key].Except(opened));
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+                for (int i = 0; i < files.Length; i++)
+                    File.WriteAllText(Base + files[i], saved[i]);
+            }
+        }
+    }
+}

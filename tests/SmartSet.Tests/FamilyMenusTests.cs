@@ -164,5 +164,36 @@ namespace SmartSet.Tests
                     File.WriteAllText(Base + files[i], saved[i]);
             }
         }
+
+        [Fact]
+        public void JadeDayTariffForm_ShowsTheDay_AsksForEachSelector_AndGivesBackTheEditedDay()
+        {
+            var day = new Melsazo.DLMS.DayProfile { Id = 1, Schedule = new List<Melsazo.DLMS.DayProfileAction> { new Melsazo.DLMS.DayProfileAction
+                { StartTime = new Melsazo.DLMS.CustomTime("7", "30", "0", "0"), scriptName = "00000A0064FF", scriptSelector = 2 } } };
+            using (var form = new Forms.ClassTemplate.Jade.JadeDayTariffForm(new List<Melsazo.DLMS.DayProfile> { day }, day))
+            {
+                form.Show();
+                Func<string, Control> find = name => form.Controls.Find(name, true).Single();
+                Assert.Equal(new[] { "07:30:00", "0.0.10.0.100.255", "2" }, new[] { "starttime1", "tb_LogicalName1", "tb_Selector1" }.Select(n => find(n).Text));
+                ComboBox count = (ComboBox)find("cb_todnum");
+                Assert.Equal(48, count.Items.Count);
+                Assert.Equal(0, count.SelectedIndex);
+                Assert.False(find("pnl_TOD2").Visible);
+                count.SelectedIndex = 1;
+                ((DateTimePicker)find("starttime2")).Value = DateTime.Today.AddHours(18);
+                find("tb_LogicalName2").Text = "0.0.10.0.100.255";
+                Button ok = AllControls(form).OfType<Button>().First(b => b.Text == "OK");
+                string asked = null;
+                AnswerOK<SmartSet.Common.Forms.DialogForm>(f => asked = string.Join(" ", AllControls(f).Select(c => c.Text)));
+                ok.PerformClick(); // row 2 has no selector yet
+                Assert.Contains("Selector2 should be entered.", asked);
+                Assert.Single(form.dayprofile.Schedule);
+                find("tb_Selector2").Text = "1";
+                ok.PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(new[] { "7:30:0 00000A0064FF 2", "18:0:0 00000A0064FF 1" }, form.dayprofile.Schedule.Select(a =>
+                    a.StartTime.Hour + ":" + a.StartTime.Minute + ":" + a.StartTime.Second + " " + a.scriptName + " " + a.scriptSelector));
+            }
+        }
     }
 }

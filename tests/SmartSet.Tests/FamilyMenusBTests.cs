@@ -104,9 +104,9 @@ namespace SmartSet.Tests
                     closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) { opened++; f.Close(); } };
                     closer.Start();
                     // Connecting and reading are the meter's jobs, not a form's; Exit ends the program.
-                    // Tallenor's rows hold a TallenorMeterClass, not the device that the frame counter and test read take (left open).
+                    // Tallenor's rows hold a TallenorMeterClass, not the device that the test read takes (left open).
                     string[] skip = { "MenuItem_Exit", "Menu_Conn", "Menu_Disconn", "Menu_readsetting", "Menu_readall", "Menu_ReadConfiguration",
-                        type == EN_MeterType.Mt_Tallenor ? "tsmi_Device_FrameCounter" : "", type == EN_MeterType.Mt_Tallenor ? "tsmi_MeterTest_LoadProfile" : "" };
+                        type == EN_MeterType.Mt_Tallenor ? "tsmi_MeterTest_LoadProfile" : "" };
                     foreach (ToolStripItem item in Leaves(All(main).OfType<MenuStrip>().Single().Items).Concat(Leaves(rowMenu.Items)).Where(i => !skip.Contains(i.Name)))
                     {
                         if (item.Owner == rowMenu)

@@ -65,16 +65,31 @@ namespace SmartSet.Tests
                 i is ToolStripDropDownItem && ((ToolStripDropDownItem)i).DropDownItems.Count > 0 ? Leaves(((ToolStripDropDownItem)i).DropDownItems) : new[] { i }).ToList();
         }
 
-        [Fact]
-        public void FamilyMainForms_EachMenuToolbarAndMeterMenuItemOpensWithoutAnError()
+        // Forms of the family's own that its items open.
+        static readonly Dictionary<EN_MeterType, string[]> FamilyForms = new Dictionary<EN_MeterType, string[]>
         {
-            var families = new Dictionary<EN_MeterType, string[]> // forms of the family's own that its items open
-            {
-                { EN_MeterType.Mt_Amber, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "ConfigForm" } },
-                { EN_MeterType.Mt_Opal, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
-                { EN_MeterType.Mt_Jade, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "OpalConfigForm" } },
-                { EN_MeterType.Mt_Mars, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
-            };
+            { EN_MeterType.Mt_Amber, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "ConfigForm" } },
+            { EN_MeterType.Mt_Opal, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
+            { EN_MeterType.Mt_Jade, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "OpalConfigForm" } },
+            { EN_MeterType.Mt_Mars, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
+            { EN_MeterType.Mt_Tallenor, new[] { "Main3" } }, // TorveLor's XML configuration, from the toolbar
+        };
+
+        [Theory]
+        [InlineData(EN_MeterType.Mt_DiB)]
+        [InlineData(EN_MeterType.Mt_Amber)]
+        [InlineData(EN_MeterType.Mt_Opal)]
+        [InlineData(EN_MeterType.Mt_TuNa)]
+        [InlineData(EN_MeterType.Mt_Jade)]
+        [InlineData(EN_MeterType.Mt_CGI)]
+        [InlineData(EN_MeterType.Mt_Tallenor)]
+        [InlineData(EN_MeterType.Mt_Mars)]
+        [InlineData(EN_MeterType.Mt_Cydelin04Gprs)]
+        [InlineData(EN_MeterType.Mt_SYLETIA1004)]
+        [InlineData(EN_MeterType.Mt_Cydelin05)]
+        [InlineData(EN_MeterType.Mt_Pakistan)]
+        public void FamilyMainForm_EachMenuToolbarAndMeterMenuItemOpensWithoutAnError(EN_MeterType family)
+        {
             string[] files = { "config.ini", "Setting" };
             string[] saved = files.Select(f => File.ReadAllText(Base + f)).ToArray();
             List<string> errors = new List<string>();
@@ -82,80 +97,71 @@ namespace SmartSet.Tests
             Application.ThreadException += onError;
             try
             {
-                foreach (var family in families)
+                new BLL.IniFile(Base + "config.ini").WriteString("Version", "MeterType", ((int)family).ToString());
+                var opened = new HashSet<string>();
+                using (Form main = ProgramStartTests.StartMainForm())
+                using (Timer closer = new Timer { Interval = 150 })
                 {
-                    new BLL.IniFile(Base + "config.ini").WriteString("Version", "MeterType", ((int)family.Key).ToString());
-                    new DAL.DBAccess(); // made again where another class's fixture removed it
-                    Global.ConfigIniFilePath = Base + "config.ini";
-                    Global.InitMainFormConfig();
-                    Global.PopulateProjectType();
-                    Global.InitIsLicense();
-                    Global.InitDbInstance();
-                    Assert.True(Global.userman.FindUserFromList("admin", "admin"));
-                    var opened = new HashSet<string>();
-                    using (Form main = (Form)typeof(Global).Assembly.GetType("SmartSet.Program")
-                        .GetMethod("CreateMainForm", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null))
-                    using (Timer closer = new Timer { Interval = 150 })
+                    main.Show();
+                    Application.DoEvents();
+                    ToolStrip tools = (ToolStrip)Get(main, "toolStrip1");
+                    ListView list = (ListView)Get(main, "listView1");
+                    // A meter to select: the GPRS forms keep it in an area of the database, the others in a site of Setting.
+                    if (main is MainFormGPRS)
                     {
-                        main.Show();
-                        Application.DoEvents();
-                        ToolStrip tools = (ToolStrip)Get(main, "toolStrip1");
-                        ListView list = (ListView)Get(main, "listView1");
-                        // A meter to select: the GPRS forms keep it in an area of the database, the others in a site of Setting.
-                        if (main is MainFormGPRS)
-                        {
-                            AnswerOK<EditAreaForm>(f => EditBox(f, 0).Text = "Area " + family.Key);
-                            tools.Items["toolbtn_newsite"].PerformClick();
-                            TreeView areas = (TreeView)Get(main, "tv_Area");
-                            TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == "Area " + family.Key);
-                            Call(main, "tv_Area_NodeMouseClick", areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0));
-                            AnswerOK<EditMeterForm>(f => EditBox(f, 1).Text = "M-" + family.Key);
-                        }
-                        else
-                        {
-                            TreeNode site = ((TreeView)Get(main, "treeView1")).Nodes[0];
-                            while (site.Nodes.Count > 0)
-                                site = site.Nodes[0];
-                            Call(main, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(site, MouseButtons.Left, 1, 0, 0));
-                            AnswerOK<MeterForm>(f => { f.MeterName = "Meter A"; f.MeterSerialNumber = "1001"; });
-                        }
-                        tools.Items["toolbtn_newmeter"].PerformClick();
-                        Application.DoEvents();
-                        Assert.NotEmpty(list.Items);
-                        // Closes whatever a click opened, modal or not.
-                        closer.Tick += (s, e) =>
-                        {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
-                            {
-                                opened.Add(f.GetType().Name);
-                                f.Close();
-                            }
-                        };
-                        closer.Start();
-                        ContextMenuStrip meterMenu = (ContextMenuStrip)Get(main, "cms_ListView");
-                        foreach (ToolStripItem item in Leaves(((MenuStrip)Get(main, "Mainmenu")).Items).Concat(Leaves(tools.Items)).Concat(Leaves(meterMenu.Items))
-                            .Where(i => !new[] { "MenuItem_Exit", "toolbtn_exit", "MenuItem_ChangeUser" }.Contains(i.Name) && (i.OwnerItem == null || i.OwnerItem.Name != "TestToolMenuItem")))
-                        {
-                            System.Drawing.Rectangle row = list.Items[0].Bounds;
-                            Call(main, "listView1_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
-                            if (item.Owner == meterMenu)
-                            {   // as Mono's right click shows the list's menu
-                                typeof(ContextMenuStrip).GetMethod("SetSourceControl", Any).Invoke(meterMenu, new object[] { list });
-                                meterMenu.Show(list, row.Location);
-                            }
-                            try
-                            {
-                                if (item.Enabled)
-                                    item.PerformClick();
-                                meterMenu.Close();
-                                Application.DoEvents();
-                            }
-                            catch (Exception ex) { errors.Add(family.Key + " " + item.Name + ": " + ex); }
-                        }
+                        AnswerOK<EditAreaForm>(f => EditBox(f, 0).Text = "Area " + family);
+                        tools.Items["toolbtn_newsite"].PerformClick();
+                        TreeView areas = (TreeView)Get(main, "tv_Area");
+                        TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == "Area " + family);
+                        Call(main, "tv_Area_NodeMouseClick", areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0));
+                        AnswerOK<EditMeterForm>(f => EditBox(f, 1).Text = "M-" + family);
                     }
-                    Assert.Empty(errors);
-                    Assert.Empty(families[family.Key].Except(opened));
+                    else
+                    {
+                        TreeNode site = ((TreeView)Get(main, "treeView1")).Nodes[0];
+                        while (site.Nodes.Count > 0)
+                            site = site.Nodes[0];
+                        Call(main, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(site, MouseButtons.Left, 1, 0, 0));
+                        AnswerOK<MeterForm>(f => { f.MeterName = "Meter A"; f.MeterSerialNumber = "1001"; });
+                    }
+                    tools.Items["toolbtn_newmeter"].PerformClick();
+                    Application.DoEvents();
+                    Assert.NotEmpty(list.Items);
+                    // Closes whatever a click opened, modal or not.
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                        {
+                            opened.Add(f.GetType().Name);
+                            f.Close();
+                        }
+                    };
+                    closer.Start();
+                    ContextMenuStrip meterMenu = (ContextMenuStrip)Get(main, "cms_ListView");
+                    foreach (ToolStripItem item in Leaves(((MenuStrip)Get(main, "Mainmenu")).Items).Concat(Leaves(tools.Items)).Concat(Leaves(meterMenu.Items))
+                        .Where(i => !new[] { "MenuItem_Exit", "toolbtn_exit", "MenuItem_ChangeUser" }.Contains(i.Name) && (i.OwnerItem == null || i.OwnerItem.Name != "TestToolMenuItem")
+                        // Tallenor's rows hold a TallenorMeterClass, not the device that the test read takes (left open).
+                        && !(family == EN_MeterType.Mt_Tallenor && i.Name == "tsmi_MeterTest_LoadProfile")))
+                    {
+                        System.Drawing.Rectangle row = list.Items[0].Bounds;
+                        Call(main, "listView1_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
+                        if (item.Owner == meterMenu)
+                        {   // as Mono's right click shows the list's menu
+                            typeof(ContextMenuStrip).GetMethod("SetSourceControl", Any).Invoke(meterMenu, new object[] { list });
+                            meterMenu.Show(list, row.Location);
+                        }
+                        try
+                        {
+                            if (item.Enabled)
+                                item.PerformClick();
+                            meterMenu.Close();
+                            Application.DoEvents();
+                        }
+                        catch (Exception ex) { errors.Add(family + " " + item.Name + ": " + ex); }
+                    }
                 }
+                Assert.True(errors.Count == 0, string.Join(Environment.NewLine, errors));
+                Assert.Empty((FamilyForms.ContainsKey(family) ? FamilyForms[family] : new string[0]).Except(opened));
             }
             finally
             {

@@ -38,17 +38,7 @@ namespace SmartSet.Tests
         /// <summary>When a dialog of type T opens, fills it and presses OK.</summary>
         static void AnswerOK<T>(Action<T> fill) where T : Form
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                timer.Dispose();
-                fill(form);
-                AllControls(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            };
-            timer.Start();
+            MainFormsTests.Answer<T>(form => { fill(form); MainFormsTests.Click(form, "OK"); });
         }
 
         static Control[] AllControls(Control parent)

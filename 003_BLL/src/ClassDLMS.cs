@@ -175,13 +175,13 @@ namespace BLL
         public Melsazo.DLMS.CommunicationParameters CommunicationParam { get { return _classDLMS.CommunicationParam; } }
 
         // The default keys are the engine's keys at once; a caller may still override one
-        // in the engine after setting it here.
+        // in the engine after setting it here. No key (a default key no setting gives) is an empty one.
         private SecurityInfoParameters SecInfo { get { return _classDLMS.CommunicationParam.SecInfo; } }
-        public string DefaultAKey { get { return defaultAKey; } set { defaultAKey = value; SecInfo.UsingAuthenticationKey = value; } }
-        public string DefaultEKey { get { return defaultEKey; } set { defaultEKey = value; SecInfo.UsingEncryptionKey = value; } }
-        public string DefaultHlsKey { get { return defaultHlsKey; } set { defaultHlsKey = value; SecInfo.UsingHlsKey = value; } }
-        public string DefaultLlsKey { get { return defaultLlsKey; } set { defaultLlsKey = value; SecInfo.UsingLlsKey = value; } }
-        public string DefaultMasterKey { get { return defaultMasterKey; } set { defaultMasterKey = value; SecInfo.UsingMasterKey = value; } }
+        public string DefaultAKey { get { return defaultAKey; } set { defaultAKey = value ?? ""; SecInfo.UsingAuthenticationKey = defaultAKey; } }
+        public string DefaultEKey { get { return defaultEKey; } set { defaultEKey = value ?? ""; SecInfo.UsingEncryptionKey = defaultEKey; } }
+        public string DefaultHlsKey { get { return defaultHlsKey; } set { defaultHlsKey = value ?? ""; SecInfo.UsingHlsKey = defaultHlsKey; } }
+        public string DefaultLlsKey { get { return defaultLlsKey; } set { defaultLlsKey = value ?? ""; SecInfo.UsingLlsKey = defaultLlsKey; } }
+        public string DefaultMasterKey { get { return defaultMasterKey; } set { defaultMasterKey = value ?? ""; SecInfo.UsingMasterKey = defaultMasterKey; } }
 
         public CommunicationLog OnSendData { get { return _classDLMS.OnSentData; } set { _classDLMS.OnSentData = value; } }
         public CommunicationLog OnReceivedData { get { return _classDLMS.OnReceivedData; } set { _classDLMS.OnReceivedData = value; } }

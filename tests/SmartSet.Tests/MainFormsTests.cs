@@ -142,6 +142,9 @@ namespace SmartSet.Tests
             public void EditMeter(int i) { CurrentItem = listView1.Items[i]; toolbtn_editmeter_Click(null, EventArgs.Empty); }
             public void DelMeter(int i) { listView1.Items[i].Selected = true; toolbtn_DelMeter_Click(null, EventArgs.Empty); }
             public void Options() { Menu_Setting_Click(null, EventArgs.Empty); }
+            public void Connect(int i) { CurrentItem = listView1.Items[i]; Menu_Conn_Click(null, EventArgs.Empty); }
+            public void Config() { appconfig = new XMLConfig(Base + "SmartSet.exe.config"); Menu_Config_Click(null, EventArgs.Empty); } // the program's trees, not the test host's
+            public bool Connected { get { return MeterConnList.Count == 1 && MeterConnList[0].meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk; } }
             public void Run(string handler) { typeof(MainFormNew).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, new object[] { null, EventArgs.Empty }); }
             public TreeNode Current { get { return CurrentNode; } }
             public void Pick(TreeNode node) { treeView1_NodeMouseClick(null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0)); }
@@ -194,6 +197,54 @@ namespace SmartSet.Tests
                 Assert.Equal("Meter A2", (string)meter.Element("name"));
                 Assert.Equal("1001", (string)meter.Element("serialno"));
             }, "Setting");
+        }
+
+        [Fact]
+        public void MainFormNew_ConnectsAMeterOnTheStandInAsALowSecurityUser_AndReadsItsClockInTimeSetup()
+        {
+            System.Diagnostics.Process hdlc;
+            string line = MeterStandInFixture.Start("--hdlc", out hdlc);
+            try
+            {
+                WithSavedFiles(() =>
+                {
+                    // The local main form reaches a meter on a COM port: the stand-in's pty stands for COM7
+                    Environment.SetEnvironmentVariable("SMARTSET_COM7", line.Substring(line.IndexOf("/dev/")));
+                    new BLL.IniFile(Base + "config.ini").WriteInteger("ComPortParams", "ComPortNumber", 7);
+                    LogIn();
+                    Global.userman.AddUser(new UserRecord { UserName = "reader", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
+                    Assert.True(Global.userman.FindUserFromList("reader", "pw")); // Admin's level asks for high security
+                    Melsazo.DLMS.ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+                    DateTime shown = DateTime.MinValue;
+                    using (var form = new Main())
+                    {
+                        form.Show();
+                        NewMeter(form, "Stand-in", "1001");
+                        Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = MeterStandInFixture.Password; Click(f, "OK"); });
+                        Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the password is kept for the meter
+                        form.Connect(0); // refused without the meter's password, which the user then gives
+                        Assert.True(form.Connected, AllControls(form).OfType<StatusStrip>().First().Items[2].Text);
+                        Answer<ConfigForm>(f =>
+                        {
+                            TreeView tree = (TreeView)f.Controls.Find("treeView1", true)[0];
+                            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Time Setup");
+                            object clock = typeof(ConfigForm).GetField("datetimeform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            Func<string, object> field = name => typeof(SmartSet.Forms.Commands.DateTimeForm_FarsiDate)
+                                .GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(clock);
+                            ((Button)field("btn_read")).PerformClick();
+                            shown = ((FarsiLibrary.Win.Controls.FADatePicker)field("fdp_date_new")).SelectedDateTime.Date + ((DateTimePicker)field("dtp_time")).Value.TimeOfDay;
+                            f.DialogResult = DialogResult.Cancel;
+                        });
+                        form.Config();
+                    }
+                    Assert.InRange(shown, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2)); // the stand-in keeps this machine's time
+                }, "config.ini", "Setting");
+            }
+            finally
+            {
+                hdlc.Kill();
+                hdlc.WaitForExit();
+            }
         }
 
         [Fact]

@@ -212,6 +212,7 @@ namespace SmartSet.Tests
                     Environment.SetEnvironmentVariable("SMARTSET_COM7", line.Substring(line.IndexOf("/dev/")));
                     new BLL.IniFile(Base + "config.ini").WriteInteger("ComPortParams", "ComPortNumber", 7);
                     LogIn();
+                    Global.commType = EN_CommType.ct_Comport; // a new start's link where config.ini names none (other tests set one)
                     Global.userman.AddUser(new UserRecord { UserName = "reader", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
                     Assert.True(Global.userman.FindUserFromList("reader", "pw")); // Admin's level asks for high security
                     Melsazo.DLMS.ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check

@@ -35,9 +35,9 @@ namespace SmartSet.Tests
         public void ShippedFunctionList_EachFunctionGetsItsClassAndForm()
         {
             // The factories are looked up in the assembly the process is named after, so the list
-            // is walked in a domain named as the program.
+            // is walked in a domain named as the program (whose base folder ends in a separator, as the program's does).
             AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null,
-                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/" });
             try
             {
                 domain.DoCallBack(WalkShippedList);

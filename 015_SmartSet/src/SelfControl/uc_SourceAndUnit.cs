@@ -79,10 +79,10 @@ namespace SmartSet.SelfControl
             // This constructor replaces the resource icons with files from the img folder, and a
             // missing file throws here. The other constructor keeps the resource icons.
             pb_Fail.BackColor = Color.Transparent;
-            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\" + "fail.ico");
+            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/" + "fail.ico");
             pb_Pass.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             pb_Pass.BackColor = Color.Transparent;
-            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\" + "pass.ico");
+            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/" + "pass.ico");
         }
 
         public uc_SourceAndUnit(DataItem dataitem, DLMSOperator dlmsoper)

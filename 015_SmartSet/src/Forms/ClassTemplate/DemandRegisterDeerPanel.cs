@@ -117,7 +117,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Pass.Name = "pb_Pass";
             // Both icons load from the img folder under the application directory; a missing file
             // makes the Bitmap constructor throw and the panel cannot be built.
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);
             this.pb_Pass.TabIndex = 23;
             this.pb_Pass.TabStop = false;
@@ -127,7 +127,7 @@ namespace SmartSet.Forms.ClassTemplate
             // 
             this.pb_Fail.Location = new System.Drawing.Point(400, 85);
             this.pb_Fail.Name = "pb_Fail";
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);
             this.pb_Fail.TabIndex = 23;
             this.pb_Fail.TabStop = false;

@@ -122,7 +122,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Pass.Name = "pb_Pass";
             // The icons are loaded from the img folder under the application base directory. A
             // missing file makes the constructor throw.
-            this.pb_Pass.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            this.pb_Pass.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);
             this.pb_Pass.TabIndex = 23;
             this.pb_Pass.TabStop = false;
@@ -132,7 +132,7 @@ namespace SmartSet.Forms.ClassTemplate
             //
             this.pb_Fail.Location = new System.Drawing.Point(5, 10);
             this.pb_Fail.Name = "pb_Fail";
-            this.pb_Fail.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);
             this.pb_Fail.TabIndex = 23;
             this.pb_Fail.TabStop = false;

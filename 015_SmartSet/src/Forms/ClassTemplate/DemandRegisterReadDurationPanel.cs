@@ -141,7 +141,7 @@ namespace SmartSet.Forms.ClassTemplate
             // The icon files are loaded from an img folder under the application base directory
             // when the panel is built. If a file is absent, the Bitmap constructor throws and the
             // panel is not created.
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\" + "pass.ico");
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/" + "pass.ico");
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);
             this.pb_Pass.TabIndex = 23;
             this.pb_Pass.TabStop = false;
@@ -151,7 +151,7 @@ namespace SmartSet.Forms.ClassTemplate
             // 
             this.pb_Fail.Location = new System.Drawing.Point(400, 137);
             this.pb_Fail.Name = "pb_Fail";
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\" + "fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/" + "fail.ico");
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);
             this.pb_Fail.TabIndex = 23;
             this.pb_Fail.TabStop = false;

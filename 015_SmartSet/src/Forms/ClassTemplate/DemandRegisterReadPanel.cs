@@ -136,7 +136,7 @@ namespace SmartSet.Forms.ClassTemplate
             pb_Pass.Name = "pb_Pass";
             // The icon is loaded from the application folder when the panel is built. If the file
             // is missing, construction fails, not the first read.
-            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + @"img\pass.ico");
+            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             pb_Pass.Size = new System.Drawing.Size(16, 17);
             pb_Pass.TabIndex = 23;
             pb_Pass.TabStop = false;
@@ -146,7 +146,7 @@ namespace SmartSet.Forms.ClassTemplate
             // together. SetImageStatus guarantees that.
             pb_Fail.Location = new System.Drawing.Point(400, 110);
             pb_Fail.Name = "pb_Fail";
-            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + @"img\fail.ico");
+            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             pb_Fail.Size = new System.Drawing.Size(16, 17);
             pb_Fail.TabIndex = 23;
             pb_Fail.TabStop = false;

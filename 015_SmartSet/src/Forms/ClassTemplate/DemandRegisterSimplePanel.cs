@@ -159,7 +159,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Pass.Name = "pb_Pass";
             // Both icons are loaded from an "img" folder beside the executable; if the file is
             // missing the Bitmap constructor throws and the panel cannot be created.
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico"); ;
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico"); ;
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);
             this.pb_Pass.TabIndex = 23;
             this.pb_Pass.TabStop = false;
@@ -169,7 +169,7 @@ namespace SmartSet.Forms.ClassTemplate
             // of them at a time.
             this.pb_Fail.Location = new System.Drawing.Point(400, 85);
             this.pb_Fail.Name = "pb_Fail";
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);
             this.pb_Fail.TabIndex = 23;
             this.pb_Fail.TabStop = false;

@@ -172,7 +172,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Pass.Name = "pb_Pass";
             // The icons load from the img folder next to the executable; a missing file throws
             // here and the panel cannot be built.
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             this.pb_Pass.Size = new Size(16, 17);
             this.pb_Pass.TabIndex = 23;
             this.pb_Pass.TabStop = false;
@@ -184,7 +184,7 @@ namespace SmartSet.Forms.ClassTemplate
             // 
             this.pb_Fail.Location = new Point(27, 137);
             this.pb_Fail.Name = "pb_Fail";
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Size = new Size(16, 17);
             this.pb_Fail.TabIndex = 23;
             this.pb_Fail.TabStop = false;

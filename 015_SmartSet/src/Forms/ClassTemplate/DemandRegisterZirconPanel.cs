@@ -114,7 +114,7 @@ namespace SmartSet.Forms.ClassTemplate
             pb_Pass.Name = "pb_Pass";
             // The icon is loaded from an img folder under the application base directory. If the
             // file is missing, the Bitmap constructor throws and the panel cannot be created.
-            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             pb_Pass.Size = new System.Drawing.Size(16, 17);
             pb_Pass.TabIndex = 23;
             pb_Pass.TabStop = false;
@@ -124,7 +124,7 @@ namespace SmartSet.Forms.ClassTemplate
             // SetImageStatus keeps that rule.
             pb_Fail.Location = new System.Drawing.Point(400, 85);
             pb_Fail.Name = "pb_Fail";
-            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             pb_Fail.Size = new System.Drawing.Size(16, 17);
             pb_Fail.TabIndex = 23;
             pb_Fail.TabStop = false;

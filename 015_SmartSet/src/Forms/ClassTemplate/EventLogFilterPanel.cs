@@ -216,7 +216,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Fail.TabStop = false;
             // Both icons are loaded from the img folder under the application base directory; a
             // missing file throws here, during construction.
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + @"img\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Visible = false;
             // 
             // pb_Pass
@@ -226,7 +226,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);
             this.pb_Pass.TabIndex = 26;
             this.pb_Pass.TabStop = false;
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + @"img\pass.ico");
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             this.pb_Pass.Visible = false;
             this.gb_EventLogFilter.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);

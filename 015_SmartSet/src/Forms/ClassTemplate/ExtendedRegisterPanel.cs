@@ -271,7 +271,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Fail.BackColor = Color.Transparent;
             // The icon is loaded from the img folder under the application directory when the
             // panel is built, so a missing file makes the constructor throw.
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Location = new Point(601, 75);
             this.pb_Fail.Name = "pb_Fail";
             this.pb_Fail.Size = new Size(16, 17);
@@ -283,7 +283,7 @@ namespace SmartSet.Forms.ClassTemplate
             // 
             this.pb_Pass.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left)));
             this.pb_Pass.BackColor = Color.Transparent;
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             this.pb_Pass.Location = new Point(601, 75);
             this.pb_Pass.Name = "pb_Pass";
             this.pb_Pass.Size = new Size(16, 17);

@@ -298,7 +298,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Pass.Name = "pb_Pass";
             // The icons are loaded from an img folder beside the executable. If a file is missing,
             // the Bitmap constructor throws and the panel cannot be built.
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico"); ;
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico"); ;
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);
             this.pb_Pass.TabIndex = 23;
             this.pb_Pass.TabStop = false;
@@ -311,7 +311,7 @@ namespace SmartSet.Forms.ClassTemplate
             /// 
             this.pb_Fail.Location = new System.Drawing.Point(4, 4);
             this.pb_Fail.Name = "pb_Fail";
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);
             this.pb_Fail.TabIndex = 23;
             this.pb_Fail.TabStop = false;

@@ -175,7 +175,7 @@ namespace SmartSet.Forms.ClassTemplate
             // The icon files are loaded from the "img" folder under the application base
             // directory; if a file is missing, the Bitmap constructor throws and the panel cannot
             // be built.
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Location = new System.Drawing.Point(601, 38);
             this.pb_Fail.Name = "pb_Fail";
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);
@@ -187,7 +187,7 @@ namespace SmartSet.Forms.ClassTemplate
             // 
             this.pb_Pass.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.pb_Pass.BackColor = System.Drawing.Color.Transparent;
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             this.pb_Pass.Location = new System.Drawing.Point(601, 38);
             this.pb_Pass.Name = "pb_Pass";
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);

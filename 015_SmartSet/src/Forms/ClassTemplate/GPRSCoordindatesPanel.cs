@@ -210,7 +210,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Pass.TabStop = false;
             // The icons are loaded from an img folder beside the executable. If the file is
             // missing, the Bitmap constructor throws and the panel cannot be created.
-            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            this.pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             this.pb_Pass.Visible = false;
             #endregion
             #region pb_Fail
@@ -221,7 +221,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);
             this.pb_Fail.TabIndex = 25;
             this.pb_Fail.TabStop = false;
-            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            this.pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             this.pb_Fail.Visible = false;
             #endregion
 

@@ -68,7 +68,7 @@ namespace SmartSet.Forms.Configure
             pb_Fail.BackColor = System.Drawing.Color.Transparent;
             // Both icons are loaded from the img folder under the application base directory. A
             // missing file throws while the panel is being built.
-            pb_Fail.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img\\fail.ico");
+            pb_Fail.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             pb_Fail.Location = new System.Drawing.Point(12, 5);
             pb_Fail.Name = "pb_Fail";
             pb_Fail.Size = new System.Drawing.Size(16, 17);
@@ -80,7 +80,7 @@ namespace SmartSet.Forms.Configure
             // 
             pb_Pass.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             pb_Pass.BackColor = System.Drawing.Color.Transparent;
-            pb_Pass.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img\\pass.ico");
+            pb_Pass.Image = new Bitmap(System.AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             pb_Pass.Location = new System.Drawing.Point(12, 5);
             pb_Pass.Name = "pb_Pass";
             pb_Pass.Size = new System.Drawing.Size(16, 17);

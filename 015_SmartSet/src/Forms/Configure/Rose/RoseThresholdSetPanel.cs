@@ -199,7 +199,7 @@ namespace SmartSet.Forms.Configure.Rose
             pb_Fail.BackColor = System.Drawing.Color.Transparent;
             // Icons load from the img folder beside the executable; if a file is missing, the
             // Bitmap constructor throws and the panel cannot be built.
-            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + @"img\fail.ico");
+            pb_Fail.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/fail.ico");
             pb_Fail.Location = new System.Drawing.Point(12, 5);
             pb_Fail.Name = "pb_Fail";
             pb_Fail.Size = new System.Drawing.Size(16, 17);
@@ -211,7 +211,7 @@ namespace SmartSet.Forms.Configure.Rose
             //
             pb_Pass.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right));
             pb_Pass.BackColor = System.Drawing.Color.Transparent;
-            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + @"img\pass.ico");
+            pb_Pass.Image = new Bitmap(AppDomain.CurrentDomain.BaseDirectory + "img/pass.ico");
             pb_Pass.Location = new System.Drawing.Point(12, 5);
             pb_Pass.Name = "pb_Pass";
             pb_Pass.Size = new System.Drawing.Size(16, 17);

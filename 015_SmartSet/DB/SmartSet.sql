@@ -98,3 +98,13 @@ INSERT INTO tb_Group (ID, GroupName, GroupLevel, GroupMemo) VALUES (1, 'Administ
 INSERT INTO tb_User (userid, IsSuper, username, userpwd, userlevel, usermemo, usergroup)
   VALUES (1, 1, 'Admin', '7TksdeLKLls=', 3, 'Administrator', 1);
 INSERT INTO tb_GroupUser (GroupID, UserID) VALUES (1, 1);
+
+-- The units of the register scaler_unit (the DLMS/COSEM unit enumeration), as the read forms show them.
+INSERT INTO tb_unit_definition (enum_id, ui_notation) VALUES
+  (1, 'a'), (2, 'mo'), (3, 'wk'), (4, 'd'), (5, 'h'), (6, 'min'), (7, 's'), (8, '°'), (9, '°C'), (10, 'currency'),
+  (11, 'm'), (12, 'm/s'), (13, 'm³'), (14, 'm³'), (15, 'm³/h'), (16, 'm³/h'), (17, 'm³/d'), (18, 'm³/d'), (19, 'l'),
+  (20, 'kg'), (21, 'N'), (22, 'Nm'), (23, 'Pa'), (24, 'bar'), (25, 'J'), (26, 'J/h'), (27, 'W'), (28, 'VA'),
+  (29, 'var'), (30, 'Wh'), (31, 'VAh'), (32, 'varh'), (33, 'A'), (34, 'C'), (35, 'V'), (36, 'V/m'), (37, 'F'),
+  (38, 'Ω'), (39, 'Ωm²/m'), (40, 'Wb'), (41, 'T'), (42, 'A/m'), (43, 'H'), (44, 'Hz'), (45, '1/(Wh)'),
+  (46, '1/(varh)'), (47, '1/(VAh)'), (48, 'V²h'), (49, 'A²h'), (50, 'kg/s'), (51, 'S'), (52, 'K'), (53, '1/(V²h)'),
+  (54, '1/(A²h)'), (55, '1/m³'), (56, '%'), (57, 'Ah'), (255, '');

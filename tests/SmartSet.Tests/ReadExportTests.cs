@@ -22,8 +22,15 @@ namespace SmartSet.Tests
 {
     // The template exports open Template\... from the base folder, which DatabaseTests' fixture gives its closing separator.
     [Collection("Base folder")]
-    public class ReadExportTests : IClassFixture<FirstStartDatabase>
+    public class ReadExportTests : IClassFixture<FirstStartDatabase>, IClassFixture<MeterStandInFixture>
     {
+        readonly MeterStandInFixture meter;
+
+        public ReadExportTests(MeterStandInFixture meter)
+        {
+            this.meter = meter;
+        }
+
         // A small read result as the read forms list it: OBIS, value, unit; leading zeros must survive.
         static ListView ReadResult()
         {
@@ -178,6 +185,40 @@ namespace SmartSet.Tests
                 Assert.Equal("Tariff", tree.Nodes[7].Text);
             }
         }
+        [Fact]
+        public void ReadTree_InstantaneousValues_ShowsTheStandInsRegistersScaledWithTheirUnits()
+        {
+            // A Diamond meter of MainFormNew (config.ini MeterType 12, MeterSubType 1) reads its basic status with one list.
+            EN_MeterType type = Global.metertype;
+            EN_MeterSubType sub = Global.meterSubType;
+            Global.metertype = EN_MeterType.Mt_Melsazo;
+            Global.meterSubType = EN_MeterSubType.ms_Diamond;
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+                using (MeterRead form = new MeterRead(new MeterClass(appconfig), oper, appconfig))
+                {
+                    form.Show();
+                    TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Instantaneous Values");
+                    Form values = (Form)typeof(MeterRead).GetField("Instantform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    ((Button)values.Controls.Find("btn_read", true)[0]).PerformClick();
+                    string[][] rows = ((ListView)values.Controls.Find("lv_Result", true)[0]).Items.Cast<ListViewItem>()
+                        .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
+                    // 0x08FC with scaler -1 in V, 0x01F4 with scaler -2 in A, 123456 Wh; what the meter lacks shows "/".
+                    Assert.Contains(new[] { "U-L1", "230 V", "I-L1", "5 A" }, rows);
+                    Assert.Contains(new[] { "+A", "123456 Wh", "-A", "/" }, rows);
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                Global.meterSubType = sub;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
             static object Call(object target, string name, params object[] args)
         {
             Type type = target.GetType();

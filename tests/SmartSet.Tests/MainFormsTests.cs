@@ -165,6 +165,19 @@ namespace SmartSet.Tests
             }
         }
 
+        /// <summary>Picks the node of a configuration's tree, reads the clock in the clock editor it shows, closes it and gives the time shown.</summary>
+        static DateTime ReadClock(Form config, string node)
+        {
+            TreeView tree = (TreeView)config.Controls.Find("treeView1", true)[0];
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == node);
+            var clock = AllControls(config).OfType<SmartSet.Forms.Commands.DateTimeForm_FarsiDate>().First();
+            Func<string, object> field = name => typeof(SmartSet.Forms.Commands.DateTimeForm_FarsiDate)
+                .GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(clock);
+            ((Button)field("btn_read")).PerformClick();
+            config.DialogResult = DialogResult.Cancel;
+            return ((FarsiLibrary.Win.Controls.FADatePicker)field("fdp_date_new")).SelectedDateTime.Date + ((DateTimePicker)field("dtp_time")).Value.TimeOfDay;
+        }
+
         static void NewMeter(Main form, string name, string serial)
         {
             Answer<MeterForm>(f => { f.MeterName = name; f.MeterSerialNumber = serial; Click(f, "OK"); });
@@ -224,17 +237,7 @@ namespace SmartSet.Tests
                         Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the password is kept for the meter
                         form.Connect(0); // refused without the meter's password, which the user then gives
                         Assert.True(form.Connected, AllControls(form).OfType<StatusStrip>().First().Items[2].Text);
-                        Answer<ConfigForm>(f =>
-                        {
-                            TreeView tree = (TreeView)f.Controls.Find("treeView1", true)[0];
-                            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Time Setup");
-                            object clock = typeof(ConfigForm).GetField("datetimeform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                            Func<string, object> field = name => typeof(SmartSet.Forms.Commands.DateTimeForm_FarsiDate)
-                                .GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(clock);
-                            ((Button)field("btn_read")).PerformClick();
-                            shown = ((FarsiLibrary.Win.Controls.FADatePicker)field("fdp_date_new")).SelectedDateTime.Date + ((DateTimePicker)field("dtp_time")).Value.TimeOfDay;
-                            f.DialogResult = DialogResult.Cancel;
-                        });
+                        Answer<ConfigForm>(f => shown = ReadClock(f, "Time Setup"));
                         form.Config();
                     }
                     Assert.InRange(shown, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2)); // the stand-in keeps this machine's time
@@ -245,6 +248,82 @@ namespace SmartSet.Tests
                 hdlc.Kill();
                 hdlc.WaitForExit();
             }
+        }
+
+        class Opal : Forms.Opal.OpalMainFormGPRS
+        {
+            const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
+            public void NewArea() { toolbtn_newsite_Click(null, EventArgs.Empty); }
+            public void NewMeter() { toolbtn_newmeter_Click(null, EventArgs.Empty); }
+            public void PickArea(string name)
+            {
+                TreeView areas = (TreeView)typeof(MainFormGPRS).GetField("tv_Area", Any).GetValue(this);
+                TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == name);
+                typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
+            }
+            public void Connect(int i)
+            {
+                System.Drawing.Rectangle row = listView1.Items[i].Bounds;
+                listView1_MouseDown(listView1, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
+                Menu_Conn_Click(null, EventArgs.Empty);
+            }
+            public void Config() { Menu_Config_Click(null, EventArgs.Empty); }
+            public bool Connected { get { return ((DeviceClass)CurrentItem.Tag).connected == Melsazo.DLMS.ConnectResult.ConnectOk; } }
+        }
+
+        [Fact]
+        public void OpalMainFormGprs_ConnectsAMeterOnTheStandInOverEthernetAsALowSecurityUser_AndReadsItsClockInItsConfiguration()
+        {
+            // The function list's forms are looked up in the assembly the process is named after: run in a domain named as the program
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = Base });
+            try
+            {
+                domain.DoCallBack(ConnectOpalAndReadItsClock);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void ConnectOpalAndReadItsClock()
+        {
+            using (var meter = new MeterStandInFixture())
+                WithSavedFiles(() =>
+                {
+                    var ini = new BLL.IniFile(Base + "config.ini");
+                    ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                    ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
+                    LogIn();
+                    Global.userman.AddUser(new UserRecord { UserName = "reader2", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
+                    Assert.True(Global.userman.FindUserFromList("reader2", "pw"));
+                    Melsazo.DLMS.ClassDLMS.IsCheckedLic = true;
+                    DateTime shown = DateTime.MinValue;
+                    using (var form = new Opal())
+                    {
+                        form.Show();
+                        Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Ethernet"; Click(f, "OK"); });
+                        form.NewArea();
+                        form.PickArea("Ethernet");
+                        Answer<EditMeterForm>(f =>
+                        {
+                            TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                            boxes[1].Text = "E-1";
+                            boxes[5].Text = "1";
+                            boxes[6].Text = "127.0.0.1";
+                            boxes[7].Text = meter.Port.ToString();
+                            Click(f, "OK");
+                        });
+                        form.NewMeter();
+                        Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = string.Concat(MeterStandInFixture.Password.Select(c => ((int)c).ToString("X2"))); Click(f, "OK"); });
+                        Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the key is kept for the meter
+                        form.Connect(0);
+                        Assert.True(form.Connected);
+                        Answer<OpalConfigForm>(f => shown = ReadClock(f, "Basic")); // the shipped function list's clock
+                        form.Config();
+                    }
+                    Assert.InRange(shown, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2));
+                }, "config.ini");
         }
 
         [Fact]

@@ -165,14 +165,15 @@ namespace SmartSet.Tests
             }
         }
 
-        /// <summary>Picks the node of a configuration's tree, reads the clock in the clock editor it shows, closes it and gives the time shown.</summary>
-        static DateTime ReadClock(Form config, string node)
+        /// <summary>Picks the node of a configuration's tree, reads the clock in the clock editor it shows, closes it and gives the time shown (and the years its preset time offers, as it opened).</summary>
+        static DateTime ReadClock(Form config, string node, out int presetYears)
         {
             TreeView tree = (TreeView)config.Controls.Find("treeView1", true)[0];
             tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == node);
             var clock = AllControls(config).OfType<SmartSet.Forms.Commands.DateTimeForm_FarsiDate>().First();
             Func<string, object> field = name => typeof(SmartSet.Forms.Commands.DateTimeForm_FarsiDate)
                 .GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(clock);
+            presetYears = ((Usercontrol.CustomDatePicker)field("cdp_PresetTime")).YearNumber;
             ((Button)field("btn_read")).PerformClick();
             config.DialogResult = DialogResult.Cancel;
             return ((FarsiLibrary.Win.Controls.FADatePicker)field("fdp_date_new")).SelectedDateTime.Date + ((DateTimePicker)field("dtp_time")).Value.TimeOfDay;
@@ -229,6 +230,7 @@ namespace SmartSet.Tests
                     Assert.True(Global.userman.FindUserFromList("reader", "pw")); // Admin's level asks for high security
                     Melsazo.DLMS.ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
                     DateTime shown = DateTime.MinValue;
+                    int years = 0;
                     using (var form = new Main())
                     {
                         form.Show();
@@ -237,9 +239,10 @@ namespace SmartSet.Tests
                         Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the password is kept for the meter
                         form.Connect(0); // refused without the meter's password, which the user then gives
                         Assert.True(form.Connected, AllControls(form).OfType<StatusStrip>().First().Items[2].Text);
-                        Answer<ConfigForm>(f => shown = ReadClock(f, "Time Setup"));
+                        Answer<ConfigForm>(f => shown = ReadClock(f, "Time Setup", out years));
                         form.Config();
                     }
+                    Assert.Equal(101, years); // the clock editor fills itself on opening, before any read
                     Assert.InRange(shown, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2)); // the stand-in keeps this machine's time
                 }, "config.ini", "Setting");
             }
@@ -279,6 +282,7 @@ namespace SmartSet.Tests
             try
             {
                 domain.DoCallBack(ConnectOpalAndReadItsClock);
+                Assert.Null(domain.GetData("failed"));
             }
             finally
             {
@@ -288,42 +292,49 @@ namespace SmartSet.Tests
 
         static void ConnectOpalAndReadItsClock()
         {
-            using (var meter = new MeterStandInFixture())
-                WithSavedFiles(() =>
-                {
-                    var ini = new BLL.IniFile(Base + "config.ini");
-                    ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
-                    ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
-                    LogIn();
-                    Global.userman.AddUser(new UserRecord { UserName = "reader2", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
-                    Assert.True(Global.userman.FindUserFromList("reader2", "pw"));
-                    Melsazo.DLMS.ClassDLMS.IsCheckedLic = true;
-                    DateTime shown = DateTime.MinValue;
-                    using (var form = new Opal())
+            try
+            {
+                using (var meter = new MeterStandInFixture())
+                    WithSavedFiles(() =>
                     {
-                        form.Show();
-                        Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Ethernet"; Click(f, "OK"); });
-                        form.NewArea();
-                        form.PickArea("Ethernet");
-                        Answer<EditMeterForm>(f =>
+                        var ini = new BLL.IniFile(Base + "config.ini");
+                        ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                        ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
+                        LogIn();
+                        Global.userman.AddUser(new UserRecord { UserName = "reader2", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
+                        Assert.True(Global.userman.FindUserFromList("reader2", "pw"));
+                        Melsazo.DLMS.ClassDLMS.IsCheckedLic = true;
+                        DateTime shown = DateTime.MinValue;
+                        using (var form = new Opal())
                         {
-                            TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
-                            boxes[1].Text = "E-1";
-                            boxes[5].Text = "1";
-                            boxes[6].Text = "127.0.0.1";
-                            boxes[7].Text = meter.Port.ToString();
-                            Click(f, "OK");
-                        });
-                        form.NewMeter();
-                        Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = string.Concat(MeterStandInFixture.Password.Select(c => ((int)c).ToString("X2"))); Click(f, "OK"); });
-                        Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the key is kept for the meter
-                        form.Connect(0);
-                        Assert.True(form.Connected);
-                        Answer<OpalConfigForm>(f => shown = ReadClock(f, "Basic")); // the shipped function list's clock
-                        form.Config();
-                    }
-                    Assert.InRange(shown, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2));
-                }, "config.ini");
+                            form.Show();
+                            Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Ethernet"; Click(f, "OK"); });
+                            form.NewArea();
+                            form.PickArea("Ethernet");
+                            Answer<EditMeterForm>(f =>
+                            {
+                                TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                                boxes[1].Text = "E-1";
+                                boxes[5].Text = "1";
+                                boxes[6].Text = "127.0.0.1";
+                                boxes[7].Text = meter.Port.ToString();
+                                Click(f, "OK");
+                            });
+                            form.NewMeter();
+                            Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = string.Concat(MeterStandInFixture.Password.Select(c => ((int)c).ToString("X2"))); Click(f, "OK"); });
+                            Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the key is kept for the meter
+                            form.Connect(0);
+                            Assert.True(form.Connected);
+                            Answer<OpalConfigForm>(f => shown = ReadClock(f, "Basic", out _)); // the shipped function list's clock
+                            form.Config();
+                        }
+                        Assert.InRange(shown, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2));
+                    }, "config.ini");
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
         }
 
         [Fact]

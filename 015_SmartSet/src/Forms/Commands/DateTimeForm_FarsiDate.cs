@@ -174,7 +174,7 @@ namespace SmartSet.Forms.Commands
 
         protected virtual void FillDateTime()
         {
-            if (timeclock == null)
+            if (timeclock == null || string.IsNullOrEmpty(timeclock.meterdatetime.Year)) // nothing read yet
             {
                 return;
             }

@@ -3953,7 +3953,7 @@ namespace SmartSet.Forms.Opal
                         }
                         else
                         {
-                            form = new ConfigForm(((ListObject)CurrentItem.Tag).meter, dlmsOper, _log, pcconfigmanager, appconfig, dataexchange);
+                            form = new ConfigForm(CurrentMeter, dlmsOper, _log, pcconfigmanager, appconfig, dataexchange);
                         }
                     }
                 }
@@ -3977,7 +3977,7 @@ namespace SmartSet.Forms.Opal
                 }
                 else
                 {
-                    form = new ConfigForm(((ListObject)CurrentItem.Tag).meter, dlmsOper, _log, pcconfigmanager, appconfig, dataexchange);
+                    form = new ConfigForm(CurrentMeter, dlmsOper, _log, pcconfigmanager, appconfig, dataexchange);
                 }
             }
             return form;

@@ -225,6 +225,7 @@ namespace SmartSet.Tests
                     // The local main form reaches a meter on a COM port: the stand-in's pty stands for COM7
                     Environment.SetEnvironmentVariable("SMARTSET_COM7", line.Substring(line.IndexOf("/dev/")));
                     new BLL.IniFile(Base + "config.ini").WriteInteger("ComPortParams", "ComPortNumber", 7);
+                    Global.commType = EN_CommType.ct_Comport; // as the program starts: a GPRS form's test before may have left its link
                     LogIn();
                     Global.userman.AddUser(new UserRecord { UserName = "reader", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
                     Assert.True(Global.userman.FindUserFromList("reader", "pw")); // Admin's level asks for high security

@@ -225,7 +225,6 @@ namespace SmartSet.Tests
                     // The local main form reaches a meter on a COM port: the stand-in's pty stands for COM7
                     Environment.SetEnvironmentVariable("SMARTSET_COM7", line.Substring(line.IndexOf("/dev/")));
                     new BLL.IniFile(Base + "config.ini").WriteInteger("ComPortParams", "ComPortNumber", 7);
-                    Global.commType = EN_CommType.ct_Comport; // as the program starts: a GPRS form's test before may have left its link
                     LogIn();
                     Global.commType = EN_CommType.ct_Comport; // a new start's link where config.ini names none (other tests set one)
                     Global.userman.AddUser(new UserRecord { UserName = "reader", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });

@@ -288,6 +288,19 @@ namespace BLL
             return null;
         }
         /// <summary>
+        /// A buffer read that gave nothing leaves the protocol layer's result text as the shared
+        /// error message, as Get does.
+        /// </summary>
+        private CatchDataPackage Failed(CatchDataPackage package)
+        {
+            if (package == null)
+            {
+                ClassDLMS._errMessage = DLMS._classDLMS.ResultMessage;
+            }
+            return package;
+        }
+
+        /// <summary>
         /// 普通读取负荷
         /// </summary>
         /// <param name="obis">OBIS码</param>
@@ -297,7 +310,7 @@ namespace BLL
         {
             if (DLMS._classDLMS.DeviceConnected || DLMS.bPreEstablished)
             {
-                return common.ReadLoadProfile(obis, isDcuReturnMetersProfile);
+                return Failed(common.ReadLoadProfile(obis, isDcuReturnMetersProfile));
             }
             return null;
         }
@@ -316,8 +329,8 @@ namespace BLL
         {
             if (DLMS._classDLMS.DeviceConnected || DLMS.bPreEstablished)
             {
-                return common.ReadLoadProfile(restrictingobject, obis, fromValue
-                     , toValue, selectObjs);
+                return Failed(common.ReadLoadProfile(restrictingobject, obis, fromValue
+                     , toValue, selectObjs));
             }
             return null;
         }
@@ -338,8 +351,8 @@ namespace BLL
         {
             if (DLMS._classDLMS.DeviceConnected || DLMS.bPreEstablished)
             {
-                return common.ReadLoadProfile(restrictingobject, obis, fromOctstr
-                     , toOctstr, selectObjs, isDcuReturnMetersProfile);
+                return Failed(common.ReadLoadProfile(restrictingobject, obis, fromOctstr
+                     , toOctstr, selectObjs, isDcuReturnMetersProfile));
             }
             return null;
         }
@@ -358,7 +371,7 @@ namespace BLL
         {
             if (DLMS._classDLMS.DeviceConnected || DLMS.bPreEstablished)
             {
-                return common.ReadLoadProfile(obis, fromTime, toTime, selectObjs, isDcuReturnMetersProfile);
+                return Failed(common.ReadLoadProfile(obis, fromTime, toTime, selectObjs, isDcuReturnMetersProfile));
             }
 
             return null;
@@ -373,7 +386,7 @@ namespace BLL
         {
             if (DLMS._classDLMS.DeviceConnected || DLMS.bPreEstablished)
             {
-                return common.ReadLoadProfile(obis, entry);
+                return Failed(common.ReadLoadProfile(obis, entry));
             }
             return null;
         }
@@ -388,7 +401,7 @@ namespace BLL
         {
             if (DLMS._classDLMS.DeviceConnected || DLMS.bPreEstablished)
             {
-                return common.ReadLoadProfile(obis, dcuRange, isDcuReturnMetersProfile);
+                return Failed(common.ReadLoadProfile(obis, dcuRange, isDcuReturnMetersProfile));
             }
             return null;
         }

@@ -169,7 +169,8 @@ namespace BLL
 
         public string ErrorMessage { get { return _errMessage; } }
         public string ErrorMessageEx { get { return errorMessageEx; } set { errorMessageEx = value; } }
-        public int ProjectType { get { return projectType; } set { projectType = value; } }
+        // The profile reads choose their scaler table by it (ClassProfileGeneric hands it to its helper).
+        public int ProjectType { get { return projectType; } set { projectType = value; classProfileGeneric.ProjectType = value; } }
         public bool Connected { get { return _classDLMS.DeviceConnected; } }
         public bool DeviceConnected { get { return _classDLMS.DeviceConnected; } }
         public Melsazo.DLMS.CommunicationParameters CommunicationParam { get { return _classDLMS.CommunicationParam; } }

@@ -91,9 +91,11 @@ namespace MeterStandIn
             objects.Add(new CosemObject(3, 0, EnergyLn, 1, V("DoubleLongUnsigned", "0001E240"), S(V("Integer", "00"), V("Enum", "1E")))); // Wh
             objects.Add(new CosemObject(3, 0, "0100200700FF", 1, V("LongUnsigned", "08FC"), S(V("Integer", "FF"), V("Enum", "23")))); // V
             objects.Add(new CosemObject(3, 0, "01001F0700FF", 1, V("LongUnsigned", "01F4"), S(V("Integer", "FE"), V("Enum", "21")))); // A
-            objects.Add(new CosemObject(7, 1, ProfileLn, 2, "<NullData />", A(captureClock, captureEnergy), V("DoubleLongUnsigned", "00000384"),
-                V("Enum", "01"), S(V("LongUnsigned", "0000"), V("OctetString", "000000000000"), V("Integer", "00"), V("LongUnsigned", "0000")),
-                "<NullData />", V("DoubleLongUnsigned", "00000060")));
+            // The load profile, also at 1.0.99.1.1.255 where the program's Read window looks for it (one history for both).
+            foreach (string ln in new[] { ProfileLn, "0100630101FF" })
+                objects.Add(new CosemObject(7, 1, ln, 2, "<NullData />", A(captureClock, captureEnergy), V("DoubleLongUnsigned", "00000384"),
+                    V("Enum", "01"), S(V("LongUnsigned", "0000"), V("OctetString", "000000000000"), V("Integer", "00"), V("LongUnsigned", "0000")),
+                    "<NullData />", V("DoubleLongUnsigned", "00000060")));
             objects.Add(new CosemObject(15, 1, AssociationLn, 0, "<NullData />", S(V("Integer", "10"), V("LongUnsigned", "0001")),
                 V("OctetString", "60857405080101"),
                 S("<BitString Value=\"000000000001110000011101\" />", V("LongUnsigned", "0200"), V("LongUnsigned", "0200"), V("Unsigned", "06"), V("Integer", "00"), V("OctetString", "")),

@@ -210,7 +210,7 @@ namespace SmartSet.Tests
                 dlms.ClassAssociationLN.OBISCode = "0000280000FF"; // the object list: segmented I-frames as well as blocks
                 dlms.ClassAssociationLN.AttributeID = 2;
                 Assert.True(dlms.ClassAssociationLN.GetRequest(), dlms.ResultMessage);
-                Assert.Equal(10, dlms.ClassAssociationLN.ObjectList.Length);
+                Assert.Equal(11, dlms.ClassAssociationLN.ObjectList.Length);
                 Assert.True(oper.DeviceDisconnect());
             }
             finally

@@ -194,6 +194,10 @@ namespace SmartSet.Tests
             Global.metertype = EN_MeterType.Mt_Melsazo;
             Global.meterSubType = EN_MeterSubType.ms_Diamond;
             BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            // As MainFormNew does: the connect key, and the meter type as the DLMS project type (which picks the profiles' scaler table).
+            Global.connectkey = Global.GetEncryptKey();
+            int project = oper.GetClassDLMS.ProjectType;
+            oper.GetClassDLMS.ProjectType = (int)Global.metertype;
             try
             {
                 XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
@@ -209,12 +213,24 @@ namespace SmartSet.Tests
                     // 0x08FC with scaler -1 in V, 0x01F4 with scaler -2 in A, 123456 Wh; what the meter lacks shows "/".
                     Assert.Contains(new[] { "U-L1", "230 V", "I-L1", "5 A" }, rows);
                     Assert.Contains(new[] { "+A", "123456 Wh", "-A", "/" }, rows);
+
+                    // Load Profile (1.0.99.1.1.255): "Get channels", then all entries.
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Load Profile");
+                    Form profile = (Form)typeof(MeterRead).GetField("readprofileform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    ((Button)profile.Controls.Find("btn_refresh", true)[0]).PerformClick();
+                    TabPage byEntry = (TabPage)profile.Controls.Find("tab_ByEntry", true)[0];
+                    ((TabControl)byEntry.Parent).SelectedTab = byEntry;
+                    ((Button)profile.Controls.Find("btn_read", true)[0]).PerformClick();
+                    ListView points = (ListView)profile.Controls.Find("lv_loadprofile", true)[0];
+                    Assert.Equal(8, points.Items.Count);
+                    Assert.Equal("8|2024-01-01 01:45:00|101750", string.Join("|", points.Items[7].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text)));
                 }
             }
             finally
             {
                 Global.metertype = type;
                 Global.meterSubType = sub;
+                oper.GetClassDLMS.ProjectType = project;
                 oper.GprsDirectlyDisconnect();
             }
         }

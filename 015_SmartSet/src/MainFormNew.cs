@@ -3406,7 +3406,7 @@ namespace SmartSet
         {
             if (CurrentItem != null && CurrentItem.Tag != null)
             {
-                SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm meterForm = new SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm(((DeviceClass)CurrentMeter), dlmsOper);
+                SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm meterForm = new SmartSet.Forms.ConcentratorTest.Meter_LoadProfileForm(CurrentMeter, dlmsOper);
                 meterForm.FormBorderStyle = FormBorderStyle.Sizable;
                 meterForm.ShowDialog();
             }

@@ -129,9 +129,7 @@ namespace SmartSet.Tests
                     closer.Start();
                     ContextMenuStrip meterMenu = (ContextMenuStrip)Get(main, "cms_ListView");
                     foreach (ToolStripItem item in Leaves(((MenuStrip)Get(main, "Mainmenu")).Items).Concat(Leaves(tools.Items)).Concat(Leaves(meterMenu.Items))
-                        .Where(i => !new[] { "MenuItem_Exit", "toolbtn_exit", "MenuItem_ChangeUser" }.Contains(i.Name) && (i.OwnerItem == null || i.OwnerItem.Name != "TestToolMenuItem")
-                        // Tallenor's rows hold a TallenorMeterClass, not the device that the test read takes (left open).
-                        && !(family == EN_MeterType.Mt_Tallenor && i.Name == "tsmi_MeterTest_LoadProfile")))
+                        .Where(i => !new[] { "MenuItem_Exit", "toolbtn_exit", "MenuItem_ChangeUser" }.Contains(i.Name) && (i.OwnerItem == null || i.OwnerItem.Name != "TestToolMenuItem")))
                     {
                         System.Drawing.Rectangle row = list.Items[0].Bounds;
                         Call(main, "listView1_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));

@@ -12,12 +12,12 @@ namespace SmartSet.Forms.ConcentratorTest
     /// </summary>
     public class Meter_LoadProfileForm : SmartSet.Common.Forms.BasicForm
     {
-        private readonly DeviceClass device;
+        private readonly MeterClass device;
         private readonly DLMSOperator dlmsOper;
         private readonly ComboBox cb_Profile = new ComboBox { Name = "cb_Profile", Location = new System.Drawing.Point(12, 12), Width = 200 };
         private readonly ListView lv_Profile = new ListView { Name = "lv_Profile", Location = new System.Drawing.Point(12, 44), Size = new System.Drawing.Size(760, 400), View = View.Details, FullRowSelect = true, GridLines = true, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
 
-        public Meter_LoadProfileForm(DeviceClass _device, DLMSOperator _dlmsOper)
+        public Meter_LoadProfileForm(MeterClass _device, DLMSOperator _dlmsOper)
         {
             device = _device;
             dlmsOper = _dlmsOper;

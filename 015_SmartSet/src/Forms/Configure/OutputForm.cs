@@ -1,28 +1,22 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
 using BLL;
-using Melsazo.DLMS;
-using SmartSet.Forms.Opal;
-using SmartSet.Forms.Read;
+using SmartSet.Forms.Commands;
 
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The output (relay) command form. The object's item list is not known yet; it shows none.
+    /// The output (relay) command form: the switch control form on the meter's disconnect control
+    /// (class 70, 0.0.96.3.10.255): output state, control state, control mode, remote disconnect
+    /// and reconnect.
     /// </summary>
-    public class OutputForm : SmartSet.Common.Forms.BasicForm
+    public class OutputForm : AmberSwitchControlForm
     {
-        protected DLMSOperator dlmsOper;
-
         public OutputForm()
         {
         }
 
         public OutputForm(DLMSOperator dlmsoper)
-            : base()
+            : base(dlmsoper)
         {
-            dlmsOper = dlmsoper;
         }
     }
 }

@@ -559,6 +559,8 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 gb_PAPlogin.Visible = false;
                 rb_PAPlogin.Visible = false;
+                // The designer checks PAP; with PAP hidden the CHAP login is the one chosen.
+                rb_CHAPalgorithm.Checked = true;
             }
 
             if (bShowCHAP)

@@ -1,28 +1,22 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
 using BLL;
-using Melsazo.DLMS;
-using SmartSet.Forms.Opal;
-using SmartSet.Forms.Read;
+using SmartSet.Forms.ClassTemplate;
 
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The PPP CHAP secret editor. The object's item list is not known yet; it shows none.
+    /// The PPP CHAP secret editor: the PPP setup form on the PPP setup object (class 44,
+    /// 0.0.25.3.0.255) with only its CHAP login shown: the PPP authentication's CHAP user name and
+    /// algorithm, read and set.
     /// </summary>
-    public class PPPCHAPSecretForm : SmartSet.Common.Forms.BasicForm
+    public class PPPCHAPSecretForm : PPPSetupForm
     {
-        protected DLMSOperator dlmsOper;
-
         public PPPCHAPSecretForm()
         {
         }
 
         public PPPCHAPSecretForm(DLMSOperator dlmsoper)
-            : base()
+            : base(new PPPSetupClass(null, Common.Common.OBISCode2Hex("0.0.25.3.0.255")), dlmsoper, false, true)
         {
-            dlmsOper = dlmsoper;
         }
     }
 }

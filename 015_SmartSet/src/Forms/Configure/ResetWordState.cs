@@ -33,6 +33,7 @@ namespace SmartSet.Forms.Configure
             tabPage1.Controls.Add(clb_Words);
             btn_read.Visible = false;
             btn_Set.Text = "Reset";
+            btn_Set.Location = btn_read.Location;
             btn_Set.Click += new EventHandler(btn_Set_Click);
         }
 

@@ -55,6 +55,31 @@ namespace BLL
         #endregion
         #region public method
         /// <summary>
+        /// Reads the attribute as a class 3 register: 1 the logical name, 3 the scaler and unit,
+        /// any other the value.
+        /// </summary>
+        public override bool Get()
+        {
+            DLMS._classDLMS.ClassRegister.OBISCode = this.OBISCode;
+            DLMS._classDLMS.ClassRegister.AttributeID = this.AttributeID;
+            if (!DLMS._classDLMS.ClassRegister.GetRequest())
+            {
+                ClassDLMS._errMessage = DLMS._classDLMS.ResultMessage;
+                return false;
+            }
+            if (AttributeID == 1)
+                LogicName = DLMS._classDLMS.ClassRegister.LogicalName;
+            else if (AttributeID == 3)
+            {
+                scaler = DLMS._classDLMS.ClassRegister.ScalerUnit.Scaler;
+                unitid = DLMS._classDLMS.ClassRegister.ScalerUnit.Unit;
+            }
+            else
+                Value = DLMS._classDLMS.ClassRegister.Value;
+            return true;
+        }
+
+        /// <summary>
         /// 用value.GetType的类型
         /// </summary>
         /// <returns>成功返回true，失败返回false</returns>

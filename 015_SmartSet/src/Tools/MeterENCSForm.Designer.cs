@@ -4,8 +4,8 @@ namespace SmartSet.Tools
     {
         /// <summary>
         /// Builds the window: the pages of tabControlMain above the message memo, the log panel and
-        /// the status bar. Each page stacks the groups and panels that belong to it, each holding its
-        /// labels, boxes and buttons in order.
+        /// the status bar. Each page stacks the groups, panels and controls that its handlers use, each
+        /// group holding its labels, boxes and buttons in order.
         /// </summary>
         private void InitializeComponent()
         {
@@ -589,7 +589,7 @@ namespace SmartSet.Tools
             this.groupBox1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_groupBox1 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.groupBox1.Controls.Add(flow_groupBox1);
-            flow_pagEncrypt.Controls.Add(this.groupBox1);
+            flow_pagModifyParameters.Controls.Add(this.groupBox1);
             flow_groupBox1.Controls.Add(this.txKey_B);
             flow_groupBox1.Controls.Add(this.label13);
             flow_groupBox1.Controls.Add(this.txKey_A);
@@ -607,7 +607,7 @@ namespace SmartSet.Tools
             this.groupBox2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_groupBox2 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.groupBox2.Controls.Add(flow_groupBox2);
-            flow_pagEncrypt.Controls.Add(this.groupBox2);
+            flow_pagModifyParameters.Controls.Add(this.groupBox2);
             flow_groupBox2.Controls.Add(this.btnExit_ModifyParameters);
             flow_groupBox2.Controls.Add(this.btnSaveModifyParameters);
             flow_groupBox2.Controls.Add(this.txServerSystemTitle);
@@ -620,32 +620,32 @@ namespace SmartSet.Tools
             this.groupBox6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_groupBox6 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.groupBox6.Controls.Add(flow_groupBox6);
-            flow_pagEncrypt.Controls.Add(this.groupBox6);
+            flow_pagSendPDU.Controls.Add(this.groupBox6);
             flow_groupBox6.Controls.Add(this.rtxSendPdu);
             this.groupBox7.AutoSize = true;
             this.groupBox7.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_groupBox7 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.groupBox7.Controls.Add(flow_groupBox7);
-            flow_pagEncrypt.Controls.Add(this.groupBox7);
+            flow_pagSendPDU.Controls.Add(this.groupBox7);
             flow_groupBox7.Controls.Add(this.btnExit_SendPdu);
             flow_groupBox7.Controls.Add(this.btnSendPdu);
             this.groupBox9.AutoSize = true;
             this.groupBox9.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_groupBox9 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.groupBox9.Controls.Add(flow_groupBox9);
-            flow_pagEncrypt.Controls.Add(this.groupBox9);
+            flow_pagConnDiscStep.Controls.Add(this.groupBox9);
             flow_groupBox9.Controls.Add(this.rtxDlmsSend);
             this.groupBox8.AutoSize = true;
             this.groupBox8.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_groupBox8 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.groupBox8.Controls.Add(flow_groupBox8);
-            flow_pagEncrypt.Controls.Add(this.groupBox8);
+            flow_pagConnDiscStep.Controls.Add(this.groupBox8);
             flow_groupBox8.Controls.Add(this.rtxDlmsRecv);
             this.panel3.AutoSize = true;
             this.panel3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_panel3 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.panel3.Controls.Add(flow_panel3);
-            flow_pagEncrypt.Controls.Add(this.panel3);
+            flow_pagConnDiscStep.Controls.Add(this.panel3);
             flow_panel3.Controls.Add(this.rbDlms_Pdu);
             flow_panel3.Controls.Add(this.rbDlms_Xml);
             flow_panel3.Controls.Add(this.txDlms_DediKey);
@@ -663,7 +663,7 @@ namespace SmartSet.Tools
             this.pnlSecuritySuiteId.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_pnlSecuritySuiteId = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.pnlSecuritySuiteId.Controls.Add(flow_pnlSecuritySuiteId);
-            flow_pagEncrypt.Controls.Add(this.pnlSecuritySuiteId);
+            flow_pagModifyParameters.Controls.Add(this.pnlSecuritySuiteId);
             flow_pnlSecuritySuiteId.Controls.Add(this.rbSecuritySuiteId2);
             flow_pnlSecuritySuiteId.Controls.Add(this.rbSecuritySuiteId1);
             flow_pnlSecuritySuiteId.Controls.Add(this.rbSecuritySuiteId0);
@@ -673,7 +673,7 @@ namespace SmartSet.Tools
             this.panel4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_panel4 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.panel4.Controls.Add(flow_panel4);
-            flow_pagEncrypt.Controls.Add(this.panel4);
+            flow_pagModifyParameters.Controls.Add(this.panel4);
             flow_panel4.Controls.Add(this.rbGeneralProtection_DedCiphering);
             flow_panel4.Controls.Add(this.rbGeneralProtection_GloCiphering);
             flow_panel4.Controls.Add(this.rbGeneralProtection_GeneralDedCiphering);
@@ -697,7 +697,7 @@ namespace SmartSet.Tools
             this.groupBox4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_groupBox4 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.groupBox4.Controls.Add(flow_groupBox4);
-            flow_pagDecrypt.Controls.Add(this.groupBox4);
+            flow_pagEncrypt.Controls.Add(this.groupBox4);
             flow_groupBox4.Controls.Add(this.txEncrypt_PrivateKey);
             flow_groupBox4.Controls.Add(this.label18);
             flow_groupBox4.Controls.Add(this.txEncrypt_SystemTitleServer);
@@ -708,7 +708,7 @@ namespace SmartSet.Tools
             this.pnlEncrypt_GeneralProtection.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_pnlEncrypt_GeneralProtection = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.pnlEncrypt_GeneralProtection.Controls.Add(flow_pnlEncrypt_GeneralProtection);
-            flow_pagDecrypt.Controls.Add(this.pnlEncrypt_GeneralProtection);
+            flow_pagEncrypt.Controls.Add(this.pnlEncrypt_GeneralProtection);
             flow_pnlEncrypt_GeneralProtection.Controls.Add(this.rbEncrypt_GeneralCiphering);
             flow_pnlEncrypt_GeneralProtection.Controls.Add(this.rbEncrypt_GeneralDedCiphering);
             flow_pnlEncrypt_GeneralProtection.Controls.Add(this.rbEncrypt_GeneralGloCiphering);
@@ -725,7 +725,7 @@ namespace SmartSet.Tools
             this.pnlEncrypt_SecuritySuiteID.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             System.Windows.Forms.FlowLayoutPanel flow_pnlEncrypt_SecuritySuiteID = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.pnlEncrypt_SecuritySuiteID.Controls.Add(flow_pnlEncrypt_SecuritySuiteID);
-            flow_pagDecrypt.Controls.Add(this.pnlEncrypt_SecuritySuiteID);
+            flow_pagEncrypt.Controls.Add(this.pnlEncrypt_SecuritySuiteID);
             flow_pnlEncrypt_SecuritySuiteID.Controls.Add(this.rbEncrypt_SecuritySuite1);
             flow_pnlEncrypt_SecuritySuiteID.Controls.Add(this.rbEncrypt_SecuritySuite0);
             flow_pnlEncrypt_SecuritySuiteID.Controls.Add(this.labEncrypt_SecuritySuiteID);
@@ -736,8 +736,8 @@ namespace SmartSet.Tools
             System.Windows.Forms.FlowLayoutPanel flow_panel1 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new System.Windows.Forms.Padding(0, 16, 0, 0) };
             this.panel1.Controls.Add(flow_panel1);
             flow_pagDecrypt.Controls.Add(this.panel1);
-            flow_panel1.Controls.Add(this.rtxEncrypt);
-            flow_panel1.Controls.Add(this.btnEncrypt);
+            flow_pagEncrypt.Controls.Add(this.rtxEncrypt);
+            flow_pagEncrypt.Controls.Add(this.btnEncrypt);
             flow_panel1.Controls.Add(this.richTextBox2);
             flow_panel1.Controls.Add(this.txDecrypt_PublicKey);
             flow_panel1.Controls.Add(this.label28);
@@ -750,13 +750,13 @@ namespace SmartSet.Tools
             flow_pagDecrypt.Controls.Add(this.panel2);
             flow_panel2.Controls.Add(this.rtxDecrypt);
             flow_panel2.Controls.Add(this.butDecrypt);
-            flow_panel2.Controls.Add(this.ckEncrypt_GeneralProtection_Signing);
-            flow_panel2.Controls.Add(this.ckGeneralProtection_Signing);
-            flow_panel2.Controls.Add(this.btnSendPdu_HdlcConnect);
-            flow_panel2.Controls.Add(this.btnSendPdu_HdlcDisConnect);
-            flow_panel2.Controls.Add(this.rtxRecvPdu_HdlcConnect);
-            flow_panel2.Controls.Add(this.bt_disconnect);
-            flow_panel2.Controls.Add(this.bt_Connect);
+            flow_pagEncrypt.Controls.Add(this.ckEncrypt_GeneralProtection_Signing);
+            flow_pagModifyParameters.Controls.Add(this.ckGeneralProtection_Signing);
+            flow_pagSendPDU.Controls.Add(this.btnSendPdu_HdlcConnect);
+            flow_pagSendPDU.Controls.Add(this.btnSendPdu_HdlcDisConnect);
+            flow_pagSendPDU.Controls.Add(this.rtxRecvPdu_HdlcConnect);
+            flow_pagSendPDU.Controls.Add(this.bt_disconnect);
+            flow_pagSendPDU.Controls.Add(this.bt_Connect);
             this.btnSaveModifyParameters.Click += new System.EventHandler(this.btnSaveModifyParameters_Click);
             this.btnSendPdu.Click += new System.EventHandler(this.btnSendPdu_Click);
             this.btnDlms_CreateIdentification.Click += new System.EventHandler(this.btnDlms_CreateIdentification_Click);

@@ -4,7 +4,8 @@ namespace SmartSet.Common.Forms
 {
     /// <summary>
     /// Modal message with one or two buttons: the first closes with DialogResult.Yes, the second,
-    /// shown only when it has a caption, with DialogResult.No.
+    /// shown unless its caption is null, with DialogResult.No; an empty caption keeps the button's
+    /// usual text (Yes, No).
     /// </summary>
     public class DialogForm : Form
     {
@@ -20,11 +21,11 @@ namespace SmartSet.Common.Forms
             lab_Content.Padding = new Padding(12);
             lab_Content.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
-            btn_Yes.Text = captionYes;
+            btn_Yes.Text = captionYes == "" ? "Yes" : captionYes;
             btn_Yes.DialogResult = DialogResult.Yes;
-            btn_No.Text = captionNo;
+            btn_No.Text = captionNo == "" ? "No" : captionNo;
             btn_No.DialogResult = DialogResult.No;
-            btn_No.Visible = !string.IsNullOrEmpty(captionNo);
+            btn_No.Visible = captionNo != null;
 
             panel.Dock = DockStyle.Bottom;
             panel.FlowDirection = FlowDirection.RightToLeft;

@@ -8,8 +8,9 @@ namespace SmartSet.Forms
 {
     /// <summary>
     /// The connection options of the GPRS-family main forms: on top of the serial settings, the
-    /// communication profile (HDLC with IEC, direct HDLC, TCP/IP through the front-end server) kept
-    /// as CommProfileType/Value in config.ini, the server's address and the device refresh, and the
+    /// communication profile (HDLC with IEC, direct HDLC, TCP/IP through the front-end server, the
+    /// network to the device's own address, IEC through several FEPs) kept as CommProfileType/Value
+    /// in config.ini, the server's address and the device refresh, and the
     /// association's security (application context in AARQParams as ParamsGet reads it, system
     /// title; the authentication algorithm goes to the connection only).
     /// </summary>
@@ -36,10 +37,14 @@ namespace SmartSet.Forms
         protected RadioButton rb_IEC = new RadioButton();
         protected RadioButton rb_DirectHDLC = new RadioButton();
         protected RadioButton rb_TcpIp = new RadioButton();
+        protected RadioButton rb_Ethernet = new RadioButton();
+        protected RadioButton rb_ByIECmanyFEPs = new RadioButton();
         protected TabControl tc_ProfileType = new TabControl();
         protected TabPage tab_HDLCwithIEC = new TabPage("HDLC with IEC");
         protected TabPage tab_DirectHDLC = new TabPage("Direct HDLC");
         protected TabPage tab_TCPIP = new TabPage("TCP/IP");
+        protected TabPage tab_Ethernet = new TabPage("Ethernet");
+        protected TabPage tab_ByIECmanyFEPs = new TabPage("By IEC(many FEPs)");
         protected TextBox tb_ServerIPAddr = new TextBox();
         protected TextBox tb_ServerIPPort = new TextBox();
         protected TextBox tb_Timeout = new TextBox();
@@ -102,15 +107,19 @@ namespace SmartSet.Forms
             rb_IEC.Text = "HDLC with IEC";
             rb_DirectHDLC.Text = "Direct HDLC";
             rb_TcpIp.Text = "TCP/IP";
-            RadioButton[] radios = { rb_IEC, rb_DirectHDLC, rb_TcpIp };
+            rb_Ethernet.Text = "Ethernet";
+            rb_ByIECmanyFEPs.Text = "By IEC(many FEPs)";
+            RadioButton[] radios = { rb_IEC, rb_DirectHDLC, rb_TcpIp, rb_Ethernet, rb_ByIECmanyFEPs };
             for (int i = 0; i < radios.Length; i++)
             {
-                radios[i].SetBounds(10 + i * 130, 17, 125, 20);
+                radios[i].SetBounds(10 + i * 92, 17, 90, 20);
                 radios[i].CheckedChanged += (s, e) => { ShowSeletedTab(); if (!bInit) bReLoad = true; };
             }
             gbCommunicationProfileType.Controls.AddRange(radios);
             tc_ProfileType.SetBounds(3, 52, 475, 180);
-            tc_ProfileType.TabPages.AddRange(new[] { tab_HDLCwithIEC, tab_DirectHDLC, tab_TCPIP });
+            tc_ProfileType.TabPages.AddRange(new[] { tab_HDLCwithIEC, tab_DirectHDLC, tab_TCPIP, tab_Ethernet, tab_ByIECmanyFEPs });
+            // The network link takes each device's own address; the forms that have settings for
+            // it or for the FEPs put them on these two tabs.
             ck_RefreshDevice.SetBounds(10, 152, 150, 20);
             ck_RefreshDevice.Text = "Refresh devices";
             ck_RefreshDevice.CheckedChanged += (s, e) => pnl_RefreshInterval.Enabled = ck_RefreshDevice.Checked;
@@ -236,6 +245,8 @@ namespace SmartSet.Forms
                 rb_IEC.Checked = index == (int)ProfileType.IEC;
                 rb_DirectHDLC.Checked = index == (int)ProfileType.DirectHDLC;
                 rb_TcpIp.Checked = index == (int)ProfileType.TcpIp;
+                rb_Ethernet.Checked = index == (int)ProfileType.Ethernet;
+                rb_ByIECmanyFEPs.Checked = index == (int)ProfileType.ByIECmanyFEPs;
                 tb_ServerIPAddr.Text = ini.ReadString(Global.TCPIPSec, "ServerIpAddress", "127.0.0.1");
                 tb_ServerIPPort.Text = ini.ReadString(Global.TCPIPSec, "ServerIpPort", "4059");
                 tb_Timeout.Text = ini.ReadString(Global.TCPIPSec, "ResponseTimeout", "20000");
@@ -290,10 +301,14 @@ namespace SmartSet.Forms
                 tc_ProfileType.SelectedTab = tab_DirectHDLC;
             else if (rb_IEC.Checked)
                 tc_ProfileType.SelectedTab = tab_HDLCwithIEC;
+            else if (rb_Ethernet.Checked)
+                tc_ProfileType.SelectedTab = tab_Ethernet;
+            else if (rb_ByIECmanyFEPs.Checked)
+                tc_ProfileType.SelectedTab = tab_ByIECmanyFEPs;
         }
 
         /// <summary>
-        /// The network profile's own settings; the forms that offer it override this.
+        /// The network profile's own settings; the forms that have any override this.
         /// </summary>
         protected virtual void ShowEthernetParam(int index, IniFile inifile)
         {
@@ -360,6 +375,7 @@ namespace SmartSet.Forms
             if (rb_IEC.Checked) return (int)ProfileType.IEC;
             if (rb_DirectHDLC.Checked) return (int)ProfileType.DirectHDLC;
             if (rb_TcpIp.Checked) return (int)ProfileType.TcpIp;
+            if (rb_ByIECmanyFEPs.Checked) return (int)ProfileType.ByIECmanyFEPs;
             return (int)ProfileType.Ethernet;
         }
 

@@ -31,8 +31,6 @@ namespace SmartSet.Forms.CGI
         protected Label label40;
         protected TextBox txIP_Hostname_deviceid;
         protected Label label41;
-        protected RadioButton rb_ByIECmanyFEPs;
-        protected TabPage tab_ByIECmanyFEPs;
         protected GroupBox gb_ByIECmanyFEPs;
         protected Label lab_ByIECmanyFEPs_IP;
         protected RichTextBox richTextBox1;
@@ -423,8 +421,6 @@ namespace SmartSet.Forms.CGI
             this.label40 = new System.Windows.Forms.Label();
             this.txIP_Hostname_deviceid = new System.Windows.Forms.TextBox();
             this.label41 = new System.Windows.Forms.Label();
-            this.rb_ByIECmanyFEPs = new System.Windows.Forms.RadioButton();
-            this.tab_ByIECmanyFEPs = new System.Windows.Forms.TabPage();
             this.gb_ByIECmanyFEPs = new System.Windows.Forms.GroupBox();
             this.richTextBox1 = new System.Windows.Forms.RichTextBox();
             this.tx_ByIECmanyFEPs_Port = new System.Windows.Forms.TextBox();

@@ -516,10 +516,10 @@ namespace SmartSet.Forms.Configure
                     switch (commType)
                     {
                         case EN_CommType.ct_Ethernet://App上ip通信
-                            // Only meters use their own address. Any other device uses its
-                            // parent's IP and port when it has a parent.
-                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null ? this.ipAddr : this.Parent.ipAddr;
-                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null ? this.port : this.Parent.port;
+                            // Meters, and devices under the front-end root (a DCU read from the
+                            // database), use their own address; any other device uses its parent's.
+                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null || this.Parent is FrontDevice ? this.ipAddr : this.Parent.ipAddr;
+                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null || this.Parent is FrontDevice ? this.port : this.Parent.port;
                             dlmsOper.GetClassDLMS.communicationParameters.GprsParam.SourceAddr = Global.GetClientMacAddr();
                             dlmsOper.GetClassDLMS.communicationParameters.GprsParam.DestinedAddr = (ushort)this.SapId;
 
@@ -831,8 +831,8 @@ namespace SmartSet.Forms.Configure
                             //SETTUv4
                             if (Global.IsRoseVersion && Global.IsRoseVersion_UTEModem)
                             {
-                                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null ? this.ipAddr : this.Parent.ipAddr;
-                                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null ? this.port : this.Parent.port;
+                                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null || this.Parent is FrontDevice ? this.ipAddr : this.Parent.ipAddr;
+                                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null || this.Parent is FrontDevice ? this.port : this.Parent.port;
                                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.SourceAddr = Global.GetClientMacAddr();
                                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.DestinedAddr = (ushort)this.SapId;
                                 if (string.IsNullOrEmpty(dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress))
@@ -915,8 +915,8 @@ namespace SmartSet.Forms.Configure
                     switch (commType)
                     {
                         case EN_CommType.ct_Ethernet://App上ip通信
-                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null ? this.ipAddr : this.Parent.ipAddr;
-                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null ? this.port : this.Parent.port;
+                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null || this.Parent is FrontDevice ? this.ipAddr : this.Parent.ipAddr;
+                            dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null || this.Parent is FrontDevice ? this.port : this.Parent.port;
                             dlmsOper.GetClassDLMS.communicationParameters.GprsParam.SourceAddr = Global.GetClientMacAddr();
                             dlmsOper.GetClassDLMS.communicationParameters.GprsParam.DestinedAddr = (ushort)this.SapId;
 
@@ -1021,8 +1021,8 @@ namespace SmartSet.Forms.Configure
                 switch (commType)
                 {
                     case EN_CommType.ct_Ethernet://App上ip通信
-                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null ? this.ipAddr : this.Parent.ipAddr;
-                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null ? this.port : this.Parent.port;
+                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null || this.Parent is FrontDevice ? this.ipAddr : this.Parent.ipAddr;
+                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null || this.Parent is FrontDevice ? this.port : this.Parent.port;
                         dlmsOper.GetClassDLMS.communicationParameters.GprsParam.SourceAddr = Global.GetClientMacAddr();
                         dlmsOper.GetClassDLMS.communicationParameters.GprsParam.DestinedAddr = (ushort)this.SapId;
 
@@ -1140,8 +1140,8 @@ namespace SmartSet.Forms.Configure
                 switch (commType)
                 {
                     case EN_CommType.ct_Ethernet://App上ip通信
-                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null ? this.ipAddr : this.Parent.ipAddr;
-                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null ? this.port : this.Parent.port;
+                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = this.DeviceType == EN_DeviceType.dt_Meter ? this.ipAddr : this.Parent == null || this.Parent is FrontDevice ? this.ipAddr : this.Parent.ipAddr;
+                        dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = this.DeviceType == EN_DeviceType.dt_Meter ? this.port : this.Parent == null || this.Parent is FrontDevice ? this.port : this.Parent.port;
                         dlmsOper.GetClassDLMS.communicationParameters.GprsParam.SourceAddr = Global.GetClientMacAddr();
                         dlmsOper.GetClassDLMS.communicationParameters.GprsParam.DestinedAddr = (ushort)this.SapId;
                         this.connected = dlmsOper.CGIDeviceConnect(2);

@@ -31,7 +31,13 @@ namespace SmartSet.Forms.Configure
         protected bool IsShowSaveToBinFile_9_DayProfileTblePassive;
         protected bool IsShowSaveToBinFile_10_ActivatePassiveCalendarTime;
 
-        protected TabControl tc_main = new TabControl();
+        protected TabControl tabControl1 = new TabControl();
+        protected TabPage tab_activecalendar;
+        protected Panel pnl_seltariff = new Panel();
+        protected Label label16 = new Label();
+        protected Panel pnl_tariff = new Panel();
+        protected GroupBox gb_weektype = new GroupBox();
+        protected GroupBox gb_seasontype = new GroupBox();
         protected TabControl tc_tariff = new TabControl();
         protected TabControl tabControlHoliday = new TabControl();
         protected internal ComboBox cb_seltariff = new ComboBox();
@@ -90,8 +96,8 @@ namespace SmartSet.Forms.Configure
         /// <summary>Shows page 0 (tariff), 1 (holidays) or 2 (default tariffs).</summary>
         public void ShowTabPage(int index)
         {
-            if (index >= 0 && index < tc_main.TabPages.Count)
-                tc_main.SelectedIndex = index;
+            if (index >= 0 && index < tabControl1.TabPages.Count)
+                tabControl1.SelectedIndex = index;
         }
 
         private static ListView Lv(params string[] columns)
@@ -150,18 +156,27 @@ namespace SmartSet.Forms.Configure
             Text = "Tariff";
             Name = "TariffForm";
             ClientSize = new Size(760, 560);
-            tc_main.Dock = DockStyle.Fill;
-            Controls.Add(tc_main);
+            tabControl1.Dock = DockStyle.Fill;
+            Controls.Add(tabControl1);
 
             // Page 0: the tariff.
-            TabPage tariffPage = Page(tc_main, "Tariff");
+            tab_activecalendar = Page(tabControl1, "Tariff");
             tc_tariff.Dock = DockStyle.Fill;
-            tariffPage.Controls.Add(tc_tariff);
-            FlowLayoutPanel top = Row(tariffPage, DockStyle.Top);
+            pnl_tariff.Dock = DockStyle.Fill;
+            pnl_tariff.Controls.Add(tc_tariff);
+            tab_activecalendar.Controls.Add(pnl_tariff);
+            pnl_seltariff.Dock = DockStyle.Top;
+            pnl_seltariff.Height = 34;
+            tab_activecalendar.Controls.Add(pnl_seltariff);
+            FlowLayoutPanel top = Row(pnl_seltariff, DockStyle.Fill);
             cb_seltariff.DropDownStyle = ComboBoxStyle.DropDownList;
             cb_seltariff.Items.AddRange(new object[] { "Active tariff", "Passive tariff" });
             cb_seltariff.SelectedIndexChanged += cb_seltariff_SelectedIndexChanged;
-            Labelled(top, "Tariff", cb_seltariff);
+            label16.Text = "Tariff";
+            label16.AutoSize = true;
+            label16.Margin = new Padding(3, 8, 0, 0);
+            top.Controls.Add(label16);
+            top.Controls.Add(cb_seltariff);
             btn_read = Btn(top, "Read", btn_read_Click);
             btn_Set = Btn(top, "Set", btn_Set_Click);
             btn_load = Btn(top, "Load", btn_load_Click);
@@ -181,7 +196,7 @@ namespace SmartSet.Forms.Configure
             act.Controls.Add(ck_actdate);
             act.Controls.Add(fdp_actdate);
             act.Controls.Add(dtp_acttime);
-            tariffPage.Controls.Add(pnl_acttime);
+            tab_activecalendar.Controls.Add(pnl_acttime);
 
             TabPage dayPage = Page(tc_tariff, "Day profiles");
             dayPage.Controls.Add(lv_daytariff);
@@ -198,7 +213,11 @@ namespace SmartSet.Forms.Configure
             weekPage.Controls.Add(lv_week);
             lv_week.SelectedIndexChanged += lv_week_SelectedIndexChanged;
             lv_week.KeyDown += lv_week_KeyDown;
-            FlowLayoutPanel weekEdit = Row(weekPage, DockStyle.Bottom);
+            gb_weektype.Text = "Week profile";
+            gb_weektype.Dock = DockStyle.Bottom;
+            gb_weektype.Height = 52;
+            weekPage.Controls.Add(gb_weektype);
+            FlowLayoutPanel weekEdit = Row(gb_weektype, DockStyle.Fill);
             Labelled(weekEdit, "Name", tb_weekname);
             ComboBox[] days = { cb_w1, cb_w2, cb_w3, cb_w4, cb_w5, cb_w6, cb_w7 };
             string[] dayNames = { "Mon", "Tue", "Wed", "Thu", "Fri", "Sat", "Sun" };
@@ -218,7 +237,11 @@ namespace SmartSet.Forms.Configure
             seasonPage.Controls.Add(lv_season);
             lv_season.SelectedIndexChanged += lv_season_SelectedIndexChanged;
             lv_season.KeyDown += lv_season_KeyDown;
-            FlowLayoutPanel seasonEdit = Row(seasonPage, DockStyle.Bottom);
+            gb_seasontype.Text = "Season profile";
+            gb_seasontype.Dock = DockStyle.Bottom;
+            gb_seasontype.Height = 52;
+            seasonPage.Controls.Add(gb_seasontype);
+            FlowLayoutPanel seasonEdit = Row(gb_seasontype, DockStyle.Fill);
             Labelled(seasonEdit, "Name", tb_seasonname);
             Labelled(seasonEdit, "Start", cdp_start);
             Labelled(seasonEdit, "Week profile", cb_week);
@@ -230,7 +253,7 @@ namespace SmartSet.Forms.Configure
             btn_setseason = Btn(seasonRow, "Set", btn_setseason_Click);
 
             // Page 1: the holidays.
-            TabPage holidayPage = Page(tc_main, "Holiday");
+            TabPage holidayPage = Page(tabControl1, "Holiday");
             tabControlHoliday.Dock = DockStyle.Fill;
             holidayPage.Controls.Add(tabControlHoliday);
             Page(tabControlHoliday, "Holidays").Controls.Add(lv_holiday);
@@ -253,7 +276,7 @@ namespace SmartSet.Forms.Configure
             btn_holexit = Btn(holidayRow, "Exit", btn_holexit_Click);
 
             // Page 2: the default tariffs.
-            TabPage defaultPage = Page(tc_main, "Default tariff");
+            TabPage defaultPage = Page(tabControl1, "Default tariff");
             FlowLayoutPanel defaultRow = Row(defaultPage, DockStyle.Top);
             cbTariffEnergy.DropDownStyle = ComboBoxStyle.DropDownList;
             cbTariffDemand.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -60,13 +60,25 @@ namespace SmartSet.Forms.ClassTemplate.Jade
         /// <summary>
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
-        /// The base tariff form now lays its pages out in code, so only the list sizes, the
-        /// activation-time panel and the form's own settings are left here.
         /// </summary>
         private void InitializeComponent()
         {
+            this.tabControl1.SuspendLayout();
+            this.gb_weektype.SuspendLayout();
+            this.gb_seasontype.SuspendLayout();
+            this.pnl_tariff.SuspendLayout();
+            this.pnl_seltariff.SuspendLayout();
             this.pnl_acttime.SuspendLayout();
+            this.tab_activecalendar.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // gb_weektype
+            // 
+            this.gb_weektype.Location = new System.Drawing.Point(3, 254);
+            // 
+            // gb_seasontype
+            // 
+            this.gb_seasontype.Location = new System.Drawing.Point(3, 244);
             // 
             // lv_season
             // 
@@ -81,14 +93,27 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             this.lv_holiday.Location = new System.Drawing.Point(3, 17);
             this.lv_holiday.Size = new System.Drawing.Size(621, 311);
             // 
+            // label16
+            // 
+            this.label16.Size = new System.Drawing.Size(185, 12);
+            // 
             // JadeTariffForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.ClientSize = new System.Drawing.Size(641, 600);
             this.Name = "JadeTariffForm";
             this.Load += new System.EventHandler(this.JadeTariffForm_Load);
+            this.tabControl1.ResumeLayout(false);
+            this.gb_weektype.ResumeLayout(false);
+            this.gb_weektype.PerformLayout();
+            this.gb_seasontype.ResumeLayout(false);
+            this.gb_seasontype.PerformLayout();
+            this.pnl_tariff.ResumeLayout(false);
+            this.pnl_seltariff.ResumeLayout(false);
+            this.pnl_seltariff.PerformLayout();
             this.pnl_acttime.ResumeLayout(false);
             this.pnl_acttime.PerformLayout();
+            this.tab_activecalendar.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

@@ -74,6 +74,26 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             this.gb_NoDisconnectCalendar.SuspendLayout();
             this.SuspendLayout();
             // 
+            // btn_ReadExportEnergy
+            // 
+            this.btn_ReadExportEnergy.Location = new System.Drawing.Point(553, 25);
+            // 
+            // btn_ReadTouBlockCredit
+            // 
+            this.btn_ReadTouBlockCredit.Location = new System.Drawing.Point(553, 25);
+            // 
+            // btn_ReadTouBlockEnergy
+            // 
+            this.btn_ReadTouBlockEnergy.Location = new System.Drawing.Point(553, 25);
+            // 
+            // btn_ReadTouOnlyCredit
+            // 
+            this.btn_ReadTouOnlyCredit.Location = new System.Drawing.Point(553, 154);
+            // 
+            // btn_ReadTouOnlyEnergy
+            // 
+            this.btn_ReadTouOnlyEnergy.Location = new System.Drawing.Point(553, 149);
+            // 
             // btn_ReadNoDisconnectCalendar
             // 
             this.btn_ReadNoDisconnectCalendar.Location = new System.Drawing.Point(484, 205);

@@ -15,8 +15,6 @@ namespace SmartSet.Forms.Configure.Crot
     public class CrotOptionForm : CrotOptionGPRSForm
     {
         private System.ComponentModel.IContainer components;
-        protected TabPage tab_Ethernet;
-        protected RadioButton rb_Ethernet;
         protected TextBox tb_RespTimeOut;
         protected Label lab_RespTimeOut;
         protected Label label34;
@@ -118,11 +116,9 @@ namespace SmartSet.Forms.Configure.Crot
 
         private void InitializeComponent()
         {
-            this.tab_Ethernet = new System.Windows.Forms.TabPage();
             this.label34 = new System.Windows.Forms.Label();
             this.tb_RespTimeOut = new System.Windows.Forms.TextBox();
             this.lab_RespTimeOut = new System.Windows.Forms.Label();
-            this.rb_Ethernet = new System.Windows.Forms.RadioButton();
             this.panel1.SuspendLayout();
             this.tab_TCPIP.SuspendLayout();
             this.pnl_RefreshInterval.SuspendLayout();

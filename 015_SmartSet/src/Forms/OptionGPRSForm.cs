@@ -110,9 +110,9 @@ namespace SmartSet.Forms
             rb_Ethernet.Text = "Ethernet";
             rb_ByIECmanyFEPs.Text = "By IEC(many FEPs)";
             RadioButton[] radios = { rb_IEC, rb_DirectHDLC, rb_TcpIp, rb_Ethernet, rb_ByIECmanyFEPs };
-            for (int i = 0; i < radios.Length; i++)
+            for (int i = 0, x = 4; i < radios.Length; i++, x = radios[i - 1].Right)
             {
-                radios[i].SetBounds(10 + i * 92, 17, 90, 20);
+                radios[i].SetBounds(x, 17, TextRenderer.MeasureText(radios[i].Text, radios[i].Font).Width + 18, 20);
                 radios[i].CheckedChanged += (s, e) => { ShowSeletedTab(); if (!bInit) bReLoad = true; };
             }
             gbCommunicationProfileType.Controls.AddRange(radios);

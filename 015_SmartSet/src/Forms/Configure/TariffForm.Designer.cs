@@ -215,7 +215,7 @@ namespace SmartSet.Forms.Configure
             lv_week.KeyDown += lv_week_KeyDown;
             gb_weektype.Text = "Week profile";
             gb_weektype.Dock = DockStyle.Bottom;
-            gb_weektype.Height = 52;
+            gb_weektype.Height = 84;
             weekPage.Controls.Add(gb_weektype);
             FlowLayoutPanel weekEdit = Row(gb_weektype, DockStyle.Fill);
             Labelled(weekEdit, "Name", tb_weekname);
@@ -239,7 +239,7 @@ namespace SmartSet.Forms.Configure
             lv_season.KeyDown += lv_season_KeyDown;
             gb_seasontype.Text = "Season profile";
             gb_seasontype.Dock = DockStyle.Bottom;
-            gb_seasontype.Height = 52;
+            gb_seasontype.Height = 112;
             seasonPage.Controls.Add(gb_seasontype);
             FlowLayoutPanel seasonEdit = Row(gb_seasontype, DockStyle.Fill);
             Labelled(seasonEdit, "Name", tb_seasonname);

@@ -159,12 +159,12 @@ namespace SmartSet
                     }
                     switch (state)
                     {
-                        case Licence.LicState.LIC_INVALID:
-                        case Licence.LicState.LIC_MACNOAUTHORIZED:
+                        case Licence.LicState.LIC_PASSED:
+                        case Licence.LicState.LIC_NOAUTHORIZED:
                             {
                                 if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Lic") &&
-                                    state != Licence.LicState.LIC_INVALID &&
-                                    state != Licence.LicState.LIC_MACNOAUTHORIZED)
+                                    state != Licence.LicState.LIC_PASSED &&
+                                    state != Licence.LicState.LIC_NOAUTHORIZED)
                                 {
                                     try
                                     {
@@ -182,7 +182,7 @@ namespace SmartSet
                                         if (CheckMacAddr(Global.CamelLicInfo.MAC) == false &&
                                             Global.CamelLicInfo.MAC != "")
                                         {
-                                            state = Licence.LicState.LIC_MACNOAUTHORIZED;
+                                            state = Licence.LicState.LIC_NOAUTHORIZED;
                                         }
                                         else if (CheckCPUSr(Global.CamelLicInfo.CPU) == false)
                                         {
@@ -233,8 +233,8 @@ namespace SmartSet
                                         }
                                     }
                                 }
-                                if ((state == Licence.LicState.LIC_INVALID ||
-                                     state == Licence.LicState.LIC_MACNOAUTHORIZED) || state2 == true)
+                                if ((state == Licence.LicState.LIC_PASSED ||
+                                     state == Licence.LicState.LIC_NOAUTHORIZED) || state2 == true)
                                 {
                                     if (!state2)
                                     {

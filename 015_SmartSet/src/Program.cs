@@ -25,6 +25,8 @@ namespace SmartSet
             Global.PopulateProjectType();
             Global.InitIsLicense();
             Global.InitLanguageClass();
+            // With [Version] IsHideSmartSetDB the database was hidden as FarsiLibrary.dll on closing: brought back before it opens.
+            Global.Rename_HideSmartSetDB(false);
             // After PopulateProjectType: the meter type picks the user class.
             Global.InitDbInstance();
 

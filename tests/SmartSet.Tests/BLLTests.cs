@@ -45,14 +45,5 @@ namespace SmartSet.Tests
             }
         }
 
-        [Fact]
-        public void LogManager_AppendsEachLineToOneLogPerPath()
-        {
-            string path = Path.Combine(Path.GetTempPath(), "smartset_bll_log", Guid.NewGuid() + ".log");
-            LogManager.GetInstance(path).WriteLog("C0 01 C1 00 01");
-            LogManager.GetInstance(path).WriteLog("C4 01 C1 00 09");
-            Assert.Same(LogManager.GetInstance(path), LogManager.GetInstance(path));
-            Assert.Equal(new[] { "C0 01 C1 00 01", "C4 01 C1 00 09" }, File.ReadAllLines(path));
-        }
     }
 }

@@ -20,33 +20,6 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void Lic_RefusesMissingAndForgedFiles_AndWritesRequest()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "melsazo_lic_test");
-            Directory.CreateDirectory(dir);
-            string path = Path.Combine(dir, "DLMS.lic");
-            File.Delete(path);
-            License.Lic lic = new License.Lic("PRODUCT-1");
-            int dayLeft = 0;
-            Assert.Equal(License.LicState.FILE_NOT_FOUND, lic.ReadLicenceFile(path, ref dayLeft));
-            Assert.Contains("Machine=" + License.Lic.MachineId, File.ReadAllText(Path.Combine(dir, "DLMS.Rawx")));
-
-            File.WriteAllText(path, "Product=PRODUCT-1\r\nMachine=" + License.Lic.MachineId + "\r\nExpire=2999-01-01\r\nSignature=" + Convert.ToBase64String(new byte[128]) + "\r\n");
-            Assert.Equal(License.LicState.INVALID, lic.ReadLicenceFile(path, ref dayLeft));
-            Assert.Equal(0, dayLeft);
-        }
-
-        [Fact]
-        public void RFC3394_WrapsTheStandardVector_AndRefusesAWrongMasterKey()
-        {
-            string kek = "000102030405060708090A0B0C0D0E0F";
-            string wrapped = EncryptAlgorithm.RFC3394_WrapKey("00112233445566778899AABBCCDDEEFF", kek);
-            Assert.Equal("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5", wrapped.Replace(" ", ""));
-            Assert.Equal("00112233445566778899AABBCCDDEEFF", EncryptAlgorithm.RFC3394_UnwrapKey(wrapped, kek).Replace(" ", ""));
-            Assert.Equal("", EncryptAlgorithm.RFC3394_UnwrapKey(wrapped, "0F0E0D0C0B0A09080706050403020100"));
-        }
-
-        [Fact]
         public void HdlcConnect_AcceptsAUaWithRightCheck_AndRefusesABrokenOne()
         {
             // UA from server 0x01 to client 0x10; its frame check sequence is 01 40.

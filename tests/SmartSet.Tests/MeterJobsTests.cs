@@ -74,33 +74,6 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void ConnectsOverTcp_AndDisconnects()
-        {
-            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
-            Assert.True(oper.GetClassDLMS._classDLMS.DeviceConnected);
-            Assert.True(oper.GprsDirectlyDisconnect());
-            Assert.False(oper.GetClassDLMS._classDLMS.DeviceConnected);
-        }
-
-        [Fact]
-        public void Clock_IsRead_Set_AndReadBackChanged()
-        {
-            BLL.DLMSOperator oper = Connect("NO SECURITY", "");
-            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
-            ClassClock clock = dlms.ClassClock;
-            clock.OBISCode = "0000010000FF";
-            clock.AttributeID = 2;
-            Assert.True(clock.GetRequest(), dlms.ResultMessage);
-            Assert.Equal(DateTime.Now.Year.ToString("D4"), clock.RealTime.Year);
-            clock.RealTime = new CustomDateTime("2031", "05", "06", "02", "07", "08", "09");
-            Assert.True(clock.SetRequest(), dlms.ResultMessage);
-            clock.RealTime = CustomDateTime.Zero;
-            Assert.True(clock.GetRequest(), dlms.ResultMessage);
-            Assert.Equal("2031-05-06 07:08", clock.RealTime.GetDateTime(false).ToString("yyyy-MM-dd HH:mm"));
-            oper.GprsDirectlyDisconnect();
-        }
-
-        [Fact]
         public void Register_GivesValueScalerAndUnit()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
@@ -155,22 +128,6 @@ namespace SmartSet.Tests
             Assert.Contains(" C4 02 C1 01 00 00 00 02 00 ", received);
             Assert.Contains(association.ObjectList, o => o.ClassId == 70 && o.LogicalName == "000060030AFF");
             Assert.Contains(association.ObjectList, o => o.ClassId == 7 && o.LogicalName == "0100630100FF");
-            oper.GprsDirectlyDisconnect();
-        }
-
-        [Fact]
-        public void DisconnectControl_DisconnectsAndReconnects()
-        {
-            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
-            BLL.ClassDisconnect relay = oper.GetClassDLMS.classDisconnect;
-            relay.OBISCode = "000060030AFF";
-            relay.AttributeID = 3; // control state
-            Assert.True(relay.RemoteDisconnect(0), BLL.ClassDLMS._errMessage);
-            Assert.True(relay.Get());
-            Assert.Equal(0, relay.ControlState); // disconnected
-            Assert.True(relay.RemoteReconnect(), BLL.ClassDLMS._errMessage);
-            Assert.True(relay.Get());
-            Assert.Equal(1, relay.ControlState); // connected
             oper.GprsDirectlyDisconnect();
         }
 

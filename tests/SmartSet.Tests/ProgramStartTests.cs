@@ -19,16 +19,144 @@ namespace SmartSet.Tests
         /// <summary>Reads config.ini as Program.Main does, logs in as the shipped admin and gives the main form Program picks.</summary>
         internal static Form StartMainForm()
         {
+            Start();
+            Assert.True(Global.userman.FindUserFromList("admin", "admin"));
+            MethodInfo create = typeof(Global).Assembly.GetType("SmartSet.Program")
+                .GetMethod("CreateMainForm", BindingFlags.NonPublic | BindingFlags.Static);
+            return (Form)create.Invoke(null, null);
+        }
+
+        /// <summary>Program.Main's steps before the login window.</summary>
+        static void Start()
+        {
             new DAL.DBAccess(); // the start makes the database again where a fixture removed it under the program's singletons
             Global.ConfigIniFilePath = Ini;
             Global.InitMainFormConfig();
             Global.PopulateProjectType();
             Global.InitIsLicense();
+            Global.Rename_HideSmartSetDB(false);
             Global.InitDbInstance();
-            Assert.True(Global.userman.FindUserFromList("admin", "admin"));
-            MethodInfo create = typeof(Global).Assembly.GetType("SmartSet.Program")
-                .GetMethod("CreateMainForm", BindingFlags.NonPublic | BindingFlags.Static);
-            return (Form)create.Invoke(null, null);
+        }
+
+        /// <summary>Types the user and password into the login window as Program.Main opens it, clicks Login and gives its answer.</summary>
+        static DialogResult LogIn(string user, string password)
+        {
+            using (var form = new LoginForm())
+            {
+                form.Show();
+                form.Controls.Find("tb_username", true)[0].Text = user;
+                form.Controls.Find("tb_ps", true)[0].Text = password;
+                ((Button)form.Controls.Find("btn_log", true)[0]).PerformClick();
+                return form.DialogResult;
+            }
+        }
+
+        [Fact]
+        public void LoginForm_LetsTheShippedAdminInAndRefusesAWrongPassword()
+        {
+            Start();
+            Assert.Equal(DialogResult.OK, LogIn("admin", "admin"));
+            MainFormsTests.Answer<Common.Forms.DialogForm>(f => f.Close());
+            Assert.NotEqual(DialogResult.OK, LogIn("admin", "wrong"));
+        }
+
+        [Fact]
+        public void CamelLoginForm_RefusesTheLoginWithoutALicenceAndWithAGarbageOne()
+        {
+            string saved = File.ReadAllText(Ini), lic = AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Lic";
+            new BLL.IniFile(Ini).WriteString("Version", "ProjectVersion", "Camel");
+            try
+            {
+                Start();
+                File.Delete(lic);
+                bool asked = false;
+                MainFormsTests.Answer<GenRawxFileForm>(f => { asked = true; f.Close(); }); // asks for the licence request file
+                Assert.NotEqual(DialogResult.OK, LogIn("admin", "admin"));
+                Assert.True(asked);
+                File.WriteAllText(lic, "garbage");
+                Assert.Equal("License error:please get new license", Assert.Throws<Exception>(() => LogIn("admin", "admin")).Message);
+            }
+            finally
+            {
+                File.WriteAllText(Ini, saved);
+                File.Delete(lic);
+                Start(); // the edition of the config.ini put back
+            }
+        }
+
+        [Fact]
+        public void HiddenDatabase_KeepsItsUsersAndMetersFromOneStartToTheNext()
+        {
+            string saved = File.ReadAllText(Ini), hidden = AppDomain.CurrentDomain.BaseDirectory + "FarsiLibrary.mdb";
+            new BLL.IniFile(Ini).WriteString("Version", "IsHideSmartSetDB", "true");
+            try
+            {
+                Assert.False(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "FarsiLibrary.dll")); // the name is the hidden database's alone
+                FirstStartDatabase.Delete();
+                new DAL.DBAccess();
+                File.Move(FirstStartDatabase.File, hidden); // with the database hidden, the program keeps it beside itself
+                Assert.Null(InAStart(AddAUserAndAMeterAndClose));
+                Assert.False(File.Exists(hidden)); // hidden as FarsiLibrary.dll
+                Assert.Null(InAStart(FindTheUserAndTheMeter));
+            }
+            finally
+            {
+                File.WriteAllText(Ini, saved);
+                File.Delete(hidden);
+                File.Delete(AppDomain.CurrentDomain.BaseDirectory + "FarsiLibrary.dll");
+                FirstStartDatabase.Delete(); // the next start makes it again
+            }
+        }
+
+        /// <summary>Runs a start of the program in a domain of its own (its singletons new, as in a new process); gives its failure.</summary>
+        static string InAStart(CrossAppDomainDelegate start)
+        {
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                domain.DoCallBack(start);
+                return (string)domain.GetData("failed");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void AddAUserAndAMeterAndClose()
+        {
+            try
+            {
+                using (Form main = StartMainForm())
+                {
+                    main.Show();
+                    Global.userman.AddUser(new UserRecord { UserName = "kept", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
+                    Global.dbaccess.AddDeviceInDB(new Forms.Configure.DeviceClass("", "", "", "Kept", 0, 0, EN_DeviceType.dt_Meter, 1, null) { DeviceNo = "K-1" });
+                    MainFormsTests.Answer<Common.Forms.DialogForm>(f => f.DialogResult = DialogResult.Yes); // Are you sure to exit?
+                    main.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString());
+            }
+        }
+
+        static void FindTheUserAndTheMeter()
+        {
+            try
+            {
+                using (Form main = StartMainForm())
+                {
+                    main.Show();
+                    Assert.True(Global.userman.FindUserFromList("kept", "pw"));
+                    Assert.Contains(Global.dbaccess.GetAllDeviceFromDB(null), d => d.DeviceNo == "K-1");
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString());
+            }
         }
 
         [Fact]

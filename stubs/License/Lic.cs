@@ -1,3 +1,4 @@
+// Stands in for license.dll, the outside licence check that ClassDLMS.DeviceConnect uses: it refuses every licence file (no provider key ships).
 using System;
 using System.Collections.Generic;
 using System.IO;

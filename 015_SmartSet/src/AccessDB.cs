@@ -378,6 +378,7 @@ namespace DAL
 
         private List<MeterInf> History(string where, string meterno, DateTime fromTime, DateTime toTime, bool isQueryTime, bool islike)
         {
+            islike = islike || meterno.Length == 0; // no meter number typed: every meter's readings
             var parameters = new List<OleDbParameter> { Param("@MeterNo", islike ? "%" + meterno + "%" : meterno) };
             string sql = "Select * from tb_MeterHistory where " + where + " and MeterNo " + (islike ? "like" : "=") + " ?";
             if (isQueryTime)

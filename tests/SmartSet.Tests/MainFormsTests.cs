@@ -254,6 +254,50 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void MainFormNew_CollectsAMeterFromTheHandheldThatQueryHistoryThenLists()
+        {
+            string pda = Path.Combine(Path.GetTempPath(), "smartset_pda_" + Guid.NewGuid().ToString("N")), data = Path.Combine(pda, "SmartSet Data", "Data");
+            Directory.CreateDirectory(data);
+            var read = new PublicClass.MeterData();
+            read.meterParamData.sMeterSerialNumber = "HHU-77";
+            PublicClass.MeterData.SaveXML(read, Path.Combine(data, "m1.xml")); // as the handheld keeps a meter it read
+            Environment.SetEnvironmentVariable("SMARTSET_PDA_FOLDER", pda);
+            var no = new Timer { Interval = 50 }; // "Read HHU OK", then No to emptying the handheld
+            no.Tick += (s, e) => { foreach (DialogForm f in Application.OpenForms.OfType<DialogForm>().Where(f => f.Visible).ToList()) f.DialogResult = DialogResult.No; };
+            string[] listed = null;
+            try
+            {
+                WithSavedFiles(() =>
+                {
+                    LogIn();
+                    using (var form = new Main())
+                    {
+                        form.Show();
+                        no.Start();
+                        Answer<CollectHHUForm>(f => { ((Button)typeof(CollectHHUForm).GetField("btn_collect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick(); f.Close(); });
+                        form.Run("tool_collecthhu_Click");
+                        Answer<Forms.Read.QueryHistoryForm>(f =>
+                        {
+                            Func<string, object> field = name => typeof(Forms.Read.QueryHistoryForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            ((RadioButton)field("rb_total")).Checked = true;
+                            ((Button)field("btn_read")).PerformClick();
+                            listed = ((ListView)field("lv_meter")).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                            f.Close();
+                        });
+                        form.Run("SubMenu_History_Click");
+                    }
+                }, "Setting");
+            }
+            finally
+            {
+                no.Dispose();
+                Environment.SetEnvironmentVariable("SMARTSET_PDA_FOLDER", null);
+                Directory.Delete(pda, true);
+            }
+            Assert.Contains("HHU-77", listed);
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;

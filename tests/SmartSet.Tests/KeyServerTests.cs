@@ -110,5 +110,71 @@ namespace SmartSet.Tests
                 db.ExecuteSQL("Delete from tb_TransportKey where TransportKeyName=?", new[] { new OleDbParameter("@Name", "TK01") });
             }
         }
+
+        [Fact]
+        public void ImportMeterKey_StoresTheConcentratorKeysThatTheVendingServerGives()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            // The vending server's reply: its result, and the meters' and concentrators' keys
+            var keys = new System.Data.DataSet("DATA");
+            keys.Tables.Add("OUT").Columns.Add("Result");
+            keys.Tables["OUT"].Rows.Add("0");
+            foreach (string table in new[] { "MT", "CON" })
+                foreach (string column in new[] { "SN", "KEY", "AKEY", "EKEY", "KEK" })
+                    (keys.Tables[table] ?? keys.Tables.Add(table)).Columns.Add(column);
+            keys.Tables["CON"].Rows.Add("D-88", "", "41414141414141414141414141414141", "45454545454545454545454545454545", "4B4B4B4B4B4B4B4B4B4B4B4B4B4B4B4B");
+            var reply = new StringWriter();
+            keys.WriteXml(reply, System.Data.XmlWriteMode.WriteSchema);
+            var http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + port + "/KPTariffApi/");
+            http.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext call = http.GetContext();
+                        byte[] answer = System.Text.Encoding.UTF8.GetBytes(call.Request.Url.AbsolutePath.EndsWith("GetToken") ? "token" : reply.ToString());
+                        call.Response.OutputStream.Write(answer, 0, answer.Length);
+                        call.Response.Close();
+                    }
+                }
+                catch (Exception) { } // stopped
+            }) { IsBackground = true }.Start();
+            string ini = Base + "config.ini", config = File.ReadAllText(ini);
+            var ok = new Timer { Interval = 50 }; // "import 1 Meters success!"
+            ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            try
+            {
+                new DAL.DBAccess();
+                Global.ConfigIniFilePath = ini;
+                Global.InitDbInstance();
+                Assert.True(Global.userman.FindUserFromList("admin", "admin"));
+                ok.Start();
+                using (var form = new ImportMeterKey())
+                {
+                    form.Show();
+                    form.Controls.Find("txtEispAdd", true)[0].Text = "127.0.0.1:" + port;
+                    form.Controls.Find("txtGenKeyUser", true)[0].Text = "admin";
+                    form.Controls.Find("txtGenKeyPsw", true)[0].Text = "admin";
+                    Click(form, "btnGenKey");
+                }
+                string akey, ekey;
+                Assert.True(Global.userman.GetMeterAKey("D-88", out akey));
+                Assert.True(Global.userman.GetMeterEKey("D-88", out ekey));
+                Assert.Equal("41414141414141414141414141414141", akey);
+                Assert.Equal("45454545454545454545454545454545", ekey);
+            }
+            finally
+            {
+                ok.Dispose();
+                http.Stop();
+                File.WriteAllText(ini, config);
+            }
+        }
     }
 }

@@ -298,6 +298,47 @@ namespace SmartSet.Tests
             Assert.Contains("HHU-77", listed);
         }
 
+        [Fact]
+        public void TunaHistoryForm_SavesTheTickedReadingEncryptedUnderTheEispFileHeader()
+        {
+            LogIn();
+            var read = new PublicClass.MeterData();
+            read.meterParamData.sMeterSerialNumber = "T-12";
+            Assert.True(MeterHistory.GetInstance(Global.dbaccess).Add(read));
+            string file = Path.Combine(Path.GetTempPath(), "tuna_" + Guid.NewGuid().ToString("N") + ".xml");
+            using (var form = new Forms.TUNA.TunaHistoryForm(null, null))
+            {
+                form.Show();
+                Func<string, object> field = name => typeof(Forms.Read.QueryHistoryForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ((RadioButton)field("rb_total")).Checked = true;
+                ((Button)field("btn_read")).PerformClick();
+                ((ListView)field("lv_meter")).Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "T-12").Checked = true;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
+                    {
+                        if (f is DialogForm) { f.DialogResult = DialogResult.OK; continue; } // saved
+                        AllControls(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file; // the file name box of the save dialog
+                        AllControls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "&Save").PerformClick();
+                    }
+                };
+                timer.Start();
+                typeof(Forms.TUNA.TunaHistoryForm).GetMethod("btn_Save_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                timer.Dispose();
+            }
+            string ech = Path.ChangeExtension(file, "ech");
+            try
+            {
+                Assert.Equal(new byte[] { 0x01, 0x04, 0x01, 0x00, 0x00, 0x01 }, File.ReadAllBytes(ech).Take(6)); // format 0x401, version 1.0, encrypted
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(ech);
+            }
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using AuthorizeDBAccess;
 using DAL;
-using EncryDecryLib;
 using OleDbSqlite;
 using SmartSet;
 using Xunit;

@@ -2,22 +2,13 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Text;
-using Microsoft.Office.Interop.Excel;
-using NPOI.SS.UserModel;
 using SmartSet.Common;
-using SmartSet.Forms.ConcentratorTest;
 using Xunit;
 
 namespace SmartSet.Tests
 {
     public class OutsideLibrariesTests
     {
-        static ISheet ReadBack(string path)
-        {
-            using (FileStream stream = File.OpenRead(path))
-                return WorkbookFactory.Create(stream).GetSheetAt(0);
-        }
-
         [Fact]
         public void NOPIExportExcel_ReadExcelGivesBackWhatWriteToExcelWroteHeaderRowFirst()
         {

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 using SmartSet.Common;
-using SmartSet.Common.Forms;
-using SmartSet.Forms.Read;
 using Xunit;
 
 namespace SmartSet.Tests

@@ -70,8 +70,9 @@ namespace SmartSet.Tests
             new DBAccess(); // the first start's file, before the program's shared wrapper opens it
             var db = AccessDB.GetInstance();
             db.ExecuteSQL("Delete from tb_DeviceList");
-            db.ExecuteSQL("Insert into tb_DeviceList(DeviceNo,AccountNo,Address,Name,DeviceType,ConcentratorNo,AreaName,SapId) Values('D1','A1','Street 1','DCU 1',0,'D1','North',1)");
-            db.ExecuteSQL("Insert into tb_DeviceList(DeviceNo,AccountNo,Address,Name,DeviceType,ConcentratorNo,AreaName,SapId) Values('M1','A2','Street 2','Meter 1',1,'D1','North',2)");
+            foreach (object[] row in new[] { new object[] { "D1", "A1", "Street 1", "DCU 1", 0, "D1", "North", 1 }, new object[] { "M1", "A2", "Street 2", "Meter 1", 1, "D1", "North", 2 } })
+                db.ExecuteSQL("Insert into tb_DeviceList(DeviceNo,AccountNo,Address,Name,DeviceType,ConcentratorNo,AreaName,SapId) Values(?,?,?,?,?,?,?,?)",
+                    row.Select((value, i) => new OleDbParameter("@p" + i, value)).ToArray()); // as the outside import tool fills it
             // As the GPRS main form's Excel import syncs what the outside tool wrote: Jet's two-table UPDATE runs as UPDATE ... FROM.
             Assert.True(new SyncDeviceListClass(db).SyncDeviceList());
             DataRow dcu = Rows(db, "Select * from tb_Concentrator").Rows[0];

@@ -254,6 +254,91 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void MainFormNew_CollectsAMeterFromTheHandheldThatQueryHistoryThenLists()
+        {
+            string pda = Path.Combine(Path.GetTempPath(), "smartset_pda_" + Guid.NewGuid().ToString("N")), data = Path.Combine(pda, "SmartSet Data", "Data");
+            Directory.CreateDirectory(data);
+            var read = new PublicClass.MeterData();
+            read.meterParamData.sMeterSerialNumber = "HHU-77";
+            PublicClass.MeterData.SaveXML(read, Path.Combine(data, "m1.xml")); // as the handheld keeps a meter it read
+            Environment.SetEnvironmentVariable("SMARTSET_PDA_FOLDER", pda);
+            var no = new Timer { Interval = 50 }; // "Read HHU OK", then No to emptying the handheld
+            no.Tick += (s, e) => { foreach (DialogForm f in Application.OpenForms.OfType<DialogForm>().Where(f => f.Visible).ToList()) f.DialogResult = DialogResult.No; };
+            string[] listed = null;
+            try
+            {
+                WithSavedFiles(() =>
+                {
+                    LogIn();
+                    using (var form = new Main())
+                    {
+                        form.Show();
+                        no.Start();
+                        Answer<CollectHHUForm>(f => { ((Button)typeof(CollectHHUForm).GetField("btn_collect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick(); f.Close(); });
+                        form.Run("tool_collecthhu_Click");
+                        Answer<Forms.Read.QueryHistoryForm>(f =>
+                        {
+                            Func<string, object> field = name => typeof(Forms.Read.QueryHistoryForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            ((RadioButton)field("rb_total")).Checked = true;
+                            ((Button)field("btn_read")).PerformClick();
+                            listed = ((ListView)field("lv_meter")).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                            f.Close();
+                        });
+                        form.Run("SubMenu_History_Click");
+                    }
+                }, "Setting");
+            }
+            finally
+            {
+                no.Dispose();
+                Environment.SetEnvironmentVariable("SMARTSET_PDA_FOLDER", null);
+                Directory.Delete(pda, true);
+            }
+            Assert.Contains("HHU-77", listed);
+        }
+
+        [Fact]
+        public void TunaHistoryForm_SavesTheTickedReadingEncryptedUnderTheEispFileHeader()
+        {
+            LogIn();
+            var read = new PublicClass.MeterData();
+            read.meterParamData.sMeterSerialNumber = "T-12";
+            Assert.True(MeterHistory.GetInstance(Global.dbaccess).Add(read));
+            string file = Path.Combine(Path.GetTempPath(), "tuna_" + Guid.NewGuid().ToString("N") + ".xml");
+            using (var form = new Forms.TUNA.TunaHistoryForm(null, null))
+            {
+                form.Show();
+                Func<string, object> field = name => typeof(Forms.Read.QueryHistoryForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ((RadioButton)field("rb_total")).Checked = true;
+                ((Button)field("btn_read")).PerformClick();
+                ((ListView)field("lv_meter")).Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "T-12").Checked = true;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
+                    {
+                        if (f is DialogForm) { f.DialogResult = DialogResult.OK; continue; } // saved
+                        AllControls(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file; // the file name box of the save dialog
+                        AllControls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "&Save").PerformClick();
+                    }
+                };
+                timer.Start();
+                typeof(Forms.TUNA.TunaHistoryForm).GetMethod("btn_Save_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                timer.Dispose();
+            }
+            string ech = Path.ChangeExtension(file, "ech");
+            try
+            {
+                Assert.Equal(new byte[] { 0x01, 0x04, 0x01, 0x00, 0x00, 0x01 }, File.ReadAllBytes(ech).Take(6)); // format 0x401, version 1.0, encrypted
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(ech);
+            }
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -93,7 +93,7 @@ namespace EncryDecryLib
 		//DES
 
 		//加密密钥 8 ASCII 1 BYTE
-		private static byte[] DESKey = new byte[]{
+		public static byte[] DESKey = new byte[]{
 												  0x01, 0x23, 0x45, 0x67, 0x89, 0xAB, 0xCD, 0xEF
 												  };
 

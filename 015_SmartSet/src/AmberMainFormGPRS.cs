@@ -78,6 +78,7 @@ namespace SmartSet
 		protected override void GetParameters()
 		{
 			Global.PopulateParam(dlmsOper);
+			Global.PopulateDefaultKey(new IniFile(Global.ConfigIniFilePath));
 		}
 
         /// <summary>

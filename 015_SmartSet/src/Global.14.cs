@@ -84,6 +84,9 @@ namespace SmartSet
         public static bool IsCamelDcuTestVersion;
         public static bool IsCusk01DINRailVersion;
         public static bool IsCamelSuperClient;
+        /// <summary>
+        /// The simple edition: no file or setting names it, so it stays off (the full edition).
+        /// </summary>
         public static bool isSimpleVersion;
         public static EN_CamelMeterType CamelMeterType;
         public static EN_IvoryType ivoryType;
@@ -163,7 +166,10 @@ namespace SmartSet
         public static string A_SaveTransfer_WrapKey2;
         public static string B_SaveTransfer_WrapKey2;
         public static string C_SaveTransfer_WrapKey2;
-        public static char C_Default;
+        /// <summary>
+        /// The value a status-word bit starts at before it is read: clear ('0'; '1' is set).
+        /// </summary>
+        public static char C_Default = '0';
         public static int MaxLength_HlsKey;
         public static int KeySetSubfield;
         public static bool IsGetMeterKeysFromHes;

@@ -58,7 +58,7 @@ namespace SmartSet
         /// <summary>
         /// 账号密码加密解密KEY
         /// </summary>
-        public static byte[] DESKey;
+        public static byte[] DESKey = EncryDecryLib.EncryDecry.DESKey;
 
         /// <summary>
         /// 滚动条动态曲线颜色

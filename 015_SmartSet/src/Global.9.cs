@@ -364,6 +364,7 @@ namespace SmartSet
                     string languageList = inifile.ReadString("Language", "LanguageList", "English");
                     Global.LanguageList = languageList.Split(',');
                     Global.IsSaveWhenOpen = inifile.ReadBool("Language", "IsSaveWhenOpen", false);
+                    Global.LanguageXml = inifile.ReadBool("Language", "LanguageXml", false);
                     if (Global.LanguageXml)
                     {
                         Global.myLanguageClass = new Language.LanguageClass(Language.LanguageType.English);
@@ -623,12 +624,16 @@ namespace SmartSet
                     Global.IsRoseVersion_UTEModem = inifile.ReadBool("Version", "IsRoseVersion_UTEModem", false);
                     Global.IsRoseVersion_Custom = inifile.ReadBool("Version", "IsRoseVersion_Custom", true);
                     Global.IsRoseVersion_Rose02 = inifile.ReadBool("Version", "IsRoseVersion_Rose02", false);
+                    Global.IsRoseVersion_CustomOnlySetMAC = inifile.ReadBool("Version", "IsRoseVersion_CustomOnlySetMAC", false);
+                    Global.IsRoseVersion_DcuUpgrade = inifile.ReadBool("Version", "IsRoseVersion_DcuUpgrade", false);
                 }
                 else
                 {
                     Global.IsRoseVersion_UTEModem = false;
                     Global.IsRoseVersion_Custom = false;
                     Global.IsRoseVersion_Rose02 = false;
+                    Global.IsRoseVersion_CustomOnlySetMAC = false;
+                    Global.IsRoseVersion_DcuUpgrade = false;
                 }
 
                 Global.strDefaultLoginUser = inifile.ReadString("Other", "DefaultLoginUser", "");
@@ -718,6 +723,14 @@ namespace SmartSet
                 Global.GetMeterkeys_RequestpathC = inifile.ReadString("GetMeterKeys", "GetMeterkeys_RequestpathC", "");
 
                 Global.CustomName = inifile.ReadString("GetMeterKeys", "CustomName", "");
+
+                Global.A_SaveTransfer_WrapKey1 = inifile.ReadString("GetMeterKeys", "A_SaveTransfer_WrapKey1", "");
+                Global.A_SaveTransfer_WrapKey2 = inifile.ReadString("GetMeterKeys", "A_SaveTransfer_WrapKey2", "");
+                Global.B_SaveTransfer_WrapKey2 = inifile.ReadString("GetMeterKeys", "B_SaveTransfer_WrapKey2", "");
+                Global.C_SaveTransfer_WrapKey2 = inifile.ReadString("GetMeterKeys", "C_SaveTransfer_WrapKey2", "");
+                Global.UseOtherDefaultKey_HLS = inifile.ReadString("GetMeterKeys", "UseOtherDefaultKey_HLS", "");
+                Global.UseOtherDefaultKey_AKey = inifile.ReadString("GetMeterKeys", "UseOtherDefaultKey_AKey", "");
+                Global.UseOtherDefaultKey_EKey = inifile.ReadString("GetMeterKeys", "UseOtherDefaultKey_EKey", "");
                 #endregion
 
                 switch (inifile.ReadInteger("GeneralProtection", "GeneralProtectionType", 0))
@@ -749,6 +762,7 @@ namespace SmartSet
                         break;
                 }
                 Global.IsGeneralSigning = inifile.ReadBool("GeneralProtection", "IsGeneralSigning", false);
+                Global.bOption_HLS67_GeneralProtection = inifile.ReadBool("GeneralProtection", "bOption_HLS67_GeneralProtection", false);
                 Global.IsShowENCS = inifile.ReadBool("Version", "IsShowENCS", false);
 
                 Global.AutoGetIpParam_IsShow = inifile.ReadBool("AutoGetIpParam", "AutoGetIpParam_IsShow", false);
@@ -757,10 +771,21 @@ namespace SmartSet
                 Global.AutoGetIpParam_DefaultPort = inifile.ReadString(AutoGetIpParam_Section, "DefaultPort", "4059");
 
                 Global.IsShowDcuBillingDirect = inifile.ReadBool("Other", "IsShowDcuBillingDirect", false);
+                Global.IsVisiableDcuConfigByXML = inifile.ReadBool("Other", "IsVisiableDcuConfigByXML", false);
+                Global.IsLoadDcuConfigByXML = inifile.ReadBool("Other", "IsLoadDcuConfigByXML", false);
+                // The concentrators' function list, as the multi-batch form names it.
+                Global.XMLFunctionListsFilePathDCU = System.AppDomain.CurrentDomain.BaseDirectory + "XMLFunctionListsDCU.xml";
 
                 Global.DBModify = inifile.ReadBool("Other", "DBModify", false);
 
                 Global.IsNotCheckRespond = inifile.ReadBool("Other", "IsNotCheckRespond", false);
+                Global.IsPublicHideOther = inifile.ReadBool("Other", "IsPublicHideOther", false);
+                Global.IsGetClientMacAddrFromDBUser = inifile.ReadBool("Other", "IsGetClientMacAddrFromDBUser", false);
+                Global.bWriteDlmsLog = inifile.ReadBool("Other", "bWriteDlmsLog", false);
+                Global.bCGIOptionForm = inifile.ReadBool("Other", "bCGIOptionForm", false);
+                Global.bShowConfigTreeViewHelp = inifile.ReadBool("Other", "bShowConfigTreeViewHelp", false);
+                Global.bShowConfigTreeViewSearch = inifile.ReadBool("Other", "bShowConfigTreeViewSearch", false);
+                Global.DiBBillingDataCaptureObjCount = inifile.ReadInteger("Other", "DiBBillingDataCaptureObjCount", 0);
                 Global.bProfileClockStatus = inifile.ReadBool("Other", "bProfileClockStatus", false);
                 Global.bProfileClockDeviation = inifile.ReadBool("Other", "bProfileClockDeviation", false);
                 Global.bProfileReadByTimeDetail = inifile.ReadBool("Other", "bProfileReadByTimeDetail", false);
@@ -804,6 +829,9 @@ namespace SmartSet
             try
             {
                 bShowSetFrameCounter = inifile.ReadBool("DedicatedKey", "bShowSetFrameCounter", false);
+                FrameCounterText = inifile.ReadString("DedicatedKey", "FrameCounterText", "Frame Counter");
+                bShowSetGbtPduSize = inifile.ReadBool("DedicatedKey", "bShowSetGbtPduSize", false);
+                GbtPduSize = inifile.ReadInteger("DedicatedKey", "GbtPduSize", 0);
 
                 bLoadFrameCounterByMeterUser = inifile.ReadBool("FrameCounter", "bLoadFrameCounterByMeterUser", false);
 

@@ -39,6 +39,8 @@ namespace SmartSet
         public JadeMainFormGPRS()
         {
             this.InitializeComponent();
+            // The meters that GetMeterClass makes read their function list from the start.
+            Global.LoadXMLFunctionListsByUser();
 
             //订阅事件
             this.dlmsOper.GetClassDLMS.OnSendData = new CommunicationLog(this.RecvSendData);

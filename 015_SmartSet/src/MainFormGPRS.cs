@@ -818,6 +818,7 @@ namespace SmartSet
         protected override void GetParameters()
         {
             Global.PopulateParam(dlmsOper);
+            Global.PopulateDefaultKey(new IniFile(Global.ConfigIniFilePath));
         }
 
         private void InitStatusBar()

@@ -1935,13 +1935,13 @@ namespace SmartSet
             {
                 if (MechName.CompareTo(Const.S_LowLevel) == 0)
                 {
-                    DbAcsClass.SaveLLSKeyToDB(meterClass, acskey);
+                    DbAcsClass.SaveLLSKeyToDB(meterClass.serialno, acskey);
                 }
                 else if (MechName.CompareTo(Const.S_HighLevel) == 0)
                 {
                     if (Global.userman.UserLevel == 3)//保存升级Key
                     {
-                        if (DbAcsClass.SaveKeyToDB(meterClass, acskey, EN_KeyType.kt_UpgradeKey))
+                        if (DbAcsClass.SaveKeyToDB(meterClass.serialno, acskey, EN_KeyType.kt_UpgradeKey))
                         {
                             SmartSet.Common.Forms.DialogForm.Msg("Save upgrade key to database " + Const.S_Succ);
                         }
@@ -1952,7 +1952,7 @@ namespace SmartSet
                     }
                     else
                     {
-                        DbAcsClass.SaveKeyToDB(meterClass, acskey, EN_KeyType.kt_HLSKey_Unicast);
+                        DbAcsClass.SaveKeyToDB(meterClass.serialno, acskey, EN_KeyType.kt_HLSKey_Unicast);
                     }
                 }
             }

@@ -28,6 +28,8 @@ public partial class CamelNextForm : ContainForm
 
     private void  CamelConfigForm_Load(object sender, EventArgs e)
     {
+        // While the wizard is open its pages also report a failure in a message box.
+        Global.CamelNextFormNow = true;
         FillTreeView();
         SaveOriginalTreeNodes();
         Global.InitFormLanguage(this);
@@ -354,6 +356,7 @@ public partial class CamelNextForm : ContainForm
 
     private void OpalConfigForm_FormClosing(object sender, FormClosingEventArgs e)
     {
+        Global.CamelNextFormNow = false;
     }
 
     #endregion 

@@ -1,0 +1,258 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SmartSet.Common.Forms;
+using SmartSet.Forms.Configure;
+using SmartSet.Forms.EditForm;
+using SmartSet.Tools.GetMeterKeys;
+using Xunit;
+using static SmartSet.Tests.MainFormsTests;
+
+namespace SmartSet.Tests
+{
+    /// <summary>The settings the program reads from config.ini and the database, each from the start as a user meets it.</summary>
+    [Collection("Base folder")]
+    public class SettingsTests : IClassFixture<FirstStartDatabase>
+    {
+        static string Base { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static void WithConfig(Action<BLL.IniFile> test)
+        {
+            string saved = File.ReadAllText(Base + "config.ini"), setting = File.ReadAllText(Base + "Setting");
+            try
+            {
+                test(new BLL.IniFile(Base + "config.ini"));
+            }
+            finally
+            {
+                File.WriteAllText(Base + "config.ini", saved);
+                File.WriteAllText(Base + "Setting", setting);
+            }
+        }
+
+        static BLL.DLMSOperator Dlms(Form form) { return (BLL.DLMSOperator)typeof(MainFormNew).GetField("dlmsOper", Any).GetValue(form); }
+
+        static string[] Options(Form form)
+        {
+            var menu = (ToolStripMenuItem)typeof(MainFormNew).GetField("MenuItem_Options", Any).GetValue(form);
+            return menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+        }
+
+        /// <summary>Logs in as a new user at the low security level (Admin connects with high security).</summary>
+        static void LowSecurityUser(string name)
+        {
+            Global.userman.AddUser(new UserRecord { UserName = name, UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
+            Assert.True(Global.userman.FindUserFromList(name, "pw"));
+        }
+
+        /// <summary>Runs connect while watching for the password prompt; true when it came (it is cancelled).</summary>
+        static bool Prompted(Action connect)
+        {
+            bool prompted = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                EnterKeyForm prompt = Application.OpenForms.OfType<EnterKeyForm>().FirstOrDefault(f => f.Visible);
+                if (prompt != null) { prompted = true; prompt.DialogResult = DialogResult.Cancel; }
+            };
+            timer.Start();
+            connect();
+            timer.Dispose();
+            return prompted;
+        }
+
+        [Fact]
+        public void GprsOptionsMenu_OffersGbtPduSizeRlrqAndFrameCounter_WhenConfigIniAsks_AndTheConnectionTakesTheSize()
+        {
+            WithConfig(ini =>
+            {
+                ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                ini.WriteString("DedicatedKey", "bShowSetGbtPduSize", "true");
+                ini.WriteInteger("DedicatedKey", "GbtPduSize", 512);
+                ini.WriteString("DedicatedKey", "bShowSetFrameCounter", "true");
+                using (Form form = ProgramStartTests.StartMainForm())
+                {
+                    form.Show();
+                    Assert.Subset(Options(form).ToHashSet(), new[] { "Set GBT Pdu Size", "Dlms Disconnect(RLRQ)(Reason)", "Dlms Disconnect(RLRQ)(No Reason)", "&Frame Counter" }.ToHashSet());
+                    Global.SetDLMSOperatorValue(Dlms(form)); // as each connection begins
+                    Assert.Equal(512, Dlms(form).GetClassDLMS.GbtPduSize);
+                }
+            });
+        }
+
+        [Fact]
+        public void TransportKeyForm_StoresTK01_WithTheWrapKeyOfConfigIni()
+        {
+            WithConfig(ini =>
+            {
+                ini.WriteString("GetMeterKeys", "CustomName", "B");
+                ini.WriteString("GetMeterKeys", "B_SaveTransfer_WrapKey2", "000102030405060708090A0B0C0D0E0F");
+                new DAL.DBAccess();
+                Global.ConfigIniFilePath = Base + "config.ini";
+                Global.PopulateProjectType();
+                Global.InitDbInstance();
+                using (var form = new Cetus02GetTransportKeyForm())
+                {
+                    form.Show();
+                    form.Controls.Find("cb_exportKeyLabel", true)[0].Text = "TK01";
+                    form.Controls.Find("txkeyShare1", true)[0].Text = "00112233445566778899AABBCCDDEEFF";
+                    form.Controls.Find("txkeyShare2", true)[0].Text = "00000000000000000000000000000000";
+                    ((Button)form.Controls.Find("bt_OK", true)[0]).PerformClick();
+                    string log = form.Controls.Find("richTextBox2", true)[0].Text;
+                    DAL.AccessDB.GetInstance().ExecuteSQL("Delete from tb_TransportKey where TransportKeyName=?", new[] { new OleDbSqlite.OleDbParameter("@Name", "TK01") });
+                    Assert.Contains("Save Success", log);
+                }
+            });
+        }
+
+        [Fact]
+        public void ConfigurationSet_SavedAndOpenedAgain_KeepsItsValues()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                var meter = new MeterClass { name = "Meter 7", serialno = "7007" };
+                Assert.True(meter.ExportXML(file)); // the batch-setting form's "Save to file"
+                MeterClass opened = MeterClass.DecryptMeterFromXml(file); // Import's configuration set
+                Assert.Equal(new[] { "Meter 7", "7007" }, new[] { opened.name, opened.serialno });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        class Local : MainFormNew
+        {
+            public void NewMeter() { toolbtn_newmeter_Click(null, EventArgs.Empty); }
+            public void Connect(string serial) { CurrentItem = listView1.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == serial); Menu_Conn_Click(null, EventArgs.Empty); }
+            public bool Connected { get { return MeterConnList.Count == 1 && MeterConnList[0].meter.connected == Melsazo.DLMS.ConnectResult.ConnectOk; } }
+        }
+
+        [Fact]
+        public void MainFormNew_ConnectsAMeterAgainAfterARestart_WithTheKeyTypedTheFirstTime()
+        {
+            System.Diagnostics.Process hdlc;
+            string line = MeterStandInFixture.Start("--hdlc", out hdlc);
+            try
+            {
+                WithConfig(ini =>
+                {
+                    Environment.SetEnvironmentVariable("SMARTSET_COM8", line.Substring(line.IndexOf("/dev/")));
+                    ini.WriteInteger("ComPortParams", "ComPortNumber", 8);
+                    ProgramStartTests.StartMainForm().Dispose();
+                    Global.commType = EN_CommType.ct_Comport;
+                    LowSecurityUser("typist");
+                    Melsazo.DLMS.ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+                    using (var form = new Local())
+                    {
+                        form.Show();
+                        Answer<MeterForm>(f => { f.MeterName = "Typed"; f.MeterSerialNumber = "2002"; Click(f, "OK"); });
+                        form.NewMeter();
+                        Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = MeterStandInFixture.Password; Click(f, "OK"); });
+                        Answer<DialogForm>(f => f.DialogResult = DialogResult.OK);
+                        form.Connect("2002");
+                        Assert.True(form.Connected);
+                    }
+                    using (var form = new Local())
+                    {
+                        form.Show();
+                        Assert.False(Prompted(() => form.Connect("2002")));
+                        Assert.True(form.Connected);
+                    }
+                });
+            }
+            finally
+            {
+                hdlc.Kill();
+                hdlc.WaitForExit();
+            }
+        }
+
+        class Opal : Forms.Opal.OpalMainFormGPRS
+        {
+            public void NewArea() { toolbtn_newsite_Click(null, EventArgs.Empty); }
+            public void NewMeter() { toolbtn_newmeter_Click(null, EventArgs.Empty); }
+            public void PickArea(string name)
+            {
+                TreeView areas = (TreeView)typeof(MainFormGPRS).GetField("tv_Area", Any).GetValue(this);
+                TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == name);
+                typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
+            }
+            public void Connect()
+            {
+                System.Drawing.Rectangle row = listView1.Items[0].Bounds;
+                listView1_MouseDown(listView1, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
+                Menu_Conn_Click(null, EventArgs.Empty);
+            }
+            public bool Connected { get { return ((DeviceClass)CurrentItem.Tag).connected == Melsazo.DLMS.ConnectResult.ConnectOk; } }
+        }
+
+        [Fact]
+        public void OpalMainFormGprs_ConnectsAMeterWithNoKeyOfItsOwn_WithTheSavedDefaultKey_AfterARestart()
+        {
+            using (var meter = new MeterStandInFixture())
+                WithConfig(ini =>
+                {
+                    ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                    ini.WriteInteger("CommProfileType", "Value", 3);
+                    ProgramStartTests.StartMainForm().Dispose();
+                    using (var keys = new DefaultKeyForm())
+                    {
+                        keys.Show();
+                        keys.Controls.OfType<TextBox>().ElementAt(1).Text = MeterStandInFixture.Password; // the LLS key
+                        Click(keys, "OK");
+                    }
+                    Global.sLlsKey = null; // a new start
+                    LowSecurityUser("defaulter");
+                    Melsazo.DLMS.ClassDLMS.IsCheckedLic = true;
+                    using (var form = new Opal())
+                    {
+                        form.Show();
+                        Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Defaults"; Click(f, "OK"); });
+                        form.NewArea();
+                        form.PickArea("Defaults");
+                        Answer<EditMeterForm>(f =>
+                        {
+                            TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                            boxes[1].Text = "D-7";
+                            boxes[5].Text = "1";
+                            boxes[6].Text = "127.0.0.1";
+                            boxes[7].Text = meter.Port.ToString();
+                            Click(f, "OK");
+                        });
+                        form.NewMeter();
+                        Assert.False(Prompted(form.Connect));
+                        Assert.True(form.Connected);
+                    }
+                });
+        }
+
+        class Jade : JadeMainFormGPRS
+        {
+            public void NewMeter() { toolbtn_newmeter_Click(null, EventArgs.Empty); }
+            public string[] Meters { get { return listView1.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray(); } }
+        }
+
+        [Fact]
+        public void JadeMainForm_AddsAMeter()
+        {
+            WithConfig(ini =>
+            {
+                ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Jade);
+                ProgramStartTests.StartMainForm().Dispose();
+                Global.XMLFunctionListsFilePath = null; // a new start
+                using (var form = new Jade())
+                {
+                    form.Show();
+                    Answer<Forms.AmberMeterForm>(f => { f.MeterName = "Jade 1"; f.MeterSerialNumber = "3003"; Click(f, "OK"); });
+                    form.NewMeter();
+                    Assert.Contains("3003", form.Meters);
+                }
+            });
+        }
+    }
+}

@@ -30,6 +30,11 @@ namespace SmartSet.Tests
             {
                 File.WriteAllText(Base + "config.ini", saved);
                 File.WriteAllText(Base + "Setting", setting);
+                Global.ConfigIniFilePath = Base + "config.ini";
+                Global.PopulateProjectType(); // the shipped settings and the admin for the tests after
+                if (Global.userman != null)
+                    Global.userman.FindUserFromList("admin", "admin");
+                Global.dbaccess = null; // as the program ends: the next class's first start removes the database under it
             }
         }
 
@@ -103,6 +108,7 @@ namespace SmartSet.Tests
                     ((Button)form.Controls.Find("bt_OK", true)[0]).PerformClick();
                     string log = form.Controls.Find("richTextBox2", true)[0].Text;
                     DAL.AccessDB.GetInstance().ExecuteSQL("Delete from tb_TransportKey where TransportKeyName=?", new[] { new OleDbSqlite.OleDbParameter("@Name", "TK01") });
+                    Global.Keylable_TransportKey_dic.Remove("TK01");
                     Assert.Contains("Save Success", log);
                 }
             });
@@ -228,6 +234,7 @@ namespace SmartSet.Tests
                         Assert.False(Prompted(form.Connect));
                         Assert.True(form.Connected);
                     }
+                    Global.sLlsKey = null;
                 });
         }
 

@@ -51,7 +51,7 @@ namespace SmartSet.Tests
                 Global.PopulateProjectType();
                 Global.InitDbInstance();
                 Global.CustomName = "B";
-                Global.B_SaveTransfer_WrapKey2 = "00112233445566778899AABBCCDDEEFF00112233445566778899AABBCCDDEEFF"; // no file sets it (see report)
+                Global.B_SaveTransfer_WrapKey2 = "00112233445566778899AABBCCDDEEFF00112233445566778899AABBCCDDEEFF"; // the user sets it in config.ini [GetMeterKeys]; the shipped file leaves it empty
 
                 // The transport key TK01, given as two shares, stored through the transport-key form.
                 using (var form = new Cetus02GetTransportKeyForm())

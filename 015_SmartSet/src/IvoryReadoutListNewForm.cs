@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace SmartSet
 {
     /// <summary>
-    /// The GPRS main form's second readout list (ReadoutList/bEnabledNew). Nothing in the code shows what it lists, so it is only the dialog the menu opens.
+    /// The GPRS main form's second readout list (config.ini [ReadoutList] bEnabledNew). Searched "ReadoutList" and "Readout List": as for IvoryReadoutListForm, nothing says what it lists, so it is only the dialog the menu opens.
     /// </summary>
     public class IvoryReadoutListNewForm : Form
     {

@@ -20,7 +20,7 @@ namespace SmartSet.Tests
     {
         static readonly string Ini = AppDomain.CurrentDomain.BaseDirectory + "config.ini";
 
-        /// <summary>Starts the Opal main form with the Tools item that config.ini [Other] key shows, and clicks it.</summary>
+        /// <summary>Starts the Opal main form with the Tools item that config.ini [Other] key shows, clicks it and answers the dialog it opens.</summary>
         static void OpenFromTools(string key, string item, Action<Form> answer)
         {
             string saved = File.ReadAllText(Ini);
@@ -29,7 +29,8 @@ namespace SmartSet.Tests
                 BLL.IniFile ini = new BLL.IniFile(Ini);
                 ini.WriteString("Version", "MeterType", ((int)EN_MeterType.Mt_Opal).ToString());
                 ini.WriteString("CommProfileType", "Value", "3"); // Options' Ethernet link
-                ini.WriteString("Other", key, "true");
+                if (key != null)
+                    ini.WriteString("Other", key, "true");
                 using (Form main = ProgramStartTests.StartMainForm())
                 {
                     main.Show();
@@ -143,6 +144,34 @@ namespace SmartSet.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void LogsOperate_ShowsTheSimpleEditionsKeyOperationLogDecrypted()
+        {
+            // A day of the key operation log as Global.SaveIvySimpleLog keeps it: each line AES128-encrypted.
+            string dir = AppDomain.CurrentDomain.BaseDirectory + "logs/OperateLogs", file = dir + "/20260102.enc";
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(file, EncryDecryLib.EncryDecry.AES128Encrypt("MeterNo:STND0000001 DisConnect Result:Success") + "\r\n");
+            string saved = File.ReadAllText(Ini);
+            try
+            {
+                new BLL.IniFile(Ini).WriteString("Version", "IsIvyVersion", "true");
+                Global.isSimpleVersion = true; // the edition that keeps the log; no file sets it
+                OpenFromTools(null, "Logs Operate", f =>
+                {
+                    ListView days = Find<ListView>(f, "lv_Logs");
+                    Assert.Equal("20260102", days.Items[0].Text);
+                    days.Items[0].Selected = true;
+                    Assert.Equal("MeterNo:STND0000001 DisConnect Result:Success", Find<RichTextBox>(f, "rtb_Log").Lines[0]);
+                });
+            }
+            finally
+            {
+                Global.isSimpleVersion = false;
+                File.WriteAllText(Ini, saved);
+                File.Delete(file);
             }
         }
     }

@@ -9,7 +9,7 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The editor of the time the module enters sleep mode. The object's item list is not known yet; it shows none.
+    /// The editor of the time the module enters sleep mode (ConfigForm's function key 299, built with the operator alone). Searched "EnterSleepModeStarttime", "SleepMode" and "sleep mode" in the code, the function lists and the settings: nothing but ConfigForm names it, and no file gives its object's OBIS, class or attribute, so it shows nothing.
     /// </summary>
     public class EnterSleepModeStarttimeForm : SmartSet.Common.Forms.BasicForm
     {

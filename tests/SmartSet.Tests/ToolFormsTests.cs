@@ -61,10 +61,43 @@ namespace SmartSet.Tests
             }
         }
 
+        /// <summary>Runs the named static body in a domain of its own, named as the program: the Opal start's settings stay in it.</summary>
+        static void InDomain(string body)
+        {
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                domain.SetData("body", body);
+                domain.DoCallBack(RunBody);
+                Assert.Null(domain.GetData("failed"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void RunBody()
+        {
+            try
+            {
+                typeof(ToolFormsTests).GetMethod((string)AppDomain.CurrentDomain.GetData("body"), BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", (ex.InnerException ?? ex).ToString()); // the test framework's exceptions don't cross domains
+            }
+        }
+
         static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
 
         [Fact]
         public void DataImportToFtp_UploadsTheExportedFilesOfTheChosenDataType()
+        {
+            InDomain(nameof(DataImportToFtp_UploadsTheExportedFilesOfTheChosenDataType_));
+        }
+
+        static void DataImportToFtp_UploadsTheExportedFilesOfTheChosenDataType_()
         {
             // What Multi Read (Export PDU) leaves: its load profile types in config.ini and one read saved for EISP.
             string obis = "0100630100FF", dir = Application.StartupPath + "/SmartsetExportToEISP/XML_" + obis;
@@ -100,6 +133,11 @@ namespace SmartSet.Tests
 
         [Fact]
         public void MultiBatchSetting_SetsTheLoadedFileOnTheMeterOfEachRow()
+        {
+            InDomain(nameof(MultiBatchSetting_SetsTheLoadedFileOnTheMeterOfEachRow_));
+        }
+
+        static void MultiBatchSetting_SetsTheLoadedFileOnTheMeterOfEachRow_()
         {
             // A batch setting file as the export form writes it: the demand integration period at 600 s.
             string path = Path.Combine(Path.GetTempPath(), "multibatch_" + Guid.NewGuid().ToString("N") + ".xml");
@@ -149,6 +187,11 @@ namespace SmartSet.Tests
 
         [Fact]
         public void LogsOperate_ShowsTheSimpleEditionsKeyOperationLogDecrypted()
+        {
+            InDomain(nameof(LogsOperate_ShowsTheSimpleEditionsKeyOperationLogDecrypted_));
+        }
+
+        static void LogsOperate_ShowsTheSimpleEditionsKeyOperationLogDecrypted_()
         {
             // A day of the key operation log as Global.SaveIvySimpleLog keeps it: each line AES128-encrypted.
             string dir = AppDomain.CurrentDomain.BaseDirectory + "logs/OperateLogs", file = dir + "/20260102.enc";

@@ -1,5 +1,5 @@
-// The meter stand-in's COSEM object table: clock, registers, a load profile, the association's object list, an activity
-// calendar and a disconnect control; GET, SET and ACTION on them, keeping what a client sets.
+// The meter stand-in's COSEM object table, loaded from its data file (MeterStandIn.xml): GET, SET and ACTION on the objects,
+// keeping what a client sets, with the methods that act on the table (clock, registers, profiles, calendar, disconnect control).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,27 +17,15 @@ namespace MeterStandIn
     {
         public int ClassId, Version, Methods;
         public string Ln;
+        public bool Listed;
         /// <summary>Attribute values as the codec's XML of one COSEM value.</summary>
         public SortedDictionary<int, string> Attr = new SortedDictionary<int, string>();
-
-        public CosemObject(int classId, int version, string ln, int methods, params string[] values)
-        {
-            ClassId = classId;
-            Version = version;
-            Ln = ln;
-            Methods = methods;
-            Attr[1] = Meter.V("OctetString", ln);
-            for (int i = 0; i < values.Length; i++) Attr[i + 2] = values[i];
-        }
     }
 
     class Meter
     {
-        public const string ClockLn = "0000010000FF", EnergyLn = "0100010800FF", ProfileLn = "0100630100FF",
-            AssociationLn = "0000280000FF", CalendarLn = "00000D0000FF", DisconnectLn = "000060030AFF";
         public string Password;
         readonly List<CosemObject> objects = new List<CosemObject>();
-        readonly List<string> profileRows = new List<string>();
         TimeSpan clockOffset;
         string presetTime;
 
@@ -72,40 +60,40 @@ namespace MeterStandIn
             return new DateTime(year, b[2], b[3], b[5], b[6], b[7]);
         }
 
-        public Meter(string password)
+        /// <summary>"0.0.1.0.0.255" as the codec's hex logical name.</summary>
+        public static string Obis(string dotted)
+        {
+            return string.Concat(dotted.Split('.').Select(p => int.Parse(p).ToString("X2")));
+        }
+
+        /// <summary>The objects of a data file's device element (see MeterStandIn.xml).</summary>
+        public Meter(string password, XmlElement device)
         {
             Password = password;
-            string captureClock = S(V("LongUnsigned", "0008"), V("OctetString", ClockLn), V("Integer", "02"), V("LongUnsigned", "0000"));
-            string captureEnergy = S(V("LongUnsigned", "0003"), V("OctetString", EnergyLn), V("Integer", "02"), V("LongUnsigned", "0000"));
-            string noScript = S(V("OctetString", "0000000000FF"), V("LongUnsigned", "0000"));
-            string season = A(S(V("OctetString", "5331"), V("OctetString", "FFFF0101FF000000FF800000"), V("OctetString", "5731")));
-            string week = A(S(V("OctetString", "5731"), V("Unsigned", "01"), V("Unsigned", "01"), V("Unsigned", "01"), V("Unsigned", "01"),
-                V("Unsigned", "01"), V("Unsigned", "02"), V("Unsigned", "02")));
-            string days = A(S(V("Unsigned", "01"), A(S(V("OctetString", "00000000"), V("OctetString", "00000A0064FF"), V("LongUnsigned", "0001")),
-                    S(V("OctetString", "08000000"), V("OctetString", "00000A0064FF"), V("LongUnsigned", "0002")))),
-                S(V("Unsigned", "02"), A(S(V("OctetString", "00000000"), V("OctetString", "00000A0064FF"), V("LongUnsigned", "0001")))));
-            objects.Add(new CosemObject(8, 0, ClockLn, 6, "<NullData />", V("Long", "0000"), V("Unsigned", "00"),
-                V("OctetString", "FFFF03FE0702000000800000"), V("OctetString", "FFFF0AFE0703000000800000"), V("Integer", "3C"), V("Bool", "00"), V("Enum", "01")));
-            objects.Add(new CosemObject(1, 0, "0000600100FF", 0, V("OctetString", "53544E4430303030303031"))); // "STND0000001"
-            objects.Add(new CosemObject(1, 0, "0100000800FF", 0, V("LongUnsigned", "0384"))); // demand integration period, 900 s
-            objects.Add(new CosemObject(3, 0, EnergyLn, 1, V("DoubleLongUnsigned", "0001E240"), S(V("Integer", "00"), V("Enum", "1E")))); // Wh
-            objects.Add(new CosemObject(3, 0, "0100200700FF", 1, V("LongUnsigned", "08FC"), S(V("Integer", "FF"), V("Enum", "23")))); // V
-            objects.Add(new CosemObject(3, 0, "01001F0700FF", 1, V("LongUnsigned", "01F4"), S(V("Integer", "FE"), V("Enum", "21")))); // A
-            // The load profile, also at 1.0.99.1.1.255 where the program's Read window looks for it (one history for both).
-            foreach (string ln in new[] { ProfileLn, "0100630101FF" })
-                objects.Add(new CosemObject(7, 1, ln, 2, "<NullData />", A(captureClock, captureEnergy), V("DoubleLongUnsigned", "00000384"),
-                    V("Enum", "01"), S(V("LongUnsigned", "0000"), V("OctetString", "000000000000"), V("Integer", "00"), V("LongUnsigned", "0000")),
-                    "<NullData />", V("DoubleLongUnsigned", "00000060")));
-            objects.Add(new CosemObject(15, 1, AssociationLn, 0, "<NullData />", S(V("Integer", "10"), V("LongUnsigned", "0001")),
-                V("OctetString", "60857405080101"),
-                S("<BitString Value=\"000000000001110000011101\" />", V("LongUnsigned", "0200"), V("LongUnsigned", "0200"), V("Unsigned", "06"), V("Integer", "00"), V("OctetString", "")),
-                V("OctetString", "60857405080201"), "<NullData />", V("Enum", "02"), V("OctetString", "00002B0000FF")));
-            objects.Add(new CosemObject(20, 0, CalendarLn, 1, V("OctetString", "414354"), season, week, days,
-                V("OctetString", "504153"), season, week, days, V("OctetString", "FFFFFFFFFFFFFFFFFF800000")));
-            objects.Add(new CosemObject(70, 0, DisconnectLn, 2, V("Bool", "01"), V("Enum", "01"), V("Enum", "02")));
-            // The load profile's history: eight quarter hours of 1 January 2024.
-            for (int i = 0; i < 8; i++)
-                profileRows.Add(S(V("OctetString", DateTimeHex(new DateTime(2024, 1, 1).AddMinutes(15 * i))), V("DoubleLongUnsigned", (100000 + 250 * i).ToString("X8"))));
+            foreach (XmlElement e in device.SelectNodes("Object"))
+            {
+                CosemObject o = new CosemObject { ClassId = int.Parse(e.GetAttribute("Class")), Ln = Obis(e.GetAttribute("Obis")),
+                    Version = e.HasAttribute("Version") ? int.Parse(e.GetAttribute("Version")) : 0,
+                    Methods = e.HasAttribute("Methods") ? int.Parse(e.GetAttribute("Methods")) : 0, Listed = e.GetAttribute("Listed") == "1" };
+                if (e.HasAttribute("Same")) o.Attr = objects.First(x => x.Ln == Obis(e.GetAttribute("Same"))).Attr;
+                else
+                {
+                    o.Attr[1] = V("OctetString", o.Ln);
+                    int id = 2;
+                    foreach (XmlElement v in e.ChildNodes.OfType<XmlElement>()) o.Attr[id++] = Counted(v).OuterXml;
+                }
+                objects.Add(o);
+            }
+        }
+
+        /// <summary>The value with the Qty of each structure and array that the file leaves out.</summary>
+        static XmlElement Counted(XmlElement v)
+        {
+            foreach (XmlElement c in v.ChildNodes.OfType<XmlElement>().ToList()) Counted(c);
+            if ((v.Name == "Structure" || v.Name == "Array") && !v.HasAttribute("Qty"))
+                v.SetAttribute("Qty", v.ChildNodes.OfType<XmlElement>().Count().ToString("X4"));
+            foreach (XmlNode c in v.ChildNodes.OfType<XmlNode>().Where(n => !(n is XmlElement)).ToList()) v.RemoveChild(c);
+            return v;
         }
 
         CosemObject Find(int classId, string ln)
@@ -126,9 +114,9 @@ namespace MeterStandIn
                 if (classId == 8 && attr == 2) return V("OctetString", DateTimeHex(DateTime.Now + clockOffset));
                 if (classId == 15 && attr == 2) return ObjectList();
                 if (classId == 15 && attr == 7) throw new AccessError("ReadWriteDenied");
-                if (classId == 7 && attr == 7) return V("DoubleLongUnsigned", profileRows.Count.ToString("X8"));
+                if (classId == 7 && attr == 7) return V("DoubleLongUnsigned", Rows(o).Count.ToString("X8"));
                 if (classId == 7 && attr == 2) return Buffer(o, access);
-                return o.Attr[attr];
+                return attr == 1 ? V("OctetString", o.Ln) : o.Attr[attr];
             }
         }
 
@@ -153,7 +141,7 @@ namespace MeterStandIn
                 }
                 if (classId == 15 && attr == 7) Password = System.Text.Encoding.ASCII.GetString(Codec.Bytes(Value(v)));
                 else o.Attr[attr] = value;
-                if (classId == 7 && attr == 3) profileRows.Clear(); // new capture objects: the old rows no longer fit
+                if (classId == 7 && attr == 3) o.Attr[2] = A(); // new capture objects: the old rows no longer fit
                 return "Success";
             }
         }
@@ -189,11 +177,12 @@ namespace MeterStandIn
                         o.Attr[2] = V(v.Name, new string('0', Value(v).Length));
                         return "Success";
                     case 701: // reset
-                        profileRows.Clear();
+                        o.Attr[2] = A();
                         return "Success";
                     case 702: // capture
-                        profileRows.Add(S(Captures(o).Select(c => Get(c.Item1, c.Item2, c.Item3, null)).ToArray()));
-                        if (profileRows.Count > Convert.ToInt32(Value(Parse(o.Attr[8])), 16)) profileRows.RemoveAt(0);
+                        List<string> rows = Rows(o);
+                        rows.Add(S(Captures(o).Select(c => Get(c.Item1, c.Item2, c.Item3, null)).ToArray()));
+                        o.Attr[2] = A(rows.Skip(Math.Max(0, rows.Count - Convert.ToInt32(Value(Parse(o.Attr[8])), 16))).ToArray());
                         return "Success";
                     case 2001: // activate_passive_calendar
                         for (int i = 2; i <= 5; i++) o.Attr[i] = o.Attr[i + 4];
@@ -211,13 +200,19 @@ namespace MeterStandIn
             }
         }
 
-        /// <summary>Attribute 2 of the association: each object with its attribute and method access rights.</summary>
+        /// <summary>Attribute 2 of the association: each object that the data file lists, with its attribute and method access rights.</summary>
         string ObjectList()
         {
-            return A(objects.Select(o => S(V("LongUnsigned", o.ClassId.ToString("X4")), V("Unsigned", o.Version.ToString("X2")), V("OctetString", o.Ln),
+            return A(objects.Where(o => o.Listed).Select(o => S(V("LongUnsigned", o.ClassId.ToString("X4")), V("Unsigned", o.Version.ToString("X2")), V("OctetString", o.Ln),
                 S(A(o.Attr.Keys.Select(k => S(V("Integer", k.ToString("X2")),
                         V("Enum", k == 1 ? "01" : o.ClassId == 15 && k == 7 ? "02" : "03"), "<NullData />")).ToArray()),
                   A(Enumerable.Range(1, o.Methods).Select(m => S(V("Integer", m.ToString("X2")), V("Enum", "01"))).ToArray())))).ToArray());
+        }
+
+        /// <summary>The rows of a profile's buffer.</summary>
+        static List<string> Rows(CosemObject profile)
+        {
+            return Parse(profile.Attr[2]).ChildNodes.Cast<XmlNode>().Select(r => r.OuterXml).ToList();
         }
 
         static List<Tuple<int, string, int>> Captures(CosemObject profile)
@@ -237,7 +232,7 @@ namespace MeterStandIn
         string Buffer(CosemObject profile, XmlElement access)
         {
             List<Tuple<int, string, int>> captures = Captures(profile);
-            List<XmlElement> rows = profileRows.Select(Parse).ToList();
+            List<XmlElement> rows = Parse(profile.Attr[2]).ChildNodes.Cast<XmlElement>().ToList();
             List<int> columns = Enumerable.Range(0, captures.Count).ToList();
             if (access != null)
             {

@@ -1,11 +1,13 @@
 // Meter stand-in: a DLMS/COSEM meter (server) over the TCP wrapper of IEC 62056-47 on 127.0.0.1, or over HDLC on a pty, for SmartSet's meter jobs.
-// Usage: mono MeterStandIn.exe [port (4059) | --hdlc] [settings file (MeterStandIn.ini beside the exe)]
+// Usage: mono MeterStandIn.exe [port (4059) | --hdlc] [settings file (MeterStandIn.ini beside the exe)]; its objects come from
+// MeterStandIn.xml beside the exe.
 using System;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml;
 
 namespace MeterStandIn
 {
@@ -18,7 +20,9 @@ namespace MeterStandIn
             string settings = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.ini");
             var values = File.ReadAllLines(settings).Where(l => l.Contains('=') && !l.TrimStart().StartsWith(";"))
                 .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim(), l => l.Substring(l.IndexOf('=') + 1).Trim());
-            Meter meter = new Meter(values["LlsPassword"]);
+            XmlDocument data = new XmlDocument();
+            data.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.xml"));
+            Meter meter = new Meter(values["LlsPassword"], data.DocumentElement);
             int maxPdu = int.Parse(values["MaxPduSize"]);
             if (hdlc)
             {

@@ -172,9 +172,15 @@ namespace MeterStandIn
                         if (param == null || param.Name != "Long") return "TypeUnmatched";
                         clockOffset += TimeSpan.FromSeconds((short)Convert.ToUInt16(Value(param), 16));
                         return "Success";
-                    case 301: // reset
+                    case 301: // reset (register, extended register, demand register's current average)
+                    case 401:
+                    case 501:
                         XmlElement v = Parse(o.Attr[2]);
                         o.Attr[2] = V(v.Name, new string('0', Value(v).Length));
+                        return "Success";
+                    case 502: // next_period: the current average becomes the last one
+                        o.Attr[3] = o.Attr[2];
+                        o.Attr[2] = Parse(o.Attr[2]).Name == "NullData" ? o.Attr[2] : V(Parse(o.Attr[2]).Name, new string('0', Value(Parse(o.Attr[2])).Length));
                         return "Success";
                     case 701: // reset
                         o.Attr[2] = A();

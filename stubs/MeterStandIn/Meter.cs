@@ -26,6 +26,8 @@ namespace MeterStandIn
     {
         public string Password;
         readonly List<CosemObject> objects = new List<CosemObject>();
+        /// <summary>The image an image transfer object was given so far, by the object's logical name.</summary>
+        readonly Dictionary<string, Image> images = new Dictionary<string, Image>();
         TimeSpan clockOffset;
         string presetTime;
 
@@ -128,7 +130,7 @@ namespace MeterStandIn
                 try { o = Find(classId, ln); }
                 catch (AccessError e) { return e.Message; }
                 if (!o.Attr.ContainsKey(attr)) return "ObjectUndefined";
-                if (attr == 1 || classId == 15 && attr != 7 || classId == 7 && attr == 2 || classId == 7 && attr == 7 || classId == 70 && attr != 4)
+                if (attr == 1 || classId == 15 && attr != 7 || classId == 7 && attr == 2 || classId == 7 && attr == 7 || classId == 70 && attr != 4 || classId == 18 && attr != 5)
                     return "ReadWriteDenied";
                 XmlElement v = Parse(value), old = Parse(o.Attr[attr]);
                 if (old.Name != "NullData" && v.Name != old.Name) return "TypeUnmatched";
@@ -190,6 +192,34 @@ namespace MeterStandIn
                         rows.Add(S(Captures(o).Select(c => Get(c.Item1, c.Item2, c.Item3, null)).ToArray()));
                         o.Attr[2] = A(rows.Skip(Math.Max(0, rows.Count - Convert.ToInt32(Value(Parse(o.Attr[8])), 16))).ToArray());
                         return "Success";
+                    case 1801: // image_transfer_initiate: structure of identifier and size; the same image again keeps its blocks
+                        if (Value(Parse(o.Attr[5])) != "01") return "TemporaryFailure";
+                        if (param == null || param.Name != "Structure" || param.ChildNodes.Count != 2) return "TypeUnmatched";
+                        string id = Value(param.ChildNodes[0]);
+                        uint size = Convert.ToUInt32(Value(param.ChildNodes[1]), 16);
+                        Image image;
+                        if (!images.TryGetValue(o.Ln, out image) || image.Id != id || image.Size != size)
+                            images[o.Ln] = image = new Image { Id = id, Size = size };
+                        o.Attr[6] = V("Enum", "01"); // transfer initiated
+                        o.Attr[7] = A(S(V("DoubleLongUnsigned", size.ToString("X8")), V("OctetString", id), V("OctetString", "")));
+                        Blocks(o, image);
+                        return "Success";
+                    case 1802: // image_block_transfer: structure of block number and block
+                        if (!images.TryGetValue(o.Ln, out image) || Value(Parse(o.Attr[6])) == "00") return "TemporaryFailure";
+                        if (param == null || param.Name != "Structure" || param.ChildNodes.Count != 2) return "TypeUnmatched";
+                        image.Blocks[Convert.ToInt32(Value(param.ChildNodes[0]), 16)] = Codec.Bytes(Value(param.ChildNodes[1]));
+                        o.Attr[6] = V("Enum", "01");
+                        Blocks(o, image);
+                        return "Success";
+                    case 1803: // image_verify: every block there, and together the size that was announced
+                        if (!images.TryGetValue(o.Ln, out image)) return "TemporaryFailure";
+                        bool whole = Enumerable.Range(0, image.Count(o)).All(image.Blocks.ContainsKey) && image.Blocks.Values.Sum(b => b.Length) == image.Size;
+                        o.Attr[6] = V("Enum", whole ? "03" : "04"); // verification successful / failed
+                        return whole ? "Success" : "OtherReason";
+                    case 1804: // image_activate: a verified image
+                        if (Value(Parse(o.Attr[6])) != "03" && Value(Parse(o.Attr[6])) != "06") return "TemporaryFailure";
+                        o.Attr[6] = V("Enum", "06"); // activation successful
+                        return "Success";
                     case 2001: // activate_passive_calendar
                         for (int i = 2; i <= 5; i++) o.Attr[i] = o.Attr[i + 4];
                         return "Success";
@@ -213,6 +243,27 @@ namespace MeterStandIn
                 S(A(o.Attr.Keys.Select(k => S(V("Integer", k.ToString("X2")),
                         V("Enum", k == 1 ? "01" : o.ClassId == 15 && k == 7 ? "02" : "03"), "<NullData />")).ToArray()),
                   A(Enumerable.Range(1, o.Methods).Select(m => S(V("Integer", m.ToString("X2")), V("Enum", "01"))).ToArray())))).ToArray());
+        }
+
+        class Image
+        {
+            public string Id;
+            public uint Size;
+            public Dictionary<int, byte[]> Blocks = new Dictionary<int, byte[]>();
+            /// <summary>How many blocks of the object's block size the image takes.</summary>
+            public int Count(CosemObject o)
+            {
+                uint block = Convert.ToUInt32(Value(Parse(o.Attr[2])), 16);
+                return (int)((Size + block - 1) / block);
+            }
+        }
+
+        /// <summary>Attributes 3 and 4 of an image transfer object from the blocks it holds.</summary>
+        static void Blocks(CosemObject o, Image image)
+        {
+            int count = image.Count(o);
+            o.Attr[3] = "<BitString Value=\"" + string.Concat(Enumerable.Range(0, count).Select(i => image.Blocks.ContainsKey(i) ? "1" : "0")) + "\" />";
+            o.Attr[4] = V("DoubleLongUnsigned", Enumerable.Range(0, count + 1).First(i => !image.Blocks.ContainsKey(i)).ToString("X8"));
         }
 
         /// <summary>The rows of a profile's buffer.</summary>

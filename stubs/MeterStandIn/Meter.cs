@@ -278,11 +278,16 @@ namespace MeterStandIn
                 Value(c.ChildNodes[1]), Convert.ToInt32(Value(c.ChildNodes[2]), 16))).ToList();
         }
 
-        /// <summary>Comparable form of a value: date-times (12 bytes) without the day of week, numbers padded.</summary>
-        static string Key(XmlNode n)
+        /// <summary>Comparable form of a value: date-times (12 bytes) without the day of week, numbers padded; a bound's
+        /// unspecified date-time fields (all F) take the row's, so they match any.</summary>
+        static string Key(XmlNode n, XmlNode row = null)
         {
-            string v = Value(n);
-            return v.Length == 24 ? v.Substring(0, 8) + v.Substring(10, 6) : v.PadLeft(16, '0');
+            string v = Value(n), r = row == null ? null : Value(row);
+            if (v.Length != 24) return v.PadLeft(16, '0');
+            string key = "";
+            foreach (int[] f in new[] { new[] { 0, 4 }, new[] { 4, 2 }, new[] { 6, 2 }, new[] { 10, 2 }, new[] { 12, 2 }, new[] { 14, 2 } })
+                key += r != null && r.Length == 24 && v.Substring(f[0], f[1]).Trim('F') == "" ? r.Substring(f[0], f[1]) : v.Substring(f[0], f[1]);
+            return key;
         }
 
         /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2).</summary>
@@ -301,9 +306,8 @@ namespace MeterStandIn
                         && c.Item2 == Value(d.ChildNodes[1]) && c.Item3 == Convert.ToInt32(Value(d.ChildNodes[2]), 16));
                     int restrict = column(p[0]);
                     if (restrict < 0) throw new AccessError("OtherReason");
-                    string from = Key(p[1]), to = Key(p[2]);
-                    rows = rows.Where(r => string.CompareOrdinal(Key(r.ChildNodes[restrict]), from) >= 0
-                        && string.CompareOrdinal(Key(r.ChildNodes[restrict]), to) <= 0).ToList();
+                    rows = rows.Where(r => string.CompareOrdinal(Key(r.ChildNodes[restrict]), Key(p[1], r.ChildNodes[restrict])) >= 0
+                        && string.CompareOrdinal(Key(r.ChildNodes[restrict]), Key(p[2], r.ChildNodes[restrict])) <= 0).ToList();
                     if (p[3].ChildNodes.Count > 0) columns = p[3].ChildNodes.Cast<XmlNode>().Select(column).ToList();
                     if (columns.Contains(-1)) throw new AccessError("OtherReason");
                 }

@@ -112,7 +112,8 @@ namespace MeterStandIn
             {
                 CosemObject o = Find(classId, ln);
                 if (!o.Attr.ContainsKey(attr)) throw new AccessError("ObjectUndefined");
-                if (access != null && !(classId == 7 && attr == 2)) throw new AccessError("ScopeOfAccessViolated");
+                if (access != null && !(classId == 7 && attr == 2) && !(classId == 1 && attr == 2)) throw new AccessError("ScopeOfAccessViolated");
+                if (classId == 1 && access != null) return Select(Parse(o.Attr[2]), access);
                 if (classId == 8 && attr == 2) return V("OctetString", DateTimeHex(DateTime.Now + clockOffset));
                 if (classId == 15 && attr == 2) return ObjectList();
                 if (classId == 15 && attr == 7) throw new AccessError("ReadWriteDenied");
@@ -133,6 +134,14 @@ namespace MeterStandIn
                 if (attr == 1 || classId == 15 && attr != 7 || classId == 7 && attr == 2 || classId == 7 && attr == 7 || classId == 70 && attr != 4 || classId == 18 && attr != 5)
                     return "ReadWriteDenied";
                 XmlElement v = Parse(value), old = Parse(o.Attr[attr]);
+                if (classId == 1 && attr == 2 && Named(old) && v.Name == "Structure" && v.ChildNodes.Count == 2 && v.FirstChild.Name == "OctetString")
+                {
+                    // A named table (0.0.96.51.0.255): the structure of name and value replaces the entry of that name.
+                    List<string> entries = old.ChildNodes.Cast<XmlElement>().Where(e => Value(e.FirstChild) != Value(v.FirstChild)).Select(e => e.OuterXml).ToList();
+                    entries.Add(v.OuterXml);
+                    o.Attr[2] = A(entries.ToArray());
+                    return "Success";
+                }
                 if (old.Name != "NullData" && v.Name != old.Name) return "TypeUnmatched";
                 if (classId == 8 && attr == 2)
                 {
@@ -155,6 +164,11 @@ namespace MeterStandIn
                 CosemObject o;
                 try { o = Find(classId, ln); }
                 catch (AccessError e) { return e.Message; }
+                if (classId == 1 && method == 0x88 && o.Methods == 0x88) // the white list's clear
+                {
+                    o.Attr[2] = A();
+                    return "Success";
+                }
                 if (method < 1 || method > o.Methods) return "ObjectUndefined";
                 switch (classId * 100 + method)
                 {
@@ -220,6 +234,9 @@ namespace MeterStandIn
                         if (Value(Parse(o.Attr[6])) != "03" && Value(Parse(o.Attr[6])) != "06") return "TemporaryFailure";
                         o.Attr[6] = V("Enum", "06"); // activation successful
                         return "Success";
+                    case 901: // execute: a script the table holds (the concentrator's discover script)
+                        if (param == null || param.Name != "LongUnsigned") return "TypeUnmatched";
+                        return Parse(o.Attr[2]).ChildNodes.Cast<XmlNode>().Any(e => Value(e.FirstChild) == Value(param)) ? "Success" : "OtherReason";
                     case 2001: // activate_passive_calendar
                         for (int i = 2; i <= 5; i++) o.Attr[i] = o.Attr[i + 4];
                         return "Success";
@@ -264,6 +281,42 @@ namespace MeterStandIn
             int count = image.Count(o);
             o.Attr[3] = "<BitString Value=\"" + string.Concat(Enumerable.Range(0, count).Select(i => image.Blocks.ContainsKey(i) ? "1" : "0")) + "\" />";
             o.Attr[4] = V("DoubleLongUnsigned", Enumerable.Range(0, count + 1).First(i => !image.Blocks.ContainsKey(i)).ToString("X8"));
+        }
+
+        /// <summary>An array of structures each starting with an octet-string name.</summary>
+        static bool Named(XmlElement table)
+        {
+            return table.Name == "Array" && table.ChildNodes.Count > 0 && table.ChildNodes.Cast<XmlElement>()
+                .All(e => e.Name == "Structure" && e.ChildNodes.Count == 2 && e.FirstChild.Name == "OctetString");
+        }
+
+        /// <summary>Selective access (selector 1) on a data table: an octet-string name gives that entry's value of a named
+        /// table; a start SAP and a count give the entries of an array of structures (SAP first) from that SAP (count 0: all);
+        /// an unsigned n gives the n-th of an array of arrays (e.g. the connection info of the last and the current day).</summary>
+        static string Select(XmlElement table, XmlElement access)
+        {
+            XmlElement p = (XmlElement)access["AccessParameters"].FirstChild;
+            if (Value(access["AccessSelector"]) != "01" || table.Name != "Array") throw new AccessError("OtherReason");
+            List<XmlElement> entries = table.ChildNodes.Cast<XmlElement>().ToList();
+            if (p.Name == "OctetString" && Named(table))
+            {
+                XmlElement entry = entries.FirstOrDefault(e => Value(e.FirstChild) == Value(p));
+                if (entry == null) throw new AccessError("ObjectUndefined");
+                return entry.LastChild.OuterXml;
+            }
+            if (p.Name == "Structure" && p.ChildNodes.Count == 2)
+            {
+                int start = Convert.ToInt32(Value(p.ChildNodes[0]), 16), count = Convert.ToInt32(Value(p.ChildNodes[1]), 16);
+                entries = entries.Where(e => e.Name == "Structure" && Convert.ToInt32(Value(e.FirstChild), 16) >= start).ToList();
+                return A(entries.Take(count == 0 ? entries.Count : count).Select(e => e.OuterXml).ToArray());
+            }
+            if (p.Name == "Unsigned" && entries.All(e => e.Name == "Array"))
+            {
+                int n = Convert.ToInt32(Value(p), 16);
+                if (n >= entries.Count) throw new AccessError("ObjectUnavailable");
+                return entries[n].OuterXml;
+            }
+            throw new AccessError("OtherReason");
         }
 
         /// <summary>The rows of a profile's buffer.</summary>

@@ -1,7 +1,9 @@
-// Meter stand-in: a DLMS/COSEM meter (server) over the TCP wrapper of IEC 62056-47 on 127.0.0.1, or over HDLC on a pty, for SmartSet's meter jobs.
-// Usage: mono MeterStandIn.exe [port (4059) | --hdlc] [settings file (MeterStandIn.ini beside the exe)]; its objects come from
-// MeterStandIn.xml beside the exe.
+// Meter stand-in: a DLMS/COSEM meter (server) over the TCP wrapper of IEC 62056-47 on 127.0.0.1, or over HDLC on a pty, for SmartSet's meter jobs;
+// with a concentrator data file, a concentrator (DCU) and the meters of its table, each at its own server SAP.
+// Usage: mono MeterStandIn.exe [port (4059) | --hdlc] [settings file (MeterStandIn.ini beside the exe)] [data file (MeterStandIn.xml
+// beside the exe)]; with ConcentratorStandIn.xml it answers as a concentrator (SAP 1) and the meters of its table (their SAPs).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -20,9 +22,14 @@ namespace MeterStandIn
             string settings = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.ini");
             var values = File.ReadAllLines(settings).Where(l => l.Contains('=') && !l.TrimStart().StartsWith(";"))
                 .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim(), l => l.Substring(l.IndexOf('=') + 1).Trim());
-            XmlDocument data = new XmlDocument();
-            data.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.xml"));
-            Meter meter = new Meter(values["LlsPassword"], data.DocumentElement);
+            string file = args.Length > 2 ? args[2] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.xml");
+            // One device answers every server SAP; a <Devices> file gives a device per SAP (a concentrator and its meters).
+            Dictionary<int, Meter> devices = new Dictionary<int, Meter>();
+            XmlElement root = Load(file);
+            foreach (XmlElement d in root.Name == "Devices" ? root.SelectNodes("Device").Cast<XmlElement>() : new[] { root })
+                devices[d.HasAttribute("Sap") ? int.Parse(d.GetAttribute("Sap")) : -1] = new Meter(values["LlsPassword"],
+                    d.HasAttribute("File") ? Load(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), d.GetAttribute("File"))) : d);
+            Meter meter = devices.Values.First();
             int maxPdu = int.Parse(values["MaxPduSize"]);
             if (hdlc)
             {
@@ -37,13 +44,22 @@ namespace MeterStandIn
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
-                new Thread(() => Serve(client, new Session(meter, maxPdu))) { IsBackground = true }.Start();
+                new Thread(() => Serve(client, devices, maxPdu)) { IsBackground = true }.Start();
             }
         }
 
-        /// <summary>Wrapper frames: version 0001, source wPort, destination wPort, length, then the APDU; answers go back with the wPorts swapped.</summary>
-        static void Serve(TcpClient client, Session session)
+        static XmlElement Load(string file)
         {
+            XmlDocument data = new XmlDocument();
+            data.Load(file);
+            return data.DocumentElement;
+        }
+
+        /// <summary>Wrapper frames: version 0001, source wPort, destination wPort, length, then the APDU; answers go back with the wPorts swapped.
+        /// The destination wPort (server SAP) picks the device, each with its own association; a SAP no device has gets no answer.</summary>
+        static void Serve(TcpClient client, Dictionary<int, Meter> devices, int maxPdu)
+        {
+            Dictionary<int, Session> sessions = new Dictionary<int, Session>();
             using (client)
             using (NetworkStream stream = client.GetStream())
             {
@@ -52,7 +68,11 @@ namespace MeterStandIn
                 {
                     byte[] apdu = new byte[head[6] << 8 | head[7]];
                     if ((head[0] << 8 | head[1]) != 1 || !Read(stream, apdu)) return;
-                    byte[] answer = session.Reply(apdu);
+                    int sap = head[4] << 8 | head[5];
+                    Meter device;
+                    if (!devices.TryGetValue(sap, out device) && !devices.TryGetValue(-1, out device)) continue;
+                    if (!sessions.ContainsKey(sap)) sessions[sap] = new Session(device, maxPdu);
+                    byte[] answer = sessions[sap].Reply(apdu);
                     byte[] frame = new byte[8 + answer.Length];
                     frame[1] = 1;
                     frame[2] = head[4];

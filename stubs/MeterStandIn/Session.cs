@@ -43,6 +43,7 @@ namespace MeterStandIn
 
         byte[] Handle(byte[] apdu)
         {
+            if (apdu.Length >= 2 && apdu[0] == 0x1B) return apdu.Take(2).ToArray(); // a concentrator's unregister (1B 00: all meters), acknowledged as sent
             XmlElement req;
             try { req = Codec.ToXml(apdu); }
             catch (FormatException) { return Exception("02", "02"); } // service-unknown / service-not-supported

@@ -4,17 +4,24 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Melsazo.DLMS;
 using SmartSet;
 using SmartSet.Forms;
 using SmartSet.Forms.ClassTemplate;
+using SmartSet.Common.Forms;
+using SmartSet.Forms.ConcentratorTest;
 using SmartSet.Forms.Configure;
+using SmartSet.Forms.EditForm;
 using Xunit;
 
 namespace SmartSet.Tests
 {
-    // The device jobs that the stand-in's data file serves, through the program's own classes.
-    public class DeviceJobsTests : IClassFixture<MeterStandInFixture>
+    // The device jobs that the stand-in's data files serve, through the program's own forms and classes.
+    [Collection("Base folder")]
+    public class DeviceJobsTests : IClassFixture<MeterStandInFixture>, IClassFixture<FirstStartDatabase>
     {
         readonly MeterStandInFixture meter;
 
@@ -52,58 +59,97 @@ namespace SmartSet.Tests
             }
         }
 
+        class Opal : Forms.Opal.OpalMainFormGPRS
+        {
+            const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
+            public void Run(string handler) { typeof(MainFormGPRS).GetMethod(handler, Any).Invoke(this, new object[] { null, EventArgs.Empty }); }
+            public void PickArea(string name)
+            {
+                TreeView areas = (TreeView)typeof(MainFormGPRS).GetField("tv_Area", Any).GetValue(this);
+                TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == name);
+                typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
+            }
+            public void RightClickFirst()
+            {
+                System.Drawing.Rectangle row = listView1.Items[0].Bounds;
+                listView1_MouseDown(listView1, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
+            }
+        }
+
         [Fact]
-        public void Concentrator_ListsItsMeters_AndEachAnswersAtItsSap()
+        public void ConcentratorTest_ListsTheConcentratorsMeters_AndReadsEach()
         {
             // The stand-in as a concentrator (its own data file), on a port of its own.
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            string dir = Path.GetDirectoryName(typeof(MeterStandInFixture).Assembly.Location);
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
             Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
                 Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
                 dcu.StandardOutput.ReadLine();
-                // As DeviceClass.connect reaches a concentrator (server SAP 1), then connectEx each meter by its SAP.
-                BLL.DLMSOperator oper = Connect(port, 1);
-                DeviceClass concentrator = new DeviceClass();
-                Assert.True(concentrator.ReadMeterTable(oper), oper.GetClassDLMS.ErrorMessage);
-                Assert.True(concentrator.ReadMeterStatusTable(oper, 17, 1), oper.GetClassDLMS.ErrorMessage); // from SAP 17, one entry
-                Assert.Equal(new ushort[] { 17 }, concentrator.meterStatusTableList.Select(m => m.SapId).ToArray());
-                oper.GprsDirectlyDisconnect();
-                Assert.Equal(new ushort[] { 16, 17 }, concentrator.meterParamList.Select(m => m.SapId).ToArray());
-                foreach (MeterParamEntry meter in concentrator.meterParamList)
+                var ini = new BLL.IniFile(dir + "config.ini");
+                ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
+                new DAL.DBAccess();
+                Global.ConfigIniFilePath = dir + "config.ini";
+                Global.InitMainFormConfig();
+                Global.PopulateProjectType();
+                Global.InitDbInstance();
+                Global.userman.AddUser(new UserRecord { UserName = "public4", UserPass = "pw", UserLevel = (byte)EN_UserLevel.PublicLevel }); // no security
+                Assert.True(Global.userman.FindUserFromList("public4", "pw"));
+                ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+                string[][] results = null;
+                using (var form = new Opal())
                 {
-                    oper = Connect(port, meter.SapId);
-                    Assert.Equal("2300", oper.GetDLMSService.Read("0100200700FF", "3", 2).Result); // its voltage register
-                    oper.GprsDirectlyDisconnect();
+                    form.Show();
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Substation"; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea("Substation");
+                    MainFormsTests.Answer<EditConcentratorForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "DCU-1"; boxes[4].Text = "1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = port.ToString();
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_NewDcu_Click");
+                    form.PickArea("Substation");
+                    form.RightClickFirst();
+                    form.Run("tsmi_ConnectDcu_Click");
+                    // The concentrator test: read its meter table, pick every meter and the serial number, run once.
+                    MainFormsTests.Answer<DcuMeterForm>(f =>
+                    {
+                        Find<Button>(f, "btnReadMeterTabel").PerformClick();
+                        Find<Button>(f, "btnSelectAll").PerformClick();
+                        foreach (ListViewItem item in Find<ListView>(f, "listParamterView").Items)
+                            item.Checked = item.Text == "0.0.96.1.0.255";
+                        Find<CheckBox>(f, "chkRunOneTime").Checked = true;
+                        Button start = Find<Button>(f, "btnStartTest");
+                        start.PerformClick();
+                        for (DateTime until = DateTime.Now.AddSeconds(60); !start.Enabled && DateTime.Now < until; Thread.Sleep(50))
+                            Application.DoEvents(); // it runs on a thread of its own
+                        results = Find<ListView>(f, "listTestResultView").Items.Cast<ListViewItem>()
+                            .Select(i => new[] { i.Text, i.SubItems[2].Text, i.SubItems[5].Text }).ToArray();
+                        f.Close();
+                    });
+                    form.Run("tsmi_DcuTest_Click");
                 }
+                Assert.Equal(new[] { new[] { "16", "0.0.96.1.0.255(Meter Serial Number)", "100.00 %" },
+                    new[] { "17", "0.0.96.1.0.255(Meter Serial Number)", "100.00 %" } }, results);
             }
             finally
             {
+                File.WriteAllText(dir + "config.ini", config);
                 dcu.Kill();
                 dcu.WaitForExit();
             }
         }
 
-        static BLL.DLMSOperator Connect(int port, ushort sap)
+        static T Find<T>(Control parent, string name) where T : Control
         {
-            ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
-            BLL.DLMSOperator oper = new BLL.DLMSOperator();
-            CommunicationParameters param = oper.GetClassDLMS._classDLMS.CommunicationParam;
-            param.GprsParam.ServerIpAddress = "127.0.0.1";
-            param.GprsParam.ServerIpPort = port.ToString();
-            param.GprsParam.SourceAddr = 0x10;
-            param.GprsParam.DestinedAddr = sap;
-            param.AARQParam.ApplicationContextName = "LN";
-            param.AARQParam.MechanismName = "LOW SECURITY";
-            param.AARQParam.ClientMaxReceivePDUSize = 0xFFFF;
-            param.AARQParam.ConfirmService = true;
-            param.SecInfo.UsingLlsKey = "12345678"; // the shipped MeterStandIn.ini
-            Assert.Equal(ConnectResult.ConnectOk, oper.GprsDirectlyConnect());
-            return oper;
+            return (T)parent.Controls.Find(name, true)[0];
         }
     }
 }

@@ -87,9 +87,31 @@ namespace SmartSet.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
             Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
                 Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
+            // The GPRS main form's start sets the program's globals (meter type, user): in a domain of its own, as the program runs.
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
             try
             {
                 dcu.StandardOutput.ReadLine();
+                domain.SetData("port", port);
+                domain.DoCallBack(RunConcentratorTest);
+                Assert.Null(domain.GetData("failed"));
+                Assert.Equal(new[] { "16|0.0.96.1.0.255(Meter Serial Number)|100.00 %", "17|0.0.96.1.0.255(Meter Serial Number)|100.00 %" },
+                    (string[])domain.GetData("results"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+                dcu.Kill();
+                dcu.WaitForExit();
+            }
+        }
+
+        static void RunConcentratorTest()
+        {
+            try
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
                 var ini = new BLL.IniFile(dir + "config.ini");
                 ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
                 ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
@@ -101,7 +123,6 @@ namespace SmartSet.Tests
                 Global.userman.AddUser(new UserRecord { UserName = "public4", UserPass = "pw", UserLevel = (byte)EN_UserLevel.PublicLevel }); // no security
                 Assert.True(Global.userman.FindUserFromList("public4", "pw"));
                 ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
-                string[][] results = null;
                 using (var form = new Opal())
                 {
                     form.Show();
@@ -111,7 +132,7 @@ namespace SmartSet.Tests
                     MainFormsTests.Answer<EditConcentratorForm>(f =>
                     {
                         TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
-                        boxes[1].Text = "DCU-1"; boxes[4].Text = "1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = port.ToString();
+                        boxes[1].Text = "DCU-1"; boxes[4].Text = "1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = AppDomain.CurrentDomain.GetData("port").ToString();
                         MainFormsTests.Click(f, "OK");
                     });
                     form.Run("toolbtn_NewDcu_Click");
@@ -130,20 +151,16 @@ namespace SmartSet.Tests
                         start.PerformClick();
                         for (DateTime until = DateTime.Now.AddSeconds(60); !start.Enabled && DateTime.Now < until; Thread.Sleep(50))
                             Application.DoEvents(); // it runs on a thread of its own
-                        results = Find<ListView>(f, "listTestResultView").Items.Cast<ListViewItem>()
-                            .Select(i => new[] { i.Text, i.SubItems[2].Text, i.SubItems[5].Text }).ToArray();
+                        AppDomain.CurrentDomain.SetData("results", Find<ListView>(f, "listTestResultView").Items.Cast<ListViewItem>()
+                            .Select(i => i.Text + "|" + i.SubItems[2].Text + "|" + i.SubItems[5].Text).ToArray());
                         f.Close();
                     });
                     form.Run("tsmi_DcuTest_Click");
                 }
-                Assert.Equal(new[] { new[] { "16", "0.0.96.1.0.255(Meter Serial Number)", "100.00 %" },
-                    new[] { "17", "0.0.96.1.0.255(Meter Serial Number)", "100.00 %" } }, results);
             }
-            finally
+            catch (Exception ex)
             {
-                File.WriteAllText(dir + "config.ini", config);
-                dcu.Kill();
-                dcu.WaitForExit();
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
             }
         }
 

@@ -481,9 +481,8 @@ namespace Melsazo.DLMS
         {
             string originalXml = "";
             string recvXml = "";
-            // Structure is passed as the extra type code, and because its code is not below 100
-            // this value goes down the complex path.
-            if (BuildXmlTextFromObjectType(data, ref originalXml, XmlType.SetRequestNormal, regType, (int)RegisterType.Structure))
+            // The builder takes the wrapping type in RegisterTypeEx's numbering (Structure = 2).
+            if (BuildXmlTextFromObjectType(data, ref originalXml, XmlType.SetRequestNormal, regType, (int)RegisterTypeEx.Structure))
             {
                 if (!clDLMS.ProtocolManager.SendRecvXml(originalXml, ref recvXml))
                     return false;
@@ -507,7 +506,7 @@ namespace Melsazo.DLMS
         {
             string originalXml = "";
             string recvXml = "";
-            if (BuildXmlTextFromObjectType(data, ref originalXml, XmlType.ActionRequestNormal, regType, (int)RegisterType.Structure))
+            if (BuildXmlTextFromObjectType(data, ref originalXml, XmlType.ActionRequestNormal, regType, (int)RegisterTypeEx.Structure))
             {
                 if (!clDLMS.ProtocolManager.SendRecvXml(originalXml, ref recvXml))
                     return false;
@@ -527,8 +526,8 @@ namespace Melsazo.DLMS
         {
             string originalXml = "";
             string recvXml = "";
-            // Array goes down the complex path in the same way that Structure does.
-            if (BuildXmlTextFromObjectType(data, ref originalXml, XmlType.SetRequestNormal, regType, (int)RegisterType.Array))
+            // As for Structure: Array in RegisterTypeEx's numbering (1).
+            if (BuildXmlTextFromObjectType(data, ref originalXml, XmlType.SetRequestNormal, regType, (int)RegisterTypeEx.Array))
             {
                 if (!clDLMS.ProtocolManager.SendRecvXml(originalXml, ref recvXml))
                     return false;

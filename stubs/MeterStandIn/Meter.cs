@@ -1,5 +1,5 @@
-// The meter stand-in's COSEM object table: clock, registers, a load profile, the association's object list, an activity
-// calendar and a disconnect control; GET, SET and ACTION on them, keeping what a client sets.
+// The meter stand-in's COSEM object table, loaded from its data file (MeterStandIn.xml): GET, SET and ACTION on the objects,
+// keeping what a client sets, with the methods that act on the table (clock, registers, profiles, calendar, disconnect control).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,27 +17,17 @@ namespace MeterStandIn
     {
         public int ClassId, Version, Methods;
         public string Ln;
+        public bool Listed;
         /// <summary>Attribute values as the codec's XML of one COSEM value.</summary>
         public SortedDictionary<int, string> Attr = new SortedDictionary<int, string>();
-
-        public CosemObject(int classId, int version, string ln, int methods, params string[] values)
-        {
-            ClassId = classId;
-            Version = version;
-            Ln = ln;
-            Methods = methods;
-            Attr[1] = Meter.V("OctetString", ln);
-            for (int i = 0; i < values.Length; i++) Attr[i + 2] = values[i];
-        }
     }
 
     class Meter
     {
-        public const string ClockLn = "0000010000FF", EnergyLn = "0100010800FF", ProfileLn = "0100630100FF",
-            AssociationLn = "0000280000FF", CalendarLn = "00000D0000FF", DisconnectLn = "000060030AFF";
         public string Password;
         readonly List<CosemObject> objects = new List<CosemObject>();
-        readonly List<string> profileRows = new List<string>();
+        /// <summary>The image an image transfer object was given so far, by the object's logical name.</summary>
+        readonly Dictionary<string, Image> images = new Dictionary<string, Image>();
         TimeSpan clockOffset;
         string presetTime;
 
@@ -72,40 +62,40 @@ namespace MeterStandIn
             return new DateTime(year, b[2], b[3], b[5], b[6], b[7]);
         }
 
-        public Meter(string password)
+        /// <summary>"0.0.1.0.0.255" as the codec's hex logical name.</summary>
+        public static string Obis(string dotted)
+        {
+            return string.Concat(dotted.Split('.').Select(p => int.Parse(p).ToString("X2")));
+        }
+
+        /// <summary>The objects of a data file's device element (see MeterStandIn.xml).</summary>
+        public Meter(string password, XmlElement device)
         {
             Password = password;
-            string captureClock = S(V("LongUnsigned", "0008"), V("OctetString", ClockLn), V("Integer", "02"), V("LongUnsigned", "0000"));
-            string captureEnergy = S(V("LongUnsigned", "0003"), V("OctetString", EnergyLn), V("Integer", "02"), V("LongUnsigned", "0000"));
-            string noScript = S(V("OctetString", "0000000000FF"), V("LongUnsigned", "0000"));
-            string season = A(S(V("OctetString", "5331"), V("OctetString", "FFFF0101FF000000FF800000"), V("OctetString", "5731")));
-            string week = A(S(V("OctetString", "5731"), V("Unsigned", "01"), V("Unsigned", "01"), V("Unsigned", "01"), V("Unsigned", "01"),
-                V("Unsigned", "01"), V("Unsigned", "02"), V("Unsigned", "02")));
-            string days = A(S(V("Unsigned", "01"), A(S(V("OctetString", "00000000"), V("OctetString", "00000A0064FF"), V("LongUnsigned", "0001")),
-                    S(V("OctetString", "08000000"), V("OctetString", "00000A0064FF"), V("LongUnsigned", "0002")))),
-                S(V("Unsigned", "02"), A(S(V("OctetString", "00000000"), V("OctetString", "00000A0064FF"), V("LongUnsigned", "0001")))));
-            objects.Add(new CosemObject(8, 0, ClockLn, 6, "<NullData />", V("Long", "0000"), V("Unsigned", "00"),
-                V("OctetString", "FFFF03FE0702000000800000"), V("OctetString", "FFFF0AFE0703000000800000"), V("Integer", "3C"), V("Bool", "00"), V("Enum", "01")));
-            objects.Add(new CosemObject(1, 0, "0000600100FF", 0, V("OctetString", "53544E4430303030303031"))); // "STND0000001"
-            objects.Add(new CosemObject(1, 0, "0100000800FF", 0, V("LongUnsigned", "0384"))); // demand integration period, 900 s
-            objects.Add(new CosemObject(3, 0, EnergyLn, 1, V("DoubleLongUnsigned", "0001E240"), S(V("Integer", "00"), V("Enum", "1E")))); // Wh
-            objects.Add(new CosemObject(3, 0, "0100200700FF", 1, V("LongUnsigned", "08FC"), S(V("Integer", "FF"), V("Enum", "23")))); // V
-            objects.Add(new CosemObject(3, 0, "01001F0700FF", 1, V("LongUnsigned", "01F4"), S(V("Integer", "FE"), V("Enum", "21")))); // A
-            // The load profile, also at 1.0.99.1.1.255 where the program's Read window looks for it (one history for both).
-            foreach (string ln in new[] { ProfileLn, "0100630101FF" })
-                objects.Add(new CosemObject(7, 1, ln, 2, "<NullData />", A(captureClock, captureEnergy), V("DoubleLongUnsigned", "00000384"),
-                    V("Enum", "01"), S(V("LongUnsigned", "0000"), V("OctetString", "000000000000"), V("Integer", "00"), V("LongUnsigned", "0000")),
-                    "<NullData />", V("DoubleLongUnsigned", "00000060")));
-            objects.Add(new CosemObject(15, 1, AssociationLn, 0, "<NullData />", S(V("Integer", "10"), V("LongUnsigned", "0001")),
-                V("OctetString", "60857405080101"),
-                S("<BitString Value=\"000000000001110000011101\" />", V("LongUnsigned", "0200"), V("LongUnsigned", "0200"), V("Unsigned", "06"), V("Integer", "00"), V("OctetString", "")),
-                V("OctetString", "60857405080201"), "<NullData />", V("Enum", "02"), V("OctetString", "00002B0000FF")));
-            objects.Add(new CosemObject(20, 0, CalendarLn, 1, V("OctetString", "414354"), season, week, days,
-                V("OctetString", "504153"), season, week, days, V("OctetString", "FFFFFFFFFFFFFFFFFF800000")));
-            objects.Add(new CosemObject(70, 0, DisconnectLn, 2, V("Bool", "01"), V("Enum", "01"), V("Enum", "02")));
-            // The load profile's history: eight quarter hours of 1 January 2024.
-            for (int i = 0; i < 8; i++)
-                profileRows.Add(S(V("OctetString", DateTimeHex(new DateTime(2024, 1, 1).AddMinutes(15 * i))), V("DoubleLongUnsigned", (100000 + 250 * i).ToString("X8"))));
+            foreach (XmlElement e in device.SelectNodes("Object"))
+            {
+                CosemObject o = new CosemObject { ClassId = int.Parse(e.GetAttribute("Class")), Ln = Obis(e.GetAttribute("Obis")),
+                    Version = e.HasAttribute("Version") ? int.Parse(e.GetAttribute("Version")) : 0,
+                    Methods = e.HasAttribute("Methods") ? int.Parse(e.GetAttribute("Methods")) : 0, Listed = e.GetAttribute("Listed") == "1" };
+                if (e.HasAttribute("Same")) o.Attr = objects.First(x => x.Ln == Obis(e.GetAttribute("Same"))).Attr;
+                else
+                {
+                    o.Attr[1] = V("OctetString", o.Ln);
+                    int id = 2;
+                    foreach (XmlElement v in e.ChildNodes.OfType<XmlElement>()) o.Attr[id++] = Counted(v).OuterXml;
+                }
+                objects.Add(o);
+            }
+        }
+
+        /// <summary>The value with the Qty of each structure and array that the file leaves out.</summary>
+        static XmlElement Counted(XmlElement v)
+        {
+            foreach (XmlElement c in v.ChildNodes.OfType<XmlElement>().ToList()) Counted(c);
+            if ((v.Name == "Structure" || v.Name == "Array") && !v.HasAttribute("Qty"))
+                v.SetAttribute("Qty", v.ChildNodes.OfType<XmlElement>().Count().ToString("X4"));
+            foreach (XmlNode c in v.ChildNodes.OfType<XmlNode>().Where(n => !(n is XmlElement)).ToList()) v.RemoveChild(c);
+            return v;
         }
 
         CosemObject Find(int classId, string ln)
@@ -122,13 +112,14 @@ namespace MeterStandIn
             {
                 CosemObject o = Find(classId, ln);
                 if (!o.Attr.ContainsKey(attr)) throw new AccessError("ObjectUndefined");
-                if (access != null && !(classId == 7 && attr == 2)) throw new AccessError("ScopeOfAccessViolated");
+                if (access != null && !(classId == 7 && attr == 2) && !(classId == 1 && attr == 2)) throw new AccessError("ScopeOfAccessViolated");
+                if (classId == 1 && access != null) return Select(Parse(o.Attr[2]), access);
                 if (classId == 8 && attr == 2) return V("OctetString", DateTimeHex(DateTime.Now + clockOffset));
                 if (classId == 15 && attr == 2) return ObjectList();
                 if (classId == 15 && attr == 7) throw new AccessError("ReadWriteDenied");
-                if (classId == 7 && attr == 7) return V("DoubleLongUnsigned", profileRows.Count.ToString("X8"));
+                if (classId == 7 && attr == 7) return V("DoubleLongUnsigned", Rows(o).Count.ToString("X8"));
                 if (classId == 7 && attr == 2) return Buffer(o, access);
-                return o.Attr[attr];
+                return attr == 1 ? V("OctetString", o.Ln) : o.Attr[attr];
             }
         }
 
@@ -140,9 +131,17 @@ namespace MeterStandIn
                 try { o = Find(classId, ln); }
                 catch (AccessError e) { return e.Message; }
                 if (!o.Attr.ContainsKey(attr)) return "ObjectUndefined";
-                if (attr == 1 || classId == 15 && attr != 7 || classId == 7 && attr == 2 || classId == 7 && attr == 7 || classId == 70 && attr != 4)
+                if (attr == 1 || classId == 15 && attr != 7 || classId == 7 && attr == 2 || classId == 7 && attr == 7 || classId == 70 && attr != 4 || classId == 18 && attr != 5)
                     return "ReadWriteDenied";
                 XmlElement v = Parse(value), old = Parse(o.Attr[attr]);
+                if (classId == 1 && attr == 2 && Named(old) && v.Name == "Structure" && v.ChildNodes.Count == 2 && v.FirstChild.Name == "OctetString")
+                {
+                    // A named table (0.0.96.51.0.255): the structure of name and value replaces the entry of that name.
+                    List<string> entries = old.ChildNodes.Cast<XmlElement>().Where(e => Value(e.FirstChild) != Value(v.FirstChild)).Select(e => e.OuterXml).ToList();
+                    entries.Add(v.OuterXml);
+                    o.Attr[2] = A(entries.ToArray());
+                    return "Success";
+                }
                 if (old.Name != "NullData" && v.Name != old.Name) return "TypeUnmatched";
                 if (classId == 8 && attr == 2)
                 {
@@ -153,7 +152,7 @@ namespace MeterStandIn
                 }
                 if (classId == 15 && attr == 7) Password = System.Text.Encoding.ASCII.GetString(Codec.Bytes(Value(v)));
                 else o.Attr[attr] = value;
-                if (classId == 7 && attr == 3) profileRows.Clear(); // new capture objects: the old rows no longer fit
+                if (classId == 7 && attr == 3) o.Attr[2] = A(); // new capture objects: the old rows no longer fit
                 return "Success";
             }
         }
@@ -165,6 +164,11 @@ namespace MeterStandIn
                 CosemObject o;
                 try { o = Find(classId, ln); }
                 catch (AccessError e) { return e.Message; }
+                if (classId == 1 && method == 0x88 && o.Methods == 0x88) // the white list's clear
+                {
+                    o.Attr[2] = A();
+                    return "Success";
+                }
                 if (method < 1 || method > o.Methods) return "ObjectUndefined";
                 switch (classId * 100 + method)
                 {
@@ -184,17 +188,55 @@ namespace MeterStandIn
                         if (param == null || param.Name != "Long") return "TypeUnmatched";
                         clockOffset += TimeSpan.FromSeconds((short)Convert.ToUInt16(Value(param), 16));
                         return "Success";
-                    case 301: // reset
+                    case 301: // reset (register, extended register, demand register's current average)
+                    case 401:
+                    case 501:
                         XmlElement v = Parse(o.Attr[2]);
                         o.Attr[2] = V(v.Name, new string('0', Value(v).Length));
                         return "Success";
+                    case 502: // next_period: the current average becomes the last one
+                        o.Attr[3] = o.Attr[2];
+                        o.Attr[2] = Parse(o.Attr[2]).Name == "NullData" ? o.Attr[2] : V(Parse(o.Attr[2]).Name, new string('0', Value(Parse(o.Attr[2])).Length));
+                        return "Success";
                     case 701: // reset
-                        profileRows.Clear();
+                        o.Attr[2] = A();
                         return "Success";
                     case 702: // capture
-                        profileRows.Add(S(Captures(o).Select(c => Get(c.Item1, c.Item2, c.Item3, null)).ToArray()));
-                        if (profileRows.Count > Convert.ToInt32(Value(Parse(o.Attr[8])), 16)) profileRows.RemoveAt(0);
+                        List<string> rows = Rows(o);
+                        rows.Add(S(Captures(o).Select(c => Get(c.Item1, c.Item2, c.Item3, null)).ToArray()));
+                        o.Attr[2] = A(rows.Skip(Math.Max(0, rows.Count - Convert.ToInt32(Value(Parse(o.Attr[8])), 16))).ToArray());
                         return "Success";
+                    case 1801: // image_transfer_initiate: structure of identifier and size; the same image again keeps its blocks
+                        if (Value(Parse(o.Attr[5])) != "01") return "TemporaryFailure";
+                        if (param == null || param.Name != "Structure" || param.ChildNodes.Count != 2) return "TypeUnmatched";
+                        string id = Value(param.ChildNodes[0]);
+                        uint size = Convert.ToUInt32(Value(param.ChildNodes[1]), 16);
+                        Image image;
+                        if (!images.TryGetValue(o.Ln, out image) || image.Id != id || image.Size != size)
+                            images[o.Ln] = image = new Image { Id = id, Size = size };
+                        o.Attr[6] = V("Enum", "01"); // transfer initiated
+                        o.Attr[7] = A(S(V("DoubleLongUnsigned", size.ToString("X8")), V("OctetString", id), V("OctetString", "")));
+                        Blocks(o, image);
+                        return "Success";
+                    case 1802: // image_block_transfer: structure of block number and block
+                        if (!images.TryGetValue(o.Ln, out image) || Value(Parse(o.Attr[6])) == "00") return "TemporaryFailure";
+                        if (param == null || param.Name != "Structure" || param.ChildNodes.Count != 2) return "TypeUnmatched";
+                        image.Blocks[Convert.ToInt32(Value(param.ChildNodes[0]), 16)] = Codec.Bytes(Value(param.ChildNodes[1]));
+                        o.Attr[6] = V("Enum", "01");
+                        Blocks(o, image);
+                        return "Success";
+                    case 1803: // image_verify: every block there, and together the size that was announced
+                        if (!images.TryGetValue(o.Ln, out image)) return "TemporaryFailure";
+                        bool whole = Enumerable.Range(0, image.Count(o)).All(image.Blocks.ContainsKey) && image.Blocks.Values.Sum(b => b.Length) == image.Size;
+                        o.Attr[6] = V("Enum", whole ? "03" : "04"); // verification successful / failed
+                        return whole ? "Success" : "OtherReason";
+                    case 1804: // image_activate: a verified image
+                        if (Value(Parse(o.Attr[6])) != "03" && Value(Parse(o.Attr[6])) != "06") return "TemporaryFailure";
+                        o.Attr[6] = V("Enum", "06"); // activation successful
+                        return "Success";
+                    case 901: // execute: a script the table holds (the concentrator's discover script)
+                        if (param == null || param.Name != "LongUnsigned") return "TypeUnmatched";
+                        return Parse(o.Attr[2]).ChildNodes.Cast<XmlNode>().Any(e => Value(e.FirstChild) == Value(param)) ? "Success" : "OtherReason";
                     case 2001: // activate_passive_calendar
                         for (int i = 2; i <= 5; i++) o.Attr[i] = o.Attr[i + 4];
                         return "Success";
@@ -211,13 +253,76 @@ namespace MeterStandIn
             }
         }
 
-        /// <summary>Attribute 2 of the association: each object with its attribute and method access rights.</summary>
+        /// <summary>Attribute 2 of the association: each object that the data file lists, with its attribute and method access rights.</summary>
         string ObjectList()
         {
-            return A(objects.Select(o => S(V("LongUnsigned", o.ClassId.ToString("X4")), V("Unsigned", o.Version.ToString("X2")), V("OctetString", o.Ln),
+            return A(objects.Where(o => o.Listed).Select(o => S(V("LongUnsigned", o.ClassId.ToString("X4")), V("Unsigned", o.Version.ToString("X2")), V("OctetString", o.Ln),
                 S(A(o.Attr.Keys.Select(k => S(V("Integer", k.ToString("X2")),
                         V("Enum", k == 1 ? "01" : o.ClassId == 15 && k == 7 ? "02" : "03"), "<NullData />")).ToArray()),
                   A(Enumerable.Range(1, o.Methods).Select(m => S(V("Integer", m.ToString("X2")), V("Enum", "01"))).ToArray())))).ToArray());
+        }
+
+        class Image
+        {
+            public string Id;
+            public uint Size;
+            public Dictionary<int, byte[]> Blocks = new Dictionary<int, byte[]>();
+            /// <summary>How many blocks of the object's block size the image takes.</summary>
+            public int Count(CosemObject o)
+            {
+                uint block = Convert.ToUInt32(Value(Parse(o.Attr[2])), 16);
+                return (int)((Size + block - 1) / block);
+            }
+        }
+
+        /// <summary>Attributes 3 and 4 of an image transfer object from the blocks it holds.</summary>
+        static void Blocks(CosemObject o, Image image)
+        {
+            int count = image.Count(o);
+            o.Attr[3] = "<BitString Value=\"" + string.Concat(Enumerable.Range(0, count).Select(i => image.Blocks.ContainsKey(i) ? "1" : "0")) + "\" />";
+            o.Attr[4] = V("DoubleLongUnsigned", Enumerable.Range(0, count + 1).First(i => !image.Blocks.ContainsKey(i)).ToString("X8"));
+        }
+
+        /// <summary>An array of structures each starting with an octet-string name.</summary>
+        static bool Named(XmlElement table)
+        {
+            return table.Name == "Array" && table.ChildNodes.Count > 0 && table.ChildNodes.Cast<XmlElement>()
+                .All(e => e.Name == "Structure" && e.ChildNodes.Count == 2 && e.FirstChild.Name == "OctetString");
+        }
+
+        /// <summary>Selective access (selector 1) on a data table: an octet-string name gives that entry's value of a named
+        /// table; a start SAP and a count give the entries of an array of structures (SAP first) from that SAP (count 0: all);
+        /// an unsigned n gives the n-th of an array of arrays (e.g. the connection info of the last and the current day).</summary>
+        static string Select(XmlElement table, XmlElement access)
+        {
+            XmlElement p = (XmlElement)access["AccessParameters"].FirstChild;
+            if (Value(access["AccessSelector"]) != "01" || table.Name != "Array") throw new AccessError("OtherReason");
+            List<XmlElement> entries = table.ChildNodes.Cast<XmlElement>().ToList();
+            if (p.Name == "OctetString" && Named(table))
+            {
+                XmlElement entry = entries.FirstOrDefault(e => Value(e.FirstChild) == Value(p));
+                if (entry == null) throw new AccessError("ObjectUndefined");
+                return entry.LastChild.OuterXml;
+            }
+            if (p.Name == "Structure" && p.ChildNodes.Count == 2)
+            {
+                int start = Convert.ToInt32(Value(p.ChildNodes[0]), 16), count = Convert.ToInt32(Value(p.ChildNodes[1]), 16);
+                entries = entries.Where(e => e.Name == "Structure" && Convert.ToInt32(Value(e.FirstChild), 16) >= start).ToList();
+                return A(entries.Take(count == 0 ? entries.Count : count).Select(e => e.OuterXml).ToArray());
+            }
+            if (p.Name == "Unsigned" && entries.All(e => e.Name == "Array"))
+            {
+                int n = Convert.ToInt32(Value(p), 16);
+                if (n >= entries.Count) throw new AccessError("ObjectUnavailable");
+                return entries[n].OuterXml;
+            }
+            throw new AccessError("OtherReason");
+        }
+
+        /// <summary>The rows of a profile's buffer.</summary>
+        static List<string> Rows(CosemObject profile)
+        {
+            return Parse(profile.Attr[2]).ChildNodes.Cast<XmlNode>().Select(r => r.OuterXml).ToList();
         }
 
         static List<Tuple<int, string, int>> Captures(CosemObject profile)
@@ -226,18 +331,23 @@ namespace MeterStandIn
                 Value(c.ChildNodes[1]), Convert.ToInt32(Value(c.ChildNodes[2]), 16))).ToList();
         }
 
-        /// <summary>Comparable form of a value: date-times (12 bytes) without the day of week, numbers padded.</summary>
-        static string Key(XmlNode n)
+        /// <summary>Comparable form of a value: date-times (12 bytes) without the day of week, numbers padded; a bound's
+        /// unspecified date-time fields (all F) take the row's, so they match any.</summary>
+        static string Key(XmlNode n, XmlNode row = null)
         {
-            string v = Value(n);
-            return v.Length == 24 ? v.Substring(0, 8) + v.Substring(10, 6) : v.PadLeft(16, '0');
+            string v = Value(n), r = row == null ? null : Value(row);
+            if (v.Length != 24) return v.PadLeft(16, '0');
+            string key = "";
+            foreach (int[] f in new[] { new[] { 0, 4 }, new[] { 4, 2 }, new[] { 6, 2 }, new[] { 10, 2 }, new[] { 12, 2 }, new[] { 14, 2 } })
+                key += r != null && r.Length == 24 && v.Substring(f[0], f[1]).Trim('F') == "" ? r.Substring(f[0], f[1]) : v.Substring(f[0], f[1]);
+            return key;
         }
 
         /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2).</summary>
         string Buffer(CosemObject profile, XmlElement access)
         {
             List<Tuple<int, string, int>> captures = Captures(profile);
-            List<XmlElement> rows = profileRows.Select(Parse).ToList();
+            List<XmlElement> rows = Parse(profile.Attr[2]).ChildNodes.Cast<XmlElement>().ToList();
             List<int> columns = Enumerable.Range(0, captures.Count).ToList();
             if (access != null)
             {
@@ -249,9 +359,8 @@ namespace MeterStandIn
                         && c.Item2 == Value(d.ChildNodes[1]) && c.Item3 == Convert.ToInt32(Value(d.ChildNodes[2]), 16));
                     int restrict = column(p[0]);
                     if (restrict < 0) throw new AccessError("OtherReason");
-                    string from = Key(p[1]), to = Key(p[2]);
-                    rows = rows.Where(r => string.CompareOrdinal(Key(r.ChildNodes[restrict]), from) >= 0
-                        && string.CompareOrdinal(Key(r.ChildNodes[restrict]), to) <= 0).ToList();
+                    rows = rows.Where(r => string.CompareOrdinal(Key(r.ChildNodes[restrict]), Key(p[1], r.ChildNodes[restrict])) >= 0
+                        && string.CompareOrdinal(Key(r.ChildNodes[restrict]), Key(p[2], r.ChildNodes[restrict])) <= 0).ToList();
                     if (p[3].ChildNodes.Count > 0) columns = p[3].ChildNodes.Cast<XmlNode>().Select(column).ToList();
                     if (columns.Contains(-1)) throw new AccessError("OtherReason");
                 }

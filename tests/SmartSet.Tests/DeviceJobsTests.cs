@@ -1,0 +1,172 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Melsazo.DLMS;
+using SmartSet;
+using SmartSet.Forms;
+using SmartSet.Forms.ClassTemplate;
+using SmartSet.Common.Forms;
+using SmartSet.Forms.ConcentratorTest;
+using SmartSet.Forms.Configure;
+using SmartSet.Forms.EditForm;
+using Xunit;
+
+namespace SmartSet.Tests
+{
+    // The device jobs that the stand-in's data files serve, through the program's own forms and classes.
+    [Collection("Base folder")]
+    public class DeviceJobsTests : IClassFixture<MeterStandInFixture>, IClassFixture<FirstStartDatabase>
+    {
+        readonly MeterStandInFixture meter;
+
+        public DeviceJobsTests(MeterStandInFixture meter)
+        {
+            this.meter = meter;
+        }
+
+        [Fact]
+        public void FirmwareImage_StoppedAfterItsFirstBlock_IsResumedVerifiedAndActivated()
+        {
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            string file = Path.Combine(Path.GetTempPath(), "image_" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(file, Enumerable.Range(0, 1000).Select(i => (byte)i).ToArray()); // six blocks of the meter's 192 bytes
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+                ImageTransferClass image = new ImageTransferClass(new MeterClass(appconfig), "00002C0000FF");
+                // The step transfer's first steps: initiate, then one block, then the transfer stops.
+                Assert.Equal(0, image.UpdateImage_Cetus_1HighSecurity(file, "V2", oper));
+                using (FileStream fs = File.OpenRead(file))
+                    Assert.True(image.TransferSpecifyBlock(0, fs, oper));
+                Assert.True(image.ReadImageFirstNotTransferredBlockNumber(oper));
+                Assert.Equal(1u, oper.GetClassDLMS.classImageTransfer.ImageFirstNotTransferredBlockNumber);
+                // Resume: the missing blocks, verify, activate.
+                Assert.Equal(0, image.ResumeUpdateImage(file, "V2", oper));
+                oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password); // activation ends the association
+                Assert.True(image.ReadImageTransferStatus(oper));
+                Assert.Equal(ImageTransferStatus.ActivationSuccessful, oper.GetClassDLMS.classImageTransfer.ImageTransferProcessStatus);
+            }
+            finally
+            {
+                File.Delete(file);
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        class Opal : Forms.Opal.OpalMainFormGPRS
+        {
+            const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
+            public void Run(string handler) { typeof(MainFormGPRS).GetMethod(handler, Any).Invoke(this, new object[] { null, EventArgs.Empty }); }
+            public void PickArea(string name)
+            {
+                TreeView areas = (TreeView)typeof(MainFormGPRS).GetField("tv_Area", Any).GetValue(this);
+                TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == name);
+                typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
+            }
+            public void RightClickFirst()
+            {
+                System.Drawing.Rectangle row = listView1.Items[0].Bounds;
+                listView1_MouseDown(listView1, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
+            }
+        }
+
+        [Fact]
+        public void ConcentratorTest_ListsTheConcentratorsMeters_AndReadsEach()
+        {
+            // The stand-in as a concentrator (its own data file), on a port of its own.
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
+            Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
+                Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
+            // The GPRS main form's start sets the program's globals (meter type, user): in a domain of its own, as the program runs.
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                dcu.StandardOutput.ReadLine();
+                domain.SetData("port", port);
+                domain.DoCallBack(RunConcentratorTest);
+                Assert.Null(domain.GetData("failed"));
+                Assert.Equal(new[] { "16|0.0.96.1.0.255(Meter Serial Number)|100.00 %", "17|0.0.96.1.0.255(Meter Serial Number)|100.00 %" },
+                    (string[])domain.GetData("results"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+                dcu.Kill();
+                dcu.WaitForExit();
+            }
+        }
+
+        static void RunConcentratorTest()
+        {
+            try
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                var ini = new BLL.IniFile(dir + "config.ini");
+                ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
+                new DAL.DBAccess();
+                Global.ConfigIniFilePath = dir + "config.ini";
+                Global.InitMainFormConfig();
+                Global.PopulateProjectType();
+                Global.InitDbInstance();
+                Global.userman.AddUser(new UserRecord { UserName = "public4", UserPass = "pw", UserLevel = (byte)EN_UserLevel.PublicLevel }); // no security
+                Assert.True(Global.userman.FindUserFromList("public4", "pw"));
+                ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+                using (var form = new Opal())
+                {
+                    form.Show();
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Substation"; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea("Substation");
+                    MainFormsTests.Answer<EditConcentratorForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "DCU-1"; boxes[4].Text = "1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = AppDomain.CurrentDomain.GetData("port").ToString();
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_NewDcu_Click");
+                    form.PickArea("Substation");
+                    form.RightClickFirst();
+                    form.Run("tsmi_ConnectDcu_Click");
+                    // The concentrator test: read its meter table, pick every meter and the serial number, run once.
+                    MainFormsTests.Answer<DcuMeterForm>(f =>
+                    {
+                        Find<Button>(f, "btnReadMeterTabel").PerformClick();
+                        Find<Button>(f, "btnSelectAll").PerformClick();
+                        foreach (ListViewItem item in Find<ListView>(f, "listParamterView").Items)
+                            item.Checked = item.Text == "0.0.96.1.0.255";
+                        Find<CheckBox>(f, "chkRunOneTime").Checked = true;
+                        Button start = Find<Button>(f, "btnStartTest");
+                        start.PerformClick();
+                        for (DateTime until = DateTime.Now.AddSeconds(60); !start.Enabled && DateTime.Now < until; Thread.Sleep(50))
+                            Application.DoEvents(); // it runs on a thread of its own
+                        AppDomain.CurrentDomain.SetData("results", Find<ListView>(f, "listTestResultView").Items.Cast<ListViewItem>()
+                            .Select(i => i.Text + "|" + i.SubItems[2].Text + "|" + i.SubItems[5].Text).ToArray());
+                        f.Close();
+                    });
+                    form.Run("tsmi_DcuTest_Click");
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+    }
+}

@@ -53,9 +53,9 @@ namespace SmartSet.Forms
         }
 
         /// <summary>
-        /// Loads the file. If the path is absolute and the file is missing, it first writes a new
-        /// file holding only an empty rootElement. A name whose second character is not ':' goes
-        /// straight to XmlDocument.Load, which does not create a missing file.
+        /// Loads the file. If the path is rooted and the file is missing, it first writes a new
+        /// file holding only an empty rootElement. A relative name goes straight to
+        /// XmlDocument.Load, which does not create a missing file.
         /// </summary>
         private void Creator(String xmlFile, String rootElement)
         {
@@ -65,7 +65,7 @@ namespace SmartSet.Forms
             xmlDoc = new XmlDocument();
             // With no resolver, DTDs and external entities named in the file are not fetched.
             xmlDoc.XmlResolver = null;
-            if (_filename[1] == ':')
+            if (Path.IsPathRooted(_filename))
             {
 
                 FileInfo fi = new FileInfo(_filename); // C:\filename.ext

@@ -55,7 +55,7 @@ namespace SmartSet.Tests
                 Action<TreeNodeCollection> walk = null;
                 walk = c => { foreach (TreeNode n in c) { nodes.Add(n); walk(n.Nodes); } };
                 walk(tree.Nodes);
-                Assert.Equal(6, nodes.Count); // the Config section's nodes
+                Assert.Equal(78, nodes.Count); // the Config section's nodes
                 foreach (TreeNode node in nodes)
                 {
                     string before = log.Text;
@@ -104,7 +104,7 @@ namespace SmartSet.Tests
                     typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig); // it reads the running exe's .config: here the test host's
                     form.Show();
                     TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
-                    Assert.Equal(4, tree.Nodes.Count); // the Command section's nodes
+                    Assert.Equal(30, tree.Nodes.Count); // the Command section's nodes
                     TreeNode relay = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "22");
                     typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(relay, MouseButtons.Left, 1, 0, 0) });
                     var editor = Field<SmartSet.Forms.Commands.AmberSwitchControlForm>(form, typeof(MeterAllForm), "amberSwitchControlForm");

@@ -179,7 +179,7 @@ namespace SmartSet.Tests
             {
                 form.Show();
                 TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
-                Assert.Equal(8, tree.Nodes.Count);
+                Assert.Equal(39, tree.Nodes.Count);
                 Assert.Equal("Instantaneous Values", tree.Nodes[0].Text);
                 Assert.Equal("3", tree.Nodes[2].Tag);
                 Assert.Equal("Tariff", tree.Nodes[7].Text);

@@ -79,5 +79,50 @@ namespace SmartSet.Tests
                 Assert.True(File.Exists(Base + "SettingRF"));
             }, "config.ini", "SettingRF");
         }
+        [Fact]
+        public void ReadWindow_EventLog_ListsTheEventTypes()
+        {
+            // As MainFormNew's Read item builds it for the shipped meter type (DiB): the meter, the DLMS operator and SmartSet.exe.config.
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB;
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Base + "SmartSet.exe.config");
+                using (MeterRead form = new MeterRead(new Forms.Configure.DeviceClass(appconfig), new BLL.DLMSOperator(), appconfig))
+                {
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, typeof(Forms.Configure.ContainForm), "treeView1");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Event Log");
+                    Forms.Read.ReadLogFile log = AllControls(form).OfType<Forms.Read.ReadLogFile>().First();
+                    ComboBox types = Field<ComboBox>(log, typeof(Forms.Read.ReadLogFile), "cb_type");
+                    Assert.Contains("Standard Event Log", types.Items.Cast<object>().Select(i => i.ToString()));
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+            }
+        }
+
+        [Fact]
+        public void CamelConcentratorCommandWindow_ListsItsCommands()
+        {
+            string version = Global.ProjectVersion;
+            Global.ProjectVersion = "Camel";
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Base + "SmartSet.exe.config");
+                using (var form = new Forms.Dcu.DcuCommandForm(new Forms.Configure.DeviceClass(appconfig), new BLL.DLMSOperator(), appconfig))
+                {
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, typeof(Forms.Configure.ContainForm), "treeView1");
+                    Assert.Contains("DCU Reset", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+            }
+            finally
+            {
+                Global.ProjectVersion = version;
+            }
+        }
     }
 }

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SmartSet.Forms;
+using SmartSet.Forms.Configure;
+using SmartSet.Forms.Opal;
 using Xunit;
 
 namespace SmartSet.Tests
@@ -123,6 +126,122 @@ namespace SmartSet.Tests
             {
                 Global.ProjectVersion = version;
             }
+        }
+        /// <summary>The Opal main form's protected items, as its menus run them.</summary>
+        class Opal : OpalMainFormGPRS
+        {
+            public void Run(Type type, string handler) { type.GetMethod(handler, Any).Invoke(this, new object[] { null, EventArgs.Empty }); }
+            public void PickArea(string name)
+            {
+                TreeView areas = Field<TreeView>(this, typeof(MainFormGPRS), "tv_Area");
+                TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == name);
+                typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
+            }
+            public void Connect()
+            {
+                System.Drawing.Rectangle row = listView1.Items[0].Bounds;
+                listView1_MouseDown(listView1, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
+                Menu_Conn_Click(null, EventArgs.Empty);
+                Assert.Equal(Melsazo.DLMS.ConnectResult.ConnectOk, ((DeviceClass)CurrentItem.Tag).connected);
+            }
+            public BLL.DLMSOperator Oper { get { return dlmsOper; } }
+        }
+
+        /// <summary>
+        /// Runs the job in a domain named as the program (the function list builds its pages only there), on an Opal main form
+        /// (config.ini as shipped but for the meter type, the Ethernet link and the items the job names) with a meter on the stand-in, connected as a low-security user.
+        /// </summary>
+        static void OnOpalMeter(CrossAppDomainDelegate job)
+        {
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = Base });
+            try
+            {
+                domain.DoCallBack(job);
+                Assert.True(domain.GetData("failed") == null, (string)domain.GetData("failed"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void WithOpalMeter(Action<Opal> job, params string[] settings)
+        {
+            try
+            {
+                using (var meter = new MeterStandInFixture())
+                    WithSaved(() =>
+                    {
+                        BLL.IniFile ini = new BLL.IniFile(Base + "config.ini");
+                        ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                        ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
+                        for (int i = 0; i < settings.Length; i += 3)
+                            ini.WriteString(settings[i], settings[i + 1], settings[i + 2]);
+                        new DAL.DBAccess();
+                        Global.ConfigIniFilePath = Base + "config.ini";
+                        Global.InitMainFormConfig();
+                        Global.PopulateProjectType();
+                        Global.InitDbInstance();
+                        Global.userman.AddUser(new UserRecord { UserName = "lls", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
+                        Assert.True(Global.userman.FindUserFromList("lls", "pw"));
+                        Melsazo.DLMS.ClassDLMS.IsCheckedLic = true;
+                        using (var form = new Opal())
+                        {
+                            form.Show();
+                            MainFormsTests.Answer<Forms.EditForm.EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Ethernet"; MainFormsTests.Click(f, "OK"); });
+                            form.Run(typeof(MainFormGPRS), "toolbtn_newsite_Click");
+                            form.PickArea("Ethernet");
+                            MainFormsTests.Answer<Forms.EditForm.EditMeterForm>(f =>
+                            {
+                                TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                                boxes[1].Text = "E-1";
+                                boxes[5].Text = "1";
+                                boxes[6].Text = "127.0.0.1";
+                                boxes[7].Text = meter.Port.ToString();
+                                MainFormsTests.Click(f, "OK");
+                            });
+                            form.Run(typeof(MainFormGPRS), "toolbtn_newmeter_Click");
+                            MainFormsTests.Answer<Common.Forms.EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = string.Concat(MeterStandInFixture.Password.Select(c => ((int)c).ToString("X2"))); MainFormsTests.Click(f, "OK"); });
+                            MainFormsTests.Answer<Common.Forms.DialogForm>(f => f.DialogResult = DialogResult.OK); // the key is kept for the meter
+                            form.Connect();
+                            job(form);
+                        }
+                    }, "config.ini");
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
+        }
+
+        [Fact]
+        public void OpalFunctionList_MaximumDemandAndDemandPagesSendTheirReads()
+        {
+            OnOpalMeter(ReadDemandPages);
+        }
+
+        static void ReadDemandPages()
+        {
+            WithOpalMeter(form =>
+            {
+                List<string> sent = new List<string>();
+                MainFormsTests.Answer<OpalConfigForm>(f =>
+                {
+                    TreeView tree = Field<TreeView>(f, typeof(ContainForm), "treeView1");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Registers");
+                    form.Oper.GetClassDLMS.OnSendData += s => sent.Add(s); // beside the window's own log
+                    foreach (Form page in AllControls(f).OfType<Forms.ClassTemplate.ExtendedRegisterForm>().Cast<Form>().Concat(AllControls(f).OfType<Forms.ClassTemplate.DemandRegisterForm>()))
+                    {
+                        TabPage tab = (TabPage)page.Parent;
+                        ((TabControl)tab.Parent).SelectedTab = tab;
+                        AllControls(page).OfType<Button>().First(b => b.Name == "btn_read").PerformClick();
+                    }
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                form.Run(typeof(MainFormGPRS), "Menu_Config_Click");
+                Assert.Contains(sent, s => s.Contains("01 00 01 06 00 FF")); // the maximum demand register
+                Assert.Contains(sent, s => s.Contains("01 00 01 04 00 FF")); // the demand register
+            });
         }
     }
 }

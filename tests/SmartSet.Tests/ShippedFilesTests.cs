@@ -243,5 +243,45 @@ namespace SmartSet.Tests
                 Assert.Contains(sent, s => s.Contains("01 00 01 04 00 FF")); // the demand register
             });
         }
+        [Fact]
+        public void MultiBatch_ReadsTheDisconnectControlAndExportsItsValues()
+        {
+            OnOpalMeter(MultiBatchReadAndExport);
+        }
+
+        static void MultiBatchReadAndExport()
+        {
+            WithOpalMeter(form =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "BatchExport" + Guid.NewGuid().ToString("N") + ".xml");
+                MainFormsTests.Answer<MultiBatchForm>(f =>
+                {
+                    Button read = Field<Button>(f, typeof(MultiBatchForm), "btn_Read");
+                    read.PerformClick();
+                    foreach (bool running in new[] { false, true }) // the batch reads on its own thread, which disables the buttons until it ends
+                        for (DateTime end = DateTime.Now.AddSeconds(60); read.Enabled != running && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                            Application.DoEvents();
+                    Timer saveAs = new Timer { Interval = 100 };
+                    saveAs.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.Modal && d != f);
+                        if (dialog == null)
+                            return;
+                        saveAs.Dispose();
+                        AllControls(dialog).OfType<ComboBox>().First(c => c.Text == "BatchExport").Text = file; // File name:
+                        AllControls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    };
+                    saveAs.Start();
+                    Field<Button>(f, typeof(MultiBatchForm), "btn_Export").PerformClick();
+                    f.Close();
+                });
+                form.Run(typeof(OpalMainFormGPRS), "tsmi_MultiBatch_Click");
+                System.Xml.Linq.XDocument saved = System.Xml.Linq.XDocument.Load(file);
+                File.Delete(file);
+                var values = saved.Descendants("Node").Single(n => (string)n.Attribute("Name") == "Disconnect control").Descendants("Item")
+                    .Select(i => (string)i.Attribute("Name") + "=" + (string)i.Attribute("Value"));
+                Assert.Equal(new[] { "OutputState=Connected", "ControlState=Connect", "ControlMode=2" }, values); // the stand-in's disconnect control
+            }, "MultiBatchForm", "IsShowMultiBatchForm", "true", "MultiBatchForm", "AllUserUse", "XMLFunctionLists", "MultiBatchForm", "BtnExportIsVisible", "true");
+        }
     }
 }

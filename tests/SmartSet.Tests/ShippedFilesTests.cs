@@ -283,5 +283,28 @@ namespace SmartSet.Tests
                 Assert.Equal(new[] { "OutputState=Connected", "ControlState=Connect", "ControlMode=2" }, values); // the stand-in's disconnect control
             }, "MultiBatchForm", "IsShowMultiBatchForm", "true", "MultiBatchForm", "AllUserUse", "XMLFunctionLists", "MultiBatchForm", "BtnExportIsVisible", "true");
         }
+        [Fact]
+        public void BatchReadSet_ListsItsParameters()
+        {
+            OnOpalMeter(ListBatchParameters);
+        }
+
+        static void ListBatchParameters()
+        {
+            WithOpalMeter(form =>
+            {
+                List<string> listed = new List<string>();
+                MainFormsTests.Answer<BatchSetting.DCUMeter_BatchSettingParamExportForm>(f =>
+                {
+                    Action<TreeNodeCollection> walk = null;
+                    walk = c => { foreach (TreeNode n in c) { listed.Add(n.Text); walk(n.Nodes); } };
+                    walk(Field<TreeView>(f, typeof(BatchSetting.DCUMeter_BatchSettingParamExportForm), "treeView1").Nodes);
+                    f.Close();
+                });
+                form.Run(typeof(MainFormGPRS), "tsmi_DcuMeter_BatchParamExport_Click");
+                Assert.Contains(listed, t => t.Contains("Demand integration period"));
+                Assert.Contains(listed, t => t.Contains("Disconnect control"));
+            });
+        }
     }
 }

@@ -306,5 +306,26 @@ namespace SmartSet.Tests
                 Assert.Contains(listed, t => t.Contains("Disconnect control"));
             });
         }
+        [Fact]
+        public void ConfigureTree_ReachesTheDemandIntegrationPeriodAndBatchSetting()
+        {
+            using (var meter = new MeterStandInFixture())
+            {
+                BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+                XMLConfig appconfig = new XMLConfig(Base + "SmartSet.exe.config");
+                using (ConfigForm form = new ConfigForm(new DeviceClass(appconfig), oper, null, new DataExchange_PC.PC_ConfigManager(), appconfig, new DataExchange_PC.MeterDataManager()))
+                {
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Demand Integration Period");
+                    Forms.TUNA.TunaDemandIntegrationForm editor = AllControls(form).OfType<Forms.TUNA.TunaDemandIntegrationForm>().First();
+                    Field<Button>(editor, typeof(Forms.TUNA.TunaDemandIntegrationForm), "btn_ReadDemandIntegration").PerformClick();
+                    Assert.Equal("15", Field<ComboBox>(editor, typeof(Forms.TUNA.TunaDemandIntegrationForm), "cb_demandperiod").Text); // minutes: the stand-in's 900 s
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Batch Setting");
+                    Assert.NotEmpty(AllControls(form).OfType<BatchSettingForm>());
+                }
+                oper.GprsDirectlyDisconnect();
+            }
+        }
     }
 }

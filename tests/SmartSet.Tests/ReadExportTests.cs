@@ -189,6 +189,7 @@ namespace SmartSet.Tests
         public void ReadTree_InstantaneousValues_ShowsTheStandInsRegistersScaledWithTheirUnits()
         {
             // A Diamond meter of MainFormNew (config.ini MeterType 12, MeterSubType 1) reads its basic status with one list.
+            new DAL.DBAccess(); // the start makes the database (its unit list) again where a fixture removed it under the program's singletons
             EN_MeterType type = Global.metertype;
             EN_MeterSubType sub = Global.meterSubType;
             Global.metertype = EN_MeterType.Mt_Melsazo;

@@ -188,9 +188,10 @@ namespace SmartSet.Tests
                         using (var form = new Opal())
                         {
                             form.Show();
-                            MainFormsTests.Answer<Forms.EditForm.EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Ethernet"; MainFormsTests.Click(f, "OK"); });
+                            string area = "Area " + meter.Port; // a new area in the database the tests share
+                            MainFormsTests.Answer<Forms.EditForm.EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = area; MainFormsTests.Click(f, "OK"); });
                             form.Run(typeof(MainFormGPRS), "toolbtn_newsite_Click");
-                            form.PickArea("Ethernet");
+                            form.PickArea(area);
                             MainFormsTests.Answer<Forms.EditForm.EditMeterForm>(f =>
                             {
                                 TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port

@@ -47,24 +47,33 @@ namespace SmartSet.Tests
         [Fact]
         public void ConfigTree_EveryNodeOpensItsEditor()
         {
-            using (ConfigForm form = OpenConfigForm(new BLL.DLMSOperator()))
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB; // the shipped config.ini's meter type, whose editors the tree lists
+            try
             {
-                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
-                RichTextBox log = Field<RichTextBox>(form, typeof(ContainForm), "rtb_OperLog");
-                List<TreeNode> nodes = new List<TreeNode>();
-                Action<TreeNodeCollection> walk = null;
-                walk = c => { foreach (TreeNode n in c) { nodes.Add(n); walk(n.Nodes); } };
-                walk(tree.Nodes);
-                Assert.Equal(78, nodes.Count); // the Config section's nodes
-                foreach (TreeNode node in nodes)
+                using (ConfigForm form = OpenConfigForm(new BLL.DLMSOperator()))
                 {
-                    string before = log.Text;
-                    tree.SelectedNode = node;
-                    Control front = Field<SplitContainer>(form, typeof(ContainForm), "splitContainer1").Panel2.Controls[0];
-                    Assert.True(front is BasicForm && front.Visible, node.Text + " opened no editor");
-                    string added = log.Text.Substring(before.Length);
-                    Assert.True(added == "" || added.Contains(((BasicForm)front).StatusText), node.Text + ": " + added);
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    RichTextBox log = Field<RichTextBox>(form, typeof(ContainForm), "rtb_OperLog");
+                    List<TreeNode> nodes = new List<TreeNode>();
+                    Action<TreeNodeCollection> walk = null;
+                    walk = c => { foreach (TreeNode n in c) { nodes.Add(n); walk(n.Nodes); } };
+                    walk(tree.Nodes);
+                    Assert.Equal(78, nodes.Count); // the Config section's nodes
+                    foreach (TreeNode node in nodes)
+                    {
+                        string before = log.Text;
+                        tree.SelectedNode = node;
+                        Control front = Field<SplitContainer>(form, typeof(ContainForm), "splitContainer1").Panel2.Controls[0];
+                        Assert.True(front is BasicForm && front.Visible, node.Text + " opened no editor");
+                        string added = log.Text.Substring(before.Length);
+                        Assert.True(added == "" || added.Contains(((BasicForm)front).StatusText), node.Text + ": " + added);
+                    }
                 }
+            }
+            finally
+            {
+                Global.metertype = type;
             }
         }
 

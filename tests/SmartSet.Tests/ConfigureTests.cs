@@ -47,24 +47,33 @@ namespace SmartSet.Tests
         [Fact]
         public void ConfigTree_EveryNodeOpensItsEditor()
         {
-            using (ConfigForm form = OpenConfigForm(new BLL.DLMSOperator()))
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB; // the shipped config.ini's meter type, whose editors the tree lists
+            try
             {
-                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
-                RichTextBox log = Field<RichTextBox>(form, typeof(ContainForm), "rtb_OperLog");
-                List<TreeNode> nodes = new List<TreeNode>();
-                Action<TreeNodeCollection> walk = null;
-                walk = c => { foreach (TreeNode n in c) { nodes.Add(n); walk(n.Nodes); } };
-                walk(tree.Nodes);
-                Assert.Equal(8, nodes.Count); // the Config section's nodes
-                foreach (TreeNode node in nodes)
+                using (ConfigForm form = OpenConfigForm(new BLL.DLMSOperator()))
                 {
-                    string before = log.Text;
-                    tree.SelectedNode = node;
-                    Control front = Field<SplitContainer>(form, typeof(ContainForm), "splitContainer1").Panel2.Controls[0];
-                    Assert.True(front is BasicForm && front.Visible, node.Text + " opened no editor");
-                    string added = log.Text.Substring(before.Length);
-                    Assert.True(added == "" || added.Contains(((BasicForm)front).StatusText), node.Text + ": " + added);
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    RichTextBox log = Field<RichTextBox>(form, typeof(ContainForm), "rtb_OperLog");
+                    List<TreeNode> nodes = new List<TreeNode>();
+                    Action<TreeNodeCollection> walk = null;
+                    walk = c => { foreach (TreeNode n in c) { nodes.Add(n); walk(n.Nodes); } };
+                    walk(tree.Nodes);
+                    Assert.Equal(78, nodes.Count); // the Config section's nodes
+                    foreach (TreeNode node in nodes)
+                    {
+                        string before = log.Text;
+                        tree.SelectedNode = node;
+                        Control front = Field<SplitContainer>(form, typeof(ContainForm), "splitContainer1").Panel2.Controls[0];
+                        Assert.True(front is BasicForm && front.Visible, node.Text + " opened no editor");
+                        string added = log.Text.Substring(before.Length);
+                        Assert.True(added == "" || added.Contains(((BasicForm)front).StatusText), node.Text + ": " + added);
+                    }
                 }
+            }
+            finally
+            {
+                Global.metertype = type;
             }
         }
 
@@ -104,7 +113,7 @@ namespace SmartSet.Tests
                     typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig); // it reads the running exe's .config: here the test host's
                     form.Show();
                     TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
-                    Assert.Equal(5, tree.Nodes.Count); // the Command section's nodes
+                    Assert.Equal(30, tree.Nodes.Count); // the Command section's nodes
                     TreeNode relay = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "22");
                     typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(relay, MouseButtons.Left, 1, 0, 0) });
                     var editor = Field<SmartSet.Forms.Commands.AmberSwitchControlForm>(form, typeof(MeterAllForm), "amberSwitchControlForm");

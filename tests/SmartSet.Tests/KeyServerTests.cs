@@ -47,11 +47,11 @@ namespace SmartSet.Tests
                 string publicKey = server.StandardOutput.ReadLine().Split(' ').Last();
                 File.WriteAllText(envFile, env.Replace("127.0.0.1:8089", "127.0.0.1:" + port));
                 new BLL.IniFile(ini).WriteString("GetMeterKeys", "Environment", "Local");
+                new BLL.IniFile(ini).WriteString("GetMeterKeys", "CustomName", "B");
+                new BLL.IniFile(ini).WriteString("GetMeterKeys", "B_SaveTransfer_WrapKey2", "00112233445566778899AABBCCDDEEFF00112233445566778899AABBCCDDEEFF");
                 Global.ConfigIniFilePath = ini;
                 Global.PopulateProjectType();
                 Global.InitDbInstance();
-                Global.CustomName = "B";
-                Global.B_SaveTransfer_WrapKey2 = "00112233445566778899AABBCCDDEEFF00112233445566778899AABBCCDDEEFF"; // the user sets it in config.ini [GetMeterKeys]; the shipped file leaves it empty
 
                 // The transport key TK01, given as two shares, stored through the transport-key form.
                 using (var form = new Cetus02GetTransportKeyForm())

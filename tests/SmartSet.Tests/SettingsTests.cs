@@ -89,32 +89,6 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void TransportKeyForm_StoresTK01_WithTheWrapKeyOfConfigIni()
-        {
-            WithConfig(ini =>
-            {
-                ini.WriteString("GetMeterKeys", "CustomName", "B");
-                ini.WriteString("GetMeterKeys", "B_SaveTransfer_WrapKey2", "000102030405060708090A0B0C0D0E0F");
-                new DAL.DBAccess();
-                Global.ConfigIniFilePath = Base + "config.ini";
-                Global.PopulateProjectType();
-                Global.InitDbInstance();
-                using (var form = new Cetus02GetTransportKeyForm())
-                {
-                    form.Show();
-                    form.Controls.Find("cb_exportKeyLabel", true)[0].Text = "TK01";
-                    form.Controls.Find("txkeyShare1", true)[0].Text = "00112233445566778899AABBCCDDEEFF";
-                    form.Controls.Find("txkeyShare2", true)[0].Text = "00000000000000000000000000000000";
-                    ((Button)form.Controls.Find("bt_OK", true)[0]).PerformClick();
-                    string log = form.Controls.Find("richTextBox2", true)[0].Text;
-                    DAL.AccessDB.GetInstance().ExecuteSQL("Delete from tb_TransportKey where TransportKeyName=?", new[] { new OleDbSqlite.OleDbParameter("@Name", "TK01") });
-                    Global.Keylable_TransportKey_dic.Remove("TK01");
-                    Assert.Contains("Save Success", log);
-                }
-            });
-        }
-
-        [Fact]
         public void ConfigurationSet_SavedAndOpenedAgain_KeepsItsValues()
         {
             string file = Path.GetTempFileName();

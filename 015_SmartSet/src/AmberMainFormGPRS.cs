@@ -41,7 +41,25 @@ namespace SmartSet
             // current Global.commType.
             InitListView();
             toolbtn_command.Visible = false;
+            if (Global.metertype == EN_MeterType.Mt_Mars)
+            {
+                // Mars's read-all window, beside the Read window in the meter menu.
+                Menu_Read.DropDownItems.Add(new ToolStripMenuItem("Read all (Mars)", null, Menu_MarsReadAll_Click) { Name = "Menu_MarsReadAll" });
+            }
 		}
+
+        private void Menu_MarsReadAll_Click(object sender, EventArgs e)
+        {
+            if (CurrentItem != null && CurrentItem.Tag != null)
+            {
+                MeterReadAll form = new MeterReadAll(((ListObject)CurrentItem.Tag).meter, dlmsOper, appconfig);
+                OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
+                aau = new CommunicationLog(form.OnSendData);
+                aav = new CommunicationLog(form.OnReceiveData);
+                form.MonitorLog = false;
+                form.ShowDialog();
+            }
+        }
 
         protected override void Menu_Setting_Click(object sender, EventArgs e)
         {
@@ -189,6 +207,10 @@ namespace SmartSet
 		
 		protected override MeterClass GetMeterClass()
 		{
+            if (Global.metertype == EN_MeterType.Mt_Mars)
+            {
+                return new Forms.Mars.ClassLib.MarsMeterClass(appconfig);
+            }
             return new AmberMeterClass(appconfig);
 		}
 

@@ -648,6 +648,12 @@ namespace SmartSet {
             this.Toolbtnconfig();
         }
 
+        protected override void buttonRead_Click(object sender, EventArgs e)
+        {
+            // The form's only meter control: the Read button connects, as in the Ex form.
+            this.Menu_Conn_Click(sender, e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -60,6 +60,8 @@ namespace SmartSet
                     return new AmberMeterClass(appconfig);
                 case EN_MeterType.Mt_Tallenor:
                     return new Forms.Tallenor.ClassLib.TallenorMeterClass(appconfig);
+                case EN_MeterType.Mt_Mars:
+                    return new Forms.Mars.ClassLib.MarsMeterClass(appconfig);
                 default:
                     return new MeterClass(appconfig);
             }   

@@ -25,10 +25,12 @@ namespace SmartSet
         Mt_Max,
         Mt_Beyond,
         Mt_Commercial,
-        // No file names a type for these four; they exist so that the start can open their main forms.
+        // No file names a type for these six; they exist so that the start can open their main forms.
         Mt_Cydelin04Gprs,
         Mt_SYLETIA1004,
         Mt_Cydelin05,
-        Mt_Pakistan
+        Mt_Pakistan,
+        Mt_CetusTool,
+        Mt_CetusToolEx
     }
 }

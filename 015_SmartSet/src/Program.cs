@@ -52,9 +52,10 @@ namespace SmartSet
             switch (Global.metertype)
             {
                 case EN_MeterType.Mt_Opal:
-                case EN_MeterType.Mt_Mars:
                     return new Forms.Opal.OpalMainFormGPRS();
                 case EN_MeterType.Mt_Amber:
+                case EN_MeterType.Mt_Mars:
+                    // Amber's main form keeps Mars's menus (CommandFuncVisible) and makes its meters.
                     return new AmberMainFormGPRS();
                 case EN_MeterType.Mt_Jade:
                     return new JadeMainFormGPRS();
@@ -76,6 +77,10 @@ namespace SmartSet
                     // Amber's main form with one handler more: the Amber branches apply.
                     Global.metertype = EN_MeterType.Mt_Amber;
                     return new Forms.Pakistan.PakistanMainForm();
+                case EN_MeterType.Mt_CetusTool:
+                    return new CetusToolFormMain();
+                case EN_MeterType.Mt_CetusToolEx:
+                    return new CetusToolFormMainEx();
                 default:
                     return new MainFormNew();
             }

@@ -61,7 +61,7 @@ namespace SmartSet.Tests
             { EN_MeterType.Mt_Amber, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "ConfigForm" } },
             { EN_MeterType.Mt_Opal, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
             { EN_MeterType.Mt_Jade, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "OpalConfigForm" } },
-            { EN_MeterType.Mt_Mars, new[] { "OpalOptionGPRSForm", "EditMeterForm", "OpalUserManForm", "OpalConfigForm", "PassEditForm" } },
+            { EN_MeterType.Mt_Mars, new[] { "AmberOptionGPRSForm", "AmberMeterForm", "SYLETIA1004UserManForm", "ConfigForm", "MeterReadAll" } },
             { EN_MeterType.Mt_Tallenor, new[] { "Main3" } }, // TorveLor's XML configuration, from the toolbar
         };
 

@@ -38,7 +38,7 @@ namespace SmartSet.Tests
             {
                 typeof(MainFormNew), null, typeof(AmberMainFormGPRS), typeof(Forms.Opal.OpalMainFormGPRS),
                 typeof(Forms.TUNA.TunaMainForm), null, null, typeof(JadeMainFormGPRS), typeof(Forms.CGI.CGIMainForm),
-                typeof(Forms.Tallenor.TallenorMainForm), typeof(Forms.Opal.OpalMainFormGPRS),
+                typeof(Forms.Tallenor.TallenorMainForm), typeof(AmberMainFormGPRS),
                 null, null, null, null, null, null, null, null, null, typeof(Forms.CydelinGprs.Cydelin04GprsMainForm),
                 typeof(SYLETIA1004MainForm), typeof(Forms.Cydelin05.Cydelin05MainForm), typeof(Forms.Pakistan.PakistanMainForm)
             }; // indexed by EN_MeterType, up to Mt_Pakistan

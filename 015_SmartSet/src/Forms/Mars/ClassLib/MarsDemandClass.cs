@@ -37,22 +37,22 @@ namespace SmartSet.Forms.Mars.ClassLib
             marsDemandList = new List<ExtendedRegisterClass>();
             marsDemandReg = new List<DemandRegisterClass>();
             maximumActivePowerValuesImported.Name = "The maximum active power values imported";
-            maximumActivePowerValuesImported.oBis = "1.0.1.6.0.255";
+            maximumActivePowerValuesImported.OBIS = "1.0.1.6.0.255";
 
             maximumActivePowerValuesExported.Name = "The maximum active power values exported";
-            maximumActivePowerValuesExported.oBis = "1.0.2.6.0.255";
+            maximumActivePowerValuesExported.OBIS = "1.0.2.6.0.255";
 
             maximumReactivePowerValuesQ1.Name = "The maximum reactive power values Q1";
-            maximumReactivePowerValuesQ1.oBis = "1.0.5.6.0.255";
+            maximumReactivePowerValuesQ1.OBIS = "1.0.5.6.0.255";
 
             maximumReactivePowerValuesQ2.Name = "The maximum reactive power values Q2";
-            maximumReactivePowerValuesQ2.oBis = "1.0.6.6.0.255";
+            maximumReactivePowerValuesQ2.OBIS = "1.0.6.6.0.255";
 
             maximumReactivePowerValuesQ3.Name = "The maximum reactive power values Q3";
-            maximumReactivePowerValuesQ3.oBis = "1.0.7.6.0.255";
+            maximumReactivePowerValuesQ3.OBIS = "1.0.7.6.0.255";
 
             maximumReactivePowerValuesQ4.Name = "The maximum reactive power values Q4";
-            maximumReactivePowerValuesQ4.oBis = "1.0.8.6.0.255";
+            maximumReactivePowerValuesQ4.OBIS = "1.0.8.6.0.255";
 
             // List order follows the field order: active imported, active exported, then reactive
             // Q1 to Q4.

@@ -11,10 +11,10 @@ using Melsazo.DLMS;
 namespace SmartSet.Forms.Mars.ClassLib
 {
     /// <summary>
-    /// Meter model that owns every Mars-specific register group and profile; all are created once
-    /// in the constructor.
+    /// Meter model (a device, as Amber's meter is) that owns every Mars-specific register group
+    /// and profile; all are created once in the constructor.
     /// </summary>
-    public class MarsMeterClass : MeterClass
+    public class MarsMeterClass : DeviceClass
     {
         public MarsBasicStatusClass marsBasicStatusClass;
         public MarsDemandClass marsDemandClass;
@@ -70,6 +70,8 @@ namespace SmartSet.Forms.Mars.ClassLib
             marsGprsModernSetup = new GPRSModernSetupClass(this, Common.Common.OBISCode2Hex("0.0.25.4.0.255"));
             marsPppSetup = new PPPSetupClass(this, Common.Common.OBISCode2Hex("0.0.25.3.0.255"));
             marsIpv4Setup = new IPv4SetupClass(this, Common.Common.OBISCode2Hex("0.0.25.1.0.255"));
+            // The Mars forms read their saved settings (SmartSetXML.GetInstant) for the first Mars meter made.
+            SmartSet.XML.SmartSetXML.LoadXml(this);
         }
 
         /// <summary>

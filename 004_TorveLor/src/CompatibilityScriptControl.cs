@@ -262,9 +262,8 @@ namespace TorveLor
         private void btn_add_Click(object sender, EventArgs e)
         {
             string dataString = string.Empty;
-            // In DropDownList mode only a selected item can be added. In DropDown mode the trimmed
-            // text is used. Any other style leaves the string empty, so DataChecked fails and the
-            // message is shown.
+            // In DropDownList mode only a selected item can be added. In DropDown and Simple mode
+            // the trimmed text is used.
             if (cb_dataforlist.DropDownStyle == ComboBoxStyle.DropDownList)
             {
                 if (cb_dataforlist.Items.Count <= 0 || cb_dataforlist.SelectedIndex < 0)
@@ -275,7 +274,7 @@ namespace TorveLor
             }
             else
             {
-                if (cb_dataforlist.DropDownStyle == ComboBoxStyle.DropDown)
+                if (cb_dataforlist.DropDownStyle == ComboBoxStyle.DropDown || cb_dataforlist.DropDownStyle == ComboBoxStyle.Simple)
                 {
                     dataString = cb_dataforlist.Text.Trim();
                 }

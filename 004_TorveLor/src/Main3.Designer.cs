@@ -454,7 +454,7 @@ namespace TorveLor
             this.uc_MeterModel.CosemPdu = null;
             this.uc_MeterModel.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_MeterModel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_MeterModel.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
+            this.uc_MeterModel.InputValidateType = BLL.TallenorXml.DataType.OctetString;
             this.uc_MeterModel.IsCheckBoxReadOnly = true;
             this.uc_MeterModel.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_MeterModel.ListData")));
             this.uc_MeterModel.Location = new System.Drawing.Point(0, 160);
@@ -515,7 +515,7 @@ namespace TorveLor
             this.uc_meterserialno.CosemPdu = null;
             this.uc_meterserialno.Dock = System.Windows.Forms.DockStyle.Top;
             this.uc_meterserialno.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uc_meterserialno.InputValidateType = BLL.TallenorXml.DataType.Unsigned;
+            this.uc_meterserialno.InputValidateType = BLL.TallenorXml.DataType.OctetString;
             this.uc_meterserialno.IsCheckBoxReadOnly = false;
             this.uc_meterserialno.ListData = ((System.Collections.Generic.List<string>)(resources.GetObject("uc_meterserialno.ListData")));
             this.uc_meterserialno.Location = new System.Drawing.Point(0, 40);

@@ -25,10 +25,10 @@ namespace TorveLor
 
         //请求的OBIS
         public CosemPduClass logicalDeviceNo = new CosemPduClass("0.0.42.0.0.255", "1", "2", BLL.TallenorXml.DataType.Enum, "Logical Device Number");
-        public CosemPduClass meterSerialNo = new CosemPduClass("0.0.96.1.0.255", "1", "2", BLL.TallenorXml.DataType.Unsigned, "Meter Serial Number");
+        public CosemPduClass meterSerialNo = new CosemPduClass("0.0.96.1.0.255", "1", "2", BLL.TallenorXml.DataType.OctetString, "Meter Serial Number");
         public CosemPduClass manufacturerSerial = new CosemPduClass("0.0.96.1.1.255", "1", "2", BLL.TallenorXml.DataType.Unsigned, "Manufacturer Serial");
         public CosemPduClass sPPASerialNo = new CosemPduClass("0.0.96.1.2.255", "1", "2", BLL.TallenorXml.DataType.Unsigned, "SPPA Serial Number");
-        public CosemPduClass meterModel = new CosemPduClass("0.0.96.1.3.255", "1", "2", BLL.TallenorXml.DataType.Unsigned, "Meter Model");
+        public CosemPduClass meterModel = new CosemPduClass("0.0.96.1.3.255", "1", "2", BLL.TallenorXml.DataType.OctetString, "Meter Model");
         public CosemPduClass meterPaymentType = new CosemPduClass("0.0.96.1.4.255", "1", "2", BLL.TallenorXml.DataType.UInt32, "Meter Payment Type");
         public CosemPduClass meterPhaseType = new CosemPduClass("1.0.0.2.4.255", "1", "2", BLL.TallenorXml.DataType.Enum, "Meter Phase Type");
         public CosemPduClass firmwareVersion = new CosemPduClass("1.0.0.2.0.255", "1", "2", BLL.TallenorXml.DataType.Enum, "Firmware Version");

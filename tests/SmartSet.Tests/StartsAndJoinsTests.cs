@@ -8,6 +8,7 @@ using SmartSet.Common.Forms;
 using SmartSet.Forms;
 using SmartSet.Forms.Configure;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace SmartSet.Tests
 {
@@ -222,6 +223,79 @@ namespace SmartSet.Tests
                         }
                     }, "config.ini", "Setting");
             });
+        }
+
+        [Fact]
+        public void OpalMainForm_ToolbarOpensTheXmlScriptTool()
+        {
+            WithSavedFiles(() =>
+            {
+                new BLL.IniFile(Base + "config.ini").WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+                using (Form main = ProgramStartTests.StartMainForm()) // as Admin (level 3)
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    ToolStripItem tool = ((ToolStrip)Get(main, "toolStrip1")).Items.Cast<ToolStripItem>().Single(i => i.ToolTipText == "XmlConfig Tool");
+                    Assert.True(tool.Enabled);
+                    tool.PerformClick();
+                    Form script = Application.OpenForms.OfType<TorveLor.Main3>().Single();
+                    script.Close();
+                }
+            }, "config.ini");
+        }
+
+        [Fact]
+        public void XmlScriptTool_TakesMeterModelMPA34DAndTwoMeterSerialNumbers_AndSavesThemInItsXml()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "script_" + Guid.NewGuid().ToString("N") + ".xml");
+            var messages = new System.Collections.Generic.List<string>();
+            using (var form = new TorveLor.Main3())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                // Fills the save dialog's file name and saves; closes (and keeps) any message the tool shows.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o.Visible && o != form).ToList())
+                        if (AllControls(f).Any(c => c.Text == "File name:"))
+                        {
+                            AllControls(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = file; // after the file type
+                            AllControls(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                        }
+                        else
+                        {
+                            messages.Add(string.Join(" ", AllControls(f).Select(c => c.Text)));
+                            f.Close();
+                        }
+                };
+                timer.Start();
+                form.Show();
+                Func<string, Control> find = name => form.Controls.Find(name, true).First();
+                ((Button)find("btn_create")).PerformClick(); // the file's ID
+                ((TabControl)find("tabControl1")).SelectedTab = (TabPage)find("tpg_CompatibilityScript");
+                Control model = find("uc_MeterModel"), serial = find("uc_meterserialno");
+                ((ComboBox)model.Controls.Find("cb_dataformatch", true)[0]).SelectedItem = "MPA34D";
+                ((CheckBox)serial.Controls.Find("cb_ParameterName", true)[0]).Checked = true;
+                ((RadioButton)serial.Controls.Find("rb_list", true)[0]).Checked = true;
+                foreach (string number in new[] { "12345678", "87654321" })
+                {
+                    serial.Controls.Find("cb_dataforlist", true)[0].Text = number;
+                    ((Button)serial.Controls.Find("btn_add", true)[0]).PerformClick();
+                }
+                ((Button)find("panel5").Controls["btn_Save"]).PerformClick();
+            }
+            Assert.Empty(messages);
+            try
+            {
+                XDocument xml = XDocument.Load(file);
+                Func<string, string[]> values = name => xml.Descendants().Single(e => (string)e.Attribute("Name") == name)
+                    .Descendants().Where(e => e.Name.LocalName == "Value").Select(e => e.Value).ToArray();
+                Assert.Equal(new[] { "0903MPA34D" }, values("Meter Model")); // octet strings: tag 09, length, the entry
+                Assert.Equal(new[] { "090412345678", "090487654321" }, values("Meter Serial Number"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

@@ -3511,13 +3511,18 @@ namespace SmartSet.Forms.Opal
                 InitToolStrip();
                 InitContextMenu();
 
-                // This button is configured but never added to a toolbar or wired to a click
-                // handler.
+                // The XML script tool's button, after the command button as in Tallenor's main form;
+                // only user levels 2 and 3 may use it.
                 ToolStripButton toolbtn = new ToolStripButton();
                 toolbtn.Size = new System.Drawing.Size(36, 36);
                 toolbtn.Image = Properties.Resources.Develop.ToBitmap();
                 toolbtn.ImageScaling = ToolStripItemImageScaling.None;
                 toolbtn.ToolTipText = "XmlConfig Tool";
+                toolbtn.Click += new System.EventHandler(this.xmlConfigButton_Click);
+                int index = this.toolStrip1.Items.IndexOf(toolbtn_command);
+                this.toolStrip1.Items.Insert(index + 1, new ToolStripSeparator());
+                this.toolStrip1.Items.Insert(index + 2, toolbtn);
+                toolbtn.Enabled = Global.userman.UserLevel == 2 || Global.userman.UserLevel == 3;
                 AddImportMeterKeyItem();
                 AddAbeleDownloadTariffFromKPayItem();
                 AddTestToolsItem();

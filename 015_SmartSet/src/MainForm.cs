@@ -156,10 +156,12 @@ namespace SmartSet
         }
 
         /// <summary>
-        /// Factory used by the base form, so every meter it creates here is an OpalMeterClass.
+        /// Factory used by the base form, so every meter it creates here is an OpalMeterClass. The
+        /// meter loads the function list that Configuration picks, so it is picked first.
         /// </summary>
         protected override MeterClass GetMeterClass()
         {
+            global::SmartSet.Global.LoadXMLFunctionListsByUser();
             return new OpalMeterClass();
         }
 

@@ -1246,6 +1246,12 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private bool CheckVisible(string sIndex)
         {
+            // Mars's editors of the shipped tree (its configuration, demand lock, power failure and
+            // association) open on a Mars meter only.
+            if (!(this.meter is MarsMeterClass) && (sIndex == "312" || sIndex == "315" || sIndex == "310" || sIndex == "300"))
+            {
+                return false;
+            }
             switch (Global.metertype)
             {
                 case EN_MeterType.Mt_IvoryHK:

@@ -228,7 +228,7 @@ namespace SmartSet.Tests
         [Fact]
         public void OpalMainForm_ToolbarOpensTheXmlScriptTool()
         {
-            WithSavedFiles(() =>
+            InProgramDomain(() => WithSavedFiles(() =>
             {
                 new BLL.IniFile(Base + "config.ini").WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
                 using (Form main = ProgramStartTests.StartMainForm()) // as Admin (level 3)
@@ -241,7 +241,7 @@ namespace SmartSet.Tests
                     Form script = Application.OpenForms.OfType<TorveLor.Main3>().Single();
                     script.Close();
                 }
-            }, "config.ini");
+            }, "config.ini"));
         }
 
         [Fact]

@@ -63,48 +63,53 @@ namespace SmartSet.Tests
         }
 
         [Theory]
-        [InlineData(EN_MeterType.Mt_CetusTool, typeof(CetusToolFormMain))]
-        [InlineData(EN_MeterType.Mt_CetusToolEx, typeof(CetusToolFormMainEx))]
-        public void CetusToolMainForm_OpensFromConfigIni_AndItsReadButtonConnectsAMeterOnTheStandIn(EN_MeterType type, Type form)
+        [InlineData(EN_MeterType.Mt_CetusTool, "CetusToolFormMain")]
+        [InlineData(EN_MeterType.Mt_CetusToolEx, "CetusToolFormMainEx")]
+        public void CetusToolMainForm_OpensFromConfigIni_AndItsReadButtonConnectsAMeterOnTheStandIn(EN_MeterType type, string form)
         {
-            System.Diagnostics.Process hdlc;
-            string line = MeterStandInFixture.Start("--hdlc", out hdlc);
-            try
+            InProgramDomain(() =>
             {
-                WithSavedFiles(() =>
+                EN_MeterType meterType = (EN_MeterType)AppDomain.CurrentDomain.GetData("type");
+                System.Diagnostics.Process hdlc;
+                string line = MeterStandInFixture.Start("--hdlc", out hdlc);
+                try
                 {
-                    Environment.SetEnvironmentVariable("SMARTSET_COM8", line.Substring(line.IndexOf("/dev/")));
-                    var ini = new BLL.IniFile(Base + "config.ini");
-                    ini.WriteInteger("Version", "MeterType", (int)type);
-                    ini.WriteInteger("ComPortParams", "ComPortNumber", 8);
-                    using (Form main = ProgramStartTests.StartMainForm())
+                    WithSavedFiles(() =>
                     {
-                        Assert.IsType(form, main);
-                        main.Show();
-                        Application.DoEvents();
-                        Global.commType = EN_CommType.ct_Comport; // a new start's link where config.ini names none (other tests set one)
-                        LogIn("cetus" + (int)type, EN_UserLevel.LLsLevel, null);
-                        Melsazo.DLMS.ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
-                        MainFormsTests.Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = MeterStandInFixture.Password; MainFormsTests.Click(f, "OK"); });
-                        MainFormsTests.Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the password is kept for the meter
-                        MainFormsTests.Click(main, "Read"); // refused without the meter's password, which the user then gives
-                        Assert.True(((BLL.DLMSOperator)Get(main, "dlmsOper")).GetClassDLMS.Connected);
-                    }
-                }, "config.ini");
-            }
-            finally
-            {
-                hdlc.Kill();
-                hdlc.WaitForExit();
-            }
+                        Environment.SetEnvironmentVariable("SMARTSET_COM8", line.Substring(line.IndexOf("/dev/")));
+                        var ini = new BLL.IniFile(Base + "config.ini");
+                        ini.WriteInteger("Version", "MeterType", (int)meterType);
+                        ini.WriteInteger("ComPortParams", "ComPortNumber", 8);
+                        using (Form main = ProgramStartTests.StartMainForm())
+                        {
+                            Assert.Equal(AppDomain.CurrentDomain.GetData("form"), main.GetType().Name);
+                            main.Show();
+                            Application.DoEvents();
+                            LogIn("cetus", EN_UserLevel.LLsLevel, null);
+                            Melsazo.DLMS.ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+                            MainFormsTests.Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = MeterStandInFixture.Password; MainFormsTests.Click(f, "OK"); });
+                            MainFormsTests.Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the password is kept for the meter
+                            MainFormsTests.Click(main, "Read"); // refused without the meter's password, which the user then gives
+                            Assert.True(((BLL.DLMSOperator)Get(main, "dlmsOper")).GetClassDLMS.Connected);
+                        }
+                    }, "config.ini");
+                }
+                finally
+                {
+                    hdlc.Kill();
+                    hdlc.WaitForExit();
+                }
+            }, "type", type, "form", form);
         }
 
         /// <summary>Runs a job in a fresh domain named as the program (its own settings, user class and meter type), and fails with what failed there.</summary>
-        static void InProgramDomain(CrossAppDomainDelegate job)
+        static void InProgramDomain(CrossAppDomainDelegate job, params object[] data)
         {
             AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = Base });
             try
             {
+                for (int i = 0; i < data.Length; i += 2)
+                    domain.SetData((string)data[i], data[i + 1]);
                 domain.SetData("job", job);
                 domain.DoCallBack(() =>
                 {

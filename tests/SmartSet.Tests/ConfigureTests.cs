@@ -100,10 +100,10 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void CommandTree_RelayControl_DisconnectsTheMeter()
+        public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {
             EN_MeterType type = Global.metertype;
-            Global.metertype = EN_MeterType.Mt_Amber; // the meter family whose relay control is the disconnect control's methods
+            Global.metertype = EN_MeterType.Mt_DiB; // the default main form's meters
             BLL.DLMSOperator oper = Connect();
             try
             {
@@ -116,15 +116,16 @@ namespace SmartSet.Tests
                     Assert.Equal(30, tree.Nodes.Count); // the Command section's nodes
                     TreeNode relay = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "22");
                     typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(relay, MouseButtons.Left, 1, 0, 0) });
-                    var editor = Field<SmartSet.Forms.Commands.AmberSwitchControlForm>(form, typeof(MeterAllForm), "amberSwitchControlForm");
-                    Field<RadioButton>(editor, editor.GetType(), "rb_discMethod").Checked = true;
-                    editor.GetType().GetMethod("tsSetOption_SetToMeter_Method_Click", Any).Invoke(editor, new object[] { null, EventArgs.Empty });
+                    OutputForm editor = Field<OutputForm>(form, typeof(MeterAllForm), "outputform");
+                    Type t = typeof(SmartSet.Forms.Commands.AmberSwitchControlForm);
+                    foreach (bool connect in new[] { false, true })
+                    {
+                        Field<RadioButton>(editor, t, connect ? "rb_connMethod" : "rb_discMethod").Checked = true;
+                        Field<Button>(editor, t, "btn_exec").PerformClick();
+                        Field<Button>(editor, t, "btn_readoutput").PerformClick(); // the form's own read of the output state
+                        Assert.True(Field<RadioButton>(editor, t, "rb_outputclose").Checked == connect, editor.StatusText);
+                    }
                 }
-                BLL.ClassDisconnect disconnect = oper.GetClassDLMS.classDisconnect;
-                disconnect.OBISCode = "000060030AFF";
-                disconnect.AttributeID = 2;
-                Assert.True(disconnect.Get(), oper.GetClassDLMS.ErrorMessage);
-                Assert.False(disconnect.OutputState);
             }
             finally
             {

@@ -151,7 +151,7 @@ namespace SmartSet.Tests
             public string[] Meters { get { return listView1.Items.Cast<ListViewItem>().Select(i => i.Text + "/" + i.SubItems[1].Text).ToArray(); } }
         }
 
-        static void WithSavedFiles(Action test, params string[] files)
+        internal static void WithSavedFiles(Action test, params string[] files)
         {
             string[] saved = files.Select(f => File.ReadAllText(Base + f)).ToArray();
             try

@@ -41,20 +41,6 @@ namespace SmartSet.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
         }
 
-        static void WithSavedFiles(Action test, params string[] files)
-        {
-            string[] saved = files.Select(f => File.ReadAllText(Base + f)).ToArray();
-            try
-            {
-                test();
-            }
-            finally
-            {
-                for (int i = 0; i < files.Length; i++)
-                    File.WriteAllText(Base + files[i], saved[i]);
-            }
-        }
-
         /// <summary>Logs in as a new user at the given level (Admin's level asks for high security, which the stand-in refuses).</summary>
         static void LogIn(string name, EN_UserLevel level, string clientAddress)
         {
@@ -74,7 +60,7 @@ namespace SmartSet.Tests
                 string line = MeterStandInFixture.Start("--hdlc", out hdlc);
                 try
                 {
-                    WithSavedFiles(() =>
+                    MainFormsTests.WithSavedFiles(() =>
                     {
                         Environment.SetEnvironmentVariable("SMARTSET_COM8", line.Substring(line.IndexOf("/dev/")));
                         var ini = new BLL.IniFile(Base + "config.ini");
@@ -167,7 +153,7 @@ namespace SmartSet.Tests
             InProgramDomain(() =>
             {
                 using (var meter = new MeterStandInFixture())
-                    WithSavedFiles(() =>
+                    MainFormsTests.WithSavedFiles(() =>
                     {
                         using (Form main = StartMarsAndConnect(meter.Port))
                         {
@@ -202,7 +188,7 @@ namespace SmartSet.Tests
             InProgramDomain(() =>
             {
                 using (var meter = new MeterStandInFixture())
-                    WithSavedFiles(() =>
+                    MainFormsTests.WithSavedFiles(() =>
                     {
                         using (Form main = StartMarsAndConnect(meter.Port))
                         {
@@ -233,7 +219,7 @@ namespace SmartSet.Tests
         [Fact]
         public void OpalMainForm_ToolbarOpensTheXmlScriptTool()
         {
-            InProgramDomain(() => WithSavedFiles(() =>
+            InProgramDomain(() => MainFormsTests.WithSavedFiles(() =>
             {
                 new BLL.IniFile(Base + "config.ini").WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
                 using (Form main = ProgramStartTests.StartMainForm()) // as Admin (level 3)

@@ -112,6 +112,43 @@ namespace BLL
         }
 
         /// <summary>
+        /// Reads the attribute as a class 5 demand register into the field of the same name; 4 is
+        /// the scaler and unit.
+        /// </summary>
+        public override bool Get()
+        {
+            DLMS._classDLMS.ClassDemandRegister.OBISCode = this.OBISCode;
+            DLMS._classDLMS.ClassDemandRegister.AttributeID = this.AttributeID;
+            if (!DLMS._classDLMS.ClassDemandRegister.GetRequest())
+            {
+                ClassDLMS._errMessage = DLMS._classDLMS.ResultMessage;
+                return false;
+            }
+            if (AttributeID == (int)AttrID.LogicalName)
+                LogicName = DLMS._classDLMS.ClassDemandRegister.LogicalName;
+            else if (AttributeID == (int)AttrID.CurrentAverageValue)
+                currentAverageValue = DLMS._classDLMS.ClassDemandRegister.CurrentAverageValue;
+            else if (AttributeID == (int)AttrID.LastAverageValue)
+                lastAverageValue = DLMS._classDLMS.ClassDemandRegister.LastAverageValue;
+            else if (AttributeID == (int)AttrID.Scaler_unit)
+            {
+                scaler = DLMS._classDLMS.ClassDemandRegister.ScalerUnit.Scaler;
+                unitid = DLMS._classDLMS.ClassDemandRegister.ScalerUnit.Unit;
+            }
+            else if (AttributeID == (int)AttrID.Status)
+                status = DLMS._classDLMS.ClassDemandRegister.Status;
+            else if (AttributeID == (int)AttrID.CaptureTime)
+                captureTime = DLMS._classDLMS.ClassDemandRegister.CaptureTime;
+            else if (AttributeID == (int)AttrID.StartTimeCurrent)
+                startTimeCurrent = DLMS._classDLMS.ClassDemandRegister.StartTimeCurrent;
+            else if (AttributeID == (int)AttrID.Period)
+                period = DLMS._classDLMS.ClassDemandRegister.Period;
+            else if (AttributeID == (int)AttrID.NumberOfPeriods)
+                numberOfPeriods = DLMS._classDLMS.ClassDemandRegister.NumberOfPeriods;
+            return true;
+        }
+
+        /// <summary>
         /// 写需量参数
         /// </summary>
         /// <returns></returns>

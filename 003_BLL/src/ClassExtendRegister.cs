@@ -30,6 +30,35 @@ namespace BLL
             captureTime = new CustomDateTime("FF", "FF", "FF", "FF", "FF", "FF", "FF");
         }
 
+        /// <summary>
+        /// Reads the attribute as a class 4 register: 1 the logical name, 3 the scaler and unit,
+        /// 4 the status, 5 the capture time, any other the value.
+        /// </summary>
+        public override bool Get()
+        {
+            DLMS._classDLMS.ClassExtenderRegister.OBISCode = OBISCode;
+            DLMS._classDLMS.ClassExtenderRegister.AttributeID = AttributeID;
+            if (!DLMS._classDLMS.ClassExtenderRegister.GetRequest())
+            {
+                ClassDLMS._errMessage = DLMS._classDLMS.ResultMessage;
+                return false;
+            }
+            if (AttributeID == 1)
+                LogicName = DLMS._classDLMS.ClassExtenderRegister.LogicalName;
+            else if (AttributeID == 3)
+            {
+                scaler = DLMS._classDLMS.ClassExtenderRegister.ScalerUnit.Scaler;
+                unitid = DLMS._classDLMS.ClassExtenderRegister.ScalerUnit.Unit;
+            }
+            else if (AttributeID == 4)
+                _status = DLMS._classDLMS.ClassExtenderRegister.Status;
+            else if (AttributeID == 5)
+                captureTime = DLMS._classDLMS.ClassExtenderRegister.CaptureTime;
+            else
+                Value = DLMS._classDLMS.ClassExtenderRegister.Value;
+            return true;
+        }
+
         public virtual bool Set()
         {
             DLMS._classDLMS.ClassExtenderRegister.OBISCode = OBISCode;

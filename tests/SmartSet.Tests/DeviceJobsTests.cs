@@ -69,6 +69,7 @@ namespace SmartSet.Tests
                 TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == name);
                 typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
             }
+            public bool Connected { get { return ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk; } }
             public void RightClickFirst()
             {
                 System.Drawing.Rectangle row = listView1.Items[0].Bounds;
@@ -162,6 +163,97 @@ namespace SmartSet.Tests
             {
                 AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
             }
+        }
+
+        [Fact]
+        public void OpalFunctionList_MaximumDemandAndDemandPages_ReadTheRegisters()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                domain.SetData("port", meter.Port);
+                domain.DoCallBack(ReadDemandPages);
+                Assert.Null(domain.GetData("failed"));
+                Assert.Equal(new[] { "1700", "1200|1300" }, (string[])domain.GetData("values"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+            }
+        }
+
+        static void ReadDemandPages()
+        {
+            try
+            {
+                using (Opal form = StartOpal(EN_UserLevel.LLsLevel))
+                {
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Meters"; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea("Meters");
+                    MainFormsTests.Answer<EditMeterForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "M-1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = AppDomain.CurrentDomain.GetData("port").ToString();
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_newmeter_Click");
+                    MainFormsTests.Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = string.Concat(MeterStandInFixture.Password.Select(c => ((int)c).ToString("X2"))); MainFormsTests.Click(f, "OK"); });
+                    MainFormsTests.Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the key is kept for the meter
+                    form.RightClickFirst();
+                    form.Run("Menu_Conn_Click");
+                    Assert.True(form.Connected, All(form).OfType<StatusStrip>().First().Items[2].Text);
+                    string[] values = null;
+                    MainFormsTests.Answer<OpalConfigForm>(f =>
+                    {
+                        TreeView tree = Find<TreeView>(f, "treeView1");
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Registers"); // its pages: Maximum demand, Demand
+                        ExtendedRegisterForm max = All(f).OfType<ExtendedRegisterForm>().First();
+                        DemandRegisterForm demand = All(f).OfType<DemandRegisterForm>().First();
+                        foreach (Form page in new Form[] { max, demand })
+                        {
+                            ((TabControl)page.Parent.Parent).SelectedTab = (TabPage)page.Parent;
+                            Find<Button>(page, "btn_read").PerformClick();
+                        }
+                        values = new[] { Find<TextBox>(max, "tb_Value").Text, Find<TextBox>(demand, "tb_CurrentAverageValue").Text + "|" + Find<TextBox>(demand, "tb_LastAverageValue").Text };
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    form.Run("Menu_Config_Click");
+                    AppDomain.CurrentDomain.SetData("values", values);
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>The Opal GPRS main form on the Ethernet link, with a user of the given level logged in, as the program starts it.</summary>
+        static Opal StartOpal(EN_UserLevel level)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            var ini = new BLL.IniFile(dir + "config.ini");
+            ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
+            ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
+            new DAL.DBAccess();
+            Global.ConfigIniFilePath = dir + "config.ini";
+            Global.InitMainFormConfig();
+            Global.PopulateProjectType();
+            Global.InitDbInstance();
+            string name = "user" + (int)level;
+            Global.userman.AddUser(new UserRecord { UserName = name, UserPass = "pw", UserLevel = (byte)level });
+            Assert.True(Global.userman.FindUserFromList(name, "pw"));
+            ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+            Opal form = new Opal();
+            form.Show();
+            return form;
         }
 
         static T Find<T>(Control parent, string name) where T : Control

@@ -69,6 +69,7 @@ namespace SmartSet.Tests
                 TreeNode area = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).Single(n => n.Text == name);
                 typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
             }
+            public void ReadProgramConfig() { appconfig = new XMLConfig(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.exe.config"); } // it reads the running exe's .config: here the test host's
             public bool Connected { get { return ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk; } }
             public void RightClickFirst()
             {
@@ -222,6 +223,89 @@ namespace SmartSet.Tests
                     });
                     form.Run("Menu_Config_Click");
                     AppDomain.CurrentDomain.SetData("values", values);
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
+        }
+
+        [Fact]
+        public void ConcentratorSetWindow_SetsItsClock_AndRunsDcuReset()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
+            Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
+                Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                dcu.StandardOutput.ReadLine();
+                domain.SetData("port", port);
+                domain.DoCallBack(SetTheConcentrator);
+                Assert.Null(domain.GetData("failed"));
+                Assert.Equal(new[] { "2031-05-06 07:08", "OK" }, (string[])domain.GetData("results"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+                dcu.Kill();
+                dcu.WaitForExit();
+            }
+        }
+
+        static void SetTheConcentrator()
+        {
+            try
+            {
+                using (Opal form = StartOpal(EN_UserLevel.PublicLevel))
+                {
+                    form.ReadProgramConfig();
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "DCUs"; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea("DCUs");
+                    MainFormsTests.Answer<EditConcentratorForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "DCU-2"; boxes[4].Text = "1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = AppDomain.CurrentDomain.GetData("port").ToString();
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_NewDcu_Click");
+                    form.PickArea("DCUs");
+                    form.RightClickFirst();
+                    form.Run("tsmi_ConnectDcu_Click");
+                    Assert.True(form.Connected);
+                    string[] results = null;
+                    MainFormsTests.Answer<SmartSet.Forms.Dcu.SetDcuForm>(f =>
+                    {
+                        TreeView tree = Find<TreeView>(f, "treeView1");
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "1"); // Set Date Time
+                        Control clock = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        Type farsi = typeof(SmartSet.Forms.Commands.DateTimeForm_FarsiDate);
+                        Func<string, object> field = name => farsi.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(clock);
+                        ((CheckBox)field("ck_pctime")).Checked = false;
+                        ((FarsiLibrary.Win.Controls.FADatePicker)field("fdp_date_new")).SelectedDateTime = new DateTime(2031, 5, 6);
+                        ((DateTimePicker)field("dtp_time")).Value = new DateTime(2031, 5, 6, 7, 8, 9);
+                        ((Button)field("btn_datetime")).PerformClick(); // Set date and time
+                        ((FarsiLibrary.Win.Controls.FADatePicker)field("fdp_date_new")).SelectedDateTime = new DateTime(2000, 1, 1);
+                        ((Button)field("btn_read")).PerformClick();
+                        string time = (((FarsiLibrary.Win.Controls.FADatePicker)field("fdp_date_new")).SelectedDateTime.Date + ((DateTimePicker)field("dtp_time")).Value.TimeOfDay).ToString("yyyy-MM-dd HH:mm");
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "68"); // Dcu Reset
+                        Control reset = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        DataGridView grid = Find<DataGridView>(reset, "dgv_Params");
+                        Find<Button>(reset, "btn_read").PerformClick();
+                        grid.Rows[0].Cells[1].Value = "01";
+                        Find<Button>(reset, "btn_Set").PerformClick(); // the reset entry is written
+                        results = new[] { time, Convert.ToString(grid.Rows[0].Cells[2].Value) };
+                        f.Close();
+                    });
+                    form.Run("tsmi_ConfigDcu_Click");
+                    AppDomain.CurrentDomain.SetData("results", results);
                 }
             }
             catch (Exception ex)

@@ -7,7 +7,8 @@ namespace SmartSet
     /// <summary>
     /// Dialog that edits the public fields of one table entry: the caller sets meterParamEntry
     /// before showing it to edit an entry (or leaves it empty for a new one) and reads it back after
-    /// DialogResult.OK. Numbers are typed in, enum fields are picked from their names.
+    /// DialogResult.OK. Numbers are typed in, enum fields are picked from their names or typed as numbers
+    /// (an enum that no file gives members has no names).
     /// </summary>
     public class StructFieldsForm<T> : Form where T : struct
     {
@@ -29,7 +30,7 @@ namespace SmartSet
                 table.Controls.Add(new Label { Text = fields[i].Name, AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
                 if (fields[i].FieldType.IsEnum)
                 {
-                    ComboBox cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 240 };
+                    ComboBox cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, Width = 240 };
                     cb.Items.AddRange(Enum.GetNames(fields[i].FieldType));
                     editors[i] = cb;
                 }

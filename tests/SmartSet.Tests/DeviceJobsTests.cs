@@ -232,7 +232,7 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void ConcentratorSetWindow_SetsItsClock_AndRunsDcuReset()
+        public void ConcentratorSetWindow_SetsItsClock_RunsDcuReset_AndSetsItsWhiteList()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -248,7 +248,7 @@ namespace SmartSet.Tests
                 domain.SetData("port", port);
                 domain.DoCallBack(SetTheConcentrator);
                 Assert.Null(domain.GetData("failed"));
-                Assert.Equal(new[] { "2031-05-06 07:08", "OK" }, (string[])domain.GetData("results"));
+                Assert.Equal(new[] { "2031-05-06 07:08", "OK", "STND0000018" }, (string[])domain.GetData("results"));
             }
             finally
             {
@@ -301,7 +301,23 @@ namespace SmartSet.Tests
                         Find<Button>(reset, "btn_read").PerformClick();
                         grid.Rows[0].Cells[1].Value = "01";
                         Find<Button>(reset, "btn_Set").PerformClick(); // the reset entry is written
-                        results = new[] { time, Convert.ToString(grid.Rows[0].Cells[2].Value) };
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "50"); // the white list
+                        Control white = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        MainFormsTests.Answer<SmartSet.Forms.Dcu.NewWhiteListForm>(w =>
+                        {
+                            Find<TextBox>(w, "txt_MeterNo").Text = "STND0000018";
+                            Find<TextBox>(w, "txt_LLS").Text = "3132333435363738";
+                            foreach (ComboBox c in All(w).OfType<ComboBox>()) c.Text = "1"; // manufacturer, model, current, type: numbers
+                            Find<Button>(w, "btn_OK").PerformClick();
+                        });
+                        white.GetType().GetMethod("tsmi_AddMeterParamEntry_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(white, new object[] { null, EventArgs.Empty });
+                        ListView list = Find<ListView>(white, "lv_MeterParamTable");
+                        foreach (ListViewItem item in list.Items) item.Checked = true;
+                        MainFormsTests.Answer<DialogForm>(d => d.DialogResult = DialogResult.Yes); // Are you sure to set?
+                        Find<Button>(white, "btn_SetReportList").PerformClick();
+                        list.Items.Clear();
+                        Find<Button>(white, "btn_ReadReportList").PerformClick();
+                        results = new[] { time, Convert.ToString(grid.Rows[0].Cells[2].Value), string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.Text)) };
                         f.Close();
                     });
                     form.Run("tsmi_ConfigDcu_Click");

@@ -216,7 +216,7 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void OpalFunctionList_MaximumDemandAndDemandPagesSendTheirReads()
+        public void OpalFunctionList_MaximumDemandAndDemandPages_ReadTheRegisters()
         {
             OnOpalMeter(ReadDemandPages);
         }
@@ -225,25 +225,28 @@ namespace SmartSet.Tests
         {
             WithOpalMeter(form =>
             {
-                List<string> sent = new List<string>();
+                string[] values = null;
                 MainFormsTests.Answer<OpalConfigForm>(f =>
                 {
                     TreeView tree = Field<TreeView>(f, typeof(ContainForm), "treeView1");
-                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Registers");
-                    form.Oper.GetClassDLMS.OnSendData += s => sent.Add(s); // beside the window's own log
-                    foreach (Form page in AllControls(f).OfType<Forms.ClassTemplate.ExtendedRegisterForm>().Cast<Form>().Concat(AllControls(f).OfType<Forms.ClassTemplate.DemandRegisterForm>()))
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Registers"); // its pages: Maximum demand, Demand
+                    Form max = AllControls(f).OfType<Forms.ClassTemplate.ExtendedRegisterForm>().First();
+                    Form demand = AllControls(f).OfType<Forms.ClassTemplate.DemandRegisterForm>().First();
+                    foreach (Form page in new[] { max, demand })
                     {
                         TabPage tab = (TabPage)page.Parent;
                         ((TabControl)tab.Parent).SelectedTab = tab;
                         AllControls(page).OfType<Button>().First(b => b.Name == "btn_read").PerformClick();
                     }
+                    Func<Form, string, string> text = (page, name) => AllControls(page).OfType<TextBox>().First(b => b.Name == name).Text;
+                    values = new[] { text(max, "tb_Value"), text(demand, "tb_CurrentAverageValue") + "|" + text(demand, "tb_LastAverageValue") };
                     f.DialogResult = DialogResult.Cancel;
                 });
                 form.Run(typeof(MainFormGPRS), "Menu_Config_Click");
-                Assert.Contains(sent, s => s.Contains("01 00 01 06 00 FF")); // the maximum demand register
-                Assert.Contains(sent, s => s.Contains("01 00 01 04 00 FF")); // the demand register
+                Assert.Equal(new[] { "1700", "1200|1300" }, values);
             });
         }
+
         [Fact]
         public void MultiBatch_ReadsTheDisconnectControlAndExportsItsValues()
         {

@@ -31,31 +31,93 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void FirmwareImage_StoppedAfterItsFirstBlock_IsResumedVerifiedAndActivated()
+        public void FirmwareImage_StoppedAfterItsFirstBlocks_IsResumedVerifiedAndActivated()
         {
-            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
-            string file = Path.Combine(Path.GetTempPath(), "image_" + Guid.NewGuid().ToString("N") + ".bin");
-            File.WriteAllBytes(file, Enumerable.Range(0, 1000).Select(i => (byte)i).ToArray()); // six blocks of the meter's 192 bytes
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
             try
             {
-                XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
-                ImageTransferClass image = new ImageTransferClass(new MeterClass(appconfig), "00002C0000FF");
-                // The step transfer's first steps: initiate, then one block, then the transfer stops.
-                Assert.Equal(0, image.UpdateImage_Cetus_1HighSecurity(file, "V2", oper));
-                using (FileStream fs = File.OpenRead(file))
-                    Assert.True(image.TransferSpecifyBlock(0, fs, oper));
-                Assert.True(image.ReadImageFirstNotTransferredBlockNumber(oper));
-                Assert.Equal(1u, oper.GetClassDLMS.classImageTransfer.ImageFirstNotTransferredBlockNumber);
-                // Resume: the missing blocks, verify, activate.
-                Assert.Equal(0, image.ResumeUpdateImage(file, "V2", oper));
-                oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password); // activation ends the association
-                Assert.True(image.ReadImageTransferStatus(oper));
-                Assert.Equal(ImageTransferStatus.ActivationSuccessful, oper.GetClassDLMS.classImageTransfer.ImageTransferProcessStatus);
+                domain.SetData("port", meter.Port);
+                domain.DoCallBack(TransferAnImage);
+                Assert.True(domain.GetData("failed") == null, (string)domain.GetData("failed"));
+                Assert.Equal(new[] { "Block Transfer(No.=1) OK", "Image transfer OK, meter will disconnect for upgrading." }, (string[])domain.GetData("results"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+            }
+        }
+
+        static void TransferAnImage()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "image_" + Guid.NewGuid().ToString("N") + ".bin");
+            try
+            {
+                File.WriteAllBytes(file, Enumerable.Range(0, 1000).Select(i => (byte)i).ToArray()); // six blocks of the meter's 192 bytes
+                var ini = new BLL.IniFile(AppDomain.CurrentDomain.BaseDirectory + "config.ini");
+                ini.WriteString("Other", "IsShowMeterTransferBlock", "true"); // the Tools' step and resume items
+                ini.WriteString("Other", "IsShowMeterResumeTransfer", "true");
+                using (Opal form = StartOpal(EN_UserLevel.LLsLevel))
+                {
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Images"; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea("Images");
+                    MainFormsTests.Answer<EditMeterForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "F-1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = AppDomain.CurrentDomain.GetData("port").ToString();
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_newmeter_Click");
+                    MainFormsTests.Answer<EnterKeyForm>(f => { f.Controls.OfType<TextBox>().First().Text = string.Concat(MeterStandInFixture.Password.Select(c => ((int)c).ToString("X2"))); MainFormsTests.Click(f, "OK"); });
+                    MainFormsTests.Answer<DialogForm>(f => f.DialogResult = DialogResult.OK); // the key is kept for the meter
+                    form.PickArea("Images");
+                    form.RightClickFirst();
+                    form.Run("Menu_Conn_Click");
+                    Assert.True(form.Connected);
+                    var results = new System.Collections.Generic.List<string>();
+                    // Meter Step Transfer: pick the file, initiate, send blocks 0 and 1; the transfer stops there.
+                    MainFormsTests.Answer<SmartSet.Tools.MeterTransferBlockForm>(f =>
+                    {
+                        PickFile(f, file);
+                        Find<TextBox>(f, "tb_ImageIdentifier").Text = "V2";
+                        Find<Button>(f, "btn_1_TransferInitiate").PerformClick();
+                        Find<TextBox>(f, "txBlockNumberStart").Text = "0";
+                        Find<TextBox>(f, "txBlockNumberEnd").Text = "1";
+                        Button send = Find<Button>(f, "btn_4_BlockTransfer");
+                        send.PerformClick();
+                        for (DateTime until = DateTime.Now.AddSeconds(60); !send.Enabled && DateTime.Now < until; Thread.Sleep(50))
+                            Application.DoEvents(); // it sends on a thread of its own
+                        results.Add(LastLine(Find<RichTextBox>(f, "txtMemo"), "Block Transfer"));
+                        f.Close();
+                    });
+                    form.Tool("tsbtn_MeterTransferBlock");
+                    // Meter Resume Transfer: the missing blocks, verify, activate.
+                    MainFormsTests.Answer<SmartSet.Tools.MeterResumeTransferForm>(f =>
+                    {
+                        Find<TextBox>(f, "tb_path").Text = file;
+                        Find<TextBox>(f, "tb_ImageIdentifier").Text = "V2";
+                        Find<CheckBox>(f, "ck_ActivateImage").Checked = true;
+                        Button resume = Find<Button>(f, "btn_ResumeTransfer");
+                        resume.PerformClick();
+                        RichTextBox memo = Find<RichTextBox>(f, "txtMemo");
+                        for (DateTime until = DateTime.Now.AddSeconds(60); !memo.Text.Contains("Image transfer OK") && DateTime.Now < until; Thread.Sleep(50))
+                            Application.DoEvents();
+                        results.Add(LastLine(memo, "Image transfer"));
+                        f.Close();
+                    });
+                    form.Tool("tsbtn_MeterResumeTransfer");
+                    AppDomain.CurrentDomain.SetData("results", results.ToArray());
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
             }
             finally
             {
                 File.Delete(file);
-                oper.GprsDirectlyDisconnect();
             }
         }
 
@@ -71,6 +133,7 @@ namespace SmartSet.Tests
             }
             public void ReadProgramConfig() { appconfig = new XMLConfig(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.exe.config"); } // it reads the running exe's .config: here the test host's
             public bool Connected { get { return ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk; } }
+            public void Tool(string item) { tsmi_TestTool.DropDownItems[item].PerformClick(); }
             public void RightClickFirst()
             {
                 System.Drawing.Rectangle row = listView1.Items[0].Bounds;
@@ -289,6 +352,28 @@ namespace SmartSet.Tests
             Opal form = new Opal();
             form.Show();
             return form;
+        }
+
+        static string LastLine(RichTextBox memo, string what)
+        {
+            return memo.Text.Split('\n').Last(l => l.Contains(what)).Split(new[] { "  " }, 2, StringSplitOptions.None)[1].Trim(); // its lines begin with the time
+        }
+
+        /// <summary>Picks the file through the form's "..." button and the file dialog it opens.</summary>
+        static void PickFile(Form owner, string file)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.GetType().DeclaringType == typeof(CommonDialog));
+                if (dialog == null)
+                    return;
+                timer.Dispose();
+                All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+            timer.Start();
+            Find<Button>(owner, "btnPathProfile").PerformClick();
         }
 
         static T Find<T>(Control parent, string name) where T : Control

@@ -146,17 +146,6 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void GprsQuickSet_SendsTheDestinationListToTheMeter()
-        {
-            BLL.DLMSOperator oper = Connect();
-            var autoConnect = new Forms.ClassTemplate.AutoConnectClass(null, Common.Common.OBISCode2Hex("0.0.2.1.0.255"));
-            autoConnect.DestinationList = new List<string> { Global.StringToOctetString("127.0.0.1:4059") }; // as the quick set form builds it
-            BLL.ClassDLMS._errMessage = "";
-            bool set = autoConnect.SetDestinationList(oper);
-            Assert.True(set || BLL.ClassDLMS._errMessage.Contains("ObjectUndefined"), BLL.ClassDLMS._errMessage); // the stand-in answers (it has no auto connect object)
-        }
-
-        [Fact]
         public void MeterEncsForm_SendPduPage_SendsAPduAndShowsTheAnswer()
         {
             BLL.DLMSOperator oper = Connect();

@@ -594,11 +594,12 @@ namespace SmartSet.Tools
 
         private void ConnectMeter()
         {
-            // The call is marshalled through the owning main form that it checks. Connect therefore
-            // runs on the UI thread and blocks the worker until it returns.
+            // The check is made on the owning main form, but the call is marshalled through this
+            // form. Connect therefore runs on the UI thread and blocks the worker until it
+            // returns.
             if (form.InvokeRequired)
             {
-                form.Invoke(new MethodInvoker(
+                this.Invoke(new MethodInvoker(
                     delegate
                     {
                         ConnectMeter();

@@ -141,10 +141,10 @@ namespace SmartSet.Tests
             }
         }
 
-        [Fact]
-        public void ConcentratorTest_ListsTheConcentratorsMeters_AndReadsEach()
+        /// <summary>Runs a job of the GPRS main form on the stand-in as a concentrator (its own data file, a port of its own), in a
+        /// domain of its own, as the program runs (the main form's start sets the program's globals); gives the job's results.</summary>
+        static string[] OnConcentrator(CrossAppDomainDelegate job)
         {
-            // The stand-in as a concentrator (its own data file), on a port of its own.
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -152,16 +152,14 @@ namespace SmartSet.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
             Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
                 Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
-            // The GPRS main form's start sets the program's globals (meter type, user): in a domain of its own, as the program runs.
             AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
             try
             {
                 dcu.StandardOutput.ReadLine();
                 domain.SetData("port", port);
-                domain.DoCallBack(RunConcentratorTest);
+                domain.DoCallBack(job);
                 Assert.Null(domain.GetData("failed"));
-                Assert.Equal(new[] { "16|0.0.96.1.0.255(Meter Serial Number)|100.00 %", "17|0.0.96.1.0.255(Meter Serial Number)|100.00 %" },
-                    (string[])domain.GetData("results"));
+                return (string[])domain.GetData("results");
             }
             finally
             {
@@ -170,6 +168,13 @@ namespace SmartSet.Tests
                 dcu.Kill();
                 dcu.WaitForExit();
             }
+        }
+
+        [Fact]
+        public void ConcentratorTest_ListsTheConcentratorsMeters_AndReadsEach()
+        {
+            Assert.Equal(new[] { "16|0.0.96.1.0.255(Meter Serial Number)|100.00 %", "17|0.0.96.1.0.255(Meter Serial Number)|100.00 %" },
+                OnConcentrator(RunConcentratorTest));
         }
 
         static void RunConcentratorTest()
@@ -232,29 +237,7 @@ namespace SmartSet.Tests
         [Fact]
         public void ConcentratorSetWindow_SetsItsClock_RunsDcuReset_AndSetsItsWhiteList()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
-            Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
-                Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
-            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
-            try
-            {
-                dcu.StandardOutput.ReadLine();
-                domain.SetData("port", port);
-                domain.DoCallBack(SetTheConcentrator);
-                Assert.Null(domain.GetData("failed"));
-                Assert.Equal(new[] { "2031-05-06 07:08", "OK", "STND0000018" }, (string[])domain.GetData("results"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-                File.WriteAllText(dir + "config.ini", config);
-                dcu.Kill();
-                dcu.WaitForExit();
-            }
+            Assert.Equal(new[] { "2031-05-06 07:08", "OK", "STND0000018" }, OnConcentrator(SetTheConcentrator));
         }
 
         static void SetTheConcentrator()

@@ -169,7 +169,7 @@ namespace SmartSet.BatchSetting
             Global.PopulateParam(dlmsOper);
             dlmsOper.ClientType = Global.userman.UserLevel;
             dlmsOper.PublicAddress = Global.GetPublicAddress(device.DeviceType);
-            PopulateMeterKeys(dlmsOper, device);
+            Global.MainForm_PopulateMeterKeys(device.DeviceNo, dlmsOper);
 
             ShowText(com, Const.S_Conning, en_state.en_normal);
             bool bSucc = false;
@@ -237,32 +237,6 @@ namespace SmartSet.BatchSetting
                         lstNode.Add(tvNode);
                     }
                 }
-            }
-        }
-
-        private void PopulateMeterKeys(DLMSOperator dlmsOper, DeviceClass device)
-        {
-            dlmsOper.GetClassDLMS.DefaultAKey = Global.sAKey;
-            dlmsOper.GetClassDLMS.DefaultBKey = Global.sBKey;
-            dlmsOper.GetClassDLMS.DefaultEKey = Global.sEKey;
-            dlmsOper.GetClassDLMS.DefaultMasterKey = Global.sKEK;
-            dlmsOper.GetClassDLMS.DefaultLlsKey = Global.GetLLSDefaultKey();
-            dlmsOper.GetClassDLMS.DefaultHlsKey = Global.GetHighSecurityKey();
-            dlmsOper.GetClassDLMS.DefaultUKey = Global.sUpgradeKey;
-            if (Global.IsPublicConnFirst)
-            {
-                dlmsOper.GetClassDLMS.CurrentUsingKey = "";
-            }
-            else
-            {
-                dlmsOper.GetClassDLMS.CurrentUsingKey = Global.GetCurrentUsingKey(device.DeviceNo);
-                dlmsOper.GetClassDLMS.DefaultAKey = Global.GetMeterKey(device.DeviceNo, EN_KeyType.kt_AKey);
-                dlmsOper.GetClassDLMS.DefaultBKey = Global.GetMeterKey(device.DeviceNo, EN_KeyType.kt_BKey);
-                dlmsOper.GetClassDLMS.DefaultEKey = Global.GetMeterKey(device.DeviceNo, EN_KeyType.kt_EKey);
-                dlmsOper.GetClassDLMS.DefaultHlsKey = Global.GetMeterKey(device.DeviceNo, EN_KeyType.kt_HLSKey_Unicast);
-                dlmsOper.GetClassDLMS.DefaultLlsKey = Global.GetMeterKey(device.DeviceNo, EN_KeyType.kt_LLSKey);
-                dlmsOper.GetClassDLMS.DefaultMasterKey = Global.GetMeterKey(device.DeviceNo, EN_KeyType.kt_KEK);
-                dlmsOper.GetClassDLMS.DefaultUKey = Global.GetMeterKey(device.DeviceNo, EN_KeyType.kt_UpgradeKey);
             }
         }
 

@@ -18,6 +18,13 @@ namespace SmartSet.Tests
     {
         static string Base { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
+        // Mono's file dialogs open the folder they last showed, else the desktop, and stop on a message box when that
+        // folder is gone: the tests that answer a file dialog reach it through this class, so the desktop is there.
+        static MainFormsTests()
+        {
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        }
+
         /// <summary>When a dialog of type T opens, hands it to answer.</summary>
         internal static void Answer<T>(Action<T> answer) where T : Form
         {

@@ -179,7 +179,7 @@ namespace TorveLor
             // Null or empty input gives an empty string without calling GetRawData.
             if (!string.IsNullOrEmpty(data))
             {
-                string rawdata = TallenorXml.GetRawData(data, dataType);
+                string rawdata = TallenorXml.GetRawData(dataType == TallenorXml.DataType.OctetString ? Melsazo.DLMS.UsefulFunction.StringToOctetString(data) : data, dataType);
                 return rawdata;
             }
             return string.Empty;
@@ -194,7 +194,7 @@ namespace TorveLor
                 string rawdata = string.Empty;
                 foreach (string oneData in datalist)
                 {
-                    rawdata = TallenorXml.GetRawData(oneData, dataType);
+                    rawdata = TallenorXml.GetRawData(dataType == TallenorXml.DataType.OctetString ? Melsazo.DLMS.UsefulFunction.StringToOctetString(oneData) : oneData, dataType);
                     newList.Add(rawdata);
                 }
             }
@@ -365,10 +365,11 @@ namespace TorveLor
         private bool DataChecked(string data)
         {
             // A value counts as valid only when GetRawData, using inputValidateType, gives a
-            // non-empty result. Null or empty input is rejected without calling it.
+            // non-empty result. Null or empty input is rejected without calling it. An octet string
+            // is typed as characters, each one byte, as in FileInfoAndCompatibilityControl.
             if (!string.IsNullOrEmpty(data))
             {
-                string rawdata = TallenorXml.GetRawData(data, inputValidateType);
+                string rawdata = TallenorXml.GetRawData(inputValidateType == TallenorXml.DataType.OctetString ? Melsazo.DLMS.UsefulFunction.StringToOctetString(data) : data, inputValidateType);
                 if (!string.IsNullOrEmpty(rawdata))
                 {
                     return true;

@@ -238,8 +238,11 @@ namespace SmartSet.Tests
         [Fact]
         public void XmlScriptTool_TakesMeterModelMPA34DAndTwoMeterSerialNumbers_AndSavesThemInItsXml()
         {
-            string file = Path.Combine(Path.GetTempPath(), "script_" + Guid.NewGuid().ToString("N") + ".xml");
+            string file = null;
             var messages = new System.Collections.Generic.List<string>();
+            var saved = new System.Collections.Generic.Dictionary<string, string>();
+            // each model the tool offers, as the octet string of its characters: tag 09, length, one byte a character
+            var expected = new System.Collections.Generic.Dictionary<string, string> { { "MPA34LT", "09074D504133344C54" }, { "MPA33HT", "09074D504133334854" }, { "MPA34D", "09064D5041333444" } };
             using (var form = new TorveLor.Main3())
             using (var timer = new Timer { Interval = 50 })
             {
@@ -254,7 +257,7 @@ namespace SmartSet.Tests
                         }
                         else
                         {
-                            messages.Add(string.Join(" ", AllControls(f).Select(c => c.Text)));
+                            messages.Add(f.GetType().Name == "MessageBoxForm" ? (string)Get(f, "msgbox_text") : f.Text);
                             f.Close();
                         }
                 };
@@ -264,28 +267,36 @@ namespace SmartSet.Tests
                 ((Button)find("btn_create")).PerformClick(); // the file's ID
                 ((TabControl)find("tabControl1")).SelectedTab = (TabPage)find("tpg_CompatibilityScript");
                 Control model = find("uc_MeterModel"), serial = find("uc_meterserialno");
-                ((ComboBox)model.Controls.Find("cb_dataformatch", true)[0]).SelectedItem = "MPA34D";
                 ((CheckBox)serial.Controls.Find("cb_ParameterName", true)[0]).Checked = true;
                 ((RadioButton)serial.Controls.Find("rb_list", true)[0]).Checked = true;
-                foreach (string number in new[] { "12345678", "87654321" })
+                foreach (string number in new[] { "12345678", "", "987654321" }) // an empty entry is refused
                 {
                     serial.Controls.Find("cb_dataforlist", true)[0].Text = number;
                     ((Button)serial.Controls.Find("btn_add", true)[0]).PerformClick();
                 }
-                ((Button)find("panel5").Controls["btn_Save"]).PerformClick();
+                foreach (string offered in expected.Keys) // each saved in its own file
+                {
+                    ((ComboBox)model.Controls.Find("cb_dataformatch", true)[0]).SelectedItem = offered;
+                    saved[offered] = file = Path.Combine(Path.GetTempPath(), "script_" + Guid.NewGuid().ToString("N") + ".xml");
+                    ((Button)find("panel5").Controls["btn_Save"]).PerformClick();
+                }
             }
-            Assert.Empty(messages);
+            Assert.Equal(new[] { "Please input a correct value!" }, messages);
             try
             {
-                XDocument xml = XDocument.Load(file);
-                Func<string, string[]> values = name => xml.Descendants().Single(e => (string)e.Attribute("Name") == name)
-                    .Descendants().Where(e => e.Name.LocalName == "Value").Select(e => e.Value).ToArray();
-                Assert.Equal(new[] { "0903MPA34D" }, values("Meter Model")); // octet strings: tag 09, length, the entry
-                Assert.Equal(new[] { "090412345678", "090487654321" }, values("Meter Serial Number"));
+                foreach (var pair in saved)
+                {
+                    XDocument xml = XDocument.Load(pair.Value);
+                    Func<string, string[]> values = name => xml.Descendants().Single(e => (string)e.Attribute("Name") == name)
+                        .Descendants().Where(e => e.Name.LocalName == "Value").Select(e => e.Value).ToArray();
+                    Assert.Equal(new[] { expected[pair.Key] }, values("Meter Model"));
+                    Assert.Equal(new[] { "09083132333435363738", "0909393837363534333231" }, values("Meter Serial Number"));
+                }
             }
             finally
             {
-                File.Delete(file);
+                foreach (string path in saved.Values)
+                    File.Delete(path);
             }
         }
     }

@@ -1246,9 +1246,9 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private bool CheckVisible(string sIndex)
         {
-            // Mars's editors of the shipped tree (its configuration, demand lock, power failure and
-            // association) open on a Mars meter only.
-            if (!(this.meter is MarsMeterClass) && (sIndex == "312" || sIndex == "315" || sIndex == "310" || sIndex == "300"))
+            // Mars's editors of the shipped tree (its configuration, demand lock, power failure,
+            // association and alarm status) open on a Mars meter only.
+            if (!(this.meter is MarsMeterClass) && (sIndex == "312" || sIndex == "315" || sIndex == "310" || sIndex == "300" || sIndex == "292"))
             {
                 return false;
             }

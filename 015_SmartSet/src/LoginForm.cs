@@ -153,7 +153,7 @@ namespace SmartSet
                             OpenFileDialog open = new OpenFileDialog();
                             if (open.ShowDialog() == DialogResult.OK)
                             {
-                                File.Copy(open.FileName, AppDomain.CurrentDomain.BaseDirectory + "Smartset.Lic");
+                                File.Copy(open.FileName, AppDomain.CurrentDomain.BaseDirectory + Const.S_LicName);
                             }
                         }
                     }

@@ -61,9 +61,9 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void CamelLoginForm_RefusesTheLoginWithoutALicenceAndWithAGarbageOne()
+        public void CamelLoginForm_AsksForALicence_KeepsThePickedOneAsSmartSetLic_AndRefusesItWhenGarbage()
         {
-            string saved = File.ReadAllText(Ini), lic = AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Lic";
+            string saved = File.ReadAllText(Ini), lic = AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Lic", rawx = AppDomain.CurrentDomain.BaseDirectory + "SmartSet.Rawx";
             new BLL.IniFile(Ini).WriteString("Version", "ProjectVersion", "Camel");
             try
             {
@@ -73,13 +73,37 @@ namespace SmartSet.Tests
                 MainFormsTests.Answer<GenRawxFileForm>(f => { asked = true; f.Close(); }); // asks for the licence request file
                 Assert.NotEqual(DialogResult.OK, LogIn("admin", "admin"));
                 Assert.True(asked);
-                File.WriteAllText(lic, "garbage");
+                // With the licence request sent (SmartSet.Rawx), the login asks for the licence file and copies the picked one.
+                string picked = Path.GetTempFileName();
+                File.WriteAllText(picked, "garbage");
+                File.WriteAllText(rawx, "request");
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                var pick = new Timer { Interval = 50 };
+                pick.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                        if (f.GetType().Name == "MessageBoxForm")
+                            f.Close(); // "Please Select SmartSet.lic"
+                        else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                        {
+                            pick.Dispose();
+                            all(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = picked;
+                            all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        }
+                };
+                pick.Start();
                 Assert.Equal("License error:please get new license", Assert.Throws<Exception>(() => LogIn("admin", "admin")).Message);
+                Assert.Contains("SmartSet.Lic", Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Select(Path.GetFileName)); // the name that the login reads
+                Assert.Equal("garbage", File.ReadAllText(lic));
+                File.Delete(picked);
+                Assert.Equal("License error:please get new license", Assert.Throws<Exception>(() => LogIn("admin", "admin")).Message); // refused
             }
             finally
             {
                 File.WriteAllText(Ini, saved);
                 File.Delete(lic);
+                File.Delete(rawx);
                 Start(); // the edition of the config.ini put back
             }
         }

@@ -25,12 +25,14 @@ namespace SmartSet.Tests
             try
             {
                 Environment.SetEnvironmentVariable("SMARTSET_COM6", line.Substring(line.IndexOf("/dev/")));
+                File.WriteAllText(dir + "MeterNoAddress.txt", "3030303030303039,2A\r\n53544E4430303030303031,1F\r\n"); // RS485 addresses by meter number, as read (hex)
                 domain.DoCallBack(QuickSet);
                 Assert.Null(domain.GetData("failed"));
-                Assert.Equal(new[] { "0010", "127.0.0.2:4061" }, (string[])domain.GetData("results"));
+                Assert.Equal(new[] { "0010", "127.0.0.2:4061", "001F" }, (string[])domain.GetData("results"));
             }
             finally
             {
+                File.Delete(dir + "MeterNoAddress.txt");
                 File.WriteAllText(dir + "config.ini", config);
                 hdlc.Kill();
                 hdlc.WaitForExit();
@@ -54,7 +56,7 @@ namespace SmartSet.Tests
                 Global.userman.AddUser(new UserRecord { UserName = "quick", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
                 Assert.True(Global.userman.FindUserFromList("quick", "pw"));
                 ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
-                string[] results = new string[2];
+                string[] results = new string[3];
                 using (var form = new Forms.Opal.OpalMainFormGPRS())
                 {
                     form.Show();
@@ -75,10 +77,12 @@ namespace SmartSet.Tests
                     MainFormsTests.Answer<Tools.MeterQuickSetDeviceAddressForm_Opal>(f =>
                     {
                         Button set = (Button)f.Controls.Find("btnSetParameters", true)[0];
-                        set.PerformClick(); // sets the HDLC device address 16 on a thread of its own, and reads it back
+                        set.PerformClick(); // sets the HDLC device address 16, then the RS485 one, on a thread of its own, and reads them back
                         DateTime end = DateTime.Now.AddSeconds(60);
-                        do Application.DoEvents(); while ((!set.Enabled || f.Controls.Find("txtMemo", true)[0].Text.IndexOf("Disconnect") < 0) && DateTime.Now < end);
-                        results[0] = f.Controls.Find("txtMemo", true)[0].Text.Contains("Read HDLC Device Address (0x0010) OK") ? "0010" : f.Controls.Find("txtMemo", true)[0].Text;
+                        do Application.DoEvents(); while ((!set.Enabled || f.Controls.Find("txtMemo", true)[0].Text.Split(new[] { "Disconnect OK" }, StringSplitOptions.None).Length < 3) && DateTime.Now < end);
+                        string memo = f.Controls.Find("txtMemo", true)[0].Text;
+                        results[0] = memo.Contains("Read HDLC Device Address (0x0010) OK") ? "0010" : memo;
+                        results[2] = memo.Contains("Read RS485 Device Address (0x001F) OK") ? "001F" : memo; // over a connection at lower address 31
                         f.Close();
                     });
                     run("toolbtn_MeterQuickSetDeviceAddress_Opal_Click"); // the SetAddr tool button (Other/IsShowMeterQuickSetDeviceAddress)

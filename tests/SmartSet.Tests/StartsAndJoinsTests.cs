@@ -163,7 +163,7 @@ namespace SmartSet.Tests
                                 try
                                 {
                                 TreeView tree = (TreeView)f.Controls.Find("treeView1", true)[0];
-                                foreach (string node in new[] { "Mars Configuration", "Demand Lock", "Power Failure", "Association" })
+                                foreach (string node in new[] { "Mars Configuration", "Demand Lock", "Power Failure", "Alarm Status", "Association" })
                                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == node);
                                 editors = AllControls(f).OfType<Form>().Select(e => e.GetType().Name).ToArray();
                                 Form association = AllControls(f).OfType<Forms.ClassTemplate.AssociationLNForm>().Single();
@@ -175,7 +175,7 @@ namespace SmartSet.Tests
                             });
                             Call(main, "Menu_Config_Click", null, EventArgs.Empty);
                             Assert.Subset(new System.Collections.Generic.HashSet<string>(editors), new System.Collections.Generic.HashSet<string> {
-                                "MarsConfigSetForm", "MarsDemandLockForm", "MarsPowerFailForm", "AssociationLNForm" });
+                                "MarsConfigSetForm", "MarsDemandLockForm", "MarsPowerFailForm", "MarsAlarmStatusSeting", "AssociationLNForm" });
                             Assert.Contains("0.0.1.0.0.255", objects); // the stand-in's clock, in its object list
                         }
                     }, "config.ini", "Setting");
@@ -207,10 +207,22 @@ namespace SmartSet.Tests
                                 finally { f.DialogResult = DialogResult.Cancel; }
                             });
                             ToolStripMenuItem read = (ToolStripMenuItem)Get(main, "Menu_Read");
+                            string[] before = Directory.GetFiles(Base + "logs");
                             read.DropDownItems["Menu_MarsReadAll"].PerformClick();
                             Assert.Equal("Date time: OK", rows.First());
                             Assert.Equal("Init Report View: OK", rows.Last()); // every step read, then the report
                             Assert.All(rows, r => Assert.EndsWith(": OK", r));
+                            string report = Directory.GetFiles(Base + "logs", "M1_*.xls").Except(before).Single(); // saved in the shipped logs folder
+                            try
+                            {
+                                using (FileStream stream = File.OpenRead(report))
+                                {
+                                    string[] cells = NPOI.SS.UserModel.WorkbookFactory.Create(stream).GetSheetAt(0).SelectMany(r => r.Cells).Select(c => c.ToString().Trim()).ToArray();
+                                    Assert.Contains("STND0000001", cells); // the meter's ID and +A energy, as the stand-in gave them
+                                    Assert.Contains("123456", cells);
+                                }
+                            }
+                            finally { File.Delete(report); }
                         }
                     }, "config.ini", "Setting");
             });

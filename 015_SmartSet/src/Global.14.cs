@@ -632,8 +632,10 @@ namespace SmartSet
 
         /// <summary>
         /// Adds childform as a new tab page titled title on parentform, creating the parent's tab
-        /// control with its first child. The child shares the parent's callbacks and show type, as
-        /// in AddChildToParentFormMDI. Returns the number of tabs, 0 when either form is null.
+        /// control with its first child. The child takes the parent's show type and hands its
+        /// callbacks on to the parent's as they stand when called: the hosts give the parent its
+        /// callbacks (SetForm) after adding its pages. Returns the number of tabs, 0 when either
+        /// form is null.
         /// </summary>
         internal static int AddChildToParentForm(BasicForm childform, BasicForm parentform, string title)
         {
@@ -652,9 +654,9 @@ namespace SmartSet
 
             childform.FormBorderStyle = FormBorderStyle.None;
             childform.TopLevel = false;
-            childform.onDelagateClose = parentform.onDelagateClose;
-            childform.onDelegateRec = parentform.onDelegateRec;
-            childform.onDelegateRecState = parentform.onDelegateRecState;
+            childform.onDelagateClose = () => parentform.onDelagateClose?.Invoke();
+            childform.onDelegateRec = message => parentform.onDelegateRec?.Invoke(message);
+            childform.onDelegateRecState = (message, state) => parentform.onDelegateRecState?.Invoke(message, state);
             childform.showType = parentform.showType;
             childform.Parent = page;
             childform.Dock = DockStyle.Fill;

@@ -134,6 +134,7 @@ namespace BLL
             {
                 scaler = DLMS._classDLMS.ClassDemandRegister.ScalerUnit.Scaler;
                 unitid = DLMS._classDLMS.ClassDemandRegister.ScalerUnit.Unit;
+                Units = new DAL.IUnit().GetUnitByEnumID(unitid.ToString());
             }
             else if (AttributeID == (int)AttrID.Status)
                 status = DLMS._classDLMS.ClassDemandRegister.Status;

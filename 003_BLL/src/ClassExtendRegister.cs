@@ -49,6 +49,7 @@ namespace BLL
             {
                 scaler = DLMS._classDLMS.ClassExtenderRegister.ScalerUnit.Scaler;
                 unitid = DLMS._classDLMS.ClassExtenderRegister.ScalerUnit.Unit;
+                Units = new DAL.IUnit().GetUnitByEnumID(unitid.ToString());
             }
             else if (AttributeID == 4)
                 _status = DLMS._classDLMS.ClassExtenderRegister.Status;

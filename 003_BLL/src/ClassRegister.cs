@@ -73,6 +73,7 @@ namespace BLL
             {
                 scaler = DLMS._classDLMS.ClassRegister.ScalerUnit.Scaler;
                 unitid = DLMS._classDLMS.ClassRegister.ScalerUnit.Unit;
+                Units = new DAL.IUnit().GetUnitByEnumID(unitid.ToString());
             }
             else
                 Value = DLMS._classDLMS.ClassRegister.Value;

@@ -226,6 +226,7 @@ namespace SmartSet.Tests
             WithOpalMeter(form =>
             {
                 string[] values = null;
+                string log = null;
                 MainFormsTests.Answer<OpalConfigForm>(f =>
                 {
                     TreeView tree = Field<TreeView>(f, typeof(ContainForm), "treeView1");
@@ -238,12 +239,14 @@ namespace SmartSet.Tests
                         ((TabControl)tab.Parent).SelectedTab = tab;
                         AllControls(page).OfType<Button>().First(b => b.Name == "btn_read").PerformClick();
                     }
-                    Func<Form, string, string> text = (page, name) => AllControls(page).OfType<TextBox>().First(b => b.Name == name).Text;
-                    values = new[] { text(max, "tb_Value"), text(demand, "tb_CurrentAverageValue") + "|" + text(demand, "tb_LastAverageValue") };
+                    Func<Form, string, string> text = (page, name) => AllControls(page).First(b => b.Name == name).Text;
+                    values = new[] { text(max, "tb_Value") + " " + text(max, "lab_Unit"), text(demand, "tb_CurrentAverageValue") + "|" + text(demand, "tb_LastAverageValue") + " " + text(demand, "lab_Unit1") };
+                    log = Field<RichTextBox>(f, typeof(ContainForm), "rtb_OperLog").Text; // the pages' messages
                     f.DialogResult = DialogResult.Cancel;
                 });
                 form.Run(typeof(MainFormGPRS), "Menu_Config_Click");
-                Assert.Equal(new[] { "1700", "1200|1300" }, values);
+                Assert.Equal(new[] { "1700 W", "1200|1300 W" }, values); // the stand-in's unit 27
+                Assert.Contains("Read Current demand import (1.0.1.4.0.255) Success.", log);
             });
         }
 

@@ -42,6 +42,7 @@ namespace SmartSet.Forms.Configure
         /// <summary>
         /// read和setitem策略实例
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public Strategy Strategy
         {
             get { return strategy; }

@@ -2813,7 +2813,7 @@ namespace SmartSet
         public void EncryptToXml(string outXmlFilePath)
         {
             DESCryptoServiceProvider dSACrypto = new DESCryptoServiceProvider();
-            FileStream fileStream = new FileStream(outXmlFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fileStream = new FileStream(outXmlFilePath, FileMode.Create, FileAccess.Write);
             StreamWriter sw = new StreamWriter(new CryptoStream(fileStream,
                 dSACrypto.CreateEncryptor(Global.DESKey, Global.DESKey), CryptoStreamMode.Write));
 

@@ -457,7 +457,7 @@ namespace SmartSet.Tests
             }, "config.ini");
         }
 
-        static Control[] AllControls(Control parent)
+        internal static Control[] AllControls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
         }

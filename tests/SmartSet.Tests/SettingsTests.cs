@@ -88,16 +88,65 @@ namespace SmartSet.Tests
             });
         }
 
+        /// <summary>Ticks the named boxes of the Config window's Batch Setting and saves the set through Save to file and its file dialog (overwriting); gives the status it shows.</summary>
+        static string SaveSet(MeterClass meter, string file, params string[] ticked)
+        {
+            string status = null;
+            using (var form = new BatchSettingForm(null, meter.BatchSettingClass))
+            {
+                form.SetDelegateRecState((text, state) => status = text);
+                form.Show();
+                foreach (CheckBox box in AllControls(form).OfType<CheckBox>())
+                    box.Checked = ticked.Contains(box.Name);
+                var timer = new Timer { Interval = 50 };
+                Form answered = null;
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d != answered && d.GetType().Assembly == typeof(Form).Assembly);
+                    if (dialog == null)
+                        return;
+                    answered = dialog;
+                    ComboBox name = AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name != null)
+                        name.Text = file;
+                    Button button = AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == (name != null ? "Save" : "OK")); // the file, then the overwrite question
+                    dialog.BeginInvoke((Action)button.PerformClick); // outside the tick: Mono fires no tick of a timer while its tick runs
+                };
+                timer.Start();
+                Click(form, "Save to file");
+                timer.Dispose();
+            }
+            return status;
+        }
+
         [Fact]
         public void ConfigurationSet_SavedAndOpenedAgain_KeepsItsValues()
         {
             string file = Path.GetTempFileName();
             try
             {
-                var meter = new MeterClass { name = "Meter 7", serialno = "7007" };
-                Assert.True(meter.ExportXML(file)); // the batch-setting form's "Save to file"
-                MeterClass opened = MeterClass.DecryptMeterFromXml(file); // Import's configuration set
-                Assert.Equal(new[] { "Meter 7", "7007" }, new[] { opened.name, opened.serialno });
+                WithConfig(ini => // the program's start and end, as the other tests here
+                {
+                    ProgramStartTests.StartMainForm().Dispose(); // logged in: the set names its creator
+                    var meter = new MeterClass(new Forms.XMLConfig(Base + "SmartSet.exe.config")); // as the main form makes it, with its display list
+                    meter.timeclock.timezone = 120;
+                    meter.timeclock.deviation = 45;
+                    meter.DisplayListClass.StandardDisplayList = new string('1', 400); // as read from a meter
+                    Func<MeterClass> open = () => // File > Configuration set: the set copied into a listed meter
+                    {
+                        var listed = new MeterClass(new Forms.XMLConfig(Base + "SmartSet.exe.config"));
+                        listed.Copy(MeterClass.DecryptMeterFromXml(file));
+                        return listed;
+                    };
+                    Assert.Equal("Save to file OK", SaveSet(meter, file, "cb_TimeZone", "cb_DaylightSaving", "cb_DisplayList"));
+                    long first = new FileInfo(file).Length;
+                    MeterClass opened = open();
+                    Assert.Equal(new object[] { 120, 45, meter.DisplayListClass.StandardDisplayList }, new object[] { opened.timeclock.timezone, opened.timeclock.deviation, opened.DisplayListClass.StandardDisplayList });
+                    Assert.Equal("Save to file OK", SaveSet(meter, file, "cb_TimeZone")); // a smaller set over it
+                    Assert.True(new FileInfo(file).Length < first);
+                    opened = open();
+                    Assert.Equal(new object[] { 120, 0 }, new object[] { opened.timeclock.timezone, opened.timeclock.deviation });
+                });
             }
             finally
             {

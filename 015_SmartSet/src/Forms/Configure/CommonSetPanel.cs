@@ -142,7 +142,7 @@ namespace SmartSet.Forms.Configure
                 ShowStatusText(Const.S_Read + dataItemClass.Name + " " + Const.S_Succ, en_state.en_normal);
                 SetImageStatus(en_state.en_normal);
                 if (ReadDataSuccess != null)
-                    ReadDataSuccess(dataItemClass.Name, dataItemClass.ResultNoUnit);
+                    ReadDataSuccess(dataItemClass.Name + "  (" + dataItemClass.OBIS + ")", dataItemClass.ResultNoUnit); // LayOutForm's batch key
                 return true;
             }
             ShowStatusText(Const.S_Read + dataItemClass.Name + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);

@@ -551,9 +551,10 @@ namespace SmartSet.Forms.Configure
                     if (Data.ValueDic == null) return;
                     foreach (var item in afs)
                     {
-                        if (Data.ValueDic.ContainsKey(item.dataItemClass.Name))
+                        string name = item.dataItemClass.Name + "  (" + item.dataItemClass.OBIS + ")";
+                        if (Data.ValueDic.ContainsKey(name))
                         {
-                            if (item.dataItemClass.Set(dlmsOper, Data.ValueDic[item.dataItemClass.Name], false))
+                            if (item.dataItemClass.Set(dlmsOper, Data.ValueDic[name], false))
                             {
                                 ShowStatusText(Const.S_Set + item.dataItemClass.Name + " " + Const.S_Succ, en_state.en_normal);
                             }

@@ -368,7 +368,7 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void OpalMainFormGprs_ConnectsAMeterOnTheStandInOverEthernetAsALowSecurityUser_ReadsItsClockAndOpensMultiBatch()
+        public void OpalMainFormGprs_ConnectsAMeterOnTheStandInOverEthernetAsALowSecurityUser_ReadsItsClock()
         {
             // The function list's forms are looked up in the assembly the process is named after: run in a domain named as the program
             AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = Base });
@@ -393,8 +393,6 @@ namespace SmartSet.Tests
                         var ini = new BLL.IniFile(Base + "config.ini");
                         ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
                         ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
-                        ini.WriteString("MultiBatchForm", "IsShowMultiBatchForm", "true"); // Tools' Multi Batch, on the shipped function list
-                        ini.WriteString("MultiBatchForm", "AllUserUse", "XMLFunctionLists");
                         LogIn();
                         Global.userman.AddUser(new UserRecord { UserName = "reader2", UserPass = "pw", UserLevel = (byte)EN_UserLevel.LLsLevel });
                         Assert.True(Global.userman.FindUserFromList("reader2", "pw"));
@@ -422,10 +420,6 @@ namespace SmartSet.Tests
                             Assert.True(form.Connected);
                             Answer<OpalConfigForm>(f => shown = ReadClock(f, "Basic", out _)); // the shipped function list's clock
                             form.Config();
-                            bool batch = false;
-                            Answer<Forms.Configure.MultiBatchForm>(f => { batch = true; f.Close(); });
-                            typeof(Forms.Opal.OpalMainFormGPRS).GetMethod("tsmi_MultiBatch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                            Assert.True(batch); // it needs the connected meter
                         }
                         Assert.InRange(shown, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2));
                     }, "config.ini");

@@ -248,44 +248,73 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void MultiBatch_ReadsTheDisconnectControlAndExportsItsValues()
+        public void MultiBatch_ExportsTheReadValues_AndSetsTheEditedFileItImports_ButRefusesAFileCutShort()
         {
-            OnOpalMeter(MultiBatchReadAndExport);
+            OnOpalMeter(MultiBatchExportEditImportSet);
         }
 
-        static void MultiBatchReadAndExport()
+        static void MultiBatchExportEditImportSet()
         {
             WithOpalMeter(form =>
             {
                 string file = Path.Combine(Path.GetTempPath(), "BatchExport" + Guid.NewGuid().ToString("N") + ".xml");
+                var exported = new List<System.Xml.Linq.XDocument>();
+                bool setAfterShortFile = true;
                 MainFormsTests.Answer<MultiBatchForm>(f =>
                 {
-                    Button read = Field<Button>(f, typeof(MultiBatchForm), "btn_Read");
-                    read.PerformClick();
-                    foreach (bool running in new[] { false, true }) // the batch reads on its own thread, which disables the buttons until it ends
-                        for (DateTime end = DateTime.Now.AddSeconds(60); read.Enabled != running && DateTime.Now < end; System.Threading.Thread.Sleep(50))
-                            Application.DoEvents();
-                    Timer saveAs = new Timer { Interval = 100 };
-                    saveAs.Tick += (s, e) =>
+                    Action<string> click = button => // answers the file dialog with the file, and Yes to "do you want to do set?"
                     {
-                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.Modal && d != f);
-                        if (dialog == null)
-                            return;
-                        saveAs.Dispose();
-                        AllControls(dialog).OfType<ComboBox>().First(c => c.Text == "BatchExport").Text = file; // File name:
-                        AllControls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                        Form answered = null;
+                        Timer dialogs = new Timer { Interval = 100 };
+                        dialogs.Tick += (s, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.Modal && d != f && d != answered);
+                            if (dialog == null)
+                                return;
+                            answered = dialog;
+                            AllControls(dialog).OfType<ComboBox>().Where(c => c.Text == "BatchExport").ToList().ForEach(c => c.Text = file); // File name:
+                            AllControls(dialog).OfType<Button>().First(b => new[] { "Save", "Open", "Yes" }.Contains(b.Text)).PerformClick();
+                        };
+                        dialogs.Start();
+                        Field<Button>(f, typeof(MultiBatchForm), button).PerformClick();
+                        dialogs.Dispose();
                     };
-                    saveAs.Start();
-                    Field<Button>(f, typeof(MultiBatchForm), "btn_Export").PerformClick();
+                    Action readAndExport = () =>
+                    {
+                        Button read = Field<Button>(f, typeof(MultiBatchForm), "btn_Read");
+                        read.PerformClick();
+                        foreach (bool running in new[] { false, true }) // the batch reads on its own thread, which disables the buttons until it ends
+                            for (DateTime end = DateTime.Now.AddSeconds(60); read.Enabled != running && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                                Application.DoEvents();
+                        File.Delete(file); // else the dialog asks to overwrite it
+                        click("btn_Export");
+                        exported.Add(System.Xml.Linq.XDocument.Load(file));
+                    };
+                    Action<System.Xml.Linq.XDocument, string> import = (doc, period) =>
+                    {
+                        doc.Descendants("Item").Single(i => ((string)i.Attribute("Name")).StartsWith("Demand integration period")).SetAttributeValue("Value", period);
+                        File.WriteAllText(file, Convert.ToBase64String(System.Text.Encoding.UTF32.GetBytes(doc.ToString()))); // as the import reads it
+                        click("btn_Import");
+                    };
+                    readAndExport();
+                    import(new System.Xml.Linq.XDocument(exported[0]), "600");
+                    readAndExport();
+                    System.Xml.Linq.XDocument cut = new System.Xml.Linq.XDocument(exported[1]);
+                    cut.Root.Elements().Last().Remove();
+                    import(cut, "300");
+                    setAfterShortFile = Field<Button>(f, typeof(MultiBatchForm), "btn_Set").Enabled;
                     f.Close();
                 });
                 form.Run(typeof(OpalMainFormGPRS), "tsmi_MultiBatch_Click");
-                System.Xml.Linq.XDocument saved = System.Xml.Linq.XDocument.Load(file);
                 File.Delete(file);
-                var values = saved.Descendants("Node").Single(n => (string)n.Attribute("Name") == "Disconnect control").Descendants("Item")
-                    .Select(i => (string)i.Attribute("Name") + "=" + (string)i.Attribute("Value"));
-                Assert.Equal(new[] { "OutputState=Connected", "ControlState=Connect", "ControlMode=2" }, values); // the stand-in's disconnect control
-            }, "MultiBatchForm", "IsShowMultiBatchForm", "true", "MultiBatchForm", "AllUserUse", "XMLFunctionLists", "MultiBatchForm", "BtnExportIsVisible", "true");
+                Func<System.Xml.Linq.XDocument, string, string[]> values = (doc, node) => doc.Descendants("Node").Single(n => (string)n.Attribute("Name") == node).Descendants("Item")
+                    .Select(i => (string)i.Attribute("Name") + "=" + (string)i.Attribute("Value")).ToArray();
+                Assert.Equal(new[] { "Meter serial number  (0.0.96.1.0.255)=53544E4430303030303031", "Demand integration period  (1.0.0.8.0.255)=900" }, values(exported[0], "Meter parameters"));
+                Assert.Equal(new[] { "OutputState=Connected", "ControlState=Connect", "ControlMode=2" }, values(exported[0], "Disconnect control")); // the stand-in's disconnect control
+                Assert.Equal("Demand integration period  (1.0.0.8.0.255)=600", values(exported[1], "Meter parameters")[1]); // read anew from the stand-in
+                Assert.False(setAfterShortFile);
+            }, "MultiBatchForm", "IsShowMultiBatchForm", "true", "MultiBatchForm", "AllUserUse", "XMLFunctionLists_DCUMeterBatch",
+               "MultiBatchForm", "BtnExportIsVisible", "true", "MultiBatchForm", "BtnImportIsVisible", "true", "MultiBatchForm", "BtnSetIsVisible", "true");
         }
         [Fact]
         public void BatchReadSet_ListsItsParameters()

@@ -136,7 +136,7 @@ namespace SmartSet.Forms.Configure
         {
             SetImageStatus(en_state.en_none);
             if (dataItemClass == null) return false;
-            if (dataItemClass.Read(dlmsOper, isReadScaleUnit))
+            if (ReadItem(isReadScaleUnit))
             {
                 SetResult(dataItemClass.ResultNoUnit);
                 ShowStatusText(Const.S_Read + dataItemClass.Name + " " + Const.S_Succ, en_state.en_normal);
@@ -148,6 +148,18 @@ namespace SmartSet.Forms.Configure
             ShowStatusText(Const.S_Read + dataItemClass.Name + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
             SetImageStatus(en_state.en_error);
             return false;
+        }
+
+        /// <summary>Reads the item into dataItemClass.ResultNoUnit; a panel over an object's own class reads through it.</summary>
+        protected virtual bool ReadItem(bool isReadScaleUnit)
+        {
+            return dataItemClass.Read(dlmsOper, isReadScaleUnit);
+        }
+
+        /// <summary>Writes the value shown; a panel over an object's own class writes through it.</summary>
+        protected virtual bool SetItem(object value, bool isDoSaveToBinFile)
+        {
+            return dataItemClass.Set(dlmsOper, value, isDoSaveToBinFile);
         }
 
         public void SetOBISValue()
@@ -166,7 +178,7 @@ namespace SmartSet.Forms.Configure
             SetImageStatus(en_state.en_none);
             if (dataItemClass == null) return;
             object value = bShowEnumInfo ? (object)Get_lstEnumInfo_Value() : rtb_Value.Text;
-            if (dataItemClass.Set(dlmsOper, value, isDoSaveToBinFile))
+            if (SetItem(value, isDoSaveToBinFile))
             {
                 ShowStatusText(Const.S_Set + dataItemClass.Name + " " + Const.S_Succ, en_state.en_normal);
                 SetImageStatus(en_state.en_normal);

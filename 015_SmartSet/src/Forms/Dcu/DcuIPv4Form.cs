@@ -34,6 +34,14 @@ namespace SmartSet.Forms.Dcu
             InitializeComponent();            
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            // ST_No (the Set window) leaves the form as ST_All does; IPv4SetupForm's rows show Set for ST_All.
+            if (showType == EN_ShowType.ST_No)
+                showType = EN_ShowType.ST_All;
+            base.OnLoad(e);
+        }
+
         private void DcuIPv4Form_Load(object sender, EventArgs e)
         {
             #region only show a type

@@ -66,13 +66,14 @@ namespace SmartSet.Forms.Dcu
         /// </summary>
         protected virtual object EncodeBitListToValue()
         {
-            int v = 0;
+            // Unsigned, as the read parses it: bit 31 set stays a positive 32-bit value.
+            uint v = 0;
             for (int i = 0; i < filterBitList.Count; i++)
             {
                 StateWordRec r = filterBitList[i];
                 if (r.Value == '1')
                 {
-                    v |= 1 << r.Bit;
+                    v |= 1u << r.Bit;
                 }
             }
             return v;

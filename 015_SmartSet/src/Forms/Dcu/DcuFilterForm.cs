@@ -129,8 +129,9 @@ namespace SmartSet.Forms.Dcu
             ShowFilterBit(this.PPdailyDataFilterClass, this.tab_PPDailyDataFilter);
             ShowFilterBit(this.PPloadProfileFilterClass, this.tab_PPLoadProfileFilter);
 
-            // Any mode other than read-write hides Set and moves Read into its place.
-            if (this.showType != EN_ShowType.ST_All)
+            // Any mode other than read-write hides Set and moves Read into its place. Read-write is ST_All, and the
+            // Set window's ST_No, as DcuIPv4Form takes them.
+            if (this.showType != EN_ShowType.ST_All && this.showType != EN_ShowType.ST_No)
             {
                 this.btn_Set.Visible = false;
                 this.btn_read.Location = this.btn_Set.Location;
@@ -147,6 +148,13 @@ namespace SmartSet.Forms.Dcu
             this.gv_PPDailyDataFilter.ReadOnly = (this.showType == EN_ShowType.ST_Read);
 
             this.gv_PPLoadProfileFilter.ReadOnly = (this.showType == EN_ShowType.ST_Read);
+            // The designer marks each grid's columns read-only after the grid itself, which .NET ignores on a read-only
+            // grid and Mono keeps: the check boxes follow their grid, as in .NET.
+            foreach (TabPage page in this.tabControl1.TabPages)
+            {
+                if (page.Controls.Count > 0 && page.Controls[0] is DataGridView grid)
+                    grid.Columns[0].ReadOnly = grid.ReadOnly;
+            }
 
             if (Global.metertype == EN_MeterType.Mt_Tallenor)
             {
@@ -239,9 +247,10 @@ namespace SmartSet.Forms.Dcu
                     foreach (StateWordRec rec in filterClass.filterBitList)
                     {
                         // A bit is shown as checked only when its value is the character '1'; any
-                        // other character shows unchecked.
+                        // other character shows unchecked. The check box cell takes a bool (Mono draws
+                        // an int 1 unchecked); FillFilterBit reads it back as 1 or 0.
                         dgv.Rows.Add(new object[]{
-                            (rec.Value=='1')?1:0,
+                            rec.Value=='1',
                             rec.Name
                         });
                         if (dgv.Rows.Count > -1)

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
 using BLL;
 using Melsazo.DLMS;
 using SmartSet.Forms.Read;
@@ -9,15 +12,17 @@ namespace SmartSet.Forms.Dcu
     /// <summary>
     /// Tab page for a set of concentrator parameters, one row each. An item written as a plain name
     /// ("ping_server") is a named entry of the concentrator's manufacturer object 0.0.96.51.0.255,
-    /// read and written as the DLMS value text the device returns; an item written as
-    /// "classid:obis:attribute label" is one COSEM attribute. Set writes only the rows whose value
-    /// was changed.
+    /// read and written as the DLMS value text the device returns (a plain value is written back in
+    /// the type its read gave); an item written as "classid:obis:attribute label" is one COSEM
+    /// attribute. Set writes only the rows whose value was changed.
     /// </summary>
     public class DcuParamsTabForm : TabPageForm
     {
         protected DLMSOperator dlmsOper;
         private readonly string[] items;
         private readonly DataGridView grid = new DataGridView();
+        /// <summary>The data type (element name, such as Unsigned) that each named entry's read gave.</summary>
+        private readonly Dictionary<string, string> types = new Dictionary<string, string>();
 
         public DcuParamsTabForm() : this(null, false) { }
 
@@ -137,9 +142,22 @@ namespace SmartSet.Forms.Dcu
             }
             // OBISCode and AttributeID sit on the shared ClassData, so they are set before every
             // call, as the other concentrator forms do.
-            dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = SmartSet.Common.Common.OBISCode2Hex("0.0.96.51.0.255");
-            dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 1;
-            return dlmsOper.GetClassDLMS._classDLMS.ClassData.ReadDcuManufacture(item, ref value);
+            // The entry is read by its name (selector 1), as ClassData.ReadDcuManufacture asks for it, but whole, so that
+            // its data type is kept beside the value shown.
+            string response = dlmsOper.DirectlySendAndRecvXml(string.Format("<GetRequest><GetRequestNormal><InvokeIdAndPriority Value=\"C1\" />"
+                + "<AttributeDescriptor><ClassId Value=\"0001\" /><InstanceId Value=\"{0}\" /><AttributeId Value=\"02\" /></AttributeDescriptor>"
+                + "<AccessSelection><AccessSelector Value=\"01\" /><AccessParameters><OctetString Value=\"{1}\" /></AccessParameters></AccessSelection>"
+                + "</GetRequestNormal></GetRequest>", SmartSet.Common.Common.OBISCode2Hex("0.0.96.51.0.255"), Global.StringToOctetString(item)));
+            if (string.IsNullOrEmpty(response))
+                return false;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(response);
+            XmlElement data = doc.SelectSingleNode("//Result/Data/*") as XmlElement;
+            if (data == null)
+                return false;
+            types[item] = data.Name;
+            value = data.HasAttribute("Value") ? data.GetAttribute("Value") : data.OuterXml;
+            return true;
         }
 
         protected bool WriteItem(string item, string value)
@@ -148,6 +166,9 @@ namespace SmartSet.Forms.Dcu
                 return false;
             if (IsCosem(item, out string classId, out string obis, out byte attr))
                 return Global.SetOBISValue(dlmsOper, obis, classId, attr, value);
+            // A plain value (as the read shows it) goes back in the type that the read gave; typed COSEM XML as it is.
+            if (!value.TrimStart().StartsWith("<") && types.ContainsKey(item))
+                value = new XElement(types[item], new XAttribute("Value", value)).ToString();
             dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = SmartSet.Common.Common.OBISCode2Hex("0.0.96.51.0.255");
             dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 1;
             return dlmsOper.GetClassDLMS._classDLMS.ClassData.WriteDcuManufacture(item, RegisterType.Complex, value);

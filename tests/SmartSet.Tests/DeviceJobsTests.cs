@@ -132,7 +132,8 @@ namespace SmartSet.Tests
                 typeof(MainFormGPRS).GetMethod("tv_Area_NodeMouseClick", Any).Invoke(this, new object[] { areas, new TreeNodeMouseClickEventArgs(area, MouseButtons.Left, 1, 0, 0) });
             }
             public void ReadProgramConfig() { appconfig = new XMLConfig(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.exe.config"); } // it reads the running exe's .config: here the test host's
-            public bool Connected { get { return ((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk; } }
+            public DeviceClass Dcu { get { return (DeviceClass)CurrentItem.Tag; } }
+            public bool Connected { get { return Dcu.connected == ConnectResult.ConnectOk; } }
             public void Tool(string item) { tsmi_TestTool.DropDownItems[item].PerformClick(); }
             public void RightClickFirst()
             {
@@ -235,9 +236,10 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void ConcentratorSetWindow_SetsItsClock_RunsDcuReset_AndSetsItsWhiteList()
+        public void ConcentratorSetWindow_SetsItsClock_DcuReset_IPv4Gateway_AFilter_AndItsWhiteList()
         {
-            Assert.Equal(new[] { "2031-05-06 07:08", "OK", "STND0000018" }, OnConcentrator(SetTheConcentrator));
+            Assert.Equal(new[] { "2031-05-06 07:08", "01", "127.0.0.1", "10.1.2.254", "Bit 0,Bit 2,Bit 3,Bit 5,Bit 31", "STND0000018" },
+                OnConcentrator(SetTheConcentrator));
         }
 
         static void SetTheConcentrator()
@@ -261,6 +263,10 @@ namespace SmartSet.Tests
                     form.RightClickFirst();
                     form.Run("tsmi_ConnectDcu_Click");
                     Assert.True(form.Connected);
+                    // The program takes the filters' bit names from its own .config (the running exe's), which here is the test
+                    // host's: the alarm filter takes them from the shipped SmartSet.exe.config.
+                    foreach (ConfigurationNode n in Global.ReadConfigurationNodes("DcuAlarmFilter", new XMLConfig(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.exe.config")))
+                        form.Dcu.alarmFilterClass.filterBitList.Add(new Forms.Read.StateWordRec { Name = n.Name, Bit = Convert.ToByte(n.Value), Value = '0' });
                     string[] results = null;
                     MainFormsTests.Answer<SmartSet.Forms.Dcu.SetDcuForm>(f =>
                     {
@@ -280,8 +286,32 @@ namespace SmartSet.Tests
                         Control reset = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
                         DataGridView grid = Find<DataGridView>(reset, "dgv_Params");
                         Find<Button>(reset, "btn_read").PerformClick();
-                        grid.Rows[0].Cells[1].Value = "01";
+                        grid.Rows[0].Cells[1].Value = "01"; // typed as the read shows it ("00")
                         Find<Button>(reset, "btn_Set").PerformClick(); // the reset entry is written
+                        grid.Rows[0].Cells[1].Value = "";
+                        Find<Button>(reset, "btn_read").PerformClick();
+                        string resetValue = Convert.ToString(grid.Rows[0].Cells[1].Value);
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "12"); // Set IPv4 Eth0
+                        Control ipv4 = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        Func<int, Control> row = attr => All(ipv4).OfType<SmartSet.Forms.Configure.CommonSetPanel>().Single(p => p.dataItemClass.Attribute == attr);
+                        Find<Button>(ipv4, "btn_read").PerformClick();
+                        All(row(7)).OfType<RichTextBox>().Single().Text = "10.1.2.254"; // the gateway
+                        All(row(7)).OfType<Button>().Single(b => b.Text == "Set").PerformClick();
+                        All(row(7)).OfType<RichTextBox>().Single().Text = "";
+                        Find<Button>(ipv4, "btn_read").PerformClick();
+                        string[] addresses = { All(row(3)).OfType<RichTextBox>().Single().Text, All(row(7)).OfType<RichTextBox>().Single().Text };
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "2"); // Power Filter Setup
+                        Control filters = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        TabControl tabs = Find<TabControl>(filters, "tabControl1");
+                        tabs.SelectedTab = tabs.TabPages["tab_AlarmFilter"];
+                        DataGridView bits = Find<DataGridView>(filters, "gv_AlarmFilter");
+                        Find<Button>(filters, "btn_read").PerformClick(); // the stand-in's bits 0..3
+                        bits.Rows[1].Cells[0].Value = false;
+                        bits.Rows[5].Cells[0].Value = bits.Rows[31].Cells[0].Value = true;
+                        Find<Button>(filters, "btn_Set").PerformClick();
+                        bits.Rows.Clear();
+                        Find<Button>(filters, "btn_read").PerformClick();
+                        string ticked = string.Join(",", bits.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells[0].Value)).Select(r => r.Cells[1].Value));
                         tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "50"); // the white list
                         Control white = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
                         MainFormsTests.Answer<SmartSet.Forms.Dcu.NewWhiteListForm>(w =>
@@ -298,7 +328,7 @@ namespace SmartSet.Tests
                         Find<Button>(white, "btn_SetReportList").PerformClick();
                         list.Items.Clear();
                         Find<Button>(white, "btn_ReadReportList").PerformClick();
-                        results = new[] { time, Convert.ToString(grid.Rows[0].Cells[2].Value), string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.Text)) };
+                        results = new[] { time, resetValue, addresses[0], addresses[1], ticked, string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.Text)) };
                         f.Close();
                     });
                     form.Run("tsmi_ConfigDcu_Click");

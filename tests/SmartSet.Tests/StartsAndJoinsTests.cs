@@ -219,7 +219,7 @@ namespace SmartSet.Tests
                                 {
                                     string[] cells = NPOI.SS.UserModel.WorkbookFactory.Create(stream).GetSheetAt(0).SelectMany(r => r.Cells).Select(c => c.ToString().Trim()).ToArray();
                                     Assert.Contains("STND0000001", cells); // the meter's ID and +A energy, as the stand-in gave them
-                                    Assert.Contains("123456", cells);
+                                    Assert.Contains("123456 Wh", cells);
                                 }
                             }
                             finally { File.Delete(report); }

@@ -2,6 +2,7 @@
 // with a concentrator data file, a concentrator (DCU) and the meters of its table, each at its own server SAP.
 // Usage: mono MeterStandIn.exe [port (4059) | --hdlc] [settings file (MeterStandIn.ini beside the exe)] [data file (MeterStandIn.xml
 // beside the exe)]; with ConcentratorStandIn.xml it answers as a concentrator (SAP 1) and the meters of its table (their SAPs).
+// With --fep it is the front-end server stand-in instead (Fep.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,7 @@ namespace MeterStandIn
     {
         static int Main(string[] args)
         {
+            if (args.Length > 0 && args[0] == "--fep") return Fep.Serve(args); // the front-end server stand-in (Fep.cs)
             bool hdlc = args.Length > 0 && args[0] == "--hdlc";
             int port = args.Length > 0 && !hdlc ? int.Parse(args[0]) : 4059;
             string settings = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.ini");
@@ -87,7 +89,7 @@ namespace MeterStandIn
             }
         }
 
-        static bool Read(Stream stream, byte[] buffer)
+        internal static bool Read(Stream stream, byte[] buffer)
         {
             for (int got = 0, n; got < buffer.Length; got += n)
                 if ((n = stream.Read(buffer, got, buffer.Length - got)) <= 0) return false;

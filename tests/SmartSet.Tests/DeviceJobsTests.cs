@@ -125,6 +125,9 @@ namespace SmartSet.Tests
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
             public void Run(string handler) { typeof(MainFormGPRS).GetMethod(handler, Any).Invoke(this, new object[] { null, EventArgs.Empty }); }
+            public void PickRoot() { PickArea(((TreeView)typeof(MainFormGPRS).GetField("tv_Area", Any).GetValue(this)).Nodes[0].Text); }
+            public string FirstItem { get { return listView1.Items[0].Text + "|" + listView1.Items[0].SubItems[1].Text; } } // name, number
+            public string Status(string label = "sl_text") { return ((ToolStripItem)typeof(MainFormNew).GetField(label, Any).GetValue(this)).Text; }
             public void PickArea(string name)
             {
                 TreeView areas = (TreeView)typeof(MainFormGPRS).GetField("tv_Area", Any).GetValue(this);
@@ -142,23 +145,33 @@ namespace SmartSet.Tests
         }
 
         /// <summary>Runs a job of the GPRS main form on the stand-in as a concentrator (its own data file, a port of its own), in a
-        /// domain of its own, as the program runs (the main form's start sets the program's globals); gives the job's results.</summary>
-        static string[] OnConcentrator(CrossAppDomainDelegate job)
+        /// domain of its own, as the program runs (the main form's start sets the program's globals); gives the job's results.
+        /// With a server, the front-end server stand-in lists it as DCU-9 (its port: "fep").</summary>
+        static string[] OnConcentrator(CrossAppDomainDelegate job, bool server = false)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            Func<int> free = () =>
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int free_ = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                return free_;
+            };
+            int port = free(), fepPort = free();
             string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
             Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
                 Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
+            Process fep = !server ? null : Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --fep {1} DCU-9={2}", Path.Combine(dir, "MeterStandIn.exe"),
+                fepPort, port)) { UseShellExecute = false, RedirectStandardOutput = true });
             AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
             try
             {
                 dcu.StandardOutput.ReadLine();
+                if (fep != null) fep.StandardOutput.ReadLine();
                 domain.SetData("port", port);
+                domain.SetData("fep", fepPort);
                 domain.DoCallBack(job);
-                Assert.Null(domain.GetData("failed"));
+                Assert.True(domain.GetData("failed") == null, (string)domain.GetData("failed"));
                 return (string[])domain.GetData("results");
             }
             finally
@@ -167,6 +180,65 @@ namespace SmartSet.Tests
                 File.WriteAllText(dir + "config.ini", config);
                 dcu.Kill();
                 dcu.WaitForExit();
+                if (fep != null) { fep.Kill(); fep.WaitForExit(); }
+            }
+        }
+
+        [Fact]
+        public void ThroughTheFrontEndServer_TheConcentratorIsListedOnline_ConnectsAndReadsItsClockAndMeterTable()
+        {
+            string[] results = OnConcentrator(ReadThroughTheServer, true);
+            Assert.Equal(new[] { "Connect to server OK", "Get online device count | 1", "New DCU|DCU-9", "16,17", "Disconnect to server OK" }, results.Take(5));
+            Assert.True(Math.Abs((DateTime.Parse(results[5]) - DateTime.Now).TotalMinutes) < 2, results[5]); // the stand-in's clock runs with this machine's
+        }
+
+        static void ReadThroughTheServer()
+        {
+            try
+            {
+                var ini = new BLL.IniFile(AppDomain.CurrentDomain.BaseDirectory + "config.ini");
+                ini.WriteString("TCPIP", "ServerIpAddress", "127.0.0.1");
+                ini.WriteString("TCPIP", "ServerIpPort", AppDomain.CurrentDomain.GetData("fep").ToString());
+                using (Opal form = StartOpal(EN_UserLevel.PublicLevel, 2)) // Options' GPRS link
+                {
+                    form.ReadProgramConfig();
+                    var results = new System.Collections.Generic.List<string>();
+                    form.PickRoot();
+                    form.Run("Menu_Conn_Click");
+                    results.Add(form.Status());
+                    form.PickRoot();
+                    form.Run("toolbtn_GetDevices_Click");
+                    results.Add(form.Status("sl_Middle"));
+                    form.PickRoot();
+                    results.Add(form.FirstItem);
+                    form.RightClickFirst();
+                    form.Run("tsmi_ConnectDcu_Click");
+                    Assert.True(form.Connected);
+                    string time = null;
+                    MainFormsTests.Answer<SmartSet.Forms.Dcu.ReadDcuForm>(f =>
+                    {
+                        TreeView tree = Find<TreeView>(f, "treeView1");
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "1"); // Basic Status
+                        Control basic = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        Find<Button>(basic, "btn_read").PerformClick();
+                        time = Find<ListView>(basic, "lv_meterinfo").Items[0].SubItems[1].Text;
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "11"); // New Meter Param Table
+                        Control table = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        Find<Button>(table, "btn_read").PerformClick();
+                        results.Add(string.Join(",", Find<ListView>(table, "lv_NewMeterParamTable").Items.Cast<ListViewItem>().Select(i => i.Text)));
+                        f.Close();
+                    });
+                    form.Run("tsmi_ReadDcu_Click");
+                    form.PickRoot();
+                    form.Run("Menu_Disconn_Click");
+                    results.Add(form.Status());
+                    results.Add(time);
+                    AppDomain.CurrentDomain.SetData("results", results.ToArray());
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
             }
         }
 
@@ -317,12 +389,12 @@ namespace SmartSet.Tests
         }
 
         /// <summary>The Opal GPRS main form on the Ethernet link, with a user of the given level logged in, as the program starts it.</summary>
-        static Opal StartOpal(EN_UserLevel level)
+        static Opal StartOpal(EN_UserLevel level, int link = 3)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             var ini = new BLL.IniFile(dir + "config.ini");
             ini.WriteInteger("Version", "MeterType", (int)EN_MeterType.Mt_Opal);
-            ini.WriteInteger("CommProfileType", "Value", 3); // Options' Ethernet link
+            ini.WriteInteger("CommProfileType", "Value", link); // Options' Ethernet link (3), GPRS link (2)
             new DAL.DBAccess();
             Global.ConfigIniFilePath = dir + "config.ini";
             Global.InitMainFormConfig();

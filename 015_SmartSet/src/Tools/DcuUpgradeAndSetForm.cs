@@ -1209,7 +1209,7 @@ namespace SmartSet.Tools
             }
             catch (Exception ex)
             {
-                MessageBox.Show("{1}", ex.StackTrace.ToString());
+                MessageBox.Show(ex.Message);
                 return process;
             }
             // Blocks the calling thread until the external tool closes; on a start failure the

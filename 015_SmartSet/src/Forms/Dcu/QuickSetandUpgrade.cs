@@ -100,7 +100,7 @@ namespace SmartSet.Forms.Dcu
             }
             catch (Exception exc)
             {
-                MessageBox.Show("{1}", exc.StackTrace.ToString());
+                MessageBox.Show(exc.Message);
             }
 
             return p;

@@ -18,6 +18,8 @@ namespace MeterStandIn
         public int ClassId, Version, Methods;
         public string Ln;
         public bool Listed;
+        /// <summary>Where an image transfer object's device fetches an initiated image itself (the data file's Fetch), or null.</summary>
+        public string Fetch;
         /// <summary>Attribute values as the codec's XML of one COSEM value.</summary>
         public SortedDictionary<int, string> Attr = new SortedDictionary<int, string>();
     }
@@ -76,7 +78,8 @@ namespace MeterStandIn
             {
                 CosemObject o = new CosemObject { ClassId = int.Parse(e.GetAttribute("Class")), Ln = Obis(e.GetAttribute("Obis")),
                     Version = e.HasAttribute("Version") ? int.Parse(e.GetAttribute("Version")) : 0,
-                    Methods = e.HasAttribute("Methods") ? int.Parse(e.GetAttribute("Methods")) : 0, Listed = e.GetAttribute("Listed") == "1" };
+                    Methods = e.HasAttribute("Methods") ? int.Parse(e.GetAttribute("Methods")) : 0, Listed = e.GetAttribute("Listed") == "1",
+                    Fetch = e.HasAttribute("Fetch") ? e.GetAttribute("Fetch") : null };
                 if (e.HasAttribute("Same")) o.Attr = objects.First(x => x.Ln == Obis(e.GetAttribute("Same"))).Attr;
                 else
                 {
@@ -217,6 +220,7 @@ namespace MeterStandIn
                         o.Attr[6] = V("Enum", "01"); // transfer initiated
                         o.Attr[7] = A(S(V("DoubleLongUnsigned", size.ToString("X8")), V("OctetString", id), V("OctetString", "")));
                         Blocks(o, image);
+                        if (o.Fetch != null) Download(o, image);
                         return "Success";
                     case 1802: // image_block_transfer: structure of block number and block
                         if (!images.TryGetValue(o.Ln, out image) || Value(Parse(o.Attr[6])) == "00") return "TemporaryFailure";
@@ -273,6 +277,25 @@ namespace MeterStandIn
                 uint block = Convert.ToUInt32(Value(Parse(o.Attr[2])), 16);
                 return (int)((Size + block - 1) / block);
             }
+        }
+
+        /// <summary>A concentrator's FTP upgrade: it downloads the initiated image itself, by its identifier, from where the data file's
+        /// Fetch points (a folder beside the stand-in, or an ftp:// address), keeps it in blocks, verifies and activates it. An image
+        /// that isn't there, or not of the announced size, leaves the transfer initiated.</summary>
+        static void Download(CosemObject o, Image image)
+        {
+            byte[] data;
+            try
+            {
+                Uri from = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), o.Fetch.TrimEnd('/') + "/" + System.Text.Encoding.ASCII.GetString(Codec.Bytes(image.Id)));
+                using (System.Net.WebClient client = new System.Net.WebClient()) data = client.DownloadData(from);
+            }
+            catch (System.Net.WebException) { return; }
+            if (data.Length != image.Size) return;
+            int block = (int)Convert.ToUInt32(Value(Parse(o.Attr[2])), 16);
+            for (int i = 0; i < image.Count(o); i++) image.Blocks[i] = data.Skip(i * block).Take(block).ToArray();
+            Blocks(o, image);
+            o.Attr[6] = V("Enum", "06"); // activation successful
         }
 
         /// <summary>Attributes 3 and 4 of an image transfer object from the blocks it holds.</summary>

@@ -191,6 +191,7 @@ namespace SmartSet.Tests
             string[] results = OnConcentrator(ReadThroughTheServer, true);
             Assert.Equal(new[] { "Connect to server OK", "Get online device count | 1", "New DCU|DCU-9", "16,17", "Disconnect to server OK" }, results.Take(5));
             Assert.True(Math.Abs((DateTime.Parse(results[5]) - DateTime.Now).TotalMinutes) < 2, results[5]); // the stand-in's clock runs with this machine's
+            Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0" }, results.Skip(6)); // the Dcu Check Tool: a meter event, the status word's set bits
         }
 
         static void ReadThroughTheServer()
@@ -200,6 +201,7 @@ namespace SmartSet.Tests
                 var ini = new BLL.IniFile(AppDomain.CurrentDomain.BaseDirectory + "config.ini");
                 ini.WriteString("TCPIP", "ServerIpAddress", "127.0.0.1");
                 ini.WriteString("TCPIP", "ServerIpPort", AppDomain.CurrentDomain.GetData("fep").ToString());
+                ini.WriteString("Other", "IsShowDcuCheckTools", "true");
                 using (Opal form = StartOpal(EN_UserLevel.PublicLevel, 2)) // Options' GPRS link
                 {
                     form.ReadProgramConfig();
@@ -230,10 +232,28 @@ namespace SmartSet.Tests
                         f.Close();
                     });
                     form.Run("tsmi_ReadDcu_Click");
+                    string[] check = null;
+                    var shipped = new XMLConfig(AppDomain.CurrentDomain.BaseDirectory + "SmartSet.exe.config"); // the device's config is the test host's
+                    form.Dcu.DcuEventLogClass = new DCUEventLogsClass(form.Dcu, shipped);
+                    form.Dcu.DCUStatusWordClass = new DCUStatusWordClass(form.Dcu, shipped);
+                    MainFormsTests.Answer<SmartSet.Tools.DcuCheckToolForm>(f =>
+                    {
+                        Find<FarsiLibrary.Win.Controls.FADatePicker>(f, "fdp_from_meter").SelectedDateTime = new DateTime(2024, 1, 1); // the lists start at today
+                        Find<Button>(f, "btnCheck").PerformClick();
+                        Thread worker = (Thread)f.GetType().GetField("thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        for (DateTime until = DateTime.Now.AddSeconds(60); worker.IsAlive && DateTime.Now < until; Thread.Sleep(50))
+                            Application.DoEvents(); // it checks on a thread of its own
+                        ListViewItem meterEvent = Find<ListView>(f, "lv_eventMeter").Items.Cast<ListViewItem>().FirstOrDefault();
+                        check = new[] { meterEvent == null ? "none" : meterEvent.SubItems[2].Text + "|" + meterEvent.SubItems[1].Text + "|" + meterEvent.SubItems[3].Text,
+                            string.Join(",", Find<ListView>(f, "lvStatusWord").Items.Cast<ListViewItem>().Where(i => i.ImageIndex == 0).Select(i => i.SubItems[1].Text)) };
+                        f.Close();
+                    });
+                    form.Tool("DcuCheckToolMenuItem");
                     form.PickRoot();
                     form.Run("Menu_Disconn_Click");
                     results.Add(form.Status());
                     results.Add(time);
+                    results.AddRange(check);
                     AppDomain.CurrentDomain.SetData("results", results.ToArray());
                 }
             }

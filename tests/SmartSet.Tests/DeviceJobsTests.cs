@@ -138,6 +138,8 @@ namespace SmartSet.Tests
             public DeviceClass Dcu { get { return (DeviceClass)CurrentItem.Tag; } }
             public bool Connected { get { return Dcu.connected == ConnectResult.ConnectOk; } }
             public void Tool(string item) { tsmi_TestTool.DropDownItems[item].PerformClick(); }
+            public void Menu(string menu, string item) { ((ToolStripMenuItem)Mainmenu.Items[menu]).DropDownItems[item].PerformClick(); }
+            public BLL.DLMSOperator Operator { get { return dlmsOper; } }
             public void RightClickFirst()
             {
                 System.Drawing.Rectangle row = listView1.Items[0].Bounds;
@@ -191,7 +193,8 @@ namespace SmartSet.Tests
             string[] results = OnConcentrator(ReadThroughTheServer, true);
             Assert.Equal(new[] { "Connect to server OK", "Get online device count | 1", "New DCU|DCU-9", "16,17", "Disconnect to server OK" }, results.Take(5));
             Assert.True(Math.Abs((DateTime.Parse(results[5]) - DateTime.Now).TotalMinutes) < 2, results[5]); // the stand-in's clock runs with this machine's
-            Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0" }, results.Skip(6)); // the Dcu Check Tool: a meter event, the status word's set bits
+            Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0" }, results.Skip(6).Take(2)); // the Dcu Check Tool: a meter event, the status word's set bits
+            Assert.Equal(new[] { "DCU upgrade successfully", "Activated" }, results.Skip(8)); // the DCU menu's Upgrade: the concentrator fetched and activated its image
         }
 
         static void ReadThroughTheServer()
@@ -202,6 +205,7 @@ namespace SmartSet.Tests
                 ini.WriteString("TCPIP", "ServerIpAddress", "127.0.0.1");
                 ini.WriteString("TCPIP", "ServerIpPort", AppDomain.CurrentDomain.GetData("fep").ToString());
                 ini.WriteString("Other", "IsShowDcuCheckTools", "true");
+                ini.WriteString("Other", "IsShowDcuSetUpgrade", "true");
                 using (Opal form = StartOpal(EN_UserLevel.PublicLevel, 2)) // Options' GPRS link
                 {
                     form.ReadProgramConfig();
@@ -249,11 +253,22 @@ namespace SmartSet.Tests
                         f.Close();
                     });
                     form.Tool("DcuCheckToolMenuItem");
+                    var sure = new System.Windows.Forms.Timer { Interval = 100 }; // answers Yes to "Are you sure to upgrade DCU?"
+                    sure.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(b => b.Visible && b.Modal).SelectMany(b => b.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Yes")?.PerformClick();
+                    sure.Start();
+                    form.Menu("SetDcu", "UpgradeDcuButtonToolStripButton");
+                    sure.Dispose();
+                    string upgrade = form.Status();
+                    BLL.FirmwareUpdateState state = BLL.FirmwareUpdateState.Initializing;
+                    form.Operator.GetClassDLMS.classImageTransfer.OBISCode = "00002C0000FF";
+                    Assert.True(form.Operator.GetClassDLMS.classImageTransfer.QueryFirmwareActivateStatus(ref state));
                     form.PickRoot();
                     form.Run("Menu_Disconn_Click");
                     results.Add(form.Status());
                     results.Add(time);
                     results.AddRange(check);
+                    results.Add(upgrade);
+                    results.Add(state.ToString());
                     AppDomain.CurrentDomain.SetData("results", results.ToArray());
                 }
             }

@@ -447,6 +447,7 @@ namespace Melsazo.DLMS
 
             this.gprsLy.OnReconnect = new NeedReconnect(this.DlmsReconnect);
             this.gprsLyFepNew = new GprsLayerFepNew();
+            this.gprsLyFepNew.OnReconnect = new NeedReconnect(this.DlmsReconnect);
             this.hdlcLy = new HdlcLayer();
             this.directlyGprsLy = new DirectlyGprs();
             this.feignGprsLy = new FeignGprs();
@@ -4104,13 +4105,8 @@ namespace Melsazo.DLMS
             if (result == ConnectResult.ConnectOk)
             {
                 this.gprsLyFepNew.NeedCheckTimeout = true;
-                return result;
             }
-            else
-            {
-                this.gprsLyFepNew.PhyLayerDisconnect();
-                return result;
-            }
+            return result;
         }
 
         private ConnectResult ConnectRemoteDcuViaGprs()

@@ -140,16 +140,16 @@ namespace SmartSet.Tests
             public void Tool(string item) { tsmi_TestTool.DropDownItems[item].PerformClick(); }
             public void Menu(string menu, string item) { ((ToolStripMenuItem)Mainmenu.Items[menu]).DropDownItems[item].PerformClick(); }
             public BLL.DLMSOperator Operator { get { return dlmsOper; } }
-            public void RightClickFirst()
+            public void RightClickFirst(int item = 0)
             {
-                System.Drawing.Rectangle row = listView1.Items[0].Bounds;
+                System.Drawing.Rectangle row = listView1.Items[item].Bounds;
                 listView1_MouseDown(listView1, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0));
             }
         }
 
         /// <summary>Runs a job of the GPRS main form on the stand-in as a concentrator (its own data file, a port of its own), in a
         /// domain of its own, as the program runs (the main form's start sets the program's globals); gives the job's results.
-        /// With a server, the front-end server stand-in lists it as DCU-9 (its port: "fep").</summary>
+        /// With a server, the front-end server stand-in lists it as DCU-1 and DCU-2 (its port: "fep").</summary>
         static string[] OnConcentrator(CrossAppDomainDelegate job, bool server = false)
         {
             Func<int> free = () =>
@@ -164,7 +164,7 @@ namespace SmartSet.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
             Process dcu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "MeterStandIn.exe"), port,
                 Path.Combine(dir, "MeterStandIn.ini"), Path.Combine(dir, "ConcentratorStandIn.xml"))) { UseShellExecute = false, RedirectStandardOutput = true });
-            Process fep = !server ? null : Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --fep {1} DCU-9={2}", Path.Combine(dir, "MeterStandIn.exe"),
+            Process fep = !server ? null : Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --fep {1} DCU-1={2} DCU-2={2}", Path.Combine(dir, "MeterStandIn.exe"),
                 fepPort, port)) { UseShellExecute = false, RedirectStandardOutput = true });
             AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
             try
@@ -191,10 +191,14 @@ namespace SmartSet.Tests
         public void ThroughTheFrontEndServer_TheConcentratorIsListedOnline_ConnectsAndReadsItsClockAndMeterTable()
         {
             string[] results = OnConcentrator(ReadThroughTheServer, true);
-            Assert.Equal(new[] { "Connect to server OK", "Get online device count | 1", "New DCU|DCU-9", "16,17", "Disconnect to server OK" }, results.Take(5));
+            Assert.Equal(new[] { "Connect to server OK", "Get online device count | 2", "New DCU|DCU-1", "16,17", "Disconnect to server OK" }, results.Take(5));
             Assert.True(Math.Abs((DateTime.Parse(results[5]) - DateTime.Now).TotalMinutes) < 2, results[5]); // the stand-in's clock runs with this machine's
             Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0" }, results.Skip(6).Take(2)); // the Dcu Check Tool: a meter event, the status word's set bits
-            Assert.Equal(new[] { "DCU upgrade successfully", "Activated" }, results.Skip(8)); // the DCU menu's Upgrade: the concentrator fetched and activated its image
+            Assert.Equal(new[] { "DCU upgrade successfully", "Activated" }, results.Skip(8).Take(2)); // the DCU menu's Upgrade: the concentrator fetched and activated its image
+            Assert.Equal(new[] { "Connect Failed", "Connected", "Connected, no key asked" }, results.Skip(10).Take(3)); // DCU-2: a wrong key, then the right one; DCU-1 again: its key kept
+            DateTime[] clocks = results.Skip(13).Select(DateTime.Parse).ToArray(); // DCU-1 read after two pauses longer than the link timeout, DCU-2 once
+            Assert.True(clocks[0] - DateTime.Parse(results[5]) >= TimeSpan.FromSeconds(3) && clocks[1] - clocks[0] >= TimeSpan.FromSeconds(3), string.Join(" ", results));
+            Assert.True(Math.Abs((clocks[2] - DateTime.Now).TotalMinutes) < 2, results[15]);
         }
 
         static void ReadThroughTheServer()
@@ -206,7 +210,8 @@ namespace SmartSet.Tests
                 ini.WriteString("TCPIP", "ServerIpPort", AppDomain.CurrentDomain.GetData("fep").ToString());
                 ini.WriteString("Other", "IsShowDcuCheckTools", "true");
                 ini.WriteString("Other", "IsShowDcuSetUpgrade", "true");
-                using (Opal form = StartOpal(EN_UserLevel.PublicLevel, 2)) // Options' GPRS link
+                ini.WriteString("TCPIP", "ResponseTimeout", "3000"); // the link timeout: 3 s without a request
+                using (Opal form = StartOpal(EN_UserLevel.LLsLevel, 2)) // Options' GPRS link; the concentrators ask for their key
                 {
                     form.ReadProgramConfig();
                     var results = new System.Collections.Generic.List<string>();
@@ -218,17 +223,24 @@ namespace SmartSet.Tests
                     results.Add(form.Status("sl_Middle"));
                     form.PickRoot();
                     results.Add(form.FirstItem);
-                    form.RightClickFirst();
-                    form.Run("tsmi_ConnectDcu_Click");
-                    Assert.True(form.Connected);
-                    string time = null;
+                    Func<int, string, string> connect = (item, key) => // the key typed at the prompt, if one is asked
+                    {
+                        bool asked = false;
+                        MainFormsTests.Answer<EnterKeyForm>(f => { asked = true; f.Controls.OfType<TextBox>().First().Text = key ?? ""; MainFormsTests.Click(f, key == null ? "Cancel" : "OK"); });
+                        var saved = new System.Windows.Forms.Timer { Interval = 50 }; // answers "Save LLS key to database OK"
+                        saved.Tick += (s, e) => Application.OpenForms.OfType<DialogForm>().Where(d => d.Visible).ToList().ForEach(d => d.DialogResult = DialogResult.OK);
+                        saved.Start();
+                        form.RightClickFirst(item);
+                        form.Run("tsmi_ConnectDcu_Click");
+                        saved.Dispose();
+                        return (form.Connected ? "Connected" : "Connect Failed") + (asked ? "" : ", no key asked");
+                    };
+                    Assert.Equal("Connected", connect(0, "3132333435363738"));
+                    string[] times = null, dcu2 = null;
                     MainFormsTests.Answer<SmartSet.Forms.Dcu.ReadDcuForm>(f =>
                     {
                         TreeView tree = Find<TreeView>(f, "treeView1");
-                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "1"); // Basic Status
-                        Control basic = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
-                        Find<Button>(basic, "btn_read").PerformClick();
-                        time = Find<ListView>(basic, "lv_meterinfo").Items[0].SubItems[1].Text;
+                        times = ReadClock(f, 3);
                         tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "11"); // New Meter Param Table
                         Control table = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
                         Find<Button>(table, "btn_read").PerformClick();
@@ -262,13 +274,18 @@ namespace SmartSet.Tests
                     BLL.FirmwareUpdateState state = BLL.FirmwareUpdateState.Initializing;
                     form.Operator.GetClassDLMS.classImageTransfer.OBISCode = "00002C0000FF";
                     Assert.True(form.Operator.GetClassDLMS.classImageTransfer.QueryFirmwareActivateStatus(ref state));
+                    string[] keys = { connect(1, "3132333435363730"), connect(1, "3132333435363738") };
+                    MainFormsTests.Answer<SmartSet.Forms.Dcu.ReadDcuForm>(f => { dcu2 = ReadClock(f, 1); f.Close(); });
+                    form.Run("tsmi_ReadDcu_Click");
+                    string again = connect(0, null);
                     form.PickRoot();
                     form.Run("Menu_Disconn_Click");
                     results.Add(form.Status());
-                    results.Add(time);
+                    results.Add(times[0]);
                     results.AddRange(check);
                     results.Add(upgrade);
                     results.Add(state.ToString());
+                    results.AddRange(keys.Concat(new[] { again }).Concat(times.Skip(1)).Concat(dcu2));
                     AppDomain.CurrentDomain.SetData("results", results.ToArray());
                 }
             }
@@ -446,6 +463,20 @@ namespace SmartSet.Tests
             {
                 AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
             }
+        }
+
+        /// <summary>Reads the concentrator's clock in the Read window's Basic Status, pausing longer than the link timeout between reads.</summary>
+        static string[] ReadClock(Form f, int reads)
+        {
+            TreeView tree = Find<TreeView>(f, "treeView1");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "1"); // Basic Status
+            Control basic = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+            return Enumerable.Range(0, reads).Select(i =>
+            {
+                Thread.Sleep(i == 0 ? 0 : 4000);
+                Find<Button>(basic, "btn_read").PerformClick();
+                return Find<ListView>(basic, "lv_meterinfo").Items[0].SubItems[1].Text;
+            }).ToArray();
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control parent)

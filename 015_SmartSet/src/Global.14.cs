@@ -332,8 +332,8 @@ namespace SmartSet
         /// The GPRS-family link that the option form saves (where config.ini has no CommProfileType
         /// section, commType stays the serial port): CommProfileType/Value picks the serial
         /// port (0 with IEC opening, 1 direct HDLC), the front-end server over TCP/IP (2), the
-        /// network (3) or IEC through several FEPs (4); the TCPIP section holds the server's address
-        /// and the device refresh.
+        /// network (3) or IEC through several FEPs (4); the TCPIP section holds the server's address,
+        /// the master address and password the link logs in with, and the device refresh.
         /// </summary>
         public static void PopulateCommProfile(IniFile inifile, DLMSOperator dlmsOper)
         {
@@ -348,6 +348,8 @@ namespace SmartSet
                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpAddress = inifile.ReadString(TCPIPSec, "ServerIpAddress", "127.0.0.1");
                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ServerIpPort = inifile.ReadString(TCPIPSec, "ServerIpPort", "4059");
                 dlmsOper.GetClassDLMS.communicationParameters.GprsParam.ResponseTimeout = inifile.ReadInteger(TCPIPSec, "ResponseTimeout", 20000);
+                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.MasterAddress = (byte)inifile.ReadInteger(TCPIPSec, "MasterAddress", 1);
+                dlmsOper.GetClassDLMS.communicationParameters.GprsParam.MasterPassword = inifile.ReadString(TCPIPSec, "MasterPassword", "111111");
             }
         }
 

@@ -140,6 +140,13 @@ namespace SmartSet.Tests
             public void Tool(string item) { tsmi_TestTool.DropDownItems[item].PerformClick(); }
             public void Menu(string menu, string item) { ((ToolStripMenuItem)Mainmenu.Items[menu]).DropDownItems[item].PerformClick(); }
             public BLL.DLMSOperator Operator { get { return dlmsOper; } }
+            public string Options(string master) // types Options' Master password and saves; gives the one it showed
+            {
+                string shown = null;
+                MainFormsTests.Answer<OptionGPRSForm>(f => { TextBox box = (TextBox)typeof(OptionGPRSForm).GetField("tb_MasterPass", Any).GetValue(f); shown = box.Text; box.Text = master; MainFormsTests.Click(f, "OK"); });
+                Run("Menu_Setting_Click");
+                return shown;
+            }
             public void RightClickFirst()
             {
                 System.Drawing.Rectangle row = listView1.Items[0].Bounds;
@@ -210,6 +217,11 @@ namespace SmartSet.Tests
                 {
                     form.ReadProgramConfig();
                     var results = new System.Collections.Generic.List<string>();
+                    Assert.Equal("111111", form.Options("222222")); // Options shows the link's default; a Master password the server refuses
+                    form.PickRoot();
+                    form.Run("Menu_Conn_Click");
+                    Assert.Equal("Connect to server Failed", form.Status());
+                    form.Options("111111");
                     form.PickRoot();
                     form.Run("Menu_Conn_Click");
                     results.Add(form.Status());

@@ -269,7 +269,7 @@ namespace SmartSet.Forms
                 tcpip_aarqMaxSize.Text = ini.ReadString(Global.TCPIPSec, "ClientMaxReceivePDUSize", "65535");
                 cb_EnableDeviceAddress.Checked = ini.ReadBool(Global.TCPIPSec, "EnableDeviceAddress", false);
                 up_MasterAddr.Value = Math.Max(0, Math.Min(0xFFFF, ini.ReadInteger(Global.TCPIPSec, "MasterAddress", 1)));
-                tb_MasterPass.Text = ini.ReadString(Global.TCPIPSec, "MasterPassword", "");
+                tb_MasterPass.Text = ini.ReadString(Global.TCPIPSec, "MasterPassword", "111111");
                 int device = ini.ReadInteger(ComPortSection, "ConnectType", 0);
                 rb_PLC.Checked = device == (int)EN_ConnectType.ct_PLCModule;
                 rb_GPRS.Checked = device == (int)EN_ConnectType.ct_GPRSModule;

@@ -142,6 +142,27 @@ namespace SmartSet.Tests
                     long first = new FileInfo(file).Length;
                     MeterClass opened = open();
                     Assert.Equal(new object[] { 120, 45, meter.DisplayListClass.StandardDisplayList }, new object[] { opened.timeclock.timezone, opened.timeclock.deviation, opened.DisplayListClass.StandardDisplayList });
+                    using (var standIn = new MeterStandInFixture()) // the opened set through Batch Setting's Set to meter, then a new read
+                    {
+                        var jobs = new MeterJobsTests(standIn);
+                        BLL.DLMSOperator oper = jobs.Connect("LOW SECURITY", MeterStandInFixture.Password);
+                        string status = null, stopped = null;
+                        opened.SetDelegateRecState((text, state) => stopped = text);
+                        using (var form = new BatchSettingForm(oper, opened.BatchSettingClass))
+                        {
+                            form.SetDelegateRecState((text, state) => status = text);
+                            form.Show();
+                            Answer<DialogForm>(f => f.DialogResult = DialogResult.Yes); // Are you sure to batch set meter?
+                            Click(form, "Set to meter");
+                        }
+                        oper.GprsDirectlyDisconnect();
+                        Assert.True(status == "Batch setting OK", stopped);
+                        oper = jobs.Connect("LOW SECURITY", MeterStandInFixture.Password);
+                        var read = new MeterClass(new Forms.XMLConfig(Base + "SmartSet.exe.config"));
+                        Assert.True(read.timeclock.FillTimeZone(oper) && read.timeclock.FillDeviation(oper) && read.ConfigFileCreator.Read(oper, false));
+                        oper.GprsDirectlyDisconnect();
+                        Assert.Equal(new object[] { 120, 45, "admin" }, new object[] { read.timeclock.timezone, read.timeclock.deviation, read.ConfigFileCreator.ResultNoUnit });
+                    }
                     Assert.Equal("Save to file OK", SaveSet(meter, file, "cb_TimeZone")); // a smaller set over it
                     Assert.True(new FileInfo(file).Length < first);
                     opened = open();

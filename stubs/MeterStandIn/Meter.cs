@@ -64,6 +64,20 @@ namespace MeterStandIn
             return new DateTime(year, b[2], b[3], b[5], b[6], b[7]);
         }
 
+        /// <summary>A capture time whose date is unspecified (year FFFF, month or day FF, as a freeze is scheduled: FFFF FF FF at
+        /// 00:00 each day, FFFF FF 01 the first of each month): the last time of the device's clock that it names, as its last
+        /// freeze took it. Any other value stays.</summary>
+        string LastFreeze(string hex)
+        {
+            byte[] b = Codec.Bytes(hex.Length == 24 ? hex : "");
+            if (b.Length == 0 || b[0] != 0xFF && b[2] != 0xFF && b[3] != 0xFF || b[5] > 23 || b[6] > 59 || b[7] > 59) return hex;
+            DateTime now = DateTime.Now + clockOffset;
+            for (DateTime t = now.Date.AddHours(b[5]).AddMinutes(b[6]).AddSeconds(b[7]); t > now.AddYears(-1); t = t.AddDays(-1))
+                if (t <= now && (b[0] == 0xFF || (b[0] << 8 | b[1]) == t.Year) && (b[2] == 0xFF || b[2] == t.Month) && (b[3] == 0xFF || b[3] == t.Day))
+                    return DateTimeHex(t);
+            return hex;
+        }
+
         /// <summary>"0.0.1.0.0.255" as the codec's hex logical name.</summary>
         public static string Obis(string dotted)
         {
@@ -366,11 +380,13 @@ namespace MeterStandIn
             return key;
         }
 
-        /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2).</summary>
+        /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2), freezes at their last time.</summary>
         string Buffer(CosemObject profile, XmlElement access)
         {
             List<Tuple<int, string, int>> captures = Captures(profile);
             List<XmlElement> rows = Parse(profile.Attr[2]).ChildNodes.Cast<XmlElement>().ToList();
+            int clock = captures.FindIndex(c => c.Item1 == 8);
+            if (clock >= 0) foreach (XmlElement r in rows) ((XmlElement)r.ChildNodes[clock]).SetAttribute("Value", LastFreeze(Value(r.ChildNodes[clock])));
             List<int> columns = Enumerable.Range(0, captures.Count).ToList();
             if (access != null)
             {

@@ -193,8 +193,8 @@ namespace SmartSet.Tests
             string[] results = OnConcentrator(ReadThroughTheServer, true);
             Assert.Equal(new[] { "Connect to server OK", "Get online device count | 1", "New DCU|DCU-9", "16,17", "Disconnect to server OK" }, results.Take(5));
             Assert.True(Math.Abs((DateTime.Parse(results[5]) - DateTime.Now).TotalMinutes) < 2, results[5]); // the stand-in's clock runs with this machine's
-            Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0" }, results.Skip(6).Take(2)); // the Dcu Check Tool: a meter event, the status word's set bits
-            Assert.Equal(new[] { "DCU upgrade successfully", "Activated" }, results.Skip(8)); // the DCU menu's Upgrade: the concentrator fetched and activated its image
+            Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0", "STND0000016,STND0000017" }, results.Skip(6).Take(3)); // the Dcu Check Tool: a meter event, the status word's set bits, the meters with today's billing data
+            Assert.Equal(new[] { "DCU upgrade successfully", "Activated" }, results.Skip(9)); // the DCU menu's Upgrade: the concentrator fetched and activated its image
         }
 
         static void ReadThroughTheServer()
@@ -249,7 +249,8 @@ namespace SmartSet.Tests
                             Application.DoEvents(); // it checks on a thread of its own
                         ListViewItem meterEvent = Find<ListView>(f, "lv_eventMeter").Items.Cast<ListViewItem>().FirstOrDefault();
                         check = new[] { meterEvent == null ? "none" : meterEvent.SubItems[2].Text + "|" + meterEvent.SubItems[1].Text + "|" + meterEvent.SubItems[3].Text,
-                            string.Join(",", Find<ListView>(f, "lvStatusWord").Items.Cast<ListViewItem>().Where(i => i.ImageIndex == 0).Select(i => i.SubItems[1].Text)) };
+                            string.Join(",", Find<ListView>(f, "lvStatusWord").Items.Cast<ListViewItem>().Where(i => i.ImageIndex == 0).Select(i => i.SubItems[1].Text)),
+                            string.Join(",", Find<ListView>(f, "lvDailyBillingData").Items.Cast<ListViewItem>().Where(i => i.ImageIndex == 1).Select(i => i.SubItems[1].Text)) };
                         f.Close();
                     });
                     form.Tool("DcuCheckToolMenuItem");

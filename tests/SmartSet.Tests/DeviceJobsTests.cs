@@ -200,12 +200,12 @@ namespace SmartSet.Tests
             string[] results = OnConcentrator(ReadThroughTheServer, true);
             Assert.Equal(new[] { "Connect to server OK", "Get online device count | 2", "New DCU|DCU-1", "16,17", "Disconnect to server OK" }, results.Take(5));
             Assert.True(Math.Abs((DateTime.Parse(results[5]) - DateTime.Now).TotalMinutes) < 2, results[5]); // the stand-in's clock runs with this machine's
-            Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0" }, results.Skip(6).Take(2)); // the Dcu Check Tool: a meter event, the status word's set bits
-            Assert.Equal(new[] { "DCU upgrade successfully", "Activated" }, results.Skip(8).Take(2)); // the DCU menu's Upgrade: the concentrator fetched and activated its image
-            Assert.Equal(new[] { "Connect Failed", "Connected", "Connected, no key asked" }, results.Skip(10).Take(3)); // DCU-2: a wrong key, then the right one; DCU-1 again: its key kept
-            DateTime[] clocks = results.Skip(13).Select(DateTime.Parse).ToArray(); // DCU-1 read after two pauses longer than the link timeout, DCU-2 once
+            Assert.Equal(new[] { "STND0000016|2024/01/03 00:00:00|5", "Bit 0", "STND0000016,STND0000017" }, results.Skip(6).Take(3)); // the Dcu Check Tool: a meter event, the status word's set bits, the meters with today's billing data
+            Assert.Equal(new[] { "DCU upgrade successfully", "Activated" }, results.Skip(9).Take(2)); // the DCU menu's Upgrade: the concentrator fetched and activated its image
+            Assert.Equal(new[] { "Connect Failed", "Connected", "Connected, no key asked" }, results.Skip(11).Take(3)); // DCU-2: a wrong key, then the right one; DCU-1 again: its key kept
+            DateTime[] clocks = results.Skip(14).Select(DateTime.Parse).ToArray(); // DCU-1 read after two pauses longer than the link timeout, DCU-2 once
             Assert.True(clocks[0] - DateTime.Parse(results[5]) >= TimeSpan.FromSeconds(3) && clocks[1] - clocks[0] >= TimeSpan.FromSeconds(3), string.Join(" ", results));
-            Assert.True(Math.Abs((clocks[2] - DateTime.Now).TotalMinutes) < 2, results[15]);
+            Assert.True(Math.Abs((clocks[2] - DateTime.Now).TotalMinutes) < 2, results[16]);
         }
 
         static void ReadThroughTheServer()
@@ -273,7 +273,8 @@ namespace SmartSet.Tests
                             Application.DoEvents(); // it checks on a thread of its own
                         ListViewItem meterEvent = Find<ListView>(f, "lv_eventMeter").Items.Cast<ListViewItem>().FirstOrDefault();
                         check = new[] { meterEvent == null ? "none" : meterEvent.SubItems[2].Text + "|" + meterEvent.SubItems[1].Text + "|" + meterEvent.SubItems[3].Text,
-                            string.Join(",", Find<ListView>(f, "lvStatusWord").Items.Cast<ListViewItem>().Where(i => i.ImageIndex == 0).Select(i => i.SubItems[1].Text)) };
+                            string.Join(",", Find<ListView>(f, "lvStatusWord").Items.Cast<ListViewItem>().Where(i => i.ImageIndex == 0).Select(i => i.SubItems[1].Text)),
+                            string.Join(",", Find<ListView>(f, "lvDailyBillingData").Items.Cast<ListViewItem>().Where(i => i.ImageIndex == 1).Select(i => i.SubItems[1].Text)) };
                         f.Close();
                     });
                     form.Tool("DcuCheckToolMenuItem");

@@ -17,7 +17,7 @@ namespace MeterStandIn
 {
     static class Fep
     {
-        const string Password = "111111"; // the link's MasterPassword as the program leaves it
+        const string Password = "111111"; // the link's MasterPassword as Options leaves it by default
 
         public static int Serve(string[] args)
         {

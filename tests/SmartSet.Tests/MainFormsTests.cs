@@ -25,13 +25,16 @@ namespace SmartSet.Tests
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
-        /// <summary>When a dialog of type T opens, hands it to answer.</summary>
+        static readonly FieldInfo CreatorThread = typeof(Control).GetField("creator_thread", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>When a dialog of type T opens, hands it to answer: once its window is made, as a user sees it (Mono runs a
+        /// Load that pumps events while the window is being made, before the form holds its thread, so its InvokeRequired fails).</summary>
         internal static void Answer<T>(Action<T> answer) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && CreatorThread.GetValue(f) != null);
                 if (form == null)
                     return;
                 timer.Dispose();

@@ -1,24 +1,20 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
 using BLL;
-using Melsazo.DLMS;
-using SmartSet.Forms.Opal;
-using SmartSet.Forms.Read;
+using SmartSet.Forms.ClassTemplate;
 
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The modem setup editor for CDMA modems: APN, PIN and quality of service (class 45).
+    /// The modem setup editor for CDMA modems: APN, PIN and quality of service of a modem setup
+    /// object (class 45), edited as GPRSModemSetupForm edits the GPRS modem's.
     /// </summary>
-    public class CDMAModemSetupForm : LayOutForm
+    public class CDMAModemSetupForm : GPRSModemSetupForm
     {
         public CDMAModemSetupForm()
         {
         }
 
         public CDMAModemSetupForm(GPRSModernSetupClass gprsmodemsetup, DLMSOperator dlmsoper)
-            : base(ConfigItems.Of(gprsmodemsetup, "Modem setup", 45, 2, 3, 4), dlmsoper)
+            : base(gprsmodemsetup, dlmsoper)
         {
         }
     }

@@ -15,7 +15,7 @@ namespace SmartSet.Forms.ClassTemplate
     /// This class is a basic AutoAnswerForm in generation 7.
     /// It shows a limited set of AutoAnswer features.
     /// </summary>
-    public partial class AutoAnswerFormP7W : AutoAnswerForm
+    public class AutoAnswerFormP7W : AutoAnswerForm
     {
         private System.ComponentModel.IContainer components;
 
@@ -24,7 +24,6 @@ namespace SmartSet.Forms.ClassTemplate
         /// </summary>
         public AutoAnswerFormP7W()
         {
-            CreateAllowedCallersControls();
             InitializeComponent();
         }
 
@@ -34,8 +33,6 @@ namespace SmartSet.Forms.ClassTemplate
         public AutoAnswerFormP7W(AutoAnswerClass autoanswerclass, DLMSOperator dlmsoper)
             : base(autoanswerclass, dlmsoper)
         {
-            autoAnswerClass = autoanswerclass;
-            CreateAllowedCallersControls();
             // Must follow the base constructor so the base layout is overridden, not replaced.
             InitializeComponent();
         }

@@ -100,6 +100,29 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void SetupConfigurationEditor_SetsTheModemsApn_AndItReadsBack()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (ConfigForm form = OpenConfigForm(oper))
+            {
+                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "23"); // Setup Configuration
+                SetupConfigForm editor = Field<SetupConfigForm>(form, typeof(ConfigForm), "setupConfigForm");
+                Type t = typeof(SmartSet.Forms.ClassTemplate.GPRSModemSetupForm);
+                Control modem = editor.Controls[0].Controls[0].Controls[0]; // the GPRS modem setup page's form
+                TextBox apn = Field<TextBox>(modem, t, "tb_APN");
+                Field<Button>(modem, t, "btn_read").PerformClick(); // APN, PIN code, quality of service
+                Assert.Equal(new[] { "internet", "1234", "31" }, new[] { apn.Text, Field<TextBox>(modem, t, "tb_PinCode").Text, Field<TextBox>(modem, t, "tb_DefMean").Text });
+                apn.Text = "apn.example";
+                Field<Button>(modem, t, "btn_SetAPN").PerformClick();
+                apn.Text = "";
+                Field<Button>(modem, t, "btn_ReadAPN").PerformClick(); // from the meter
+                Assert.Equal("apn.example", apn.Text);
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {
             EN_MeterType type = Global.metertype;

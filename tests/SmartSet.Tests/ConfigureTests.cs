@@ -100,6 +100,27 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void LoadControlEditor_ReadsPermanentlyOpenAndButtonConnectBackFromTheMeter()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (ConfigForm form = OpenConfigForm(oper))
+            {
+                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "29"); // Load Control
+                LoadControlForm editor = Field<LoadControlForm>(form, typeof(ConfigForm), "loadControlForm");
+                Type t = typeof(LoadControlForm);
+                Field<RadioButton>(editor, t, "rbEnable").Checked = true;
+                Field<RadioButton>(editor, t, "rb_ButtonConnectEnable").Checked = true;
+                Field<Button>(editor, t, "btnSetLoadTwo").PerformClick();
+                Field<RadioButton>(editor, t, "rbDisable").Checked = true;
+                Field<RadioButton>(editor, t, "rb_ButtonConnectDisable").Checked = true;
+                Field<Button>(editor, t, "btnReadLoadTwo").PerformClick(); // both registers' unsigned values, as the meter holds them
+                Assert.True(Field<RadioButton>(editor, t, "rbEnable").Checked && Field<RadioButton>(editor, t, "rb_ButtonConnectEnable").Checked, editor.StatusText);
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {
             EN_MeterType type = Global.metertype;

@@ -16,7 +16,7 @@ namespace SmartSet.Forms.Configure
     {
         protected MeterClass meter;
         protected DLMSOperator dlmsOper;
-        protected DataItem meterNo = new DataItem("Meter number", "0.0.96.1.0.255", 1, 2, RegisterType.VisibleString, "--");
+        protected DataItem meterNo = new DataItem("Meter number", "0.0.96.1.0.255", 1, 2, RegisterType.Undefined, "--");
         protected Panel panel2 = new Panel();
         protected TextBox tb_meterno = new TextBox();
         protected Button btn_read = new Button();

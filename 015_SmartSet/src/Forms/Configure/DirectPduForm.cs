@@ -23,7 +23,7 @@ namespace SmartSet.Forms.Configure
             Panel pnl = new Panel();
             pnl.Dock = DockStyle.Top;
             pnl.Height = 32;
-            AddField(pnl, "Class", tb_ClassId, 0, "1");
+            AddField(pnl, "Class", tb_ClassId, 0, "8");
             AddField(pnl, "OBIS", tb_Obis, 110, "0.0.1.0.0.255");
             AddField(pnl, "Attribute", tb_Attribute, 300, "2");
             tb_Data.Multiline = true;

@@ -46,7 +46,7 @@ CREATE TABLE tb_Beryl06SetMeterKeyLog (ID INTEGER PRIMARY KEY AUTOINCREMENT, Use
 -- COSEM objects, units and events
 CREATE TABLE tb_class (class_id INTEGER PRIMARY KEY, class_name TEXT);
 CREATE TABLE tb_usetype (usetypeid INTEGER PRIMARY KEY, usetypename TEXT);
--- meterphase: 0 for every meter, else the phase count of the meters the object is listed for.
+-- meterphase: 0 for every meter, 1 for poly-phase meters only (the Registers page asks 0 for a single-phase meter, 1 else).
 CREATE TABLE tb_obis_definition (obis TEXT, obj_name TEXT, pro_class_id TEXT, pro_alt_class_id TEXT,
   usetypeid INTEGER, funcid TEXT, meterphase INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE t_objectlist (id INTEGER PRIMARY KEY, impl_class_id INTEGER, class_version INTEGER, obis TEXT,
@@ -108,3 +108,27 @@ INSERT INTO tb_unit_definition (enum_id, ui_notation) VALUES
   (38, 'Ω'), (39, 'Ωm²/m'), (40, 'Wb'), (41, 'T'), (42, 'A/m'), (43, 'H'), (44, 'Hz'), (45, '1/(Wh)'),
   (46, '1/(varh)'), (47, '1/(VAh)'), (48, 'V²h'), (49, 'A²h'), (50, 'kg/s'), (51, 'S'), (52, 'K'), (53, '1/(V²h)'),
   (54, '1/(A²h)'), (55, '1/m³'), (56, '%'), (57, 'Ah'), (255, '');
+
+-- The COSEM classes of the meter's objects, which the Read window's Registers page offers.
+INSERT INTO tb_class (class_id, class_name) VALUES
+  (1, 'Data'), (3, 'Register'), (4, 'Extended register'), (5, 'Demand register'), (7, 'Profile generic'), (8, 'Clock'),
+  (11, 'Special days table'), (15, 'Association LN'), (18, 'Image transfer'), (20, 'Activity calendar'),
+  (22, 'Single action schedule'), (23, 'IEC HDLC setup'), (29, 'Auto connect'), (44, 'PPP setup'), (70, 'Disconnect control');
+-- The meter's registers and a few objects (OBIS in hex), which the Registers page lists by class and reads (attribute 2);
+-- the profiles' column titles take the same names.
+INSERT INTO tb_obis_definition (obis, obj_name, pro_class_id, pro_alt_class_id, meterphase) VALUES
+  ('0000010000FF', 'Clock', '8', '8', 0), ('0000600100FF', 'Serial number', '1', '1', 0),
+  ('0100010800FF', 'Active energy import', '3', '3', 0), ('0100200700FF', 'Voltage L1', '3', '3', 0),
+  ('01001F0700FF', 'Current L1', '3', '3', 0), ('0100012300FF', 'Contract demand', '3', '3', 0),
+  ('0100012500FF', 'Demand deviation duration', '3', '3', 0), ('010000090BFF', 'Clock synchronisation limit', '3', '3', 0),
+  ('01005E621BFF', 'Constant configuration timeout', '3', '3', 0), ('01005E6225FF', 'Permanently open', '3', '3', 0),
+  ('01001F2300FF', 'Button connect', '3', '3', 0), ('0100010600FF', 'Maximum demand import', '4', '4', 0),
+  ('0100010400FF', 'Demand import', '5', '5', 0);
+-- Read All's objects (OBIS as written) and their attributes (attr_type as Read All names the types, len in bytes).
+INSERT INTO t_main_object (id, object_name, class_id, obis) VALUES
+  (1, 'Clock', 8, '0.0.1.0.0.255'), (2, 'Serial number', 1, '0.0.96.1.0.255'), (3, 'Active energy import', 3, '1.0.1.8.0.255'),
+  (4, 'Voltage L1', 3, '1.0.32.7.0.255'), (5, 'Current L1', 3, '1.0.31.7.0.255');
+INSERT INTO t_attr_object (id, attr_name, attr_id, attr_type, len, main_id, array_table) VALUES
+  (1, 'Time', '2', 'date_time', 12, 1, NULL), (2, 'Time zone', '3', 'long', 2, 1, NULL), (3, 'Value', '2', 'octet-string', 11, 2, NULL),
+  (4, 'Value', '2', 'double-long-unsigned', 4, 3, NULL), (5, 'Value', '2', 'long-unsigned', 2, 4, NULL),
+  (6, 'Value', '2', 'long-unsigned', 2, 5, NULL);

@@ -236,6 +236,35 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void ReadTree_Registers_ListsTheShippedDatabasesRegistersAndReadsTheTickedOnes()
+        {
+            new DAL.DBAccess(); // the first start's database, from the shipped script
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+                using (MeterRead form = new MeterRead(new MeterClass(appconfig), oper, appconfig))
+                {
+                    form.Show();
+                    TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Registers");
+                    Form page = (Form)typeof(MeterRead).GetField("readregform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    ComboBox classes = (ComboBox)typeof(ReadRegForm).GetField("cb_class", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                    ListView registers = (ListView)typeof(ReadRegForm).GetField("lv_reg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                    classes.SelectedIndex = classes.Items.Cast<ComboBoxItem>().ToList().FindIndex(i => i.text == "Register");
+                    ListViewItem energy = registers.Items.Cast<ListViewItem>().First(i => i.Text == "1.0.1.8.0.255");
+                    energy.Checked = true;
+                    ((Button)page.Controls.Find("btn_read", true)[0]).PerformClick();
+                    Assert.Equal("Active energy import|123456", energy.SubItems[1].Text + "|" + energy.SubItems[2].Text);
+                }
+            }
+            finally
+            {
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
             static object Call(object target, string name, params object[] args)
         {
             Type type = target.GetType();

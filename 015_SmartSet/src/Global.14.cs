@@ -426,27 +426,45 @@ namespace SmartSet
 
         /// <summary>
         /// Reads one attribute with a GetRequest built from the XML form and returns the children
-        /// of the reply's Data element.
+        /// of the reply's Data element. The shared data object gets its class back afterwards (as
+        /// DLMSService's Read and Set give it), so the data objects read after it keep class 1.
         /// </summary>
         public static XmlNodeList Read_GetXmlNodeList_BySendXML(DLMSOperator dlmsOper, string obis, int classId, int attrId)
         {
             Melsazo.DLMS.ClassData classData = dlmsOper.GetClassDLMS._classDLMS.ClassData;
-            classData.ClassID = (ushort)classId;
-            classData.OBISCode = obis;
-            classData.AttributeID = (byte)attrId;
-            return classData.Read_GetXmlNodeList_BySendXML();
+            ushort previous = classData.ClassID;
+            try
+            {
+                classData.ClassID = (ushort)classId;
+                classData.OBISCode = obis;
+                classData.AttributeID = (byte)attrId;
+                return classData.Read_GetXmlNodeList_BySendXML();
+            }
+            finally
+            {
+                classData.ClassID = previous;
+            }
         }
 
         /// <summary>
-        /// Writes data (an element of xmldoc) to one attribute with a SetRequest.
+        /// Writes data (an element of xmldoc) to one attribute with a SetRequest; the shared data
+        /// object gets its class back afterwards, as above.
         /// </summary>
         public static bool Set_DirectlySendAndRecvXml(XmlDocument xmldoc, DLMSOperator dlmsOper, string obis, int classId, int attrId, XmlElement data)
         {
             Melsazo.DLMS.ClassData classData = dlmsOper.GetClassDLMS._classDLMS.ClassData;
-            classData.ClassID = (ushort)classId;
-            classData.OBISCode = obis;
-            classData.AttributeID = (byte)attrId;
-            return classData.Set_DirectlySendAndRecvXml(xmldoc, data);
+            ushort previous = classData.ClassID;
+            try
+            {
+                classData.ClassID = (ushort)classId;
+                classData.OBISCode = obis;
+                classData.AttributeID = (byte)attrId;
+                return classData.Set_DirectlySendAndRecvXml(xmldoc, data);
+            }
+            finally
+            {
+                classData.ClassID = previous;
+            }
         }
 
         /// <summary>

@@ -100,12 +100,14 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void LoadControlEditor_ReadsPermanentlyOpenAndButtonConnectBackFromTheMeter()
+        public void LoadControlEditor_AfterADirectPduRead_ReadsTheSwitchesAndTheAlgorithmConfiguration()
         {
             BLL.DLMSOperator oper = Connect();
             using (ConfigForm form = OpenConfigForm(oper))
             {
                 TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "324"); // Direct PDU first: its default read is the clock's
+                Field<Button>(Field<DirectPduForm>(form, typeof(ConfigForm), "directPduForm"), typeof(SmartSet.Forms.Read.TabPageForm), "btn_read").PerformClick();
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "29"); // Load Control
                 LoadControlForm editor = Field<LoadControlForm>(form, typeof(ConfigForm), "loadControlForm");
                 Type t = typeof(LoadControlForm);
@@ -116,6 +118,8 @@ namespace SmartSet.Tests
                 Field<RadioButton>(editor, t, "rb_ButtonConnectDisable").Checked = true;
                 Field<Button>(editor, t, "btnReadLoadTwo").PerformClick(); // both registers' unsigned values, as the meter holds them
                 Assert.True(Field<RadioButton>(editor, t, "rbEnable").Checked && Field<RadioButton>(editor, t, "rb_ButtonConnectEnable").Checked, editor.StatusText);
+                Field<Button>(editor, t, "btnReadLoadcontrol").PerformClick(); // the algorithm configuration (a data object's octet string)
+                Assert.True(Field<NumericUpDown>(editor, t, "numDemandAlgT1").Value == 15, editor.StatusText);
             }
             oper.GprsDirectlyDisconnect();
         }

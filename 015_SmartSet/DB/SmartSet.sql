@@ -115,7 +115,7 @@ INSERT INTO tb_class (class_id, class_name) VALUES
   (11, 'Special days table'), (15, 'Association LN'), (18, 'Image transfer'), (20, 'Activity calendar'),
   (22, 'Single action schedule'), (23, 'IEC HDLC setup'), (29, 'Auto connect'), (44, 'PPP setup'), (70, 'Disconnect control');
 -- The meter's registers and a few objects (OBIS in hex), which the Registers page lists by class and reads (attribute 2);
--- the profiles' column titles take the same names.
+-- the profile pages' channel lists name their capture objects by the same names.
 INSERT INTO tb_obis_definition (obis, obj_name, pro_class_id, pro_alt_class_id, meterphase) VALUES
   ('0000010000FF', 'Clock', '8', '8', 0), ('0000600100FF', 'Serial number', '1', '1', 0),
   ('0100010800FF', 'Active energy import', '3', '3', 0), ('0100200700FF', 'Voltage L1', '3', '3', 0),

@@ -25,6 +25,8 @@ namespace SmartSet.Forms.Configure
         protected GroupBox gbExecutionTime = new GroupBox();
         protected Label label1 = new Label();
         protected Label label2 = new Label();
+        protected Label lab_ScriptLogName = new Label();
+        protected Label lab_ScriptSelector = new Label();
         protected TextBox tb_ScriptLogName = new TextBox();
         protected TextBox tb_ScriptSelector = new TextBox();
         protected ComboBox cb_ExecutedType = new ComboBox();
@@ -51,22 +53,22 @@ namespace SmartSet.Forms.Configure
 
         private void InitControls()
         {
-            label1.Text = "Script logical name";
-            label1.AutoSize = true;
-            label1.Location = new Point(10, 24);
+            lab_ScriptLogName.Text = "Script logical name";
+            lab_ScriptLogName.AutoSize = true;
+            lab_ScriptLogName.Location = new Point(10, 24);
             tb_ScriptLogName.Location = new Point(140, 20);
             tb_ScriptLogName.Width = 140;
-            label2.Text = "Script selector";
-            label2.AutoSize = true;
-            label2.Location = new Point(10, 54);
+            lab_ScriptSelector.Text = "Script selector";
+            lab_ScriptSelector.AutoSize = true;
+            lab_ScriptSelector.Location = new Point(10, 54);
             tb_ScriptSelector.Location = new Point(140, 50);
-            Place(gbExecutedScript, "Executed script", 8, 70, btn_ReadScript, btn_SetScript, btn_ReadScript_Click, btn_SetScript_Click);
-            gbExecutedScript.Controls.AddRange(new Control[] { label1, tb_ScriptLogName, label2, tb_ScriptSelector });
+            Place(gbExecutedScript, "Executed script", 8, 80, btn_ReadScript, btn_SetScript, btn_ReadScript_Click, btn_SetScript_Click);
+            gbExecutedScript.Controls.AddRange(new Control[] { lab_ScriptLogName, tb_ScriptLogName, lab_ScriptSelector, tb_ScriptSelector });
 
             cb_ExecutedType.DropDownStyle = ComboBoxStyle.DropDownList;
             cb_ExecutedType.Items.AddRange(new object[] { "1", "2", "3", "4", "5" });
             cb_ExecutedType.Location = new Point(140, 20);
-            Place(gbType, "Type", 100, 50, btn_ReadType, btn_SetType, btn_ReadType_Click, btn_SetType_Click);
+            Place(gbType, "Type", 95, 55, btn_ReadType, btn_SetType, btn_ReadType_Click, btn_SetType_Click);
             gbType.Controls.Add(cb_ExecutedType);
 
             lv_Time.View = View.Details;
@@ -76,23 +78,32 @@ namespace SmartSet.Forms.Configure
             lv_Time.Size = new Size(300, 150);
             btn_Add.Text = "Add";
             btn_Add.Location = new Point(320, 90);
+            btn_Add.Size = new Size(56, 26);
             btn_Add.Click += (s, e) => AddExecuteTime();
             btn_Del.Text = "Delete";
             btn_Del.Location = new Point(320, 120);
+            btn_Del.Size = new Size(56, 26);
             btn_Del.Click += (s, e) => { foreach (ListViewItem item in lv_Time.SelectedItems) lv_Time.Items.Remove(item); };
+            label1.Text = "Date";
+            label1.AutoSize = true;
+            label1.Location = new Point(10, 182);
             dtp_Date.Format = DateTimePickerFormat.Short;
-            dtp_Date.Location = new Point(10, 178);
+            dtp_Date.Location = new Point(50, 178);
+            label2.Text = "Time";
+            label2.AutoSize = true;
+            label2.Location = new Point(170, 182);
             dtp_Time.Format = DateTimePickerFormat.Time;
             dtp_Time.ShowUpDown = true;
-            dtp_Time.Location = new Point(170, 178);
+            dtp_Time.Location = new Point(210, 178);
             Place(gbExecutionTime, "Execution time", 160, 210, btn_ReadExecTime, btn_SetExecTime, btn_ReadExecTime_Click, btn_SetExecTime_Click);
-            gbExecutionTime.Controls.AddRange(new Control[] { lv_Time, btn_Add, btn_Del, dtp_Date, dtp_Time });
+            gbExecutionTime.Controls.AddRange(new Control[] { lv_Time, btn_Add, btn_Del, label1, dtp_Date, label2, dtp_Time });
 
             btn_Read.Text = "Read all";
-            btn_Read.Location = new Point(8, 380);
+            btn_Read.Location = btn_read.Location;
             btn_Read.Click += btn_Read_Click;
             tabPage1.Text = "Single action schedule";
-            tabPage1.Controls.AddRange(new Control[] { gbExecutedScript, gbType, gbExecutionTime, btn_Read });
+            tabPage1.Controls.AddRange(new Control[] { gbExecutedScript, gbType, gbExecutionTime });
+            panel1.Controls.Add(btn_Read);
             btn_read.Visible = false;
             btn_Set.Visible = false;
         }
@@ -101,12 +112,14 @@ namespace SmartSet.Forms.Configure
         {
             gb.Text = text;
             gb.Location = new Point(8, y);
-            gb.Size = new Size(520, height);
+            gb.Size = new Size(618, height);
             read.Text = "Read";
-            read.Location = new Point(420, 18);
+            read.Location = new Point(429, 18);
+            read.Size = new Size(56, 26);
             read.Click += readClick;
             set.Text = "Set";
-            set.Location = new Point(420, 46);
+            set.Location = new Point(488, 18);
+            set.Size = new Size(56, 26);
             set.Click += setClick;
             gb.Controls.Add(read);
             gb.Controls.Add(set);

@@ -94,7 +94,7 @@ namespace SmartSet.Forms.Configure
             this.cdp_ExecuteTime.DayWildCard = true;
             this.cdp_ExecuteTime.HourWildCard = true;
             this.cdp_ExecuteTime.ispersion = false;
-            this.cdp_ExecuteTime.Location = new System.Drawing.Point(51, 761);
+            this.cdp_ExecuteTime.Location = new System.Drawing.Point(6, 176);
             this.cdp_ExecuteTime.Margin = new System.Windows.Forms.Padding(3, 155, 3, 155);
             this.cdp_ExecuteTime.MaxDay = 31;
             this.cdp_ExecuteTime.MinWildCard = true;

@@ -3,22 +3,21 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
-using SmartSet.Forms.Opal;
-using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The single action schedule editor: script, type and execution times (class 22).
+    /// The single action schedule editor: script, type and execution times (class 22), in the single action schedule
+    /// editor of GPRSSingleActionForm.
     /// </summary>
-    public class MensaSingleActiontForm : LayOutForm
+    public class MensaSingleActiontForm : GPRSSingleActionForm
     {
         public MensaSingleActiontForm()
         {
         }
 
         public MensaSingleActiontForm(DLMSOperator dlmsoper, SingleActionSchedule singleactionschedule)
-            : base(ConfigItems.Of(singleactionschedule, "Single action schedule", 22, 2, 3, 4), dlmsoper)
+            : base(dlmsoper, singleactionschedule)
         {
         }
     }

@@ -3,22 +3,21 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BLL;
 using Melsazo.DLMS;
-using SmartSet.Forms.Opal;
-using SmartSet.Forms.Read;
 
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The power-quality profile editor: capture objects and capture period of the profile (class 7).
+    /// The power-quality profile editor: capture objects and capture period of the profile (class 7), in the profile
+    /// parameters editor of LoadProfileParamForm.
     /// </summary>
-    public class PQParamForm : LayOutForm
+    public class PQParamForm : LoadProfileParamForm
     {
         public PQParamForm()
         {
         }
 
         public PQParamForm(DLMSOperator dlmsoper, LoadProfileExtend pqprofile)
-            : base(ConfigItems.Of(pqprofile, "Power quality profile", 7, 3, 4), dlmsoper)
+            : base(dlmsoper, pqprofile)
         {
         }
     }

@@ -100,6 +100,29 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void DemandManagementEditor_SetsTheDemandChannels_AndTheyReadBack()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (ConfigForm form = OpenConfigForm(oper))
+            {
+                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "17"); // Demand Management
+                DemandManageForm editor = Field<DemandManageForm>(form, typeof(ConfigForm), "demandmanageform");
+                Type t = typeof(DemandManageForm);
+                ComboBox channel1 = Field<ComboBox>(editor, t, "cb_channel1");
+                Field<Button>(editor, t, "btn_ReadChannels").PerformClick();
+                Assert.True(channel1.SelectedIndex == 1, editor.StatusText); // the meter's first channel: demand type 1
+                channel1.SelectedIndex = 4;
+                Field<NumericUpDown>(editor, t, "ud_period1").Value = 30;
+                Field<Button>(editor, t, "btn_SetChannels").PerformClick();
+                SingleActionSchedule demandreset = new SingleActionSchedule(null, "00000F0000FF");
+                Assert.True(demandreset.GetMaxDemandChannels(oper), oper.GetClassDLMS.ErrorMessage);
+                Assert.Equal(new DemandParams(4, 30, 1), demandreset.Maxdemand.ChannelList.Single());
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {
             EN_MeterType type = Global.metertype;

@@ -1,5 +1,6 @@
 // The meter stand-in's COSEM object table, loaded from its data file (MeterStandIn.xml): GET, SET and ACTION on the objects,
-// keeping what a client sets, with the methods that act on the table (clock, registers, profiles, calendar, disconnect control).
+// keeping what a client sets, with the methods that act on the table (clock, registers, profiles, calendar, disconnect control,
+// script tables, prepayment).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -252,11 +253,30 @@ namespace MeterStandIn
                         if (Value(Parse(o.Attr[6])) != "03" && Value(Parse(o.Attr[6])) != "06") return "TemporaryFailure";
                         o.Attr[6] = V("Enum", "06"); // activation successful
                         return "Success";
-                    case 901: // execute: a script the table holds (the concentrator's discover script)
+                    case 901: // execute: the actions of a script the table holds, each a write of an attribute (1) or a method (2)
                         if (param == null || param.Name != "LongUnsigned") return "TypeUnmatched";
-                        return Parse(o.Attr[2]).ChildNodes.Cast<XmlNode>().Any(e => Value(e.FirstChild) == Value(param)) ? "Success" : "OtherReason";
+                        XmlNode script = Parse(o.Attr[2]).ChildNodes.Cast<XmlNode>().FirstOrDefault(e => Value(e.FirstChild) == Value(param));
+                        if (script == null) return "OtherReason";
+                        foreach (XmlNodeList a in script.LastChild.ChildNodes.Cast<XmlNode>().Select(n => n.ChildNodes))
+                        {
+                            int cls = Convert.ToInt32(Value(a[1]), 16), index = Convert.ToInt32(Value(a[3]), 16);
+                            string result = Value(a[0]) == "01" ? Set(cls, Value(a[2]), index, a[4].OuterXml) : Action(cls, Value(a[2]), index, (XmlElement)a[4]);
+                            if (result != "Success") return result;
+                        }
+                        return "Success";
                     case 2001: // activate_passive_calendar
                         for (int i = 2; i <= 5; i++) o.Attr[i] = o.Attr[i + 4];
+                        return "Success";
+                    case 25301: // activate_passive_contract (contract functional parameters)
+                        for (int i = 2; i <= 6; i++) o.Attr[i] = o.Attr[i + 6];
+                        return "Success";
+                    case 25401: // adjustment (funds functional tables): structure of attribute index (a debt or balance) and shift
+                        if (param == null || param.Name != "Structure" || param.ChildNodes.Count != 2) return "TypeUnmatched";
+                        int attr = Convert.ToInt32(Value(param.ChildNodes[0]), 16);
+                        if (attr < 2 || attr > 6) return "OtherReason";
+                        long shifted = Convert.ToInt64(Value(Parse(o.Attr[attr])), 16) + (int)Convert.ToUInt32(Value(param.ChildNodes[1]), 16);
+                        if (shifted < 0 || shifted > uint.MaxValue) return "OtherReason";
+                        o.Attr[attr] = V("DoubleLongUnsigned", shifted.ToString("X8"));
                         return "Success";
                     case 7001: // remote_disconnect
                         o.Attr[2] = V("Bool", "00");

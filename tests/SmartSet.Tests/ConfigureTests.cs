@@ -99,6 +99,33 @@ namespace SmartSet.Tests
             oper.GprsDirectlyDisconnect();
         }
 
+        /// <summary>The editor that selecting the Config tree's node of that id (at the top or in a group) shows.</summary>
+        static T OpenEditor<T>(ConfigForm form, string id, string field)
+        {
+            TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => (string)n.Tag == id);
+            return Field<T>(form, typeof(ConfigForm), field);
+        }
+
+        [Fact]
+        public void FundsFunctionalTableEditor_AdjustsTheMeterBalance()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (ConfigForm form = OpenConfigForm(oper))
+            {
+                var editor = OpenEditor<SmartSet.Forms.ClassTemplate.FundsFunctionalTables254Form>(form, "63", "fundsFunctionalTables254Form");
+                Type t = typeof(SmartSet.Forms.ClassTemplate.FundsFunctionalTables254Form);
+                editor.btn_ReadMeterBalance.PerformClick();
+                uint before = uint.Parse(editor.tb_MeterBalance.Text);
+                Field<TextBox>(editor, t, "tb_AttributeIndex").Text = "6"; // meter_balance
+                Field<TextBox>(editor, t, "tb_ShiftValue").Text = "500";
+                Field<Button>(editor, t, "btn_Adjustment").PerformClick();
+                editor.btn_ReadMeterBalance.PerformClick();
+                Assert.Equal(before + 500, uint.Parse(editor.tb_MeterBalance.Text));
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
         [Fact]
         public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {

@@ -117,6 +117,7 @@ namespace SmartSet.Forms.ClassTemplate
                 return false;
             Melsazo.DLMS.ClassFundsFunctionalTables funds = dlmsOper.GetClassDLMS._classDLMS.ClassFundsFunctionalTables;
             funds.OBISCode = this.oBis;
+            funds.MethodID = 1;
             if (!funds.Adjustment(attrIndex, shiftValue))
             {
                 BLL.ClassDLMS._errMessage = dlmsOper.GetClassDLMS._classDLMS.ResultMessage;

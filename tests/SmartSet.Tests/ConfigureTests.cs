@@ -108,6 +108,33 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void PrepayAccountEditor_SetsTheAlarmCloseStartTime_AndItReadsBack()
+        {
+            string version = Global.ProjectVersion;
+            Global.ProjectVersion = ""; // the shipped config.ini's, which the start reads
+            BLL.DLMSOperator oper = Connect();
+            try
+            {
+                using (ConfigForm form = OpenConfigForm(oper))
+                {
+                    var editor = OpenEditor<SmartSet.Forms.Configure.Crot.CrotAccountForm>(form, "70", "crotAccountForm");
+                    Type t = typeof(SmartSet.Forms.Configure.Crot.CrotAccountForm);
+                    TextBox time = Field<TextBox>(editor, t, "tb_StartTime");
+                    time.Text = "21:05";
+                    Field<Button>(editor, t, "btn_SetStartTime").PerformClick();
+                    time.Text = "";
+                    Field<Button>(editor, t, "btn_ReadStartTime").PerformClick();
+                    Assert.Equal("21 : 05", time.Text);
+                }
+            }
+            finally
+            {
+                Global.ProjectVersion = version;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
         public void FundsFunctionalTableEditor_AdjustsTheMeterBalance()
         {
             BLL.DLMSOperator oper = Connect();

@@ -265,7 +265,7 @@ namespace SmartSet.Forms.Configure.Crot
         {
             if (alarmStartTime != null)
             {
-                alarmStartTime.Read(dlmsOper, true);
+                alarmStartTime.Read(dlmsOper, false);
 
                 if (alarmStartTime.Result.CompareTo(Const.S_ReadNullValue) != 0
                     && alarmStartTime.Result.CompareTo("--") != 0
@@ -305,7 +305,7 @@ namespace SmartSet.Forms.Configure.Crot
         {
             if (alarmEndTime != null)
             {
-                alarmEndTime.Read(dlmsOper, true);
+                alarmEndTime.Read(dlmsOper, false);
 
                 if (alarmEndTime.Result.CompareTo(Const.S_ReadNullValue) != 0
                     && alarmEndTime.Result.CompareTo("--") != 0
@@ -457,7 +457,7 @@ namespace SmartSet.Forms.Configure.Crot
         {
             if (this.manualSwitch != null && this.dlmsOper != null)
             {
-                // Unlike the other reads this passes false as the second argument, and a null or
+                // Like the alarm time reads, this passes false (the value without its unit), and a null or
                 // "--" result is reported as a read failure with the protocol error message.
                 manualSwitch.Read(dlmsOper, false);
                 if (manualSwitch.Result.CompareTo(Const.S_ReadNullValue) != 0 && manualSwitch.Result.CompareTo("--") != 0)

@@ -99,6 +99,60 @@ namespace SmartSet.Tests
             oper.GprsDirectlyDisconnect();
         }
 
+        /// <summary>The editor that selecting the Config tree's node of that id (at the top or in a group) shows.</summary>
+        static T OpenEditor<T>(ConfigForm form, string id, string field)
+        {
+            TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => (string)n.Tag == id);
+            return Field<T>(form, typeof(ConfigForm), field);
+        }
+
+        [Fact]
+        public void PrepayAccountEditor_SetsTheAlarmCloseStartTime_AndItReadsBack()
+        {
+            string version = Global.ProjectVersion;
+            Global.ProjectVersion = ""; // the shipped config.ini's, which the start reads
+            BLL.DLMSOperator oper = Connect();
+            try
+            {
+                using (ConfigForm form = OpenConfigForm(oper))
+                {
+                    var editor = OpenEditor<SmartSet.Forms.Configure.Crot.CrotAccountForm>(form, "70", "crotAccountForm");
+                    Type t = typeof(SmartSet.Forms.Configure.Crot.CrotAccountForm);
+                    TextBox time = Field<TextBox>(editor, t, "tb_StartTime");
+                    time.Text = "21:05";
+                    Field<Button>(editor, t, "btn_SetStartTime").PerformClick();
+                    time.Text = "";
+                    Field<Button>(editor, t, "btn_ReadStartTime").PerformClick();
+                    Assert.Equal("21 : 05", time.Text);
+                }
+            }
+            finally
+            {
+                Global.ProjectVersion = version;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
+        public void FundsFunctionalTableEditor_AdjustsTheMeterBalance()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (ConfigForm form = OpenConfigForm(oper))
+            {
+                var editor = OpenEditor<SmartSet.Forms.ClassTemplate.FundsFunctionalTables254Form>(form, "63", "fundsFunctionalTables254Form");
+                Type t = typeof(SmartSet.Forms.ClassTemplate.FundsFunctionalTables254Form);
+                editor.btn_ReadMeterBalance.PerformClick();
+                uint before = uint.Parse(editor.tb_MeterBalance.Text);
+                Field<TextBox>(editor, t, "tb_AttributeIndex").Text = "6"; // meter_balance
+                Field<TextBox>(editor, t, "tb_ShiftValue").Text = "500";
+                Field<Button>(editor, t, "btn_Adjustment").PerformClick();
+                editor.btn_ReadMeterBalance.PerformClick();
+                Assert.Equal(before + 500, uint.Parse(editor.tb_MeterBalance.Text));
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
         [Fact]
         public void DemandManagementEditor_SetsTheDemandChannels_AndTheyReadBack()
         {

@@ -252,9 +252,18 @@ namespace MeterStandIn
                         if (Value(Parse(o.Attr[6])) != "03" && Value(Parse(o.Attr[6])) != "06") return "TemporaryFailure";
                         o.Attr[6] = V("Enum", "06"); // activation successful
                         return "Success";
-                    case 901: // execute: a script the table holds (the concentrator's discover script)
+                    case 901: // execute: a script the table holds; its actions write an attribute (service 1) or call a method (2)
                         if (param == null || param.Name != "LongUnsigned") return "TypeUnmatched";
-                        return Parse(o.Attr[2]).ChildNodes.Cast<XmlNode>().Any(e => Value(e.FirstChild) == Value(param)) ? "Success" : "OtherReason";
+                        XmlNode script = Parse(o.Attr[2]).ChildNodes.Cast<XmlNode>().FirstOrDefault(e => Value(e.FirstChild) == Value(param));
+                        if (script == null) return "OtherReason";
+                        foreach (XmlElement a in script.LastChild.ChildNodes)
+                        {
+                            int cls = Convert.ToInt32(Value(a.ChildNodes[1]), 16), index = Convert.ToInt32(Value(a.ChildNodes[3]), 16);
+                            string done = Value(a.FirstChild) == "01" ? Set(cls, Value(a.ChildNodes[2]), index, a.ChildNodes[4].OuterXml)
+                                : Action(cls, Value(a.ChildNodes[2]), index, (XmlElement)a.ChildNodes[4]);
+                            if (done != "Success") return done;
+                        }
+                        return "Success";
                     case 2001: // activate_passive_calendar
                         for (int i = 2; i <= 5; i++) o.Attr[i] = o.Attr[i + 4];
                         return "Success";
@@ -380,13 +389,15 @@ namespace MeterStandIn
             return key;
         }
 
-        /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2), freezes at their last time.</summary>
+        /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2), freezes at their last time,
+        /// in time order.</summary>
         string Buffer(CosemObject profile, XmlElement access)
         {
             List<Tuple<int, string, int>> captures = Captures(profile);
             List<XmlElement> rows = Parse(profile.Attr[2]).ChildNodes.Cast<XmlElement>().ToList();
             int clock = captures.FindIndex(c => c.Item1 == 8);
             if (clock >= 0) foreach (XmlElement r in rows) ((XmlElement)r.ChildNodes[clock]).SetAttribute("Value", LastFreeze(Value(r.ChildNodes[clock])));
+            if (clock >= 0) rows = rows.OrderBy(r => Key(r.ChildNodes[clock])).ToList();
             List<int> columns = Enumerable.Range(0, captures.Count).ToList();
             if (access != null)
             {

@@ -211,9 +211,9 @@ namespace SmartSet.Tests
                     ((Button)values.Controls.Find("btn_read", true)[0]).PerformClick();
                     string[][] rows = ((ListView)values.Controls.Find("lv_Result", true)[0]).Items.Cast<ListViewItem>()
                         .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
-                    // 0x08FC with scaler -1 in V, 0x01F4 with scaler -2 in A, 123456 Wh; what the meter lacks shows "/".
+                    // 0x08FC with scaler -1 in V, 0x01F4 with scaler -2 in A, 123456 Wh and 1234 Wh.
                     Assert.Contains(new[] { "U-L1", "230 V", "I-L1", "5 A" }, rows);
-                    Assert.Contains(new[] { "+A", "123456 Wh", "-A", "/" }, rows);
+                    Assert.Contains(new[] { "+A", "123456 Wh", "-A", "1234 Wh" }, rows);
 
                     // Load Profile (1.0.99.1.1.255): "Get channels", then all entries.
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Load Profile");

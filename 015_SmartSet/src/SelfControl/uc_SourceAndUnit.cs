@@ -251,9 +251,9 @@ namespace SmartSet.SelfControl
             {
                 if (dataItemClass.Read(dlmsOper, true))
                 {
-                    // tb_value gets the raw register value. tb_ValueWithUnit gets the formatted
-                    // Result.
-                    tb_value.Text = ((BLL.ClassData)dlmsOper.GetClassDLMS.classRegister).Value.ToString();
+                    // tb_value gets the raw register value (an extended register's from its own
+                    // class). tb_ValueWithUnit gets the formatted Result.
+                    tb_value.Text = ((BLL.ClassData)(dataItemClass.ClassID == 4 ? dlmsOper.GetClassDLMS.classExtendRegister : dlmsOper.GetClassDLMS.classRegister)).Value.ToString();
                     tb_ValueWithUnit.Text = dataItemClass.Result;
                     ShowStatusText("Read " + dataItemClass.Name + " OK.", en_state.en_normal);
                     SetImageStatus(en_state.en_normal);

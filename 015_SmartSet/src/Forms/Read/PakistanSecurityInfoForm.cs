@@ -114,9 +114,7 @@ namespace SmartSet.Forms.Read
         {
             lab_OpToComDt.Text = GetDateTimeOf(opToComDt.Result);
             lab_OpToComNo.Text = opToComNo.Result;
-            // The demand reset date goes through Global.ParseDate, while the other dates go
-            // through GetDateTimeOf.
-            Lab_LastDemandResetDt.Text = Global.ParseDate(lastDemandResetDt.Result);
+            Lab_LastDemandResetDt.Text = GetDateTimeOf(lastDemandResetDt.Result);
             lab_LastDemandResetNo.Text = lastDemandResetNo.Result;
             lab_LastProgDt.Text = GetDateTimeOf(lastProgDt.Result);
             lab_LastProgNo.Text = lastProgNo.Result;

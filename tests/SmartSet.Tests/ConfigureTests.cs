@@ -99,6 +99,61 @@ namespace SmartSet.Tests
             oper.GprsDirectlyDisconnect();
         }
 
+        /// <summary>Runs a job on the editor of a Config tree node of a DiB meter on the stand-in (ConfigForm's field of that name).</summary>
+        void OnConfigEditor(string node, string field, Action<Form> job)
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB;
+            BLL.DLMSOperator oper = Connect();
+            try
+            {
+                using (ConfigForm form = OpenConfigForm(oper))
+                {
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == node);
+                    job(Field<Form>(form, typeof(ConfigForm), field));
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
+        public void PlcSetupEditor_SetsTheReceivingGainAndTheFrequencies_AndTheyReadBack()
+        {
+            OnConfigEditor("PLC Setup", "pLCRelatedForm", editor =>
+            {
+                Func<string, Control> find = name => editor.Controls.Find(name, true)[0];
+                find("tb_MaxRecvGain").Text = "9";
+                ((Button)find("btn_SetMaxRecvGain")).PerformClick();
+                find("tb_MarkFreq").Text = "72000";
+                find("tb_SpaceFreq").Text = "76000";
+                ((Button)find("btn_SetFreq")).PerformClick();
+                foreach (string box in new[] { "tb_MaxRecvGain", "tb_MarkFreq", "tb_SpaceFreq" })
+                    find(box).Text = "";
+                ((Button)find("btn_ReadMaxRecvGain")).PerformClick();
+                ((Button)find("btn_ReadFreq")).PerformClick();
+                Assert.Equal(new[] { "9", "72000", "76000" }, new[] { "tb_MaxRecvGain", "tb_MarkFreq", "tb_SpaceFreq" }.Select(n => find(n).Text));
+            });
+        }
+
+        [Fact]
+        public void ExchangeKeyEditor_SetsTheKey_AndItReadsBack()
+        {
+            OnConfigEditor("Exchange Key", "exchangeKeyForm", editor =>
+            {
+                Control key = editor.Controls.Find("tb_ExchangeKey", true)[0];
+                key.Text = "0F0E0D0C0B0A09080706050403020100";
+                ((Button)editor.Controls.Find("btn_Set", true)[0]).PerformClick();
+                key.Text = "";
+                ((Button)editor.Controls.Find("btn_read", true)[0]).PerformClick();
+                Assert.Equal("0F0E0D0C0B0A09080706050403020100", key.Text);
+            });
+        }
+
         [Fact]
         public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {

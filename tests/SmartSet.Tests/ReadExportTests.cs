@@ -236,6 +236,74 @@ namespace SmartSet.Tests
             }
         }
 
+        /// <summary>Runs a job on a page of the Read window of a DiB meter (MainFormNew's meter type) on the stand-in, as MainFormNew's
+        /// Read item opens it; the page is the window's field of that name once its node is selected.</summary>
+        void OnReadPage(string node, string field, Action<Form, BLL.DLMSOperator> job)
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB;
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+                using (MeterRead form = new MeterRead(new MeterClass(appconfig), oper, appconfig))
+                {
+                    form.Show();
+                    TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == node);
+                    job((Form)typeof(MeterRead).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form), oper);
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
+        public void ReadTree_SubMeterInstantValues_ShowsEachChannelsValueAndItsScaledValueWithUnit()
+        {
+            OnReadPage("Sub Meter Instant Values", "commonReadListForm", (page, oper) =>
+            {
+                ((Button)page.Controls.Find("btn_read", true).First(b => b.Name == "btn_read")).PerformClick(); // the page's Read (each channel has a btn_Read)
+                Control gas = ((LayoutShowSourceAndUnitForm)page).commonPanelList.First(p => p.dataItemClass.OBIS == "0.1.24.2.1.255");
+                Assert.Equal("123456", gas.Controls.Find("tb_value", true)[0].Text);
+                Assert.Equal("1234.56 m³", gas.Controls.Find("tb_ValueWithUnit", true)[0].Text);
+            });
+        }
+
+        [Fact]
+        public void ReadTree_SecurityData_ShowsTheTimesOfTheLastEventsAndTheirCounts()
+        {
+            OnReadPage("Security Data", "pakistanSecurityInfoForm", (page, oper) =>
+            {
+                ((Button)page.Controls.Find("btn_read", true)[0]).PerformClick();
+                Func<string, string> text = name => page.Controls.Find(name, true)[0].Text;
+                Assert.Equal("01/01/2024 00:00:00", text("Lab_LastDemandResetDt"));
+                Assert.Equal("15/12/2023 14:05:00", text("lab_LastProgDt"));
+                Assert.Equal("3", text("lab_LastDemandResetNo"));
+            });
+        }
+
+        [Fact]
+        public void ReadTree_TarifficationScriptTable_ExecutesATariffScriptThatSwitchesTheCurrentTariff()
+        {
+            OnReadPage("Tariffication Script Table", "amberTarifficationScriptTableForm", (page, oper) =>
+            {
+                Type t = typeof(SmartSet.Forms.ClassTemplate.ScriptTableForm);
+                ((Button)t.GetField("btn_Read", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).PerformClick();
+                ComboBox id = (ComboBox)t.GetField("cb_ScriptId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                Assert.Equal(new object[] { (ushort)1, (ushort)2 }, id.Items.Cast<object>());
+                foreach (string script in new[] { "2", "1" })
+                {
+                    id.Text = script;
+                    ((Button)t.GetField("btn_Action", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).PerformClick();
+                    Assert.Equal(script, Global.GetOBISValue(oper, "0.0.96.14.0.255", "1", 2)); // the current tariff, as Instantaneous Values reads it
+                }
+            });
+        }
+
             static object Call(object target, string name, params object[] args)
         {
             Type type = target.GetType();

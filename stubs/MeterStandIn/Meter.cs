@@ -400,13 +400,15 @@ namespace MeterStandIn
             return key;
         }
 
-        /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2), freezes at their last time.</summary>
+        /// <summary>The profile's buffer, whole or by range descriptor (selector 1) or entry descriptor (selector 2), freezes at their last time,
+        /// in time order.</summary>
         string Buffer(CosemObject profile, XmlElement access)
         {
             List<Tuple<int, string, int>> captures = Captures(profile);
             List<XmlElement> rows = Parse(profile.Attr[2]).ChildNodes.Cast<XmlElement>().ToList();
             int clock = captures.FindIndex(c => c.Item1 == 8);
             if (clock >= 0) foreach (XmlElement r in rows) ((XmlElement)r.ChildNodes[clock]).SetAttribute("Value", LastFreeze(Value(r.ChildNodes[clock])));
+            if (clock >= 0) rows = rows.OrderBy(r => Key(r.ChildNodes[clock])).ToList();
             List<int> columns = Enumerable.Range(0, captures.Count).ToList();
             if (access != null)
             {

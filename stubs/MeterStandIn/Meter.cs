@@ -22,6 +22,8 @@ namespace MeterStandIn
         public string Fetch;
         /// <summary>Attribute values as the codec's XML of one COSEM value.</summary>
         public SortedDictionary<int, string> Attr = new SortedDictionary<int, string>();
+        /// <summary>The attributes the data file gives as NullData: they keep a value of any type that a client sets.</summary>
+        public HashSet<int> AnyType = new HashSet<int>();
     }
 
     class Meter
@@ -99,7 +101,11 @@ namespace MeterStandIn
                 {
                     o.Attr[1] = V("OctetString", o.Ln);
                     int id = 2;
-                    foreach (XmlElement v in e.ChildNodes.OfType<XmlElement>()) o.Attr[id++] = Counted(v).OuterXml;
+                    foreach (XmlElement v in e.ChildNodes.OfType<XmlElement>())
+                    {
+                        if (v.Name == "NullData") o.AnyType.Add(id);
+                        o.Attr[id++] = Counted(v).OuterXml;
+                    }
                 }
                 objects.Add(o);
             }
@@ -117,7 +123,8 @@ namespace MeterStandIn
 
         CosemObject Find(int classId, string ln)
         {
-            CosemObject o = objects.FirstOrDefault(x => x.Ln == ln);
+            // A logical name that the pages of several meter types read as different classes is held once for each class.
+            CosemObject o = objects.FirstOrDefault(x => x.Ln == ln && x.ClassId == classId) ?? objects.FirstOrDefault(x => x.Ln == ln);
             if (o == null) throw new AccessError("ObjectUndefined");
             if (o.ClassId != classId) throw new AccessError("ObjectClassInconsistent");
             return o;
@@ -159,7 +166,7 @@ namespace MeterStandIn
                     o.Attr[2] = A(entries.ToArray());
                     return "Success";
                 }
-                if (old.Name != "NullData" && v.Name != old.Name) return "TypeUnmatched";
+                if (old.Name != "NullData" && !o.AnyType.Contains(attr) && v.Name != old.Name) return "TypeUnmatched";
                 if (classId == 8 && attr == 2)
                 {
                     DateTime? t = ParseDateTime(Value(v));

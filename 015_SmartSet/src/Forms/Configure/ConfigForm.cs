@@ -1879,7 +1879,7 @@ namespace SmartSet.Forms.Configure
             List<DataItem> commonListItemList = new List<DataItem>();
             List<Style> styles = new List<Style>();
 
-            DataItem deviceId1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.Integer, "--");
+            DataItem deviceId1 = new DataItem("Device ID 1, manufacturing number", "0.0.96.1.0.255", 1, 2, RegisterType.OctetString, "--");
             DataItem deviceId2 = new DataItem("Device ID 2", "0.0.96.1.1.255", 1, 2, RegisterType.Integer, "--");
             DataItem deviceId3 = new DataItem("Device ID 3", "0.0.96.1.2.255", 1, 2, RegisterType.Integer, "--");
             DataItem deviceId4 = new DataItem("Device ID 4", "0.0.96.1.3.255", 1, 2, RegisterType.Integer, "--");

@@ -9,11 +9,11 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The emergency credit limit editor; the value is kept in the meter record (MeterClass.EmergeLimit).
+    /// The emergency credit limit editor: one row, read and set through the meter record (MeterClass.ReadEmergeLimit,
+    /// SetEmergeLimit, the value kept in MeterClass.EmergeLimit).
     /// </summary>
-    public class LionCommonReadSet : SmartSet.Common.Forms.BasicForm
+    public class LionCommonReadSet : LayOutForm
     {
-        protected DLMSOperator dlmsOper;
         protected MeterClass meter;
 
         public LionCommonReadSet()
@@ -21,10 +21,39 @@ namespace SmartSet.Forms.Configure
         }
 
         public LionCommonReadSet(DLMSOperator dlmsoper, MeterClass _meter)
-            : base()
+            : base(ConfigItems.Items(new DataItem(Const.S_EmergeLimit.Trim(), "1.0.94.98.79.255", 1, 2, RegisterType.VisibleString, "--")), dlmsoper)
         {
-            dlmsOper = dlmsoper;
             meter = _meter;
+        }
+
+        protected override CommonSetPanel CreateCommonSetPanel(DataItem DataItem)
+        {
+            return new EmergeLimitPanel(this, DataItem, dlmsOper);
+        }
+
+        private class EmergeLimitPanel : CommonSetPanel
+        {
+            private readonly LionCommonReadSet form;
+
+            public EmergeLimitPanel(LionCommonReadSet owner, DataItem dataitem, DLMSOperator dlmsoper)
+                : base(dataitem, dlmsoper, 58)
+            {
+                form = owner;
+            }
+
+            protected override bool ReadItem(bool isReadScaleUnit)
+            {
+                if (!form.meter.ReadEmergeLimit(dlmsOper))
+                    return false;
+                dataItemClass.Result = dataItemClass.ResultNoUnit = form.meter.EmergeLimit;
+                return true;
+            }
+
+            protected override bool SetItem(object value, bool isDoSaveToBinFile)
+            {
+                form.meter.EmergeLimit = Convert.ToString(value);
+                return form.meter.SetEmergeLimit(dlmsOper);
+            }
         }
     }
 }

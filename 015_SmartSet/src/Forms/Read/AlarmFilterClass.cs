@@ -21,7 +21,7 @@ namespace SmartSet.Forms.Read
             this.oBis = obis;
             // Attribute 2 of class 1 (Data) holds the filter; "--" is the placeholder result that
             // later marks a failed read.
-            dataItem = new DataItem("", obis, 1, 2, RegisterType.OctetString, "--");
+            dataItem = new DataItem("", obis, 1, 2, RegisterType.DoubleLongUnsigned, "--");
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace SmartSet.Forms.Configure
         public object ReadItem(DLMSOperator dlmsoper)
         {
             //strategy通过obis去读对应的配置项，并返回配置项的值
-            objValue = (string)strategy.ReadItem(oBis, dlmsoper);
+            objValue = strategy.ReadItem(oBis, dlmsoper)?.ToString();
 
             return objValue;            
         }

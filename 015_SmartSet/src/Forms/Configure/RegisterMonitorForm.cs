@@ -85,10 +85,6 @@ namespace SmartSet.Forms.Configure
                     switch (dataItemClass.Attribute)
                     {
                         case 2:
-                            // A monitor made without a threshold type (DiB's) takes it from the thresholds the meter holds:
-                            // one, two or four bytes, the unsigned types RegisterMonitorClass converts.
-                            if (c.ThresholdType == RegisterType.Undefined && c.ReadThreshold(dlmsOper) && c.Thresholds.Count > 0)
-                                c.ThresholdType = c.Thresholds[0].Length <= 2 ? RegisterType.Unsigned : c.Thresholds[0].Length <= 4 ? RegisterType.LongUnsigned : RegisterType.DoubleLongUnsigned;
                             if (c.ReadThreshold(dlmsOper)) text = string.Join(",", c.Thresholds);
                             break;
                         case 3:

@@ -133,5 +133,102 @@ namespace SmartSet.Tests
                 oper.GprsDirectlyDisconnect();
             }
         }
+
+        /// <summary>Runs job on the editor that the Config tree's node (by its function id) opens for a DiB meter on the stand-in.</summary>
+        T OnEditor<T>(string tag, Func<Control, T> job)
+        {
+            EN_MeterType type = Global.metertype;
+            string version = Global.ProjectVersion;
+            Global.metertype = EN_MeterType.Mt_DiB; // the default main form's meters
+            Global.ProjectVersion = ""; // as the shipped config.ini gives it
+            BLL.DLMSOperator oper = Connect();
+            try
+            {
+                using (ConfigForm form = OpenConfigForm(oper))
+                {
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == tag);
+                    return job(Field<SplitContainer>(form, typeof(ContainForm), "splitContainer1").Panel2.Controls[0]);
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                Global.ProjectVersion = version;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        /// <summary>Row i of a LayOutForm editor: sets text through the row's Set, empties the box and reads the row back.</summary>
+        static string SetAndReadBack(Control editor, int i, string text)
+        {
+            CommonSetPanel row = Field<List<CommonSetPanel>>(editor, typeof(LayOutForm), "afs")[i];
+            RichTextBox box = Field<RichTextBox>(row, typeof(CommonSetPanel), "rtb_Value");
+            box.Text = text;
+            row.SetOBISValue();
+            box.Text = "";
+            row.ReadOBISValue(false);
+            return box.Text;
+        }
+
+        [Fact]
+        public void RegisterMonitorEditor_SetsTheMonitoredValue_AndItReadsBack()
+        {
+            Assert.Equal("3,1.0.52.7.0.255,2", OnEditor("51", e => SetAndReadBack(Field<LayOutForm>(e, typeof(RegisterMonitorForm), "items"), 1, "3,1.0.52.7.0.255,2")));
+        }
+
+        [Fact]
+        public void PHYRandomisationEditor_SetsTheRandomisation_AndItReadsBack()
+        {
+            Assert.Equal("40,20,6", OnEditor("75", e => SetAndReadBack(e, 0, "40,20,6")));
+        }
+
+        [Fact]
+        public void EmergencyLimitEditor_SetsTheLimit_AndItReadsBack()
+        {
+            Assert.Equal("250", OnEditor("316", e => SetAndReadBack(e, 0, "250")));
+        }
+
+        [Fact]
+        public void DeviceIdEditor_SetsDeviceId1_AndItReadsBack()
+        {
+            Assert.Equal("53544E4430303030303939", OnEditor("58", e => SetAndReadBack(e, 0, "53544E4430303030303939")));
+        }
+
+        [Fact]
+        public void AlarmRegisterEditor_SetsTheAlarmFilter_AndItReadsBack()
+        {
+            string ticked = OnEditor("55", e =>
+            {
+                TabControl tabs = Field<TabControl>(e, typeof(AlarmRegisterForm), "tabControl1");
+                tabs.SelectedTab = Field<TabPage>(e, typeof(AlarmRegisterForm), "tab_AlarmFilter");
+                DataGridView bits = Field<DataGridView>(e, typeof(AlarmRegisterForm), "gv_AlarmFilter");
+                Button read = Field<Button>(e, typeof(AlarmRegisterForm), "btn_read");
+                read.PerformClick(); // the stand-in's bits 0..15
+                bits.Rows[1].Cells[0].Value = 0;
+                bits.Rows[20].Cells[0].Value = 1;
+                Field<Button>(e, typeof(AlarmRegisterForm), "btn_Set").PerformClick();
+                bits.Rows.Clear();
+                read.PerformClick();
+                return string.Join(",", bits.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToInt16(r.Cells[0].Value) == 1).Select(r => r.Cells[1].Value));
+            });
+            Assert.Equal(string.Join(",", new[] { 0, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 20 }.Select(i => "Bit " + i)), ticked);
+        }
+
+        [Fact]
+        public void DisplayControlEditor_SetsTheScrollDisplayTime_AndItReadsBack()
+        {
+            Type t = typeof(SmartSet.Forms.Configure.TALDAVIO.TALDAVIODisplayListForm);
+            Assert.Equal("25", OnEditor("68", e =>
+            {
+                Field<TabControl>(e, typeof(SmartSet.Forms.Read.TabPageForm), "tabControl1").SelectedTab = Field<TabPage>(e, t, "tab_Other");
+                NumericUpDown time = Field<NumericUpDown>(e, t, "ud_ScrollDisplayTime");
+                time.Value = 25;
+                Field<Button>(e, t, "btn_SetScrollDisplayTime").PerformClick();
+                time.Value = 1;
+                Field<Button>(e, t, "btn_ReadScrollDisplayTime").PerformClick();
+                return time.Text;
+            }));
+        }
     }
 }

@@ -160,6 +160,14 @@ namespace MeterStandIn
                     return "Success";
                 }
                 if (old.Name != "NullData" && v.Name != old.Name) return "TypeUnmatched";
+                if (classId == 20 && (attr == 5 || attr == 9) && v.Name == "Array")
+                {
+                    // A day profile table is written a profile at a time: each profile set replaces the one of its day_id.
+                    List<XmlElement> days = v.ChildNodes.Cast<XmlElement>().ToList();
+                    days.AddRange(old.ChildNodes.Cast<XmlElement>().Where(d => !days.Any(n => Value(n.FirstChild) == Value(d.FirstChild))));
+                    o.Attr[attr] = A(days.OrderBy(d => Convert.ToInt32(Value(d.FirstChild), 16)).Select(d => d.OuterXml).ToArray());
+                    return "Success";
+                }
                 if (classId == 8 && attr == 2)
                 {
                     DateTime? t = ParseDateTime(Value(v));

@@ -99,6 +99,101 @@ namespace SmartSet.Tests
             oper.GprsDirectlyDisconnect();
         }
 
+        /// <summary>The tariff editor of the DiB meter (Tariff Schedule), with its Read and Set buttons.</summary>
+        static void OnTariffEditor(BLL.DLMSOperator oper, string node, Action<TariffForm, ActiveCalendar> job)
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB;
+            Global.connectkey = Global.GetEncryptKey(); // as the main form keeps it: the tariff read first checks the link with it
+            try
+            {
+                using (ConfigForm form = OpenConfigForm(oper))
+                {
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == node);
+                    TariffForm editor = (TariffForm)Field<SplitContainer>(form, typeof(ContainForm), "splitContainer1").Panel2.Controls[0];
+                    job(editor, Field<ActiveCalendar>(editor, typeof(TariffForm), "activecalendar"));
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
+        public void TariffEditor_SetAfterItsRead_WritesThePassiveDayProfiles()
+        {
+            OnTariffEditor(Connect(), "Tariff Schedule", (editor, calendar) =>
+            {
+                Button read = Field<Button>(editor, typeof(TariffForm), "btn_read");
+                read.PerformClick();
+                DayProfileAction action = calendar.PassiveTariff.DayList[0].Schedule[1];
+                action.scriptSelector = 3; // day 0 from 08:00 in T3
+                calendar.PassiveTariff.DayList[0].Schedule[1] = action;
+                Field<Button>(editor, typeof(TariffForm), "btn_Set").PerformClick(); // written a day profile at a time
+                calendar.PassiveTariff.DayList.Clear();
+                read.PerformClick();
+                Assert.Equal(new[] { "0: 1 3", "1: 1" }, calendar.PassiveTariff.DayList.Select(d => d.Id + ": " + string.Join(" ", d.Schedule.Select(a => a.scriptSelector))));
+            });
+        }
+
+        [Fact]
+        public void HolidayEditor_SetAfterItsRead_WritesTheHolidays()
+        {
+            OnTariffEditor(Connect(), "Holiday List", (editor, calendar) =>
+            {
+                Button read = Field<Button>(editor, typeof(TariffForm), "btn_readholiday");
+                read.PerformClick();
+                List<SpecialDay> holidays = calendar.GetHolidaySepcDay();
+                SpecialDay christmas = holidays[1];
+                christmas.DayId = 0;
+                holidays[1] = christmas;
+                Field<Button>(editor, typeof(TariffForm), "btn_setholiday").PerformClick();
+                holidays.Clear();
+                read.PerformClick();
+                Assert.Equal(new[] { "0 2026-01-01 1", "1 2026-12-25 0" }, calendar.GetHolidaySepcDay().Select(h => h.Index + " " + h.Year + "-" + h.Month + "-" + h.DayOfMonth + " " + h.DayId));
+            });
+        }
+
+        [Fact]
+        public void CommandTree_DiBCaptureMonthlyBillingData_AddsARow()
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB;
+            BLL.DLMSOperator oper = Connect();
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
+                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                {
+                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig);
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    TreeNode capture = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Capture Monthly Billing Data");
+                    int rows = Convert.ToInt32(Global.GetOBISValue(oper, "1.0.98.1.1.255", "7", 7)); // entries in use
+                    var said = new List<string>();
+                    Action answer = null; // each dialog: the confirmation (Yes), then the result
+                    answer = () => MainFormsTests.Answer<DialogForm>(d =>
+                    {
+                        said.Add(d.Controls.OfType<Label>().First().Text);
+                        d.FormClosed += (s, e) => { if (said.Count < 2) answer(); };
+                        d.DialogResult = DialogResult.Yes;
+                    });
+                    answer();
+                    typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(capture, MouseButtons.Left, 1, 0, 0) });
+                    Assert.Equal("Capture Monthly Billing Data " + Const.S_Succ, said.Last());
+                    Assert.Equal(rows + 1, Convert.ToInt32(Global.GetOBISValue(oper, "1.0.98.1.1.255", "7", 7)));
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
         [Fact]
         public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {

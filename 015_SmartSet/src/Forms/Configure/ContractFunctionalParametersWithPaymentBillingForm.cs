@@ -1,24 +1,21 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
 using BLL;
-using Melsazo.DLMS;
-using SmartSet.Forms.Opal;
-using SmartSet.Forms.Read;
+using SmartSet.Forms.ClassTemplate.Jade;
 
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The contract functional parameters editor (class 1, attribute 2).
+    /// The contract functional parameters editor (class 253): the active and passive contract, its
+    /// billing periods and the activation, read and set through ContractFunctionalParametersClass by
+    /// ContractFunctionalParametersForm.
     /// </summary>
-    public class ContractFunctionalParametersWithPaymentBillingForm : LayOutForm
+    public class ContractFunctionalParametersWithPaymentBillingForm : ContractFunctionalParametersForm
     {
         public ContractFunctionalParametersWithPaymentBillingForm()
         {
         }
 
-        public ContractFunctionalParametersWithPaymentBillingForm(SmartSet.Forms.ClassTemplate.Jade.ContractFunctionalParametersClass contract, DLMSOperator dlmsoper)
-            : base(ConfigItems.Of(contract, "Contract functional parameters", 1, 2), dlmsoper)
+        public ContractFunctionalParametersWithPaymentBillingForm(ContractFunctionalParametersClass contract, DLMSOperator dlmsoper)
+            : base(contract, dlmsoper)
         {
         }
     }

@@ -537,9 +537,12 @@ namespace SmartSet.Forms.ClassTemplate.Jade
             this.btn_ActivatePassiveContract.SetBounds(20, 20, 220, 30);
             this.tab_Method.Controls.Add(this.btn_ActivatePassiveContract);
             this.btn_read.Text = "Read";
-            this.btn_read.SetBounds(520, 570, 110, 30);
+            this.btn_read.SetBounds(640, 570, 110, 30);
             this.btn_Set.Text = "Set to meter";
             this.btn_Set.SetBounds(640, 570, 110, 30);
+            // The form opens on the active contract: Set only on the passive tab, Read in its place
+            // (as tabControl1_SelectedIndexChanged puts them).
+            this.btn_Set.Visible = false;
             this.Load += new System.EventHandler(this.ContractFunctionalParametersForm_Load);
             this.btn_ReadContractActiveStatus.Click += new System.EventHandler(this.btn_ReadContractActiveStatus_Click);
             this.btn_ReadStandingChargeActive.Click += new System.EventHandler(this.btn_ReadStandingChargeActive_Click);

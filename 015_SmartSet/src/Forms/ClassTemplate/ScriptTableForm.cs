@@ -56,8 +56,7 @@ namespace SmartSet.Forms.ClassTemplate
                     if (script.ActionSpecifications == null)
                         continue;
                     foreach (ActionSpecification action in script.ActionSpecifications)
-                        lv_Scripts.Items.Add(new ListViewItem(new string[] { script.ScriptId.ToString(), action.ServiceId.ToString(),
-                            action.ClassId.ToString(), Common.Common.Hex2OBISCode(action.Obis), action.Index.ToString(), action.Parameter }));
+                        lv_Scripts.Items.Add(new ListViewItem(ActionRow(script.ScriptId, action)));
                 }
                 if (cb_ScriptId.Items.Count > 0)
                     cb_ScriptId.SelectedIndex = 0;
@@ -71,6 +70,15 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 Global.End((Button)sender, this);
             }
+        }
+
+        /// <summary>
+        /// A row of the list: the script's id and the action's service, class, OBIS, index and parameter.
+        /// </summary>
+        protected static string[] ActionRow(ushort scriptId, ActionSpecification action)
+        {
+            return new string[] { scriptId.ToString(), action.ServiceId.ToString(), action.ClassId.ToString(),
+                Common.Common.Hex2OBISCode(action.Obis), action.Index.ToString(), action.Parameter };
         }
 
         protected void btn_Action_Click(object sender, EventArgs e)

@@ -154,6 +154,32 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void BillingScriptEditor_SetsAnEditedAction_AndTheScriptsReadBack()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (ConfigForm form = OpenConfigForm(oper))
+            {
+                var editor = OpenEditor<MensaBillingScriptForm>(form, "303", "mensaBillingScriptForm");
+                Type t = typeof(SmartSet.Forms.ClassTemplate.ScriptTableForm);
+                ListView scripts = Field<ListView>(editor, t, "lv_Scripts");
+                Field<Button>(editor, t, "btn_Read").PerformClick();
+                scripts.Items[0].Selected = true; // script 1's capture of the monthly billing profile
+                MainFormsTests.Answer<SmartSet.Forms.ClassTemplate.Jade.ActionSpecificationExForm>(f =>
+                {
+                    Field<TextBox>(f, typeof(SmartSet.Forms.ClassTemplate.Jade.ActionSpecificationExForm), "tb_Parameter").Text = "05";
+                    MainFormsTests.Click(f, "OK");
+                });
+                typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(scripts, new object[] { EventArgs.Empty });
+                Field<Button>(editor, typeof(MensaBillingScriptForm), "btn_Set").PerformClick();
+                var table = new SmartSet.Forms.Commands.ScriptTableClass(null, "00000A0001FF");
+                Assert.True(table.ReadDisconnectorScript(oper), oper.GetClassDLMS.ErrorMessage);
+                ActionSpecification action = table.Scripts.Single().ActionSpecifications.Single();
+                Assert.Equal("1.0.98.1.1.255 2 05", Common.Common.Hex2OBISCode(action.Obis) + " " + action.Index + " " + action.Parameter);
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void DemandManagementEditor_SetsTheDemandChannels_AndTheyReadBack()
         {
             BLL.DLMSOperator oper = Connect();

@@ -1436,6 +1436,33 @@ namespace SmartSet.Forms.Configure
             this.btn_TransferKey4.Text = "Transfer key";
             this.btn_TransferKey4.SetBounds(495, 111, 90, 26);
             this.groupBox11.Controls.Add(this.btn_TransferKey4);
+            // The page's Read and Set click the shown channel's buttons tagged 1 (each attribute's Read) and 2 (each attribute's Set).
+            foreach (Button read in new Button[] {
+                btn_ReadMBusPortRefer, btn_ReadCapturePeriod, btn_ReadPrimaryAddress, btn_ReadIdentificationNumber,
+                btn_ReadManufacturerId, btn_ReadVersion, btn_ReadDeviceType, btn_ReadAccessNumber, btn_ReadStatus,
+                btn_ReadAlarm, btn_ReadConfiguration, btn_ReadEncryptionKeyStatuss, btn_ReadCaptureDefinition,
+                btn_ReadMBusPortRefer2, btn_ReadCapturePeriod2, btn_ReadPrimaryAddress2,
+                btn_ReadIdentificationNumber2, btn_ReadManufacturerId2, btn_ReadVersion2, btn_ReadDeviceType2,
+                btn_ReadAccessNumber2, btn_ReadStatus2, btn_ReadAlarm2, btn_ReadConfiguration2,
+                btn_ReadEncryptionKeyStatuss2, btn_ReadCaptureDefinition2, btn_ReadMBusPortRefer3,
+                btn_ReadCapturePeriod3, btn_ReadPrimaryAddress3, btn_ReadIdentificationNumber3,
+                btn_ReadManufacturerId3, btn_ReadVersion3, btn_ReadDeviceType3, btn_ReadAccessNumber3,
+                btn_ReadStatus3, btn_ReadAlarm3, btn_ReadConfiguration3, btn_ReadEncryptionKeyStatuss3,
+                btn_ReadCaptureDefinition3, btn_ReadMBusPortRefer4, btn_ReadCapturePeriod4,
+                btn_ReadPrimaryAddress4, btn_ReadIdentificationNumber4, btn_ReadManufacturerId4, btn_ReadVersion4,
+                btn_ReadDeviceType4, btn_ReadAccessNumber4, btn_ReadStatus4, btn_ReadAlarm4,
+                btn_ReadConfiguration4, btn_ReadEncryptionKeyStatuss4, btn_ReadCaptureDefinition4 })
+                read.Tag = 1;
+            foreach (Button set in new Button[] {
+                btn_SetCapturePeriod, btn_SetPrimaryAddress, btn_SetIdentificationNumber, btn_SetManufacturerId,
+                btn_SetVersion, btn_SetDeviceType, btn_SetCaptureDefinition, btn_SetCapturePeriod2,
+                btn_SetPrimaryAddress2, btn_SetIdentificationNumber2, btn_SetManufacturerId2, btn_SetVersion2,
+                btn_SetDeviceType2, btn_SetCaptureDefinition2, btn_SetCapturePeriod3, btn_SetPrimaryAddress3,
+                btn_SetIdentificationNumber3, btn_SetManufacturerId3, btn_SetVersion3, btn_SetDeviceType3,
+                btn_SetCaptureDefinition3, btn_SetCapturePeriod4, btn_SetPrimaryAddress4,
+                btn_SetIdentificationNumber4, btn_SetManufacturerId4, btn_SetVersion4, btn_SetDeviceType4,
+                btn_SetCaptureDefinition4 })
+                set.Tag = 2;
             this.Load += new System.EventHandler(this.MBusClientSetupForm_Load);
             this.btn_AddCaptureDefinition.Click += new System.EventHandler(this.btn_AddCaptureDefinition_Click);
             this.btn_AddCaptureDefinition2.Click += new System.EventHandler(this.btn_AddCaptureDefinition2_Click);

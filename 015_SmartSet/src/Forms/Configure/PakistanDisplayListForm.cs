@@ -9,31 +9,19 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The display settings page: a model's form puts its display times and lists on the tab and
-    /// reads and writes them through dlmsOper; ScrollDisplayCount and ButtonDisplayCount give how
-    /// many items each list holds.
+    /// The display settings page: the scrolling and button display lists of AKUPPDisplayListForm (whose load handler
+    /// still bears this form's name), read and written through dlmsOper; a model's form adds its display times on
+    /// further tabs, and ScrollDisplayCount and ButtonDisplayCount give how many items each list holds.
     /// </summary>
-    public class PakistanDisplayListForm : SmartSet.Forms.Read.TabPageForm
+    public class PakistanDisplayListForm : AKUPPDisplayListForm
     {
-        protected DLMSOperator dlmsOper;
-
         public PakistanDisplayListForm()
         {
         }
 
         public PakistanDisplayListForm(DLMSOperator dlmsoper)
+            : base(dlmsoper)
         {
-            dlmsOper = dlmsoper;
-        }
-
-        protected virtual int ScrollDisplayCount()
-        {
-            return 30;
-        }
-
-        protected virtual int ButtonDisplayCount()
-        {
-            return 30;
         }
     }
 }

@@ -27,15 +27,20 @@ namespace SmartSet.Tests
 
         public FirstStartDatabase()
         {
-            // xunit's domain names its base folder without the closing '/' that the program's has,
-            // and DBAccess appends "DB\SmartSet.mdb" to it.
+            CloseBaseFolder();
+            Delete();
+        }
+
+        /// <summary>xunit's domain names its base folder without the closing '/' that the program's has, and the
+        /// program appends its files to it (DBAccess "DB\SmartSet.mdb", the display list editors "Configure\…").</summary>
+        public static void CloseBaseFolder()
+        {
             if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy",
                     System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
                 setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar;
             }
-            Delete();
         }
     }
 

@@ -17,6 +17,7 @@ namespace SmartSet.Tests
 
         public MeterStandInFixture()
         {
+            FirstStartDatabase.CloseBaseFolder();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;

@@ -435,12 +435,12 @@ namespace SmartSet.Tests
             }
         }
 
-        /// <summary>Runs job on the editor that the Config tree's node (by its function id) opens for a DiB meter on the stand-in.</summary>
-        T OnEditor<T>(string tag, Func<Control, T> job)
+        /// <summary>Runs job on the editor that the Config tree's node (by its function id) opens for a DiB (or the given type's) meter on the stand-in.</summary>
+        T OnEditor<T>(string tag, Func<Control, T> job, EN_MeterType meterType = EN_MeterType.Mt_DiB)
         {
             EN_MeterType type = Global.metertype;
             string version = Global.ProjectVersion;
-            Global.metertype = EN_MeterType.Mt_DiB; // the default main form's meters
+            Global.metertype = meterType; // DiB: the default main form's meters
             Global.ProjectVersion = ""; // as the shipped config.ini gives it
             BLL.DLMSOperator oper = Connect();
             try
@@ -470,6 +470,43 @@ namespace SmartSet.Tests
             box.Text = "";
             row.ReadOBISValue(false);
             return box.Text;
+        }
+
+        [Fact]
+        public void IndiaBillingManagement_SetsTheBillingDay_AndItReadsBack()
+        {
+            Assert.Equal("17 07:30", OnEditor("8", e =>
+            {
+                ComboBox day = Field<ComboBox>(e, typeof(SimpleDemandResetForm), "cb_Day");
+                Usercontrol.CustomDatePicker time = Field<Usercontrol.CustomDatePicker>(e, typeof(SimpleDemandResetForm), "cdp");
+                Button read = Field<Button>(e, typeof(LayOutForm), "btn_read");
+                read.PerformClick();
+                Assert.NotEqual(-1, day.SelectedIndex); // the stand-in's schedule
+                day.SelectedItem = "17";
+                Usercontrol.CustDateTime t = time.date; t.hour = "07"; t.minute = "30"; time.date = t;
+                Field<Button>(e, typeof(LayOutForm), "btn_Set").PerformClick();
+                day.SelectedIndex = -1;
+                read.PerformClick();
+                return day.Text + " " + time.date.hour + ":" + time.date.minute;
+            }, EN_MeterType.Mt_India));
+        }
+
+        [Fact]
+        public void IndiaTariffSchedule_SetWritesTheCalendarName_AndLeavesTheActiveProfilesToRead()
+        {
+            Assert.Equal("494E44", OnEditor("1", e =>
+            {
+                List<CommonSetPanel> rows = Field<List<CommonSetPanel>>(e, typeof(LayOutForm), "afs");
+                Field<Button>(e, typeof(LayOutForm), "btn_read").PerformClick();
+                RichTextBox name = Field<RichTextBox>(rows[0], typeof(CommonSetPanel), "rtb_Value");
+                Assert.All(rows, r => Assert.NotEqual("", Field<RichTextBox>(r, typeof(CommonSetPanel), "rtb_Value").Text));
+                name.Text = "494E44";
+                Field<Button>(e, typeof(LayOutForm), "btn_Set").PerformClick(); // "Set to meter": every row, the read-only ones skipped
+                Assert.All(rows, r => Assert.Equal("OK", Field<Label>(r, typeof(CommonSetPanel), "lab_Status").Text));
+                name.Text = "";
+                rows[0].ReadOBISValue(false);
+                return name.Text;
+            }, EN_MeterType.Mt_India));
         }
 
         [Fact]

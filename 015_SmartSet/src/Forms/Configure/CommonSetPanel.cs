@@ -86,7 +86,13 @@ namespace SmartSet.Forms.Configure
 
         protected virtual void ChangeShowType(EN_ShowType value)
         {
-            btn_Set.Visible = value == EN_ShowType.ST_Set || value == EN_ShowType.ST_All;
+            btn_Set.Visible = (value == EN_ShowType.ST_Set || value == EN_ShowType.ST_All) && !IsReadOnly;
+        }
+
+        /// <summary>An item whose own right is Read (RIGHT "R") is read and never written.</summary>
+        bool IsReadOnly
+        {
+            get { return dataItemClass != null && dataItemClass.showType == EN_ShowType.ST_Read; }
         }
 
         protected void SetImageStatus(en_state state)
@@ -175,8 +181,8 @@ namespace SmartSet.Forms.Configure
 
         private void SetValue(bool isDoSaveToBinFile)
         {
+            if (dataItemClass == null || IsReadOnly) return;
             SetImageStatus(en_state.en_none);
-            if (dataItemClass == null) return;
             object value = bShowEnumInfo ? (object)Get_lstEnumInfo_Value() : rtb_Value.Text;
             if (SetItem(value, isDoSaveToBinFile))
             {

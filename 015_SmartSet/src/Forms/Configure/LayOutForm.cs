@@ -205,7 +205,7 @@ namespace SmartSet.Forms.Configure
 
             }
         }
-        private void SetDataItemList()
+        protected virtual void SetDataItemList()
         {
             foreach (CommonSetPanel csp in afs)
             {

@@ -39,6 +39,22 @@ namespace SmartSet.Forms.Configure
             tabControl1.BringToFront();
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            btn_read.Visible = true; // the form has no item rows: its Read is the billing day's
+        }
+
+        public override void ReadDataItemList()
+        {
+            ReadBillingDay();
+        }
+
+        protected override void SetDataItemList()
+        {
+            SetBillingDay();
+        }
+
         protected void ReadBillingDay()
         {
             if (demandReset != null && demandReset.GetScheduleTime(dlmsOper) && demandReset.scheduletime.Count > 0)

@@ -9,7 +9,8 @@ using SmartSet.Forms.Read;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// The billing date editor: the execution times of the billing single action schedule (class 22, attribute 4).
+    /// The billing date editor: the execution times of the billing single action schedule (class 22, attribute 4),
+    /// read and set through the schedule on the billing day page.
     /// </summary>
     public partial class SimpleDemandResetForm : LayOutForm
     {
@@ -19,7 +20,7 @@ namespace SmartSet.Forms.Configure
         }
 
         public SimpleDemandResetForm(DLMSOperator dlmsoper, SingleActionSchedule demandreset)
-            : base(ConfigItems.Of(demandreset, "Billing date", 22, 4), dlmsoper)
+            : base(null, dlmsoper)
         {
             InitBillingDay(demandreset);
         }

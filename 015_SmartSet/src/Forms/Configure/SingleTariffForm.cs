@@ -20,6 +20,9 @@ namespace SmartSet.Forms.Configure
         public SingleTariffForm(DLMSOperator dlmsoper, ActiveCalendar activecalendar)
             : base(ConfigItems.Of(activecalendar, "Activity calendar", 20, 2, 3, 4, 5), dlmsoper)
         {
+            // the active season, week and day profiles are the meter's to change: Set writes the calendar name
+            foreach (DataItem di in dataItemList)
+                if (di.Attribute != 2) di.showType = EN_ShowType.ST_Read;
         }
     }
 }

@@ -828,6 +828,16 @@ namespace SmartSet
 					serviceReadoutListClass = new Forms.LoadProfileExtend(this, "0000150003FF", xmlConfig);
 
 					meterResetToFactorySettingScriptClass = new Forms.Commands.ScriptTableClass(this, "00015E1F05FF");
+					if (Global.metertype == EN_MeterType.Mt_DoryHK)
+					{
+						_billingprofile.OBIS = "0100620101FF";
+						_DiBGasLoadProfile = new Forms.LoadProfileClass(this);
+						_DiBGasLoadProfile.OBIS = "0001180300FF";
+						_DiBWaterLoadProfile = new Forms.LoadProfileClass(this);
+						_DiBWaterLoadProfile.OBIS = "0002180300FF";
+						heatLoadProfile = new Forms.LoadProfileClass(this);
+						heatLoadProfile.OBIS = "0003180300FF";
+					}
 				}
 				else
 				{

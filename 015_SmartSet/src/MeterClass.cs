@@ -831,6 +831,8 @@ namespace SmartSet
 					if (Global.metertype == EN_MeterType.Mt_DoryHK)
 					{
 						_billingprofile.OBIS = "0100620101FF";
+						_dailybillingprofile = new Forms.LoadProfileClass(this);
+						_dailybillingprofile.OBIS = "0100620201FF";
 						_DiBGasLoadProfile = new Forms.LoadProfileClass(this);
 						_DiBGasLoadProfile.OBIS = "0001180300FF";
 						_DiBWaterLoadProfile = new Forms.LoadProfileClass(this);

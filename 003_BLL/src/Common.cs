@@ -2787,7 +2787,6 @@ namespace BLL
                 {
                     if (selectObjs == null)
                     {
-                        int ScalerAndUnitObjCnt = -1;
                         for (int i = 0; i < capobjs.Count; i++)
                         {
                             DefineCaptureObject defObj = new DefineCaptureObject();
@@ -2795,36 +2794,7 @@ namespace BLL
                             defObj.AttributeID = capobjs[i].AttributeIndex.ToString();
                             defObj.DateIndexID = capobjs[i].DataIndex.ToString();
                             defObj.OBISCode = capobjs[i].OBIS;
-                            if (capobjs[i].ClassId == 3 || capobjs[i].ClassId == 4)
-                            {
-                                if (capobjs[i].AttributeIndex == 2)
-                                {
-                                    if ((capobjs[i].OBIS == "0000000102FF") || (capobjs[i].OBIS == "0000600500FF") || (capobjs[i].OBIS == "0000600000FF"))
-                                    {
-                                        defObj.UnitID = "0";
-                                    }
-                                    else
-                                    {
-                                        ScalerAndUnitObjCnt++;
-                                        ScalerUnit scl = scalerUnitList[ScalerAndUnitObjCnt];
-                                        defObj.UnitID = scl.Unit.ToString();
-                                        for (int n = 0; n < buffer[i].Count; n++)
-                                        {
-                                            string temp = buffer[i][n];
-                                            try
-                                            {
-                                                string nStrTmp = System.Convert.ToString(System.Convert.ToDouble(temp) * Math.Pow(10, System.Convert.ToDouble(scalerUnitList[ScalerAndUnitObjCnt].Scaler)));
-                                                buffer[i][n] = nStrTmp;
-                                            }
-                                            catch
-                                            {
-                                                buffer[i][n] = temp;
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-
+                            defObj.UnitID = "0";
                             catchDataPackage.DefineCapObjLists.Add(defObj);
 
                             List<CapturePoint> tempListCapPoints = new List<CapturePoint>();

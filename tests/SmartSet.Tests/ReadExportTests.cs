@@ -237,6 +237,39 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ReadTree_PrepayBillingData_OnAnIndiaMeterShowsTheProfileUnscaled()
+        {
+            // India (project type 1) has no scaler profile for 0.0.98.1.2.255: its values come as the meter holds them.
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_India;
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            Global.connectkey = Global.GetEncryptKey();
+            int project = oper.GetClassDLMS.ProjectType;
+            oper.GetClassDLMS.ProjectType = (int)Global.metertype;
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+                using (MeterRead form = new MeterRead(new MeterClass(appconfig), oper, appconfig))
+                {
+                    form.Show();
+                    TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Prepay").Nodes.Cast<TreeNode>().First(n => n.Text == "Prepay Billing Data");
+                    Form page = (Form)typeof(MeterRead).GetField("crotPrepayBillingDataForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    ((Button)page.Controls.Find("btn_read", true)[0]).PerformClick();
+                    ListView interval = (ListView)page.Controls.Find("lv_Interval", true)[0];
+                    Assert.Equal(3, interval.Items.Count);
+                    Assert.Equal("1,200|720|480", string.Join("|", interval.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Take(3).Select(c => c.Text)));
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                oper.GetClassDLMS.ProjectType = project;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
         public void ReadTree_Registers_ListsTheShippedDatabasesRegistersAndReadsTheTickedOnes()
         {
             new DAL.DBAccess(); // the first start's database, from the shipped script

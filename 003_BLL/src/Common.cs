@@ -1661,7 +1661,6 @@ namespace BLL
                 {
                     if (selectObjs == null)
                     {
-                        int ScalerAndUnitObjCnt = -1;
                         for (int i = 0; i < capobjs.Count; i++)
                         {
                             DefineCaptureObject defObj = new DefineCaptureObject();
@@ -1669,28 +1668,7 @@ namespace BLL
                             defObj.AttributeID = capobjs[i].AttributeIndex.ToString();
                             defObj.DateIndexID = capobjs[i].DataIndex.ToString();
                             defObj.OBISCode = capobjs[i].OBIS;
-                            if (capobjs[i].ClassId == 3 || capobjs[i].ClassId == 4)
-                            {
-                                if (capobjs[i].AttributeIndex == 2)
-                                {
-                                    if ((capobjs[i].OBIS == "0000000102FF") || (capobjs[i].OBIS == "0000600500FF") || (capobjs[i].OBIS == "0000600000FF"))
-                                    {
-                                        defObj.UnitID = "0";
-                                    }
-                                    else
-                                    {
-                                        ScalerAndUnitObjCnt++;
-                                        ScalerUnit scl = scalerUnitList[ScalerAndUnitObjCnt];
-                                        defObj.UnitID = scl.Unit.ToString();
-                                        for (int n = 0; n < buffer[i].Count; n++)
-                                        {
-                                            string nStrTmp = System.Convert.ToString(System.Convert.ToDouble(buffer[i][n]) * Math.Pow(10, System.Convert.ToDouble(scalerUnitList[ScalerAndUnitObjCnt].Scaler)));
-                                            buffer[i][n] = nStrTmp;
-                                        }
-                                    }
-                                }
-                            }
-
+                            defObj.UnitID = "0";
                             catchDataPackage.DefineCapObjLists.Add(defObj);
 
                             List<CapturePoint> tempListCapPoints = new List<CapturePoint>();

@@ -839,6 +839,12 @@ namespace SmartSet
 						_DiBWaterLoadProfile.OBIS = "0002180300FF";
 						heatLoadProfile = new Forms.LoadProfileClass(this);
 						heatLoadProfile.OBIS = "0003180300FF";
+						// the configuration objects whose OBIS codes ChangeDoryHKOBIS moves to DoryHK's
+						_metrologyConfig = new Forms.Configure.MetrologyConfigure(this);
+						displayListClass = new Forms.Configure.DisplayListClass(this);
+						loadControlClass = new Forms.Configure.LoadControlClass(this);
+						configLogFileClass = new Forms.Configure.ConfigLogFileClass(this);
+						miscClass = new Forms.Configure.MiscClass(this);
 					}
 				}
 				else

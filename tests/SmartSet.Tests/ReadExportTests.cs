@@ -270,6 +270,36 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ReadTree_GasProfile_OnADoryHKMeterReadsTheGasLoadProfile()
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DoryHK;
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            Global.connectkey = Global.GetEncryptKey();
+            int project = oper.GetClassDLMS.ProjectType;
+            oper.GetClassDLMS.ProjectType = (int)Global.metertype;
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+                using (MeterRead form = new MeterRead(new MeterClass(appconfig), oper, appconfig))
+                {
+                    form.Show();
+                    TreeView tree = (TreeView)form.Controls.Find("treeView1", true)[0];
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Gas Profile");
+                    Form page = (Form)typeof(MeterRead).GetField("readGasProfileForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    ((Button)page.Controls.Find("btn_read", true)[0]).PerformClick();
+                    Assert.Equal(24, ((ListView)page.Controls.Find("lv_view", true)[0]).Items.Count); // the stand-in's last 24 hours of gas
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+                oper.GetClassDLMS.ProjectType = project;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
         public void ReadTree_Registers_ListsTheShippedDatabasesRegistersAndReadsTheTickedOnes()
         {
             new DAL.DBAccess(); // the first start's database, from the shipped script

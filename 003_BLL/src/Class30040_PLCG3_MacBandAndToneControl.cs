@@ -123,8 +123,8 @@ namespace BLL
         {
             DLMS._classDLMS.Class30040_PLCG3_MacBandAndToneControl.OBISCode = this.OBISCode;
             DLMS._classDLMS.Class30040_PLCG3_MacBandAndToneControl.AttributeID = this.AttributeID;
-            // An unlisted attribute only records "Service not supported" here; the write request
-            // below is still sent with whatever value the shared object already holds.
+            // An unlisted attribute records "Service not supported" here and returns false
+            // without sending the write request.
             switch (this.AttributeID)
             {                
                 case 6:
@@ -147,7 +147,7 @@ namespace BLL
                     break;
                 default:
                     ClassDLMS._errMessage = "Service not supported";
-                    break;
+                    return false;
             }
             // Set has no exception handling, so an error from the write request reaches the
             // caller.

@@ -103,12 +103,12 @@ namespace BLL
                     int ser = 1;
                     // Reset to 0 on every read and stamped on every row that read builds.
                     obj_set_ver = 0;
-                    for (int i = 0; i < DLMS._classDLMS.ClassAssociationLN.ObjectList.Length - 1; i++)
+                    for (int i = 0; i < DLMS._classDLMS.ClassAssociationLN.ObjectList.Length; i++)
                     {
                         _clsid = DLMS._classDLMS.ClassAssociationLN.ObjectList[i].ClassId;
                         _version = Convert.ToInt32(DLMS._classDLMS.ClassAssociationLN.ObjectList[i].Version);
                         _obiscode = DLMS._classDLMS.ClassAssociationLN.ObjectList[i].LogicalName;
-                        for (int j = 0; j < DLMS._classDLMS.ClassAssociationLN.ObjectList[i].AccessRight.AttributeAccess.Length - 1; j++)
+                        for (int j = 0; j < DLMS._classDLMS.ClassAssociationLN.ObjectList[i].AccessRight.AttributeAccess.Length; j++)
                         {
                             ObjectListUtil objlist = new ObjectListUtil();
                             objlist.ClassID = _clsid;
@@ -125,7 +125,7 @@ namespace BLL
                             objlist.SerialNumber = ser++;
                             _objlist.Add(objlist);
                         }
-                        for (int m = 0; m < DLMS._classDLMS.ClassAssociationLN.ObjectList[i].AccessRight.MethodAccess.Length - 1; m++)
+                        for (int m = 0; m < DLMS._classDLMS.ClassAssociationLN.ObjectList[i].AccessRight.MethodAccess.Length; m++)
                         {
                             ObjectListUtil objlist = new ObjectListUtil();
                             objlist.ClassID = _clsid;

@@ -120,8 +120,8 @@ namespace BLL
 
         public bool Method_Connect()
         {
-            // OBISCode is not set on the shared object first, so the call uses whatever an earlier
-            // operation left there.
+            // OBISCode is set on the shared object first, so the call acts on this object.
+            DLMS._classDLMS.ClassAutoConnect.OBISCode = OBISCode;
             return DLMS._classDLMS.ClassAutoConnect.Method_Connect();
         }
 

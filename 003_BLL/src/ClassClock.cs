@@ -208,6 +208,7 @@ namespace BLL
                 RealTimeClock = clsClock.RealTime;
                 TimeZone = clsClock.TimeZone;
 
+                StatusCode = clsClock.StatusCode;
                 ClockStatusBit0 = clsClock.Status.InvalidClock;
                 ClockStatusBit1 = clsClock.Status.DoubtfulClock;
                 ClockStatusBit5 = clsClock.Status.InvalidRTCState;

@@ -335,11 +335,11 @@ namespace BLL
         }
 
         /// <summary>
-        /// Unlike the other calls, this does not set OBISCode, so it acts on whatever object the
-        /// shared ClassData was last pointed at.
+        /// Like the other calls, this sets OBISCode first, so it acts on this wrapper's object.
         /// </summary>
         public bool ExecuteMethod(byte methodId, int actionType)
         {
+            DLMS._classDLMS.ClassData.OBISCode = OBISCode;
             if (DLMS._classDLMS.ClassData.ExecuteMethod(methodId, actionType))
             {
                 return true;

@@ -162,11 +162,12 @@ namespace BLL
         }
 
         /// <summary>
-        /// Unlike the other calls, the OBIS code is not set here, so the reset goes to whatever the
-        /// shared object last held. No error message is recorded and exceptions are not caught.
+        /// As in the other calls, the OBIS code is set on the shared object before the reset is
+        /// sent. No error message is recorded and exceptions are not caught.
         /// </summary>
         public bool Reset()
         {
+            DLMS._classDLMS.ClassG3PlcMacLayerCounters.OBISCode = OBISCode;
             return DLMS._classDLMS.ClassG3PlcMacLayerCounters.Reset();
         }
     }

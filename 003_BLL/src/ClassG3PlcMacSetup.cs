@@ -354,11 +354,13 @@ namespace BLL
 
 
         /// <summary>
-        /// Passes straight through to the library's per-address neighbour table lookup. The result
-        /// list is only what the library fills in, and the returned bool is its success flag.
+        /// Sets the OBIS code on the shared object, then passes through to the library's
+        /// per-address neighbour table lookup. The result list is only what the library fills in,
+        /// and the returned bool is its success flag.
         /// </summary>
         public bool MacGetNeighbourTableEntry(ushort macAddress, out List<NeighbourTable> neighbourTable)
         {
+            DLMS._classDLMS.ClassG3PlcMacSetup.OBISCode = OBISCode;
             return DLMS._classDLMS.ClassG3PlcMacSetup.MacGetNeighbourTableEntry(macAddress, out neighbourTable);
         }
     }

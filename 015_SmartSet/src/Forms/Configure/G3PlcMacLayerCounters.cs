@@ -271,14 +271,15 @@ namespace SmartSet.Forms.Configure
         }
 
         /// <summary>
-        /// Unlike the other requests, this one assigns neither OBISCode nor AttributeID. It goes
-        /// out with whatever was last left on the shared classG3PlcMacLayerCounters object. Returns
-        /// false when dlmsOper is null or the reset request fails.
+        /// Like the other requests, this one sets OBISCode on the shared classG3PlcMacLayerCounters
+        /// object first; the reset is a method, so AttributeID is not used. Returns false when
+        /// dlmsOper is null or the reset request fails.
         /// </summary>
         internal bool Reset(DLMSOperator dlmsOper)
         {
             if (dlmsOper != null)
             {
+                dlmsOper.GetClassDLMS.classG3PlcMacLayerCounters.OBISCode = oBis;
                 if (dlmsOper.GetClassDLMS.classG3PlcMacLayerCounters.Reset())
                 {
                     return true;

@@ -236,13 +236,15 @@ namespace BLL
 
         public bool AddIPv6Address(IPv6AddressInfo address)
         {
-            // These calls pass straight through without setting the OBIS code first, so they act
-            // on whatever OBIS code the protocol object holds from the last Get or Set.
+            // These calls set this page's OBIS code on the shared protocol object before passing
+            // the request through.
+            this.DLMS._classDLMS.ClassIPv6Setup.OBISCode = this.OBISCode;
             return this.DLMS._classDLMS.ClassIPv6Setup.AddIPv6Address(address);
         }
 
         public bool RemoveIPv6Address(IPv6AddressInfo address)
         {
+            this.DLMS._classDLMS.ClassIPv6Setup.OBISCode = this.OBISCode;
             return this.DLMS._classDLMS.ClassIPv6Setup.RemoveIPv6Address(address);
         }
     }

@@ -1716,6 +1716,39 @@ namespace BLL
             {
                 return 0;
             }
+            else if (ProjectType == 3 || ProjectType == 8 || ProjectType == 10)
+            {
+                DLMS._classDLMS.ClassSingleActionSchedule.OBISCode = "00000F0002FF";
+                DLMS._classDLMS.ClassSingleActionSchedule.AttributeID = 4;
+                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes = new List<ExecutionDateTime>();
+                ExecutionDateTime dateTime = new ExecutionDateTime();
+                dateTime.ExecuteDate = activatingTime.GetDate();
+                dateTime.ExecuteTime = activatingTime.GetTime();
+                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes.Add(dateTime);
+                if (DLMS._classDLMS.ClassSingleActionSchedule.SetRequest())
+                {
+                    return 0;
+                }
+                else
+                {
+                    return 9;
+                }
+            }
+            else if (ProjectType == 5 || ProjectType == 6)
+            {
+                DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
+                DLMS._classDLMS.ClassData.AttributeID = 2;
+                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
+                DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
+                if (DLMS._classDLMS.ClassData.SetRequest())
+                {
+                    return 0;
+                }
+                else
+                {
+                    return 9;
+                }
+            }
             DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
             DLMS._classDLMS.ClassData.AttributeID = 2;
             DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;

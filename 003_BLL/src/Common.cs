@@ -488,9 +488,7 @@ namespace BLL
                 pduData_GetBlockData = null;
                 xmlBuffer_GetBlockData = IntPtr.Zero;
 
-                // selectObjs.ToArray() is called before the null check below, so a null selection
-                // throws. That exception is caught and the method returns null.
-                if (!_dlms.ClassProfileGeneric.GetBufferDataWithRangeDescriptor(restrictingobject, fromValue, toValue, selectObjs.ToArray()))
+                if (!_dlms.ClassProfileGeneric.GetBufferDataWithRangeDescriptor(restrictingobject, fromValue, toValue, selectObjs == null ? null : selectObjs.ToArray()))
                 {
                     return null;
                 }
@@ -545,7 +543,7 @@ namespace BLL
                 xmlBuffer_GetBlockData = IntPtr.Zero;
 
                 if (!_dlms.ClassProfileGeneric.GetBufferDataWithRangeDescriptor(restrictingobject, fromOctstr, toOctstr,
-                    selectObjs.ToArray()))
+                    selectObjs == null ? null : selectObjs.ToArray()))
                 {
                     return null;
                 }

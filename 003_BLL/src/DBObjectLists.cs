@@ -757,12 +757,13 @@ namespace BLL
                     }
                     try
                     {
-                        // A failure of the batch insert is swallowed, so true is returned even
-                        // when no rows were written. Only a failed id count gives false.
-                        dbAccess.ExecuteSQL(sqlall);
+                        // A failure of the batch insert or of the id count gives false.
+                        if (dbAccess.ExecuteSQL(sqlall) < 0)
+                            return false;
                     }
                     catch (Exception e)
                     {
+                        return false;
                     }
                     return true;
                 }
@@ -844,13 +845,14 @@ namespace BLL
                     {
                         if (obj.ToString().Length == 0)
                             return false;
-                        // Unlike the query overload, this one returns the unwrap result even when
-                        // it is empty and never falls back to DecryptStrToStr. Both overloads must
-                        // be kept in line if the fallback rule changes.
+                        // Like the query overload, an empty unwrap result falls back to
+                        // DecryptStrToStr. Both overloads must be kept in line if the fallback
+                        // rule changes.
                         if (!string.IsNullOrEmpty(Aes256EncryptKey))
                         {
                             key = Melsazo.DLMS.EncryptAlgorithm.RFC3394_UnwrapKey(obj.ToString(), Aes256EncryptKey);
-                            return true;
+                            if (!string.IsNullOrEmpty(key))
+                                return true;
                         }
                         key = EncryDecry.DecryptStrToStr(obj.ToString());
                         return true;
@@ -927,7 +929,8 @@ namespace BLL
                         if (!string.IsNullOrEmpty(Aes256EncryptKey))
                         {
                             key = Melsazo.DLMS.EncryptAlgorithm.RFC3394_UnwrapKey(obj.ToString(), Aes256EncryptKey);
-                            return true;
+                            if (!string.IsNullOrEmpty(key))
+                                return true;
                         }
                         key = EncryDecry.DecryptStrToStr(obj.ToString());
                         return true;
@@ -1043,7 +1046,8 @@ namespace BLL
                         if (!string.IsNullOrEmpty(Aes256EncryptKey))
                         {
                             key = Melsazo.DLMS.EncryptAlgorithm.RFC3394_UnwrapKey(obj.ToString(), Aes256EncryptKey);
-                            return true;
+                            if (!string.IsNullOrEmpty(key))
+                                return true;
                         }
                         key = EncryDecry.DecryptStrToStr(obj.ToString());   // 解密密钥
                         return true;
@@ -1121,7 +1125,8 @@ namespace BLL
                         if (!string.IsNullOrEmpty(Aes256EncryptKey))
                         {
                             key = Melsazo.DLMS.EncryptAlgorithm.RFC3394_UnwrapKey(obj.ToString(), Aes256EncryptKey);
-                            return true;
+                            if (!string.IsNullOrEmpty(key))
+                                return true;
                         }
                         key = EncryDecry.DecryptStrToStr(obj.ToString());   //解密密钥
                         return true;
@@ -1198,7 +1203,8 @@ namespace BLL
                         if (!string.IsNullOrEmpty(Aes256EncryptKey))
                         {
                             key = Melsazo.DLMS.EncryptAlgorithm.RFC3394_UnwrapKey(obj.ToString(), Aes256EncryptKey);
-                            return true;
+                            if (!string.IsNullOrEmpty(key))
+                                return true;
                         }
                         key = EncryDecry.DecryptStrToStr(obj.ToString());   // 解密密钥
                         return true;
@@ -1597,7 +1603,8 @@ namespace BLL
                         if (!string.IsNullOrEmpty(Aes256EncryptKey))
                         {
                             meterLowKey = Melsazo.DLMS.EncryptAlgorithm.RFC3394_UnwrapKey(obj.ToString(), Aes256EncryptKey);
-                            return true;
+                            if (!string.IsNullOrEmpty(meterLowKey))
+                                return true;
                         }
                         meterLowKey = EncryDecry.DecryptStrToStr(obj.ToString());   // 解密密钥
                         return true;

@@ -71,13 +71,15 @@ namespace BLL.Factory
                         _dlms.classRegister.AttributeID = 3;
                         if (_dlms.classRegister.Get())
                         {
-                            // rlt becomes true only after a successful scaler read. So an
-                            // attribute-3 read, or the excluded OBIS code, returns text with rlt
-                            // still false.
+                            // rlt becomes true only after a successful scaler read. An
+                            // attribute-3 read, or the excluded OBIS code, sets rlt once the
+                            // value is read.
                             rlt = true;
                             tep = Convert.ToString(Convert.ToDouble(tep) * Math.Pow(10, Convert.ToDouble(_dlms.classRegister.Scaler))) + " " + _dlms.classRegister.Units;
                         }
                     }
+                    else
+                        rlt = true;
                     sb.Append(tep);
                     return sb.ToString();
                 }

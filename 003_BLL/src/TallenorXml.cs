@@ -710,7 +710,7 @@ namespace BLL
             }
 
             /// <summary>
-            /// This reads one date-time from the front of rawData and advances rawData past the 16
+            /// This reads one date-time from the front of rawData and advances rawData past the 28
             /// characters it reads. It throws instead of returning null, so a list parse stops at
             /// the first bad entry.
             /// </summary>
@@ -722,10 +722,9 @@ namespace BLL
                     if (lenTag != "0C")
                         throw new System.Exception("DateTime length needs 0x0C");
 
-                    // This passes 12 hex characters to CustomDateTime.Parse; the length byte
-                    // checked above says 12.
-                    CustomDateTime result = CustomDateTime.Parse(rawData.Substring(4, 12));
-                    rawData = rawData.Substring(16);
+                    // The length byte checked above says 12 bytes, which are 24 hex characters.
+                    CustomDateTime result = CustomDateTime.Parse(rawData.Substring(4, 24));
+                    rawData = rawData.Substring(28);
                     return result;
                 }
                 else
@@ -881,6 +880,7 @@ namespace BLL
                     for (int i = 0; i < num; i++)
                     {
                         WindowElement element = new WindowElement();
+                        rawData = rawData.Substring(4);
                         // The start must be read before the end, because each GetInstance call
                         // consumes its part from the front of rawData.
                         element.StartTime = DateTime.GetInstance(ref rawData);
@@ -1219,7 +1219,7 @@ namespace BLL
                     foreach (MethodAccessItem item in _element.AccessRight.MethodAccess)
                     {
                         sb.Append("02");
-                        sb.Append("03");
+                        sb.Append("02");
                         sb.Append("0F");
                         sb.Append(item.MethodId.ToString("X2"));
                         sb.Append("16");
@@ -1256,12 +1256,12 @@ namespace BLL
                     tag = rawData.Substring(14, 2);
                     if (tag != "09")
                         throw new System.Exception("ObjectListElement.LogicalName tag needs 0x09");
-                    tag = rawData.Substring(16, 12);
+                    tag = rawData.Substring(18, 12);
                     result.LogicalName = tag;
 
-                    // This drops the 14 bytes read so far, which holds only if the logical-name
+                    // This drops the 15 bytes read so far, which holds only if the logical-name
                     // length byte at characters 16 and 17 is 06.
-                    rawData = rawData.Substring(28);
+                    rawData = rawData.Substring(30);
                     if (!rawData.StartsWith("02"))
                         throw new System.Exception("AccessRigth tag needs 0x02");
                     tag = rawData.Substring(2, 2);

@@ -510,6 +510,11 @@ namespace BLL
                 // Removes the matched prefix from the path so that only the missing segments are
                 // created under parentNode. Example: if A exists, "A\B\C" becomes "B\C", which is
                 // created under A.
+                if(nodePath.EndsWith(LevelSymbol.ToString()))
+                    nodePath = nodePath.Remove(nodePath.Length-1, 1);
+                string docRootPath = xmlDoc.DocumentElement.Name + LevelSymbol;
+                if(nodePath.IndexOf(docRootPath) == 0)
+                    nodePath = nodePath.Substring(docRootPath.Length);
                 string rootPath = GetNodePath(parentNode);
                 if(rootPath != "")
                     rootPath += LevelSymbol;
@@ -567,6 +572,11 @@ namespace BLL
             {
                 if(value == null)
                     return;
+                if(nodePath.EndsWith(LevelSymbol.ToString()))
+                    nodePath = nodePath.Remove(nodePath.Length-1, 1);
+                string docRootPath = xmlDoc.DocumentElement.Name + LevelSymbol;
+                if(nodePath.IndexOf(docRootPath) == 0)
+                    nodePath = nodePath.Substring(docRootPath.Length);
                 string rootPath = GetNodePath(parentNode);
                 if(rootPath != "")	// 不是根元素
                     rootPath += LevelSymbol;

@@ -533,6 +533,11 @@ namespace SmartSet.Forms
                 // GetNodePath leaves out the root. If nearMatchNode is Node1, the path
                 // Node1\Node3\Node5 passes "Node3\Node5" on to be created under Node1. When
                 // nearMatchNode is the document element, the path is "" and nothing is cut.
+                if (nodePath.EndsWith(LevelSymbol.ToString()))
+                    nodePath = nodePath.Remove(nodePath.Length - 1, 1);
+                string docRootPath = this.xmlDoc.DocumentElement.Name + LevelSymbol;
+                if (nodePath.IndexOf(docRootPath) == 0)
+                    nodePath = nodePath.Substring(docRootPath.Length);
                 string rootPath = GetNodePath(nearMatchNode);
                 if (rootPath != string.Empty)
                     rootPath += "\\";
@@ -619,6 +624,11 @@ namespace SmartSet.Forms
                 if (value == null) // 如果没有节点而value为空则直接返回
                     return;
 
+                if (nodePath.EndsWith(LevelSymbol.ToString()))
+                    nodePath = nodePath.Remove(nodePath.Length - 1, 1);
+                string docRootPath = this.xmlDoc.DocumentElement.Name + LevelSymbol;
+                if (nodePath.IndexOf(docRootPath) == 0)
+                    nodePath = nodePath.Substring(docRootPath.Length);
                 string rootPath = this.GetNodePath(nearMatchNode);
                 if (rootPath != string.Empty)
                     rootPath += "\\";

@@ -96,11 +96,16 @@ namespace TorveLor
             set { matchData = value; }
             get
             {
-                // Only a selected item counts. With no selection, the last value read or set is
-                // returned, and text typed into the combo box is not picked up here.
+                // A selected item counts first. Where text can be typed (DropDown or Simple), typed
+                // text is used when there is no selection. Otherwise the last value read or set is
+                // returned.
                 if (cb_dataformatch.SelectedIndex >= 0)
                 {
                     matchData = cb_dataformatch.SelectedItem.ToString();
+                }
+                else if (cb_dataformatch.DropDownStyle != ComboBoxStyle.DropDownList && cb_dataformatch.Text.Trim().Length > 0)
+                {
+                    matchData = cb_dataformatch.Text.Trim();
                 }
                
                 return matchData;

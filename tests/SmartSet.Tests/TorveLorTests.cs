@@ -32,5 +32,18 @@ namespace SmartSet.Tests
             Assert.Equal("MatchData", pdu.SelectSingleNode("Validate/@Mode").Value);
             Assert.Equal("09020102", pdu.SelectSingleNode("Validate/Value").InnerText);
         }
+
+        [Fact]
+        public void CompatibilityScriptMatchesTheTypedMeterSerialNumber()
+        {
+            // As Main3 shows it: the match box is a plain text box (Simple), and the designer leaves "MPA34LT" as its value.
+            CompatibilityScriptControl serial = new CompatibilityScriptControl();
+            serial.cb_dataformatch.DropDownStyle = ComboBoxStyle.Simple;
+            serial.MatchData = "MPA34LT";
+            serial.CosemPdu = new TorveLor.ClassLib.CosemPduClass("0.0.96.1.0.255", "1", "2", BLL.TallenorXml.DataType.OctetString, "Meter Serial Number");
+            serial.cb_dataformatch.Text = "123456789";
+            // An octet string of the typed characters: tag 09, length 9, one byte a character.
+            Assert.Equal("0909313233343536373839", serial.CosemPdu.sData);
+        }
     }
 }

@@ -501,6 +501,7 @@ namespace TorveLor
                 // Reached when no model is checked; only the group box is hidden here.
                 this.groupBox2.Visible = false;
             }
+            rb_SchemeNo_CheckedChanged(sender, e);
         }
 
         /// <summary>

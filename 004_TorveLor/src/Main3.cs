@@ -59,7 +59,7 @@ namespace TorveLor
             f.Filter = "Xml files (*.xml)|*.xml";
             if (f.ShowDialog() == DialogResult.OK)
             {
-                XmlDocument xmlDoc = new XmlDocument();
+                XmlDocument xmlDoc = new ScriptDocument();
                 string xmlPath = f.FileName;
 
                 XmlNode xmlNode = InitXmlDoc(xmlDoc);
@@ -104,6 +104,18 @@ namespace TorveLor
             return true;
         }
 
+        /// <summary>
+        /// The root declares the script's namespace as its default, so every element made without a
+        /// namespace of its own is put in it; the file then carries that xmlns on the root only.
+        /// </summary>
+        private class ScriptDocument : XmlDocument
+        {
+            public override XmlElement CreateElement(string prefix, string localName, string namespaceURI)
+            {
+                return base.CreateElement(prefix, localName, prefix == "" && namespaceURI == "" ? @"urn:com:ssn:pc:program:schema:v2.0:SSN_COSEM_Program.xsd" : namespaceURI);
+            }
+        }
+
         //配置文件头部
         private XmlNode InitXmlDoc(XmlDocument xmlDoc)
         {
@@ -119,7 +131,7 @@ namespace TorveLor
             xmlDoc.AppendChild(xmlDec);
 
             //创建根元素
-            xmlRoot = xmlDoc.CreateElement("", "DeviceScript", "");
+            xmlRoot = xmlDoc.CreateElement("", "DeviceScript", @"urn:com:ssn:pc:program:schema:v2.0:SSN_COSEM_Program.xsd");
             XmlAttribute xmlRootAttri1 = xmlDoc.CreateAttribute("xmlns:xsi");
             xmlRootAttri1.Value = @"http://www.w3.org/2001/XMLSchema-instance";
             xmlRoot.SetAttributeNode(xmlRootAttri1);
@@ -199,7 +211,7 @@ namespace TorveLor
         {
             if (xmlDoc != null)
             {
-                XmlNode xmlRoot = xmlDoc.SelectSingleNode("DeviceScript");
+                XmlNode xmlRoot = xmlDoc.DocumentElement;
                 xmlComppatibilityScript = xmlDoc.CreateElement("CompatibilityScript");
                 xmlRoot.AppendChild(xmlComppatibilityScript);
 
@@ -233,7 +245,7 @@ namespace TorveLor
         {
             if (xmlDoc != null)
             {
-                XmlNode xmlRoot = xmlDoc.SelectSingleNode("DeviceScript");
+                XmlNode xmlRoot = xmlDoc.DocumentElement;
                 xmlFileInfo = xmlDoc.CreateElement("FileInfo");
                 xmlRoot.AppendChild(xmlFileInfo);
 

@@ -1008,7 +1008,10 @@ namespace TorveLor
                         if (node.HasChildNodes)
                         {
                             retNode = GetXmlNode((XmlElement)node, name);
-
+                            if (retNode != null)
+                            {
+                                break;
+                            }
                         }
                     }
                 }

@@ -345,9 +345,9 @@ namespace DAL
         /// <returns>成功返回1，失败返回-1</returns>
         public int ExecuteSQL(List<string> sqls)
         {
-            // Locks on this instance, not on the shared obj, so it does not block the other query
-            // methods.
-            lock (this)
+            // Locks on the shared obj, like the other query methods, so they cannot run on the
+            // shared command and connection at the same time.
+            lock (obj)
             {
                 int val = -1;
                 OleDbTransaction trans = null;

@@ -127,7 +127,8 @@ namespace DataExchange_Download
         {
             if (IsConnectDevice())
             {
-                string pcFile = PCDir_Data + "\\Config.xml";
+                Directory.CreateDirectory(PCDir);
+                string pcFile = PCDir + "\\Config.xml";
                 string ppcFile = PDADir + "\\Config.xml";
                 m_rapi.CopyFileFromDevice(pcFile, ppcFile, true);
             }

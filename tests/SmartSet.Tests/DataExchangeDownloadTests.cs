@@ -28,5 +28,31 @@ namespace SmartSet.Tests
                 Directory.Delete(pda, true);
             }
         }
+
+        [Fact]
+        public void DownLoadConfig_KeepsTheHandheldsConfigWhereUploadConfigSendsItBack()
+        {
+            string pda = Path.Combine(Path.GetTempPath(), "smartset_pda_" + Guid.NewGuid().ToString("N"));
+            string config = Path.Combine(pda, "SmartSet Data", "Config.xml");
+            string local = Path.Combine(System.Windows.Forms.Application.StartupPath, "SmartSet Data", "Config.xml");
+            string saved = File.Exists(local) ? File.ReadAllText(local) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(config));
+            File.WriteAllText(config, "<ConfigManager />");
+            Environment.SetEnvironmentVariable("SMARTSET_PDA_FOLDER", pda);
+            try
+            {
+                DownloadFile download = new DownloadFile();
+                download.DownLoadConfig();
+                File.Delete(config);
+                download.UploadConfig(); // the PC's copy goes back to the handheld
+                Assert.Equal("<ConfigManager />", File.ReadAllText(config));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SMARTSET_PDA_FOLDER", null);
+                Directory.Delete(pda, true);
+                if (saved == null) File.Delete(local); else File.WriteAllText(local, saved);
+            }
+        }
     }
 }

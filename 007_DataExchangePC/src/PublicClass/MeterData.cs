@@ -40,8 +40,7 @@ namespace PublicClass
 
         /// <summary>
         /// Writes the whole configuration to _XmlFile, overwriting any existing file. Any
-        /// exception, including a missing directory, is swallowed, so the caller gets no signal
-        /// that the save failed.
+        /// exception, including a missing directory, is passed on to the caller.
         /// </summary>
         public static void SaveXML(PublicClass.ConfigManager _configManager, string _XmlFile)
         {
@@ -57,6 +56,7 @@ namespace PublicClass
             catch (Exception ex)
             {
                 ex.ToString();
+                throw;
             }
         }
 
@@ -223,7 +223,7 @@ namespace PublicClass
 
         /// <summary>
         /// Stamps the target path into XmlFile before serializing, so the saved file records its
-        /// own location. Errors are swallowed, as in ConfigManager.SaveXML.
+        /// own location. Errors are passed on to the caller, as in ConfigManager.SaveXML.
         /// </summary>
         public static void SaveXML(PublicClass.MeterData _meterData, string _XmlFile)
         {
@@ -238,6 +238,7 @@ namespace PublicClass
             catch (Exception ex)
             {
                 ex.ToString();
+                throw;
             }
         }
 

@@ -19,7 +19,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
 
         /// <summary>
         /// Saved under its own type, which is how the history view reads it back. Stamps the path
-        /// into XmlFile first; errors are swallowed, as in MeterData.SaveXML.
+        /// into XmlFile first; errors are logged and passed on, as in MeterData.SaveXML.
         /// </summary>
         public static void SaveXML(TallenorMeterData _meterData, string _XmlFile)
         {
@@ -32,6 +32,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             catch (Exception ex)
             {
                 Utils.LoggingService.Error(ex.Message);
+                throw;
             }
         }
     }

@@ -170,10 +170,9 @@ namespace Melsazo.DLMS
                 XmlNode objListNode = xmlnode.SelectSingleNode("ActionResponse/ActionResponseNormal/ReturnParameters");
                 try
                 {
-                    // The hex value is parsed as a byte, so counts above 0xFF throw and the method
-                    // returns false even though the output is a ushort. For example, "1A" gives
+                    // The hex value is parsed as a ushort to match the output. For example, "1A" gives
                     // 26.
-                    entry_number = Convert.ToByte(objListNode.FirstChild.Attributes["Value"].Value, 16);
+                    entry_number = Convert.ToUInt16(objListNode.FirstChild.Attributes["Value"].Value, 16);
                 }
                 catch
                 {

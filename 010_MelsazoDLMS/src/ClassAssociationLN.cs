@@ -332,7 +332,7 @@ namespace Melsazo.DLMS
         }
 
         /// <summary>
-        /// Here recvInfo is never filled, so the parse is done on an empty string.
+        /// Builds the request into sendInfo, sends it, and passes back the meter's answer in fctos.
         /// </summary>
         internal bool ReplyToHLSAuthentication_GetXMLorPDU(string stoc, bool bXml, ref string sendInfo, ref string fctos)
         {
@@ -342,7 +342,8 @@ namespace Melsazo.DLMS
                 string recvInfo = "";
                 try
                 {
-                    if (!ClDLMS.ProtocolManager.GetXmlorPduByXml(bXml, xmlInfo, ref sendInfo))
+                    if (!ClDLMS.ProtocolManager.GetXmlorPduByXml(bXml, xmlInfo, ref sendInfo)
+                        || !ClDLMS.ProtocolManager.SendRecvXml(xmlInfo, ref recvInfo))
                     {
                         return false;
                     }                        

@@ -242,7 +242,7 @@ namespace Melsazo.DLMS
                 XmlElement content = xmldoc.CreateElement("Structure");
                 xmlattr = xmldoc.CreateAttribute("Qty");
                 // Seven fields are declared. TargetValue adds one only when it is a string or a
-                // byte, so any other type yields six children under a Qty of "0007".
+                // byte, so any other type builds nothing and returns false.
                 xmlattr.Value = "0007";
                 content.SetAttributeNode(xmlattr);
 
@@ -292,6 +292,8 @@ namespace Melsazo.DLMS
                         data.SetAttributeNode(xmlattr);
                         content.AppendChild(data);
                         break;
+                    default:
+                        return false;
                 }
 
                 data = xmldoc.CreateElement("Enum");

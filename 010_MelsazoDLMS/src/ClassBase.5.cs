@@ -292,9 +292,9 @@ namespace Melsazo.DLMS
                     attri.Value = ((UInt32)param).ToString("X8");
                     break;
                 case RegisterType.VisibleString:
-                    // For VisibleString the text is converted with StringToOctetString but the
-                    // element name used is "LongUnsigned".
-                    elem = doc.CreateElement("LongUnsigned");
+                    // For VisibleString the text is converted with StringToOctetString and the
+                    // element name used is "VisibleString".
+                    elem = doc.CreateElement("VisibleString");
                     attri = doc.CreateAttribute("Value");
                     attri.Value = UsefulFunction.StringToOctetString(param.ToString());
                     break;
@@ -335,9 +335,9 @@ namespace Melsazo.DLMS
         protected bool Action_SendAndReceivePDU(string pdu)
         {
             // Raw PDU built by hand: fixed "C301C100" header, class id as 4 hex digits, the
-            // logical name text as held, attribute id as 2 hex digits, a "01" flag, then the
-            // caller's pdu hex. The attribute id, not a method id, is what goes in here.
-            string request = "C301C100" + classId.ToString("X4") + this.obISCode + this.attributeID.ToString("X2") + "01" + pdu;
+            // logical name text as held, method id as 2 hex digits, a "01" flag, then the
+            // caller's pdu hex.
+            string request = "C301C100" + classId.ToString("X4") + this.obISCode + this.methodid.ToString("X2") + "01" + pdu;
             string result = ClDLMS.ProtocolManager.DirectlySendAndRecvPdu(request, true);
             // A null or empty reply from the direct send is treated as failure before any byte is
             // inspected.
@@ -705,15 +705,14 @@ namespace Melsazo.DLMS
             rootElem.SetAttributeNode(attr);
             XmlElement customElem = doc.CreateElement("Unsigned");
             attr = doc.CreateAttribute("Value");
-            // Regulatory domain id is written as 2 hex digits, but the operating class below uses
-            // plain ToString, which gives decimal text; values above 9 will therefore differ
-            // between the two encodings.
+            // Regulatory domain id and the operating class below are both written as 2 hex
+            // digits.
             attr.Value = channelPlan.RegulatoryDomainIdentifier.ToString("X2");
             customElem.SetAttributeNode(attr);
             rootElem.AppendChild(customElem);
             customElem = doc.CreateElement("Unsigned");
             attr = doc.CreateAttribute("Value");
-            attr.Value = channelPlan.OperatingClassDesignator.ToString();
+            attr.Value = channelPlan.OperatingClassDesignator.ToString("X2");
             customElem.SetAttributeNode(attr);
             rootElem.AppendChild(customElem);
 

@@ -250,9 +250,9 @@ namespace Melsazo.DLMS
         private static Object XmlToChannelPlan(XmlNode Child)
         {
             ChannelPlan temp = new ChannelPlan();
-            // Both identifiers are parsed as decimal bytes, so each must be in 0..255.
-            temp.RegulatoryDomainIdentifier = Convert.ToByte(Child.ChildNodes[0].Attributes["Value"].Value);
-            temp.OperatingClassDesignator = Convert.ToByte(Child.ChildNodes[1].Attributes["Value"].Value);
+            // Both identifiers are parsed as hex bytes, as they are written.
+            temp.RegulatoryDomainIdentifier = Convert.ToByte(Child.ChildNodes[0].Attributes["Value"].Value, 16);
+            temp.OperatingClassDesignator = Convert.ToByte(Child.ChildNodes[1].Attributes["Value"].Value, 16);
             return temp;
         }
 

@@ -544,11 +544,12 @@ namespace Melsazo.DLMS
             {
                 // Fields whose type implements ICloneable get the result of Clone(). Strings land
                 // here, and their Clone returns the same instance. All other fields are copied by
-                // assignment, so reference fields are shared.
+                // assignment, so reference fields are shared, apart from lists and dictionaries,
+                // which are copied below.
                 if (f.FieldType.GetInterface("ICloneable", true) != null)
                 {
                     ICloneable tmp1 = (ICloneable)f.GetValue(this);
-                    myObjectFields[i].SetValue(o, tmp1.Clone());
+                    myObjectFields[i].SetValue(o, tmp1 == null ? null : tmp1.Clone());
                 }
                 else
                 {
@@ -557,7 +558,7 @@ namespace Melsazo.DLMS
 
                 // The enumerable pass runs after the field is set, and it works on whatever
                 // collection the copy now holds.
-                if (f.FieldType.GetInterface("IEnumerable", true) != null)
+                if (f.FieldType.GetInterface("IEnumerable", true) != null && f.GetValue(this) != null)
                 {
                     IEnumerable tmp2 = (IEnumerable)f.GetValue(this);
                     // Enumerable fields that are neither IList nor IDictionary, such as strings,
@@ -569,6 +570,15 @@ namespace Melsazo.DLMS
                     if (typeList != null)
                     {
                         IList list = (IList)myObjectFields[i].GetValue(o);
+                        if (object.ReferenceEquals(list, tmp2))
+                        {
+                            list = (IList)System.Activator.CreateInstance(tmp2.GetType());
+                            foreach (object item in tmp2)
+                            {
+                                list.Add(item);
+                            }
+                            myObjectFields[i].SetValue(o, list);
+                        }
                         foreach (object obj in tmp2)
                         {
                             if (obj.GetType().GetInterface("ICloneable", true) != null)
@@ -585,10 +595,19 @@ namespace Melsazo.DLMS
                     else if (typeDic != null)
                     {
                         IDictionary dict = (IDictionary)myObjectFields[i].GetValue(o);
+                        if (object.ReferenceEquals(dict, tmp2))
+                        {
+                            dict = (IDictionary)System.Activator.CreateInstance(tmp2.GetType());
+                            foreach (DictionaryEntry entry in (IDictionary)tmp2)
+                            {
+                                dict.Add(entry.Key, entry.Value);
+                            }
+                            myObjectFields[i].SetValue(o, dict);
+                        }
                         j = 0;
                         // Dictionary values that are ICloneable are replaced by their clones under
                         // the same key. Keys are never cloned.
-                        foreach (DictionaryEntry de in tmp2)
+                        foreach (DictionaryEntry de in (IDictionary)tmp2)
                         {
                             if (de.Value.GetType().GetInterface("ICloneable", true) != null)
                             {

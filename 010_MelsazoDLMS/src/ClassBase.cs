@@ -153,7 +153,14 @@ namespace Melsazo.DLMS
         private bool GetResponseBlockData(string inXml, ref int blockNumber, ref string rawData, ref bool isLast)
         {
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.LoadXml(inXml);
+            try
+            {
+                xmlDoc.LoadXml(inXml);
+            }
+            catch (XmlException)
+            {
+                return false;
+            }
             XmlNode getResultNode;
 
             if ((getResultNode = xmlDoc.SelectSingleNode("GetResponse/GetResponsewithDataBlock/Result/LastBlock")) == null)
@@ -180,7 +187,14 @@ namespace Melsazo.DLMS
         private bool GetRequestNormalResult(string inXml, ref int blockNumber, ref string data)
         {
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.LoadXml(inXml);
+            try
+            {
+                xmlDoc.LoadXml(inXml);
+            }
+            catch (XmlException)
+            {
+                return false;
+            }
             XmlType getResponseType = ParseXML.GetXmlType(xmlDoc);
             XmlNode getResultNode = null;
             

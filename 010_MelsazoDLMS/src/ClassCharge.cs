@@ -576,7 +576,7 @@ namespace Melsazo.DLMS
 
         /// <summary>
         /// Method 5 sets the remaining amount and returns the previous one in the reply. previously
-        /// stays 0 on any failure, and true is returned only when Data1 is a boxed int.
+        /// stays 0 on any failure, and a reply is accepted only when its Data1 is a boxed int.
         /// </summary>
         public bool SetAmountRemaining(int data, out int previously)
         {
@@ -604,8 +604,12 @@ namespace Melsazo.DLMS
             objIns.MethodID = 5;
             objs.Add(objIns);
 
-            // Unlike the other actions, an empty reply is not accepted here. LoadXml throws on
-            // empty or malformed text instead of returning false.
+            // As with the other actions, an empty reply counts as success; previously stays 0.
+            // LoadXml throws on malformed text instead of returning false.
+            if (outData.Length == 0)
+            {
+                return true;
+            }
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.LoadXml(outData);
 

@@ -18,7 +18,7 @@ namespace BLL
         public int ProtectionMode { get; set; }
         public ushort AllowedFailedAttempts { get; set; }
         public uint InitialLockoutTime { get; set; }
-        public sbyte SteepnessFactor { get; set; }
+        public byte SteepnessFactor { get; set; }
         public uint MaxLockoutTime { get; set; }
         public string PortReference { get; set; }
         public int ProtectionStatus { get; set; }

@@ -31,7 +31,7 @@ namespace Melsazo.DLMS
             set;
         }
 
-        public SByte SteepnessFactor 
+        public Byte SteepnessFactor 
         {
             get;
             set;
@@ -134,9 +134,7 @@ namespace Melsazo.DLMS
                         }
                         else if (objIns.AttrID == 5)
                         {
-                            // Convert.ToSByte throws OverflowException if the meter returns a
-                            // value above 127.
-                            this.SteepnessFactor = System.Convert.ToSByte(_outData["Data1"]);
+                            this.SteepnessFactor = System.Convert.ToByte(_outData["Data1"]);
                         }
                         else if (objIns.AttrID == 6)
                         {
@@ -189,7 +187,7 @@ namespace Melsazo.DLMS
             }
             if (this.AttributeID == 5)
             {
-                // The signed steepness factor is sent as Unsigned.
+                // The steepness factor is sent as Unsigned.
                 return this.SetObjectValue((object)this.SteepnessFactor, RegisterType.Unsigned);
             }
             if (this.AttributeID == 6)

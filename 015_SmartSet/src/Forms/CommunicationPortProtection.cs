@@ -171,10 +171,10 @@ namespace SmartSet.Forms
 
         private void btn_SetAttr5_Click(object sender, EventArgs e)
         {
-            // SByte limits the entry to -128..127; text outside that range fails to parse and
+            // Byte limits the entry to 0..255; text outside that range fails to parse and
             // nothing is sent.
-            SByte SteepnessFactor = 0;
-            if (SByte.TryParse(tb_Attr5.Text, out SteepnessFactor))
+            Byte SteepnessFactor = 0;
+            if (Byte.TryParse(tb_Attr5.Text, out SteepnessFactor))
             {
                 this.CommunicationPortProtectionClass.SteepnessFactor = SteepnessFactor;
                 if (this.CommunicationPortProtectionClass.SetSteepnessFactor(DLMSOperator))

@@ -18,10 +18,10 @@ namespace SmartSet.Forms
         public UInt16 AllowedFailedAttempts; 
         public UInt32 InitialLockoutTime;
         /// <summary>
-        /// Signed byte: the meter value goes through Get and Set as SByte, so it must stay within
-        /// -128 to 127.
+        /// Unsigned byte: the meter value goes through Get and Set as Byte, so it must stay within
+        /// 0 to 255.
         /// </summary>
-        public SByte SteepnessFactor;
+        public Byte SteepnessFactor;
         public UInt32 MaxLockoutTime;
         /// <summary>
         /// This may be null if the meter returned none or ReadPortReference has never succeeded.
@@ -237,8 +237,6 @@ namespace SmartSet.Forms
                 dlmsOper.GetClassDLMS.classCommunicationPortProtection.AttributeID = 5;
                 if (dlmsOper.GetClassDLMS.classCommunicationPortProtection.Get())
                 {
-                    // The SByte is copied without conversion, so a negative value from the meter
-                    // stays negative here.
                     SteepnessFactor = dlmsOper.GetClassDLMS.classCommunicationPortProtection.SteepnessFactor;
                     return true;
                 }
@@ -261,7 +259,7 @@ namespace SmartSet.Forms
             {
                 dlmsOper.GetClassDLMS.classCommunicationPortProtection.OBISCode = oBis;
                 dlmsOper.GetClassDLMS.classCommunicationPortProtection.AttributeID = 5;
-                // The signed value is written to the shared object unchanged before Set sends it.
+                // The value is written to the shared object unchanged before Set sends it.
                 dlmsOper.GetClassDLMS.classCommunicationPortProtection.SteepnessFactor = SteepnessFactor;
 
                 if (dlmsOper.GetClassDLMS.classCommunicationPortProtection.Set())

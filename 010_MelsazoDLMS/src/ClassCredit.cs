@@ -317,10 +317,18 @@ namespace Melsazo.DLMS
             objList.Add(objInst);
                         
 
+            if (string.IsNullOrEmpty(xmlRecv))
+                return false;
+
             XmlDocument oXmlDoc = new XmlDocument();
-            // LoadXml throws XmlException if the reply is empty or malformed, so such a reply is
-            // not turned into a false return.
-            oXmlDoc.LoadXml(xmlRecv);
+            try
+            {
+                oXmlDoc.LoadXml(xmlRecv);
+            }
+            catch (XmlException)
+            {
+                return false;
+            }
 
             Hashtable blocList = ParseXML.ParseActionNormalResponse(oXmlDoc, objList);
             if (blocList == null)

@@ -1635,7 +1635,7 @@ namespace Melsazo.DLMS
 
             string strTemp;
             string strDataAccessError = "DataAccessError";
-            if (hashRealData.ContainsKey("Data1"))
+            if (hashRealData.ContainsKey("Data1") && hashRealData["Data1"] != null)
             {
                 strTemp = hashRealData["Data1"].ToString();
                 if (string.Compare(strDataAccessError, 0, strTemp, 0, strDataAccessError.Length, true) == 0)
@@ -3102,7 +3102,10 @@ namespace Melsazo.DLMS
 
             if (!needEncrypt)
             {
-                ChangeHlsKeyNoEncrypt(ivy + newKey, uObis);
+                if (!ChangeHlsKeyNoEncrypt(ivy + newKey, uObis))
+                {
+                    return false;
+                }
 
                 oldKey = communicationParam.SecInfo.UsingHlsKey;
 

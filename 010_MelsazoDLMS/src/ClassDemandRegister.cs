@@ -109,6 +109,7 @@ namespace Melsazo.DLMS
         }
          public ClassDemandRegister()
         {
+            classId = (int)CosemClassId.DemandRegister;
         }
         #region Register requests
 

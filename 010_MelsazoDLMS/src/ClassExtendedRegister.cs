@@ -101,7 +101,7 @@ namespace Melsazo.DLMS
             ParseXML.ParseXmlToData(ref strResp, attrList, ref data);
             string str;
             string strErrorTitle = "DataAccessError";
-            if (data.ContainsKey("Data1") == true)
+            if (data.ContainsKey("Data1") == true && data["Data1"] != null)
             {
                 str = data["Data1"].ToString();
                 // Case-insensitive prefix match: any reply starting with "DataAccessError" is

@@ -182,7 +182,7 @@ namespace Melsazo.DLMS
             }
 
             if (strXmlRes.Length > 0)
-                return ParseXML.ParseSetResponse(strXmlRes);
+                return ParseXML.ParseActionResponseNoData(strXmlRes);
             return true;
         }
 

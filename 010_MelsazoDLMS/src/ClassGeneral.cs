@@ -25,7 +25,7 @@ namespace Melsazo.DLMS
 
             XmlElement xeclassid = doc.CreateElement("ClassId");
             // Class id is written as four hex digits, so 47 becomes "002F". The attribute id is
-            // written as two decimal digits, so 2 becomes "02".
+            // written as two hex digits, so 2 becomes "02".
             xeclassid.SetAttribute("Value", classID.ToString("X4"));
             xeAttrd.AppendChild(xeclassid);
 
@@ -35,7 +35,7 @@ namespace Melsazo.DLMS
 
 
             XmlElement xeAttrid = doc.CreateElement("AttributeId");
-            xeAttrid.SetAttribute("Value", AttributeID.ToString("00"));
+            xeAttrid.SetAttribute("Value", AttributeID.ToString("X2"));
             xeAttrd.AppendChild(xeAttrid);
 
             xeGetreqnormal.AppendChild(xeAttrd);

@@ -100,6 +100,17 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void AttributeAboveNine_IsReadByTheDataModelCheck()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            string send = "", recv = "";
+            // Attribute 13 of the M-Bus client (configuration, long-unsigned 0), as the data model right check reads it
+            Assert.True(SmartSet.Common.SendParseXmlClass.GetRequest(oper, "0001180100FF", 72, 13, ref send, ref recv), recv);
+            Assert.Contains("<LongUnsigned Value=\"0000\" />", recv);
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);

@@ -49,9 +49,8 @@ namespace SmartSet.Common
                 desc.AppendChild(obisX);
 
                 XmlElement attrX = doc.CreateElement("AttributeId");
-                // AttributeId uses the decimal format "00", not hex: 2 gives "02" and 12 gives
-                // "12".
-                attrX.SetAttribute("Value", attrindex.ToString("00"));
+                // AttributeId is written as two hex digits: 2 gives "02" and 12 gives "0C".
+                attrX.SetAttribute("Value", attrindex.ToString("X2"));
                 desc.AppendChild(attrX);
             }
             normal.AppendChild(desc);
@@ -200,7 +199,7 @@ namespace SmartSet.Common
 
 					//<AttributeId>节点
 					System.Xml.XmlElement attrX = Set_Request_XML_DOC.CreateElement("AttributeId");
-					attrX.SetAttribute("Value", attrindex.ToString("00"));
+					attrX.SetAttribute("Value", attrindex.ToString("X2"));
 					desc.AppendChild(attrX);
 				}
 				XmlElemrnt_SET_REQUEST_NORMAL.AppendChild(desc);
@@ -288,7 +287,7 @@ namespace SmartSet.Common
 
                 //attrindex
                 System.Xml.XmlElement attrNode = xmlDoc.CreateElement("AttributeId");
-                attrNode.SetAttribute("Value", attrindex.ToString("00"));
+                attrNode.SetAttribute("Value", attrindex.ToString("X2"));
                 attributeDescriptorNode.AppendChild(attrNode);
 
                 setRequestNormalNode.AppendChild(attributeDescriptorNode);
@@ -370,7 +369,7 @@ namespace SmartSet.Common
 
                 //attrindex
                 System.Xml.XmlElement attrNode = xmlDoc.CreateElement("AttributeId");
-                attrNode.SetAttribute("Value", attrindex.ToString("00"));
+                attrNode.SetAttribute("Value", attrindex.ToString("X2"));
                 attributeDescriptorNode.AppendChild(attrNode);
 
                 setRequestNormalNode.AppendChild(attributeDescriptorNode);
@@ -435,8 +434,8 @@ namespace SmartSet.Common
 
 					//attrindex用来对应MethodId节点
 					System.Xml.XmlElement attrX = xmlDoc.CreateElement("MethodId");
-					// attrindex is used as the method id, in the same decimal "00" format.
-					attrX.SetAttribute("Value", attrindex.ToString("00"));
+					// attrindex is used as the method id, in the same hex format.
+					attrX.SetAttribute("Value", attrindex.ToString("X2"));
 					desc.AppendChild(attrX);
 				}
 				normal.AppendChild(desc);

@@ -102,7 +102,7 @@ namespace Melsazo.DLMS
                 }
                 else if (attr.AttrID == 2)
                 {
-                    maxFrameLength = (UInt16) data["Data1"];
+                    maxFrameLength = Convert.ToUInt16(data["Data1"]);
                 }
                 else if (attr.AttrID == 3)
                 {
@@ -127,7 +127,7 @@ namespace Melsazo.DLMS
         {
             if (AttributeID == 2)
             {
-                return SetIntegerRequest(maxFrameLength,RegisterType.LongUnsigned);
+                return SetIntegerRequest(maxFrameLength,RegisterType.Unsigned);
             }
             else if (AttributeID == 3)
             {

@@ -225,10 +225,11 @@ namespace Melsazo.DLMS
         {
             // Splits the hex string into equal blocks that fit the link. Example: 2000 hex chars
             // (1000 bytes) with maxToSend 300 gives 1000/300+1 = 4 blocks of 250. Length is
-            // counted in bytes, yet Substring uses it as a char count.
+            // counted in bytes and doubled for Substring; leftover bytes go one each to the first blocks.
             int maxToSend = ClDLMS.ProtocolManager.MaxInfoLengthToSend;
             int blockCount = blockBuffer.Length / 2 / maxToSend + 1; //需要这么多块
             int length = blockBuffer.Length / 2 / blockCount; //每块的长度
+            int remainder = blockBuffer.Length / 2 % blockCount;
             TransferBlock transData;
             for (int i = 0; i < blockCount; i++)
             {
@@ -236,7 +237,8 @@ namespace Melsazo.DLMS
                 XmlType actionType = XmlType.ActionRequestWithFirstPBlock;
                 transData = new TransferBlock();
                 transData.BlockNumber = (uint) i;
-                transData.BlockBuffer = blockBuffer.Substring(i * length, length);
+                int offset = i * length + Math.Min(i, remainder);
+                transData.BlockBuffer = blockBuffer.Substring(offset * 2, (length + (i < remainder ? 1 : 0)) * 2);
                 // The first block is tagged first, the last block next, and the middle blocks
                 // plain. With one block only the first tag is used.
                 if (i == 0)
@@ -255,8 +257,9 @@ namespace Melsazo.DLMS
                 {
                     string res = "";
                     // Up to four tries per block, retrying on a false return or any exception;
-                    // after four failures res is empty, which fails only under confirmed service.
-                    for (int j = 0; j < 4; j++)
+                    // after four failures the block transfer fails.
+                    int j = 0;
+                    for (; j < 4; j++)
                     {
                         res = "";
                         try
@@ -286,6 +289,10 @@ namespace Melsazo.DLMS
                         {
                             return false;
                         }
+                    }
+                    else if (j == 4)
+                    {
+                        return false;
                     }
                 }
                 else

@@ -502,7 +502,7 @@ namespace Melsazo.DLMS
                 return false;
 
             string encryptedEncryptionKey = "";
-            if (!security.EncryptWithAES(mbusMasterKey, ivKey, ref encryptedEncryptionKey))
+            if (!security.EncryptWithAES(encryptionKey, ivKey, ref encryptedEncryptionKey))
                 return false;
 
 

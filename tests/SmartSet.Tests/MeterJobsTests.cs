@@ -111,6 +111,28 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MBusTransferKey_SendsTheNewKeyEncryptedUnderTheMasterKey()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
+            string sent = "";
+            dlms.OnSentData = frame => sent += frame;
+            dlms.ClassMBusClient.OBISCode = "0001180100FF";
+            string master = "00112233445566778899AABBCCDDEEFF", key = "000102030405060708090A0B0C0D0E0F";
+            dlms.ClassMBusClient.TransferKey(master, key, new string('0', 32)); // the stand-in has no method 8: only the request is looked at
+            byte[] expected;
+            using (System.Security.Cryptography.Aes aes = System.Security.Cryptography.Aes.Create())
+            {
+                aes.Mode = System.Security.Cryptography.CipherMode.ECB;
+                aes.Padding = System.Security.Cryptography.PaddingMode.None;
+                aes.Key = UsefulFunction.OctetStringToByteArray(master);
+                expected = aes.CreateEncryptor().TransformFinalBlock(UsefulFunction.OctetStringToByteArray(key), 0, 16);
+            }
+            Assert.Contains(" " + BitConverter.ToString(expected).Replace("-", " ") + " ", sent);
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);

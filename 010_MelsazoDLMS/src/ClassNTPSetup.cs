@@ -167,11 +167,11 @@ namespace Melsazo.DLMS
             }
             else
                 return false;
-            // Unlike the other setters, an empty reply here is reported as failure.
+            // As with the other setters, an empty reply here is reported as success.
             if (responseXmlText.Length > 0)
                 return ParseXML.ParseSetResponse(responseXmlText);
             else
-                return false;
+                return true;
         }
         private bool SetAuthenticationKeys(List<AuthenticationKey> AuthenticationKeyList)
         {

@@ -156,8 +156,9 @@ namespace Melsazo.DLMS
             string ResGetRequestNormalError = "DataAccessError";
             if (ritem.ContainsKey("Data1"))
             {
-                // Unlike the single read, there is no null check on Data1 here, so a null entry
-                // throws instead of returning false.
+                // As in the single read, a null entry for Data1 returns false.
+                if (ritem["Data1"] == null)
+                    return false;
                 strValue = ritem["Data1"].ToString();
                 if (string.Compare(ResGetRequestNormalError, 0, strValue, 0, ResGetRequestNormalError.Length, true) == 0)
                 {

@@ -443,7 +443,7 @@ namespace Melsazo.DLMS
                 ObjectInstance oi = new ObjectInstance();
                 oi.CLSID = this.classId;
                 oi.OBISCode = this.OBISCode;
-                oi.MethodID = this.MethodID;
+                oi.MethodID = 1;
 
                 outXmlText = ParseXML.BuildActionRequestNormal(
                     invokeID,
@@ -560,7 +560,7 @@ namespace Melsazo.DLMS
                 ObjectInstance oi = new ObjectInstance();
                 oi.CLSID = this.classId;
                 oi.OBISCode = this.OBISCode;
-                oi.MethodID = this.MethodID;
+                oi.MethodID = 2;
 
                 outXmlText = ParseXML.BuildActionRequestNormal(
                     invokeID,

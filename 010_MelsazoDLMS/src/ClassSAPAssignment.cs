@@ -80,6 +80,10 @@ namespace Melsazo.DLMS
             if (Melsazo.DLMS.ParseXML.ParseXmlToData(ref strOutXml, pList, ref XMLDataValue) == true)
             {
                 ht =this.ClDLMS.ProtocolManager.GetBlockData(XMLDataValue, pList, false);
+                if (ht == null)
+                {
+                    return false;
+                }
             }
             else
             {

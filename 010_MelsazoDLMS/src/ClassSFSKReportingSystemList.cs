@@ -67,8 +67,10 @@ namespace Melsazo.DLMS
             string strCompare = "DataAccessError";
             if (blockHash.ContainsKey("Data1"))
             {
-                // Data1 is not checked for null here, unlike GetRequest, so a null entry throws
-                // NullReferenceException.
+                // Data1 is checked for null here, as in GetRequest, so a null entry returns
+                // false.
+                if (blockHash["Data1"] == null)
+                    return false;
                 strData = blockHash["Data1"].ToString();
                 if (string.Compare(strCompare, 0, strData, 0, strCompare.Length, true) == 0)
                 {

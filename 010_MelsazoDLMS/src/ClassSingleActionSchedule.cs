@@ -90,6 +90,10 @@ namespace Melsazo.DLMS
             {
                 ValueListB = ValueList;
             }
+            if (ValueListB == null)
+            {
+                return false;
+            }
 
             string dataAccessStr;
             string dataAccessCode = "DataAccessError";

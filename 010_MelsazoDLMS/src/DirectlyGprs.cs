@@ -508,7 +508,7 @@ namespace Melsazo.DLMS
                             #region ---- 服务端以GBT响应
                             // Byte 8 is the first payload byte after the wrapper header. 0xE0
                             // there means the meter answered with block transfer.
-                            byte tag = pReqBuf[8];
+                            byte tag = recBuffer[8];
                             if (tag == 0xE0)
                             {
                                 UsefulFunction.SaveLog("GBT - ----Tag:".PadRight(30) + tag.ToString("X2"), "", true);
@@ -533,8 +533,9 @@ namespace Melsazo.DLMS
                                 }
                                 UsefulFunction.SaveLog("GBT - ----Tag:".PadRight(30) + tag.ToString("X2"), "", true);
                                 UsefulFunction.SaveLog("GBT - ----".PadRight(30), "", true);
+                                Byte[] rawRecBuffer = recBuffer;
                                 recBuffer = new Byte[_iRec];
-                                Array.Copy(pReqBuf, 0, recBuffer, 0, _iRec);
+                                Array.Copy(rawRecBuffer, 0, recBuffer, 0, _iRec);
                                 Byte[] _data2 = new Byte[_iRec - 8];
                                 Array.Copy(recBuffer, 8, _data2, 0, _iRec - 8);
                                 rtn = CheckRecvWrapHeader(recBuffer);
@@ -887,6 +888,11 @@ namespace Melsazo.DLMS
                                         return 3;
                                     }
                                 }
+                            }
+                            else
+                            {
+                                if (dlRecData != null) dlRecData("Recv Failure\r\n");
+                                return -2;
                             }
                         }
                         else

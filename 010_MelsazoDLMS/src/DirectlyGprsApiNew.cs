@@ -538,14 +538,13 @@ namespace Melsazo.DLMS
                                 Array.Copy(temBuf, 7, temp, 0, len);
                                 temBuf = new byte[len];
                                 Array.Copy(temp, 0, temBuf, 0, len);
-                                // isComplete is set as soon as a frame passes the counter check,
-                                // so the polling loop may return before the copy below has
-                                // finished. With ProtocalDeal 0, isComplete is never set here, and
-                                // the call always waits the full timeOut.
-                                isComplete = true;
+                                // isComplete is set once a frame that passed the counter check
+                                // has been copied below. With ProtocalDeal 0, isComplete is never
+                                // set here, and the call always waits the full timeOut.
                             }
                             // The length is read again from bytes 6 and 7 of the buffer. On the
-                            // counter-checked path that buffer has already had 7 bytes stripped.
+                            // counter-checked path the 7 radio bytes have been stripped, so these
+                            // are the length bytes of the wrap header.
                             int totLength = temBuf[6] * 256 + temBuf[7];
                             while (true)
                             {
@@ -573,6 +572,8 @@ namespace Melsazo.DLMS
                                     }
                                 }
                             }
+                            if (ProtocalDeal == 1)
+                                Volatile.Write(ref isComplete, true);
                             // After each frame the worker pauses 3 seconds before it checks
                             // isComplete again.
                             Thread.Sleep(3000);
@@ -586,7 +587,7 @@ namespace Melsazo.DLMS
             });
             thd.Start();
             sw.Start();
-            while (sw.ElapsedMilliseconds < timeOut && !isComplete)
+            while (sw.ElapsedMilliseconds < timeOut && !Volatile.Read(ref isComplete))
             {
                 Thread.Sleep(1);
             }

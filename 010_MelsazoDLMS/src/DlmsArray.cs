@@ -66,7 +66,7 @@ namespace Melsazo.DLMS
                 items[i].ParseXml(ref srcXml);
             }
 
-            srcXml = srcXml.Substring(srcXml.IndexOf("</Array>") + "</Array>".Length).Trim();
+            srcXml = (tag.EndsWith("/>") ? srcXml : srcXml.Substring(srcXml.IndexOf("</Array>") + "</Array>".Length)).Trim();
             return true;
 
         }

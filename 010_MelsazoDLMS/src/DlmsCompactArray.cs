@@ -104,7 +104,7 @@ namespace Melsazo.DLMS
             }
             else
             {
-                srcXml = srcXml.Substring(index).Trim();
+                srcXml = srcXml.Substring(index - 1).Trim();
 
                 DlmsDataItem contentDiscription = this.ParseXml_ContentDescription(ref srcXml);
                 if (contentDiscription == null)
@@ -185,6 +185,7 @@ namespace Melsazo.DLMS
 
             switch (typeName)
             {
+                case "BOOL":
                 case "BOOLEAN":
                     return "<TypeDescription Value=\"Bool\" />";
                 case "BITSTRING":
@@ -321,6 +322,7 @@ namespace Melsazo.DLMS
 
             switch (typeName)
             {
+                case "BOOL":
                 case "BOOLEAN":
                     return "03";
                 case "BITSTRING":
@@ -566,6 +568,18 @@ namespace Melsazo.DLMS
                 case "16"://Enum
                     {
                         ddi.TypeName = "Enum";
+                        pduStringInHex = pduStringInHex.Substring(2);
+                    }
+                    break;
+                case "17"://Float32
+                    {
+                        ddi.TypeName = "Float32";
+                        pduStringInHex = pduStringInHex.Substring(2);
+                    }
+                    break;
+                case "18"://Float64
+                    {
+                        ddi.TypeName = "Float64";
                         pduStringInHex = pduStringInHex.Substring(2);
                     }
                     break;

@@ -196,7 +196,7 @@ namespace Melsazo.DLMS
                             index = srcXml.IndexOf('>') + 1;
                             item = srcXml.Substring(0, index);
                             srcXml = srcXml.Substring(index); ;
-                            value = UsefulFunction.GetValueFromXml(item);
+                            value = UsefulFunction.OctetStringToString(UsefulFunction.GetValueFromXml(item));
                         }
                         break;
                     case "integer":

@@ -897,10 +897,10 @@ namespace Melsazo.DLMS
                             s = s.Substring(2, s.Length - 2);
                             data.Add(byteValue);
                             break;
-                        // The reader accepts 0x03 but not 0x16, and ToXmlString writes 0x16 for
-                        // both final-state fields. So output from ToXmlString does not read back
-                        // here: it fails with "Error data type:16".
+                        // The reader accepts both 0x03 and 0x16; ToXmlString writes 0x16 for
+                        // both final-state fields.
                         case 0x03:
+                        case 0x16:
                             string octValue = s.Substring(0, 2);
                             s = s.Substring(2, s.Length - 2);
                             data.Add(octValue);

@@ -59,9 +59,10 @@ namespace Melsazo.DLMS
             string tag = srcXml.Substring(0, index);
             srcXml = srcXml.Substring(index);
             
-            // Qty tells how many child elements to consume. After them, everything up to and
-            // including the first "</Structure>" is dropped, which is the closing tag of this
-            // structure because nested children have already consumed their own.
+            // Qty tells how many child elements to consume. After them, unless the tag is
+            // self-closing, everything up to and including the first "</Structure>" is dropped,
+            // which is the closing tag of this structure because nested children have already
+            // consumed their own.
             int qty = UsefulFunction.GetQtyFromXml(tag);
             items = new DlmsDataItem[qty];
             for (int i = 0; i < qty; i++)
@@ -70,7 +71,7 @@ namespace Melsazo.DLMS
                 items[i].ParseXml(ref srcXml);
             }
 
-            srcXml = srcXml.Substring(srcXml.IndexOf("</Structure>") + "</Structure>".Length).Trim();
+            srcXml = tag.EndsWith("/>") ? srcXml.Trim() : srcXml.Substring(srcXml.IndexOf("</Structure>") + "</Structure>".Length).Trim();
             return true;
 
         }

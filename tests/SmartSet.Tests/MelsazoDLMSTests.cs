@@ -29,6 +29,16 @@ namespace SmartSet.Tests
             Assert.Throws<Exception>(() => Connect(ua));
         }
 
+        [Fact]
+        public void DataXml_WithAnEmptyArrayAndStructure_KeepsTheItemsAfterThem()
+        {
+            string xml = "<Structure Qty=\"0003\" ><Array Qty=\"0000\" /><Structure Qty=\"0000\" /><Unsigned Value=\"05\" /></Structure><Unsigned Value=\"07\" />";
+            DlmsDataItem item = new DlmsDataItem();
+            Assert.True(item.ParseXml(ref xml));
+            Assert.Equal("05", ((DlmsStructure)item.Value).Items[2].Value);
+            Assert.Equal("<Unsigned Value=\"07\" />", xml);
+        }
+
         private static bool Connect(byte[] reply)
         {
             AnsweringPort port = new AnsweringPort(reply);

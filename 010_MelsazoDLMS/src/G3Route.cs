@@ -45,6 +45,7 @@ namespace Melsazo.DLMS
             attr = xmlDoc.CreateAttribute("Qty");
             // The Qty attribute is created and given this value here.
             attr.Value = path_number.ToString("X4");
+            childNode.SetAttributeNode(attr);
             node.AppendChild(childNode);
 
             XmlElement sub_child_node = xmlDoc.CreateElement("LongUnsigned");
@@ -55,9 +56,15 @@ namespace Melsazo.DLMS
             sub_child_node.SetAttributeNode(sub_attr);
             childNode.AppendChild(sub_child_node);
 
+            sub_child_node = xmlDoc.CreateElement("Unsigned");
+            sub_attr = xmlDoc.CreateAttribute("Value");
+            sub_attr.Value = gr.meter_path.lockmodu.ToString("X2");
+            sub_child_node.SetAttributeNode(sub_attr);
+            childNode.AppendChild(sub_child_node);
+
             realpath = path_number - 2;
-            // A null or empty hop list gives zero iterations, so only the validity time is
-            // written.
+            // A null or empty hop list gives zero iterations, so only the validity time and the
+            // lock mode are written.
             for (int i = 0; i < realpath; i++)
             {
                 sub_child_node = xmlDoc.CreateElement("OctetString");

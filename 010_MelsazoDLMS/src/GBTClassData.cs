@@ -150,7 +150,7 @@ namespace Melsazo.DLMS
             {
                 foreach (GeneralBlockTransfer gbt in this._GbtHasSends)
                 {
-                    if (gbt.BlockNumber == this._BNA_GET + ik)
+                    if (gbt.BlockNumber == this._BNA_GET + ik + 1)
                     {
                         GeneralBlockTransfer SendedGbt = gbt.Clone();//克隆一个新的对象，将此对象的窗口数改为1 
                         SendedGbt.W = 1;
@@ -173,9 +173,9 @@ namespace Melsazo.DLMS
             GeneralBlockTransfer SendedGbt = null;
 
             SendedGbt = new GeneralBlockTransfer();
-            // These flags overwrite the ones worked out above, so the first block always goes out
-            // with LB 0x80 and a window of 1.
-            LB = 0x80; STR = 0x00; W = 0x01;
+            // These flags keep the LB worked out above, and the first block goes out with a
+            // window of 1.
+            STR = 0x00; W = 0x01;
             SendedGbt.LB = LB; SendedGbt.STR = STR; SendedGbt.W = W;
             SendedGbt.BlockNumber = _BN_SET; SendedGbt.BlockNumberAck = _BNA_SET;
             // _Index advances with every block sent, so later windows continue from where this
@@ -245,6 +245,10 @@ namespace Melsazo.DLMS
                 if ((gbt.LB == 0x80) && (gbt.BlockNumber == this._BNA_SET))
                 {
                     this._GbtDataRevcs.AddRange(GBTs.ToArray()); return GBTConst.FST_Complete;
+                }
+                else if ((gbt.STR == 0x00) && (gbt.BlockNumber == this._BNA_SET))
+                {
+                    this._GbtDataRevcs.AddRange(GBTs.ToArray()); this._BNA_SET++; return GBTConst.FST_Part;
                 }
                 else
                 {
@@ -382,7 +386,7 @@ namespace Melsazo.DLMS
                 this._BN_SET = SendedGbt.BlockNumber; this._BNA_SET = SendedGbt.BlockNumberAck; this._W_SET = W;
 
                 this.GBTDataSend(SendedGbt);
-                this._GbtDataRevcs.Add(SendedGbt);
+                this._GbtHasSends.Add(SendedGbt);
                 // Stops partway through the window once the blocks run out, so the last window can
                 // be shorter than _W_GET.
                 this._LeaveBlockNumber--; if (this._LeaveBlockNumber == 0) break;
@@ -433,6 +437,7 @@ namespace Melsazo.DLMS
                     {
                         // Any progress resets the retry count for repeated acknowledgements.
                         j = 0;
+                        this.SendOneWindowResponse();
                     }
                     else if (ret == GBTConst.FST_ReAck) 
                     {

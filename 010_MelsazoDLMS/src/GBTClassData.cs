@@ -479,7 +479,8 @@ namespace Melsazo.DLMS
             IntPtr rspXml = new IntPtr();
             CosemAPI.KFCosem_PduToXml(pduPtr, pduLen, ref rspXml, ref pduSt);
             //解析这个报文的内容
-            ParseXML.ParseXMLToGbt(CosemAPI.IntPtrToString(ref rspXml), ref gbt);
+            if (!ParseXML.ParseXMLToGbt(CosemAPI.IntPtrToString(ref rspXml), ref gbt))
+                return new GBTResult(1, "Parse Xml To GBT Failed");
 
             return new GBTResult(0,"RecvPDU OK"); 
         }      

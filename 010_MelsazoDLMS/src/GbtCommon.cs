@@ -152,12 +152,11 @@ namespace Melsazo.DLMS
         /// <returns></returns>
         internal static GBTResult ParseGBTData(byte[] PDUBuffer, ref GeneralBlockTransfer gbt)
         {
-            // Unlike the handle overload, this always reports success and ignores the result of
-            // ParseXMLToGbt, so a failed parse leaves gbt as it was.
+            // Like the handle overload, this reports failure when ParseXMLToGbt fails.
             UsefulFunction.SaveLog($"{"GBT - OriginalPDU:".PadRight(30)}", PDUBuffer);
 
             int pDUBufferSize = PDUBuffer.Length;
-            // The unmanaged copy made here is never freed in this method.
+            // The unmanaged copy made here is freed once it has been converted to XML.
             IntPtr pDUBufferData = Marshal.AllocHGlobal(pDUBufferSize);
             Marshal.Copy(PDUBuffer, 0, pDUBufferData, pDUBufferSize);
 
@@ -166,11 +165,22 @@ namespace Melsazo.DLMS
             CosemAPI.XmlPduStatus xmlPduStatus = new CosemAPI.XmlPduStatus();
 
             IntPtr bufferXmlGbt = new IntPtr();
-            CosemAPI.KFCosem_PduToXml(pDUBufferData, pDUBufferSize, ref bufferXmlGbt, ref xmlPduStatus);
+            try
+            {
+                CosemAPI.KFCosem_PduToXml(pDUBufferData, pDUBufferSize, ref bufferXmlGbt, ref xmlPduStatus);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pDUBufferData);
+            }
             strXml = CosemAPI.IntPtrToString(ref bufferXmlGbt);
             UsefulFunction.SaveLog($"{"GBT - ParseGBTData:".PadRight(30)}{"\n"}{strXml}", "", true);
-            ParseXML.ParseXMLToGbt(strXml, ref gbt);
-            return new GBTResult(0, "RecvPDU OK");
+            if (ParseXML.ParseXMLToGbt(strXml, ref gbt))
+            {
+                return new GBTResult(0, "RecvPDU OK");
+            }
+
+            return new GBTResult(1, "Parse Xml To GBT Failed");
         }
 
         /// <summary>

@@ -2150,7 +2150,8 @@ namespace Melsazo.DLMS
 
             Marshal.FreeHGlobal(TempPDU);
 
-            ParseXML.ParseXMLToGbt(CosemAPI.IntPtrToString(ref TempBuffer), ref gbt);
+            if (!ParseXML.ParseXMLToGbt(CosemAPI.IntPtrToString(ref TempBuffer), ref gbt))
+                return new Result(ErrorCode.FrameError, "Parse Xml To GBT Failed");
 
             return new Result(ErrorCode.Success, "RecvPDU OK");
         }

@@ -493,20 +493,24 @@ namespace Melsazo.DLMS
                 {
                     bool HasSend = false;
                     HDLCAPI.KFHDLC_SendReceive(ref instanceParameter, OutPDUBuffer, outPDUSize, ref storePduBuf, ref errInfo);
+                    if (errInfo.ErrorKind != 0)
+                    {
+                        ClassDLMS.resMessage = errInfo.ErrorMessage;
+                        return errInfo.ErrorKind;
+                    }
 
                     HasSend = true;
                     IntPtr RecBytes = HDLCAPI.KFHDLC_BufferData(storePduBuf);
                     int m_iDataSize = HDLCAPI.KFHDLC_BufferSize(storePduBuf);
-                    // The reply size comes from the native buffer and is not checked before
-                    // RevData[0] is read, so an empty reply makes that read throw; with
-                    // NotCheckRespond set the catch then returns the error kind, otherwise it
-                    // rethrows.
+                    // The reply size comes from the native buffer and is checked before
+                    // RevData[0] is read, so an empty reply falls through to the common check at
+                    // the end.
                     byte[] RevData = new byte[m_iDataSize];
                     Marshal.Copy(RecBytes, RevData, 0, m_iDataSize);
                     // A reply whose first byte is 0xE0 is taken as a block-transfer segment, and
                     // the rest of this branch carries on the exchange in block-transfer segments;
                     // any other reply falls through to the common error check at the end.
-                    if (RevData[0] == 0xE0)
+                    if (m_iDataSize > 0 && RevData[0] == 0xE0)
                     {
                         Inifile inifile = new Inifile(AppDomain.CurrentDomain.BaseDirectory.ToString() + "config.ini");
                         string s_gbt_enable = inifile.ReadString("SecuritySetup", "ConformanceBlock", "");

@@ -424,12 +424,12 @@ namespace Melsazo.DLMS.Layer.PhysicalLayer
             System.Threading.Thread.Sleep(50);
             byte[] bRevcBuffer = new byte[4096];
 			// The read writes at offset into a fixed 4096-byte buffer, so offset + len must not
-			// exceed 4096; the copy still starts at index zero.
+			// exceed 4096; the copy starts at that same offset.
 			int count=_SerialPort.Read(bRevcBuffer, offset, len);
 			if (count>0)
 			{
  				byte[] revcData = new byte[count];
- 				Array.Copy(bRevcBuffer, revcData, count);
+ 				Array.Copy(bRevcBuffer, offset, revcData, 0, count);
 				OnRecvData(revcData,count);
 
 				string strText = "";

@@ -86,13 +86,16 @@ namespace Melsazo.DLMS.Layer.PhysicalLayer
 
         #region
         /// <summary>
-        /// Marks the object disposed without closing the network port; call PH_ABORT first to
-        /// release it.
+        /// Marks the object disposed and closes the network port.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (!this.disposed)
             {
+                if (disposing)
+                {
+                    PH_ABORT();
+                }
                 this.disposed = true;
             }
         }

@@ -43,7 +43,7 @@ namespace Melsazo.DLMS.Layer.WrapLayer
         }
         /// <summary>
         /// Sends the 8-byte wrap header followed by the payload through the protocol link; the
-        /// reply is not returned, recv stays null.
+        /// reply bytes from the link are returned in recv.
         /// </summary>
         public bool SendAndRecv(byte[] send, out byte[] recv)
         {
@@ -86,6 +86,7 @@ namespace Melsazo.DLMS.Layer.WrapLayer
             byte[] bRet = null;
             if (!_ProtocolProvider.DL_DATA(byteSend, out bRet))
                 return false;
+            recv = bRet;
             return true;
         }
 

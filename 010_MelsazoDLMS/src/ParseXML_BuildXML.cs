@@ -690,9 +690,9 @@ namespace Melsazo.DLMS
             {
                 element0 = doc.CreateElement("DoubleLongUnsigned");
                 att_Value = doc.CreateAttribute("Value");
-                // The "X4" format pads only to at least 4 hex digits, so larger values produce
-                // longer strings. For example, 0x12345 becomes "12345".
-                att_Value.Value = Convert.ToUInt64(rangeDescr.FromDate.ClockStatus_Or).ToString("X4");
+                // The "X8" format pads to at least 8 hex digits, the four-byte width of the type.
+                // For example, 0x12345 becomes "00012345".
+                att_Value.Value = Convert.ToUInt64(rangeDescr.FromDate.ClockStatus_Or).ToString("X8");
             }
             else
             {
@@ -708,7 +708,7 @@ namespace Melsazo.DLMS
             {
                 element0 = doc.CreateElement("DoubleLongUnsigned");
                 att_Value = doc.CreateAttribute("Value");
-                att_Value.Value = Convert.ToUInt64(rangeDescr.ToDate.ClockStatus_Or).ToString("X4");
+                att_Value.Value = Convert.ToUInt64(rangeDescr.ToDate.ClockStatus_Or).ToString("X8");
             }
             else
             {

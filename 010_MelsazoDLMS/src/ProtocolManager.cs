@@ -440,6 +440,8 @@ namespace Melsazo.DLMS
 
         private DlmsReleaseRequest drr;
 
+        private IntPtr motherChildSendBuf = IntPtr.Zero; //母子表发送缓冲区
+
         internal ProtocolManager(CommunicationParameters CommPrama)
         {
             this.communicationParam = CommPrama;
@@ -3082,6 +3084,12 @@ namespace Melsazo.DLMS
                     }
                     Array.Copy(outBufLs, 0, ToGprsBytes, 3 + strMeterNo.Length / 2, outLength);
 
+                    if (motherChildSendBuf != IntPtr.Zero)
+                    {
+                        Marshal.FreeHGlobal(motherChildSendBuf);
+                    }
+                    motherChildSendBuf = Marshal.AllocHGlobal(outLengthCS4BUp);
+                    outPduCS4BUp = motherChildSendBuf;
                     Marshal.Copy(ToGprsBytes, 0, outPduCS4BUp, outLengthCS4BUp);
                 }
             }
@@ -3691,16 +3699,16 @@ namespace Melsazo.DLMS
         {
             XmlDocument tempXml = new XmlDocument();
             List<string> rawDataList = new List<string>();
+            int blockNumber = 0;
             do
             {
-                int blockNumber = 0;
                 if (!GetNextBlockData(ref xml, blockNumber))
                 {
                     return false;
                 }
 
                 tempXml.LoadXml(xml);
-                bool lastBlock = tempXml.ChildNodes[1].Attributes["Value"].Value == "00";
+                bool lastBlock = tempXml.ChildNodes[0].Attributes["Value"].Value != "00";
                 blockNumber = System.Convert.ToInt32(tempXml.ChildNodes[1].Attributes["Value"].Value, 16);
                 string rawData = tempXml.ChildNodes[2].Attributes["Value"].Value;
 

@@ -48,10 +48,8 @@ namespace Melsazo.DLMS
             node = node.NextSibling;
             gnt.StatusObis = node.Attributes["Value"].Value;
             node = node.NextSibling;
-            // StatusAttribute is parsed as decimal, while ToXmlString writes it as hex, so a value
-            // written and read back can change: 16 is written "10" and read as 10, and 255 is
-            // written "FF" and fails to parse.
-            gnt.StatusAttribute = System.Convert.ToByte(node.Attributes["Value"].Value);
+            // StatusAttribute is parsed as hex, matching how ToXmlString writes it.
+            gnt.StatusAttribute = System.Convert.ToByte(node.Attributes["Value"].Value, 16);
             node = node.NextSibling;
             gnt.StatusMask = node.Attributes["Value"].Value;
             

@@ -39,6 +39,13 @@ namespace SmartSet.Tests
             Assert.Equal("<Unsigned Value=\"07\" />", xml);
         }
 
+        [Fact]
+        public void MeterStatusConfig_ReadsBackTheAttributeItWrites()
+        {
+            ReadMeterStatusConfig config = new ReadMeterStatusConfig { StartTime = "", LastExecuteTime = "", StatusObis = "0000600A01FF", StatusAttribute = 16, StatusMask = "" };
+            Assert.Equal(16, ReadMeterStatusConfig.LoadFromXml(ReadMeterStatusConfig.ToXmlString(config)).StatusAttribute);
+        }
+
         private static bool Connect(byte[] reply)
         {
             AnsweringPort port = new AnsweringPort(reply);

@@ -102,7 +102,7 @@ namespace Melsazo.DLMS
                 aadBuf = UsefulFunction.StringToByteArray(UsefulFunction.OctetStringToString(aad));
             }
 
-            UsefulFunction.SaveLog("Ciphering-Key       : ", eKey);
+            UsefulFunction.SaveLog("Ciphering-Key       : (" + eKey.Length + " bytes)", "", true);
             UsefulFunction.SaveLog("Ciphering-IV        : ", iv);
             UsefulFunction.SaveLog("Ciphering-AAD       : ", aadBuf);
 
@@ -589,7 +589,7 @@ namespace Melsazo.DLMS
             string DecToTagString = "";
 
             UsefulFunction.SaveLog("Deciphering-EncryptApdu : ", encryptApduBuf);
-            UsefulFunction.SaveLog("Deciphering-Key         : ", eKey);
+            UsefulFunction.SaveLog("Deciphering-Key         : (" + eKey.Length + " bytes)", "", true);
             UsefulFunction.SaveLog("Deciphering-IV          : ", iv);
             UsefulFunction.SaveLog("Deciphering-AAD         : ", DecipherAad);
 
@@ -876,7 +876,7 @@ namespace Melsazo.DLMS
             Marshal.Copy(apdu, plainApdu, 0, apduSize);
 
             // Encryption Key
-            UsefulFunction.SaveLog("1e1s - EKey:".PadRight(40) + strEKey, "", true);
+            UsefulFunction.SaveLog("1e1s - EKey:".PadRight(40) + "***", "", true);
             byte[] eKey = UsefulFunction.OctetStringToByteArray(strEKey); 
 
             // Init Vector
@@ -973,7 +973,7 @@ namespace Melsazo.DLMS
                                                        UsefulFunction.OctetStringToByteArray(keyPair_Agreement.PublicKeyServer),
                                          "60857405080300", recvSystemTitleClient, "08" + recvTransactionId, recvSystemTitleServer);
             byte[] eKey = UsefulFunction.OctetStringToByteArray(strEKey);
-            UsefulFunction.SaveLog("1e1s - EKey:".PadRight(40) + strEKey, "", true);
+            UsefulFunction.SaveLog("1e1s - EKey:".PadRight(40) + "***", "", true);
 
             byte[] tag2 = new byte[12];
 
@@ -1080,7 +1080,7 @@ namespace Melsazo.DLMS
 
             // Encryption Key
             byte[] eKey = UsefulFunction.StringToByteArray(UsefulFunction.OctetStringToString(strOKey));
-            UsefulFunction.SaveLog("0e2s - EKey:".PadRight(40) + strOKey, "", true);
+            UsefulFunction.SaveLog("0e2s - EKey:".PadRight(40) + "***", "", true);
             // Initialization Vector
             string strIv2 = systemTitleClient + frameCounter.ToString("X8");
             byte[] iv = UsefulFunction.StringToByteArray(UsefulFunction.OctetStringToString(strIv2));
@@ -1174,7 +1174,7 @@ namespace Melsazo.DLMS
                                                        UsefulFunction.OctetStringToByteArray(keyPair_Agreement.PublicKeyServer),
                                          "60857405080300", recvSystemTitleClient, strIvCI, recvSystemTitleServer);
             byte[] eKey = UsefulFunction.OctetStringToByteArray(strOKey);
-            UsefulFunction.SaveLog("0e2s - EKey:".PadRight(40) + strOKey, "", true);
+            UsefulFunction.SaveLog("0e2s - EKey:".PadRight(40) + "***", "", true);
 
             byte[] tag2 = new byte[12];
 

@@ -130,7 +130,7 @@ namespace Melsazo.DLMS
                     element2.AppendChild(element3);
                     element3 = xmlDoc.CreateElement("OctetString");
                     xmlAttr = xmlDoc.CreateAttribute("Value");
-                    xmlAttr.Value = ((wrapped_key_info_options)obj.protection_options.key_info.key_info_options).key_ciphered_data;
+                    xmlAttr.Value = ((agreed_key_info_options)obj.protection_options.key_info.key_info_options).key_ciphered_data;
                     element3.SetAttributeNode(xmlAttr);
                     element2.AppendChild(element3);
                     break;

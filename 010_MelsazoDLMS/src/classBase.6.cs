@@ -429,7 +429,7 @@ namespace Melsazo.DLMS
 
                 attrElement = doc.CreateElement("DoubleLongUnsigned");
                 objAttr = doc.CreateAttribute("Value");
-                objAttr.Value = item.Ifinnucastpackets.ToString("X8");
+                objAttr.Value = item.Ifinucastpackets.ToString("X8");
                 attrElement.SetAttributeNode(objAttr);
                 apduElement.AppendChild(attrElement);
 

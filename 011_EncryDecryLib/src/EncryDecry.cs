@@ -22,6 +22,16 @@ namespace EncryDecryLib
 													 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08
 													 ,0x09, 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x0F, 0x10};
 
+		//去掉WriteLine写入的末尾换行符
+		private static string TrimLastNewLine(string s)
+		{
+			if (s.EndsWith("\r\n"))
+				return s.Substring(0, s.Length - 2);
+			if (s.EndsWith("\n") || s.EndsWith("\r"))
+				return s.Substring(0, s.Length - 1);
+			return s;
+		}
+
 		public static string AES128Encrypt(string plainText)
 		{
 			//定义AES对象
@@ -77,7 +87,7 @@ namespace EncryDecryLib
 						MemoryStream decryptionStreamBacking = new MemoryStream(encbyte);					
 						CryptoStream cs2 = new CryptoStream(decryptionStreamBacking, Aes.CreateDecryptor(Aes.Key,IV), CryptoStreamMode.Read);
 						StreamReader srDecrypt = new StreamReader(cs2);
-						decrypted = srDecrypt.ReadLine();
+						decrypted = TrimLastNewLine(srDecrypt.ReadToEnd());
 						srDecrypt.Close();
 						cs2.Close();
 					}
@@ -162,7 +172,7 @@ namespace EncryDecryLib
 													  CryptoStreamMode.Read);
 
 				StreamReader sw = new StreamReader(idscs);
-				decrstr = sw.ReadLine();
+				decrstr = TrimLastNewLine(sw.ReadToEnd());
 				
 				sw.Close();
 				idscs.Close();
@@ -216,7 +226,7 @@ namespace EncryDecryLib
 												  CryptoStreamMode.Read);
 
 			StreamReader sw = new StreamReader(idscs);
-			string str = sw.ReadLine();
+			string str = TrimLastNewLine(sw.ReadToEnd());
 
 			sw.Close();
 			idscs.Close();
@@ -324,7 +334,14 @@ namespace EncryDecryLib
 			XmlSerializer objXmlSerial = null;
 			objXmlSerial = new XmlSerializer(typeof(DataSet));
 
-			return (DataSet)objXmlSerial.Deserialize(streamReader);
+			try
+			{
+				return (DataSet)objXmlSerial.Deserialize(streamReader);
+			}
+			finally
+			{
+				streamReader.Close();
+			}
 		} 																																					
 
 		/// <summary>

@@ -22,6 +22,13 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void EncryDecry_RoundTripsTextOfSeveralLines()
+        {
+            Assert.Equal("line 1\nline 2", EncryDecry.AES128Decrypt(EncryDecry.AES128Encrypt("line 1\nline 2")));
+            Assert.Equal("line 1\nline 2", EncryDecry.DecryptStrToStr(EncryDecry.EncryptStrToStr("line 1\nline 2")));
+        }
+
+        [Fact]
         public void Licence_RefusesMissingAndTamperedFiles()
         {
             string path = Path.Combine(Path.GetTempPath(), "smartset_test.lic");

@@ -374,9 +374,10 @@ namespace SmartSet
                         tempMeter.name = MeterName;
                         tempMeter.serialno = MeterSN;
                         tempMeter.LowerAddr = LowerAddress;
-                        // A missing or empty SapAddr becomes 0 here, while NewMeter falls back to
-                        // 1 on a bad value; a non-numeric text still throws from this line.
-                        tempMeter.SapId = string.IsNullOrEmpty(SapAddr) ? 0 : Convert.ToInt32(SapAddr);
+                        // A missing or empty SapAddr becomes 0 here, while a non-numeric text
+                        // falls back to 1 as it does in NewMeter.
+                        int parsedSap;
+                        tempMeter.SapId = string.IsNullOrEmpty(SapAddr) ? 0 : (int.TryParse(SapAddr, out parsedSap) ? parsedSap : 1);
                         tempMeter.UpperAddr = UpperAddr;
                         tempMeter.ipAddr = IpAddr;
                         tempMeter.port = Port;
@@ -441,9 +442,10 @@ namespace SmartSet
                     meter.name = MeterName;
                     meter.serialno = MeterSN;
                     meter.LowerAddr = LowerAddr;
-                    // Unlike NewMeter there is no try/catch here, so a non-numeric SapAddr throws
-                    // after the XML has already been rewritten by RenameNodeChild.
-                    meter.SapId = Convert.ToInt32(SapAddr);
+                    // As in NewMeter, a non-numeric SapAddr falls back to 1, while the text
+                    // written to the XML by RenameNodeChild stays as typed.
+                    int parsedSap;
+                    meter.SapId = int.TryParse(SapAddr, out parsedSap) ? parsedSap : 1;
                     meter.UpperAddr = UpperAddr;
                     meter.ipAddr = IpAddr;
                     meter.port = Port;

@@ -253,9 +253,10 @@ namespace SmartSet.Forms.Cydelin05
                         meter.name = name;
                         meter.serialno = serialno;
                         meter.LowerAddr = loweraddr;
-                        // An empty SAP value becomes 0. A non-numeric value makes Convert.ToInt32
-                        // throw and stops the fill partway through.
-                        meter.SapId = string.IsNullOrEmpty(sapAddr) ? 0 : Convert.ToInt32(sapAddr);
+                        // An empty SAP value becomes 0, and a non-numeric value falls back to 1 as
+                        // in the Amber list.
+                        int parsedSap;
+                        meter.SapId = string.IsNullOrEmpty(sapAddr) ? 0 : (int.TryParse(sapAddr, out parsedSap) ? parsedSap : 1);
                         meter.UpperAddr = upaddr;
                         meter.ipAddr = ipAddr;
                         meter.port = port;

@@ -694,7 +694,7 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Use DHCP flag"))
             {
-                flag = iPv4SetupClass.ReadDLReference(dlmsOper);
+                flag = iPv4SetupClass.ReadUseDHCPFlag(dlmsOper);
                 if (flag)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
@@ -707,7 +707,7 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetDLReference(dlmsOper, true);
+                        flag = iPv4SetupClass.SetUseDHCPFlag(dlmsOper, true);
                     }
                 }
             }

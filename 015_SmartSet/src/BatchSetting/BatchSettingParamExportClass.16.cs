@@ -307,10 +307,11 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer serializerClass = new XmlSerializer(typeof(TcpUdpSetupClass));
                     serializerClass.Serialize(memoryStream, baseclass);
-                    // The serialized class is parsed into xmldoc, and its root element is then
-                    // moved under the Item element.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(memoryStream.ToArray()));
-                    xmlItem.AppendChild(xmldoc.DocumentElement);
+                    // The serialized class is parsed into a separate document, and its root element
+                    // is then imported under the Item element.
+                    XmlDocument classDoc = new XmlDocument();
+                    classDoc.LoadXml(Encoding.ASCII.GetString(memoryStream.ToArray()));
+                    xmlItem.AppendChild(xmldoc.ImportNode(classDoc.DocumentElement, true));
                 }
                 xmlClass.AppendChild(xmlItem);
             }

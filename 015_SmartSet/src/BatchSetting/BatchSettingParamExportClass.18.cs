@@ -165,9 +165,14 @@ namespace SmartSet.BatchSetting
                 flag = autoAnswerClass.ReadMode(dlmsOper);
                 if (flag)
                 {
-                    // In this class the Mode caption is refreshed even in export-only mode, and
-                    // Mode is never written to the export.
-                    child.Text = "Mode:" + autoAnswerClass.Mode.ToString();
+                    if (readType != Enum_ReadType.ReadType_onlyExport)
+                    {
+                        child.Text = "Mode:" + autoAnswerClass.Mode.ToString();
+                    }
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
+                    {
+                        SaveExportResult(new string[] { "", "Mode:", autoAnswerClass.Mode.ToString() });
+                    }
                 }
             }
             else if (child.Text.Contains("Listening window"))

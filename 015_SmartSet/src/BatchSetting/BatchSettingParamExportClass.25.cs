@@ -278,6 +278,21 @@ namespace SmartSet.BatchSetting
                     }
                 }
             }
+            else if (child.Text.Contains("mac_rx_ctrl_pkt_count"))
+            {
+                isexute = primePlcMacCountersClass.ReadMacRxCtrlPktCount(dlmsOper);
+                if (isexute)
+                {
+                    if (readType != Enum_ReadType.ReadType_onlyExport)
+                    {
+                        child.Text = "mac_rx_ctrl_pkt_count:" + primePlcMacCountersClass.MacRxCtrlPktCount.ToString();
+                    }
+                    if (readType != Enum_ReadType.ReadType_onlyShow)
+                    {
+                        SaveExportResult(new string[] { "", "mac_rx_ctrl_pkt_count:", primePlcMacCountersClass.MacRxCtrlPktCount.ToString() });
+                    }
+                }
+            }
             else if (child.Text.Contains("mac_csma_fail_count"))
             {
                 isexute = primePlcMacCountersClass.ReadMacCsmaFailCount(dlmsOper);

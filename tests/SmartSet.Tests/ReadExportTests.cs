@@ -505,5 +505,45 @@ namespace SmartSet.Tests
                 File.Delete(path);
             }
         }
+
+        /// <summary>Writes one function group through the form's export and reads the file back through its import.</summary>
+        static TreeView SaveAndLoadBatchSetting(TreeNode group)
+        {
+            string path = Temp(".xml");
+            try
+            {
+                using (BatchSettingParamExportForm form = new BatchSettingParamExportForm(new BLL.DLMSOperator(), new BatchSettingParamXmlFunClass()))
+                {
+                    ((TreeView)form.Controls.Find("treeView1", true)[0]).Nodes.Add(group);
+                    XmlDocument doc = new XmlDocument();
+                    XmlElement root = doc.CreateElement("BatchSetting");
+                    Call(form, "CreateXMLbyTreeViewNodes", group.TreeView.Nodes, doc, root);
+                    doc.AppendChild(root);
+                    doc.Save(path);
+                }
+                TreeView loaded = new TreeView();
+                new BatchSettingParamExportClass().FillTreeView_ByLoadXml(loaded, path, true);
+                return loaded;
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void BatchSettingFile_AnAngleItemWithAnEmptyValueKeepsItsDegreeUnit()
+        {
+            DataItem angle = new DataItem("AngleL1", "1.0.81.7.40.255", 3, 2, RegisterType.LongUnsigned) { ResultNoUnit = "", Unit = "\u00b0" };
+            TreeNode group = new TreeNode("Power quality") { Tag = new NodeClass { tItle = "Power quality" }, Checked = true };
+            TreeNode function = group.Nodes.Add(angle.Name);
+            function.Tag = new NodeClass { tItle = angle.Name, baseClass = angle };
+            function.Nodes.Add(new TreeNode(angle.Name) { Tag = angle, Checked = true });
+
+            DataItem loaded = (DataItem)((NodeClass)SaveAndLoadBatchSetting(group).Nodes[0].Nodes[0].Tag).baseClass;
+            Assert.Equal("1.0.81.7.40.255", loaded.OBIS);
+            Assert.Equal("", loaded.ResultNoUnit);
+            Assert.Equal("\u00b0", loaded.Unit);
+        }
     }
 }

@@ -174,7 +174,7 @@ namespace SmartSet.BatchSetting
                     {
                         strValue += str + "_";
                     }
-                    child.Text = treenode.Text + strValue.Substring(0, strValue.Length - 1);
+                    if (strValue.Length > 0) { child.Text = treenode.Text + strValue.Substring(0, strValue.Length - 1); }
                 }
 
                 child.Checked = IsChecked;
@@ -407,7 +407,7 @@ namespace SmartSet.BatchSetting
                     {
                         strValue = "Count:" + val.Count.ToString();
                     }
-                    child.Text = "AdjacentCellInfos    " + strValue;
+                    child.Text = "adjacent_cells: AdjacentCellInfos    " + strValue;
                     child.ToolTipText = GetToolTipText_ListAdjacentCellInfoType(child.Text, val);
                 }
                 child.Checked = IsChecked;
@@ -500,7 +500,7 @@ namespace SmartSet.BatchSetting
                     }
                     if (readType != Enum_ReadType.ReadType_onlyExport) 
                     { 
-                        child.Text = "AdjacentCellInfos    " + strValue;
+                        child.Text = "adjacent_cells: AdjacentCellInfos    " + strValue;
                         child.ToolTipText = GetToolTipText_ListAdjacentCellInfoType(child.Text, val);
                     }
                     if (readType != Enum_ReadType.ReadType_onlyShow) 
@@ -720,7 +720,7 @@ namespace SmartSet.BatchSetting
                     XmlNodeList xmlNList = xmldoc.DocumentElement.ChildNodes;
                     foreach (XmlNode xn in xmlNList)
                     {
-                        if (xn.Name == "ResultNoUnit" && CheckStrVisable(xn.ChildNodes[0].Value) == false)
+                        if (xn.Name == "ResultNoUnit" && xn.ChildNodes.Count > 0 && CheckStrVisable(xn.ChildNodes[0].Value) == false)
                         {
                             xn.ChildNodes[0].Value = "";
                         }

@@ -12,6 +12,7 @@ using NPOI.SS.UserModel;
 using SmartSet;
 using SmartSet.BatchSetting;
 using SmartSet.Forms;
+using SmartSet.Forms.ClassTemplate;
 using SmartSet.Forms.ConcentratorTest;
 using SmartSet.Forms.Configure;
 using SmartSet.Forms.Opal;
@@ -529,6 +530,22 @@ namespace SmartSet.Tests
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void BatchSettingFile_AnExtendedRegisterListIsReadBackWithOneNodePerRegister()
+        {
+            ExtendedRegisterListClass list = new ExtendedRegisterListClass();
+            list.extendedRegisterList.Add(new ExtendedRegisterClass { Name = "Max demand A+", OBIS = "1.0.1.6.0.255" });
+            list.extendedRegisterList.Add(new ExtendedRegisterClass { Name = "Max demand A-", OBIS = "1.0.2.6.0.255" });
+            TreeNode group = new TreeNode("Demand") { Tag = new NodeClass { tItle = "Demand" }, Checked = true };
+            TreeNode function = group.Nodes.Add("Maximum demand");
+            function.Tag = new NodeClass { tItle = "Maximum demand", baseClass = list };
+            foreach (ExtendedRegisterClass register in list.extendedRegisterList)
+                function.Nodes.Add(new TreeNode(register.Name) { Tag = register, Checked = true });
+
+            TreeNode loaded = SaveAndLoadBatchSetting(group).Nodes[0].Nodes[0];
+            Assert.Equal(new[] { "1.0.1.6.0.255", "1.0.2.6.0.255" }, loaded.Nodes.Cast<TreeNode>().Where(n => n.Nodes.Count > 0).Select(n => ((ExtendedRegisterClass)n.Tag).OBIS));
         }
 
         [Fact]

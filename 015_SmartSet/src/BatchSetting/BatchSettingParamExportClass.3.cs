@@ -271,7 +271,6 @@ namespace SmartSet.BatchSetting
             tn.Tag = extendedRegisterClass;
             tnClass.Nodes.Add(tn);
 
-            treenode.Nodes.Add(tnClass);
             return extendedRegisterClass;
         }
 

@@ -331,9 +331,8 @@ namespace SmartSet.BatchSetting
                    // can be appended under Item.
                    xs.Serialize(ms, limiterClass);
 
-                   // The bytes are decoded as ASCII. Any non-ASCII character in the serialized
-                   // text does not come through as written.
-                   xmldoc.LoadXml(System.Text.ASCIIEncoding.ASCII.GetString(ms.ToArray()));
+                   // The bytes are decoded as UTF-8, the encoding the serializer wrote.
+                   xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
 
                    xeItem.AppendChild(xmldoc.DocumentElement);
                }
@@ -636,7 +635,7 @@ namespace SmartSet.BatchSetting
 
                    xs.Serialize(ms, registerMonitorClass);
 
-                   xmldoc.LoadXml(System.Text.ASCIIEncoding.ASCII.GetString(ms.ToArray()));
+                   xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
 
                    xeItem.AppendChild(xmldoc.DocumentElement);
                }

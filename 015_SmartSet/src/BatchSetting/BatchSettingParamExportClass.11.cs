@@ -325,9 +325,8 @@ namespace SmartSet.BatchSetting
 
                     System.Xml.Serialization.XmlSerializer xml = new System.Xml.Serialization.XmlSerializer(typeof(Forms.Configure.IecHdlcSetupClass));
                     xml.Serialize(guiYueTriff_xml, iecHdlcSetupClass);
-                    // Encoding.ASCII turns any non-ASCII byte into '?', so values are carried over
-                    // exactly only when the serialized text is ASCII.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(guiYueTriff_xml.ToArray()));
+                    // The bytes are decoded as UTF-8, the encoding the serializer wrote.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(guiYueTriff_xml.ToArray()));
                     nodeele.AppendChild(xmldoc.DocumentElement);
                 }
                 functionele.AppendChild(nodeele);
@@ -813,8 +812,8 @@ namespace SmartSet.BatchSetting
                     System.Xml.Serialization.XmlSerializer xml = new System.Xml.Serialization.XmlSerializer(typeof(Forms.Configure.IECLocalPortSetupClass));
                     xml.Serialize(guiYueTriff_xml, iecLocalPortSetupClass);
                     // Replaces the contents of xmldoc with the serialized object, so its root can
-                    // be appended. Non-ASCII characters come out as '?'.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(guiYueTriff_xml.ToArray()));
+                    // be appended.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(guiYueTriff_xml.ToArray()));
                     nodeele.AppendChild(xmldoc.DocumentElement);
                 }
                 functionele.AppendChild(nodeele);

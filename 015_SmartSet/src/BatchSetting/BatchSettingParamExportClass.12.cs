@@ -42,10 +42,9 @@ namespace SmartSet.BatchSetting
                     // Serializing then reloading into the shared xmldoc replaces its whole
                     // content, so whatever the caller had already built in that document is lost
                     // from it. Only the loaded root is moved under nodeitem by the next line,
-                    // which adopts it into the same document. ASCII decoding turns any non-ASCII
-                    // character in a string property into '?', so such values do not survive a
-                    // save and reload.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    // which adopts it into the same document. The bytes are decoded as UTF-8,
+                    // the encoding the serializer wrote.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     nodeitem.AppendChild(xmldoc.DocumentElement);
                 }
 
@@ -297,9 +296,8 @@ namespace SmartSet.BatchSetting
                     System.Xml.Serialization.XmlSerializer xmlserializer = new System.Xml.Serialization.XmlSerializer(typeof(SmartSet.Forms.FID2.LocalAuthProtClass));
                     xmlserializer.Serialize(ms, localAuthProtClass);
                     // LoadXml here replaces the caller's xmldoc content with this serialized
-                    // object, and the next line moves that root under nodeitem. Non-ASCII
-                    // characters in the serialized text become '?' through the ASCII decode.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    // object, and the next line moves that root under nodeitem.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     nodeitem.AppendChild(xmldoc.DocumentElement);
                 }
 
@@ -524,7 +522,7 @@ namespace SmartSet.BatchSetting
                     // LoadXml replaces the content of the xmldoc passed in, so the document given
                     // by the caller must be one whose old content can be discarded. Only the root
                     // element it produces is kept, moved under nodeitem by the next line.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     nodeitem.AppendChild(xmldoc.DocumentElement);
                 }
 
@@ -916,9 +914,8 @@ namespace SmartSet.BatchSetting
                     System.Xml.Serialization.XmlSerializer xmlserializer = new System.Xml.Serialization.XmlSerializer(typeof(SmartSet.Forms.Configure.GPRSModernSetupClass));
                     xmlserializer.Serialize(ms, gPRSModernSetupClass);
                     // Same reload step as the other groups: the caller's xmldoc content is
-                    // replaced, and characters outside ASCII in APNName or other string fields
-                    // come back as '?'.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    // replaced.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     nodeitem.AppendChild(xmldoc.DocumentElement);
                 }
 

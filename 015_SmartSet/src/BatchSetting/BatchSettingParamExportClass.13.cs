@@ -271,10 +271,10 @@ namespace SmartSet.BatchSetting
                 {
                     System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(SmartSet.Forms.Cetus.Cetus02MessageHandlerClass));
                     xs.Serialize(ms, baseClass);
-                    // The serialized bytes are decoded as ASCII and parsed into xmldoc, whose
+                    // The serialized bytes are decoded as UTF-8 and parsed into xmldoc, whose
                     // earlier content is replaced. element and item survive because they have not
                     // been attached to xmldoc. The new root is then moved under Item.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     item.AppendChild(xmldoc.DocumentElement);
                 }
                 element.AppendChild(item);
@@ -709,7 +709,7 @@ namespace SmartSet.BatchSetting
                 {
                     System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(SmartSet.Forms.Configure.Amber.CDMADiagnosticClass));
                     xs.Serialize(ms, baseClass);
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     item.AppendChild(xmldoc.DocumentElement);
                 }
                 element.AppendChild(item);

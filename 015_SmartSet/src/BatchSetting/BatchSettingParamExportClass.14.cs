@@ -417,7 +417,7 @@ namespace SmartSet.BatchSetting
                     serializer.Serialize(stream, baseClass);
                     // Loading the serialized text into xmldoc gives a root element owned by that
                     // document. AppendChild accepts nodes only from the same owner document.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     element2.AppendChild(xmldoc.DocumentElement);
                 }

@@ -47,8 +47,8 @@ namespace SmartSet.BatchSetting
                 SetAttribute(xmlelem_item, treenode, "Multicast IP address", "");
                 SetAttribute(xmlelem_item, treenode, "IP options", "");
 
-                // The object is serialized to bytes and decoded as ASCII, so any non-ASCII
-                // character in a string field comes back altered in the template.
+                // The object is serialized to bytes and decoded as UTF-8, the encoding the
+                // serializer wrote.
                 using (MemoryStream stream = new MemoryStream())
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(IPv4SetupClass));
@@ -58,7 +58,7 @@ namespace SmartSet.BatchSetting
                     // document must not be holding unsaved root content when this runs. The new
                     // root element is then moved under the Item element, and the element stays
                     // owned by xmldoc, so no ImportNode is needed.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
                     xmlelem_item.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlelem_class.AppendChild(xmlelem_item);
@@ -745,9 +745,8 @@ namespace SmartSet.BatchSetting
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(IPv6SetupClass));
                     xmlSerializer.Serialize(stream, iPv6SetupClass);
 
-                    // As in the IPv4 version, this overwrites xmldoc's content and encodes as
-                    // ASCII, so non-ASCII characters in fields do not survive.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    // As in the IPv4 version, this overwrites xmldoc's content.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
                     xmlelem_item.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlelem_class.AppendChild(xmlelem_item);

@@ -310,7 +310,7 @@ namespace SmartSet.BatchSetting
                     // The serialized class is parsed into a separate document, and its root element
                     // is then imported under the Item element.
                     XmlDocument classDoc = new XmlDocument();
-                    classDoc.LoadXml(Encoding.ASCII.GetString(memoryStream.ToArray()));
+                    classDoc.LoadXml(Encoding.UTF8.GetString(memoryStream.ToArray()));
                     xmlItem.AppendChild(xmldoc.ImportNode(classDoc.DocumentElement, true));
                 }
                 xmlClass.AppendChild(xmlItem);

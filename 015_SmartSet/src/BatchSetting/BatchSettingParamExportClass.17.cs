@@ -334,9 +334,8 @@ namespace SmartSet.BatchSetting
                     xmlSerializer.Serialize(ms, accountclass);
                     // LoadXml replaces the whole content of xmldoc with the serialized object, so
                     // its root becomes DocumentElement and is then moved under altNode. The bytes
-                    // are decoded as ASCII, so any non-ASCII character in a value comes out as
-                    // '?'.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    // are decoded as UTF-8, the encoding the serializer wrote.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     altNode.AppendChild(xmldoc.DocumentElement);
                 }
                 retXmlElement.AppendChild(altNode);
@@ -896,8 +895,7 @@ namespace SmartSet.BatchSetting
                     System.Xml.Serialization.XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer(typeof(ClassTemplate.CreditClass));
                     xmlSerializer.Serialize(ms, creditClass);
                     // LoadXml replaces xmldoc's content, and the new root is moved under altNode.
-                    // Non-ASCII characters become '?' when the bytes are decoded as ASCII.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     altNode.AppendChild(xmldoc.DocumentElement);
                 }
                 retXmlElement.AppendChild(altNode);

@@ -401,9 +401,8 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(AutoAnswerClass));
                     serializer.Serialize(stream, autoAnswerClass);
-                    // The bytes are decoded as ASCII, so any character outside ASCII in the
-                    // serialized values is not kept.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    // The bytes are decoded as UTF-8, the encoding the serializer wrote.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     // The parsed root is moved out of xmldoc and under the Item element, which
                     // belongs to the same document.
@@ -885,8 +884,8 @@ namespace SmartSet.BatchSetting
                     XmlSerializer serializer = new XmlSerializer(typeof(AutoConnectClass));
                     serializer.Serialize(stream, autoConnectClass);
                     // As in the AutoAnswer variant, this replaces the contents of xmldoc and
-                    // decodes the bytes as ASCII.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    // decodes the bytes as UTF-8.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     stateParam.AppendChild(xmldoc.DocumentElement);
                 }

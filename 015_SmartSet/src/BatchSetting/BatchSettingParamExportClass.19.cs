@@ -358,9 +358,8 @@ namespace SmartSet.BatchSetting
                     // The serializer's output is loaded into xmldoc itself, so any content xmldoc
                     // held before is replaced. Only the root it produces is attached here, which
                     // means the caller must not rely on xmldoc keeping earlier content. Bytes are
-                    // decoded as ASCII, so any non-ASCII characters in the serialized values
-                    // become '?'.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(memoryStream.ToArray()));
+                    // decoded as UTF-8, the encoding the serializer wrote.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(memoryStream.ToArray()));
                     xmlElement2.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlElement.AppendChild(xmlElement2);
@@ -580,7 +579,7 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(MacAddressSetupClass));
                     xmlSerializer.Serialize(memoryStream, macAddressSetupClass);
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(memoryStream.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(memoryStream.ToArray()));
                     xmlElement2.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlElement.AppendChild(xmlElement2);
@@ -721,7 +720,7 @@ namespace SmartSet.BatchSetting
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(StatusWordsClassEx));
                 xmlSerializer.Serialize(memoryStream, gprsStateWordClass);
-                xmldoc.LoadXml(Encoding.ASCII.GetString(memoryStream.ToArray()));
+                xmldoc.LoadXml(Encoding.UTF8.GetString(memoryStream.ToArray()));
                 xmlElement2.AppendChild(xmldoc.DocumentElement);
             }
             xmlElement.AppendChild(xmlElement2);
@@ -942,7 +941,7 @@ namespace SmartSet.BatchSetting
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(EventLogFilterDetailClass));
                 xmlSerializer.Serialize(memoryStream, eventLogFilterDetailClass);
-                xmldoc.LoadXml(Encoding.ASCII.GetString(memoryStream.ToArray()));
+                xmldoc.LoadXml(Encoding.UTF8.GetString(memoryStream.ToArray()));
                 xmlElement2.AppendChild(xmldoc.DocumentElement);
             }
             xmlElement.AppendChild(xmlElement2);

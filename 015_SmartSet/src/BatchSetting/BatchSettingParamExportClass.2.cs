@@ -194,7 +194,7 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(TimeClock));
                     xmlSerializer.Serialize(stream, timeclock);
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                     nodeitem.AppendChild(xmldoc.DocumentElement);
                 }
                 nodeFun.AppendChild(nodeitem);

@@ -687,9 +687,8 @@ namespace SmartSet.BatchSetting
                 {
                     System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(SecuritySetupClass));
                     serializer.Serialize(stream, myClass);
-                    // The bytes are decoded as ASCII, so any non-ASCII characters in the
-                    // serialized values do not come through as written.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                    // The bytes are decoded as UTF-8, the encoding the serializer wrote.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                     xmltItem.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlfunction.AppendChild(xmltItem);
@@ -1082,13 +1081,13 @@ namespace SmartSet.BatchSetting
                 SetAttribute(xmltItem, treenode, "Modem profile", "");
 
                 // Same round trip as the security setup: the class is parsed into xmldoc, which
-                // replaces its content, and the root is then adopted under Item. The same ASCII
+                // replaces its content, and the root is then adopted under Item. The same UTF-8
                 // decoding applies.
                 using (MemoryStream stream = new MemoryStream())
                 {
                     System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(ModemConfiguratioClass));
                     serializer.Serialize(stream, myClass);
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                     xmltItem.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlfunction.AppendChild(xmltItem);

@@ -535,10 +535,10 @@ namespace SmartSet.BatchSetting
                     System.Xml.Serialization.XmlSerializer serializer;
                     serializer = new System.Xml.Serialization.XmlSerializer(typeof(MBusClientSetupClass));
                     serializer.Serialize(stream, myclass);
-                    // The serializer output is decoded as ASCII and parsed through the same
+                    // The serializer output is decoded as UTF-8 and parsed through the same
                     // document that creates the elements, so the resulting root element belongs to
                     // that document and can be appended to the Item element.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                     itemNode.AppendChild(xmldoc.DocumentElement);
                 }
 
@@ -739,7 +739,7 @@ namespace SmartSet.BatchSetting
                     System.Xml.Serialization.XmlSerializer serializer;
                     serializer = new System.Xml.Serialization.XmlSerializer(typeof(SAPAssignmentClass));
                     serializer.Serialize(stream, myclass);
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                     itemNode.AppendChild(xmldoc.DocumentElement);
                 }
 

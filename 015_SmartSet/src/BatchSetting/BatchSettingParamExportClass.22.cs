@@ -66,9 +66,9 @@ namespace SmartSet.BatchSetting
                     XmlSerializer serializer = new XmlSerializer(typeof(RegisterActivationClass));
                     serializer.Serialize(stream, myclass);
                     // LoadXml replaces the whole content of xmldoc, and only its DocumentElement
-                    // is taken. The bytes are decoded as ASCII, so they must decode the same way
-                    // the serializer wrote them.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    // is taken. The bytes are decoded as UTF-8, the same way the serializer wrote
+                    // them.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     xmlitem.AppendChild(xmldoc.DocumentElement);
                 }
@@ -260,7 +260,7 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(Beryl06FriendlyPeriodClass));
                     serializer.Serialize(stream, myclass);
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     xmlitem.AppendChild(xmldoc.DocumentElement);
                 }
@@ -459,7 +459,7 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(Beryl06FriendlyWeekClass));
                     serializer.Serialize(stream, myclass);
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     xmlitem.AppendChild(xmldoc.DocumentElement);
                 }
@@ -698,7 +698,7 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(Beryl06FriendlySpecialDayClass));
                     serializer.Serialize(stream, myclass);
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     xmlitem.AppendChild(xmldoc.DocumentElement);
                 }
@@ -852,7 +852,7 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(RoseLimiterPeriodClass));
                     serializer.Serialize(stream, myclass);
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(stream.ToArray()));
 
                     xmlitem.AppendChild(xmldoc.DocumentElement);
                 }

@@ -226,14 +226,12 @@ namespace SmartSet.BatchSetting
                 using (MemoryStream ms = new MemoryStream())
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(Cetus02ConfigurationEventIdClass));
-                    // Non-ASCII text in the values will not come back unchanged through the ASCII
-                    // decoding below.
                     xs.Serialize(ms, myClass);
                     // LoadXml replaces all content of the caller's xmldoc. Callers must therefore
                     // build output in another document or append the returned element before the
                     // next call. The root is then moved under Item, which works because both
                     // belong to the same document.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     xmlclasitems.AppendChild(xmldoc.DocumentElement);
                 }
                
@@ -510,9 +508,8 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(PrimePlcCl432SetupClass));
                     xs.Serialize(ms, primePlcCl432SetupClass);
-                    // This reloads the caller's xmldoc and discards what it held. Only ASCII
-                    // values survive the round trip.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    // This reloads the caller's xmldoc and discards what it held.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     xmlclasitems.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlclassitem.AppendChild(xmlclasitems);
@@ -860,9 +857,8 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(PrimePlcPhysicalLayerCountersClass));
                     xs.Serialize(ms, primePlcPhysicalLayerCountersClass);
-                    // This reloads the shared xmldoc, replacing its content, and non-ASCII values
-                    // are not kept.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    // This reloads the shared xmldoc, replacing its content.
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     xmlclasitems.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlclassitem.AppendChild(xmlclasitems);

@@ -216,9 +216,9 @@ namespace SmartSet.BatchSetting
                     // LoadXml replaces everything xmldoc held with the serialized object, so the
                     // "Function" and "Item" elements must already exist before this line. The new
                     // root is then appended under "Item". LoadXmlCreateTreeNode_ reads that root
-                    // back as the Item's first child. The bytes are decoded as ASCII, so any
-                    // character above 127 in a serialized value becomes '?'.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    // back as the Item's first child. The bytes are decoded as UTF-8, the
+                    // encoding the serializer wrote.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     newitem.AppendChild(xmldoc.DocumentElement);
                 }
                 newfunction.AppendChild(newitem);
@@ -744,8 +744,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer xmlser = new XmlSerializer(typeof(SmartSet.Forms.Opal.PrimePlcMacFunctionalParametersClass));
                     xmlser.Serialize(ms, primePlcMacFunctionalParametersClass);
                     // As in the MAC setup export, this replaces the contents of the shared xmldoc.
-                    // It also loses characters above 127, because the bytes are decoded as ASCII.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     newitem.AppendChild(xmldoc.DocumentElement);
                 }
                 newfunction.AppendChild(newitem);

@@ -408,10 +408,9 @@ namespace SmartSet.BatchSetting
                     // The object is serialized to bytes and loaded back as XML, so that it can be
                     // moved into the target document as an element.
                     serializer.Serialize(ms, primePlcMacCountersClass);
-                    // The bytes are decoded as ASCII, so any text value outside that range does
-                    // not come through unchanged. Loading into xmldoc replaces that document's
+                    // The bytes are decoded as UTF-8. Loading into xmldoc replaces that document's
                     // root, and the new root is then moved under the Item node.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     itemnode.AppendChild(xmldoc.DocumentElement);
                 }
                 rootnode.AppendChild(itemnode);
@@ -737,9 +736,9 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(PrimePlcMacNetworkAdministrationDataClass));
                     serializer.Serialize(ms, primePlcMacNetworkAdministrationDataClass);
-                    // ASCII decoding is also used here. The root of xmldoc is replaced and then
+                    // UTF-8 decoding is also used here. The root of xmldoc is replaced and then
                     // moved under Item, in the same way as for the counters class.
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     itemnode.AppendChild(xmldoc.DocumentElement);
                 }
                 rootnode.AppendChild(itemnode);

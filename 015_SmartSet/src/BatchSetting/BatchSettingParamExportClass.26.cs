@@ -108,7 +108,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer xsPrimePlcApplicationIdentificationClass = new XmlSerializer(typeof(PrimePlcApplicationIdentificationClass));
                     xsPrimePlcApplicationIdentificationClass.Serialize(msPrimePlcApplicationIdentificationClass, primePlcApplicationIdentificationClass);
 
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(msPrimePlcApplicationIdentificationClass.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(msPrimePlcApplicationIdentificationClass.ToArray()));
                     Item.AppendChild(xmldoc.DocumentElement);
                 }
 
@@ -255,7 +255,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer xsDataListClass = new XmlSerializer(typeof(DataListClass));
                     xsDataListClass.Serialize(msDataListClass, dataListClass);
 
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(msDataListClass.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(msDataListClass.ToArray()));
                     Item.AppendChild(xmldoc.DocumentElement);
                 }
 
@@ -612,7 +612,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer xsGSMDiagnosticV1Class = new XmlSerializer(typeof(GSMDiagnosticV1Class));
                     xsGSMDiagnosticV1Class.Serialize(msGSMDiagnosticV1Class, myClass);
 
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(msGSMDiagnosticV1Class.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(msGSMDiagnosticV1Class.ToArray()));
                     Item.AppendChild(xmldoc.DocumentElement);
                 }
 
@@ -715,7 +715,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer xsDataItem = new XmlSerializer(typeof(DataItem));
                     xsDataItem.Serialize(msDataItem, myClass);
 
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(msDataItem.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(msDataItem.ToArray()));
 
                     XmlNodeList xmlNList = xmldoc.DocumentElement.ChildNodes;
                     foreach (XmlNode xn in xmlNList)

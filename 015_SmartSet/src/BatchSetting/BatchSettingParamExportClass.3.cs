@@ -519,7 +519,7 @@ namespace SmartSet.BatchSetting
                 // The serialized object is read back into the shared document so its root element
                 // is owned by xmldoc and can be appended. LoadXml replaces xmldoc's whole content,
                 // so the document passed in is not used afterwards for the file being built.
-                xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                 xmlSubItem.AppendChild(xmldoc.DocumentElement);
             }
             xmlItem.AppendChild(xmlSubItem);
@@ -713,7 +713,7 @@ namespace SmartSet.BatchSetting
                 serializer.Serialize(stream, classTempP);
                 // LoadXml replaces the caller's document content so the deserialized root is owned
                 // by xmldoc before it is appended; Holiday and MBus use the same pattern.
-                xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                 xmlSubItem.AppendChild(xmldoc.DocumentElement);
             }
             xmlItem.AppendChild(xmlSubItem);
@@ -838,9 +838,8 @@ namespace SmartSet.BatchSetting
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(MBusMasterPortSetupClass));
                 serializer.Serialize(stream, classTempP);
-                // The serialized bytes are decoded as ASCII. Any non-ASCII character in the
-                // serialized data does not survive this round trip.
-                xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                // The serialized bytes are decoded as UTF-8, the encoding the serializer wrote.
+                xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                 xmlSubItem.AppendChild(xmldoc.DocumentElement);
             }
             xmlItem.AppendChild(xmlSubItem);

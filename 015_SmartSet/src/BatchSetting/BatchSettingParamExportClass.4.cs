@@ -40,9 +40,8 @@ namespace SmartSet.BatchSetting
             {
                 XmlSerializer xmlser = new XmlSerializer(typeof(SmartSet.Forms.Commands.ScriptTableClass));
                 xmlser.Serialize(memory, scriptTableClass);
-                // The serializer output is decoded as ASCII, so the serialized text is expected to
-                // stay within ASCII.
-                xmldoc.LoadXml(Encoding.ASCII.GetString(memory.ToArray()));
+                // The serializer output is decoded as UTF-8, the encoding the serializer wrote.
+                xmldoc.LoadXml(Encoding.UTF8.GetString(memory.ToArray()));
                 childElem.AppendChild(xmldoc.DocumentElement);
             }
 
@@ -295,7 +294,7 @@ namespace SmartSet.BatchSetting
             {
                 XmlSerializer xmlser = new XmlSerializer(typeof(LionSmsStepTariffClass));
                 xmlser.Serialize(memory, tariffClass);
-                xmldoc.LoadXml(Encoding.ASCII.GetString(memory.ToArray()));
+                xmldoc.LoadXml(Encoding.UTF8.GetString(memory.ToArray()));
                 childElem.AppendChild(xmldoc.DocumentElement);
             }
             FunctionRoot.AppendChild(childElem);

@@ -501,7 +501,7 @@ namespace SmartSet.BatchSetting {
 						}
 					} else if( child.Text.Contains("Capture Period") ) {
 						// Writing the period needs right 4. Sort method, sort object and entries
-						// are each checked against right 5 here. When the right is missing the
+						// are checked against rights 5, 6 and 8. When the right is missing the
 						// setting is skipped and reported as success.
 						bool bWR = CheckWriteRight(loadProfile.lstRight, 4);
 						if( bWR ) {
@@ -528,7 +528,7 @@ namespace SmartSet.BatchSetting {
 							msg = "Skip Set Sort Method,Only Read";
 						}
 					} else if( child.Text.Contains("Sort Object") ) {
-						bool bWR = CheckWriteRight(loadProfile.lstRight, 5);
+						bool bWR = CheckWriteRight(loadProfile.lstRight, 6);
 						if( bWR ) {
 							if( string.IsNullOrEmpty(loadProfile.SortObject.OBIS) ) {
 								bSucc = false;
@@ -543,7 +543,7 @@ namespace SmartSet.BatchSetting {
 							msg = "Skip Set Object,Only Read";
 						}
 					} else if( child.Text.Contains("Profile Entries") ) {
-						bool bWR = CheckWriteRight(loadProfile.lstRight, 5);
+						bool bWR = CheckWriteRight(loadProfile.lstRight, 8);
 						if( bWR ) {
 							bSucc = loadProfile.SetProfileEntries(dlmsOper);
 							msg = " Set Profile Entries " + (bSucc ? "OK" : "Failed") + "\n Profile Entries = " + loadProfile.ProfileEntries.ToString();
@@ -668,12 +668,12 @@ namespace SmartSet.BatchSetting {
 				using( System.IO.MemoryStream stream = new System.IO.MemoryStream() ) {
 					System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(Forms.LoadProfileExtend));
 					ser.Serialize(stream, lp);
-					// LoadXml replaces the whole content of xmldoc with the serialized profile.
-					// Its root node is then moved under xmlItem, which belongs to the same
-					// document. The bytes are decoded as ASCII, so any non-ASCII character in the
-					// serialized profile does not survive.
-					xmldoc.LoadXml(Encoding.ASCII.GetString(stream.ToArray()));
-					xmlItem.AppendChild(xmldoc.DocumentElement);
+					// The serialized profile is loaded into a separate document, using the
+					// encoding it declares, and its root is imported under xmlItem.
+					stream.Position = 0;
+					XmlDocument tmpdoc = new XmlDocument();
+					tmpdoc.Load(stream);
+					xmlItem.AppendChild(xmldoc.ImportNode(tmpdoc.DocumentElement, true));
 				}
 
 				xmlelem.AppendChild(xmlItem);

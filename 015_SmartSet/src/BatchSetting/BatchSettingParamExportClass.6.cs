@@ -702,7 +702,7 @@ namespace SmartSet.BatchSetting
                     // LoadXml replaces whatever the passed document held. The root it produces is
                     // then moved under item, so the document's earlier content cannot be relied on
                     // after this call.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     item.AppendChild(xmldoc.DocumentElement);
                 }
                 ss.AppendChild(item);
@@ -935,7 +935,7 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer xmlsers = new XmlSerializer(typeof(NormaStatusWordClass));
                     xmlsers.Serialize(ms, normaStatusWordClass);
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     item.AppendChild(xmldoc.DocumentElement);
                 }
                 ss.AppendChild(item);

@@ -135,7 +135,7 @@ namespace SmartSet.BatchSetting
                 XmlSerializer serializer = new XmlSerializer(typeof(SmartSet.Forms.ClassTemplate.DataClass));
                 serializer.Serialize(ms, myData);
                 //将内存流中的数据复制到myDoc
-                xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                 // The element being appended is the root that LoadXml just produced in the same
                 // document, so no import between documents is needed.
                 xmlnode.AppendChild(xmldoc.DocumentElement);
@@ -382,7 +382,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer serializer = new XmlSerializer(typeof(Cetus02PHYRandomizationClass));
                     serializer.Serialize(ms, myClass);
                     //将内存流中的数据复制到myDoc
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     xmlnode.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlroot.AppendChild(xmlnode);
@@ -568,7 +568,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer serializer = new XmlSerializer(typeof(Cetus02PeriodicPingConfigurationClass));
                     serializer.Serialize(ms, myClass);
                     //将内存流中的数据复制到myDoc
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     xmlnode.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlroot.AppendChild(xmlnode);
@@ -755,7 +755,7 @@ namespace SmartSet.BatchSetting
                     XmlSerializer serializer = new XmlSerializer(typeof(Cetus02NetworkInformationClass));
                     serializer.Serialize(ms, myClass);
                     //将内存流中的数据复制到myDoc
-                    xmldoc.LoadXml(Encoding.ASCII.GetString(ms.ToArray()));
+                    xmldoc.LoadXml(Encoding.UTF8.GetString(ms.ToArray()));
                     xmlnode.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlroot.AppendChild(xmlnode);

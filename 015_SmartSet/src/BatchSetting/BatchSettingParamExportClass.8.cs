@@ -40,11 +40,10 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Cetus02FOTAimageFTPSServerAddressClass));
                     xmlSerializer.Serialize(Stream, paraClass);
-                    // The serializer output is decoded as ASCII, so any non-ASCII character in a
-                    // field becomes '?' before it is parsed back. LoadXml replaces the caller's
+                    // The serializer output is decoded as UTF-8. LoadXml replaces the caller's
                     // whole document, so xmldoc must be a scratch document and not the one being
                     // saved.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(Stream.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(Stream.ToArray()));
                     xmlchild.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlFunction.AppendChild(xmlchild);
@@ -213,10 +212,9 @@ namespace SmartSet.BatchSetting
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Cetus02FOTAimageFTPSServerAccessCredentialClass));
                     xmlSerializer.Serialize(Stream, paraClass);
-                    // This decodes as ASCII and calls LoadXml on the shared xmldoc, which throws
-                    // away anything already built in that document. Non-ASCII credential
-                    // characters come back as '?'.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(Stream.ToArray()));
+                    // This decodes as UTF-8 and calls LoadXml on the shared xmldoc, which throws
+                    // away anything already built in that document.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(Stream.ToArray()));
                     xmlchild.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlFunction.AppendChild(xmlchild);
@@ -369,9 +367,8 @@ namespace SmartSet.BatchSetting
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Cetus02FirmwareUpgradeImageFileNameClass));
                     xmlSerializer.Serialize(Stream, paraClass);
                     // This reloads xmldoc from the serialized text, replacing its previous
-                    // content. File names with non-ASCII characters lose those characters through
-                    // the ASCII decode.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(Stream.ToArray()));
+                    // content.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(Stream.ToArray()));
                     xmlchild.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlFunction.AppendChild(xmlchild);
@@ -539,7 +536,7 @@ namespace SmartSet.BatchSetting
                     // This reloads xmldoc from the serialized text, as the other CreateXmlElement
                     // methods do. The appended element comes from that same document, so
                     // AppendChild needs no ImportNode.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(Stream.ToArray()));
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(Stream.ToArray()));
                     xmlchild.AppendChild(xmldoc.DocumentElement);
                 }
                 xmlFunction.AppendChild(xmlchild);

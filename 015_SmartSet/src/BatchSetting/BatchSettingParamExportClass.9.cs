@@ -313,9 +313,8 @@ namespace SmartSet.BatchSetting
 
                     // LoadXml replaces whatever xmldoc held. The parsed element belongs to xmldoc,
                     // which is why AppendChild accepts it into xmlChild. The serializer output is
-                    // decoded as ASCII, so any non-ASCII character in the class data does not come
-                    // through unchanged.
-                    xmldoc.LoadXml(UTF8Encoding.ASCII.GetString(stream.ToArray()));
+                    // decoded as UTF-8, the encoding the serializer wrote.
+                    xmldoc.LoadXml(UTF8Encoding.UTF8.GetString(stream.ToArray()));
                     xmlChild.AppendChild(xmldoc.DocumentElement);
                 }
                 xelement.AppendChild(xmlChild);
@@ -614,7 +613,7 @@ namespace SmartSet.BatchSetting
 
                     // LoadXml replaces whatever xmldoc held. The parsed element belongs to xmldoc,
                     // which is why AppendChild accepts it into xmlChild.
-                    xmldoc.LoadXml(UTF8Encoding.ASCII.GetString(stream.ToArray()));
+                    xmldoc.LoadXml(UTF8Encoding.UTF8.GetString(stream.ToArray()));
                     xmlChild.AppendChild(xmldoc.DocumentElement);
                 }
                 xelement.AppendChild(xmlChild);

@@ -679,10 +679,10 @@ namespace SmartSet.BatchSetting
                     XmlSerializer ser = new XmlSerializer(typeof(ActiveCalendar));
                     ser.Serialize(ms, temp);
 
-                    // The serializer's output is decoded as ASCII before LoadXml. LoadXml replaces
+                    // The serializer's output is decoded as UTF-8 before LoadXml. LoadXml replaces
                     // the whole content of the caller's xmldoc, so its DocumentElement is this
-                    // calendar from here on. Any non-ASCII character in a name turns into '?'.
-                    xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(ms.ToArray()));
+                    // calendar from here on.
+                    xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
                     // The DocumentElement was just loaded into xmldoc, so it can be appended here
                     // without ImportNode. The Function element built above must also belong to
                     // xmldoc for this to work.

@@ -1925,7 +1925,7 @@ namespace SmartSet.BatchSetting
                                         {
                                             XmlSerializer xs = new XmlSerializer(typeof(DataItem));
                                             xs.Serialize(mstream, _DataItem);
-                                            xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(mstream.ToArray()));
+                                            xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(mstream.ToArray()));
                                             xeItem.AppendChild(xmldoc.DocumentElement);
                                         }
                                         xeClassName.AppendChild(xeItem);
@@ -1949,7 +1949,7 @@ namespace SmartSet.BatchSetting
                                         {
                                             XmlSerializer xs = new XmlSerializer(typeof(RoseThresholdClass));
                                             xs.Serialize(mstream, _RoseThresholdClass);
-                                            xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(mstream.ToArray()));
+                                            xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(mstream.ToArray()));
                                             xeItem.AppendChild(xmldoc.DocumentElement);
                                         }
                                         xeClassName.AppendChild(xeItem);
@@ -1976,7 +1976,7 @@ namespace SmartSet.BatchSetting
                                         {
                                             XmlSerializer xs = new XmlSerializer(typeof(DemandRegisterClass));
                                             xs.Serialize(mstream, _DemandRegisterClass);
-                                            xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(mstream.ToArray()));
+                                            xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(mstream.ToArray()));
                                             xeItem.AppendChild(xmldoc.DocumentElement);
                                         }
                                         xeClassName.AppendChild(xeItem);
@@ -2009,7 +2009,7 @@ namespace SmartSet.BatchSetting
                                         {
                                             XmlSerializer xs = new XmlSerializer(typeof(ExtendedRegisterClass));
                                             xs.Serialize(mstream, _ExtendedRegisterClass);
-                                            xmldoc.LoadXml(System.Text.Encoding.ASCII.GetString(mstream.ToArray()));
+                                            xmldoc.LoadXml(System.Text.Encoding.UTF8.GetString(mstream.ToArray()));
                                             xeItem.AppendChild(xmldoc.DocumentElement);
                                         }
                                         xeClassName.AppendChild(xeItem);

@@ -487,7 +487,7 @@ namespace SmartSet.BatchSetting
                     }
                 }
             }
-            else if (treenode.Text.Contains("Method(Connect|Disconnect)"))
+            else if (treenode.Text.Replace(" ", "").Contains("Method(Connect|Disconnect)"))
             {
                 // The method has no value to read from the meter. It reports success so a refresh
                 // pass does not count it as failed.

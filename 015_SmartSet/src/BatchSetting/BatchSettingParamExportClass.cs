@@ -739,9 +739,14 @@ namespace SmartSet.BatchSetting
                 SmartSet.Forms.Configure.TimeClock timeclock = (SmartSet.Forms.Configure.TimeClock)child.Tag;
                 if (timeclock != null)
                 {
-                    // There is no LogicalName branch, so a checked LogicalName child returns false
-                    // with an empty msg.
-                    if (child.Text.Contains("DateTime"))
+                    // The logical name is never written, so a checked LogicalName child is skipped
+                    // and counts as success.
+                    if (child.Text.Contains("LogicalName"))
+                    {
+                        isSuccess = true;
+                        msg = "Skip setting LogicName";
+                    }
+                    else if (child.Text.Contains("DateTime"))
                     {
                         // For this project the date-time write also sends fixed status and
                         // deviation fields with the values given here, rather than the ones held
@@ -785,13 +790,16 @@ namespace SmartSet.BatchSetting
                 }
                 else
                 {
-                    if (child.Text.Contains("LogicName"))
+                    if (child.Text.Contains("LogicalName"))
                     {
                         isSuccess = true;
                         msg = "Skip setting LogicName";
                     }
-                    isSuccess = false;
-                    msg = "Error:Class is null";
+                    else
+                    {
+                        isSuccess = false;
+                        msg = "Error:Class is null";
+                    }
                 }
             }
             catch (Exception e)

@@ -2468,7 +2468,7 @@ namespace SmartSet.BatchSetting
 
                 ConcentratorInfo[] ConSapidArray = GetSapidList();
 
-                string concentratorNO = device.DeviceNo;
+                string concentratorNO = device != null ? device.DeviceNo : "";
                 const uint connType = 0;
                 foreach (ConcentratorInfo ConsapidVal in ConSapidArray)
                 {
@@ -2791,7 +2791,7 @@ namespace SmartSet.BatchSetting
                     else
                     {
                         DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-                        FileStream fileStream_write = new FileStream(SaveDialog.FileName, FileMode.OpenOrCreate, FileAccess.Write);
+                        FileStream fileStream_write = new FileStream(SaveDialog.FileName, FileMode.Create, FileAccess.Write);
                         StreamWriter sw = new StreamWriter(new CryptoStream(fileStream_write, des.CreateEncryptor(Global.DESKey, Global.DESKey), CryptoStreamMode.Write));
                         xmldoc.Save(sw);
                         sw.Close();
@@ -2947,7 +2947,7 @@ namespace SmartSet.BatchSetting
                 showInformation("Start Setting...");
 
                 ConcentratorInfo[] ConSapidArray = GetSapidList();
-                string concentratorNO = device.DeviceNo;
+                string concentratorNO = device != null ? device.DeviceNo : "";
                 const uint connType = 0;
                 foreach (ConcentratorInfo ConsapidVal in ConSapidArray)
                 {

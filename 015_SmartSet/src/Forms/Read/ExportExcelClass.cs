@@ -658,7 +658,7 @@ namespace SmartSet.Forms.Read
                 // A very wide custom page is used so that tables with many columns fit on one
                 // line.
                 itextsharp.text.Document document = new itextsharp.text.Document(new itextsharp.text.Rectangle(2600, 1300), 10, 5, 5, 5);
-                FileStream pdfStream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream pdfStream = new FileStream(filename, FileMode.Create, FileAccess.Write);
                 itextsharp.text.pdf.PdfWriter writer = itextsharp.text.pdf.PdfWriter.GetInstance(document, pdfStream);
                 // Loads a font file from the Windows fonts folder with Identity-H encoding, so
                 // text outside Latin-1 can be drawn; Global.PdfFontPath picks another font where it is absent.

@@ -287,7 +287,7 @@ namespace SmartSet.Common
             }
             // When the range lies inside the current rows and header width, cells are written in
             // place, so every target cell must already exist.
-            if (Rowmax <= (sheet.LastRowNum + 1) && Colmax <= (titlerow.LastCellNum + 1))//填充区域不涉及扩展行列  
+            if (Rowmax <= (sheet.LastRowNum + 1) && Colmax <= (titlerow.LastCellNum))//填充区域不涉及扩展行列  
             {
                 int i1 = 0;
                 for (int i = Rowmin; i <= Rowmax; i++)
@@ -326,6 +326,8 @@ namespace SmartSet.Common
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
                     IRow row1 = sheet.GetRow(i);
+                    if (row1 == null)
+                        continue;
                     for (int j = 0; j < dt1.Columns.Count; j++)
                     {
                         row1.GetCell(j).SetCellValue(Convert.ToString(dt1.Rows[i][j]));//再将原数据写入,  
@@ -446,8 +448,9 @@ namespace SmartSet.Common
                     int y = 0;
                     for (; x <= Colmax; x++)
                     {
-                        // Missing cells stay DBNull.
-                        if (row.GetCell(x) != null)
+                        // Missing rows and cells stay DBNull, and cells past the table's columns
+                        // are not read.
+                        if (row != null && y < mytable.Columns.Count && row.GetCell(x) != null)
                         {
                             myrow[y] = row.GetCell(x).ToString();
                         }
@@ -459,7 +462,7 @@ namespace SmartSet.Common
             }
             catch (Exception e)
             {
-                // A missing row, or a range wider than row 0, ends here and returns null instead
+                // Any other failure ends here and returns null instead
                 // of a table.
                 Console.WriteLine("Exception: " + e.Message);
                 return null;
@@ -737,6 +740,7 @@ namespace SmartSet.Common
                     headerrow = sheet1.GetRow(j); //从第二行开始读取，第一行是列名 
                     if (headerrow != null)
                     {
+                        bool bObjectRow = false;
                         try
                         {
                             //读取
@@ -783,9 +787,10 @@ namespace SmartSet.Common
                             if (string.IsNullOrEmpty(iOrder) && !string.IsNullOrEmpty(sDesc)
                                 && !string.IsNullOrEmpty(methID) && !string.IsNullOrEmpty(cType))
                             {
+                                bObjectRow = true;
                                 sObis = sDesc;
                                 // A class that is not a UInt16 number throws here, and the inner
-                                // catch skips the row.
+                                // catch passes the error on to the caller.
                                 iClassID = Convert.ToUInt16(methID);
                                 sObisType = cType;
                                 lstTemp = new List<Struct_DataModelInfo>();
@@ -835,7 +840,12 @@ namespace SmartSet.Common
                             }
                         }
                         catch
-                        { }
+                        {
+                            if (bObjectRow)
+                            {
+                                throw;
+                            }
+                        }
                     }
                 }
                 return strDataModelInfos;

@@ -218,9 +218,10 @@ namespace SmartSet
         {
             if (Global.userman != null)
             {
-                // Writing the table is offered only to users above level 1. With no user manager,
+                // Writing or clearing the table is offered only to users above level 1. With no user manager,
                 // the designer's visibility stands.
                 toolbtn_config.Visible = Global.userman.UserLevel > 1;
+                toolbtn_clear.Visible = Global.userman.UserLevel > 1;
 
             }
         }
@@ -369,8 +370,9 @@ namespace SmartSet
                     }
                 }
             }
-            catch
+            catch (Exception ee)
             {
+                ShowStatusMessage(ee.Message, en_state.en_error);
             }
             finally
             {
@@ -456,8 +458,9 @@ namespace SmartSet
                     }
                 }
             }
-            catch
+            catch (Exception ee)
             {
+                ShowStatusMessage(ee.Message, en_state.en_error);
             }
             finally
             {

@@ -99,11 +99,11 @@ namespace SmartSet
                     this.radiobtn_all.Checked = this.obisfilter.FromEntry == "0" && this.obisfilter.ToEntry == "0";
                     if (this.radiobtn_all.Checked == false && this.radiobtn_earlyentry != null)
                     {
-                        this.radiobtn_earlyentry.Checked = false;
                         if (this.tb_earlyentry != null)
                         {
                             this.tb_earlyentry.Text = this.obisfilter.ToEntry;
                         }
+                        this.radiobtn_earlyentry.Checked = true;
                     }
                 }
             }
@@ -433,6 +433,10 @@ namespace SmartSet
                 else
                 {
                     this.tb_earlyentry.Enabled = false;
+                }
+                if (this.radiobtn_earlyentry != null && this.radiobtn_earlyentry.Checked)
+                {
+                    this.obisfilter.FromEntry = "1";
                 }
                 this.obisfilter.ToEntry = this.tb_earlyentry.Text;
             }

@@ -163,7 +163,7 @@ namespace SmartSet.Forms.Aries
                 this.meterControl1.UBChangeValue = this.GetDataitemValue(this.AngleofU3_1);
 
                 this.meterControl1.IAChangeValue = this.GetDataitemValue(this.AngleofL1);
-                this.meterControl1.IBChangeValue = this.GetDataitemValue(this.AngleofL3);
+                this.meterControl1.IBChangeValue = this.GetDataitemValue(this.AngleofU3_1) + this.GetDataitemValue(this.AngleofL3);
             }
         }
 

@@ -48,9 +48,10 @@ namespace SmartSet.Forms.Aries
                 DataItem di = (DataItem)item.Tag;
                 if (di.OBIS == obis && di.ResultNoUnit != "--" && di.ResultNoUnit != Const.S_ReadNullValue)
                 {
-                    // Throws if the text is not a number in the current culture. This runs inside
+                    // Text that is not a number in the current culture is skipped. This runs inside
                     // the Invoke in ShowDiagram.
-                    dvalue = Convert.ToDouble(di.ResultNoUnit);
+                    double parsed;
+                    if (double.TryParse(di.ResultNoUnit, out parsed)) dvalue = parsed;
                 }
             }
 

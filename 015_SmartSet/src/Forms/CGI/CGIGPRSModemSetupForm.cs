@@ -379,6 +379,8 @@ namespace SmartSet.Forms.CGI
                     val = 1;
                 if (tp.Set(dlmsOper,val, false))
                     this.ShowStatusText("Set Ip Type", en_state.en_normal);
+                else
+                    this.ShowStatusText("Set Ip Type Fail" + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
             }
             catch (Exception ex)
             {

@@ -77,6 +77,23 @@ namespace SmartSet.Tests
             });
         }
 
+        [Fact]
+        public void CgiOptions_ANonNumericResponseTimeout_KeepsTheStoredOne()
+        {
+            WithSavedIni(() =>
+            {
+                var ini = new BLL.IniFile(Base + "config.ini");
+                ini.WriteString(Global.EthernetSec, "ResponseTimeout", "30000");
+                using (var form = new Forms.CGI.CGIOptionForm(new BLL.DLMSOperator()))
+                {
+                    form.Show();
+                    ((TextBox)typeof(Forms.Configure.Crot.CrotOptionForm).GetField("tb_RespTimeOut", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "30 s";
+                    MainFormsTests.Click(form, "OK");
+                }
+                Assert.Equal("30000", new BLL.IniFile(Base + "config.ini").ReadString(Global.EthernetSec, "ResponseTimeout", ""));
+            });
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -194,11 +194,22 @@ namespace SmartSet.Forms.CGI
 
         protected override void WriteOtherTab(IniFile inifile, DLMSOperator dlmsoper)
         {
+            int respTimeout;
+            ushort pduSize;
+            bool respValid = int.TryParse(tb_RespTimeOut.Text, out respTimeout);
+            bool pduValid = ushort.TryParse(tb_Ethernet_ClientMaxReceivePDUSize.Text, out pduSize);
+
             if (inifile != null)
             {
-                inifile.WriteString(Global.EthernetSec, "ResponseTimeout", tb_RespTimeOut.Text);
-                inifile.WriteString(Global.EthernetSec, "ClientMaxReceivePDUSize",
-                                    tb_Ethernet_ClientMaxReceivePDUSize.Text);
+                if (respValid)
+                {
+                    inifile.WriteString(Global.EthernetSec, "ResponseTimeout", tb_RespTimeOut.Text);
+                }
+                if (pduValid)
+                {
+                    inifile.WriteString(Global.EthernetSec, "ClientMaxReceivePDUSize",
+                                        tb_Ethernet_ClientMaxReceivePDUSize.Text);
+                }
                 inifile.WriteString(Global.ByIECmanyFEPs, "ByIECmanyFEPs_IP", tx_ByIECmanyFEPs_IP.Text);
                 inifile.WriteString(Global.ByIECmanyFEPs, "ByIECmanyFEPs_Port", tx_ByIECmanyFEPs_Port.Text);
 
@@ -223,11 +234,15 @@ namespace SmartSet.Forms.CGI
                 Global.commType = EN_CommType.ct_Ethernet;
                 if (dlmsoper != null)
                 {
-                    dlmsoper.GetClassDLMS.communicationParameters.GprsParam.ResponseTimeout = Convert.ToInt32(
-                        tb_RespTimeOut.Text);
-                    dlmsoper.GetClassDLMS.communicationParameters.AARQParam.ClientMaxReceivePDUSize =
-                        Convert.ToUInt16(
-                            tb_Ethernet_ClientMaxReceivePDUSize.Text);
+                    if (respValid)
+                    {
+                        dlmsoper.GetClassDLMS.communicationParameters.GprsParam.ResponseTimeout = respTimeout;
+                    }
+                    if (pduValid)
+                    {
+                        dlmsoper.GetClassDLMS.communicationParameters.AARQParam.ClientMaxReceivePDUSize =
+                            pduSize;
+                    }
                 }
             }
             else if (rb_ByIECmanyFEPs.Checked)

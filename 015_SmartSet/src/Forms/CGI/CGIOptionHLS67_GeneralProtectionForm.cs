@@ -318,23 +318,27 @@ namespace SmartSet.Forms.CGI
         protected override void WriteOtherTab(BLL.IniFile inifile, BLL.DLMSOperator dlmsoper)
         {
             base.WriteOtherTab(inifile, dlmsoper);
-            inifile.WriteString(Global.EthernetSec, "LocalPort", tb_Ethernet_LocalPort.Text);
+            int localPort;
+            bool portValid = int.TryParse(tb_Ethernet_LocalPort.Text, out localPort);
+            if (portValid)
+                inifile.WriteString(Global.EthernetSec, "LocalPort", tb_Ethernet_LocalPort.Text);
             inifile.WriteBool(Global.EthernetSec, "isIPv4UDP", rb_Ethernet_IPv4Protocol_UDP.Checked);
             inifile.WriteBool(Global.EthernetSec, "isIPv6UDP", rb_Ethernet_IPv6Protocol_UDP.Checked);
 
-            // Convert.ToInt32 throws on empty or non-numeric text, and the INI write above has
-            // already happened by then. A value of 0 is labelled as a random local port.
-            dlmsoper.GetClassDLMS.communicationParameters.GprsParam.LocalPort = Convert.ToInt32(tb_Ethernet_LocalPort.Text);
+            // Empty or non-numeric text is neither stored nor used; the previous port stays. A
+            // value of 0 is labelled as a random local port.
+            if (portValid)
+                dlmsoper.GetClassDLMS.communicationParameters.GprsParam.LocalPort = localPort;
             dlmsoper.GetClassDLMS.communicationParameters.GprsParam.isIPv4UDP = rb_Ethernet_IPv4Protocol_UDP.Checked;
             dlmsoper.GetClassDLMS.communicationParameters.GprsParam.isIPv6UDP = rb_Ethernet_IPv6Protocol_UDP.Checked;
 
             if (Global.ProjectVersion == "Cervantes")
             {
-                // int.Parse throws on empty or non-numeric text, which would leave the earlier
-                // keys written and the later ones unwritten.
-                inifile.WriteInteger(Global.EthernetSec, "MsgType", int.Parse(tb_Msg_Type.Text));
-                inifile.WriteInteger(Global.EthernetSec, "TransId", int.Parse(tb_TransId.Text));
-                inifile.WriteInteger(Global.EthernetSec, "Step", int.Parse(tb_Step.Text));
+                // Empty or non-numeric text is not stored; that key keeps its previous value.
+                int value;
+                if (int.TryParse(tb_Msg_Type.Text, out value)) inifile.WriteInteger(Global.EthernetSec, "MsgType", value);
+                if (int.TryParse(tb_TransId.Text, out value)) inifile.WriteInteger(Global.EthernetSec, "TransId", value);
+                if (int.TryParse(tb_Step.Text, out value)) inifile.WriteInteger(Global.EthernetSec, "Step", value);
                 inifile.WriteBool(Global.EthernetSec, "Encrypt", cb_Encrypt.Checked);
             }   
         }

@@ -74,18 +74,20 @@ namespace SmartSet.Forms.Configure.Crot
 
         protected override void WriteOtherTab(BLL.IniFile inifile, BLL.DLMSOperator dlmsoper)
         {
-            if (inifile != null)
+            int respTimeout;
+            bool respValid = int.TryParse(tb_RespTimeOut.Text, out respTimeout);
+            if (inifile != null && respValid)
             {
                 inifile.WriteString(Global.EthernetSec, "ResponseTimeout", tb_RespTimeOut.Text);
             }
 
-            // The timeout is written to the ini file before it is parsed, so a non-numeric entry
-            // is already stored when Convert.ToInt32 throws here.
+            // A non-numeric timeout is neither stored nor used; the previous value stays.
             if (dlmsoper != null)
             {
                 // The same response timeout is written into the GPRS parameters, so the network
                 // connection and GPRS share one timeout value.
-                dlmsoper.GetClassDLMS.communicationParameters.GprsParam.ResponseTimeout = Convert.ToInt32(tb_RespTimeOut.Text);
+                if (respValid)
+                    dlmsoper.GetClassDLMS.communicationParameters.GprsParam.ResponseTimeout = respTimeout;
                 dlmsoper.GetClassDLMS.communicationParameters.AARQParam.ClientMaxReceivePDUSize = 200;
             }
         }

@@ -89,10 +89,16 @@ namespace SmartSet.Forms.CGI
                 dlmsOper.GetClassDLMS.classData.OBISCode = Common.Common.OBISCode2Hex("0.0.93.44.31.255");
                 dlmsOper.GetClassDLMS.classData.AttributeID = 2;
                 SelectionObjectDefinition classInfo = new SelectionObjectDefinition();
-                // Convert.ToByte accepts only 0 to 255. Text that is empty, non-numeric or out of
-                // range throws before anything is sent, and this handler does not catch it.
-                classInfo.Mode = Convert.ToByte(tb_Mode.Text);
-                classInfo.Format = Convert.ToByte(tb_format.Text);
+                // Only 0 to 255 is accepted. Text that is empty, non-numeric or out of
+                // range is reported as a failed set before anything is sent.
+                byte mode, format;
+                if (!byte.TryParse(tb_Mode.Text, out mode) || !byte.TryParse(tb_format.Text, out format))
+                {
+                    ShowStatusText("Set Failed!", en_state.en_normal);
+                    return;
+                }
+                classInfo.Mode = mode;
+                classInfo.Format = format;
                 // The operator text is turned into an octet string, the counterpart of
                 // OctetStringToString used when reading.
                 classInfo.Oper = Global.StringToOctetString(tb_Oper.Text);

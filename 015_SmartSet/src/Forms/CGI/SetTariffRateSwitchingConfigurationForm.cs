@@ -661,9 +661,9 @@ namespace SmartSet.Forms.CGI
 		{
 			if(e.KeyCode == Keys.Delete)
 			{
-				// The list view is passed as sender and then cast to Button by the delete handler.
-				// That cast throws before the try block.
-				btn_weekdel_Click(sender,null);
+				// The delete button is passed as sender, because the delete handler casts sender
+				// to Button.
+				btn_weekdel_Click(btn_weekdel,null);
 			}
 		}
 
@@ -1142,9 +1142,9 @@ namespace SmartSet.Forms.CGI
 		{
 			if(e.KeyCode == Keys.Delete)
 			{
-				// The list view is passed as sender and then cast to Button by the delete handler,
-				// which throws outside its try block.
-				btn_daydel_Click(sender,null);
+				// The delete button is passed as sender, because the delete handler casts sender
+				// to Button.
+				btn_daydel_Click(btn_daydel,null);
 			}
 		}
 
@@ -1672,7 +1672,7 @@ namespace SmartSet.Forms.CGI
             cb_LogicalDevice.SelectedIndex = 0;
             cb_Client.SelectedIndex = 3;
             // Runs with tariffClass, which stays null if the device or its calendar was null.
-            // FillTariffView then reads tariff.DayList and throws.
+            // FillTariffView then only clears the views.
             FillTariffView(tariffClass);
 
             InitScriptTable();
@@ -1750,8 +1750,11 @@ namespace SmartSet.Forms.CGI
             FillWeekView(tariff);
             FillSeasonView(tariff);
 
-            RefreshDayIDCombox(tariff.DayList);
-            RefreshWeekCombox(tariff.WeekList);
+            if (tariff != null)
+            {
+                RefreshDayIDCombox(tariff.DayList);
+                RefreshWeekCombox(tariff.WeekList);
+            }
         }
 
         private void tsmi_EditAction_Click(object sender, System.EventArgs e)

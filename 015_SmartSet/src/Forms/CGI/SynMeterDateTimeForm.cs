@@ -70,9 +70,9 @@ namespace SmartSet.Forms.CGI
                 if (ck_pctime.Checked)
                 {
                     DateTime dtUTC = DateTime.UtcNow;
-                    // The PC path sends UTC, zero-padded to two digits, with DayOfWeek cast to 0
-                    // for Sunday through 6 for Saturday.
-                    datetime = new CustomDateTime(dtUTC.Year.ToString(), dtUTC.Month.ToString("D2"), dtUTC.Day.ToString("D2"), ((int)dtUTC.DayOfWeek).ToString(), dtUTC.Hour.ToString("D2"), dtUTC.Minute.ToString("D2"), dtUTC.Second.ToString("D2"));
+                    // The PC path sends UTC, zero-padded to two digits, with the weekday as 1 for
+                    // Monday through 7 for Sunday.
+                    datetime = new CustomDateTime(dtUTC.Year.ToString(), dtUTC.Month.ToString("D2"), dtUTC.Day.ToString("D2"), (dtUTC.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)dtUTC.DayOfWeek).ToString(), dtUTC.Hour.ToString("D2"), dtUTC.Minute.ToString("D2"), dtUTC.Second.ToString("D2"));
                 }
                 else
                 {
@@ -111,7 +111,7 @@ namespace SmartSet.Forms.CGI
 			this.fdp_date_new.SelectedDateTime = _dttime;
 			DateTime _time = new DateTime(2011, 1, 1, (int)Convert.ToInt16(_dt.Hour), (int)Convert.ToInt16(_dt.Minute), (int)Convert.ToInt16(_dt.Seconds));
 			this.dtp_time.Value = _time;
-            // The week value is written back, so after a PC-time send the box holds the 0–6 digit.
+            // The week value is written back, so after a PC-time send the box holds the 1–7 digit.
             tb_Week.Text = _dt.Dayofweek;
 		}
 

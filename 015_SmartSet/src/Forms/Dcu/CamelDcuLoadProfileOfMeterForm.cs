@@ -426,8 +426,8 @@ namespace SmartSet.Forms.Dcu
                 {
                     // Both range bounds use the same layout: the meter number as an octet string,
                     // then the start or end date and time as hex fields (year 4 digits, month,
-                    // day, day of week, hour, minute, second, 2 digits each), then the fixed
-                    // suffix "00800000". Example: 2021-01-01 00:00:00, a Friday, gives "07E5" "01"
+                    // day, day of week 1 (Monday) to 7 (Sunday), hour, minute, second, 2 digits
+                    // each), then the fixed suffix "00800000". Example: 2021-01-01 00:00:00, a Friday, gives "07E5" "01"
                     // "01" "05" "00" "00" "00". Non-numeric text in tb_class, tb_Attribute or
                     // tb_dataindex throws, and btn_read_Click catches it.
                     loadProfileClass.GetProfileList(dlmsOper,
@@ -435,11 +435,11 @@ namespace SmartSet.Forms.Dcu
                         captureobject,
                         Global.StringToOctetString(tb_fromMeterNo.Text) + dp_StartTime.SelectedDateTime.Year.ToString("X4") +
                        dp_StartTime.SelectedDateTime.Month.ToString("X2") + dp_StartTime.SelectedDateTime.Day.ToString("X2")
-                       + Convert.ToInt32(dp_StartTime.SelectedDateTime.DayOfWeek).ToString("X2") + dp_StartTime.SelectedDateTime.Hour.ToString("X2") +
+                       + Global.GetDayOfWeekByDlms(dp_StartTime.SelectedDateTime.DayOfWeek).ToString("X2") + dp_StartTime.SelectedDateTime.Hour.ToString("X2") +
                        dp_StartTime.SelectedDateTime.Minute.ToString("X2") + dp_StartTime.SelectedDateTime.Second.ToString("X2") + "00800000",
                        Global.StringToOctetString(tb_toMeterNo.Text) + dp_EndTime.SelectedDateTime.Year.ToString("X4") +
                        dp_EndTime.SelectedDateTime.Month.ToString("X2") + dp_EndTime.SelectedDateTime.Day.ToString("X2")
-                      + Convert.ToInt32(dp_EndTime.SelectedDateTime.DayOfWeek).ToString("X2") + dp_EndTime.SelectedDateTime.Hour.ToString("X2") +
+                      + Global.GetDayOfWeekByDlms(dp_EndTime.SelectedDateTime.DayOfWeek).ToString("X2") + dp_EndTime.SelectedDateTime.Hour.ToString("X2") +
                        dp_EndTime.SelectedDateTime.Minute.ToString("X2") + dp_EndTime.SelectedDateTime.Second.ToString("X2") + "00800000", true);
                     FillListView(loadProfileClass);
                 }

@@ -286,9 +286,13 @@ namespace SmartSet.Forms.Camel
                     // invalid cast.
                     List<CaptureObject> con = (List<CaptureObject>)(object)inst.Value;	//转换
 
-                    // A new list replaces DefineDisplayList before the loop, so GetDescription
-                    // looks each entry up in that new, still partial list.
-                    this.DefineDisplayList = new List<CaptureObjDetailOfDefineCombox>();
+                    // Entries are gathered in a new list that replaces DefineDisplayList after the
+                    // loop, so GetDescription looks each entry up in the loaded dictionary.
+                    List<CaptureObjDetailOfDefineCombox> readList = new List<CaptureObjDetailOfDefineCombox>();
+                    if (this.DefineDisplayList == null)
+                    {
+                        this.DefineDisplayList = readList;
+                    }
                     foreach (CaptureObject cap in con)
                     {
                         CaptureObjDetailOfDefineCombox item = new CaptureObjDetailOfDefineCombox();
@@ -302,8 +306,9 @@ namespace SmartSet.Forms.Camel
 
                         GetDescription(item);
 
-                        this.DefineDisplayList.Add(item);
+                        readList.Add(item);
                     }
+                    this.DefineDisplayList = readList;
                 }
                 else
                 {

@@ -191,7 +191,7 @@ namespace SmartSet.Forms.Camel
             // 
             // pb_Pass
             // 
-            this.pb_Pass.InitialImage = global::SmartSet.Properties.Resources.pass;
+            this.pb_Pass.Image = global::SmartSet.Properties.Resources.pass;
             this.pb_Pass.Location = new System.Drawing.Point(36, 49);
             this.pb_Pass.Name = "pb_Pass";
             this.pb_Pass.Size = new System.Drawing.Size(16, 17);
@@ -201,7 +201,7 @@ namespace SmartSet.Forms.Camel
             // 
             // pb_Fail
             // 
-            this.pb_Fail.InitialImage = global::SmartSet.Properties.Resources.fail;
+            this.pb_Fail.Image = global::SmartSet.Properties.Resources.fail;
             this.pb_Fail.Location = new System.Drawing.Point(36, 48);
             this.pb_Fail.Name = "pb_Fail";
             this.pb_Fail.Size = new System.Drawing.Size(16, 17);

@@ -97,11 +97,16 @@ namespace SmartSet.Forms.Camel
                 FillListItem(item);
             }
 
-            // Each stored index must be below the item count and numeric, or this throws; if the
-            // spreadsheet gains or loses rows, the saved indexes tick different objects.
+            // Each stored index must be numeric, or this throws; indexes at or past the item count
+            // are skipped. If the spreadsheet gains or loses rows, the saved indexes tick different
+            // objects.
             foreach (string str in inifile.ReadString("FormInitParam", "SelectIndex_" + obis, "").Split(new Char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                lv_AllCaptureObjects.Items[Convert.ToInt32(str)].Checked = true;
+                int itemIndex = Convert.ToInt32(str);
+                if (itemIndex >= 0 && itemIndex < lv_AllCaptureObjects.Items.Count)
+                {
+                    lv_AllCaptureObjects.Items[itemIndex].Checked = true;
+                }
             }
 
             // Fills the right list from the restored ticks; the handler ignores its sender and

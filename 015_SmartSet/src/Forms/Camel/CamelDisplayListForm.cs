@@ -213,7 +213,7 @@ namespace SmartSet.Forms.Camel
 
         /// <summary>
         /// Equality here is on OBIS text, class, attribute and data index. The catalogue filter
-        /// below ignores data index.
+        /// below also compares data index.
         /// </summary>
         protected virtual bool FindCaptureObj(String obis, String classid, String attr, String dataIndex)
         {
@@ -435,8 +435,8 @@ namespace SmartSet.Forms.Camel
 
         /// <summary>
         /// Lists the catalogue entries in the drop-down. With isFilter set, an entry is hidden when
-        /// an item in the list view matches its Obis, ClassId and AttributeId. Entries that differ
-        /// only in DataIndex are therefore hidden too. The entry text format must stay in step with
+        /// an item in the list view matches its Obis, ClassId, AttributeId and DataIndex. Entries that
+        /// differ only in DataIndex stay available. The entry text format must stay in step with
         /// the parsing in btn_Add_Click.
         /// </summary>
         private void FillCaptureObjectsOfCombox(bool isFilter = true)
@@ -454,7 +454,7 @@ namespace SmartSet.Forms.Camel
                     foreach (ListViewItem item in this.lv_CaptureObjects.Items)
                     {
                         CaptureObjDetailOfDefineCombox capobj = (CaptureObjDetailOfDefineCombox)item.Tag;
-                        if (capobj.Obis == capObj.Obis && capobj.ClassId == capObj.ClassId.ToString() && capobj.AttributeId == capObj.AttributeId.ToString())
+                        if (capobj.Obis == capObj.Obis && capobj.ClassId == capObj.ClassId.ToString() && capobj.AttributeId == capObj.AttributeId.ToString() && capobj.DataIndex == capObj.DataIndex.ToString())
                         {
                             add = false;
                             break;

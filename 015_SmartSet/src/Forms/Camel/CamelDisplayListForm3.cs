@@ -123,11 +123,15 @@ namespace SmartSet.Forms.Camel
 
             // Saved indices are row positions in the left list, which follow the spreadsheet's row
             // order. If rows are added or removed from the file, the saved numbers check different
-            // objects. Each index must parse as an integer and be below the item count.
+            // objects. Each index must parse as an integer; indices outside the item count are skipped.
             string[] allIndex = inifile.ReadString("FormInitParam", "SelectIndex_" + obis, "").Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
             foreach(string index in allIndex)
             {
-                lv_AllCaptureObjects.Items[Convert.ToInt32(index)].Checked = true;
+                int itemIndex = Convert.ToInt32(index);
+                if (itemIndex >= 0 && itemIndex < lv_AllCaptureObjects.Items.Count)
+                {
+                    lv_AllCaptureObjects.Items[itemIndex].Checked = true;
+                }
             }
             // Reuses the ">>>" handler so the right list is rebuilt from the restored checks. The
             // handler never reads sender or e.

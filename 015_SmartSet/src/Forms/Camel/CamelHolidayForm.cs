@@ -66,8 +66,7 @@ namespace SmartSet.Forms.Camel
         /// </summary>
         private void btn_loadholiday_Click(object sender, System.EventArgs e)
         {
-            // Records whether the regular import already reset the holiday table. The irregular
-            // import then appends to that table instead of wiping it a second time.
+            // Records whether the regular import replaced the regular list.
             bool bImported = false;
             if (Global.IsDeerVersion)
             {
@@ -84,9 +83,11 @@ namespace SmartSet.Forms.Camel
                 {
                     this.lv_holiday.Items.Clear();
                     // Regular and irregular entries live in the same holidayClass table. Resetting
-                    // it here also drops any irregular entries, unless the second file replaces
-                    // them.
+                    // it here also drops the irregular entries, so those still shown in the
+                    // irregular list are added back.
                     this.holidayClass.InitHoliday();
+                    foreach (ListViewItem irItem in this.lv_holiday_ir.Items)
+                        this.holidayClass.AddHoliday((SpecialDay)irItem.Tag);
                     bImported = true;
                     foreach (SpecialDay day in specialDays)
                     {
@@ -103,11 +104,11 @@ namespace SmartSet.Forms.Camel
                 if (specialDaysIgregulary != null && specialDaysIgregulary.Count > 0)
                 {
                     this.lv_holiday_ir.Items.Clear();
-                    // InitHoliday runs at most once per import. If only the irregular file is
-                    // chosen, the whole table, regular entries included, is reset before the
-                    // irregular rows are added.
-                    if(!bImported)
-                        this.holidayClass.InitHoliday();
+                    // The whole table is reset and the entries shown in the regular list are
+                    // added back before the irregular rows are added.
+                    this.holidayClass.InitHoliday();
+                    foreach (ListViewItem regItem in this.lv_holiday.Items)
+                        this.holidayClass.AddHoliday((SpecialDay)regItem.Tag);
                     foreach (SpecialDay day in specialDaysIgregulary)
                     {
                         ListViewItem item = new ListViewItem();
@@ -173,6 +174,7 @@ namespace SmartSet.Forms.Camel
                                     // reverses the same mapping.
                                     if (holData[4].Trim().Equals("2nd last", StringComparison.OrdinalIgnoreCase)) day.DayOfMonth = "FD";
                                     else if (holData[4].Trim().Equals("last", StringComparison.OrdinalIgnoreCase)) day.DayOfMonth = "FE";
+                                    else if (holData[4].Trim().Equals("*")) day.DayOfMonth = "FF";
                                     else day.DayOfMonth = holData[4];
                                     if (holData[5].Trim().Equals("*")) day.DayOfWeek = "FF";
                                     else day.DayOfWeek = holData[5];
@@ -939,7 +941,7 @@ namespace SmartSet.Forms.Camel
             this.ShowStatusText("");
             // Only the table with OBIS "00000B0004FF" is written into the shared config. The other
             // code saves the config without changing its holiday entry.
-            switch (this.holidayClass.oBis)
+            switch (this.holidayClass != null ? this.holidayClass.oBis : null)
             {
                 case "00000B0001FF":
                     //用交流接触器
@@ -1956,6 +1958,7 @@ namespace SmartSet.Forms.Camel
             this.tb_day_ir.Name = "tb_day_ir";
             this.tb_day_ir.Size = new System.Drawing.Size(68, 22);
             this.tb_day_ir.TabIndex = 111;
+            this.tb_day_ir.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_Index_KeyPress);
             // 
             // tb_Index_ir
             // 

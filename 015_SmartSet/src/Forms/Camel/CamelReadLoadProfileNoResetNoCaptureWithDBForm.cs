@@ -80,15 +80,16 @@ namespace SmartSet.Forms.Camel
                 string toHour = "23"; string toMinute = "59"; string toSecond = "59";
 
                 // When calendar is 1, the picked dates are converted to Persian year, month and
-                // day, and those numbers build the DateTime. For example, a Persian date of
-                // 1402-01-15 becomes new DateTime(1402, 1, 15, ...). A Persian day 31 in months 2,
-                // 4, 6, 9 or 11 throws, because those Gregorian months have fewer than 31 days.
+                // day, the numbers the meter's clock gives and the stored meter times hold. For
+                // example, a Persian date of 1402-01-15 becomes new DateTime(1402, 1, 15, ...). A
+                // Persian day past the end of the same-numbered Gregorian month, such as 31 in
+                // month 2, is cut to that month's last day.
                 if (loadprofile.calendar == 1)
                 {
                     PersianDate fpd = PersianDateConverter.ToPersianDate(accessSelectorCtrlDB.fdp_from.SelectedDateTime);
-                    fromYear = fpd.Year.ToString(); fromMonth = fpd.Month.ToString(); fromDay = fpd.Day.ToString();
+                    fromYear = fpd.Year.ToString(); fromMonth = fpd.Month.ToString(); fromDay = Math.Min(fpd.Day, DateTime.DaysInMonth(fpd.Year, fpd.Month)).ToString();
                     PersianDate tpd = PersianDateConverter.ToPersianDate(accessSelectorCtrlDB.fdp_to.SelectedDateTime);
-                    toYear = tpd.Year.ToString(); toMonth = tpd.Month.ToString(); toDay = tpd.Day.ToString();
+                    toYear = tpd.Year.ToString(); toMonth = tpd.Month.ToString(); toDay = Math.Min(tpd.Day, DateTime.DaysInMonth(tpd.Year, tpd.Month)).ToString();
                 }
                 else
                 {
@@ -106,8 +107,7 @@ namespace SmartSet.Forms.Camel
                 toMinute = accessSelectorCtrlDB.dtp_TimeTo.Value.Minute.ToString();
                 toSecond = accessSelectorCtrlDB.dtp_TimeTo.Value.Second.ToString();
 
-                // Fields are turned into strings and back to int, then combined. An impossible
-                // date throws ArgumentOutOfRangeException, which nothing here catches.
+                // Fields are turned into strings and back to int, then combined.
                 startDT = new DateTime(Convert.ToInt32(fromYear), Convert.ToInt32(fromMonth), Convert.ToInt32(fromDay),
                                                    Convert.ToInt32(fromHour), Convert.ToInt32(fromMinute), Convert.ToInt32(fromSecond));
                 endDT = new DateTime(Convert.ToInt32(toYear), Convert.ToInt32(toMonth), Convert.ToInt32(toDay),

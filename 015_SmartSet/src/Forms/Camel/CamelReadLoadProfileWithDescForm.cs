@@ -39,7 +39,8 @@ namespace SmartSet.Forms.Camel
 
         /// <summary>
         /// Builds the list view in two passes. The first pass adds one title row per selected
-        /// capture object, plus a "Description" row where value descriptions exist. The second pass
+        /// capture object (one per expanded field for a nested or attribute 0 object, then no
+        /// "Description" row), plus a "Description" row where value descriptions exist. The second pass
         /// appends one sub-item per capture point to those rows, so both passes must emit rows in
         /// the same order and count.
         /// </summary>
@@ -79,6 +80,16 @@ namespace SmartSet.Forms.Camel
                     }
                     if (GetIsSelectObj(defcapobj_i))
                     {
+                        List<string> subTitles = new List<string>();
+                        if (InitCamelRowOfCaptureObjDetail(defcapobj_i, subTitles)
+                            || InitCamelRowWhenAttr0(Convert.ToUInt16(defcapobj_i.ClassID), Convert.ToSByte(defcapobj_i.AttributeID), description, subTitles))
+                        {
+                            foreach (string subTitle in subTitles)
+                            {
+                                lv_loadprofile.Items.Add(subTitle);
+                            }
+                            continue;
+                        }
                         ListViewItem item0 = new ListViewItem();
                         item0.Text = description + unit;
                         lv_loadprofile.Items.Add(item0);
@@ -336,9 +347,8 @@ namespace SmartSet.Forms.Camel
                             }
                             // Scaled value = hex value × 10^scaler, with the scaler as a signed
                             // byte. For example, value "3E8" (1000) with scaler "FE" (−2) gives
-                            // "10.000" plus the unit name. It needs at least 4 fields even though
-                            // the guard checks for 2, so 2 or 3 fields throw.
-                            lv_loadprofile.Items[index++].SubItems.Add(splitvalues.Length >= 2 ? Convert.ToString((Convert.ToDouble(Convert.ToInt64(splitvalues[1], 16)) * Math.Pow(10, Convert.ToSByte(splitvalues[2], 16))).ToString("0.000")) + " " + Global.GetUnitName(Convert.ToByte(splitvalues[3], 16).ToString()) : "");
+                            // "10.000" plus the unit name. It needs at least 4 fields.
+                            lv_loadprofile.Items[index++].SubItems.Add(splitvalues.Length >= 4 ? Convert.ToString((Convert.ToDouble(Convert.ToInt64(splitvalues[1], 16)) * Math.Pow(10, Convert.ToSByte(splitvalues[2], 16))).ToString("0.000")) + " " + Global.GetUnitName(Convert.ToByte(splitvalues[3], 16).ToString()) : "");
                             lv_loadprofile.Items[index++].SubItems.Add(splitvalues.Length >= 4 ? string.Format("({0},{1})", Convert.ToSByte(splitvalues[2], 16), Global.GetUnitName(Convert.ToByte(splitvalues[3], 16).ToString())) : "");
                         }
                         else
@@ -970,9 +980,8 @@ namespace SmartSet.Forms.Camel
         }
 
         /// <summary>
-        /// Unlike the list view version, an unknown class with attribute 0 still returns true
-        /// having added nothing. The caller then drops that value entirely, and the titles pass
-        /// adds its own title, which shifts the columns.
+        /// Like the list view version, an unknown class with attribute 0 returns false having
+        /// added nothing, so the caller adds the plain value under its own title.
         /// </summary>
         protected override bool AnalysisProfileDataWhenAttr0(ushort ClassID, sbyte AttributeID, List<string> profileData, string srcValue)
         {
@@ -1027,6 +1036,8 @@ namespace SmartSet.Forms.Camel
                             profileData.Add(splitvalues.Length >= 6 ? Global.CustomDateTimeToDateTimeFormatString(Global.OctStringToCustomDateTime(splitvalues[5])) : "");
                         }
                         break;
+                    default:
+                        return false;
                 }
                 return true;
             }
@@ -1273,14 +1284,11 @@ namespace SmartSet.Forms.Camel
                     dt.Columns.Add((i + 1).ToString());
                 }
 
-                // Rows exist only in column-per-point mode. Without them, dt.Rows[rowIndex] below
-                // throws on the first value.
-                if (Global.IsInitColumnsByItems)
+                // One row per title is added in either mode, so dt.Rows[rowIndex] below finds a
+                // row for each value.
+                foreach (var title in ProfileDataTitleList)
                 {
-                    foreach (var title in ProfileDataTitleList)
-                    {
-                        dt.Rows.Add(title);
-                    }
+                    dt.Rows.Add(title);
                 }
                 for (int i = 0; i < ProfileDataList.Count; i++)
                 {

@@ -193,12 +193,11 @@ namespace SmartSet.Forms.Cetus
             try
             {
                 XmlNode xn = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, 4)[0];
-                // An empty array leaves the list null rather than empty. Set4 reads
-                // list_of_senders_and_actions.Count, so the list must be filled in before that
-                // method is called after such a read.
+                // An empty array leaves the list empty, so Set4 can write it back as an empty
+                // array after such a read.
                 if (Convert.ToUInt32(xn.Attributes["Qty"].Value, 16) == 0)
                 {
-                    list_of_senders_and_actions = null;
+                    list_of_senders_and_actions = new List<Struct_Cetus02_senders_and_actions>();
                 }
                 else
                 {

@@ -121,11 +121,18 @@ namespace SmartSet.Forms.Cetus
                 return;
             }
             // The empty checks above do not bound the values. Text outside the UInt32 or UInt16
-            // range makes Convert throw, and the exception escapes this handler, since it has no
-            // try block.
-            this.myClass.randomisation_start_window = Convert.ToUInt32(this.txrandomisation_start_window.Text);
-            this.myClass.multiplication_factor = Convert.ToUInt16(this.txmultiplication_factor.Text);
-            this.myClass.number_of_retries = Convert.ToUInt16(this.txnumber_of_retries.Text);
+            // range makes Convert throw, and the error is shown as a status message.
+            try
+            {
+                this.myClass.randomisation_start_window = Convert.ToUInt32(this.txrandomisation_start_window.Text);
+                this.myClass.multiplication_factor = Convert.ToUInt16(this.txmultiplication_factor.Text);
+                this.myClass.number_of_retries = Convert.ToUInt16(this.txnumber_of_retries.Text);
+            }
+            catch (Exception ex)
+            {
+                this.ShowStatusText("Set PHY Randomization " + Const.S_Fail + ":" + ex.Message, en_state.en_warning);
+                return;
+            }
             // Only the Enable button yields 1; if neither button is checked, for instance after a
             // failed read, the flag is sent as 0.
             this.myClass.direct_attach_at_power_on_flag = (byte)(this.rbFlag1Enable.Checked ? 1 : 0);

@@ -112,13 +112,21 @@ namespace SmartSet.Forms.Cetus
 				return;
 			}			
 			// Each Convert.ToUInt16 throws on non-digits or on values above 65535. That exception
-			// is not caught here, so it escapes the click handler. Only the timer box filters
+			// is caught here and reported in the status text. Only the timer box filters
 			// keystrokes.
-			this.myClass.Ping_Destination = this.txtPingDestination.Text;
-			this.myClass.Ping_Timer = Convert.ToUInt16(this.txtPingTimer.Text);
-			this.myClass.Num_pings = Convert.ToUInt16(this.txtNum_pings.Text);
-			this.myClass.Multiplication_factor = Convert.ToUInt16(this.txtMultiplication_factor.Text);
-			this.myClass.Number_of_retries = Convert.ToUInt16(this.txtNumber_of_retries.Text);
+			try
+			{
+				this.myClass.Ping_Destination = this.txtPingDestination.Text;
+				this.myClass.Ping_Timer = Convert.ToUInt16(this.txtPingTimer.Text);
+				this.myClass.Num_pings = Convert.ToUInt16(this.txtNum_pings.Text);
+				this.myClass.Multiplication_factor = Convert.ToUInt16(this.txtMultiplication_factor.Text);
+				this.myClass.Number_of_retries = Convert.ToUInt16(this.txtNumber_of_retries.Text);
+			}
+			catch(Exception ex)
+			{
+				this.ShowStatusText(Const.S_Set + gbPeriodicPingConfiguration.Text + " " + Const.S_Fail + ":" + ex.Message, en_state.en_error);
+				return;
+			}
 			
 			// When saving to a bin file is offered, the Set button opens a menu to choose the
 			// target instead of sending straight away. The fields are already copied into myClass,

@@ -260,16 +260,18 @@ namespace SmartSet.Forms.ClassTemplate
                 XmlNode Node = null;
                 // This walks down one level per pass, following the first SetResponse,
                 // SetResponseNormal or Result child. It stops once the last node visited is named
-                // Result. Any exception on the way, including a null Node from an empty level, is
+                // Result. Any exception on the way, including a null Node from a level with no
+                // matching child, is
                 // caught below and reported as failure.
                 do
                 {
+                    Node = null;
                     foreach (XmlNode one_node in xnls)
                     {
-                        Node = one_node;
                         if (one_node.Name.Equals("SetResponse") || one_node.Name.Equals("SetResponseNormal") ||
                             one_node.Name.Equals("Result"))
                         {
+                            Node = one_node;
                             xnls = one_node.ChildNodes;
                             break;
                         }

@@ -21,7 +21,7 @@ namespace SmartSet.Forms.ClassTemplate
         /// The stored tariff whose name is selected on the K-PAY page; it is set to null when the
         /// selection finds no match.
         /// </summary>
-        private AbelePassiveTariffClass selectedKPayAbelePassiveTariff = new AbelePassiveTariffClass();
+        private AbelePassiveTariffClass selectedKPayAbelePassiveTariff = null;
 
         private DLMSOperator dlmsOper;
         private AbeleTariffClass abeleTariffClass;
@@ -686,6 +686,11 @@ namespace SmartSet.Forms.ClassTemplate
                     // Writes the tariff picked in cbKpayTariffName, in the same name, parameter,
                     // time order as the passive page. Nothing is taken from the K-PAY page's
                     // controls.
+                    if (selectedKPayAbelePassiveTariff == null)
+                    {
+                        ShowStatusText("Please select K-PAY Tariff Name.", en_state.en_warning);
+                        return;
+                    }
                     SetKPayPassiveTariffName();
                     SetKPayPassiveTariffParameter();
                     SetKPayPassiveTariffActivateTime();
@@ -1100,8 +1105,8 @@ namespace SmartSet.Forms.ClassTemplate
         {
             try
             {
-                // The stored parameter object itself is assigned, so later passive-page edits made
-                // through abeleTariffClass act on that same object.
+                // The stored parameter struct is copied. Passive-page edits set its fields and give
+                // it new lists, so they do not change the stored tariff.
                 abeleTariffClass.tariff_parameter_passive = selectedKPayAbelePassiveTariff.tariff_parameter_passive;
                 if (abeleTariffClass.Set_tariff_parameter_passive() == true)
                 {

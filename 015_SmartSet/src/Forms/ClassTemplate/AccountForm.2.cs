@@ -1028,9 +1028,17 @@ namespace SmartSet.Forms.ClassTemplate
             }
             TokenGatewayConfigurationItem item = new TokenGatewayConfigurationItem();
             item.CreditReference = Global.StringToOctetString(txtOBISCreditReference.Text);
-            // Convert.ToByte throws on values outside 0 to 255 or on text that is not a number. No
-            // handler here catches it.
-            item.TokenProportion = Convert.ToByte(tb_TokenProportion.Text);
+            // Convert.ToByte throws on values outside 0 to 255 or on text that is not a number;
+            // the message is then shown in the status line.
+            try
+            {
+                item.TokenProportion = Convert.ToByte(tb_TokenProportion.Text);
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
+                return;
+            }
 
             ListViewItem lvi = new ListViewItem();
             lvi.Text = (lv_TokenGatewayConfig.Items.Count + 1).ToString();

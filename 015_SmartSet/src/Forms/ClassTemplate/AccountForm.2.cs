@@ -904,8 +904,8 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void FillCreditChargeConfiguration()
         {
-            // When the meter returns an empty list the existing rows are kept, not cleared.
-            if (accountClass != null && accountClass.CreditChargeConfigurationList.Count > 0)
+            // The view is cleared first, so an empty list read from the meter leaves no rows.
+            if (accountClass != null)
             {
                 lv_CreditChargeConfiguration.Items.Clear();
                 foreach (CreditChargeConfigurationItem item in accountClass.CreditChargeConfigurationList)

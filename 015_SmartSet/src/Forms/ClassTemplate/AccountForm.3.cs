@@ -78,11 +78,11 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (this.accountClass != null)
             {
-                // An empty list read from the meter leaves the rows on screen unchanged. The view
-                // is cleared only when there is at least one item to show.
+                // The view is cleared first, so an empty list read from the meter leaves no rows
+                // on screen.
+                this.lv_TokenGatewayConfig.Items.Clear();
                 if (this.accountClass.TokenGatewayConfigurationList.Count > 0)
                 {
-                    this.lv_TokenGatewayConfig.Items.Clear();
                     foreach (Melsazo.DLMS.TokenGatewayConfigurationItem item in this.accountClass.TokenGatewayConfigurationList)
                     {
                         ListViewItem lvi = new ListViewItem();
@@ -523,8 +523,10 @@ namespace SmartSet.Forms.ClassTemplate
                     // Overwrites the selected row's item in place with the current editor values.
                     // The object in the Tag is changed directly, so reassigning the Tag keeps the
                     // same reference.
-                    currItem.CreditReference = Common.Common.OBISCode2Hex(this.txtOBISCreditReference.Value);
-                    currItem.TokenProportion = Convert.ToByte(this.tb_TokenProportion.Text);
+                    var creditReference = Common.Common.OBISCode2Hex(this.txtOBISCreditReference.Value);
+                    byte tokenProportion = Convert.ToByte(this.tb_TokenProportion.Text);
+                    currItem.CreditReference = creditReference;
+                    currItem.TokenProportion = tokenProportion;
 
                     this.lv_TokenGatewayConfig.SelectedItems[0].Tag = currItem;
 

@@ -600,7 +600,7 @@ namespace SmartSet.Forms.ClassTemplate
             // left panel and the array tab is dropped.
             if (!gb_currency.Visible && !gbAccountActivationTime.Visible && !gbAccountClosureTime.Visible)
             {
-                if (!isChargeReferenceList && !iscreditReferenceList && iscurrentCreditStatus)
+                if (isShowTabPage && !isChargeReferenceList && !iscreditReferenceList && iscurrentCreditStatus)
                 {
                     // Adding the group to pnlLeft reparents it, taking it off the array tab it sat
                     // on before.

@@ -133,17 +133,20 @@ namespace SmartSet.Forms.ClassTemplate
                 sSecT = accessSelectorCtrlDB.dtp_TimeTo.Value.Second.ToString();
 
                 // The date parts and the time parts come from separate controls, e.g. the from
-                // date plus 08:30:00 from the time picker.
-                startDT = new DateTime(Convert.ToInt32(sYearF),
-                                       Convert.ToInt32(sMonthF),
-                                       Convert.ToInt32(sDayF),
+                // date plus 08:30:00 from the time picker. The meter's (Persian) date parts are
+                // kept as they are, as the Clock cells that the rows are saved with hold them. A
+                // day that month does not have here (e.g. 2/31) starts at the next month's first
+                // day, or ends at the month's last second, as no saved row falls on it.
+                int yearF = Convert.ToInt32(sYearF), monthF = Convert.ToInt32(sMonthF), dayF = Convert.ToInt32(sDayF);
+                int yearT = Convert.ToInt32(sYearT), monthT = Convert.ToInt32(sMonthT), dayT = Convert.ToInt32(sDayT);
+                startDT = dayF > DateTime.DaysInMonth(yearF, monthF) ? new DateTime(yearF, monthF, 1).AddMonths(1)
+                    : new DateTime(yearF, monthF, dayF,
                                        Convert.ToInt32(sHourF),
                                        Convert.ToInt32(sMinF),
                                        Convert.ToInt32(sSecF));
 
-                endDT = new DateTime(Convert.ToInt32(sYearT),
-                                       Convert.ToInt32(sMonthT),
-                                       Convert.ToInt32(sDayT),
+                endDT = dayT > DateTime.DaysInMonth(yearT, monthT) ? new DateTime(yearT, monthT, 1).AddMonths(1).AddSeconds(-1)
+                    : new DateTime(yearT, monthT, dayT,
                                        Convert.ToInt32(sHourT),
                                        Convert.ToInt32(sMinT),
                                        Convert.ToInt32(sSecT));

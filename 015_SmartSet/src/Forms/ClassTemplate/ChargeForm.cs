@@ -650,7 +650,7 @@ namespace SmartSet.Forms.ClassTemplate
                 // The selected index is written as the charge type number, which relies on the
                 // same item order as reading.
                 chargeClass.ChargeType = Convert.ToByte(cb_ChargeType.SelectedIndex);
-                if (chargeClass.SetProportion(dlmsOper))
+                if (chargeClass.SetChargeType(dlmsOper))
                 {
                     ShowStatusText(Const.S_Set + " " + lb_ChargeType.Text.ToLower() + " " + Const.S_Succ);
                 }

@@ -365,9 +365,8 @@ namespace SmartSet.Forms.ClassTemplate
                         XmlElement xmlE_ReportElement = ResultXml.CreateElement("Data");
                         XmlElement xmlE_Element = ResultXml.CreateElement("Item");
                         xmlE_Element.SetAttribute("Name", "LstRlt");
-                        // Uses the class's current list, not LstRltList; it throws if no read has
-                        // yet filled lstRlt.
-                        foreach (string info in class1_ArrayOfSimpleDataClass.lstRlt)
+                        // Uses LstRltList, which holds the batch result of the current meter.
+                        foreach (string info in LstRltList)
                         {
                             XmlElement xmlE = ResultXml.CreateElement("item");
                             xmlE.SetAttribute("Value", info);

@@ -428,11 +428,18 @@ namespace SmartSet.Forms.ClassTemplate
             SmartSet.Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
-                SetCurrentCreditAmount();
-                SetCreditType();
-                SetLimit();
-                SetCreditStatus();
-                SetPresetCreditAmount();
+                if ((!this.btn_SetCurrentCreditAmount.Visible || CheckCurrentCreditAmount())
+                    && (!this.btn_SetCreditType.Visible || CheckCreditType())
+                    && (!this.btn_SetLimit.Visible || CheckLimit())
+                    && (!this.btn_SetCreditStatus.Visible || CheckCreditStatus())
+                    && (!this.btn_SetPresetCreditAmount.Visible || CheckPresetCreditAmount()))
+                {
+                    if (this.btn_SetCurrentCreditAmount.Visible) SetCurrentCreditAmount();
+                    if (this.btn_SetCreditType.Visible) SetCreditType();
+                    if (this.btn_SetLimit.Visible) SetLimit();
+                    if (this.btn_SetCreditStatus.Visible) SetCreditStatus();
+                    if (this.btn_SetPresetCreditAmount.Visible) SetPresetCreditAmount();
+                }
             }
             catch (Exception ex)
             {
@@ -613,6 +620,43 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.cb_CreditStatus.Visible = false;
                                         this.btn_ReadCreditStatus.Visible = false;
                                         this.btn_SetCreditStatus.Visible = false;
+                                        break;
+                                }
+                                break;
+
+                            case 9: // preset credit amount
+                                switch (rightInfo.Right)
+                                {
+                                    case EN_ShowType.ST_All:
+                                        this.lb_PresetCreditAmount.Visible = true;
+                                        this.tb_PresetCreditAmount.Visible = true;
+                                        this.btn_ReadPresetCreditAmount.Visible = true;
+                                        this.btn_SetPresetCreditAmount.Visible = true;
+
+                                        haveRead = true;
+                                        haveSet = true;
+                                        break;
+                                    case EN_ShowType.ST_Read:
+                                        this.lb_PresetCreditAmount.Visible = true;
+                                        this.tb_PresetCreditAmount.Visible = true;
+                                        this.btn_ReadPresetCreditAmount.Visible = true;
+                                        this.btn_SetPresetCreditAmount.Visible = false;
+
+                                        haveRead = true;
+                                        break;
+                                    case EN_ShowType.ST_Set:
+                                        this.lb_PresetCreditAmount.Visible = true;
+                                        this.tb_PresetCreditAmount.Visible = true;
+                                        this.btn_ReadPresetCreditAmount.Visible = false;
+                                        this.btn_SetPresetCreditAmount.Visible = true;
+
+                                        haveSet = true;
+                                        break;
+                                    case EN_ShowType.ST_No:
+                                        this.lb_PresetCreditAmount.Visible = false;
+                                        this.tb_PresetCreditAmount.Visible = false;
+                                        this.btn_ReadPresetCreditAmount.Visible = false;
+                                        this.btn_SetPresetCreditAmount.Visible = false;
                                         break;
                                 }
                                 break;

@@ -587,20 +587,27 @@ namespace SmartSet.Forms.ClassTemplate
         /// </summary>
         private void btn_Set_Click(object sender, EventArgs e)
         {
-            // Writes the six attributes in attribute-number order, without the per-field Check
-            // methods. An empty or non-numeric box makes Convert.ToInt32 throw, and that stops the
-            // remaining writes. Fields written before the exception stay written on the meter.
+            // Writes the attributes the rights allow setting, in attribute-number order, after
+            // their Check methods all pass, so an empty box or unselected list writes nothing.
             Global.Start((Button)sender, this);
             try
             {
-                // Each step reports its own success or failure in the status bar. A failed write
-                // does not stop the next one, so only the last message remains visible.
-                SetCurrentCreditAmount();   //attribute 2
-                SetCreditType();            //attribute 3
-                SetWarningThreshold();      //attribute 5
-                SetLimit();                 //attribute 6
-                SetCreditStatus();          //attribute 8
-                SetCreditAvaliableThreshold(); //attribute 10
+                if ((!btn_SetCurrentCreditAmount.Visible || CheckCurrentCreditAmount())
+                    && (!btn_SetCreditType.Visible || CheckCreditType())
+                    && (!btn_SetWarningThreshold.Visible || CheckWarningThreshold())
+                    && (!btn_SetLimit.Visible || CheckLimit())
+                    && (!btn_SetCreditStatus.Visible || CheckCreditStatus())
+                    && (!btn_SetCreditAvaliableThreshold.Visible || CheckCreditAvaliableThreshold()))
+                {
+                    // Each step reports its own success or failure in the status bar. A failed write
+                    // does not stop the next one, so only the last message remains visible.
+                    if (btn_SetCurrentCreditAmount.Visible) SetCurrentCreditAmount();   //attribute 2
+                    if (btn_SetCreditType.Visible) SetCreditType();            //attribute 3
+                    if (btn_SetWarningThreshold.Visible) SetWarningThreshold();      //attribute 5
+                    if (btn_SetLimit.Visible) SetLimit();                 //attribute 6
+                    if (btn_SetCreditStatus.Visible) SetCreditStatus();          //attribute 8
+                    if (btn_SetCreditAvaliableThreshold.Visible) SetCreditAvaliableThreshold(); //attribute 10
+                }
             }
             catch (Exception ex)
             {

@@ -1172,9 +1172,21 @@ namespace SmartSet.Forms.ClassTemplate
             Global.Start((System.Windows.Forms.Button)sender, this);
             try
             {
-                // The Check methods are not called in this path. An empty or invalid text box
-                // makes Convert throw at that item, and every Set after it is skipped. A device
-                // refusal (false return) does not stop the loop.
+                // The Check methods of the items to be set all run first, so an empty box or
+                // unselected list writes nothing. A device refusal (false return) does not stop
+                // the loop.
+                if ((btn_SetCurrentCreditAmount.Visible && !CheckCurrentCreditAmount())
+                    || (btn_SetCreditType.Visible && !CheckCreditType())
+                    || (btn_SetPriority.Visible && !CheckPriority())
+                    || (btn_SetWarningThreshold.Visible && !CheckWarningThreshold())
+                    || (btn_SetLimit.Visible && !CheckLimit())
+                    || (btn_SetCreditStatus.Visible && !CheckCreditStatus())
+                    || (btn_SetPresetCreditAmount.Visible && !CheckPresetCreditAmount())
+                    || (btn_SetCreditAvaliableThreshold.Visible && !CheckCreditAvaliableThreshold()))
+                {
+                    return;
+                }
+
                 if (btn_SetCurrentCreditAmount.Visible)
                 {
                     SetCurrentCreditAmount();

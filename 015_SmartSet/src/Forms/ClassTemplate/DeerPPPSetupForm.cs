@@ -1003,8 +1003,8 @@ namespace SmartSet.Forms.ClassTemplate
                     ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + this.gb_PPPauthentication.Text + " " + Const.S_Succ);
 
                     // The CHAP password goes to the meter only after the main authentication set
-                    // succeeds. It is written with SetCHAPPassword even when saving to a bin file.
-                    if (this.rb_CHAPalgorithm.Checked)
+                    // succeeds. It is written with SetCHAPPassword only when setting to the meter.
+                    if (!IsDoSaveToBinFile && this.rb_CHAPalgorithm.Checked)
                     {
                         dlmsOper.GetClassDLMS.classData.OBISCode = "00015E2400FF";
                         dlmsOper.GetClassDLMS.classData.AttributeID = 2;
@@ -1742,12 +1742,12 @@ namespace SmartSet.Forms.ClassTemplate
         #endregion
 
         /// <summary>
-        /// This relies on the tab index. Because LCP or IPCP pages may have been removed, index 1
-        /// or 2 may belong to a different page than its case label suggests.
+        /// The case is chosen from the selected page, so it stays correct even when LCP or IPCP
+        /// pages have been removed.
         /// </summary>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int index = this.tabControl1.SelectedIndex;
+            int index = this.tabControl1.SelectedTab == this.pagPHY_referencePPP_authentication ? 0 : this.tabControl1.SelectedTab == this.pagLCP_options ? 1 : this.tabControl1.SelectedTab == this.pagIPCP_options ? 2 : -1;
             switch (index)
             {
                 case 0:

@@ -155,17 +155,20 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 case 0:
                     break;
-                case 1:
+                case 3:
+                    // The decrease percentage is signed (e.g. -100).
+                    Global.CheckSignedNumber(sender, e);
+                    break;
                 case 4:
                 case 5:
                     Global.CheckNumber(sender, e);
                     break;
+                case 1:
                 case 2:
-                case 3:
-                    if (!char.IsDigit(e.KeyChar) && e.KeyChar != '-' && e.KeyChar != ':' && e.KeyChar != ' ')
+                    if (!char.IsDigit(e.KeyChar) && e.KeyChar != '-' && e.KeyChar != ':' && e.KeyChar != ' ' && e.KeyChar != 'F' && e.KeyChar != '\b')
                     {
                         // Marking the key handled stops it from reaching the text box. Digits,
-                        // '-', ':' and space still get through.
+                        // '-', ':', space, F and Backspace still get through.
                         e.Handled = true;
                     }
                     break;

@@ -136,8 +136,8 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if (dlmsOper != null)
             {
-                // Unlike the other attribute calls, this one passes oBis without OBISCode2Hex.
-                dlmsOper.GetClassDLMS.classDemandRegister.OBISCode = oBis;
+                // Like the other attribute calls, this one passes oBis through OBISCode2Hex.
+                dlmsOper.GetClassDLMS.classDemandRegister.OBISCode = SmartSet.Common.Common.OBISCode2Hex(oBis);
                 dlmsOper.GetClassDLMS.classDemandRegister.AttributeID = 1;
                 if (dlmsOper.GetClassDLMS.classDemandRegister.Get())
                 {

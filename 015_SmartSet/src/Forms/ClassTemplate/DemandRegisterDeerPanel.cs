@@ -89,6 +89,8 @@ namespace SmartSet.Forms.ClassTemplate
             this.Size = new System.Drawing.Size(642, 120);
             this.Controls.Add(this.gb_DemandRegister);
             this.gb_DemandRegister.Controls.Add(this.btn_ReadI);
+            this.gb_DemandRegister.Controls.Add(this.pb_Pass);
+            this.gb_DemandRegister.Controls.Add(this.pb_Fail);
             this.gb_DemandRegister.Controls.Add(this.tb_StartTimeCurrent);
             this.gb_DemandRegister.Controls.Add(this.lab_StartTimeCurrent);
             this.gb_DemandRegister.Controls.Add(this.tb_CaptureTime);

@@ -63,15 +63,15 @@ namespace SmartSet.Forms.ClassTemplate
             }
             XmlDocument xMod = new XmlDocument();
             // The register's Xml must be well-formed and have a root element; LoadXml or
-            // FirstChild throws otherwise, and the panel is never built.
+            // DocumentElement throws otherwise, and the panel is never built.
             xMod.LoadXml(demandRegisterClass.Xml);
             XmlElement xMod_Rights = null;
             // Only the first child named Rights is used; any later Rights elements are ignored.
-            foreach (XmlElement xItem in xMod.FirstChild.ChildNodes)
+            foreach (XmlNode xItem in xMod.DocumentElement.ChildNodes)
             {
-                if (xItem.Name == "Rights")
+                if (xItem.NodeType == XmlNodeType.Element && xItem.Name == "Rights")
                 {
-                    xMod_Rights = xItem;
+                    xMod_Rights = (XmlElement)xItem;
                     break;
                 }
             }

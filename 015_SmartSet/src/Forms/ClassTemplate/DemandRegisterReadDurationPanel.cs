@@ -321,10 +321,10 @@ namespace SmartSet.Forms.ClassTemplate
             this.lab_Title.AutoSize = true;
             this.lab_Title.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
             this.lab_Title.Location = new System.Drawing.Point(23, 12);
-            // demandRegisterClass is dereferenced here before the null test further down, so a
-            // null register throws at this point. The name keeps the "lab_Title" prefix, but
+            // The register's OBIS code is appended to the name below when there is a register.
+            // The name keeps the "lab_Title" prefix, but
             // Controls.Find in the export form searches for the exact key "lab_Title".
-            this.lab_Title.Name = "lab_Title_" + demandRegisterClass.oBis;
+            this.lab_Title.Name = "lab_Title_";
             this.lab_Title.Size = new System.Drawing.Size(36, 16);
             this.lab_Title.TabIndex = 0;
             // "Title" stays as the text only when there is no register. The export form relies on
@@ -332,6 +332,7 @@ namespace SmartSet.Forms.ClassTemplate
             this.lab_Title.Text = "Title";
             if (demandRegisterClass != null)
             {
+                this.lab_Title.Name += demandRegisterClass.oBis;
                 this.lab_Title.Text=demandRegisterClass.Name + " (" + Common.Common.Hex2OBISCode(demandRegisterClass.oBis) + ")";
             }
         }

@@ -90,6 +90,8 @@ namespace SmartSet.Forms.ClassTemplate
             this.Controls.Add(gb_DemandRegister);
 
 
+            gb_DemandRegister.Controls.Add(pb_Pass);
+            gb_DemandRegister.Controls.Add(pb_Fail);
             gb_DemandRegister.Controls.Add(btn_ReadI);
             gb_DemandRegister.Controls.Add(tb_StartTimeCurrent);
             gb_DemandRegister.Controls.Add(lab_StartTimeCurrent);

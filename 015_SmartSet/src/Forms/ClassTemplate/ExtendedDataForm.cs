@@ -177,7 +177,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private bool CheckValueActiveValid()
         {
-            if (cb_ValueActiveType.SelectedIndex == -1)
+            if (cb_ValueActiveType.Visible && cb_ValueActiveType.SelectedIndex == -1)
             {
                 Common.Forms.DialogForm.Msg("Please select " + lab_ValueActiveType.Text);
                 cb_ValueActiveType.Focus();
@@ -232,7 +232,8 @@ namespace SmartSet.Forms.ClassTemplate
                 // The combo index is cast straight to RegisterType, so the order of the type items
                 // in the designer must match the enum values one for one. Adding, removing or
                 // sorting items changes which type is sent to the meter.
-                extendedDataClass.ValueActiveType = (RegisterType)cb_ValueActiveType.SelectedIndex;
+                if (cb_ValueActiveType.SelectedIndex != -1)
+                    extendedDataClass.ValueActiveType = (RegisterType)cb_ValueActiveType.SelectedIndex;
             }
         }
         #endregion
@@ -449,7 +450,7 @@ namespace SmartSet.Forms.ClassTemplate
 
         private bool CheckValuePassiveValid()
         {
-            if (cb_ValuePassiveType.SelectedIndex == -1)
+            if (cb_ValuePassiveType.Visible && cb_ValuePassiveType.SelectedIndex == -1)
             {
                 Common.Forms.DialogForm.Msg("Please select " + lab_ValuePassiveType.Text);
                 cb_ValuePassiveType.Focus();
@@ -494,7 +495,8 @@ namespace SmartSet.Forms.ClassTemplate
                 extendedDataClass.ValuePassive = tb_ValuePassive.Text;
                 // The index-to-RegisterType cast depends on cb_ValuePassiveType listing the types
                 // in enum order, as cb_ValueActiveType does.
-                extendedDataClass.ValuePassiveType = (RegisterType)cb_ValuePassiveType.SelectedIndex;
+                if (cb_ValuePassiveType.SelectedIndex != -1)
+                    extendedDataClass.ValuePassiveType = (RegisterType)cb_ValuePassiveType.SelectedIndex;
             }
         }
         #endregion
@@ -867,9 +869,9 @@ namespace SmartSet.Forms.ClassTemplate
 
         private void ExtendedDataForm_Load(object sender, EventArgs e)
         {
-            // On this model the type combos are hidden, but CheckValueActiveValid and
-            // CheckValuePassiveValid still require a selected type. Whatever index the hidden
-            // combos hold is what gets validated and sent.
+            // On this model the type combos are hidden, so CheckValueActiveValid and
+            // CheckValuePassiveValid do not require a selected type. With no type selected, the
+            // type already held by extendedDataClass is sent.
             if (Global.metertype == EN_MeterType.Mt_Opal && Global.meterSubType == EN_MeterSubType.ms_IvoryHK)
             {
                 lab_ValueActiveType.Visible = false;

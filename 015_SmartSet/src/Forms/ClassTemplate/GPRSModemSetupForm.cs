@@ -350,7 +350,7 @@ namespace SmartSet.Forms.ClassTemplate
             {
                this.btn_ReadPinCode_Click(sender, e);
             }
-            if (this.gbQualityofService.Visible)
+            if (this.gbQualityofService.Visible && this.btn_ReadQuality.Visible)
             {
                this.btn_ReadQuality_Click(sender, e);
             }

@@ -563,6 +563,7 @@ namespace SmartSet
                     }
                     else
                     {
+                        dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "active passive calendar time Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
                         return false;
                     }

@@ -327,6 +327,7 @@ namespace SmartSet
                         }
                         else
                         {
+                            dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
                             ShowStatusText(Const.S_SaveToBinFile + "day profile table passive Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
                             return false;
                         }
@@ -426,6 +427,7 @@ namespace SmartSet
                         }
                         else
                         {
+                            dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
                             ShowStatusText(Const.S_SaveToBinFile + "week tariff Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
                             return false;
                         }
@@ -513,6 +515,7 @@ namespace SmartSet
                         }
                         else
                         {
+                            dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
                             ShowStatusText(Const.S_SaveToBinFile + "season tariff Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
                             return false;
                         }

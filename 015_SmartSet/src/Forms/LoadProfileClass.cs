@@ -279,6 +279,7 @@ namespace SmartSet.Forms
                     }
                     else
                     {
+                        dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "capture object Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
                         return false;
                     }
@@ -888,6 +889,7 @@ namespace SmartSet.Forms
 					}
 					else
 					{
+						dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
 						ShowStatusText(Const.S_SaveToBinFile + "capture period Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
 						// Errors on both paths here are reported with en_normal, not en_error.
 						return false;

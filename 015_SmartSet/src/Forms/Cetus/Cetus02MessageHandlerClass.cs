@@ -112,13 +112,13 @@ namespace SmartSet.Forms.Cetus
                     {
                         //導入BIN檔
                         BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                        // The flag is cleared only after a save to the bin file succeeds. If the
-                        // set call returns false or throws, the flag stays true and the next call
-                        // on this DLMSOperator decides it again.
+                        // The flag is cleared here and, when the set call returns false, after
+                        // this block.
                         dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                     }
                     return true;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
             }
             catch (Exception ex)
             {
@@ -175,6 +175,7 @@ namespace SmartSet.Forms.Cetus
                     }
                     return true;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
             }
             catch (Exception ex)
             {
@@ -318,6 +319,7 @@ namespace SmartSet.Forms.Cetus
                     }
                     return true;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
             }
             catch (Exception ex)
             {

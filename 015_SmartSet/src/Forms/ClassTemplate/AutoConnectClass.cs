@@ -80,8 +80,8 @@ namespace SmartSet.Forms.ClassTemplate
                 if (isSet && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return isSet;
             }
             return false;
@@ -103,8 +103,8 @@ namespace SmartSet.Forms.ClassTemplate
                 if (isSet && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return isSet;
             }
             return false;
@@ -156,8 +156,8 @@ namespace SmartSet.Forms.ClassTemplate
                 if (isSet && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return isSet;
             }
             return false;
@@ -199,8 +199,8 @@ namespace SmartSet.Forms.ClassTemplate
                 if (isSet && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return isSet;
             }
             return false;
@@ -238,8 +238,8 @@ namespace SmartSet.Forms.ClassTemplate
                 if (isSet && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return isSet;
             }
             return false;

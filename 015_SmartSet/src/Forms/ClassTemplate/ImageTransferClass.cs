@@ -212,8 +212,8 @@ namespace SmartSet.Forms.ClassTemplate
         }
 
         /// <summary>
-        /// Cetus variant that takes an activation time and a flag to activate at once. It does not
-        /// assign IsBinFileEncrypted, so the operator keeps whatever value was last set on it.
+        /// Cetus variant that takes an activation time and a flag to activate at once. It assigns
+        /// IsBinFileEncrypted from this call's setting like the other variants.
         /// </summary>
         public int UpdateImage_Cetus_3HighSecurity(
             string fileName,
@@ -243,6 +243,7 @@ namespace SmartSet.Forms.ClassTemplate
                 catch
                 { }
                 dlmsOper.GetClassDLMS.classImageTransfer.HdlcFrameInterval = HdlcFrameInterval;
+                dlmsOper.GetClassDLMS.classImageTransfer.IsBinFileEncrypted = Global.IsBinFileEncrypted;
                 return dlmsOper.GetClassDLMS.classImageTransfer.UpdateImage_Cetus_3HighSecurity(fileName, imageId, activatingTime, bActivateNow);
             }
             return -2;
@@ -550,7 +551,7 @@ namespace SmartSet.Forms.ClassTemplate
                     if (dlmsOper.GetClassDLMS.classImageTransfer.Set())
                     {
                         BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                        // The flag is cleared only after a successful save, so later Set calls on
+                        // The flag is cleared after every save attempt, so later Set calls on
                         // this operator go back to normal sending.
                         dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         this.ShowStatusText(Const.S_SaveToBinFile + "enable " + Const.S_Succ,  en_state.en_normal);
@@ -561,6 +562,7 @@ namespace SmartSet.Forms.ClassTemplate
                         // The operator's ErrorMessage is shown so the reason for the failed save
                         // reaches the user.
                         this.ShowStatusText(Const.S_SaveToBinFile + "enable Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_normal);
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         return false;
                     }
                 }

@@ -152,10 +152,10 @@ namespace SmartSet.Forms.Configure
                     // the configuration file only when Set reported success, so a failed build
                     // adds nothing.
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    // This puts the shared flag back to normal sending, so the next DLMS write
-                    // through this operator reaches the meter again.
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                // This puts the shared flag back to normal sending, also after a failed build, so
+                // the next DLMS write through this operator reaches the meter again.
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -207,8 +207,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -262,8 +262,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -314,8 +314,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -367,8 +367,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -419,8 +419,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -472,8 +472,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -527,8 +527,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }
@@ -580,8 +580,8 @@ namespace SmartSet.Forms.Configure
                 if (retReault && IsDoSaveToBinFile)
                 {
                     BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                 return retReault;
             }

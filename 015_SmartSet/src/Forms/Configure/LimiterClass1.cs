@@ -273,6 +273,7 @@ namespace SmartSet.Forms.Configure
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "ThresholdNormal Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         return false;
                     }
@@ -335,6 +336,7 @@ namespace SmartSet.Forms.Configure
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "ThresholdEmergency Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         return false;
                     }
@@ -387,6 +389,7 @@ namespace SmartSet.Forms.Configure
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "MinOverThresholdDuration Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         return false;
                     }
@@ -439,6 +442,7 @@ namespace SmartSet.Forms.Configure
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "MinUnderThresholdDuration Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         return false;
                     }
@@ -491,6 +495,7 @@ namespace SmartSet.Forms.Configure
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "EmergencyProfile Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         return false;
                     }
@@ -557,6 +562,7 @@ namespace SmartSet.Forms.Configure
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "EmergencyProfileGroupIDList Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         return false;
                     }
@@ -640,6 +646,7 @@ namespace SmartSet.Forms.Configure
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "Actions Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         return false;
                     }

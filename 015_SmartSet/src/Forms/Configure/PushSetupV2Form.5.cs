@@ -142,8 +142,8 @@ namespace SmartSet.Forms.Configure
                     // being sent. The flag is then cleared so that later calls on the same DLMS
                     // object go to the meter again.
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -163,8 +163,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -203,8 +203,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -242,8 +242,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -282,8 +282,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -323,8 +323,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -363,8 +363,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -403,8 +403,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -442,8 +442,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -482,8 +482,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;
@@ -522,8 +522,8 @@ namespace SmartSet.Forms.Configure
                 if (returnVal && IsDoSaveToBinFile)
                 {
                     SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
+                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 return returnVal;
             }
             return false;

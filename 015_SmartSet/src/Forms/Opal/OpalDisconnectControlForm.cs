@@ -116,6 +116,7 @@ namespace SmartSet.Forms.Opal
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "control mode failed" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                     }
                     // The save-to-file path returns here so the same command is not also sent to

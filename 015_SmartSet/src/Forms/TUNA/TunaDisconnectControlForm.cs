@@ -58,6 +58,7 @@ namespace SmartSet.Forms.TUNA
                         }
                         else
                         {
+                            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                             ShowStatusText(SmartSet.Const.S_SaveToBinFile + rb_OverdueDisconn.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         }
                     }

@@ -332,8 +332,8 @@ namespace SmartSet.Forms.ClassTemplate
                             single.rate = Convert.ToSByte(this.txSingle_Rate.Text);
                             // Entered price is scaled to hundredths and rounded. For example,
                             // 12.345 becomes 1235 (rounding to even applies on exact halves). The
-                            // cast to Int16 limits the stored value to 32767.
-                            single.price = (Int16)Math.Round(Convert.ToDouble(txSingle_Price.Text) * 100);
+                            // conversion to Int16 rejects values above 32767 with an error.
+                            single.price = Convert.ToInt16(Math.Round(Convert.ToDouble(txSingle_Price.Text) * 100));
                             lionSmsTariffClass.tariff.tariff = single;
                         }
                         break;
@@ -390,11 +390,19 @@ namespace SmartSet.Forms.ClassTemplate
             Struct_LionSms_Tou_data data = new Melsazo.DLMS.Struct_LionSms_Tou_data();
             // Convert throws on empty or non-numeric text and on values outside the target type.
             // Rate must fit an sbyte (-128..127), and minute must fit a ushort (0..65535). On
-            // failure, the exception escapes this handler.
-            data.rate = Convert.ToSByte(this.txTou_DetailRate.Text);
-            // Price is stored in hundredths. For example, 0.75 becomes 75.
-            data.price = (Int16)Math.Round(Convert.ToDouble(this.txTou_DetailPrice.Text) * 100);
-            data.minute = Convert.ToUInt16(this.txTou_DetailMinute.Text);
+            // failure, the error is shown in the status bar and no row is added.
+            try
+            {
+                data.rate = Convert.ToSByte(this.txTou_DetailRate.Text);
+                // Price is stored in hundredths. For example, 0.75 becomes 75.
+                data.price = Convert.ToInt16(Math.Round(Convert.ToDouble(this.txTou_DetailPrice.Text) * 100));
+                data.minute = Convert.ToUInt16(this.txTou_DetailMinute.Text);
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
+                return;
+            }
 
             ListViewItem listItem = new ListViewItem();
             this.lvTou.Items.Add(listItem);
@@ -436,10 +444,18 @@ namespace SmartSet.Forms.ClassTemplate
         {
             Struct_LionSms_Step_data data = new Melsazo.DLMS.Struct_LionSms_Step_data();
             // Rate must fit an sbyte and the energy threshold must fit a uint. Empty or
-            // out-of-range text throws out of this handler.
-            data.rate = Convert.ToSByte(this.txStep_DetailRate.Text);
-            data.price = (Int16)Math.Round(Convert.ToDouble(this.txStep_DetailPrice.Text) * 100);
-            data.energy_threshold = Convert.ToUInt32(this.txStep_DetailEnergyThreshold.Text);
+            // out-of-range text is shown in the status bar and no row is added.
+            try
+            {
+                data.rate = Convert.ToSByte(this.txStep_DetailRate.Text);
+                data.price = Convert.ToInt16(Math.Round(Convert.ToDouble(this.txStep_DetailPrice.Text) * 100));
+                data.energy_threshold = Convert.ToUInt32(this.txStep_DetailEnergyThreshold.Text);
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
+                return;
+            }
 
             ListViewItem listItem = new ListViewItem();
             this.lvStep.Items.Add(listItem);

@@ -36,7 +36,7 @@ namespace SmartSet.Forms.ClassTemplate
             return CheckTransferKeyValid("Transfer key");
         }
         /// <summary>
-        /// Checks run in this order: encryption key, master key, ShortID. The first failure shows a
+        /// Checks run in this order: encryption key, master key, ShortID, KCC. The first failure shows a
         /// message, focuses that field and returns false before any confirmation is asked.
         /// </summary>
         protected bool CheckTransferKeyValid(string title)
@@ -61,8 +61,14 @@ namespace SmartSet.Forms.ClassTemplate
                 return false;
             }
 
-            // KCC is entered in decimal. Empty text throws FormatException here.
-            uint KCC = Convert.ToUInt32(txKCC.Text);
+            // KCC is entered in decimal. Empty or unparsable text is rejected here.
+            uint KCC;
+            if (!uint.TryParse(txKCC.Text, out KCC))
+            {
+                DialogForm.Msg("KCC must be a decimal number.");
+                txKCC.Focus();
+                return false;
+            }
             // "X8" gives eight upper-case hex digits, e.g. 255 becomes "000000FF".
             string StandardVendingTransferKey = KCC.ToString("X8");
 

@@ -285,7 +285,7 @@ namespace SmartSet.Forms.ClassTemplate
                     {
                         Melsazo.DLMS.ModemInitializationString mis = new Melsazo.DLMS.ModemInitializationString();
                         mis.Request = modemConfiguratioClass.DecodeResult(3, gr.Cells[0].Value.ToString()).ToString();
-                        mis.Response = modemConfiguratioClass.DecodeResult(3, gr.Cells[1].Value.ToString()).ToString();
+                        mis.Response = modemConfiguratioClass.DecodeResult(4, gr.Cells[1].Value.ToString()).ToString();
                         // The delay is converted to a 16-bit unsigned value. Text that is not a
                         // whole number from 0 to 65535 throws, and the click handler shows that
                         // error in the status line.

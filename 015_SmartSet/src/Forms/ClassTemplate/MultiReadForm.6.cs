@@ -159,10 +159,10 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 if (disconnControlClass.ReadControlState(this.dlmsOper))
                 {
-                    // Control state 0 is shown as Connect and 1 as Ready for connect. Any other
-                    // value is shown as Disconnect.
-                    this.ListViewAddDetail("Control State", disconnControlClass.ControlState == 0 ? "Connect" :
-                        (disconnControlClass.ControlState == 1 ? "Ready for connect" : "Disconnect")
+                    // Control state 0 is shown as Disconnect and 1 as Connect. Any other
+                    // value is shown as Ready for connect.
+                    this.ListViewAddDetail("Control State", disconnControlClass.ControlState == 0 ? "Disconnect" :
+                        (disconnControlClass.ControlState == 1 ? "Connect" : "Ready for connect")
                         , this.lvReadMeter);
 
                     return true;

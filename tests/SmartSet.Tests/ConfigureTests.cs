@@ -78,6 +78,26 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ConfigTree_PPPSetup_ShowsTheLcpAndIpcpOptionTabs()
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB;
+            try
+            {
+                using (ConfigForm form = OpenConfigForm(new BLL.DLMSOperator()))
+                {
+                    var editor = OpenEditor<SmartSet.Forms.ClassTemplate.PPPSetupForm>(form, "66", "pPPPSetupForm");
+                    TabControl tabs = Field<TabControl>(editor, typeof(SmartSet.Forms.ClassTemplate.PPPSetupForm), "tabControl1");
+                    Assert.Equal(3, tabs.TabPages.Count); // PHY reference and authentication, LCP options, IPCP options
+                }
+            }
+            finally
+            {
+                Global.metertype = type;
+            }
+        }
+
+        [Fact]
         public void ClockEditor_SetsTheMeterClock_AndItReadsBack()
         {
             BLL.DLMSOperator oper = Connect();

@@ -524,11 +524,14 @@ namespace SmartSet.Forms.ClassTemplate
                 RefreshLCP_optionsTabPages(-1);
                 RefreshIPCP_optionsTabPages(-1);
 
-                // Both option tabs are removed first so that DoComponentRights adds back only the
-                // ones the rights allow. If this ran after the rights step, it would hide tabs
-                // that were granted.
-                tabControl1.TabPages.Remove(pagLCP_options);
-                tabControl1.TabPages.Remove(pagIPCP_options);
+                // When rights are given, both option tabs are removed first so that
+                // DoComponentRights adds back only the ones the rights allow. If this ran after the
+                // rights step, it would hide tabs that were granted. Without rights all tabs stay.
+                if (pPPSetupClass.lstRight != null && pPPSetupClass.lstRight.Count > 0)
+                {
+                    tabControl1.TabPages.Remove(pagLCP_options);
+                    tabControl1.TabPages.Remove(pagIPCP_options);
+                }
 
                 // This must run before InitSetOption, because InitSetOption builds the Set menus
                 // from the save-to-BIN flags set here.
@@ -1556,12 +1559,12 @@ namespace SmartSet.Forms.ClassTemplate
         #endregion
 
         /// <summary>
-        /// Rights are matched to tabs by position (0, 1, 2), not by page. The mapping assumes the
-        /// pages sit in the designer order.
+        /// Rights are matched to tabs by page (0, 1, 2 stand for the three pages), so removed
+        /// pages do not shift the mapping.
         /// </summary>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch (tabControl1.SelectedIndex)
+            switch (tabControl1.SelectedTab == pagPHY_referencePPP_authentication ? 0 : tabControl1.SelectedTab == pagLCP_options ? 1 : tabControl1.SelectedTab == pagIPCP_options ? 2 : -1)
             {
                 case 0:
                     this.btn_read.Visible = Global.CheckRight_Attribute(pPPSetupClass.lstRight, (int)EN_PPPSetup_Attribute.Attribute2_Phy_reference, EN_ShowType.ST_Read)

@@ -85,6 +85,7 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
             this.btn_Set.Tag = "2";
             this.btn_Set.Text = "Set to meter";
             this.btn_Set.UseVisualStyleBackColor = true;
+            this.btn_Set.Click += new System.EventHandler(this.btn_Set_Click);
             // 
             // btn_ReadApsMaxWindowSize
             // 

@@ -66,10 +66,9 @@ namespace SmartSet.Forms.ClassTemplate.ZigBee
         // trusting it.
         if(dlmsOper.GetClassDLMS._classDLMS.ClassZigBeeSASStartUpDlmsStandard.GetRequest())
         {
-          // This value is taken from classZigBeeSASStartUp and not from the request object that
-          // ran the Get. Both must stay as the code shows unless the operator's internals are
-          // known.
-          ShortAddress = dlmsOper.GetClassDLMS.classZigBeeSASStartUp.ShortAddress;
+          // This value is taken from the request object that ran the Get, the same as every
+          // other attribute read here.
+          ShortAddress = dlmsOper.GetClassDLMS._classDLMS.ClassZigBeeSASStartUpDlmsStandard.ShortAddress;
           return true;
         }
       }

@@ -246,6 +246,8 @@ namespace SmartSet.Forms.Commands
                     // the set PDU, which is then read from JustReturnSetPduValue and written to
                     // the bin file.
                     dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
+                    try
+                    {
                     if (rb_connMethod.Checked)
                     {
                         if (disconnectClass1.RemoteReconnect(dlmsOper))
@@ -276,6 +278,11 @@ namespace SmartSet.Forms.Commands
                         {
                             ShowStatusText(Const.S_SaveToBinFile + rb_discMethod.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         }
+                    }
+                    }
+                    finally
+                    {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                     }
                 }
                 else

@@ -479,6 +479,48 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void CommandTree_DiBRelayControl_StillDisconnectsTheMeterAfterASaveToBinFileFailed()
+        {
+            EN_MeterType type = Global.metertype;
+            Global.metertype = EN_MeterType.Mt_DiB;
+            BLL.DLMSOperator oper = Connect();
+            string bin = BinFileClass.Cetus02_P2P_BinFilePath;
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
+                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                {
+                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig);
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    TreeNode relay = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "22");
+                    typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(relay, MouseButtons.Left, 1, 0, 0) });
+                    OutputForm editor = Field<OutputForm>(form, typeof(MeterAllForm), "outputform");
+                    Type t = typeof(SmartSet.Forms.Commands.AmberSwitchControlForm);
+                    Field<RadioButton>(editor, t, "rb_connMethod").Checked = true;
+                    Field<Button>(editor, t, "btn_exec").PerformClick();
+                    Field<Button>(editor, t, "btn_readoutput").PerformClick();
+                    Assert.True(Field<RadioButton>(editor, t, "rb_outputclose").Checked, editor.StatusText);
+                    Field<RadioButton>(editor, t, "rb_discMethod").Checked = true;
+                    BinFileClass.Cetus02_P2P_BinFilePath = Dir + "no such folder/Cetus02_P2P.bin"; // the bin file's folder is gone
+                    Assert.ThrowsAny<Exception>(() => t.GetMethod("ExecMethod", Any).Invoke(editor, new object[] { true })); // Save to Bin File
+                    BinFileClass.Cetus02_P2P_BinFilePath = bin;
+                    Field<Button>(editor, t, "btn_exec").PerformClick(); // sent to the meter again
+                    Field<Button>(editor, t, "btn_readoutput").PerformClick();
+                    Assert.False(Field<RadioButton>(editor, t, "rb_outputclose").Checked, editor.StatusText);
+                    Field<RadioButton>(editor, t, "rb_connMethod").Checked = true;
+                    Field<Button>(editor, t, "btn_exec").PerformClick();
+                }
+            }
+            finally
+            {
+                BinFileClass.Cetus02_P2P_BinFilePath = bin;
+                Global.metertype = type;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
         /// <summary>Runs job on the editor that the Config tree's node (by its function id) opens for a DiB (or the given type's) meter on the stand-in.</summary>
         T OnEditor<T>(string tag, Func<Control, T> job, EN_MeterType meterType = EN_MeterType.Mt_DiB)
         {

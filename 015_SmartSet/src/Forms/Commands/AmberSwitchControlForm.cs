@@ -331,16 +331,23 @@ namespace SmartSet.Forms.Commands
                     // JustReturnSetPduValue. It must go back to false afterwards, or later Sets on
                     // this operator would also skip the meter.
                     dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-                    if (dlmsOper.GetClassDLMS.classDisconnect.Set())
+                    try
                     {
-                        BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                        // The flag is reset only on this success path.
-                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
-                        this.ShowStatusText(Const.S_SaveToBinFile + "control mode " + Const.S_Succ, en_state.en_normal);
+                        if (dlmsOper.GetClassDLMS.classDisconnect.Set())
+                        {
+                            BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
+                            // The flag is reset here and again in the finally block.
+                            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
+                            this.ShowStatusText(Const.S_SaveToBinFile + "control mode " + Const.S_Succ, en_state.en_normal);
+                        }
+                        else
+                        {
+                            this.ShowStatusText(Const.S_SaveToBinFile + "control mode failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        }
                     }
-                    else
+                    finally
                     {
-                        this.ShowStatusText(Const.S_SaveToBinFile + "control mode failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
                     }
                 }
                 else //保存到仪表
@@ -494,33 +501,40 @@ namespace SmartSet.Forms.Commands
                     // RemoteDisconnect only return the PDU. On success it is set back to false
                     // after the file is refreshed.
                     dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-                    if (this.rb_connMethod.Checked)
+                    try
                     {
-                        if (dlmsOper.GetClassDLMS.classDisconnect.RemoteReconnect())
+                        if (this.rb_connMethod.Checked)
                         {
-                            BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
-                            this.ShowStatusText(Const.S_SaveToBinFile + this.rb_connMethod.Text + " command OK");
+                            if (dlmsOper.GetClassDLMS.classDisconnect.RemoteReconnect())
+                            {
+                                BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
+                                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
+                                this.ShowStatusText(Const.S_SaveToBinFile + this.rb_connMethod.Text + " command OK");
+                            }
+                            else
+                            {
+                                this.ShowStatusText(Const.S_SaveToBinFile + this.rb_connMethod.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage,
+                                    en_state.en_error);
+                            }
                         }
-                        else
+                        else if (this.rb_discMethod.Checked) //拉闸
                         {
-                            this.ShowStatusText(Const.S_SaveToBinFile + this.rb_connMethod.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage,
-                                en_state.en_error);
+                            if (dlmsOper.GetClassDLMS.classDisconnect.RemoteDisconnect(0))
+                            {
+                                BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
+                                dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
+                                this.ShowStatusText(Const.S_SaveToBinFile + this.rb_discMethod.Text + " command OK");
+                            }
+                            else
+                            {
+                                this.ShowStatusText(Const.S_SaveToBinFile + this.rb_discMethod.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage,
+                                    en_state.en_error);
+                            }
                         }
                     }
-                    else if (this.rb_discMethod.Checked) //拉闸
+                    finally
                     {
-                        if (dlmsOper.GetClassDLMS.classDisconnect.RemoteDisconnect(0))
-                        {
-                            BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
-                            this.ShowStatusText(Const.S_SaveToBinFile + this.rb_discMethod.Text + " command OK");
-                        }
-                        else
-                        {
-                            this.ShowStatusText(Const.S_SaveToBinFile + this.rb_discMethod.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage,
-                                en_state.en_error);
-                        }
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;//还原
                     }
                 }
                 else //保存到仪表
@@ -683,7 +697,14 @@ namespace SmartSet.Forms.Commands
         private void tsSetOption_SetToMeter_4_mode_Click(object sender, EventArgs e)
         {
             // The empty check already passed in btn_controlModeSet_Click before the menu opened.
-            this.SetControlMode();
+            try
+            {
+                this.SetControlMode();
+            }
+            catch (Exception ex)
+            {
+                this.ShowStatusText(ex.Message, en_state.en_error);
+            }
         }
 
         /// <summary>
@@ -691,7 +712,14 @@ namespace SmartSet.Forms.Commands
         /// </summary>
         private void tsSetOption_SaveToBinFile_4_mode_Click(object sender, EventArgs e)
         {
-            this.SetControlMode(true);
+            try
+            {
+                this.SetControlMode(true);
+            }
+            catch (Exception ex)
+            {
+                this.ShowStatusText(ex.Message, en_state.en_error);
+            }
         }
 
         private void tsSetOption_SetToMeter_Method_Click(object sender, EventArgs e)

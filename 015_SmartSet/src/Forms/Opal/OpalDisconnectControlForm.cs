@@ -105,8 +105,8 @@ namespace SmartSet.Forms.Opal
                 {
                     // With IsJustReturnSetPdu on, SetControlMode builds the set request and
                     // exposes it through JustReturnSetPduValue, which is then written to the bin
-                    // file. The flag is cleared only on success; on failure it stays true for the
-                    // next call on this dlmsOper.
+                    // file. The flag is cleared again before returning, so later calls on this
+                    // dlmsOper reach the meter.
                     dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
                     if (disconnControlClass.SetControlMode(dlmsOper))
                     {
@@ -119,6 +119,7 @@ namespace SmartSet.Forms.Opal
                         dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "control mode failed" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                     }
+                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                     // The save-to-file path returns here so the same command is not also sent to
                     // the meter by the live set below.
                     return;
@@ -168,9 +169,8 @@ namespace SmartSet.Forms.Opal
                 #region IsDoSaveToBinFile = true.
                 if (IsDoSaveToBinFile)
                 {
-                    // The flag is set before the connect/disconnect choice, so if neither radio is
-                    // checked, or a command is skipped as not needed, the flag stays true after
-                    // this method returns.
+                    // The flag is set before the connect/disconnect choice and cleared after it,
+                    // whatever the outcome.
                     dlmsOper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
                     if (rb_connMethod.Checked)
                     {
@@ -255,6 +255,7 @@ namespace SmartSet.Forms.Opal
 
                         }
                     }
+                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
                 #endregion
 
@@ -813,6 +814,7 @@ namespace SmartSet.Forms.Opal
                             ShowStatusText("Send " + this.rb_discMethod.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                         }
                     }
+                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                 }
                 #endregion
 

@@ -50,16 +50,16 @@ namespace SmartSet.Forms.TUNA
                         if (dlmsOper.GetClassDLMS.classDisconnect.RemoteDisconnect(1))
                         {
                             SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                            // The flag is cleared only after success; on failure it stays set and
-                            // later calls keep returning PDUs instead of sending.
+                            // The flag is cleared after success and after failure, so later
+                            // calls are sent to the meter.
                             dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
 
                             ShowStatusText(SmartSet.Const.S_SaveToBinFile + rb_OverdueDisconn.Text + " command OK");
                         }
                         else
                         {
-                            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                             ShowStatusText(SmartSet.Const.S_SaveToBinFile + rb_OverdueDisconn.Text + " command failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
+                            dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         }
                     }
                     else

@@ -84,6 +84,9 @@ namespace SmartSet.Forms.Commands
             btn_calendar.Enabled = enable;
             btn_timezone.Enabled = enable;
             btn_Set.Enabled = enable;
+            btn_SetSynLimit.Enabled = enable;
+            btn_AdjustToPresetTime.Enabled = enable;
+            btn_PresetAdjustingTime.Enabled = enable;
         }
 
         private void SetButtonVisible(bool enable)
@@ -92,6 +95,9 @@ namespace SmartSet.Forms.Commands
             btn_calendar.Visible = enable;
             btn_timezone.Visible = enable;
             btn_Set.Visible = enable;
+            btn_SetSynLimit.Visible = enable;
+            btn_AdjustToPresetTime.Visible = enable;
+            btn_PresetAdjustingTime.Visible = enable;
         }
         #endregion
 
@@ -1374,7 +1380,14 @@ namespace SmartSet.Forms.Commands
             if ((int)Global.metertype == (int)EN_MeterType.Mt_DiB)
             {
                 FillCalendar();
-                FillTimeZone();
+                try
+                {
+                    FillTimeZone();
+                }
+                catch (Exception ex)
+                {
+                    ShowStatusText(ex.Message, en_state.en_error);
+                }
                 FillSyncLimit();
                 FillDayLightEnable();
                 FillDayLightBegin();

@@ -83,12 +83,13 @@ namespace SmartSet.Forms.Commands
                     if (dlmsOper.GetClassDLMS.classScriptTable.ExcuteScript(scriptID))
                     {
                         SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsOper.GetClassDLMS.JustReturnSetPduValue);
-                        // The flag is cleared only on success; if ExcuteScript fails, it stays set
-                        // on the shared operator for later calls.
+                        // The flag is cleared on success here and on failure below, so later calls
+                        // on the shared operator are sent to the meter.
                         dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "Script Table Action " + Const.S_Succ, en_state.en_normal);
                         return true;
                     }
+                    dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                     return false;
                 }
                 return dlmsOper.GetClassDLMS.classScriptTable.ExcuteScript(scriptID);

@@ -235,7 +235,7 @@ namespace SmartSet.Forms.ConcentratorTest
                         double rate = (1.0 * item.suc) / item.total;
                         if (ds.Tables["tb_Staf"].Rows.Count > 0)
                         {
-                            SQLString = string.Format(@"update  tb_Staf set total='{0}',success='{1}',rate='{2}' where spid='{3}' AND time_seg='{4}' AND obis_type='{5}' AND datavalue='{6}'"
+                            SQLString = string.Format(@"update  tb_Staf set total='{0}',success='{1}',rate='{2}',datavalue='{6}' where spid='{3}' AND time_seg='{4}' AND obis_type='{5}'"
                                                         , item.total.ToString()
                                                         , item.suc.ToString()
                                                         , rate.ToString("P2")
@@ -656,6 +656,8 @@ namespace SmartSet.Forms.ConcentratorTest
 
                     _timeSeg = ds.Tables["tb_Staf"].Rows[i]["rate"].ToString();
                     info.SubItems.Add(_timeSeg);
+
+                    info.SubItems.Add("--");
 
                     _timeSeg = ds.Tables["tb_Staf"].Rows[i]["datavalue"].ToString();
                     info.SubItems.Add(_timeSeg);

@@ -171,7 +171,7 @@ namespace SmartSet.Forms.ConcentratorTest
                         dbRate = 1.0 * tmp.suc / tmp.total;
                         if (ds.Tables["tb_Staf"].Rows.Count > 0)
                         {
-                            strSQL = string.Format("update  tb_Staf set total='{0}',success='{1}',rate='{2}' where spid='{3}' AND time_seg='{4}' AND obis_type='{5}' AND datavalue='{6}'",
+                            strSQL = string.Format("update  tb_Staf set total='{0}',success='{1}',rate='{2}',datavalue='{6}' where spid='{3}' AND time_seg='{4}' AND obis_type='{5}'",
                                 tmp.total.ToString(), tmp.suc.ToString(), dbRate.ToString("P2"),
                                 SqlText(tmp.sapid), SqlText(tmp.segTime), SqlText(tmp.strObis), SqlText(tmp.strValue));
 
@@ -487,8 +487,8 @@ namespace SmartSet.Forms.ConcentratorTest
 
         /// <summary>
         /// Rebuilds the result view from a tb_Staf result set. The column order here must match the
-        /// view: sapid, window, parameter, total, success, rate, value. A null set leaves the view
-        /// unchanged.
+        /// view: sapid, window, parameter, total, success, rate, whole run ("--"), value. A null set
+        /// leaves the view unchanged.
         /// </summary>
         private void FillListViewByDataSet(DataSet ds)
         {
@@ -527,6 +527,8 @@ namespace SmartSet.Forms.ConcentratorTest
 
                     temp = ds.Tables["tb_Staf"].Rows[i]["rate"].ToString();
                     item.SubItems.Add(temp);  //rate
+
+                    item.SubItems.Add("--");
 
                     temp = ds.Tables["tb_Staf"].Rows[i]["datavalue"].ToString();
                     item.SubItems.Add(temp);  //value

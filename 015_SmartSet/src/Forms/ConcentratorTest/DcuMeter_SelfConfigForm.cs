@@ -535,9 +535,9 @@ namespace SmartSet.Forms.ConcentratorTest
         }
 
         /// <summary>
-        /// Rebuilds the result view from tb_Staf rows. Only seven columns are filled, so the totals
-        /// cell holds datavalue and the value column is absent; FindInListView and SetInitViewItem
-        /// need eight subitems on the rows they touch.
+        /// Rebuilds the result view from tb_Staf rows. The totals cell shows "--" and datavalue goes
+        /// to the value column, so the rows have the eight subitems that FindInListView and
+        /// SetInitViewItem touch.
         /// </summary>
         private void FillListViewByDataSet(DataSet ds)
         {
@@ -577,6 +577,8 @@ namespace SmartSet.Forms.ConcentratorTest
 
                         strValue = ds.Tables["tb_Staf"].Rows[i]["rate"].ToString();
                         item.SubItems.Add(strValue);
+
+                        item.SubItems.Add("--");
 
                         strValue = ds.Tables["tb_Staf"].Rows[i]["datavalue"].ToString();
                         item.SubItems.Add(strValue);

@@ -59,7 +59,9 @@ namespace SmartSet.Forms.ConcentratorTest {
 		}
 		#region 启动线程
 		public bool StartBatchSet() {
-			workThreadObject = new Thread(DoWork1);
+			// The form's controls, the batch button among them, stay disabled until the worker ends.
+			if (EnableDCUI != null) EnableDCUI(false);
+			workThreadObject = new Thread(() => { try { DoWork1(); } finally { if (EnableDCUI != null) EnableDCUI(true); } });
 			workThreadObject.Start();
 			// The ID is read after Start, so the worker may already be running when it is set.
 			workThreadID = workThreadObject.ManagedThreadId;

@@ -637,6 +637,22 @@ namespace SmartSet.Forms.ConcentratorTest
             }
         }
 
+        private void EnableBatch(bool b)
+        {
+            if (btnBatchSettingTest.InvokeRequired)
+            {
+                this.Invoke(new System.Windows.Forms.MethodInvoker(() =>
+                {
+                    this.EnableBatch(b);
+                })
+                );
+            }
+            else
+            {
+                this.btnBatchSettingTest.Enabled = b;
+            }
+        }
+
         /// <summary>
         /// 控制UI状态
         /// </summary>
@@ -649,6 +665,7 @@ namespace SmartSet.Forms.ConcentratorTest
             EnableListTable(control_status);
             EnableNum1(control_status);
             EnableNum2(control_status);
+            EnableBatch(control_status);
         }
 
         private void DcuMeterForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -682,14 +699,14 @@ namespace SmartSet.Forms.ConcentratorTest
                 {
                     try
                     {
-                        // If the existing file cannot be read the message is shown but tb stays an
-                        // empty table with no columns, so the dr[0] writes below throw
-                        // IndexOutOfRangeException.
+                        // If the existing file cannot be read the message is shown and the export
+                        // is skipped.
                         tb = NOPIExportExcel.ReadExcel(reportPath);
                     }
                     catch (Exception e)
                     {
                         MessageBox.Show("Export Result File,maybe the file is opened:" + reportPath);
+                        return;
                     }
                     
                 }

@@ -1011,12 +1011,17 @@ namespace SmartSet.Forms.ConcentratorTest
             for (int i = 0; i < listTestResultView.Items.Count; i++)
             {
                 DataRow dr = dt1.NewRow();
+                int k = 0;
                 for (int j = 0; j < listTestResultView.Columns.Count; j++)
                 {
                     // Rows with fewer sub-items than columns leave the remaining cells empty.
                     if (listTestResultView.Columns[j].Width > 0&& listTestResultView.Items[i].SubItems.Count>j)
                     {
-                        dr[j] =  listTestResultView.Items[i].SubItems[j].Text;
+                        dr[k] =  listTestResultView.Items[i].SubItems[j].Text;
+                    }
+                    if (listTestResultView.Columns[j].Width > 0)
+                    {
+                        k++;
                     }
                 }
                 dt1.Rows.Add(dr);

@@ -440,7 +440,10 @@ namespace SmartSet.Forms.Configure
                 {
                     FillConfigClass(configClass);
                     FillListItem(item);
-                    pcConfigManager.SaveXML();
+                    if (pcConfigManager != null)
+                    {
+                        pcConfigManager.SaveXML();
+                    }
                 }
             }
         }

@@ -1233,6 +1233,7 @@ namespace SmartSet.Forms.Configure
             this.btn_Add.Size = new System.Drawing.Size(24, 22);
             this.btn_Add.TabIndex = 6;
             this.btn_Add.UseVisualStyleBackColor = true;
+            this.btn_Add.Click += new System.EventHandler(this.btn_Add_Click);
             // 
             // btn_Del
             // 
@@ -1246,6 +1247,7 @@ namespace SmartSet.Forms.Configure
             this.btn_Del.Size = new System.Drawing.Size(24, 22);
             this.btn_Del.TabIndex = 5;
             this.btn_Del.UseVisualStyleBackColor = false;
+            this.btn_Del.Click += new System.EventHandler(this.btn_Del_Click);
             // 
             // rb_ScrollDisplay
             // 
@@ -1260,6 +1262,7 @@ namespace SmartSet.Forms.Configure
             this.rb_ScrollDisplay.TabStop = true;
             this.rb_ScrollDisplay.Text = "Scrolling display";
             this.rb_ScrollDisplay.UseVisualStyleBackColor = true;
+            this.rb_ScrollDisplay.CheckedChanged += new System.EventHandler(this.rb_ScrollDisplay_CheckedChanged);
             // 
             // rb_BtnDisplay
             // 
@@ -1272,6 +1275,7 @@ namespace SmartSet.Forms.Configure
             this.rb_BtnDisplay.TabIndex = 11;
             this.rb_BtnDisplay.Text = "Button display";
             this.rb_BtnDisplay.UseVisualStyleBackColor = true;
+            this.rb_BtnDisplay.CheckedChanged += new System.EventHandler(this.rb_ScrollDisplay_CheckedChanged);
             // 
             // AKUPPDisplayListForm
             // 

@@ -880,18 +880,25 @@ namespace SmartSet.Forms.Configure
             {
                 // A meter write runs each attribute whose own Set button is visible, in this fixed
                 // order, one after another.
-                if (btn_SetCapObj.Visible)
-                    SetCaptureObjects(false);
-                if (btn_setPeriod.Visible)
-                    SetPeriodClick(false);
-                if (btn_SetProfileEntries.Visible)
-                    SetProfileEntries();
-                // btn_Set is passed as the sender so Global.Start and Global.End act on the main
-                // button.
-                if (btn_SetSortMethod.Visible)
-                    btn_SetSortMethod_Click(btn_Set, null);
-                if (btn_SetSortObject.Visible)
-                    btn_SetSortObject_Click(btn_Set, null);
+                try
+                {
+                    if (btn_SetCapObj.Visible)
+                        SetCaptureObjects(false);
+                    if (btn_setPeriod.Visible)
+                        SetPeriodClick(false);
+                    if (btn_SetProfileEntries.Visible)
+                        SetProfileEntries();
+                    // btn_Set is passed as the sender so Global.Start and Global.End act on the main
+                    // button.
+                    if (btn_SetSortMethod.Visible)
+                        btn_SetSortMethod_Click(btn_Set, null);
+                    if (btn_SetSortObject.Visible)
+                        btn_SetSortObject_Click(btn_Set, null);
+                }
+                catch (Exception ex)
+                {
+                    ShowStatusText(ex.Message, en_state.en_error);
+                }
             }
         }
 

@@ -1329,58 +1329,7 @@ namespace BLL
             this.onFirmwareUpdate?.Invoke(FirmwareUpdateState.TransferOver);
 
 
-            if (activatingTime == CustomDateTime.Zero)
-            {
-                return 0;
-            }
-            else if (ProjectType == 3 || ProjectType == 8 || ProjectType == 10)
-            {
-                DLMS._classDLMS.ClassSingleActionSchedule.OBISCode = "00000F0002FF";
-                DLMS._classDLMS.ClassSingleActionSchedule.AttributeID = 4;
-                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes = new List<ExecutionDateTime>();
-                ExecutionDateTime dateTime = new ExecutionDateTime();
-                dateTime.ExecuteDate = activatingTime.GetDate();
-                dateTime.ExecuteTime = activatingTime.GetTime();
-                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes.Add(dateTime);
-                if (DLMS._classDLMS.ClassSingleActionSchedule.SetRequest())
-                {
-                    return 0;
-                }
-                else
-                {
-                    return 9;
-                }
-            }
-            else if (ProjectType == 5 || ProjectType == 6)
-            {
-                DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
-                DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
-                DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
-                if (DLMS._classDLMS.ClassData.SetRequest())
-                {
-                    return 0;
-                }
-                else
-                {
-                    return 9;
-                }
-            }
-            else
-            {
-                DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
-                DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
-                DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
-                if (DLMS._classDLMS.ClassData.SetRequest())
-                {
-                    return 0;
-                }
-                else
-                {
-                    return 9;
-                }
-            }
+            return SetActivatingTime(activatingTime);
         }
 
 
@@ -1595,58 +1544,7 @@ namespace BLL
             else
             {
 
-                if (activatingTime == CustomDateTime.Zero)
-                {
-                    return 0;
-                }
-                else if (ProjectType == 3 || ProjectType == 8 || ProjectType == 10)
-                {
-                    DLMS._classDLMS.ClassSingleActionSchedule.OBISCode = "00000F0002FF";
-                    DLMS._classDLMS.ClassSingleActionSchedule.AttributeID = 4;
-                    DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes = new List<ExecutionDateTime>();
-                    ExecutionDateTime dateTime = new ExecutionDateTime();
-                    dateTime.ExecuteDate = activatingTime.GetDate();
-                    dateTime.ExecuteTime = activatingTime.GetTime();
-                    DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes.Add(dateTime);
-                    if (DLMS._classDLMS.ClassSingleActionSchedule.SetRequest())
-                    {
-                        return 0;
-                    }
-                    else
-                    {
-                        return 9;
-                    }
-                }
-                else if (ProjectType == 5 || ProjectType == 6)
-                {
-                    DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
-                    DLMS._classDLMS.ClassData.AttributeID = 2;
-                    DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
-                    DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
-                    if (DLMS._classDLMS.ClassData.SetRequest())
-                    {
-                        return 0;
-                    }
-                    else
-                    {
-                        return 9;
-                    }
-                }
-                else
-                {
-                    DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
-                    DLMS._classDLMS.ClassData.AttributeID = 2;
-                    DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
-                    DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
-                    if (DLMS._classDLMS.ClassData.SetRequest())
-                    {
-                        return 0;
-                    }
-                    else
-                    {
-                        return 9;
-                    }
-                }
+                return SetActivatingTime(activatingTime);
 
             }
             if (this.onUpdateProcess != null)
@@ -1663,6 +1561,65 @@ namespace BLL
         /// </summary>
         /// <param name="fileName"></param>
         /// <returns></returns>
+        /// <summary>
+        /// Sets the activation time where the project type keeps it (no time: nothing to set); 0 when set, 9 when refused.
+        /// </summary>
+        private Int32 SetActivatingTime(CustomDateTime activatingTime)
+        {
+            if (activatingTime == CustomDateTime.Zero)
+            {
+                return 0;
+            }
+            else if (ProjectType == 3 || ProjectType == 8 || ProjectType == 10)
+            {
+                DLMS._classDLMS.ClassSingleActionSchedule.OBISCode = "00000F0002FF";
+                DLMS._classDLMS.ClassSingleActionSchedule.AttributeID = 4;
+                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes = new List<ExecutionDateTime>();
+                ExecutionDateTime dateTime = new ExecutionDateTime();
+                dateTime.ExecuteDate = activatingTime.GetDate();
+                dateTime.ExecuteTime = activatingTime.GetTime();
+                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes.Add(dateTime);
+                if (DLMS._classDLMS.ClassSingleActionSchedule.SetRequest())
+                {
+                    return 0;
+                }
+                else
+                {
+                    return 9;
+                }
+            }
+            else if (ProjectType == 5 || ProjectType == 6)
+            {
+                DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
+                DLMS._classDLMS.ClassData.AttributeID = 2;
+                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
+                DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
+                if (DLMS._classDLMS.ClassData.SetRequest())
+                {
+                    return 0;
+                }
+                else
+                {
+                    return 9;
+                }
+            }
+            else
+            {
+                DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
+                DLMS._classDLMS.ClassData.AttributeID = 2;
+                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
+                DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
+                if (DLMS._classDLMS.ClassData.SetRequest())
+                {
+                    return 0;
+                }
+                else
+                {
+                    return 9;
+                }
+            }
+        }
+
         public Int32 ContinueLastUpdate(string fileName, string imageId, bool bImageVerify, bool onlyMissingBlock = false, bool noResponse = false)
         {
 
@@ -1712,55 +1669,7 @@ namespace BLL
             {
                 this.onFirmwareUpdate(FirmwareUpdateState.TransferOver);
             }
-            if (activatingTime == CustomDateTime.Zero)
-            {
-                return 0;
-            }
-            else if (ProjectType == 3 || ProjectType == 8 || ProjectType == 10)
-            {
-                DLMS._classDLMS.ClassSingleActionSchedule.OBISCode = "00000F0002FF";
-                DLMS._classDLMS.ClassSingleActionSchedule.AttributeID = 4;
-                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes = new List<ExecutionDateTime>();
-                ExecutionDateTime dateTime = new ExecutionDateTime();
-                dateTime.ExecuteDate = activatingTime.GetDate();
-                dateTime.ExecuteTime = activatingTime.GetTime();
-                DLMS._classDLMS.ClassSingleActionSchedule.ExecuteDateTimes.Add(dateTime);
-                if (DLMS._classDLMS.ClassSingleActionSchedule.SetRequest())
-                {
-                    return 0;
-                }
-                else
-                {
-                    return 9;
-                }
-            }
-            else if (ProjectType == 5 || ProjectType == 6)
-            {
-                DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
-                DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
-                DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
-                if (DLMS._classDLMS.ClassData.SetRequest())
-                {
-                    return 0;
-                }
-                else
-                {
-                    return 9;
-                }
-            }
-            DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
-            DLMS._classDLMS.ClassData.AttributeID = 2;
-            DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
-            DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
-            if (DLMS._classDLMS.ClassData.SetRequest())
-            {
-                return 0;
-            }
-            else
-            {
-                return 9;
-            }
+            return SetActivatingTime(activatingTime);
         }
 
         public bool QueryFirmwareActivateStatus(ref FirmwareUpdateState status)

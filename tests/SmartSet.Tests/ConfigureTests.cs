@@ -241,27 +241,14 @@ namespace SmartSet.Tests
                 apn.Text = "";
                 Field<Button>(modem, t, "btn_ReadAPN").PerformClick(); // from the meter
                 Assert.Equal("apn.example", apn.Text);
-            }
-            oper.GprsDirectlyDisconnect();
-        }
-
-        [Fact]
-        public void SetupConfigurationEditor_ReadAll_LeavesTheQualityOfServiceWithoutItsReadRight()
-        {
-            BLL.DLMSOperator oper = Connect();
-            using (ConfigForm form = OpenConfigForm(oper))
-            {
-                TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "23"); // Setup Configuration
-                SetupConfigForm editor = Field<SetupConfigForm>(form, typeof(ConfigForm), "setupConfigForm");
-                Type t = typeof(SmartSet.Forms.ClassTemplate.GPRSModemSetupForm);
-                Control modem = editor.Controls[0].Controls[0].Controls[0]; // the GPRS modem setup page's form
+                // Read all leaves out what the rights do not let it read
                 Field<GPRSModernSetupClass>(modem, t, "gPRSModernSetupClass").lstRight = new List<RightInfo>
                 {
                     new RightInfo { Type = en_AttrMethod.en_Attribute, Id = 2, Right = EN_ShowType.ST_All }, // APN
                     new RightInfo { Type = en_AttrMethod.en_Attribute, Id = 4, Right = EN_ShowType.ST_Set }, // quality of service: set only
                 };
                 t.GetMethod("DoComponentRights", Any).Invoke(modem, null);
+                Field<TextBox>(modem, t, "tb_DefMean").Text = "";
                 Field<Button>(modem, t, "btn_read").PerformClick();
                 Assert.NotEqual("", Field<TextBox>(modem, t, "tb_APN").Text); // read
                 Assert.Equal("", Field<TextBox>(modem, t, "tb_DefMean").Text); // not read

@@ -56,8 +56,8 @@ namespace SmartSet.Forms.Configure
 
         private void AmberParamterConfig_Load(object sender, EventArgs e)
         {
-            tb_device4.Text = meterbasicstatus.MeterInfo.LocationInfo.Result;
-            tb_device8.Text = meterbasicstatus.MeterInfo.InitialInfo.Result;
+            tb_device4.Text = Global.OctetStringToString(meterbasicstatus.MeterInfo.LocationInfo.Result);
+            tb_device8.Text = Global.OctetStringToString(meterbasicstatus.MeterInfo.InitialInfo.Result);
             cb_admininout.Text = meterbasicstatus.OtherInfo.AdministrativeInOutP3.Result;
             tb_connwatchdog.Text = meterbasicstatus.OtherInfo.ConnectWatchdogTimerP3.Result;
 
@@ -67,7 +67,7 @@ namespace SmartSet.Forms.Configure
             LoadTimeThresholdVoltageSwell();
             LoadClockShift();
 
-            tb_Timethreshold.Text = meterbasicstatus.RegisterInfo.TimeThresholdForPowerFailure.Result;
+            tb_Timethreshold.Text = meterbasicstatus.RegisterInfo.TimeThresholdForPowerFailure.ResultNoUnit;
             tb_Messcode.Text = meterbasicstatus.OtherInfo.ConsumeMessageCode.Result;
             rtb_messagetext.Text = meterbasicstatus.OtherInfo.ConsumeMessageText.Result;
 
@@ -1281,8 +1281,15 @@ namespace SmartSet.Forms.Configure
             // tries again.
             if (this.tabControl1.SelectedTab == tab_Other && !isReadConfigObj)
             {
-                ReadConfigObj();
-                isReadConfigObj = true;
+                try
+                {
+                    ReadConfigObj();
+                    isReadConfigObj = true;
+                }
+                catch (Exception ex)
+                {
+                    ShowStatusText(ex.Message, en_state.en_error);
+                }
             }
         }
     }

@@ -649,8 +649,9 @@ namespace SmartSet.Forms.Configure
                 if (!ReadScalerInstantCurrentL3())
                     return;
             }
-            catch
+            catch (Exception er)
             {
+                ShowStatusText(er.Message, en_state.en_error);
                 return;
             }
             finally
@@ -687,8 +688,9 @@ namespace SmartSet.Forms.Configure
                 if (!SetScalerInstantCurrentL3())
                     return;
             }
-            catch
+            catch (Exception er)
             {
+                ShowStatusText(er.Message, en_state.en_error);
                 return;
             }
             finally

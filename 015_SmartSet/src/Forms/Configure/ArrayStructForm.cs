@@ -202,8 +202,14 @@ namespace SmartSet.Forms.Configure
             // button handler.
             try
             {
-                Global.Set_DirectlySendAndRecvXml(doc,this.dlmsOper, this.structClass.oBis, structClass.Classid, structClass.AttrIndex, array);
-                this.ShowStatusText(Const.S_SetSuccess + "\r" + Global.ShowFormatXml(array.OuterXml), en_state.en_normal);
+                if (Global.Set_DirectlySendAndRecvXml(doc,this.dlmsOper, this.structClass.oBis, structClass.Classid, structClass.AttrIndex, array))
+                {
+                    this.ShowStatusText(Const.S_SetSuccess + "\r" + Global.ShowFormatXml(array.OuterXml), en_state.en_normal);
+                }
+                else
+                {
+                    this.ShowStatusText(Const.S_SetFail + "\r" + Global.ShowFormatXml(array.OuterXml), en_state.en_error);
+                }
             }
             catch (System.Exception ex)
             {

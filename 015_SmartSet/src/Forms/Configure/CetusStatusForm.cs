@@ -236,9 +236,15 @@ namespace SmartSet.Forms.Configure
             // unchanged on every Set.
             CT.certification_LED_rate_DataType = CetusStatus.LED_rate_DataType;
 
-            // Convert.ToBoolean accepts only "True" or "False", in any case. Other typed text
-            // throws FormatException, and this handler does not catch it.
-            CT.certification_status = Convert.ToBoolean(this.tb_Status.Text);
+            // Only "True" or "False", in any case, is accepted. Other typed text is reported as
+            // an error and nothing is written.
+            bool status;
+            if (!Boolean.TryParse(this.tb_Status.Text, out status))
+            {
+                ShowStatusText(Const.S_Set + this.gb_General.Text + " " + Const.S_Fail + ":" + this.tb_Status.Text, en_state.en_error);
+                return;
+            }
+            CT.certification_status = status;
             // SelectedIndex is cast straight to the enum, so the item order must match
             // Certification_res. With no selection this is -1.
             CT.Demand = (Certification_res)this.cb_demandRes.SelectedIndex;

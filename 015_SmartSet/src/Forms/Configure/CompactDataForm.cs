@@ -658,6 +658,10 @@ namespace SmartSet.Forms.Configure
             {
                 // Moving changes only the row order, which FillCaptureObj later sends to the
                 // meter. The number column is not refreshed until the rows are filled again.
+                if (lv_CaptureObjects.SelectedIndices.Count == 0)
+                {
+                    return;
+                }
                 int index = lv_CaptureObjects.SelectedIndices[0];
                 if (index > 0)
                 {
@@ -677,6 +681,10 @@ namespace SmartSet.Forms.Configure
             this.lv_CaptureObjects.BeginUpdate();
             try
             {
+                if (lv_CaptureObjects.SelectedIndices.Count == 0)
+                {
+                    return;
+                }
                 int index = lv_CaptureObjects.SelectedIndices[0];
                 if (index < this.lv_CaptureObjects.Items.Count - 1)
                 {
@@ -836,13 +844,20 @@ namespace SmartSet.Forms.Configure
 
         private void bt_SetTemplateId_Click(object sender, EventArgs e)
         {
-            SetTemplateId();
+            try
+            {
+                SetTemplateId();
+            }
+            catch (Exception exp)
+            {
+                ShowStatusText(exp.Message, en_state.en_error);
+            }
         }
 
         private void SetTemplateId()
         {
-            // Convert.ToUInt32 throws on empty, non-numeric, negative or over-range text. This
-            // handler has no try block around it.
+            // Convert.ToUInt32 throws on empty, non-numeric, negative or over-range text. The
+            // click handler shows such errors in the status text.
             CompactData.TemplateId = Convert.ToUInt32(tb_Templateid.Text);
             if (CompactData.SetTemppalteID(dlmsOper))
             {

@@ -758,7 +758,7 @@ namespace SmartSet.Forms.Configure
 		{
 			SetCaptureObjects();
 
-			if (this.bSetCapturePeriod && this.tb_Period.Visible)
+			if (this.bSetCapturePeriod && this.tb_Period.Visible && CheckPeriod())
 			{
 				SetCapturePeriod();
 			}

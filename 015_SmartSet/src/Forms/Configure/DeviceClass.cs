@@ -690,6 +690,8 @@ namespace SmartSet.Forms.Configure
                                 dlmsOper.GetClassDLMS._classDLMS.ProtocolManager.ReceiveDataChange = delegate(byte[] value)
                                    {
                                        Socket m_socket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                                       try
+                                       {
                                        m_socket.ReceiveTimeout = 60000;
                                        m_socket.Connect(ipAddr, 50001);
                                        IniFile httpIni = new IniFile(AppDomain.CurrentDomain.BaseDirectory + "Config.ini");
@@ -778,6 +780,11 @@ namespace SmartSet.Forms.Configure
                                        result[7] = (byte)((result.Length - 8) & 0xff);
                                        m_socket.Disconnect(true);
                                        return result;
+                                       }
+                                       finally
+                                       {
+                                           m_socket.Close();
+                                       }
                                    };
                             }
 

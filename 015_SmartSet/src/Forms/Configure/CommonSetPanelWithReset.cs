@@ -75,9 +75,11 @@ namespace SmartSet.Forms.Configure
         {
             this.btn_Set.Visible = value == EN_ShowType.ST_Set;
             // With writing hidden, Reset takes the Set button's slot at x 61 so no gap is left;
-            // the old position is not restored here.
+            // back in set view it returns to x 117.
             if (value != EN_ShowType.ST_Set)
                 this.btn_Reset.Location = this.btn_Set.Location;
+            else
+                this.btn_Reset.Location = new System.Drawing.Point(117, 0);
         }
 
 

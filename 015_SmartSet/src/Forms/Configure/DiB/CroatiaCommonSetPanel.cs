@@ -95,6 +95,10 @@ namespace SmartSet.Forms.Configure.DiB
                 // Install is hidden outside set view, so Del moves into its slot to avoid a gap.
                 btn_Reset.Location = btn_Set.Location;
             }
+            else
+            {
+                btn_Reset.Location = new Point(117, 0);
+            }
         }
     }
 }

@@ -466,6 +466,12 @@ namespace SmartSet.Forms.Configure
                     AddNewDevice(newdevice);
                 }
             }
+            for (int i = 0; i < conInfoList.Count; i++)
+            {
+                ConInfo ci = conInfoList[i];
+                ci.ConAddress = ci.ConAddress.Trim('\0');
+                conInfoList[i] = ci;
+            }
             // FindConInfoList below is a binary search and needs this order.
             conInfoList.Sort(CompareByConInfoNo);
             List<DeviceClass> roots = GetRootDeviceList();
@@ -910,8 +916,11 @@ namespace SmartSet.Forms.Configure
                             if (Global.dbaccess != null)
                             {
                                 newdevice.iD = Global.dbaccess.AddDeviceInDB(newdevice);
-                                newdevice.IsOnline = true;
-                                AddMeter(newdevice);
+                                if (newdevice.iD > 0)
+                                {
+                                    newdevice.IsOnline = true;
+                                    AddMeter(newdevice);
+                                }
                             }
                         }
                     }

@@ -765,6 +765,9 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private void btn_Set_Click(object sender, EventArgs e)
         {
+            Global.Start(sender as Button, this);
+            try
+            {
             if (tabControl1.SelectedTab == tabPage1)
             {
                 if (btn_SetAdpMaxHops.Visible && !SetAdpMaxHops())
@@ -811,6 +814,15 @@ namespace SmartSet.Forms.Configure
                 {
                     return;
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
+            }
+            finally
+            {
+                Global.End(sender as Button, this);
             }
         }
         #endregion 读取、设置

@@ -257,6 +257,8 @@ namespace SmartSet.Forms.Configure
             // TTL field.
             if (CheckAdpRoutingConfiguration())
             {
+                try
+                {
                 ListViewItem item = new ListViewItem();
                 Melsazo.DLMS.RoutingConfiguration Temp = new Melsazo.DLMS.RoutingConfiguration();
 
@@ -283,6 +285,11 @@ namespace SmartSet.Forms.Configure
                 item.Tag = Temp;
                 this.lv_AdpRoutingConfiguration.Items.Add(item);
                 FillAdpRoutingConfiguration(item);
+                }
+                catch (Exception ex)
+                {
+                    this.ShowStatusText(ex.Message, en_state.en_error);
+                }
             }
         }
 
@@ -381,6 +388,8 @@ namespace SmartSet.Forms.Configure
                     // before it already changed.
                     Melsazo.DLMS.RoutingConfiguration Temp = (Melsazo.DLMS.RoutingConfiguration)item.Tag;
 
+                    try
+                    {
                     Temp.AdpNetTraversalTime = Convert.ToByte(this.txadp_net_traversal_time.Text);
                     Temp.AdpRoutingTableEntryTtl = Convert.ToUInt16(this.txadp_routing_table_entry_TTL.Text);
                     Temp.AdpKr = Convert.ToByte(this.txadp_Kr.Text);
@@ -400,6 +409,11 @@ namespace SmartSet.Forms.Configure
                     // updates the shown text.
                     item.Tag = Temp;
                     FillAdpRoutingConfiguration(item);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.ShowStatusText(ex.Message, en_state.en_error);
+                    }
                 }
             }
         }

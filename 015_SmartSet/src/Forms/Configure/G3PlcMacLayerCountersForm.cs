@@ -387,7 +387,7 @@ namespace SmartSet.Forms.Configure
             {
                 if (g3PlcMacLayerCountersClss.ReadMacRxDataBroadcastCount(dlmsOper))
                     {
-                        tb_MacRxBroadcast.Text = dlmsOper.GetClassDLMS.classG3PlcMacLayerCounters.MacRxDataPacketCount.ToString();
+                        tb_MacRxBroadcast.Text = dlmsOper.GetClassDLMS.classG3PlcMacLayerCounters.MacRxDataBroadcastCount.ToString();
                         ShowStatusText(Const.S_Read + lbl_Mac9.Text + " " + Const.S_Succ);
                 
                         return true;

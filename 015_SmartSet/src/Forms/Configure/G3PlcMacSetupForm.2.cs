@@ -1126,12 +1126,14 @@ namespace SmartSet.Forms.Configure
         /// <summary>
         /// Writes every visible setting on the selected tab in the fixed order below and stops at
         /// the first one that returns false. Settings written before that point stay written on the
-        /// meter; nothing is rolled back. Unlike the single-setting click handlers, this handler
-        /// has no try/catch. A FormatException or OverflowException from any Fill method therefore
-        /// leaves the handler uncaught, and Global.Start/End are not called around this pass.
+        /// meter; nothing is rolled back. An exception from any Fill method or the DLMS layer ends
+        /// the pass and is shown in the status bar, and Global.Start/End are not called around
+        /// this pass.
         /// </summary>
         private void btn_Set_Click(object sender, EventArgs e)
         {
+            try
+            {
             if (tabControl2.SelectedTab == tab_General)
             {
                 // Only settings whose Set button is visible take part. Hidden buttons mark
@@ -1301,6 +1303,11 @@ namespace SmartSet.Forms.Configure
                     SetKey();
                     return;
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
             }
         }
     }

@@ -648,11 +648,11 @@ namespace SmartSet.Forms.Configure
         {
             if (this.g3PlcMacSetupClass != null)
             {
-                // Unlike the other numeric fields, the frame-counter text goes through
-                // Common.OBISCode2Hex before being narrowed to UInt16. The result must fit 0 to
-                // 65535, or Convert throws an OverflowException. The click handler catches it and
+                // The frame-counter text is parsed as a decimal UInt32, the same form the read
+                // shows. The result must fit 0 to 4294967295, or Convert throws an
+                // OverflowException. The click handler catches it and
                 // shows it in the status bar, and the model keeps its previous value.
-                this.g3PlcMacSetupClass.MacFrameCounter = Convert.ToUInt16(Common.Common.OBISCode2Hex(this.tb_MacFrameCounter.Text.Trim()));
+                this.g3PlcMacSetupClass.MacFrameCounter = Convert.ToUInt32(this.tb_MacFrameCounter.Text.Trim());
             }
         }
 

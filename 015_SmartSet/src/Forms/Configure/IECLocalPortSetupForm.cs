@@ -1115,6 +1115,28 @@ namespace SmartSet.Forms.Configure
                 this.btn_Set.Visible = IsExistSetRight; ;
             }
         }
+        /// <summary>
+        /// Whether DoComponentRights would show the read button of attribute id: the last
+        /// attribute right for that id decides, Set or No hides it, and no entry keeps it shown.
+        /// </summary>
+        private bool IsReadRight(int id)
+        {
+            bool canRead = true;
+            if (iecLocalPortSetupClass != null && iecLocalPortSetupClass.lstRight != null)
+            {
+                foreach (RightInfo myRight in iecLocalPortSetupClass.lstRight)
+                {
+                    if (myRight.Type == en_AttrMethod.en_Attribute && myRight.Id == id)
+                    {
+                        if (myRight.Right == EN_ShowType.ST_All || myRight.Right == EN_ShowType.ST_Read)
+                        { canRead = true; }
+                        else if (myRight.Right == EN_ShowType.ST_Set || myRight.Right == EN_ShowType.ST_No)
+                        { canRead = false; }
+                    }
+                }
+            }
+            return canRead;
+        }
         #region 多车次读取
         /// <summary>
         /// 多车次消息处理回调方法
@@ -1126,18 +1148,26 @@ namespace SmartSet.Forms.Configure
             {
                 case MultiBatchFormMessage.Read:
                     #region Read
-                    // Batch reading calls every reader whatever the user rights hide, unlike
-                    // btn_read_Click, which skips fields whose read button is hidden. A read that
-                    // returns false does not stop the rest; only an exception leaves this switch
-                    // early.
-                    ReadDefaultMode();
-                    ReadDefaultBaud();
-                    ReadPropBaud();
-                    ReadResponseTime();
-                    ReadDeviceAddress();
-                    ReadPassP1();
-                    ReadPassP2();
-                    ReadPassW5();
+                    // Batch reading, like btn_read_Click, skips fields whose read the user rights
+                    // hide. The batch form is never shown, so the rights list is asked instead of
+                    // the buttons' Visible. A read that returns false does not stop the rest; only
+                    // an exception leaves this switch early.
+                    if (IsReadRight(2))
+                    { ReadDefaultMode(); }
+                    if (IsReadRight(3))
+                    { ReadDefaultBaud(); }
+                    if (IsReadRight(4))
+                    { ReadPropBaud(); }
+                    if (IsReadRight(5))
+                    { ReadResponseTime(); }
+                    if (IsReadRight(6))
+                    { ReadDeviceAddress(); }
+                    if (IsReadRight(7))
+                    { ReadPassP1(); }
+                    if (IsReadRight(8))
+                    { ReadPassP2(); }
+                    if (IsReadRight(9))
+                    { ReadPassW5(); }
                     #endregion
                     break;
                 case MultiBatchFormMessage.Export:
@@ -1217,6 +1247,13 @@ namespace SmartSet.Forms.Configure
                 case MultiBatchFormMessage.Load:
                     //更新窗口数据
                     ShowDefaultMode();
+                    ShowDefaultBaud();
+                    ShowPropBaud();
+                    ShowResponseTime();
+                    ShowDeviceAddress();
+                    ShowPassP1();
+                    ShowPassP2();
+                    ShowPassW5();
                     break;
                 default: break;
             }

@@ -804,11 +804,13 @@ namespace SmartSet.Forms.Configure
         }
 
         /// <summary>
-        /// Unlike btn_read_Click, this handler has no Global.Start/End and no try/catch, so an
-        /// exception from a conversion escapes to the WinForms handler.
+        /// Unlike btn_read_Click, this handler has no Global.Start/End; an exception from a
+        /// conversion is shown in the status line and the remaining sets are skipped.
         /// </summary>
         private void btn_Set_Click(object sender, EventArgs e)
         {
+            try
+            {
             if (tabControl2.SelectedTab == tab_General)
             {
                 if (btn_SetDLReference.Visible == true)
@@ -864,6 +866,11 @@ namespace SmartSet.Forms.Configure
                     }
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
+            }
         }
 
         #endregion
@@ -909,8 +916,7 @@ namespace SmartSet.Forms.Configure
             //IPv6 setup_Array--------------------------------------------------------------
             public List<string> UnicastIpv6Address { set; get; }
             /// <summary>
-            /// Null until ReadMulticastIPv6Address succeeds; Export enumerates it without a null
-            /// check.
+            /// Null until ReadMulticastIPv6Address succeeds; Export skips it while it is null.
             /// </summary>
             public List<string> MulticastIpv6Addresses { set; get; }
             public List<string> GatewayIpv6Addresses { set; get; }
@@ -979,8 +985,8 @@ namespace SmartSet.Forms.Configure
                     groupElement = ResultXml.CreateElement("Item");
                     groupElement.SetAttribute("Name", "UnicastIPv6Address");
                   
-                    // Throws NullReferenceException when the unicast read failed and the list was
-                    // never assigned.
+                    // Skipped when the unicast read failed and the list was never assigned.
+                    if (Data.UnicastIpv6Address != null)
                     foreach (string s in Data.UnicastIpv6Address)
                     {
                         item = ResultXml.CreateElement("item");
@@ -994,6 +1000,7 @@ namespace SmartSet.Forms.Configure
                     groupElement = ResultXml.CreateElement("Item");
                     groupElement.SetAttribute("Name", "MulticastIPv6Address");
 
+                    if (Data.MulticastIpv6Addresses != null)
                     foreach (string s in Data.MulticastIpv6Addresses)
                     {
                         item = ResultXml.CreateElement("item");
@@ -1004,6 +1011,7 @@ namespace SmartSet.Forms.Configure
 
                     groupElement = ResultXml.CreateElement("Item");
                     groupElement.SetAttribute("Name", "GatewayIpv6Addresses");
+                    if (Data.GatewayIpv6Addresses != null)
                     foreach (string s in Data.GatewayIpv6Addresses)
                     {
                         item = ResultXml.CreateElement("item");
@@ -1016,6 +1024,7 @@ namespace SmartSet.Forms.Configure
                     groupElement.SetAttribute("Name", "NeighborDiscoverySetup");
                     // Neighbour discovery rows are exported as three attributes per item, with no
                     // index and no Value attribute.
+                    if (Data.NeighborDiscoverySetup != null)
                     foreach (NeighborDiscoverySetupItem dd in Data.NeighborDiscoverySetup)
                     {
                        item = ResultXml.CreateElement("item");
@@ -1757,9 +1766,9 @@ namespace SmartSet.Forms.Configure
 
         private bool CheckTrafficClassValid()
         {
-            // Tests the address-config-mode combo, not tb_TrafficClass; an empty traffic class box
-            // is caught by the Convert.ToByte catch below instead.
-            if (string.IsNullOrEmpty(cb_AddressConfigMode.Text.Trim()))
+            // An empty traffic class box is prompted for here; other bad input is caught by the
+            // Convert.ToByte catch below.
+            if (string.IsNullOrEmpty(tb_TrafficClass.Text.Trim()))
             {
                 DialogForm.Msg("Please enter " + lab_TrafficClass.Text);
                 lab_TrafficClass.Focus();

@@ -803,6 +803,9 @@ namespace SmartSet.Forms.Configure
 
         private void btn_SetScheduledReconnect_Click(object sender, EventArgs e)
         {
+            Global.Start(sender as Button, this);
+            try
+            {
             if (ScheduledReconnect != null && dlmsOper != null)
             {
                 DateTime date = fdp_ScheduledReconnectDate.SelectedDateTime;
@@ -827,6 +830,15 @@ namespace SmartSet.Forms.Configure
                 {
                     ShowStatusText(Const.S_Set + ScheduledReconnect.Name.ToLower() + " " + Const.S_Fail + ":" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_error);
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
+            }
+            finally
+            {
+                Global.End(sender as Button, this);
             }
         }
 

@@ -967,7 +967,14 @@ namespace SmartSet.Forms.Configure
             }
             if (this.bEditPeriod && CheckPeriod())
             {
-                FillCapturePeriod();
+                try
+                {
+                    FillCapturePeriod();
+                }
+                catch (Exception ex)
+                {
+                    ShowStatusText(ex.Message, en_state.en_error);
+                }
             }
         }
         
@@ -979,9 +986,10 @@ namespace SmartSet.Forms.Configure
         }
         protected virtual void ClearCapobjInterface()
         {
-            // The count is taken once before the loop, and it clears channels 1..count in order.
+            // The count is taken once before the loop, and channels are cleared in order until
+            // that many ticked boxes have been unticked.
             int num = GetChannelNum();
-            for (int i = 1; i <= num; i++)
+            for (int i = 1; num > 0 && i <= 16; i++)
             {
                 ComboBox cb = FindControl("cb_Chn" + i.ToString() + "_display") as ComboBox;
                 if (cb != null)
@@ -991,6 +999,10 @@ namespace SmartSet.Forms.Configure
                 CheckBox ck = FindControl("ck_Chn" + i.ToString() + "_active") as CheckBox;
                 if (ck != null)
                 {
+                    if (ck.Checked)
+                    {
+                        num--;
+                    }
                     ck.Checked = false;
                 } 
             }

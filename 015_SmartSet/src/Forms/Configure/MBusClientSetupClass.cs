@@ -58,7 +58,7 @@ namespace SmartSet.Forms.Configure
         {
             if (dlmsOper != null)
             {
-                dlmsOper.GetClassDLMS._classDLMS.ClassMBusClient.OBISCode = oBis;
+                dlmsOper.GetClassDLMS._classDLMS.ClassMBusClient.OBISCode = oBIS;
                 dlmsOper.GetClassDLMS._classDLMS.ClassMBusClient.AttributeID = (byte)(1);
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassMBusClient.GetRequest())
                 {

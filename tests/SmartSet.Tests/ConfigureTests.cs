@@ -432,6 +432,36 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void CommandTree_TuNaResetLoadProfile_LeavesTheBillingDataCapturedBefore()
+        {
+            EN_MeterType type = Global.metertype;
+            BLL.DLMSOperator oper = Connect();
+            Global.metertype = EN_MeterType.Mt_TuNa; // a type Reset Load Profile has no profile for
+            var timer = new Timer { Interval = 50 }; // answers every dialog: the confirmations (Yes) and the results
+            timer.Tick += (s, e) => { Form d = Application.OpenForms.OfType<DialogForm>().FirstOrDefault(f => f.Visible); if (d != null) d.DialogResult = DialogResult.Yes; };
+            try
+            {
+                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
+                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                {
+                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig);
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
+                    timer.Start();
+                    foreach (string command in new[] { "Capture Monthly Billing Data", "Reset Load Profile" })
+                        typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(tree.Nodes.Cast<TreeNode>().First(n => n.Text == command), MouseButtons.Left, 1, 0, 0) });
+                    Assert.NotEqual(0, Convert.ToInt32(Global.GetOBISValue(oper, "1.0.98.1.1.255", "7", 7))); // entries in use
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                Global.metertype = type;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
         public void CommandTree_DiBRelayControl_DisconnectsAndReconnectsTheMeter()
         {
             EN_MeterType type = Global.metertype;

@@ -402,7 +402,8 @@ namespace SmartSet.Forms.Configure
                 "Are you sure to perform:" + "\r\n" + treeView1.SelectedNode.Text,
                 "", "")) return;
             if( dlmsOper == null ) return;
-            if (dlmsOper.GetClassDLMS.classProfileGeneric.Reset())
+            dlmsOper.GetClassDLMS.classProfileGeneric.OBISCode = "0100630102FF";
+            if (dlmsOper.GetClassDLMS.classProfileGeneric.CaptureOnceAgain())
             {
                 DialogForm.Msg(treeView1.SelectedNode.Text + " " + Const.S_Succ); 
             }
@@ -730,7 +731,8 @@ namespace SmartSet.Forms.Configure
             {
                 return;
             }
-            // Only the listed meter types set an OBIS code before Reset is called.
+            // Only the listed meter types set an OBIS code and call Reset. Other types return
+            // without sending anything.
             if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_IvoryHK || Global.metertype == EN_MeterType.Mt_DoryHK)
             {
                 dlmsOper.GetClassDLMS.classProfileGeneric.OBISCode = "0100630101FF";
@@ -742,6 +744,10 @@ namespace SmartSet.Forms.Configure
             else if (Global.metertype == EN_MeterType.Mt_Amber || Global.metertype == EN_MeterType.Mt_Mars)
             {
                 dlmsOper.GetClassDLMS.classProfileGeneric.OBISCode = "0100630100FF";
+            }
+            else
+            {
+                return;
             }
             if (dlmsOper.GetClassDLMS.classProfileGeneric.Reset())
             {
@@ -797,6 +803,10 @@ namespace SmartSet.Forms.Configure
             else if (Global.metertype == EN_MeterType.Mt_Amber)
             {
                 dlmsOper.GetClassDLMS.classProfileGeneric.OBISCode = "0000620100FF";
+            }
+            else
+            {
+                return;
             }
             if (dlmsOper.GetClassDLMS.classProfileGeneric.Reset())
             {

@@ -150,11 +150,14 @@ namespace SmartSet.Forms.Configure
 
                 // Clearing the flags for the hidden rows keeps their check boxes unchecked when
                 // LoadMetrologyValue copies the flags back.
-                metrology.bElectricalOutputEnergyType = false;
-                metrology.bElectricalOutputEnergyType = false;
-                metrology.bMeterConstant = false;
-                metrology.bActiveAacMode = false;
-                metrology.bConstantTimeOut = false;
+                if (metrology != null)
+                {
+                    metrology.bElectricalOutputEnergyType = false;
+                    metrology.bElectricalOutputEnergyType = false;
+                    metrology.bMeterConstant = false;
+                    metrology.bActiveAacMode = false;
+                    metrology.bConstantTimeOut = false;
+                }
 
 
             }
@@ -307,7 +310,7 @@ namespace SmartSet.Forms.Configure
                             metrology.Led1OutputEnergyType = 6;
                         }
                     }
-                    else
+                    else if (cbLEDConfigure.SelectedIndex >= 0)
                     {
                         metrology.Led1OutputEnergyType = (byte)(cbLEDConfigure.SelectedIndex);
                     }
@@ -325,7 +328,7 @@ namespace SmartSet.Forms.Configure
                     metrology.MeterConstant = Convert.ToUInt16(cbConstant.Text);
                 }
 
-                if (ck_ActiveAacMode.Checked)
+                if (ck_ActiveAacMode.Checked && cbActiveMode.SelectedIndex >= 0)
                 {
                     metrology.ActiveAacMode = (byte)cbActiveMode.SelectedIndex;
                 }
@@ -344,7 +347,14 @@ namespace SmartSet.Forms.Configure
         /// </summary>
         private void MetrologyForm_Leave(object sender, EventArgs e)
         {
-            FillMetrology();
+            try
+            {
+                FillMetrology();
+            }
+            catch (Exception ex)
+            {
+                this.ShowStatusText(ex.Message, en_state.en_error);
+            }
         }
 
         #endregion

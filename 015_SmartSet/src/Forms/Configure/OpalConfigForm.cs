@@ -334,9 +334,9 @@ namespace SmartSet.Forms.Configure
         {
             try
             {
-                // nodeList must not be null here. An empty list creates no form, and selection
+                // A null or empty nodeList creates no form, and selection
                 // then shows nothing.
-                if (nodeclass != null && nodeclass.nodeList.Count > 0)
+                if (nodeclass != null && nodeclass.nodeList != null && nodeclass.nodeList.Count > 0)
                 {
                     NodeClass n1 = nodeclass.nodeList[0];
                     // Only groups of function forms get a tabbed window; groups of sub-groups have

@@ -2122,9 +2122,8 @@ namespace SmartSet.Forms.Configure
 
                     xmlGroup = ResultXml.CreateElement("Item");
                     xmlGroup.SetAttribute("Name", "CommunicationWindow");
-                    // Export expects a prior Read that filled both lists; foreach over a null list
-                    // throws.
-                    foreach (WindowElement we in Data.CommunicationWindow)
+                    // A list left null by a failed read is exported as an empty group.
+                    foreach (WindowElement we in Data.CommunicationWindow ?? new List<WindowElement>())
                     {
                         xmlElement = ResultXml.CreateElement("item");
                         // The attribute and group names here are what consumers of the result file
@@ -2138,7 +2137,7 @@ namespace SmartSet.Forms.Configure
 
                     xmlGroup = ResultXml.CreateElement("Item");
                     xmlGroup.SetAttribute("Name", "PushPbjectList");
-                    foreach (CaptureObject co in Data.PushObjectList)
+                    foreach (CaptureObject co in Data.PushObjectList ?? new List<CaptureObject>())
                     {
                         xmlElement = ResultXml.CreateElement("item");
                         xmlElement.SetAttribute("ClassID", co.ClassId.ToString());

@@ -574,9 +574,8 @@ namespace SmartSet.Forms.Configure
             {
                 if (btn_SetPushProtectionParameters.Visible)
                 {
-                    // On the protection parameters tab this sends the push object list, not the
-                    // protection parameters.
-                    SetPushObjectListClick(sender, false);
+                    // On the protection parameters tab this sends the protection parameters.
+                    btn_SetPushProtectionParameters_Click(sender, null);
                 }
             }
 

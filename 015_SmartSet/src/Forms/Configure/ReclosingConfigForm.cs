@@ -128,10 +128,9 @@ namespace SmartSet.Forms.Configure
                     root.AppendChild(xe1);
 
                     XmlElement xe2 = xd.CreateElement("Enum");
-                    // Enum values are written with the decimal format "00", not hex, so 10 becomes
-                    // "10" while the read side parses the same field as hex; values of 10 or more
-                    // will not round-trip the same way.
-                    xe2.SetAttribute("Value", Convert.ToInt16(reclosingConfiguration.NormalfinalState).ToString("00"));
+                    // Enum values are written as two hex digits, so 10 becomes "0A", matching the
+                    // read side, which parses the same field as hex.
+                    xe2.SetAttribute("Value", Convert.ToInt16(reclosingConfiguration.NormalfinalState).ToString("X2"));
                     root.AppendChild(xe2);
 
                     XmlElement xe3 = xd.CreateElement("Unsigned");
@@ -143,7 +142,7 @@ namespace SmartSet.Forms.Configure
                     root.AppendChild(xe4);
 
                     XmlElement xe5 = xd.CreateElement("Enum");
-                    xe5.SetAttribute("Value", Convert.ToInt16(reclosingConfiguration.EmergencyfinalState).ToString("00"));
+                    xe5.SetAttribute("Value", Convert.ToInt16(reclosingConfiguration.EmergencyfinalState).ToString("X2"));
                     root.AppendChild(xe5);
 
                     XmlElement xe6 = xd.CreateElement("LongUnsigned");

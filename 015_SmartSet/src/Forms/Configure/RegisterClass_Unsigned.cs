@@ -265,7 +265,7 @@ namespace SmartSet.Forms.Configure
         {
             if (obj1 != null && obj2 != null)
             {
-                return Convert.ToInt16(obj1).CompareTo(Convert.ToInt16(obj2));
+                return Convert.ToUInt16(obj1).CompareTo(Convert.ToUInt16(obj2));
             }
 
             return 1;

@@ -175,9 +175,9 @@ namespace SmartSet.Forms.Configure
                 // 设置阈值类型
                 dlmsOper.GetClassDLMS.classRegisterMonitor.ThresholdType = this.ThresholdType;
                 // 根据阈值类型转换目标值
-                this.Thresholds = ConvertInputSource(this.Thresholds);
+                List<string> converted = ConvertInputSource(this.Thresholds == null ? null : new List<string>(this.Thresholds));
                 // 设置阈值
-                dlmsOper.GetClassDLMS.classRegisterMonitor.Thresholds = this.Thresholds;
+                dlmsOper.GetClassDLMS.classRegisterMonitor.Thresholds = converted;
 
                 // 执行Smaet操作返回true为成功，其余失败
                 return dlmsOper.GetClassDLMS.classRegisterMonitor.Set();

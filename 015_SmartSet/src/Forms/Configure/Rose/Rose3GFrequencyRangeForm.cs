@@ -46,7 +46,7 @@ namespace SmartSet.Forms.Configure.Rose
         private void btn_read_Click(object sender, EventArgs e)
         {
             // Global.Start and Global.End bracket the operation for the pressed button; the early
-            // return on an out-of-range value skips Global.End.
+            // return on an out-of-range value calls Global.End first.
             Global.Start(((System.Windows.Forms.Button)sender), this);
 
             // All buttons are cleared first so a failed or out-of-range read never leaves the
@@ -69,6 +69,7 @@ namespace SmartSet.Forms.Configure.Rose
                         if (num != 1 && num != 2 && num != 3 && num != 4 && num != 5)
                         {
                             ShowStatusText("Read " + dataItem.Name + " Ok(" + dataItem.ResultNoUnit + "),but it's out of range.", en_state.en_warning);
+                            Global.End(((System.Windows.Forms.Button)sender), this);
                             return;
                         }
                         switch (num)
@@ -122,6 +123,7 @@ namespace SmartSet.Forms.Configure.Rose
                 if (!rb1.Checked && !rb2.Checked && !rb3.Checked && !rb4.Checked && !rb5.Checked)
                 {
                     ShowStatusText("Please check frequency range!", en_state.en_error);
+                    Global.End(((System.Windows.Forms.Button)sender), this);
                     return;
                 }
 

@@ -50,6 +50,7 @@ namespace SmartSet.Forms.Configure
         {
             if ((cb_seltariff.SelectedIndex == 1) && activecalendar != null)
             {
+                List<DayProfile> origDayList = null;
                 try
                 {
                     if (Global.IsTariffUseBCDCode)
@@ -67,8 +68,9 @@ namespace SmartSet.Forms.Configure
                             day.Schedule = activecalendar.PassiveTariff.DayList[i].Schedule;
                             daylist.Add(day);
                         }
-                        // The whole list is replaced, so the passive tariff holds the hex-coded
-                        // Ids from here on; pressing this button twice would convert them twice.
+                        // The whole list is replaced for sending; the decimal Ids are put back
+                        // afterwards unless the bin-file menu sends the list later.
+                        origDayList = new List<DayProfile>(activecalendar.PassiveTariff.DayList);
                         activecalendar.PassiveTariff.DayList = daylist;
                     }
 
@@ -103,6 +105,13 @@ namespace SmartSet.Forms.Configure
                 catch (Exception ee)
                 {
                     ShowStatusText(ee.Message);
+                }
+                finally
+                {
+                    if (origDayList != null && !this.IsShowSaveToBinFile_9_DayProfileTblePassive)
+                    {
+                        activecalendar.PassiveTariff.DayList = origDayList;
+                    }
                 }
             }
         }
@@ -326,11 +335,11 @@ namespace SmartSet.Forms.Configure
         /// <returns></returns>
         protected bool CheckWeekValid()
         {
-            // Convert.ToUInt16 throws on empty or non-numeric text; the callers catch it and show
-            // the message.
+            // Empty or non-numeric text is refused with the same range message.
             if (Global.ProjectVersion == "Camel")
             {
-                if (Convert.ToUInt16(tb_weekname.Text) > 99)
+                ushort weekNo;
+                if (!UInt16.TryParse(tb_weekname.Text, out weekNo) || weekNo > 99)
                 {
                     DialogForm.Msg("Weekname:0 - 99");
                     return false;
@@ -676,10 +685,10 @@ namespace SmartSet.Forms.Configure
             }
             else
             {
-                // Both dates use the current year, so only month and day are compared; a start
-                // like 29 Feb throws ArgumentOutOfRangeException outside leap years.
-                DateTime dt1 = new DateTime(DateTime.Now.Year, System.Convert.ToInt32(item.StartTime.Month), Convert.ToInt32(item.StartTime.Dayofmonth));
-                DateTime dt2 = new DateTime(DateTime.Now.Year, System.Convert.ToInt32(dt.Month), Convert.ToInt32(dt.Dayofmonth));
+                // Both dates use the same leap year, so only month and day are compared and a
+                // start like 29 Feb is valid.
+                DateTime dt1 = new DateTime(2000, System.Convert.ToInt32(item.StartTime.Month), Convert.ToInt32(item.StartTime.Dayofmonth));
+                DateTime dt2 = new DateTime(2000, System.Convert.ToInt32(dt.Month), Convert.ToInt32(dt.Dayofmonth));
                 // The new start must be strictly later: a start equal to the one before it is
                 // refused.
                 if (dt2.CompareTo(dt1) > 0)

@@ -625,7 +625,8 @@ namespace SmartSet.Forms.Configure
 			{
 			case MultiBatchFormMessage.Read:
 			{
-				if (this.activecalendar.ReadTariff(this.dlmsoper))
+				bool readOk = this.activecalendar.ReadTariff(this.dlmsoper);
+				if (readOk)
 				{
 					this.ShowStatusText(Const.S_ReadTariffSucc);
 				}
@@ -647,12 +648,12 @@ namespace SmartSet.Forms.Configure
 				// The day IDs are rewritten in place. Running this twice on the same list would
 				// convert them again: 0x12 → 12 → 0x0C → 0*10 + 12 = 12 happens to hold, but 0x25
 				// → 25 → 0x19 → 19 does not.
-				if (Global.IsTariffUseBCDCode)
+				if (readOk && Global.IsTariffUseBCDCode)
 				{
 					List<DayProfile> list = new List<DayProfile>();
 					// BCD conversion of day IDs: each nibble holds one decimal digit, so Id 0x12
 					// (18) becomes 1*10 + 2 = 12. This runs on whichever table is selected in
-					// cb_seltariff, and it runs even when the read failed.
+					// cb_seltariff, and only after a successful read.
 					for (int i = 0; i < tariffClass.DayList.Count; i++)
 					{
 						DayProfile item = new DayProfile

@@ -460,7 +460,8 @@ namespace SmartSet.Forms.Configure
 
         protected virtual void ReadAll()
         {
-            if (activecalendar.ReadTariff(dlmsoper))
+            bool readOk = activecalendar.ReadTariff(dlmsoper);
+            if (readOk)
                 ShowStatusText(Const.S_ReadTariffSucc);
             else
                 ShowStatusText(Const.S_ReadTariffFail+ ":" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_error);
@@ -474,10 +475,10 @@ namespace SmartSet.Forms.Configure
                 tariff = activecalendar.PassiveTariff;
             }
 
-            // The BCD conversion runs whether or not the read succeeded, and it needs a tariff:
+            // The BCD conversion runs only after a successful read, and it needs a tariff:
             // any selector index other than 0 or 1 leaves tariff null and the loop throws, which
             // the caller's catch then reports.
-            if (Global.IsTariffUseBCDCode)
+            if (readOk && Global.IsTariffUseBCDCode)
             {
                 List<DayProfile> list = new List<DayProfile>();
                 for (int i = 0; i < tariff.DayList.Count; i++)

@@ -106,8 +106,8 @@ namespace SmartSet.Forms.ConnByRF
                 iniFile.WriteInteger(Global.DriverBySec, "WaitTimeAfterUnregister", Convert.ToInt32(txWaitTimeAfterUnregister.Text));
 
                 //u-unregister	
-                iniFile.WriteInteger(Global.DriverByDiscoverMeterSec, "RFUnRegisterIntervalTime", Convert.ToInt32(txUnRegisterIntervalTime.Text));
-                iniFile.WriteInteger(Global.DriverByDiscoverMeterSec, "RFUnRegisterRetryTimes", Convert.ToInt32(txUnRegisterRetryTimes.Text));
+                iniFile.WriteInteger(Global.DriverBySec, "RFUnRegisterIntervalTime", Convert.ToInt32(txUnRegisterIntervalTime.Text));
+                iniFile.WriteInteger(Global.DriverBySec, "RFUnRegisterRetryTimes", Convert.ToInt32(txUnRegisterRetryTimes.Text));
 
             }
             finally

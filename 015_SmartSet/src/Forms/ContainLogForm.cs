@@ -52,7 +52,11 @@ namespace SmartSet.Forms
 
         public bool MonitorLog
         {
-            set { bShowLog = value; }
+            set
+            {
+                bMonitor = value;
+                if (monitorToolStripMenuItem != null) monitorToolStripMenuItem.Checked = value;
+            }
         }
 
         private void AddLogStatusButton()

@@ -400,12 +400,11 @@ namespace SmartSet.Forms.Cydelin04Gprs
                 else
 				{
 				    // A 20-character destination is treated as hex text, not as an octet string to
-				    // be converted. Because && binds tighter than ||, any 20-character value
-				    // containing "3A" or "FF" takes this branch. The split-count test applies only
-				    // together with the "00" check.
+				    // be converted when it contains "3A", "FF" or "00" and splits on "3A" into at
+				    // least three parts.
 				    if(Destination.Length==20)
                     {
-                        if(Destination.ToUpper().Contains("3A")||Destination.ToUpper().Contains("FF")||Destination.ToUpper().Contains("00")&&Destination.Split(new string[]{"3A"},StringSplitOptions.RemoveEmptyEntries).Length>=3)
+                        if((Destination.ToUpper().Contains("3A")||Destination.ToUpper().Contains("FF")||Destination.ToUpper().Contains("00"))&&Destination.Split(new string[]{"3A"},StringSplitOptions.RemoveEmptyEntries).Length>=3)
                         {
                             // This takes characters 0-11, 14-15 and 18-19 and drops 12-13 and
                             // 16-17 (the "3A" positions) by offset, not by search. An input shaped
@@ -543,7 +542,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
                     sendDestAndMeth.ServiceType = (Byte)(cb_Service.SelectedIndex == -1 ? 0 : cb_Service.SelectedIndex);
                 }
                 //fill Destination
-                if (tb_Destination.Text.Trim().ToUpper().Contains("FF") || tb_Destination.Text.Trim().ToUpper().Contains("00"))
+                if ((tb_Destination.Text.Trim().ToUpper().Contains("FF") || tb_Destination.Text.Trim().ToUpper().Contains("00")) && tb_Destination.Text.Trim().Replace(":", "3A").Length == 20 && tb_Destination.Text.Trim().All(c => c == ':' || Uri.IsHexDigit(c)))
 				{
 				    sendDestAndMeth.Destination = tb_Destination.Text.Trim().ToUpper().Replace(":","3A");
 				}else

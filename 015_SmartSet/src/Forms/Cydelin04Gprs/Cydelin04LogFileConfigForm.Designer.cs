@@ -776,7 +776,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
             // 
             this.num_nud_PpPowerOffOnTime.Location = new System.Drawing.Point(287, 300);
             this.num_nud_PpPowerOffOnTime.Maximum = new decimal(new int[] { 900, 0, 0, 0 });
-            this.num_nud_PpPowerOffOnTime.Minimum = new decimal(new int[] { 10, 0, 0, 0 });
+            this.num_nud_PpPowerOffOnTime.Minimum = new decimal(new int[] { 3, 0, 0, 0 });
             this.num_nud_PpPowerOffOnTime.Name = "num_nud_PpPowerOffOnTime";
             this.num_nud_PpPowerOffOnTime.Size = new System.Drawing.Size(69, 22);
             this.num_nud_PpPowerOffOnTime.TabIndex = 165;
@@ -1946,12 +1946,13 @@ namespace SmartSet.Forms.Cydelin04Gprs
             // num_nud_SpDemandExceedThreshold
             // 
             this.num_nud_SpDemandExceedThreshold.Location = new System.Drawing.Point(286, 326);
-            this.num_nud_SpDemandExceedThreshold.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.num_nud_SpDemandExceedThreshold.Maximum = new decimal(new int[] { 120, 0, 0, 0 });
+            this.num_nud_SpDemandExceedThreshold.Minimum = new decimal(new int[] { 10, 0, 0, 0 });
             this.num_nud_SpDemandExceedThreshold.Name = "num_nud_SpDemandExceedThreshold";
             this.num_nud_SpDemandExceedThreshold.Size = new System.Drawing.Size(58, 22);
             this.num_nud_SpDemandExceedThreshold.TabIndex = 147;
             this.num_nud_SpDemandExceedThreshold.Tag = "Earth Load Threshold";
-            this.num_nud_SpDemandExceedThreshold.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.num_nud_SpDemandExceedThreshold.Value = new decimal(new int[] { 10, 0, 0, 0 });
             // 
             // Cydelin04LogFileConfigForm
             // 

@@ -842,31 +842,31 @@ namespace SmartSet.Forms.Cydelin04Gprs
 
         private void ReadSpHighVolThre()
         {
-            // Thresholds are one byte, so they are 2 characters wide, starting at character 24,
-            // which is after 6 times.
-            ReadOperation(this.nud_SpHighVolThre, 2, 24);
+            // Thresholds are one byte, so they are 2 characters wide, starting at character 28,
+            // which is after 7 times.
+            ReadOperation(this.nud_SpHighVolThre, 2, 28);
         }
         private void SetSpHighVolThre()
         {
-            SetOperation(this.nud_SpHighVolThre, 2, 24);
+            SetOperation(this.nud_SpHighVolThre, 2, 28);
         }
 
         private void ReadSpLowVolThre()
         {
-            ReadOperation(this.nud_SpLowVolThre, 2, 26);
+            ReadOperation(this.nud_SpLowVolThre, 2, 30);
         }
         private void SetSpLowVolThre()
         {
-            SetOperation(this.nud_SpLowVolThre, 2, 26);
+            SetOperation(this.nud_SpLowVolThre, 2, 30);
         }
 
         private void ReadSpEarthLoadThre()
         {
-            ReadOperation(this.nud_SpEarthLoadThre, 2, 28);
+            ReadOperation(this.nud_SpEarthLoadThre, 2, 32);
         }
         private void SetSpEarthLoadThre()
         {
-            SetOperation(this.nud_SpEarthLoadThre, 2, 28);
+            SetOperation(this.nud_SpEarthLoadThre, 2, 32);
         }
 
         /// <summary>

@@ -314,13 +314,12 @@ namespace SmartSet
             String Port = "";
             String CommType = "";
 
-            // The field variables are declared outside the loop and never reset, so a Meter
-            // element that lacks a child takes that value from the meter read before it.
             listView1.Items.Clear();
             foreach (XmlNode node2 in xmlnode.ChildNodes)
             {
                 if (node2.Name == "Meter")
                 {
+                    MeterName = ""; MeterSN = ""; LowerAddress = ""; UpperAddr = ""; SapAddr = ""; IpAddr = ""; Port = ""; CommType = "";
                     foreach (XmlNode node3 in node2.ChildNodes)
                     {
                         if (node3.Name == "name")

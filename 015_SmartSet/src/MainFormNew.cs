@@ -1360,6 +1360,7 @@ namespace SmartSet
             {
                 if (tmpnode.Name == "Meter")
                 {
+                    name = ""; serialno = ""; loweraddr = ""; upperaddr = "";
                     foreach (XmlNode cldnode in tmpnode.ChildNodes)
                     {
                         if (cldnode.Name == "name")

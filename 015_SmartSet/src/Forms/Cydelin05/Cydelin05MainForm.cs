@@ -215,6 +215,7 @@ namespace SmartSet.Forms.Cydelin05
             {
                 if (mnode.Name == "Meter")
                 {
+                    name = ""; serialno = ""; loweraddr = ""; upaddr = ""; sapAddr = ""; ipAddr = ""; port = "";
                     foreach (XmlNode NodeChild in mnode.ChildNodes)
                     {
                         if (NodeChild.Name == "name")

@@ -361,6 +361,10 @@ namespace SmartSet.Forms
                 // the same ordinal-culture CompareTo before any lookup. Sorting here keeps that
                 // true after the list was refilled by a read.
                 conMeterList.Sort(SortBySerial);
+                foreach (MeterInDcu dcumeter in conMeterList)
+                {
+                    dcumeter.sTatus = EN_MeterStatus.ms_Init;
+                }
                 foreach (ListViewItem item in lv_Meter.Items)
                 {
                     Meter meter = (Meter)item.Tag;
@@ -401,8 +405,8 @@ namespace SmartSet.Forms
                     }
                 }
                 // Extra device meters are rebuilt on every compare, so a second run does not add
-                // duplicates. Device statuses are not reset between runs, so a meter marked found
-                // once stays out of this list until the table is read again.
+                // duplicates. Device statuses are reset at the start of each compare, so only
+                // meters matched in this run stay out of this list.
                 curConCentartor.meterListNoInExcel.Clear();
                 foreach (MeterInDcu meter in conMeterList)
                 {

@@ -152,9 +152,10 @@ namespace SmartSet.Forms.Dcu
         private void ChangeButtonState()
         {
             // Moving entries in from the report list is allowed only after the table has been read
-            // once, since new SAP ids are chosen against the rows currently in the view.
-            isReadMeterParamTable = true;
+            // successfully, since new SAP ids are chosen against the rows currently in the view.
+            isReadMeterParamTable = MeterParamEntryList != null;
             btn_ToLeftAll.Enabled = isReadMeterParamTable;
+            btn_ToLeft.Enabled = btn_ToLeft.Enabled && isReadMeterParamTable;
         }
 
         private void ShowMeterParameterTableCount()

@@ -640,7 +640,7 @@ namespace SmartSet.Forms.Dcu
                     parentNode = BasicForm.ResultXml.CreateElement("Data");
                     node = BasicForm.ResultXml.CreateElement("Item");
                     node.SetAttribute("Name", "PublicClientObjectList");
-                    foreach (ObjectListElement element in Data.PublicClientObjectList)
+                    foreach (ObjectListElement element in Data.PublicClientObjectList ?? new List<ObjectListElement>())
                     {
                         ObjectListElement _element = element;
                         childNode = BasicForm.ResultXml.CreateElement("item");
@@ -654,7 +654,7 @@ namespace SmartSet.Forms.Dcu
                     parentNode.AppendChild(node);
                     node = BasicForm.ResultXml.CreateElement("Item");
                     node.SetAttribute("Name", "ReadClientObjectList");
-                    foreach (ObjectListElement element in Data.ReadClientObjectList)
+                    foreach (ObjectListElement element in Data.ReadClientObjectList ?? new List<ObjectListElement>())
                     {
                         ObjectListElement _element = element;
                         childNode = BasicForm.ResultXml.CreateElement("item");
@@ -668,7 +668,7 @@ namespace SmartSet.Forms.Dcu
                     parentNode.AppendChild(node);
                     node = BasicForm.ResultXml.CreateElement("Item");
                     node.SetAttribute("Name", "WriteClientObjectList");
-                    foreach (ObjectListElement element in Data.WriteClientObjectList)
+                    foreach (ObjectListElement element in Data.WriteClientObjectList ?? new List<ObjectListElement>())
                     {
                         ObjectListElement _element = element;
                         childNode = BasicForm.ResultXml.CreateElement("item");

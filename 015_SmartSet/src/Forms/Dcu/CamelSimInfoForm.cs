@@ -745,7 +745,9 @@ namespace SmartSet.Forms.Dcu
         private void bt_Setswitchcard_Click(object sender, EventArgs e)
         {
             // If nothing is selected, only a status message is shown and nothing is written.
-            if (cb_switchcard.SelectedItem != null)
+            if (dlmsOper == null)
+                ShowStatusText("dlmsOper is null", en_state.en_error);
+            else if (cb_switchcard.SelectedItem != null)
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.OBISCode = Common.OBISCode2Hex("0.0.96.51.0.255"); ;        
                 dlmsOper.GetClassDLMS._classDLMS.ClassData.AttributeID = 0x02;

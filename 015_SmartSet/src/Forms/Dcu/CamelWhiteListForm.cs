@@ -169,33 +169,41 @@ namespace SmartSet.Forms.Dcu
                 fileName = openFileDialog1.FileName;
             }
             if (string.IsNullOrEmpty(fileName)) return;
-            // Only the ListView is emptied here. Imported rows are appended to meterParamList.
+            // Both the ListView and meterParamList are emptied here before rows are imported.
             lv_MeterParamTable.Items.Clear();
+            meterParamList.Clear();
             DataTable dt = NOPIExportExcel.ReadExcel(fileName);
             // Row 0 is skipped, so the first spreadsheet row is treated as a header, matching the
             // column captions that Export writes. Each later row must hold the meter number,
             // manufacturer, model, current specification, type and LLS in columns 0 to 5.
-            for (int i = 1; i < dt.Rows.Count; i++)
+            try
             {
-                // WhiteListParam is a value type (default(...) gives a zeroed instance), so each
-                // row starts from all-default fields before the cells overwrite them.
-                WhiteListParam meterParamEntry = default(WhiteListParam);
-                meterParamEntry.MeterNo = dt.Rows[i][0].ToString();
-                // Enum.Parse throws on any text that is not a member name or number of the enum.
-                // Nothing here catches it, so one bad cell stops the import and leaves only the
-                // rows before it loaded.
-                meterParamEntry.Manufactor = (CamelDCUManufactor)Enum.Parse(typeof(CamelDCUManufactor), dt.Rows[i][1].ToString());
-                meterParamEntry.MeterModel = (CamelDCUModel)Enum.Parse(typeof(CamelDCUModel), dt.Rows[i][2].ToString());
-                meterParamEntry.CurrentSpecification = (CamelDCUCurrentSpecification)Enum.Parse(typeof(CamelDCUCurrentSpecification), dt.Rows[i][3].ToString());
-                meterParamEntry.MeterType = (CamelDCUType)Enum.Parse(typeof(CamelDCUType), dt.Rows[i][4].ToString());
-                meterParamEntry.LLS = dt.Rows[i][5].ToString();
+                for (int i = 1; i < dt.Rows.Count; i++)
+                {
+                    // WhiteListParam is a value type (default(...) gives a zeroed instance), so each
+                    // row starts from all-default fields before the cells overwrite them.
+                    WhiteListParam meterParamEntry = default(WhiteListParam);
+                    meterParamEntry.MeterNo = dt.Rows[i][0].ToString();
+                    // Enum.Parse throws on any text that is not a member name or number of the enum.
+                    // The catch below reports it, so one bad cell stops the import and leaves only the
+                    // rows before it loaded.
+                    meterParamEntry.Manufactor = (CamelDCUManufactor)Enum.Parse(typeof(CamelDCUManufactor), dt.Rows[i][1].ToString());
+                    meterParamEntry.MeterModel = (CamelDCUModel)Enum.Parse(typeof(CamelDCUModel), dt.Rows[i][2].ToString());
+                    meterParamEntry.CurrentSpecification = (CamelDCUCurrentSpecification)Enum.Parse(typeof(CamelDCUCurrentSpecification), dt.Rows[i][3].ToString());
+                    meterParamEntry.MeterType = (CamelDCUType)Enum.Parse(typeof(CamelDCUType), dt.Rows[i][4].ToString());
+                    meterParamEntry.LLS = dt.Rows[i][5].ToString();
 
-                meterParamList.Add(meterParamEntry);
+                    meterParamList.Add(meterParamEntry);
 
-                ListViewItem item = new ListViewItem();
-                item.Tag = meterParamEntry;
-                FillListItem(item);
-                this.lv_MeterParamTable.Items.Add(item);
+                    ListViewItem item = new ListViewItem();
+                    item.Tag = meterParamEntry;
+                    FillListItem(item);
+                    this.lv_MeterParamTable.Items.Add(item);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
             }
         }
 
@@ -243,7 +251,10 @@ namespace SmartSet.Forms.Dcu
                     {
                         // The dialog returns a new value rather than changing the one it was
                         // given, so the result is read back from the form.
+                        int index = meterParamList.IndexOf(meterPara);
                         meterPara = theForm.meterParamEntry;
+                        if (index > -1)
+                            meterParamList[index] = meterPara;
                         item.Tag = meterPara;
                         FillListItem(item);
                     }
@@ -257,7 +268,7 @@ namespace SmartSet.Forms.Dcu
             {
                 if (!Global.GetAnswered(Const.S_Warn, Const.S_DelItem, "Yes", "No"))
                     return;
-                // Only ListView rows are removed. meterParamList keeps the deleted entries.
+                // ListView rows are removed together with their entries in meterParamList.
                 DeleteSelectedItem(lv_MeterParamTable);
                 gb_MeterParamTable.Text = "WhiteLists (" + lv_MeterParamTable.Items.Count.ToString() + ")";
             }
@@ -271,6 +282,8 @@ namespace SmartSet.Forms.Dcu
                 // walked.
                 foreach (ListViewItem item in listView.SelectedItems)
                 {
+                    if (item.Tag != null)
+                        meterParamList.Remove((WhiteListParam)item.Tag);
                     item.Remove();
                 }
             }

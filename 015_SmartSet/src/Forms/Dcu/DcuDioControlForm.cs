@@ -112,7 +112,7 @@ namespace SmartSet.Forms.Dcu
         {
             if (dlmsOper != null)
             {
-                ((ClassBase)dlmsOper.GetClassDLMS.classScriptTable).OBISCode = "00020A0066FF";
+                ((ClassBase)dlmsOper.GetClassDLMS.classScriptTable).OBISCode = "00020A0067FF";
                 // Text that is not a whole number from 0 to 65535 throws here; the click handler
                 // catches it and shows the message as an error status.
                 if (dlmsOper.GetClassDLMS.classScriptTable.SetOutputSignalsDO2(Convert.ToUInt16(tb_D02.Text)))

@@ -87,9 +87,9 @@ namespace SmartSet.Forms.Dcu
                 txMac.Focus();
                 return;
             }
-            // Only spaces, hyphens and dots are stripped, so a MAC typed with colons still fails
-            // the later Contains check on the read-back.
-            string mac = txMac.Text.Replace(" ", "").Replace("-", "").Replace(".", "");
+            // Every non-hex separator is stripped, so the later Contains check on the read-back
+            // compares hex digits only.
+            string mac = System.Text.RegularExpressions.Regex.Replace(txMac.Text, @"[^0-9a-fA-F]", "");
             // The MAC's hex digits go straight after the "09 06" prefix; spaces in the prefix are
             // removed on the next line.
             string pdu = "c1 01 c1 00 2b 00 04 19 02 00 ff 02 00 09 06 " + mac;

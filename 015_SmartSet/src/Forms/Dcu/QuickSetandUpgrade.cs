@@ -285,6 +285,8 @@ namespace SmartSet.Forms.Dcu
                         this.SetIPv4Parameters(); //根据配置文件设置标志不为1，则忽略下发该参数
                     }
 
+                    ResultMessage();
+
                     //6、重启
                     if (ftpmodel.ResetOrNot == "1")
                     {
@@ -292,8 +294,9 @@ namespace SmartSet.Forms.Dcu
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DialogForm.Msg(ex.Message);
                 return;
             }
             finally
@@ -1071,6 +1074,8 @@ namespace SmartSet.Forms.Dcu
                     ftpmodel = new FtpModel(StrXml);
                     this.SetFTPParameters(ftpmodel.ImageID, ftpmodel.ImageSize);
 
+                    ResultMessage();
+
                     //2、重启
                     if (ftpmodel.ResetOrNot == "1")
                     {
@@ -1078,8 +1083,9 @@ namespace SmartSet.Forms.Dcu
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DialogForm.Msg(ex.Message);
                 return;
             }
             finally

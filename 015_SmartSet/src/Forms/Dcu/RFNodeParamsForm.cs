@@ -556,7 +556,10 @@ namespace SmartSet.Forms.Dcu
                 }
                 // Column 3 holds the device name recorded when the row was last read, so selecting
                 // a row restores the node that produced its value.
-                this.txNodeDeviceName.Text = selectitem.SubItems[3].Text.ToString();
+                if (!string.IsNullOrEmpty(selectitem.SubItems[3].Text))
+                {
+                    this.txNodeDeviceName.Text = selectitem.SubItems[3].Text.ToString();
+                }
                 // Finds the other half of a paired id, which is a row with the same ID text but a
                 // different index. The loop stops at the first match. Each non-matching row
                 // visited before that clears the lower boxes, so for a single item they end up
@@ -773,8 +776,13 @@ namespace SmartSet.Forms.Dcu
                     // The 0x0101 reply is split after eight hex digits. The first part holds the
                     // octet-encoded prefix, of which only three characters are kept. The remainder
                     // is a hex number shown as decimal, left-padded to 13 digits. A remainder of
-                    // "0000007B" shows as the prefix followed by "0000000000123". A reply shorter
-                    // than eight hex digits throws at the Substring call.
+                    // "0000007B" shows as the prefix followed by "0000000000123". An empty reply
+                    // yields null. A non-empty reply shorter than eight hex digits throws at the
+                    // Substring call.
+                    if (string.IsNullOrEmpty(value))
+                    {
+                        return null;
+                    }
                     string xx = Global.OctetStringToString(value.Substring(0, 8));
                     uint yy = System.Convert.ToUInt32(value.Substring(8, value.Length - 8), 16);
 
@@ -1152,12 +1160,13 @@ namespace SmartSet.Forms.Dcu
                         setValue = (Convert.ToByte(setValue)).ToString("X2")
                                      + (Convert.ToInt32(this.txt_value2.Text.Trim())).ToString("X2");
                     }
-                    // Every value on this path is re-parsed as hex and padded to four hex digits,
-                    // so the box text is read as hex even for single items. For a pair, 5 and 10
-                    // become "05" + "0A" = "050A". A single item typed as "10" is sent as "0010"
-                    // (0x10), not decimal ten. Text that is not valid hex throws, and the message
-                    // reaches the status bar through the click handler.
-                    setValue = Convert.ToInt32(setValue, 16).ToString("X4");
+                    // Every value on this path is padded to four hex digits. A pair is re-parsed
+                    // as hex, and a single item is read as decimal, as a read shows it. For a
+                    // pair, 5 and 10 become "05" + "0A" = "050A". A single item typed as "10" is
+                    // sent as "000A". The write-only 0x0501, which no read shows, stays hex.
+                    // Text that is not a valid number throws, and the message reaches the status
+                    // bar through the click handler.
+                    setValue = Convert.ToInt32(setValue, txt_value2.ReadOnly && id != "0x0501" ? 10 : 16).ToString("X4");
                     break;
             }
             return setValue;

@@ -191,13 +191,13 @@ namespace SmartSet.Forms.Dcu
             scheduleTableEntry.ExecSpecdays = tb_ExecSpecdays.Text;
 
             CustomDateTime cdt= cdt_BeginDate.CustomDateTime;
-            // The year text is inserted as it comes from the control, without hex conversion,
-            // followed by the two-digit month, the two-digit day and "FF" in the day-of-week slot.
-            // Year "2024", month "3", day "5" gives "20240305FF".
-            scheduleTableEntry.BeginDate = cdt.Year+cdt.Month.PadLeft(2, '0')+cdt.Dayofmonth.PadLeft(2, '0')+"FF";
+            // The year, month and day are written as hex octets (four, two and two digits),
+            // followed by "FF" in the day-of-week slot.
+            // Year "2024", month "3", day "5" gives "07E80305FF".
+            scheduleTableEntry.BeginDate = new CustomDate(cdt.Year, cdt.Month, cdt.Dayofmonth, "FF").ToString();
 
             CustomDateTime cdt1 = cdt_EndDate.CustomDateTime;
-            scheduleTableEntry.EndDate = cdt1.Year + cdt1.Month.PadLeft(2, '0') + cdt1.Dayofmonth.PadLeft(2, '0') + "FF";
+            scheduleTableEntry.EndDate = new CustomDate(cdt1.Year, cdt1.Month, cdt1.Dayofmonth, "FF").ToString();
 
 
             // Insert writes to the device only. The list view is not updated until the next read.
@@ -459,6 +459,8 @@ namespace SmartSet.Forms.Dcu
 
         private void btn_AddSchedule_Click(object sender, EventArgs e)
         {
+            try
+            {
             if (CheckScheduleTableEntryValid())
             {
                 ScheduleTableEntry scheduleTableEntry = new ScheduleTableEntry();
@@ -496,10 +498,17 @@ namespace SmartSet.Forms.Dcu
 
                 FillListItem(item);
             }
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
+            }
         }
 
         private void btn_ModifySchedule_Click(object sender, EventArgs e)
         {
+            try
+            {
             if (lv_Entries.SelectedItems.Count > 0)
             {
                 if (CheckScheduleTableEntryValid())
@@ -534,6 +543,11 @@ namespace SmartSet.Forms.Dcu
 
                     FillListItem(item);
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                ShowStatusText(ex.Message, en_state.en_error);
             }
         }
 

@@ -176,6 +176,7 @@ namespace SmartSet.Forms
 
 		private void DcuBaseForm_Load(object sender, EventArgs e)
 		{
+			InitInterface();
 			// Fills the table only when its tab page is still in tabControl2.
 			if (this.tabControl2.TabPages.Contains(this.tab_MeterParameter))
 			{
@@ -406,6 +407,7 @@ namespace SmartSet.Forms
 			this.listView1.Items.Clear();
 			if (conCentrator != null && conCentrator.meterParamList != null)
 			{
+				this.meterParamList = conCentrator.meterParamList;
 				foreach (MeterParamEntry entry in conCentrator.meterParamList)
 				{
 					ListViewItem item = new ListViewItem();
@@ -440,8 +442,8 @@ namespace SmartSet.Forms
 			{
 				if (conCentrator != null)
 				{
-					// Sends this form's list. Before any successful read it holds only entries
-					// added with New, not the entries FillListView showed on load.
+					// Sends this form's list, which is the list FillListView last showed plus any
+					// entries added with New.
 					conCentrator.meterParamList = this.meterParamList;
 					if (conCentrator.SetMeterTable(dlmsOper))
 					{
@@ -453,8 +455,9 @@ namespace SmartSet.Forms
 					}
 				}
 			}
-			catch
+			catch (Exception exc)
 			{
+				this.ShowStatusText(exc.Message, en_state.en_error);
 			}
 			finally
 			{

@@ -256,9 +256,8 @@ namespace SmartSet.Forms
 
         /// <summary>
         /// When IsDoSaveToBinFile is true, the set request is only built and written to the bin
-        /// file, not sent. IsJustReturnSetPdu is reset to false only on success. After a failure
-        /// the flag stays set, so later sets on this operator keep returning PDUs. This path also
-        /// skips the try/catch used by the live path.
+        /// file, not sent. IsJustReturnSetPdu is reset to false when the call ends, whether the set
+        /// succeeds, fails or throws. This path also skips the try/catch used by the live path.
         /// </summary>
         public bool SetCaptureChannel(BLL.DLMSOperator dlmsoper, string obis,bool IsDoSaveToBinFile=false)
         {
@@ -269,6 +268,8 @@ namespace SmartSet.Forms
                     // The flag must be set before SetCaptureObjects, so that the service returns
                     // the PDU in JustReturnSetPduValue instead of transmitting it.
                     dlmsoper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
+                    try
+                    {
                     if (dlmsoper.GetDLMSService.SetCaptureObjects(obis, _capobjects))
                     {
                         SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsoper.GetClassDLMS.JustReturnSetPduValue);
@@ -282,6 +283,11 @@ namespace SmartSet.Forms
                         dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "capture object Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
                         return false;
+                    }
+                    }
+                    finally
+                    {
+                        dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
                     }
                     
                 }
@@ -867,7 +873,7 @@ namespace SmartSet.Forms
 		}
 
 		/// <summary>
-		/// Same bin-file pattern as SetCaptureChannel: the flag is cleared only on success. The
+		/// Same bin-file pattern as SetCaptureChannel: the flag is cleared when the call ends. The
 		/// bin-file path needs no connection, but the live path requires Connected to return
 		/// Success.
 		/// </summary>
@@ -879,6 +885,8 @@ namespace SmartSet.Forms
 				if (IsDoSaveToBinFile)
 				{
 					dlmsoper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
+					try
+					{
 					if (dlmsoper.GetDLMSService.SetCapturePeriod(_obis, _capturePeriod))
 					{
 						SmartSet.Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsoper.GetClassDLMS.JustReturnSetPduValue);
@@ -893,6 +901,11 @@ namespace SmartSet.Forms
 						ShowStatusText(Const.S_SaveToBinFile + "capture period Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
 						// Errors on both paths here are reported with en_normal, not en_error.
 						return false;
+					}
+					}
+					finally
+					{
+						dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
 					}
 				}
 				else

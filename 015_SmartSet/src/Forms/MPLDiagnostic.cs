@@ -1082,9 +1082,9 @@ namespace SmartSet.Forms
             Global.Start(sender as Button, this);
             try
             {
-                DlmsOper.GetClassDLMS._classDLMS.ClassRPLDiagnostic.OBISCode = CommonBaseClass.oBis;
-                DlmsOper.GetClassDLMS._classDLMS.ClassRPLDiagnostic.MethodID = 1;
-                if (DlmsOper.GetClassDLMS._classDLMS.ClassRPLDiagnostic.Reset())
+                DlmsOper.GetClassDLMS._classDLMS.ClassMPLDiagnostic.OBISCode = CommonBaseClass.oBis;
+                DlmsOper.GetClassDLMS._classDLMS.ClassMPLDiagnostic.MethodID = 1;
+                if (DlmsOper.GetClassDLMS._classDLMS.ClassMPLDiagnostic.Reset())
                 {
                     ShowStatusText(btn_Method1.Text + " " + Const.S_Succ);
                 }

@@ -656,7 +656,7 @@ namespace SmartSet.Forms.Mars.Config
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T1))
             {
                 
-                double d1 = Convert.ToDouble(ver[index++]) * 10;
+                double d1 = Convert.ToDouble(ver[0]) * 10;
                 string s1 = d1.ToString("F0");
                 if (!marsbasic.ThreVoltReduL1.Set(dlmsOperator, s1))
                 {
@@ -671,7 +671,7 @@ namespace SmartSet.Forms.Mars.Config
 
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T2))
             {
-                if (!marsbasic.TimeThreVoltReduL1.Set(dlmsOperator, ver[index++]))
+                if (!marsbasic.TimeThreVoltReduL1.Set(dlmsOperator, ver[1]))
                 {
                     ShowStatusText("TimeThreVoltReduL1 " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     return false;
@@ -683,7 +683,7 @@ namespace SmartSet.Forms.Mars.Config
             }
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T3))
             {
-                double d1 = Convert.ToDouble(ver[index++])*10;
+                double d1 = Convert.ToDouble(ver[2])*10;
                 string s1 = d1.ToString("F0");
                 if (!marsbasic.ThreVoltIncrL1.Set(dlmsOperator, s1))
                 {
@@ -697,7 +697,7 @@ namespace SmartSet.Forms.Mars.Config
             }
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T4))
             {
-                if (!marsbasic.TimeThreVoltIncL1.Set(dlmsOperator, ver[index++]))
+                if (!marsbasic.TimeThreVoltIncL1.Set(dlmsOperator, ver[3]))
                 {
                     ShowStatusText("TimeThreVoltIncL1 " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     return false;
@@ -710,7 +710,7 @@ namespace SmartSet.Forms.Mars.Config
             }
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T5))
             {
-                if (!marsbasic.ThreVoltUnbalance.Set(dlmsOperator, ver[index++]))
+                if (!marsbasic.ThreVoltUnbalance.Set(dlmsOperator, ver[4]))
                 {
                     ShowStatusText("ThreVoltUnbalance " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     return false;
@@ -723,7 +723,7 @@ namespace SmartSet.Forms.Mars.Config
 
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T6))
             {
-                if (!marsbasic.TimeThreVoltUnbalance.Set(dlmsOperator, ver[index++]))
+                if (!marsbasic.TimeThreVoltUnbalance.Set(dlmsOperator, ver[5]))
                 {
                     ShowStatusText("TimeThreVoltUnbalance " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     return false;
@@ -737,7 +737,7 @@ namespace SmartSet.Forms.Mars.Config
             {
                 // Current thresholds are scaled by 1000 and rounded. For example, "1.25" becomes
                 // "1250".
-                double d1 = Convert.ToDouble(ver[index++])*1000;
+                double d1 = Convert.ToDouble(ver[6])*1000;
                 string s1 = d1.ToString("F0");
                 if (!marsbasic.ThreCurrAbsL1.Set(dlmsOperator, s1))
                 {
@@ -751,7 +751,7 @@ namespace SmartSet.Forms.Mars.Config
             }
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T8))
             {
-                if (!marsbasic.TimeThreCurrAbsL1.Set(dlmsOperator, ver[index++]))
+                if (!marsbasic.TimeThreCurrAbsL1.Set(dlmsOperator, ver[7]))
                 {
                     ShowStatusText("TimeThreCurrAbsL1 " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     return false;
@@ -764,7 +764,7 @@ namespace SmartSet.Forms.Mars.Config
 
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T9))
             {
-                double d1 = Convert.ToDouble(ver[index++])*1000;
+                double d1 = Convert.ToDouble(ver[8])*1000;
                 string s1 = d1.ToString("F0");
                 if (!marsbasic.ThreCurrUnbalance.Set(dlmsOperator, s1))
                 {
@@ -778,7 +778,7 @@ namespace SmartSet.Forms.Mars.Config
             }
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T10))
             {
-                if (!marsbasic.TimeThreCurrUnbalance.Set(dlmsOperator, ver[index++]))
+                if (!marsbasic.TimeThreCurrUnbalance.Set(dlmsOperator, ver[9]))
                 {
                     ShowStatusText("TimeThreCurrUnbalance " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     return false;
@@ -791,7 +791,7 @@ namespace SmartSet.Forms.Mars.Config
 
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T11))
             {
-                if (!marsbasic.TimeThreCurrInverL1.Set(dlmsOperator, ver[index++]))
+                if (!marsbasic.TimeThreCurrInverL1.Set(dlmsOperator, ver[10]))
                 {
                     ShowStatusText("TimeThreCurrInverL1 " + Const.S_Fail + ":" + dlmsOperator.GetClassDLMS.ErrorMessage, en_state.en_error);
                     return false;
@@ -805,7 +805,7 @@ namespace SmartSet.Forms.Mars.Config
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T12))
             {
                 // Absence thresholds use the same ×1000 scaling, so "0.5" becomes "500".
-                double d1 = Convert.ToDouble(ver[index++])*1000;
+                double d1 = Convert.ToDouble(ver[11])*1000;
                 string s1 = d1.ToString("F0");
                 if (!marsbasic.LowLevelAbsenceThreshold.Set(dlmsOperator, s1))
                 {
@@ -820,7 +820,7 @@ namespace SmartSet.Forms.Mars.Config
 
             if (false == string.IsNullOrEmpty(marsconfig._PowerQualityParameterSetup._T13))
             {
-                double d1 = Convert.ToDouble(ver[index++])*1000;
+                double d1 = Convert.ToDouble(ver[12])*1000;
                 string s1 = d1.ToString("F0");
                 if (!marsbasic.HighLevelAbsenceThreshold.Set(dlmsOperator, s1))
                 {

@@ -31,8 +31,8 @@ namespace SmartSet.Forms.Mars
         {
             this.meterClass = meter;
             this.oBis = obis;
-            this.Classid = 1;
-            this.AttrIndex = 2;
+            this.Classid = classid;
+            this.AttrIndex = attrindex;
         }
 
         public bool Read(DLMSOperator dlmsOper)

@@ -520,6 +520,7 @@ namespace SmartSet.Forms.Mars
             DrawString(g);
             gp.DrawImage(recBmp, new Point(0, 0));
             g.Dispose();
+            recBmp.Dispose();
         }
 
         /// <summary>
@@ -792,8 +793,8 @@ namespace SmartSet.Forms.Mars
 
 
         /// <summary>
-        /// 37 passes (i from 0 to 36) step num by 10°, so 0° and 360° fall on the same spot and
-        /// both of their labels are drawn there. Labels step by divValue, which is 360 / 36 = 10
+        /// 37 passes (i from 0 to 36) step num by 10°, so 0° and 360° fall on the same spot; only
+        /// the 0 label is drawn there. Labels step by divValue, which is 360 / 36 = 10
         /// with the default _maxValue.
         /// </summary>
         private void DrawRuling(Graphics gp)
@@ -833,21 +834,21 @@ namespace SmartSet.Forms.Mars
 
 
                 //其次,计算每个二级刻度的第一个刻度线的起点坐标,并绘制
-                if (anlge % 30 == 0)
+                if (num % 30 == 0)
                 {
                     divPen.Width = 2.0F;//设置画笔大小
                     bigXsPos = (int)(bigCenterX + (bigRadiusX - (datHeigth)) * Math.Cos(thisAnlge));//起点坐标
                     bigYsPos = (int)(bigCenterY + (bigRadiusX - (datHeigth)) * Math.Sin(thisAnlge));
 
                     string str = value.ToString("f0");//值转换为字符串
-                    if (anlge <= 90)
+                    if (num <= 90)
                     {
                         strLeft = (int)(bigXsPos - Math.Cos(thisAnlge) * barHeigth * 1.1);
                         strTop = (int)(bigYsPos - Math.Sin(thisAnlge) * barHeigth);
                         gp.DrawString(str, new Font("宋体", 9), new SolidBrush(_frameColor), new PointF(strLeft, strTop));
 
                     }
-                    else if (anlge > 90 && anlge <= 180)
+                    else if (num > 90 && num <= 180)
                     {
                         strLeft = (int)(bigXsPos + Math.Abs(Math.Cos(thisAnlge) * barHeigth * 0.4));
                         strTop = (int)(bigYsPos - Math.Abs(Math.Sin(thisAnlge) * barHeigth));
@@ -855,7 +856,7 @@ namespace SmartSet.Forms.Mars
 
 
                     }
-                    else if (anlge > 180 && anlge <= 270)
+                    else if (num > 180 && num <= 270)
                     {
                         strLeft = (int)(bigXsPos + Math.Abs(Math.Cos(thisAnlge) * barHeigth * 0.4));
                         strTop = (int)(bigYsPos + Math.Abs(Math.Sin(thisAnlge) * barHeigth));
@@ -863,7 +864,7 @@ namespace SmartSet.Forms.Mars
 
 
                     }
-                    else if (anlge > 270 && anlge < 360)
+                    else if (num > 270 && num < 360)
                     {
                         strLeft = (int)(bigXsPos - Math.Abs(Math.Cos(thisAnlge) * barHeigth));
                         strTop = (int)(bigYsPos + Math.Abs(Math.Sin(thisAnlge) * barHeigth));

@@ -192,7 +192,7 @@ namespace SmartSet.Tests
                     {
                         using (Form main = StartMarsAndConnect(meter.Port))
                         {
-                            string[] rows = null;
+                            string[] rows = null, day = null;
                             MainFormsTests.Answer<MeterReadAll>(f =>
                             {
                                 try
@@ -203,6 +203,8 @@ namespace SmartSet.Tests
                                 ((Button)readAll.Controls.Find("btn_read", true)[0]).PerformClick();
                                 rows = ((ListView)readAll.Controls.Find("listViewDetail", true)[0]).Items.Cast<ListViewItem>()
                                     .Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                                day = ((System.Collections.Generic.List<Forms.Mars.ClassLib.ClassDataSetItem>)Get(readAll, "listDataItem"))
+                                    .Single(d => d.Name == "DataSetActiveTariffDay").dtable.Rows[0].ItemArray.Select(o => Convert.ToString(o)).ToArray();
                                 }
                                 finally { f.DialogResult = DialogResult.Cancel; }
                             });
@@ -212,6 +214,9 @@ namespace SmartSet.Tests
                             Assert.Equal("Date time: OK", rows.First());
                             Assert.Equal("Init Report View: OK", rows.Last()); // every step read, then the report
                             Assert.All(rows, r => Assert.EndsWith(": OK", r));
+                            Assert.Equal("1", day[0]); // the first day profile: its ID, then its two actions (00:00 T1, 08:00 T2) side by side
+                            Assert.StartsWith("00:00 T1", day[1]);
+                            Assert.StartsWith("08:00 T2", day[2]);
                             string report = Directory.GetFiles(Base + "logs", "M1_*.xls").Except(before).Single(); // saved in the shipped logs folder
                             try
                             {

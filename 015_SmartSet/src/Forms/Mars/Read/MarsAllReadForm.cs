@@ -994,19 +994,20 @@ namespace SmartSet.Forms.Mars.Read
                 int count = ac.DayList.Count + ac.WeekList.Count + ac.SeasonList.Count;
                 count = count * 2;
                 int curCount = 1;
+                int dayNo = 0;
                 foreach (DayProfile dp in ac.DayList)
                 {
                     {
                         if (dp.Schedule != null)
                         {
                             List<string> list = new List<string>();
-                            // Each day profile becomes one row of alternating ID and action text,
-                            // numbered from 1. A schedule longer than the columns GetTariffCols
-                            // defines gives a row wider than the table.
+                            // Each day profile becomes one row: its ID, numbered from 1, then one
+                            // action text per column. A schedule longer than the columns
+                            // GetTariffCols defines gives a row wider than the table.
+                            list.Add((++dayNo).ToString());
                             for (int i = 1; i <= dp.Schedule.Count; i++)
                             {
                                 
-                                list.Add(i.ToString());
 
                                 DayProfileAction dpa = dp.Schedule[i-1];
                                 list.Add(GetDayTariffActionString(dpa));
@@ -1076,15 +1077,16 @@ namespace SmartSet.Forms.Mars.Read
                 dsitem4.dtable = new DataTable();
                 dsitem4.AddColums(GetTariffCols());
 
+                dayNo = 0;
                 foreach (DayProfile dp in pas.DayList)
                 {
                     {
                         if (dp.Schedule != null)
                         {
                             List<string> list = new List<string>();
+                            list.Add((++dayNo).ToString());
                             for (int i = 1; i <= dp.Schedule.Count; i++)
                             {
-                                list.Add(i.ToString());
                       
                                 DayProfileAction dpa = dp.Schedule[i - 1];
                           
@@ -1673,6 +1675,8 @@ namespace SmartSet.Forms.Mars.Read
             ShowStatusText(Const.S_ReadMeterNO);
             try
             {
+                listStrVal.Clear();
+                listDataItem.Clear();
                 if (!ReadMeterLocalTime())
                 {
                     return;

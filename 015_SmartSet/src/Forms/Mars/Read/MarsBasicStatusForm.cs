@@ -490,13 +490,17 @@ namespace SmartSet.Forms.Mars.Read
             {
                 TariffEnergyModel data = (TariffEnergyModel)item.Tag;
                 item.SubItems.Clear();
-                // Only T1 to T3 are shown even though the model holds eight tariffs and the view
-                // has columns up to T8; the row name comes from T1, which therefore must be
-                // non-null.
+                // All eight tariffs of the model are shown, T1 to T8; the row name comes from T1,
+                // which therefore must be non-null.
                 item.Text = data.T1.Name;
                 item.SubItems.Add(data.T1.Result);
                 item.SubItems.Add(data.T2.Result);
                 item.SubItems.Add(data.T3.Result);
+                item.SubItems.Add(data.T4.Result);
+                item.SubItems.Add(data.T5.Result);
+                item.SubItems.Add(data.T6.Result);
+                item.SubItems.Add(data.T7.Result);
+                item.SubItems.Add(data.T8.Result);
                 if (item.Index % 2 == 0)
                 {
                     item.BackColor = Color.LightYellow;

@@ -43,6 +43,10 @@ namespace SmartSet.Forms.Mars.Read
             //Init Columns
             lv_loadprofile.Columns.Clear();
             lv_loadprofile.Columns.Add("NO.", 40);
+            if (Global.CapObjIndex > 0)
+            {
+                lv_loadprofile.Columns.Add("Date Time", 140);
+            }
             SmartMarsConfig smartConfig = SmartSetXML.GetInstant().MarsConfig;
             if (this.loadprofile != null && this.loadprofile.DefCaptureObjects != null)
             {

@@ -68,6 +68,10 @@ namespace SmartSet.Forms.Mars.Read
         {
             lv_loadprofile.Columns.Clear();
             lv_loadprofile.Columns.Add("NO.", 40);
+            if (Global.CapObjIndex > 0)
+            {
+                lv_loadprofile.Columns.Add("Date Time", 140);
+            }
 
             SmartSet.XML.SmartMarsConfig mconfig = SmartSet.XML.SmartSetXML.GetInstant().MarsConfig;
 
@@ -122,7 +126,7 @@ namespace SmartSet.Forms.Mars.Read
                     item.Text = (i + 1).ToString();
 
                     // When objects are skipped by the index, the first one is shown as a parsed
-                    // date, giving an extra cell that InitColumns adds no header for.
+                    // date, under the "Date Time" header InitColumns adds for it.
                     if (Global.CapObjIndex > 0)
                     {
                         item.SubItems.Add(Global.ParseDate(list[0][i].Value));

@@ -218,7 +218,7 @@ namespace SmartSet.Forms.Octopus2
         {
             if (lv != null && loadProfile != null)
             {
-                if (loadProfile.profilelists.Count > 0 && loadProfile.profilelists[0].Count > 0)
+                if (loadProfile.profilelists != null && loadProfile.profilelists.Count > 0 && loadProfile.profilelists[0].Count > 0)
                 {
                     string tmpObis = SmartSet.Common.Common.Hex2OBISCode(loadProfile.OBIS);
                     // Maximum demand profiles store value/time pairs, and each record occupies two
@@ -304,7 +304,7 @@ namespace SmartSet.Forms.Octopus2
         {
             if (profileObj != null)
             {
-                if (profileObj.profilelists.Count > 0 && profileObj.profilelists[0].Count > 0)
+                if (profileObj.profilelists != null && profileObj.profilelists.Count > 0 && profileObj.profilelists[0].Count > 0)
                 {
                     for (int i = 0; i < profileObj.profilelists[0].Count; i++)
                     {

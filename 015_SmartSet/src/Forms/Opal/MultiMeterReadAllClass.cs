@@ -641,7 +641,7 @@ namespace SmartSet.Forms.Opal
                         else if (((NodeClass)tn.Tag).baseClass is NormaStatusWordClass)
                         {
                             if (bStop) break;
-                            if (!tn.Checked) break;
+                            if (!tn.Checked) continue;
 
                             NormaStatusWordClass statusWord = (NormaStatusWordClass)((NodeClass)tn.Tag).baseClass;
                             // The cast above yields null only if baseClass is null, and that case
@@ -658,7 +658,7 @@ namespace SmartSet.Forms.Opal
                         else if (((NodeClass)tn.Tag).baseClass is SmartSet.Forms.ClassTemplate.RegisterActivationClass)
                         {
                             if (bStop) break;
-                            if (!tn.Checked) break;
+                            if (!tn.Checked) continue;
                             SmartSet.Forms.ClassTemplate.RegisterActivationClass raClass = (SmartSet.Forms.ClassTemplate.RegisterActivationClass)((NodeClass)tn.Tag).baseClass;
                             if (raClass != null)
                             {
@@ -1091,6 +1091,7 @@ namespace SmartSet.Forms.Opal
                     catch (Exception ex)
                     {
                         ShowReadInformation("Read " + tn.Text + " failed:" + ex.Message, false);
+                        if (this.bCalcSuccRate) return false;
                     }
                 }
             }

@@ -36,6 +36,8 @@ namespace SmartSet.Forms.Opal
         public int RecvCount;
 
         private Thread thread;
+        private readonly object syncRoot = new object();
+        private SynchronizationContext uiContext = SynchronizationContext.Current;
 
         public MultiMeterReadClass(Struct_MeterReadInfo _info, Struct_MeterReadComponent _com, Forms.Read.DataItem _dataItem, int _Interval, DateTime _endTime, ImageList _imageMulti)
         {
@@ -168,13 +170,16 @@ namespace SmartSet.Forms.Opal
         /// </summary>
         public void Release()
         {
-            if (deviceClass != null)
+            lock (syncRoot)
             {
-                info.bEnd = true;
-                Disonnectmeter();
-                dataItem = null;
-                deviceClass = null;
-                dlmsOper = null;
+                if (deviceClass != null)
+                {
+                    info.bEnd = true;
+                    Disonnectmeter();
+                    dataItem = null;
+                    deviceClass = null;
+                    dlmsOper = null;
+                }
             }
         }
         /// <summary>
@@ -201,11 +206,15 @@ namespace SmartSet.Forms.Opal
 
         /// <summary>
         /// DoEvents pumps the message queue so the status text repaints during long blocking steps.
-        /// It is also called from the worker thread; cross-thread control access there can raise
-        /// InvalidOperationException, which ShowStatusMessage swallows.
+        /// Calls from the worker thread are posted to the UI thread instead.
         /// </summary>
         protected void RecvSubFormMessageState(string message, en_state state)
         {
+            if (uiContext != null && Thread.CurrentThread == thread)
+            {
+                uiContext.Post(delegate { ShowStatusMessage(message, state); }, null);
+                return;
+            }
             ShowStatusMessage(message, state);
             Application.DoEvents();
         }
@@ -347,6 +356,8 @@ namespace SmartSet.Forms.Opal
                 {
                     Thread.Sleep(Interval * 1000);
 
+                    lock (syncRoot)
+                    {
                     // bEnd is set by Release or by the end-time branch; checking it after the
                     // sleep lets a Release made during the sleep stop the loop before deviceClass,
                     // dlmsOper or dataItem are touched.
@@ -379,6 +390,7 @@ namespace SmartSet.Forms.Opal
                         // while connected; failed connects are not counted.
                         info.iReadTotal++;
                         SetItemImage_ReadResult(bIsSucc);
+                    }
                     }
                 }
                 else

@@ -426,10 +426,11 @@ namespace SmartSet.Forms.Opal
 
         public void AutoConnectAndRead()
         {
-            // Entry point of the worker thread started by Start. Each retry calls this method
-            // again rather than looping, so every reconnect or re-read adds a stack frame until
+            // Entry point of the worker thread started by Start. Each retry jumps back to the
+            // start of this method, so no stack frame is added, until
             // the deadline passes or info.bEnd is set. Every path ends in Release, which sets
             // info.bEnd, so later calls stop at once.
+            retry:
             if (DateTime.Now >= this.endTime || this.info.bEnd)
             {
                 Release();
@@ -450,12 +451,11 @@ namespace SmartSet.Forms.Opal
             //重连
             if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
             {
-                // The result of ConnectMeter is ignored here. The recursive call checks
+                // The result of ConnectMeter is ignored here. The retry checks
                 // deviceClass.connected again, and ConnectMeter sets info.bEnd once fewer than 2
                 // seconds remain before endTime, which ends the retry chain.
                 ConnectMeter();
-                AutoConnectAndRead();
-                return;
+                goto retry;
             }
 
             //抄读
@@ -467,16 +467,17 @@ namespace SmartSet.Forms.Opal
             if (readResult == false)
             {
                
-                // A failed capture is retried only while more than 5 seconds remain before
-                // endTime. The read times are cleared so that SetItemImage_ReadResult shows the
-                // "not yet read" icon rather than the "failed" icon during the retry.
+                // A failed capture is retried, after a one-second pause, only while more than 5
+                // seconds remain before endTime. The read times are cleared so that
+                // SetItemImage_ReadResult shows the "not yet read" icon rather than the "failed"
+                // icon during the retry.
                 if (DateTime.Now.AddSeconds(5) < endTime)
                 {
                     info.ReadTime_Start = "";
                     info.ReadTime_End = "";
                     info.ReadTime_UsedTotal = 0.0;
-                    AutoConnectAndRead();//重复抄读
-                    return;
+                    Thread.Sleep(1000);
+                    goto retry;//重复抄读
                 }
             }
             {

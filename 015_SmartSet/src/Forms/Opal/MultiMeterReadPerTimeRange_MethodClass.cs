@@ -361,8 +361,10 @@ namespace SmartSet.Forms.Opal
 
         public void AutoConnectAndRead()
         {
+            while (true)
+            {
             // Reaching this branch also covers the case where the deadline passed during an
-            // earlier recursive call.
+            // earlier pass of the loop.
             if (DateTime.Now < endTime && !info.bEnd)
             {
                 bool bSucc = false;
@@ -377,10 +379,10 @@ namespace SmartSet.Forms.Opal
                 {
                     ConnectMeter();
 
-                    // Whether or not the connect attempt succeeded, the method re-enters itself.
+                    // Whether or not the connect attempt succeeded, the loop runs again.
                     // It ends only when the deadline passes, when bEnd is set, or when Read has
                     // run.
-                    AutoConnectAndRead();
+                    continue;
                 }
                 else
                 {
@@ -399,8 +401,7 @@ namespace SmartSet.Forms.Opal
                             info.ReadTime_End = "";
                             info.ReadTime_UsedTotal = 0;
 
-                            AutoConnectAndRead();
-                            return;
+                            continue;
                         }
                     }
 
@@ -420,6 +421,8 @@ namespace SmartSet.Forms.Opal
                 String readResult_Fail = "Failed";
                 RecvSubFormMessageState(readResult_Fail, en_state.en_warning);
                 this.SetItemImage_ReadResult(false);
+            }
+            return;
             }
         }
 

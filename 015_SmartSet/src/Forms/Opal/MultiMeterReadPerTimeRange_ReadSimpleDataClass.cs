@@ -313,8 +313,8 @@ namespace SmartSet.Forms.Opal
         }
         /// <summary>
         /// Tries at most 3 times. It gives up early if the run was stopped, or if fewer than 2
-        /// seconds remain before endTime; in that case it also sets bEnd so the caller's recursion
-        /// ends.
+        /// seconds remain before endTime; in that case it also sets bEnd so the caller's retries
+        /// end.
         /// </summary>
         private ConnectResult ConnectMeter()
         {
@@ -361,12 +361,13 @@ namespace SmartSet.Forms.Opal
         }
         /// <summary>
         /// Drives one run on the worker thread. After each reconnect attempt, and after each failed
-        /// read with more than 5 seconds left before endTime, it calls itself again. It stops when
+        /// read with more than 5 seconds left before endTime, it starts over again. It stops when
         /// endTime passes or bEnd is set, and ConnectMeter sets bEnd once less than 2 seconds
         /// remain. Every finishing path calls Release, so the connection is closed exactly once.
         /// </summary>
         public void AutoConnectAndRead()
         {
+        retry:
             //多次读
             if (DateTime.Now < endTime && !info.bEnd)
             {
@@ -379,11 +380,10 @@ namespace SmartSet.Forms.Opal
                 //重新连接
                 if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
-                    // The result is not checked here; the recursive call re-tests
+                    // The result is not checked here; the next pass re-tests
                     // deviceClass.connected and decides again whether to reconnect or read.
                     ConnectResult conn = ConnectMeter();
-                    AutoConnectAndRead();
-                    return;
+                    goto retry;
                 }
                 result = Read();
                 info.ReadResult = result;
@@ -399,8 +399,7 @@ namespace SmartSet.Forms.Opal
                         info.ReadTime_Start = "";
                         info.ReadTime_End = "";
                         info.ReadTime_UsedTotal = 0;
-                        AutoConnectAndRead();
-                        return;
+                        goto retry;
                     }
                 }
                 // Release runs before the final message, so the meter is disconnected before the

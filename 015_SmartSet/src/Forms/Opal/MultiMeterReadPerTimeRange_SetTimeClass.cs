@@ -539,7 +539,8 @@ namespace SmartSet.Forms.Opal
             time.oBis = "0000010000FF";
             // The error text shown on failure is read from the DLMS layer after this call, so it
             // reflects the last reported protocol error.
-            ret = time != null && time.SetDateTime(dlmsOper, dateTime);
+            DLMSOperator oper = dlmsOper;
+            ret = time != null && oper != null && time.SetDateTime(oper, dateTime);
 
             dtReadEnd = DateTime.Now;
             info.ReadTime_End = dtReadEnd.ToString("yyyy-MM-dd HH:mm:ss");
@@ -547,7 +548,7 @@ namespace SmartSet.Forms.Opal
             // 10:00:03.456 give 3.46.
             info.ReadTime_UsedTotal = Math.Round((dtReadEnd - dtReadStart).TotalSeconds, 2);
 
-            string infomation = "Set Date Time(" + dateTime.ToString() + ") " + (ret ? "Success" : "Failed:" + dlmsOper.GetClassDLMS.ErrorMessage);
+            string infomation = "Set Date Time(" + dateTime.ToString() + ") " + (ret ? "Success" : "Failed:" + (oper != null ? oper.GetClassDLMS.ErrorMessage : ""));
             this.info.ResultMessage = infomation;
             this.RecvSubFormMessageState(infomation, (ret ? en_state.en_normal : en_state.en_error));
             return ret;

@@ -120,6 +120,9 @@ namespace SmartSet.Forms.Opal
         public int RecvCount = 0;
 
         private System.Threading.Thread thread;
+        private readonly object releaseLock = new object();
+        private bool bWorkerRunning = false;
+        private bool bReleasePending = false;
 
         private string timeSegName = "";
 
@@ -275,6 +278,16 @@ namespace SmartSet.Forms.Opal
                 // bStop is set before the disconnect so that a worker loop running at the same
                 // time sees the stop at its next check.
                 bStop = true;
+                lock (releaseLock)
+                {
+                    // While the worker is still running, the release is left to the worker,
+                    // which performs it as soon as it leaves its loop.
+                    if (bWorkerRunning && thread != System.Threading.Thread.CurrentThread)
+                    {
+                        bReleasePending = true;
+                        return;
+                    }
+                }
                 Disonnectmeter();
                 // Clears the device and the operator, so this instance cannot run again after
                 // Release. A new test needs a new instance.
@@ -338,10 +351,22 @@ namespace SmartSet.Forms.Opal
                 // calling Start while a test is running does nothing.
                 if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
                 {
-                    thread = new System.Threading.Thread(AutoConnectAndRead);
+                    thread = new System.Threading.Thread(() =>
+                    {
+                        AutoConnectAndRead();
+                        lock (releaseLock)
+                        {
+                            bWorkerRunning = false;
+                            if (bReleasePending)
+                            {
+                                Release();
+                            }
+                        }
+                    });
                     // A background thread, so an unfinished test does not keep the process alive
                     // on exit.
                     thread.IsBackground = true;
+                    bWorkerRunning = true;
                     thread.Start();
                 }
             }
@@ -482,8 +507,13 @@ namespace SmartSet.Forms.Opal
 
                         SetResultInfo(info.DeviceNo, timeSegName, true, false, true, "Connected Failed.", en_state.en_error);
                         // After a failed connect, the Interval wait happens here, and the cycle
-                        // then goes on to the read step below.
+                        // then ends without reading.
                         Waiting("Waiting for start read", Interval);
+                        if (!IsWhileRead)
+                        {
+                            break;
+                        }
+                        continue;
                     }
                     if (bStop == true)
                     {
@@ -551,8 +581,8 @@ namespace SmartSet.Forms.Opal
         /// Reads every node in the list and returns true only if all reads that were attempted
         /// succeeded. An empty or null list returns true. Nodes with a null baseClass are grouping
         /// nodes and are read recursively. With bCalcSuccRate set, the first failure returns false
-        /// at once. An exception in one node is shown and the loop goes on to the next node, and
-        /// the exception by itself does not make the result false.
+        /// at once. An exception in one node is shown and counted as a failure, like a failed
+        /// read.
         /// </summary>
         public bool ReadTreeViewNodes(List<TreeNode> lstTree)
         {
@@ -1723,9 +1753,13 @@ namespace SmartSet.Forms.Opal
                     }
                     catch (Exception ex)
                     {
-                        // The ex.Message text is logged as a failed read. bRtn is not changed
-                        // here.
+                        // The ex.Message text is logged as a failed read.
                         ShowReadInformation("Read " + tnParent.Text + " failed:" + ex.Message, false);
+                        bRtn = false;
+                        if (bCalcSuccRate == true)
+                        {
+                            return false;
+                        }
                     }
                 }
             }

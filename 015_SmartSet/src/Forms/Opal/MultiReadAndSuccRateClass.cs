@@ -373,8 +373,7 @@ namespace SmartSet.Forms.Opal
         /// <summary>
         /// Loops until the day's read either succeeds or runs out of retries, then sets IsFinished
         /// and exits; outside the window it polls every 500 ms. After a failed pass it sleeps
-        /// RepeatedlyReadIntervalSec and then calls itself, so each retry nests one stack frame
-        /// deeper than the last.
+        /// RepeatedlyReadIntervalSec and then goes round the loop again.
         /// </summary>
         public void ReadInTime()
         {
@@ -428,7 +427,7 @@ namespace SmartSet.Forms.Opal
                         break;
                     }
                     System.Threading.Thread.Sleep(this.RepeatedlyReadIntervalSec * 1000);
-                    ReadInTime();
+                    continue;
                 }
                 else
                 {
@@ -769,11 +768,12 @@ namespace SmartSet.Forms.Opal
                             {
                                 break;
                             }
-                            // rlt is overwritten for each register, so the item's result reflects
-                            // only the last register read.
-                            rlt = item.Read(dlmsOper);
+                            // Each register's result is combined into rlt, so any failed register
+                            // fails the item.
+                            rlt2 = item.Read(dlmsOper);
+                            rlt &= rlt2;
 
-                            ShowReadResultInfo(rlt, readitem.sName, "");
+                            ShowReadResultInfo(rlt2, readitem.sName, "");
                             ListViewAddDetail(item.Name + "(" + SmartSet.Common.Common.Hex2OBISCode(item.oBis) + ")", "Value:" + item.Value.ToString() + ";  Unit:" + item.Unit + "; Status:" + item.Status + "; CaptureTime:" + Global.CustomDateTimeToDateTimeFormatString(item.CaptureTime), lvReadMeter);
                         }
                         break;
@@ -891,6 +891,7 @@ namespace SmartSet.Forms.Opal
                             }
                             if (!blnResult)//Read failed
                             {
+                                rlt = false;
                                 ShowReadResultInfo(blnResult, readitem.sName, Const.S_ReadBlockProfileFail + ":" + dlmsOper.GetClassDLMS.ErrorMessage);
                             }
                             else
@@ -934,8 +935,9 @@ namespace SmartSet.Forms.Opal
                                 {
                                     break;
                                 }
-                                rlt = item.Read(dlmsOper);
-                                ShowReadResultInfo(rlt, readitem.sName, "");
+                                rlt2 = item.Read(dlmsOper);
+                                rlt &= rlt2;
+                                ShowReadResultInfo(rlt2, readitem.sName, "");
                                 ListViewAddDetail("Current Average Value", item.CurrentAverageValue.ToString() + " " + item.Unit, lvReadMeter);
                                 ListViewAddDetail("Last Average Value", item.LastAverageValue.ToString() + " " + item.Unit, lvReadMeter);
                                 ListViewAddDetail("Status", item.Status.ToString(), lvReadMeter);

@@ -44,6 +44,9 @@ namespace SmartSet.Forms.Opal
 
         private Thread thread = null;
 
+        private readonly SynchronizationContext uiContext = SynchronizationContext.Current;
+        private readonly int uiThreadId = Thread.CurrentThread.ManagedThreadId;
+
         
 
         public MultiReadObis_NormaClass(
@@ -495,6 +498,12 @@ namespace SmartSet.Forms.Opal
 
         private void ShowStatusMessage(string message, en_state state)
         {
+            if (this.uiContext != null && Thread.CurrentThread.ManagedThreadId != this.uiThreadId)
+            {
+                this.uiContext.Post(delegate { this.ShowStatusMessage(message, state); }, null);
+                return;
+            }
+
             try
             {
                 switch (state)
@@ -792,8 +801,8 @@ namespace SmartSet.Forms.Opal
 
                 if (connected == ConnectResult.ConnectOk)
                 {
-                    // A read is started only on the pass where ResumeCount is 0. On any later pass
-                    // a successful connection leads to another recursive pass, not to Read().
+                    // A read is started on every pass that connects. On any later pass a
+                    // warning about the repeated connection is shown first.
                     if (ResumeCount == 0)
                     {
                         Read();
@@ -801,7 +810,7 @@ namespace SmartSet.Forms.Opal
                     else
                     {
                         RecvSubFormMessageState("Repeatedly Connect(" + ResumeCount + ")...", en_state.en_warning);
-                        AutoConnectAndRead();
+                        Read();
                     }
                 }
                 else

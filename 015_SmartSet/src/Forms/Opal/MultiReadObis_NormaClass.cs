@@ -470,7 +470,14 @@ namespace SmartSet.Forms.Opal
                 if (!string.IsNullOrEmpty(ip))
                 {
                     this.info.IP = ip;
-                    this.com.tx_Ip.Text = this.info.IP;
+                    if (this.com.tx_Ip.InvokeRequired)
+                    {
+                        this.com.tx_Ip.BeginInvoke(new MethodInvoker(() => this.com.tx_Ip.Text = ip));
+                    }
+                    else
+                    {
+                        this.com.tx_Ip.Text = this.info.IP;
+                    }
                     if (null != this.deviceClass)
                     {
                         this.deviceClass.Address = this.deviceClass.ipAddr = this.info.IP;

@@ -42,8 +42,7 @@ namespace SmartSet.Forms.Opal
         private Thread thread;
         /// <summary>
         /// Starts at -1 so that the first AutoConnectAndSet call raises it to 0. The value 0 marks
-        /// the first pass, the only pass that calls Set and the only one that connects without
-        /// waiting first.
+        /// the first pass, the only one that connects without waiting first.
         /// </summary>
         protected int ResumeCount = -1;
         protected int RepeatedlyMaxCount = 3;
@@ -420,8 +419,8 @@ namespace SmartSet.Forms.Opal
         }
         /// <summary>
         /// Returns false for an empty ip, or if updating the text box raises
-        /// InvalidOperationException. The latter can happen when the box is accessed from the
-        /// worker thread.
+        /// InvalidOperationException. From the worker thread the box is updated through
+        /// BeginInvoke.
         /// </summary>
         public Boolean UpdateComIp(string ip)
         {
@@ -430,7 +429,10 @@ namespace SmartSet.Forms.Opal
                 if (!string.IsNullOrEmpty(ip))
                 {
                     this.info.IP = ip;
-                    this.com.tx_Ip.Text = this.info.IP;
+                    if (this.com.tx_Ip.InvokeRequired)
+                        this.com.tx_Ip.BeginInvoke(new MethodInvoker(() => this.com.tx_Ip.Text = ip));
+                    else
+                        this.com.tx_Ip.Text = this.info.IP;
                     if (deviceClass != null)
                         deviceClass.Address = deviceClass.ipAddr = info.IP;
                     return true;
@@ -726,8 +728,8 @@ namespace SmartSet.Forms.Opal
 
                     if (bSucc == ConnectResult.ConnectOk)
                     {
-                        // Set runs only on the first pass. A later successful connect shows a
-                        // warning and recurses, spending another attempt.
+                        // Set runs on the first pass. A later successful connect shows a
+                        // warning and then runs Set.
                         if (ResumeCount == 0)
                         {
                             Set();
@@ -735,7 +737,7 @@ namespace SmartSet.Forms.Opal
                         else
                         {
                             RecvSubFormMessageState("Repeatedly Connect(" + ResumeCount.ToString() + ")...", en_state.en_warning);
-                            AutoConnectAndSet();
+                            Set();
                         }
                     }
                     else

@@ -423,7 +423,14 @@ namespace SmartSet.Forms.Opal
                 if (!string.IsNullOrEmpty(ip))
                 {
                     info.IP = ip;
-                    com.tx_Ip.Text = info.IP;
+                    if (com.tx_Ip.InvokeRequired)
+                    {
+                        com.tx_Ip.BeginInvoke(new MethodInvoker(() => com.tx_Ip.Text = ip));
+                    }
+                    else
+                    {
+                        com.tx_Ip.Text = info.IP;
+                    }
                     if (deviceClass != null)
                     {
                         deviceClass.Address = deviceClass.ipAddr = info.IP;

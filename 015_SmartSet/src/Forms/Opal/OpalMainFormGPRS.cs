@@ -65,10 +65,12 @@ namespace SmartSet.Forms.Opal
                 // be attached.
                 if (Global.IsAbeleVersion)
                 {
+                    tsmi_ImportMeterKey.Click -= new System.EventHandler(this.tsmi_ImportMeterKeyAbele_Click);
                     tsmi_ImportMeterKey.Click += new System.EventHandler(this.tsmi_ImportMeterKeyAbele_Click);
                 }
                 else if (Global.IsRoseVersion)
                 {
+                    tsmi_ImportMeterKey.Click -= new System.EventHandler(this.tsmi_ImportMeterKeyRose_Click);
                     tsmi_ImportMeterKey.Click += new System.EventHandler(this.tsmi_ImportMeterKeyRose_Click);
                 }
                 this.MenuItem_Options.DropDownItems.Add(tsmi_ImportMeterKey);
@@ -102,6 +104,7 @@ namespace SmartSet.Forms.Opal
                     tsmi_AbeleDownloadTariffFromKPay.Size = new System.Drawing.Size(145, 22);
                     tsmi_AbeleDownloadTariffFromKPay.Text = "&Tariff Download From KPay";
 
+                    tsmi_AbeleDownloadTariffFromKPay.Click -= new System.EventHandler(this.tsmi_AbeleDownloadTariffFromKPay_Click);
                     tsmi_AbeleDownloadTariffFromKPay.Click += new System.EventHandler(this.tsmi_AbeleDownloadTariffFromKPay_Click);
 
                     this.MenuItem_Options.DropDownItems.Add(tsmi_AbeleDownloadTariffFromKPay);
@@ -141,6 +144,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_IvyImportFtpEispForm.Name = "IvyImportFtpEispForm";
                     tsbtn_IvyImportFtpEispForm.Text = "Data Import to FTP(EISP)";
+                    tsbtn_IvyImportFtpEispForm.Click -= new System.EventHandler(this.tsbtn_IvyImportFtpEispForm_Click);
                     tsbtn_IvyImportFtpEispForm.Click += new System.EventHandler(this.tsbtn_IvyImportFtpEispForm_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_IvyImportFtpEispForm);
                 }
@@ -175,6 +179,7 @@ namespace SmartSet.Forms.Opal
 
                     tsmi_DcuCheckTool.Name = "DcuCheckToolMenuItem";
                     tsmi_DcuCheckTool.Text = "Dcu Check Tool";
+                    tsmi_DcuCheckTool.Click -= new System.EventHandler(this.tsmi_DcuCheckTool_Click);
                     tsmi_DcuCheckTool.Click += new System.EventHandler(this.tsmi_DcuCheckTool_Click);
                     tsmi_TestTool.DropDownItems.Add(tsmi_DcuCheckTool);
                 }
@@ -291,6 +296,7 @@ namespace SmartSet.Forms.Opal
 
                     tsmi_ScriptSet.Name = "ScriptSet";
                     tsmi_ScriptSet.Text = "Script Set Tool";
+                    tsmi_ScriptSet.Click -= new System.EventHandler(this.tsmi_ScriptSet_Click);
                     tsmi_ScriptSet.Click += new System.EventHandler(this.tsmi_ScriptSet_Click);
                     tsmi_TestTool.DropDownItems.Add(tsmi_ScriptSet);
                 }
@@ -330,21 +336,25 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_SetDcuButton.Name = "SetDcuButtonToolStripButton";
                     tsbtn_SetDcuButton.Text = "Set";
+                    tsbtn_SetDcuButton.Click -= new System.EventHandler(this.tsbtn_SetDcuButton_Click);
                     tsbtn_SetDcuButton.Click += new System.EventHandler(this.tsbtn_SetDcuButton_Click);
                     tsbtn_Dcu.DropDownItems.Add(tsbtn_SetDcuButton);
 
                     tsbtn_SetAndUpgradeButton.Name = "SetAndUpgradeDcuButtonToolStripButton";
                     tsbtn_SetAndUpgradeButton.Text = "Set and Upgrade";
+                    tsbtn_SetAndUpgradeButton.Click -= new System.EventHandler(this.tsbtn_SetAndUpgradeDcuButton_Click);
                     tsbtn_SetAndUpgradeButton.Click += new System.EventHandler(this.tsbtn_SetAndUpgradeDcuButton_Click);
                     tsbtn_Dcu.DropDownItems.Add(tsbtn_SetAndUpgradeButton);
 
                     tsbtn_UpgradeDcuButton.Name = "UpgradeDcuButtonToolStripButton";
                     tsbtn_UpgradeDcuButton.Text = "Upgrade";
+                    tsbtn_UpgradeDcuButton.Click -= new System.EventHandler(this.tsbtn_UpgradeDcuButton_Click);
                     tsbtn_UpgradeDcuButton.Click += new System.EventHandler(this.tsbtn_UpgradeDcuButton_Click);
                     tsbtn_Dcu.DropDownItems.Add(tsbtn_UpgradeDcuButton);
 
                     tsbtn_OpenFTPButton.Name = "OpenFTPButtonToolStripButton";
                     tsbtn_OpenFTPButton.Text = "FTPConfig";
+                    tsbtn_OpenFTPButton.Click -= new System.EventHandler(this.tsbtn_OpenFTPButton_Click);
                     tsbtn_OpenFTPButton.Click += new System.EventHandler(this.tsbtn_OpenFTPButton_Click);
                     tsbtn_Dcu.DropDownItems.Add(tsbtn_OpenFTPButton);
                 }
@@ -374,6 +384,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_DcuUpgradeSetForm.Name = "UpgradeSetDcuForm";
                     tsbtn_DcuUpgradeSetForm.Text = "Dcu Quick Set";
+                    tsbtn_DcuUpgradeSetForm.Click -= new System.EventHandler(this.tsbtn_DcuUpgradeSetForm_Click);
                     tsbtn_DcuUpgradeSetForm.Click += new System.EventHandler(this.tsbtn_DcuUpgradeSetForm_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_DcuUpgradeSetForm);
                 }
@@ -542,6 +553,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterGprsQuickSet.Name = "tsbtn_MeterGprsQuickSet";
                     tsbtn_MeterGprsQuickSet.Text = "Meter GPRS Quick Set";
+                    tsbtn_MeterGprsQuickSet.Click -= new System.EventHandler(this.tsbtn_MeterGprsQuickSet_Click);
                     tsbtn_MeterGprsQuickSet.Click += new System.EventHandler(this.tsbtn_MeterGprsQuickSet_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterGprsQuickSet);
                 }
@@ -585,6 +597,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterQuickSetDeviceAddress.Name = "tsbtn_MeterQuickSetDeviceAddress";
                     tsbtn_MeterQuickSetDeviceAddress.Text = "Meter Quick Set Device Address";
+                    tsbtn_MeterQuickSetDeviceAddress.Click -= new System.EventHandler(this.tsbtn_MeterQuickSetDeviceAddress_Click);
                     tsbtn_MeterQuickSetDeviceAddress.Click += new System.EventHandler(this.tsbtn_MeterQuickSetDeviceAddress_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterQuickSetDeviceAddress);
                 }
@@ -937,6 +950,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterResumeTransfer.Name = "tsbtn_MeterResumeTransfer";
                     tsbtn_MeterResumeTransfer.Text = "Meter Resume Transfer";
+                    tsbtn_MeterResumeTransfer.Click -= new System.EventHandler(this.tsbtn_MeterResumeTransfer_Click);
                     tsbtn_MeterResumeTransfer.Click += new System.EventHandler(this.tsbtn_MeterResumeTransfer_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterResumeTransfer);
                 }
@@ -1017,6 +1031,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterTransferBlock.Name = "tsbtn_MeterTransferBlock";
                     tsbtn_MeterTransferBlock.Text = "Meter Step Transfer";
+                    tsbtn_MeterTransferBlock.Click -= new System.EventHandler(this.tsbtn_MeterTransferBlock_Click);
                     tsbtn_MeterTransferBlock.Click += new System.EventHandler(this.tsbtn_MeterTransferBlock_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterTransferBlock);
                 }
@@ -1097,6 +1112,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterRepeatedlyRead.Name = "tsbtn_MeterRepeatedlyRead";
                     tsbtn_MeterRepeatedlyRead.Text = "Meter Repeatedly Read";
+                    tsbtn_MeterRepeatedlyRead.Click -= new System.EventHandler(this.tsbtn_MeterRepeatedlyRead_Click);
                     tsbtn_MeterRepeatedlyRead.Click += new System.EventHandler(this.tsbtn_MeterRepeatedlyRead_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterRepeatedlyRead);
                 }
@@ -1172,6 +1188,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_LogsOperate.Name = "tsbtn_LogsOperate";
                     tsbtn_LogsOperate.Text = "Logs Operate";
+                    tsbtn_LogsOperate.Click -= new System.EventHandler(this.tsbtn_LogsOperate_Click);
                     tsbtn_LogsOperate.Click += new System.EventHandler(this.tsbtn_LogsOperate_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_LogsOperate);
                 }
@@ -1201,6 +1218,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterCommunicationTest.Name = "tsbtn_MeterCommunicationTest";
                     tsbtn_MeterCommunicationTest.Text = "Meter Communication Test";
+                    tsbtn_MeterCommunicationTest.Click -= new System.EventHandler(this.tsbtn_MeterCommunicationTest_Click);
                     tsbtn_MeterCommunicationTest.Click += new System.EventHandler(this.tsbtn_MeterCommunicationTest_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterCommunicationTest);
                 }
@@ -1273,6 +1291,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MultiBatchSetting.Name = "tsbtn_MultiBatchSetting";
                     tsbtn_MultiBatchSetting.Text = "Multi Batch Setting";
+                    tsbtn_MultiBatchSetting.Click -= new System.EventHandler(this.tsbtn_MultiBatchSetting_Click);
                     tsbtn_MultiBatchSetting.Click += new System.EventHandler(this.tsbtn_MultiBatchSetting_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MultiBatchSetting);
                 }
@@ -1312,6 +1331,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterReadCompareTest.Name = "tsbtn_MeterReadCompareTest";
                     tsbtn_MeterReadCompareTest.Text = "Meter Read Compare Test";
+                    tsbtn_MeterReadCompareTest.Click -= new System.EventHandler(this.tsbtn_MeterReadCompareTest_Click);
                     tsbtn_MeterReadCompareTest.Click += new System.EventHandler(this.tsbtn_MeterReadCompareTest_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterReadCompareTest);
                 }
@@ -1386,6 +1406,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_NormaPduTestForm.Name = "tsbtn_NormaPduTestForm";
                     tsbtn_NormaPduTestForm.Text = "Send Recv PDU Test";
+                    tsbtn_NormaPduTestForm.Click -= new System.EventHandler(this.tsbtn_NormaPduTestForm_Click);
                     tsbtn_NormaPduTestForm.Click += new System.EventHandler(this.tsbtn_NormaPduTestForm_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_NormaPduTestForm);
                 }
@@ -1453,6 +1474,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_DataModelRightCheck.Name = "tsbtn_DataModelRightCheck";
                     tsbtn_DataModelRightCheck.Text = "Data Model Right Check";
+                    tsbtn_DataModelRightCheck.Click -= new System.EventHandler(this.tsbtn_DataModelRightCheck_Click);
                     tsbtn_DataModelRightCheck.Click += new System.EventHandler(this.tsbtn_DataModelRightCheck_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_DataModelRightCheck);
                 }
@@ -1521,6 +1543,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterPsForm_CepehusByXml.Name = "tsbtn_MeterPsForm_CepehusByXml";
                     tsbtn_MeterPsForm_CepehusByXml.Text = "Set Key To Meter By Load Xml";
+                    tsbtn_MeterPsForm_CepehusByXml.Click -= new System.EventHandler(this.tsbtn_MeterPsForm_CepehusByXml_Click);
                     tsbtn_MeterPsForm_CepehusByXml.Click += new System.EventHandler(this.tsbtn_MeterPsForm_CepehusByXml_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterPsForm_CepehusByXml);
                 }
@@ -1829,6 +1852,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterMbusClientCaptureTest.Name = "tsbtn_MeterMbusClientCaptureTest";
                     tsbtn_MeterMbusClientCaptureTest.Text = "M-Bus Client Capture Test";
+                    tsbtn_MeterMbusClientCaptureTest.Click -= new System.EventHandler(this.tsbtn_MeterMbusClientCaptureTest_Click);
                     tsbtn_MeterMbusClientCaptureTest.Click += new System.EventHandler(this.tsbtn_MeterMbusClientCaptureTest_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterMbusClientCaptureTest);
                 }
@@ -1903,6 +1927,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterTransferTest.Name = "tsbtn_MeterTransferTest";
                     tsbtn_MeterTransferTest.Text = "Meter Transfer Test";
+                    tsbtn_MeterTransferTest.Click -= new System.EventHandler(this.tsbtn_MeterTransferTest_Click);
                     tsbtn_MeterTransferTest.Click += new System.EventHandler(this.tsbtn_MeterTransferTest_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterTransferTest);
                 }
@@ -1982,6 +2007,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_SMR5P1PortTest.Name = "tsbtn_SMR5P1PortTest";
                     tsbtn_SMR5P1PortTest.Text = "P1 Port Communication Test";
+                    tsbtn_SMR5P1PortTest.Click -= new System.EventHandler(this.tsbtn_SMR5P1PortTest_Click);
                     tsbtn_SMR5P1PortTest.Click += new System.EventHandler(this.tsbtn_SMR5P1PortTest_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_SMR5P1PortTest);
                 }
@@ -2021,6 +2047,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_MeterSendRecvPduDirectly.Name = "tsbtn_MeterSendRecvPduDirectly";
                     tsbtn_MeterSendRecvPduDirectly.Text = "(Meter)Send Recv PDU";
+                    tsbtn_MeterSendRecvPduDirectly.Click -= new System.EventHandler(this.tsbtn_MeterSendRecvPduDirectly_Click);
                     tsbtn_MeterSendRecvPduDirectly.Click += new System.EventHandler(this.tsbtn_MeterSendRecvPduDirectly_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_MeterSendRecvPduDirectly);
                 }
@@ -2115,6 +2142,7 @@ namespace SmartSet.Forms.Opal
 
                     tsbtn_NormaSendRecvPduDirectly.Name = "tsbtn_NormaSendRecvPduDirectly";
                     tsbtn_NormaSendRecvPduDirectly.Text = "(Meter)Send Recv PDU";
+                    tsbtn_NormaSendRecvPduDirectly.Click -= new System.EventHandler(this.tsbtn_NormaSendRecvPduDirectly_Click);
                     tsbtn_NormaSendRecvPduDirectly.Click += new System.EventHandler(this.tsbtn_NormaSendRecvPduDirectly_Click);
                     tsmi_TestTool.DropDownItems.Add(tsbtn_NormaSendRecvPduDirectly);
                 }
@@ -2189,6 +2217,7 @@ namespace SmartSet.Forms.Opal
                     tsmi_TestTool.DropDownItems.Add(this.tsmi_BatchSettingParamSaveToBin);
                     this.tsmi_BatchSettingParamSaveToBin.Name = "tsmi_BatchSaveToBin";
                     this.tsmi_BatchSettingParamSaveToBin.Text = "Batch Read And Save To bin";
+                    this.tsmi_BatchSettingParamSaveToBin.Click -= new System.EventHandler(this.tsmi_BatchSettingParamSaveToBin_Click);
                     this.tsmi_BatchSettingParamSaveToBin.Click += new System.EventHandler(this.tsmi_BatchSettingParamSaveToBin_Click);
                 }
             }
@@ -2216,6 +2245,7 @@ namespace SmartSet.Forms.Opal
                     tsmi_TestTool.DropDownItems.Add(this.tsmi_BatchSettingParamExport);
                     this.tsmi_BatchSettingParamExport.Name = "tsmi_BatchSettingParamExport";
                     this.tsmi_BatchSettingParamExport.Text = "Batch Read";
+                    this.tsmi_BatchSettingParamExport.Click -= new System.EventHandler(this.tsmi_BatchSettingParamExport_Click);
                     this.tsmi_BatchSettingParamExport.Click += new System.EventHandler(this.tsmi_BatchSettingParamExport_Click);
                 }
             }
@@ -2243,6 +2273,7 @@ namespace SmartSet.Forms.Opal
                     tsmi_TestTool.DropDownItems.Add(this.tsmi_MultiBatch);
                     this.tsmi_MultiBatch.Name = "tsmi_MultiBatch";
                     this.tsmi_MultiBatch.Text = "Multi Batch";
+                    this.tsmi_MultiBatch.Click -= new System.EventHandler(this.tsmi_MultiBatch_Click);
                     this.tsmi_MultiBatch.Click += new System.EventHandler(this.tsmi_MultiBatch_Click);
 
                     // The tree-node type is stored as the raw ini string, defaulting to "0".
@@ -2275,6 +2306,7 @@ namespace SmartSet.Forms.Opal
                     tsmi_TestTool.DropDownItems.Add(this.tsmi_BatchSettingParamSet);
                     this.tsmi_BatchSettingParamSet.Name = "tsmi_BatchSettingParamSet";
                     this.tsmi_BatchSettingParamSet.Text = "Batch Set to Meter";
+                    this.tsmi_BatchSettingParamSet.Click -= new System.EventHandler(this.tsmi_BatchSettingParamSet_Click);
                     this.tsmi_BatchSettingParamSet.Click += new System.EventHandler(this.tsmi_BatchSettingParamSet_Click);
                 }
             }
@@ -2310,6 +2342,7 @@ namespace SmartSet.Forms.Opal
                     tsmi_TestTool.DropDownItems.Add(this.tsmi_BatchSettingParamReadSet);
                     this.tsmi_BatchSettingParamReadSet.Name = "tsmi_BatchSettingParamReadSet";
                     this.tsmi_BatchSettingParamReadSet.Text = "Batch Read|Set";
+                    this.tsmi_BatchSettingParamReadSet.Click -= new System.EventHandler(this.tsmi_BatchSettingParamReadSet_Click);
                     this.tsmi_BatchSettingParamReadSet.Click += new System.EventHandler(this.tsmi_BatchSettingParamReadSet_Click);
                 }
             }
@@ -3676,14 +3709,12 @@ namespace SmartSet.Forms.Opal
 
 
         /// <summary>
-        /// A user change reruns the whole load, then the edition trimming, so per-user menu rules
-        /// are applied again.
+        /// A user change reruns the whole load, which applies the edition trimming, so per-user
+        /// menu rules are applied again.
         /// </summary>
         protected override void InitMainShow_ChangeUser()
         {
-            // The load already ends with DealSimpleVersion, so the trimming runs twice.
             OpalMainFormGPRS_Load(null, null);
-            DealSimpleVersion();
         }
 
         /// <summary>
@@ -3739,21 +3770,25 @@ namespace SmartSet.Forms.Opal
                     this.Menu_ModifyOptionAfterConnect_Option.Size = new System.Drawing.Size(178, 22);
                     this.Menu_ModifyOptionAfterConnect_Option.Tag = "";
                     this.Menu_ModifyOptionAfterConnect_Option.Text = "Option-Security Setup";
+                    this.Menu_ModifyOptionAfterConnect_Option.Click -= new System.EventHandler(this.Menu_ModifyOptionAfterConnect_Option_Click);
                     this.Menu_ModifyOptionAfterConnect_Option.Click += new System.EventHandler(this.Menu_ModifyOptionAfterConnect_Option_Click);
                     this.Menu_ModifyOptionAfterConnect_FrameCounter.Name = "Menu_ModifyOptionAfterConnect_FrameCounter";
                     this.Menu_ModifyOptionAfterConnect_FrameCounter.Size = new System.Drawing.Size(178, 22);
                     this.Menu_ModifyOptionAfterConnect_FrameCounter.Tag = "";
                     this.Menu_ModifyOptionAfterConnect_FrameCounter.Text = "Frame Counter";
+                    this.Menu_ModifyOptionAfterConnect_FrameCounter.Click -= new System.EventHandler(this.Menu_ModifyOptionAfterConnect_FrameCounter_Click);
                     this.Menu_ModifyOptionAfterConnect_FrameCounter.Click += new System.EventHandler(this.Menu_ModifyOptionAfterConnect_FrameCounter_Click);
                     this.Menu_ModifyOptionAfterConnect_DefaultKey.Name = "Menu_ModifyOptionAfterConnect_DefaultKey";
                     this.Menu_ModifyOptionAfterConnect_DefaultKey.Size = new System.Drawing.Size(178, 22);
                     this.Menu_ModifyOptionAfterConnect_DefaultKey.Tag = "";
                     this.Menu_ModifyOptionAfterConnect_DefaultKey.Text = "Default Key";
+                    this.Menu_ModifyOptionAfterConnect_DefaultKey.Click -= new System.EventHandler(this.Menu_ModifyOptionAfterConnect_DefaultKey_Click);
                     this.Menu_ModifyOptionAfterConnect_DefaultKey.Click += new System.EventHandler(this.Menu_ModifyOptionAfterConnect_DefaultKey_Click);
                     this.Menu_ModifyOptionAfterConnect_MeterDBKey.Name = "Menu_ModifyOptionAfterConnect_MeterDBKey";
                     this.Menu_ModifyOptionAfterConnect_MeterDBKey.Size = new System.Drawing.Size(178, 22);
                     this.Menu_ModifyOptionAfterConnect_MeterDBKey.Tag = "";
                     this.Menu_ModifyOptionAfterConnect_MeterDBKey.Text = "Meter Key(DB)";
+                    this.Menu_ModifyOptionAfterConnect_MeterDBKey.Click -= new System.EventHandler(this.Menu_ModifyOptionAfterConnect_MeterDBKey_Click);
                     this.Menu_ModifyOptionAfterConnect_MeterDBKey.Click += new System.EventHandler(this.Menu_ModifyOptionAfterConnect_MeterDBKey_Click);
 
                     this.Menu_ModifyOptionAfterConnect.DropDownItems.Add(this.Menu_ModifyOptionAfterConnect_Option);

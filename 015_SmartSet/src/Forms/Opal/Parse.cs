@@ -162,8 +162,13 @@ namespace SmartSet.Forms.Opal
                 try
                 {
                     // Same fields as the day-first parser but in year-first order, for example
-                    // 2024-03-05 02 14:30:00.
+                    // 2024-03-05 02 14:30:00. With Russian display the day-first form produced by
+                    // Encode is accepted too.
                     Regex reg = new Regex("^(?<year>[0-9F]{4})-(?<month>[0-9DEF]{1,2})-(?<day>[0-9DEF]{1,2}) (?<week>[0-7F]{1,2}) (?<hour>[0-9F]{1,2}):(?<minute>[0-9F]{1,2}):(?<second>[0-9F]{1,2})$");
+                    if (Global.IsUseLanguage && Global.LanguageType == "Russian" && !reg.IsMatch(value.ToString()))
+                    {
+                        reg = new Regex("^(?<day>[0-9DEF]{1,2})-(?<month>[0-9DEF]{1,2})-(?<year>[0-9F]{4}) (?<week>[0-7F]{1,2}) (?<hour>[0-9F]{1,2}):(?<minute>[0-9F]{1,2}):(?<second>[0-9F]{1,2})$");
+                    }
                     if (reg.IsMatch(value.ToString()))
                     {
                         Match match = reg.Match(value.ToString());
@@ -230,9 +235,13 @@ namespace SmartSet.Forms.Opal
             {
                 try
                 {
-                    // Only the year-first form is accepted here, even when Encode produced the
-                    // day-first Russian form. Month and day allow F but not D or E.
+                    // The year-first form is accepted, and with Russian display the day-first form
+                    // produced by Encode is accepted too. Month and day allow F but not D or E.
                     Regex reg = new Regex("^(?<year>[0-9F]{4})-(?<month>[0-9F]{1,2})-(?<day>[0-9F]{1,2}) (?<week>[0-7F]{1,2})$");
+                    if (Global.IsUseLanguage && Global.LanguageType == "Russian" && !reg.IsMatch(value.ToString()))
+                    {
+                        reg = new Regex("^(?<day>[0-9F]{1,2})-(?<month>[0-9F]{1,2})-(?<year>[0-9F]{4}) (?<week>[0-7F]{1,2})$");
+                    }
                     if (reg.IsMatch(value.ToString()))
                     {
                         Match match = reg.Match(value.ToString());

@@ -1904,14 +1904,14 @@ namespace SmartSet.Forms.Read
                                     Result = ResultNoUnit = Convert.ToString(Convert.ToDouble(ResultNoUnit) * Math.Pow(10, Convert.ToDouble(dlmsoper.GetClassDLMS.classRegister.Scaler)));
                                 }
 
-                                // A float result that is already fractional is scaled a second
-                                // time and formatted to three decimals. Result comes from
+                                // A float result that is fractional is formatted to three
+                                // decimals. Result comes from
                                 // ResultNoUnit on the next line, so it shows the same number.
                                 if (value is float)
                                 {
                                     if (ResultNoUnit.Split('.').Length > 1)
                                     {
-                                        ResultNoUnit = Convert.ToString((Convert.ToDouble(ResultNoUnit) * Math.Pow(10, Convert.ToDouble(dlmsoper.GetClassDLMS.classRegister.Scaler))).ToString("0.000"));
+                                        ResultNoUnit = Convert.ToString(Convert.ToDouble(ResultNoUnit).ToString("0.000"));
                                     }
                                 }
                             }

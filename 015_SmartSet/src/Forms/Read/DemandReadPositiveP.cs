@@ -416,7 +416,7 @@ namespace SmartSet.Forms.Read
             {
                 foreach (DemandEntityScalerUnit demandScaler in demandScalerList)
                 {
-                    if ((demandScaler.Value != null) && (demandScaler.demandEntity != null))
+                    if ((demandScaler.Value != null) && (demandScaler.demandEntity != null) && (demandScaler.demandEntity.Value != Const.S_ReadNullValue))
                     {
                         ScalerUnit scalerUnitValue = (ScalerUnit)demandScaler.Value;
                         demandScaler.demandEntity.Value = Convert.ToDouble(demandScaler.demandEntity.Value) * Math.Pow(10, Convert.ToDouble(scalerUnitValue.Scaler)) + " " + DbAcsClass.GetUnit(scalerUnitValue.Unit.ToString());

@@ -28,7 +28,7 @@ namespace SmartSet.Forms.Read
             {
                 foreach (DemandEntityScalerUnit demandScaler in demandScalerList)
                 {
-                    if ((demandScaler.Value != null) && (demandScaler.demandEntity != null))
+                    if ((demandScaler.Value != null) && (demandScaler.demandEntity != null) && (demandScaler.demandEntity.Value != Const.S_ReadNullValue))
                     {
                         ScalerUnit scalerUnitValue = (ScalerUnit)demandScaler.Value;
                         demandScaler.demandEntity.Value = Global.ParseValueTwoDecKUnit(demandScaler.demandEntity.Value, scalerUnitValue);

@@ -1241,12 +1241,6 @@ namespace SmartSet.Forms.Read
                     case "010063620CFF":
                         lv_event.Columns.Add("Tariff before change", 120);
                         lv_event.Columns.Add("Tariff after change", 120);
-                        if (timelist != null)
-                        {
-                            // Captures 2 and 3 are both shown as dates.
-                            timelist.Add(index);
-                            timelist.Add(index + 1);
-                        }
                         break;
                     case "010063620DFF":
                     case "010063620EFF":

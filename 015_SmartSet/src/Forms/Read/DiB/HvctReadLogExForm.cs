@@ -124,12 +124,6 @@ namespace SmartSet.Forms.Read.DiB
                 case "010063620CFF":
                     this.lv_event.Columns.Add("Tariff before change", 120);
                     this.lv_event.Columns.Add("Tariff after change", 120);
-                    if (timelist != null)
-                    {
-                        timelist.Add(i);
-                        // Both tariff columns, indexes 2 and 3, are listed as dates.
-                        timelist.Add(i + 1);
-                    }
                     break;
                 case "010063620DFF":
                 case "010063620EFF":

@@ -67,6 +67,10 @@ namespace SmartSet.Forms.Read.DiB
                 // The default range is the last seven days, ending now.
                 Global.SetCalendarTime(fdp_toII, DateTime.Now);
                 Global.SetCalendarTime(fdp_fromII, DateTime.Now.AddDays(-7));
+
+                // The time filter stands in panel2 beside the base form's Read button, which the base
+                // Load shows again; this form reads with btn_ReadII.
+                btn_read.Visible = false;
             }
         }
 
@@ -524,7 +528,7 @@ namespace SmartSet.Forms.Read.DiB
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Location = new System.Drawing.Point(0, 455);
             this.panel2.Size = new System.Drawing.Size(636, 67);
-            this.panel2.Visible = false;
+            this.panel2.Visible = true;
             this.panel2.Controls.SetChildIndex(this.tc_SelectAccess, 0);
             this.panel2.Controls.SetChildIndex(this.btn_read, 0);
             this.panel2.Controls.SetChildIndex(this.btn_exit, 0);

@@ -53,6 +53,11 @@ namespace SmartSet.Forms.Read.DiB
             // non-numeric type or ClassId makes Convert throw and stops the load.
             foreach (XmlNode node in obiscodeNode.ChildNodes)
             {
+                if (node.Attributes == null)
+                {
+                    continue;
+                }
+
                 XmlAttribute nameAtt = node.Attributes["name"];
                 XmlAttribute valueAtt = node.Attributes["value"];
                 XmlAttribute typeAtt = node.Attributes["type"];
@@ -77,7 +82,7 @@ namespace SmartSet.Forms.Read.DiB
 
         /// <summary>
         /// For the Dory meter type the list is cleared before loading, so the Ivory entries do not
-        /// remain alongside the Dory ones; for other types it is left unchanged.
+        /// remain alongside the Dory ones; for other types it is cleared and the Ivory sections reloaded.
         /// </summary>
         public static void RefreshSharkLoadProfileCapObjs()
         {
@@ -87,6 +92,13 @@ namespace SmartSet.Forms.Read.DiB
                 LoadDefinedCapObjList("DoryHKEnergyCaptureObject");
 
                 LoadDefinedCapObjList("DoryHKPowerQualityCaptureObject");
+            }
+            else
+            {
+                definedCapObjList.Clear();
+                LoadDefinedCapObjList("IvoryHKEnergyCaptureObject");
+
+                LoadDefinedCapObjList("IvoryHKPowerQualityCaptureObject");
             }
         }
     }

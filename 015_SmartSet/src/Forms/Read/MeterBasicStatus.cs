@@ -2373,10 +2373,13 @@ namespace SmartSet.Forms.Read
 
                 meterBasicStatusData.sMeasureChnlStatus = this.measureChnlStatus;
 
-                // These two overwrite the phase A power written above. The record's phase A slots
-                // always end up holding the single total values.
-                meterBasicStatusData.sPlusActivepowerA = this.PlusActivePower;
-                meterBasicStatusData.sPlusReactivepowerA = this.PlusReactivePower;
+                // India reads no phase A power, so for India these two overwrite the phase A
+                // power written above and the record's phase A slots hold the single total values.
+                if (Global.metertype == EN_MeterType.Mt_India)
+                {
+                    meterBasicStatusData.sPlusActivepowerA = this.PlusActivePower;
+                    meterBasicStatusData.sPlusReactivepowerA = this.PlusReactivePower;
+                }
 
                 meterBasicStatusData.sCurrentN = this.currentNPhase;
 

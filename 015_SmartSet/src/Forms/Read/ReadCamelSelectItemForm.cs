@@ -69,8 +69,12 @@ namespace SmartSet.Forms.Read
 
             foreach (string str in arr)
             {
-                // A non-numeric index, or one past the current item count, throws here.
-                lv_all.Items[Convert.ToInt32(str)].Checked = true;
+                // A non-numeric index, or one outside the current item count, is skipped.
+                int index;
+                if (int.TryParse(str, out index) && index >= 0 && index < lv_all.Items.Count)
+                {
+                    lv_all.Items[index].Checked = true;
+                }
             }
 
             // Shows the restored selection on the right at once.

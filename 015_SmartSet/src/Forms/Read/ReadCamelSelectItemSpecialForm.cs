@@ -62,9 +62,13 @@ namespace SmartSet.Forms.Read
 
             foreach (string str in arr)
             {
-                // An index that is not a number, or is past the current list length, throws here
-                // and stops the load.
-                lv_all.Items[Convert.ToInt32(str)].Checked = true;
+                // An index that is not a number throws here and stops the load; an index past the
+                // current list length is skipped.
+                int index = Convert.ToInt32(str);
+                if (index < lv_all.Items.Count)
+                {
+                    lv_all.Items[index].Checked = true;
+                }
             }
 
             // Fills the right-hand list from the restored checks at once, so the saved selection
@@ -169,9 +173,16 @@ namespace SmartSet.Forms.Read
                 string[] strs = dataItem.Result.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                 // Divides the first token of Result by 1000 and shows it with three decimals, so
-                // "12345 Wh" becomes "12.345 Kwh". Result must hold at least a number and a unit
-                // separated by spaces, or strs[1] throws.
-                item.SubItems.Add((Convert.ToDouble(strs[0]) / 1000d).ToString("f3") + " " + strs[1].Replace("Wh", "Kwh").Replace("varh", "Kvarh").Replace("Varh", "Kvarh").Replace("VAh", "Kvah"));
+                // "12345 Wh" becomes "12.345 Kwh". An empty Result leaves the value blank; otherwise
+                // Result must hold at least a number and a unit separated by spaces, or strs[1] throws.
+                if (strs.Length == 0)
+                {
+                    item.SubItems.Add("");
+                }
+                else
+                {
+                    item.SubItems.Add((Convert.ToDouble(strs[0]) / 1000d).ToString("f3") + " " + strs[1].Replace("Wh", "Kwh").Replace("varh", "Kvarh").Replace("Varh", "Kvarh").Replace("VAh", "Kvah"));
+                }
                 item.SubItems.Add(dataItem.Scaler + " (" + dataItem.Unit + ")");
 
                 if (item.Index % 2 == 0)

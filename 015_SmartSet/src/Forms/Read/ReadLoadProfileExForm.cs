@@ -379,6 +379,8 @@ namespace SmartSet.Forms.Read
                             ShowStatusText("Parsing data in progress...", en_state.en_none);
 
                             (new Thread(() => {
+                                try
+                                {
                                 AnalysisProfileData(loadprofile.profilelists, loadprofile.DefCaptureObjects);
 
                                 CurrentPage = 0;
@@ -410,6 +412,16 @@ namespace SmartSet.Forms.Read
                                     //赋值后后，由于表格控件完成加载会触发中文的语言状态使得控件上文字变为中文，故需要再初始化
                                     Global.InitFormLanguage(this);
                                 }));
+                                }
+                                catch (Exception ex)
+                                {
+                                    ShowStatusText(ex.Message, en_state.en_error);
+                                    Global.IsReadProfile = false;
+                                    UpdateProgress(0);
+                                    btn_read.Invoke(new Action(() => {
+                                        Global.End((Button)sender, this);
+                                    }));
+                                }
                             })
                             { IsBackground = true}).Start();
                         }
@@ -1555,10 +1567,15 @@ namespace SmartSet.Forms.Read
                 }
                 if(Global.IsInitColumnsByItems)
                 {
+                    dt.Rows.Add("NO.");
+                    if (Global.CapObjIndex > 0)
+                        dt.Rows.Add("Datetime");
                     foreach (var t in ProfileDataTitleList)
                     {
                         dt.Rows.Add(t);
                     }
+                    if (Global.CapObjIndex > 1)
+                        dt.Rows.Add("State");
                 }
 
                 for (int i = 0; i < ProfileDataList.Count; i++)
@@ -1566,6 +1583,7 @@ namespace SmartSet.Forms.Read
                     int r = 0;
                     foreach (var t in ProfileDataList[i])
                     {
+                        if (dt.Rows.Count <= r) dt.Rows.Add();
                         List<object> newrow = new List<object>(dt.Rows[r].ItemArray);
                         newrow[i + 1] = t;
                         dt.Rows[r++].ItemArray = newrow.ToArray(); //赋值
@@ -1841,8 +1859,8 @@ namespace SmartSet.Forms.Read
                         foreach (var item in ProfileDataList)
                         {
                             XmlElement nodeProfileData = ResultXml.CreateElement(Const.S_ProfileData);
-                            // Item values are indexed by title position, so each row must have at
-                            // least as many fields as there are titles. Empty titles are skipped
+                            // Item values follow the row number and date, so each title pairs
+                            // with the field that many places after it. Empty titles are skipped
                             // in both exports.
                             for (int i = 0; i < ProfileDataTitleList.Count; i++)
                             {
@@ -1850,7 +1868,7 @@ namespace SmartSet.Forms.Read
                                 {
                                     XmlElement nodeProfileItem = ResultXml.CreateElement(Const.S_Item);
                                     nodeProfileItem.SetAttribute(Const.S_Name, ProfileDataTitleList[i]);
-                                    nodeProfileItem.SetAttribute(Const.S_Value, item[i]);
+                                    nodeProfileItem.SetAttribute(Const.S_Value, item[i + (Global.CapObjIndex > 0 ? 2 : 1)]);
                                     nodeProfileData.AppendChild(nodeProfileItem);
                                 }
                             }
@@ -1879,7 +1897,7 @@ namespace SmartSet.Forms.Read
                             {
                                 if (!string.IsNullOrEmpty(ProfileDataTitleList[i]))
                                 {
-                                    ls.Add(item[i]);
+                                    ls.Add(item[i + (Global.CapObjIndex > 0 ? 2 : 1)]);
                                 }
                             }
                             ExportDataTable.Rows.Add(ls.ToArray());
@@ -2926,7 +2944,7 @@ namespace SmartSet.Forms.Read
                 if (Global.IsInitColumnsByItems)
                 {
                     lv_loadprofile.Columns.Add("    ", 130);
-                    item.Text = "Datetime";
+                    item.SubItems.Add("Datetime");
                 }
                 else
                 {

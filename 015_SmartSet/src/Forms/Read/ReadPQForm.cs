@@ -205,7 +205,7 @@ namespace SmartSet.Forms.Read
                 }
             }
 
-            if(lstCapture.Count>1)
+            if(lstCapture.Count>0)
             {
                 string yyyyStart = "FFFF";//开始年月日
                 string mmStart = "FF";
@@ -232,18 +232,24 @@ namespace SmartSet.Forms.Read
                 CustomDateTime cdtStart = new CustomDateTime(yyyyStart, mmStart,ddStart,"0", "0", "0", "0");
                 CustomDateTime cdtEnd = new CustomDateTime(yyyyEnd, mmEnd,ddEnd,"0", "0", "0", "0");
 
-                // For a meter that keeps Persian dates, the year, month and day are replaced with
-                // the Persian date of each picker.
+                // For a meter that keeps Persian dates, the year, month and day of each checked
+                // bound are replaced with the Persian date of its picker.
                 if (meter.calendar == 1)
                 {
-                    PersianDate pcStart = PersianDateConverter.ToPersianDate(fdp_from.SelectedDateTime);
-                    cdtStart.Year = pcStart.Year.ToString();
-                    cdtStart.Month = pcStart.Month.ToString();
-                    cdtStart.Dayofmonth = pcStart.Day.ToString();
-                    PersianDate pcEnd = PersianDateConverter.ToPersianDate(fdp_to.SelectedDateTime);
-                    cdtEnd.Year = pcEnd.Year.ToString();
-                    cdtEnd.Month = pcEnd.Month.ToString();
-                    cdtEnd.Dayofmonth = pcEnd.Day.ToString();
+                    if (ck_from.Checked)
+                    {
+                        PersianDate pcStart = PersianDateConverter.ToPersianDate(fdp_from.SelectedDateTime);
+                        cdtStart.Year = pcStart.Year.ToString();
+                        cdtStart.Month = pcStart.Month.ToString();
+                        cdtStart.Dayofmonth = pcStart.Day.ToString();
+                    }
+                    if (ck_to.Checked)
+                    {
+                        PersianDate pcEnd = PersianDateConverter.ToPersianDate(fdp_to.SelectedDateTime);
+                        cdtEnd.Year = pcEnd.Year.ToString();
+                        cdtEnd.Month = pcEnd.Month.ToString();
+                        cdtEnd.Dayofmonth = pcEnd.Day.ToString();
+                    }
                 }
             }
         }

@@ -448,7 +448,7 @@ namespace SmartSet.Forms
             lv_Result.Items.Clear();
             
             #region Display read-outs in LIst View
-            if ( dataitems != null)
+            if ( dataitems != null && meter != null)
             {
                 string value = "";
                 // The list is whatever the meter's basic status list holds at this moment, so the

@@ -36,6 +36,8 @@ namespace SmartSet.Forms.TUNA
                     return;
                 foreach (XmlNode child in node.ChildNodes)
                 {
+                    if (child.Attributes == null)
+                        continue;
                     XmlAttribute name = child.Attributes["name"];
                     XmlAttribute value = child.Attributes["value"];
                     XmlAttribute type = child.Attributes["type"];

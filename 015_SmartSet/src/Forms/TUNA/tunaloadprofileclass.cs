@@ -34,12 +34,14 @@ namespace SmartSet.Forms.TUNA
                     {
                         foreach (XmlNode node in sectNode.ChildNodes)
                         {
+                            if (node.Attributes == null)
+                                continue;
                             XmlAttribute nameAttr = node.Attributes["name"];
                             XmlAttribute valueAttr = node.Attributes["value"];
                             XmlAttribute typeAttr = node.Attributes["type"];
                             XmlAttribute classIdAttr = node.Attributes["ClassId"];
                             // Child nodes lacking any of the four attributes are skipped silently;
-                            // a non-element child has null Attributes and would throw here.
+                            // a non-element child has null Attributes and is skipped above.
                             if (nameAttr != null && valueAttr != null && typeAttr != null && classIdAttr != null)
                             {
                                 CaptureObjectEx oneCapObj = new CaptureObjectEx();

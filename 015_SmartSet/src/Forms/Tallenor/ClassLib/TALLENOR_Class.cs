@@ -503,8 +503,11 @@ namespace SmartSet.Forms.Tallenor.ClassLib
 
             UpdateProgress(5);
 
-            // The save result is ignored, so the read reports success even if saving failed.
-            TallenorSaveMeterHistory(pccofigmanager);
+            // A failed save ends the read with a failure, since nothing was stored.
+            if (!TallenorSaveMeterHistory(pccofigmanager))
+            {
+                return false;
+            }
             ShowStatusText(Const.S_ReadAll + Const.S_Succ);
             UpdateProgress(5);
             return true;

@@ -51,7 +51,7 @@ namespace SmartSet.Forms.Tallenor
         }
         private void TallenorBasicStatusForm_Load(object sender, EventArgs e)
         {
-            this.instantParam = meter.tallenorInstantParam;
+            this.instantParam = (meter != null) ? meter.tallenorInstantParam : null;
             this.btn_Set.Hide();
             // The read button takes the Set button's place. Its location is copied before the Set
             // button is disposed.
@@ -132,6 +132,7 @@ namespace SmartSet.Forms.Tallenor
                     // after an error.
                     onDelegateProgress(50);
                     ReadInstanParamList();
+                    ShowStatusText(Const.S_Finish);
                 }
                 catch (Exception err)
                 {
@@ -140,7 +141,6 @@ namespace SmartSet.Forms.Tallenor
                 finally
                 {
                     Global.End((Button)sender, this);
-                    ShowStatusText(Const.S_Finish);
                     UpdateProgress(0);
                 }
             }

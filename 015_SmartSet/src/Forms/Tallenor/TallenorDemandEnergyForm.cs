@@ -64,6 +64,9 @@ namespace SmartSet.Forms.Tallenor {
 
         private void ck_SelectAll_CheckedChanged(object sender, EventArgs e) {
             // Applies only to the tab showing now; rows on the other tab keep their ticks.
+            if (tabControl1.SelectedTab == null) {
+                return;
+            }
             foreach (ListViewItem item in (tabControl1.SelectedTab.Controls[0] as ListView).Items) {
                 item.Checked = ck_SelectAll.Checked;
             }

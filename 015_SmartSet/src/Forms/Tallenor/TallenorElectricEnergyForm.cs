@@ -186,6 +186,10 @@ namespace SmartSet.Forms.Tallenor
         private void ck_SelectAll_CheckedChanged(object sender, EventArgs e)
         {
             // Check-all affects only the tab selected at the moment, not the other tabs.
+            if (this.tabControl1.SelectedTab == null)
+            {
+                return;
+            }
             foreach (ListViewItem item in (this.tabControl1.SelectedTab.Controls[0] as ListView).Items)
             {
                 item.Checked = this.ck_SelectAll.Checked;

@@ -69,6 +69,11 @@ namespace SmartSet.Forms.Tallenor
                 this.fdp_from.Enabled = this.fdp_to.Enabled = false;
             }
         }
+
+        private void rb_fromto_CheckedChanged(object sender, EventArgs e)
+        {
+            this.tb_fromentry.Enabled = this.tb_toentry.Enabled = rb_fromto.Checked;
+        }
         
         private void btn_GetChannels_Click(object sender, EventArgs e)
         {
@@ -595,7 +600,7 @@ namespace SmartSet.Forms.Tallenor
                     // the user checked. It only happens when at least one channel is checked.
                     for (int i = 0; i < Global.CapObjIndex; i++)
                     {
-                        if (objs.Count > i)
+                        if (objs.Count > i && !selectobjs.Contains(objs[i]))
                         {
                             selectobjs.Insert(i, objs[i]);
                         }
@@ -919,6 +924,7 @@ namespace SmartSet.Forms.Tallenor
             this.rb_fromto.TabIndex = 0;
             this.rb_fromto.Text = "From entry";
             this.rb_fromto.UseVisualStyleBackColor = true;
+            this.rb_fromto.CheckedChanged += new System.EventHandler(this.rb_fromto_CheckedChanged);
             // 
             // lab_toentry
             // 

@@ -39,16 +39,16 @@ namespace SmartSet.Forms.Tallenor
             // profile panels below use real six-byte hex codes.
             OBISFilterStruct ofs1 = new OBISFilterStruct(false);
             ofs1.OBIS = "1";//OBIS关联码
-            // Panel "1" is checked from the basic-status flag, but SavePanel writes it back into
-            // the meter-parameter flag; panel "2" is the reverse.
-            ofs1.IsChecked = this.IsReadBasicStatus(this.pcconfigmanager);//配置是否读写
+            // Panel "1" is checked from the meter-parameter flag, which SavePanel writes it back
+            // into; panel "2" does the same with the basic-status flag.
+            ofs1.IsChecked = this.IsReadMeterParameter(this.pcconfigmanager);//配置是否读写
             ofs1.Description = "Meter information";//观测对象描述
             FilterPanel filterpnl01 = new FilterPanel("Meter information", ofs1, this.tabPage1, 1);
             this.filterpnllist.Add(filterpnl01);
 
             OBISFilterStruct ofs2 = new OBISFilterStruct(false);
             ofs2.OBIS = "2";
-            ofs2.IsChecked = this.IsReadMeterParameter(this.pcconfigmanager);
+            ofs2.IsChecked = this.IsReadBasicStatus(this.pcconfigmanager);
             ofs2.Description = "Basic parameters";
             FilterPanel fpnlModulePara = new FilterPanel("Basic parameters", ofs2, this.tabPage1, 1);
             this.filterpnllist.Add(fpnlModulePara);

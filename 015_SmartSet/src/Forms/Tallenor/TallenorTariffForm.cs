@@ -691,11 +691,9 @@ namespace SmartSet.Forms.Tallenor
             {
                 for (int j = i + 1; j < num; j++)
                 {
-                    // Compares the whole DateTime, not just the time of day. This works because
-                    // ShowTimeValue puts every picker on 2000-01-01, so the date parts match. A
-                    // picker still on its designer date (1753-01-01) could differ in date and so
-                    // never match.
-                    if (dateTimePickers[i].Value == dateTimePickers[j].Value)
+                    // Compares only the time of day, so a picker still on its designer date
+                    // (1753-01-01) is matched against one that ShowTimeValue put on 2000-01-01.
+                    if (dateTimePickers[i].Value.TimeOfDay == dateTimePickers[j].Value.TimeOfDay)
                     {
                         // Both clashing slots are recorded, so btn_Set_Click marks both time
                         // labels red. For example, if T2 and T4 are both 08:00, checktimeA = 2 and

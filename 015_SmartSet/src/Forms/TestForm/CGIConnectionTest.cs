@@ -133,7 +133,7 @@ namespace SmartSet.Forms.TestForm
             }
             // A thread suspended by btn_suspend_Click is continued here instead of a second thread
             // being started.
-            if (threadTest.ThreadState == ThreadState.Suspended || threadTest.ThreadState == ThreadState.Stopped)
+            if ((threadTest.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
             { 
                 threadTest.Resume();
             }
@@ -429,7 +429,7 @@ namespace SmartSet.Forms.TestForm
        
         private void btn_suspend_Click(object sender, EventArgs e)
         {
-            if (threadTest != null && threadTest.ThreadState == ThreadState.Running)
+            if (threadTest != null && threadTest.IsAlive && (threadTest.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
             {
                 ShowMessage("Suspend thread...");       
                 threadTest.Suspend();

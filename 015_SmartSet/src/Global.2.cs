@@ -863,6 +863,21 @@ namespace SmartSet
             );
         }
 
+        /// <summary>
+        /// A control is shown by rights unless it, or a parent up to the form, was hidden by them.
+        /// Unlike Visible, this does not turn false for a control on a tab page that is not selected.
+        /// </summary>
+        public static bool IsShownByRights(Control ctl, Form form, HashSet<Control> hiddenByRights)
+        {
+            Control c = ctl;
+            while (c != null && c != form)
+            {
+                if (hiddenByRights.Contains(c)) return false;
+                c = c.Parent;
+            }
+            return c == form;
+        }
+
         public static void LoadEventType(XMLConfig xmlconfig, Dictionary<string, string> eventtypes)
         {
             try

@@ -12,6 +12,7 @@ namespace SmartSet.Forms
     {
         private DLMSOperator DLMSOperator;
         private CommonBaseClass CommonBaseClass;
+        private readonly HashSet<Control> hiddenByRights = new HashSet<Control>();
 
         public WiSUNDiagnosticForm()
         {
@@ -57,18 +58,21 @@ namespace SmartSet.Forms
                             {
                                 bIsVisable = true;
                                 // Hiding the per-attribute button also removes it from the shared
-                                // Read and Set actions, because those only call handlers whose
-                                // buttons are visible.
+                                // Read and Set actions, because those skip handlers whose buttons
+                                // are hidden by rights.
                                 btn_Attr2Set.Visible = false;
+                                hiddenByRights.Add(btn_Attr2Set);
                             }
                             else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr2Read.Visible = false;
+                                hiddenByRights.Add(btn_Attr2Read);
                             }
                             else if (objRight.Right == EN_ShowType.ST_No)
                             {
                                 pl_Attr2.Visible = false;
+                                hiddenByRights.Add(pl_Attr2);
                             }
                         }
 
@@ -83,15 +87,18 @@ namespace SmartSet.Forms
                             {
                                 bIsVisable = true;
                                 btn_Attr3Set.Visible = false;
+                                hiddenByRights.Add(btn_Attr3Set);
                             }
                             else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr3Read.Visible = false;
+                                hiddenByRights.Add(btn_Attr3Read);
                             }
                             else if (objRight.Right == EN_ShowType.ST_No)
                             {
                                 pl_Attr3.Visible = false;
+                                hiddenByRights.Add(pl_Attr3);
                             }
                         }
 
@@ -106,11 +113,13 @@ namespace SmartSet.Forms
                             {
                                 bIsVisable = true;
                                 btn_Attr4Set.Visible = false;
+                                hiddenByRights.Add(btn_Attr4Set);
                             }
                             else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr4Read.Visible = false;
+                                hiddenByRights.Add(btn_Attr4Read);
                             }
                             else if (objRight.Right == EN_ShowType.ST_No)
                             {
@@ -131,11 +140,13 @@ namespace SmartSet.Forms
                             {
                                 bIsVisable = true;
                                 btn_Attr5Set.Visible = false;
+                                hiddenByRights.Add(btn_Attr5Set);
                             }
                             else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr5Read.Visible = false;
+                                hiddenByRights.Add(btn_Attr5Read);
                             }
                             else if (objRight.Right == EN_ShowType.ST_No)
                             {
@@ -154,11 +165,13 @@ namespace SmartSet.Forms
                             {
                                 bIsVisable = true;
                                 btn_Attr6Set.Visible = false;
+                                hiddenByRights.Add(btn_Attr6Set);
                             }
                             else if (objRight.Right == EN_ShowType.ST_Set)
                             {
                                 bIsEnable = true;
                                 btn_Attr6Read.Visible = false;
+                                hiddenByRights.Add(btn_Attr6Read);
                             }
                             else if (objRight.Right == EN_ShowType.ST_No)
                             {
@@ -635,22 +648,27 @@ namespace SmartSet.Forms
         {
             // Each attribute is read in turn and independently. A failure on one still lets the
             // following ones run, and the status line ends up showing the last result.
-            if (btn_Attr2Read.Visible) btn_Attr2Read_Click(btn_Attr2Read, e);
-            if (btn_Attr3Read.Visible) btn_Attr3Read_Click(btn_Attr3Read, e);
-            if (btn_Attr4Read.Visible) btn_Attr4Read_Click(btn_Attr4Read, e);
-            if (btn_Attr5Read.Visible) btn_Attr5Read_Click(btn_Attr5Read, e);
-            if (btn_Attr6Read.Visible) btn_Attr6Read_Click(btn_Attr6Read, e);
+            if (IsShownByRights(btn_Attr2Read)) btn_Attr2Read_Click(btn_Attr2Read, e);
+            if (IsShownByRights(btn_Attr3Read)) btn_Attr3Read_Click(btn_Attr3Read, e);
+            if (IsShownByRights(btn_Attr4Read)) btn_Attr4Read_Click(btn_Attr4Read, e);
+            if (IsShownByRights(btn_Attr5Read)) btn_Attr5Read_Click(btn_Attr5Read, e);
+            if (IsShownByRights(btn_Attr6Read)) btn_Attr6Read_Click(btn_Attr6Read, e);
+        }
+
+        private bool IsShownByRights(Control ctl)
+        {
+            return Global.IsShownByRights(ctl, this, hiddenByRights);
         }
 
         private void btn_Set_Click(object sender, EventArgs e)
         {
             // Each attribute is written in turn. The sender passed is the attribute's own button,
             // so the Start/End pairing inside each handler targets that button.
-            if (btn_Attr2Set.Visible) btn_Attr2Set_Click(btn_Attr2Set, e);
-            if (btn_Attr3Set.Visible) btn_Attr3Set_Click(btn_Attr3Set, e);
-            if (btn_Attr4Set.Visible) btn_Attr4Set_Click(btn_Attr4Set, e);
-            if (btn_Attr5Set.Visible) btn_Attr5Set_Click(btn_Attr5Set, e);
-            if (btn_Attr6Set.Visible) btn_Attr6Set_Click(btn_Attr6Set, e);
+            if (IsShownByRights(btn_Attr2Set)) btn_Attr2Set_Click(btn_Attr2Set, e);
+            if (IsShownByRights(btn_Attr3Set)) btn_Attr3Set_Click(btn_Attr3Set, e);
+            if (IsShownByRights(btn_Attr4Set)) btn_Attr4Set_Click(btn_Attr4Set, e);
+            if (IsShownByRights(btn_Attr5Set)) btn_Attr5Set_Click(btn_Attr5Set, e);
+            if (IsShownByRights(btn_Attr6Set)) btn_Attr6Set_Click(btn_Attr6Set, e);
         }
 
         private void btn_exit_Click(object sender, EventArgs e)

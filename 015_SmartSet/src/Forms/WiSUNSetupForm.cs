@@ -11,6 +11,7 @@ namespace SmartSet.Forms
     {
         private DLMSOperator DlmsOper;
         private Forms.Configure.CommonBaseClass CommonBaseClass;
+        private readonly HashSet<Control> hiddenByRights = new HashSet<Control>();
 
         public WiSUNSetupForm()
         {
@@ -39,6 +40,7 @@ namespace SmartSet.Forms
             // structure panel only when the right's Special value is "Structure".
             pl_Attr13_Bitstring.Visible = true;
             pl_Attr13_Structure.Visible = false;
+            hiddenByRights.Add(pl_Attr13_Structure);
             // With a null or empty rights list, nothing below runs. Every button, panel and tab
             // then keeps its designer state, so all of them stay visible.
             if (CommonBaseClass.lstRight != null && CommonBaseClass.lstRight.Count > 0)
@@ -70,12 +72,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr2Read.Visible = true;
                                 this.btn_Attr2Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr2Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr2Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr2Read);
                                 this.btn_Attr2Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -83,6 +87,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr2.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr2);
                             }
                         }
                         if (item.Id == 3)
@@ -99,12 +104,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr3Read.Visible = true;
                                 this.btn_Attr3Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr3Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr3Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr3Read);
                                 this.btn_Attr3Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -112,6 +119,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr3.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr3);
                             }
                         }
                         if (item.Id == 4)
@@ -128,12 +136,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr4Read.Visible = true;
                                 this.btn_Attr4Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr4Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr4Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr4Read);
                                 this.btn_Attr4Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -141,6 +151,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr4.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr4);
                             }
                         }
                         if (item.Id == 5)
@@ -157,12 +168,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr5Read.Visible = true;
                                 this.btn_Attr5Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr5Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr5Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr5Read);
                                 this.btn_Attr5Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -170,6 +183,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr5.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr5);
                             }
                         }
                         if (item.Id == 6)
@@ -186,12 +200,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr6Read.Visible = true;
                                 this.btn_Attr6Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr6Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr6Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr6Read);
                                 this.btn_Attr6Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -199,6 +215,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr6.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr6);
                             }
                         }
                         if (item.Id == 7)
@@ -215,12 +232,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr7Read.Visible = true;
                                 this.btn_Attr7Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr7Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr7Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr7Read);
                                 this.btn_Attr7Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -228,6 +247,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr7.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr7);
                             }
                         }
                         if (item.Id == 8)
@@ -244,12 +264,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr8Read.Visible = true;
                                 this.btn_Attr8Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr8Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr8Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr8Read);
                                 this.btn_Attr8Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -257,6 +279,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr8.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr8);
                             }
                         }
                         if (item.Id == 9)
@@ -273,12 +296,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr9Read.Visible = true;
                                 this.btn_Attr9Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr9Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr9Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr9Read);
                                 this.btn_Attr9Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -286,6 +311,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr9.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr9);
                             }
                         }
                         if (item.Id == 10)
@@ -302,12 +328,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr10Read.Visible = true;
                                 this.btn_Attr10Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr10Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr10Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr10Read);
                                 this.btn_Attr10Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -315,6 +343,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr10.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr10);
                             }
                         }
                         if (item.Id == 11)
@@ -331,12 +360,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr11Read.Visible = true;
                                 this.btn_Attr11Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr11Set);
                                 isVisable = true;
                                 btnTypeBitStringVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr11Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr11Read);
                                 this.btn_Attr11Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeBitStringVisable = true;
@@ -344,6 +375,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr11.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr11);
                             }
                         }
                         if (item.Id == 12)
@@ -360,12 +392,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr12Read.Visible = true;
                                 this.btn_Attr12Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr12Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr12Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr12Read);
                                 this.btn_Attr12Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -373,6 +407,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr12.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr12);
                             }
                         }
                         if (item.Id == 13)
@@ -394,6 +429,9 @@ namespace SmartSet.Forms
                                     // changes which page survives.
                                     btnTypeBitStringVisable = true;
                                     this.pl_Attr13_Bitstring.Visible = false;
+                                    hiddenByRights.Add(this.pl_Attr13_Bitstring);
+                                    this.pl_Attr13_Structure.Visible = true;
+                                    hiddenByRights.Remove(this.pl_Attr13_Structure);
                                 }
                                 else
                                 {
@@ -403,6 +441,7 @@ namespace SmartSet.Forms
                                     isSetVisable = true;
                                     btnTypeStructureVisable = true;
                                     this.pl_Attr13_Structure.Visible = false;
+                                    hiddenByRights.Add(this.pl_Attr13_Structure);
                                 }
                             }
                             else if (item.Right == EN_ShowType.ST_Read)
@@ -411,17 +450,23 @@ namespace SmartSet.Forms
                                 {
                                     this.btn_Attr13Read_Structure.Visible = true;
                                     this.btn_Attr13Set_Structure.Visible = false;
+                                    hiddenByRights.Add(this.btn_Attr13Set_Structure);
                                     isVisable = true;
                                     btnTypeBitStringVisable = true;
                                     this.pl_Attr13_Bitstring.Visible = false;
+                                    hiddenByRights.Add(this.pl_Attr13_Bitstring);
+                                    this.pl_Attr13_Structure.Visible = true;
+                                    hiddenByRights.Remove(this.pl_Attr13_Structure);
                                 }
                                 else
                                 {
                                     this.btn_Attr13Read_Bitstring.Visible = true;
                                     this.btn_Attr13Set_Bitstring.Visible = false;
+                                    hiddenByRights.Add(this.btn_Attr13Set_Bitstring);
                                     isVisable = true;
                                     btnTypeStructureVisable = true;
                                     this.pl_Attr13_Structure.Visible = false;
+                                    hiddenByRights.Add(this.pl_Attr13_Structure);
                                 }
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
@@ -429,18 +474,24 @@ namespace SmartSet.Forms
                                 if (item.Special == "Structure")
                                 {
                                     this.btn_Attr13Read_Structure.Visible = false;
+                                    hiddenByRights.Add(this.btn_Attr13Read_Structure);
                                     this.btn_Attr13Set_Structure.Visible = true;
                                     isSetVisable = true;
                                     btnTypeBitStringVisable = true;
                                     this.pl_Attr13_Bitstring.Visible = false;
+                                    hiddenByRights.Add(this.pl_Attr13_Bitstring);
+                                    this.pl_Attr13_Structure.Visible = true;
+                                    hiddenByRights.Remove(this.pl_Attr13_Structure);
                                 }
                                 else
                                 {
                                     this.btn_Attr13Read_Bitstring.Visible = false;
+                                    hiddenByRights.Add(this.btn_Attr13Read_Bitstring);
                                     this.btn_Attr13Set_Bitstring.Visible = true;
                                     isSetVisable = true;
                                     btnTypeStructureVisable = true;
                                     this.pl_Attr13_Structure.Visible = false;
+                                    hiddenByRights.Add(this.pl_Attr13_Structure);
                                 }
                             }
                             else if (item.Right == EN_ShowType.ST_No)
@@ -448,7 +499,9 @@ namespace SmartSet.Forms
                                 // With no right, both forms of attribute 13 are hidden, whichever
                                 // one Special names.
                                 this.pl_Attr13_Bitstring.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr13_Bitstring);
                                 this.pl_Attr13_Structure.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr13_Structure);
                             }
                         }
                         if (item.Id == 14)
@@ -465,12 +518,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr14Read.Visible = true;
                                 this.btn_Attr14Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr14Set);
                                 isVisable = true;
                                 btnTypeStructureVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr14Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr14Read);
                                 this.btn_Attr14Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeStructureVisable = true;
@@ -478,6 +533,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr14.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr14);
                             }
                         }
                         if (item.Id == 15)
@@ -494,12 +550,14 @@ namespace SmartSet.Forms
                             {
                                 this.btn_Attr15Read.Visible = true;
                                 this.btn_Attr15Set.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr15Set);
                                 isVisable = true;
                                 btnTypeBitStringVisable = true;
                             }
                             else if (item.Right == EN_ShowType.ST_Set)
                             {
                                 this.btn_Attr15Read.Visible = false;
+                                hiddenByRights.Add(this.btn_Attr15Read);
                                 this.btn_Attr15Set.Visible = true;
                                 isSetVisable = true;
                                 btnTypeBitStringVisable = true;
@@ -507,6 +565,7 @@ namespace SmartSet.Forms
                             else if (item.Right == EN_ShowType.ST_No)
                             {
                                 this.pl_Attr15.Visible = false;
+                                hiddenByRights.Add(this.pl_Attr15);
                             }
                         }
                     }
@@ -1484,71 +1543,74 @@ namespace SmartSet.Forms
         private void btn_read_Click(object sender, EventArgs e)
         {
             //读取常规
-            if (this.btn_Attr2Read.Visible)
+            if (IsShownByRights(this.btn_Attr2Read))
             {
-                // Visible on a control reads false when any parent is hidden or not shown. An
-                // attribute whose panel or tab page was hidden or removed at load is therefore
-                // skipped here.
+                // An attribute whose button, panel or tab page was hidden or removed at load
+                // is skipped here; one on a tab page that is only not selected is still read.
                 btn_Attr2Read_Click(this.btn_Attr2Read, e);
             }
-            if (this.btn_Attr3Read.Visible)
+            if (IsShownByRights(this.btn_Attr3Read))
             {
                 btn_Attr3Read_Click(this.btn_Attr3Read, e);
             }
-            if (this.btn_Attr4Read.Visible)
+            if (IsShownByRights(this.btn_Attr4Read))
             {
                 btn_Attr4Read_Click(this.btn_Attr4Read, e);
             }
-            if (this.btn_Attr5Read.Visible)
+            if (IsShownByRights(this.btn_Attr5Read))
             {
                 btn_Attr5Read_Click(this.btn_Attr5Read, e);
             }
-            if (this.btn_Attr6Read.Visible)
+            if (IsShownByRights(this.btn_Attr6Read))
             {
                 btn_Attr6Read_Click(this.btn_Attr6Read, e);
             }
-            if (this.btn_Attr7Read.Visible)
+            if (IsShownByRights(this.btn_Attr7Read))
             {
                 btn_Attr7Read_Click(this.btn_Attr7Read, e);
             }
-            if (this.btn_Attr8Read.Visible)
+            if (IsShownByRights(this.btn_Attr8Read))
             {
                 btn_Attr8Read_Click(this.btn_Attr8Read, e);
             }
-            if (this.btn_Attr9Read.Visible)
+            if (IsShownByRights(this.btn_Attr9Read))
             {
                 btn_Attr9Read_Click(this.btn_Attr9Read, e);
             }
-            if (this.btn_Attr10Read.Visible)
+            if (IsShownByRights(this.btn_Attr10Read))
             {
                 btn_Attr10Read_Click(this.btn_Attr10Read, e);
             }
-            if (this.btn_Attr11Read.Visible)
+            if (IsShownByRights(this.btn_Attr11Read))
             {
                 btn_Attr11Read_Click(this.btn_Attr11Read, e);
             }
-            if (this.btn_Attr12Read.Visible)
+            if (IsShownByRights(this.btn_Attr12Read))
             {
                 btn_Attr12Read_Click(this.btn_Attr12Read, e);
             }
-            if (this.btn_Attr14Read.Visible)
+            if (IsShownByRights(this.btn_Attr14Read))
             {
                 btn_Attr14Read_Click(this.btn_Attr14Read, e);
             }
-            if (this.btn_Attr15Read.Visible)
+            if (IsShownByRights(this.btn_Attr15Read))
             {
                 btn_Attr15Read_Click(this.btn_Attr15Read, e);
             }
             // At most one form of attribute 13 is visible after load, so normally only one of
             // these two reads runs.
-            if (this.btn_Attr13Read_Bitstring.Visible)
+            if (IsShownByRights(this.btn_Attr13Read_Bitstring))
             {
                 btn_Attr13Read_Bitstring_Click(this.btn_Attr13Read_Bitstring, e);
             }
-            if (this.btn_Attr13Read_Structure.Visible)
+            if (IsShownByRights(this.btn_Attr13Read_Structure))
             {
                 btn_Attr13Read_Structure_Click(this.btn_Attr13Read_Structure, e);
             }
+        }
+        private bool IsShownByRights(Control ctl)
+        {
+            return Global.IsShownByRights(ctl, this, hiddenByRights);
         }
         /// <summary>
         /// 设置，设置全部配置项
@@ -1558,67 +1620,67 @@ namespace SmartSet.Forms
         private void btn_Set_Click(object sender, EventArgs e)
         {
             //设置常规
-            if (this.btn_Attr2Set.Visible)
+            if (IsShownByRights(this.btn_Attr2Set))
             {
                 // Writes go out one attribute at a time, in this order, with no rollback. If a
                 // later write fails, the earlier ones are already in the meter.
                 btn_Attr2Set_Click(this.btn_Attr2Set, e);
             }
-            if (this.btn_Attr3Set.Visible)
+            if (IsShownByRights(this.btn_Attr3Set))
             {
                 btn_Attr3Set_Click(this.btn_Attr3Set, e);
             }
-            if (this.btn_Attr4Set.Visible)
+            if (IsShownByRights(this.btn_Attr4Set))
             {
                 btn_Attr4Set_Click(this.btn_Attr4Set, e);
             }
-            if (this.btn_Attr5Set.Visible)
+            if (IsShownByRights(this.btn_Attr5Set))
             {
                 btn_Attr5Set_Click(this.btn_Attr5Set, e);
             }
-            if (this.btn_Attr6Set.Visible)
+            if (IsShownByRights(this.btn_Attr6Set))
             {
                 btn_Attr6Set_Click(this.btn_Attr6Set, e);
             }
-            if (this.btn_Attr7Set.Visible)
+            if (IsShownByRights(this.btn_Attr7Set))
             {
                 btn_Attr7Set_Click(this.btn_Attr7Set, e);
             }
-            if (this.btn_Attr8Set.Visible)
+            if (IsShownByRights(this.btn_Attr8Set))
             {
                 btn_Attr8Set_Click(this.btn_Attr8Set, e);
             }
-            if (this.btn_Attr9Set.Visible)
+            if (IsShownByRights(this.btn_Attr9Set))
             {
                 btn_Attr9Set_Click(this.btn_Attr9Set, e);
             }
-            if (this.btn_Attr10Set.Visible)
+            if (IsShownByRights(this.btn_Attr10Set))
             {
                 btn_Attr10Set_Click(this.btn_Attr10Set, e);
             }
-            if (this.btn_Attr11Set.Visible)
+            if (IsShownByRights(this.btn_Attr11Set))
             {
                 btn_Attr11Set_Click(this.btn_Attr11Set, e);
             }
-            if (this.btn_Attr12Set.Visible)
+            if (IsShownByRights(this.btn_Attr12Set))
             {
                 btn_Attr12Set_Click(this.btn_Attr12Set, e);
             }
-            if (this.btn_Attr14Set.Visible)
+            if (IsShownByRights(this.btn_Attr14Set))
             {
                 btn_Attr14Set_Click(this.btn_Attr14Set, e);
             }
-            if (this.btn_Attr15Set.Visible)
+            if (IsShownByRights(this.btn_Attr15Set))
             {
                 btn_Attr15Set_Click(this.btn_Attr15Set, e);
             }
             // Attribute 13 is written last. It follows the same visibility rule, so only the form
             // left visible at load is sent.
-            if (this.btn_Attr13Set_Bitstring.Visible)
+            if (IsShownByRights(this.btn_Attr13Set_Bitstring))
             {
                 btn_Attr13Set_Bitstring_Click(this.btn_Attr13Set_Bitstring, e);
             }
-            if (this.btn_Attr13Set_Structure.Visible)
+            if (IsShownByRights(this.btn_Attr13Set_Structure))
             {
                 btn_Attr13Set_Structure_Click(this.btn_Attr13Set_Structure, e);
             }

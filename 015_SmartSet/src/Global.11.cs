@@ -134,9 +134,9 @@ namespace SmartSet
             Value += time1.Minute * MinInSec;
             Value += time1.Hour * HourInSec;
             Value += (time1.Day - 1) * DayInSec;
-            // In a leap year, one day is added for every month, January and February included, so
-            // a January date in a leap year comes out one day later than the calendar day.
-            if (DateTime.IsLeapYear(time1.Year))
+            // In a leap year, one day is added for every month after February, to count
+            // February 29.
+            if (DateTime.IsLeapYear(time1.Year) && (time1.Month > 2))
             {
                 Value += (DayNormal[time1.Month - 1] + 1L) * DayInSec;
             }

@@ -216,7 +216,7 @@ namespace SmartSet
 
         internal static void UnselectGv(DataGridView gv)
         {
-            for (int i = 0; i < gv.SelectedCells.Count; i++)
+            for (int i = gv.SelectedCells.Count - 1; i >= 0; i--)
                 gv.SelectedCells[i].Selected = false;
         }
 
@@ -1273,7 +1273,7 @@ namespace SmartSet
                 sb.Append(Convert.ToByte(value.Second).ToString("X2"));
 
             if (value.Hundredths == "")
-                sb.Append("0");
+                sb.Append("00");
             else if (value.Hundredths.ToUpper() == "FF")
                 sb.Append("FF");
             else

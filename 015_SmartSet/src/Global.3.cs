@@ -1167,11 +1167,10 @@ namespace SmartSet
                 sb.Append(Convert.ToByte(value.Seconds).ToString("X2"));
             }
 
-            // An empty hundredths or clock status adds a single "0" character, not a full byte, so
-            // the string is one hex digit short of the full layout.
+            // An empty hundredths or clock status is written as "00", a full byte.
             if (value.Hundredseconds == "")
             {
-                sb.Append("0");
+                sb.Append("00");
             }
             else if (value.Hundredseconds.ToUpper() == "FF")
             {
@@ -1183,8 +1182,7 @@ namespace SmartSet
             }
 
             // An empty deviation, or one outside ±720 minutes (±12 h), is written as "8000", the
-            // not-specified value; -60 is written as "FFFFFFC4", since Int32 hex formatting gives
-            // eight digits for negatives.
+            // not-specified value; -60 is written as "FFC4", the signed 16-bit form.
             if (value.Deviation == "")
             {
                 sb.Append("8000");
@@ -1195,12 +1193,12 @@ namespace SmartSet
             }
             else
             {
-                sb.Append(Convert.ToInt32(value.Deviation).ToString("X4"));
+                sb.Append(Convert.ToInt16(value.Deviation).ToString("X4"));
             }
 
             if (value.ClockStatus == "")
             {
-                sb.Append("0");
+                sb.Append("00");
             }
             else
             {

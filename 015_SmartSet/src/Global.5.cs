@@ -542,6 +542,7 @@ namespace SmartSet {
             List<RightInfo> lstRights = new List<RightInfo>();
             // The hundredths default is the text "00". Any override is taken after trimming.
             string sAttr5_FixSetHundredsecondsVal = "00";
+            string sAttr6_FixSetHundredsecondsVal = null;
             bool bAttr2_IsFixSetDeviation = false;
             string sAttr2_FixSetDeviationVal = "8000";
             bool bAttr2_IsFixSetStatus = false;
@@ -586,7 +587,7 @@ namespace SmartSet {
                         } else if (childNode.Name.ToLower().Equals("attr5_fixsethundredsecondsval")) {
                             sAttr5_FixSetHundredsecondsVal = childNode.InnerText.Trim();
                         } else if (childNode.Name.ToLower().Equals("attr6_fixsethundredsecondsval")) {
-                            string sAttr56_FixSetHundredsecondsVal = childNode.InnerText.Trim();
+                            sAttr6_FixSetHundredsecondsVal = childNode.InnerText.Trim();
                         } else if (childNode.Name.ToLower().Equals("attr2_isfixsetdeviation")) {
                             // GetBoolValueFromXml trims and lowercases again itself, so the extra
                             // calls here change nothing.
@@ -627,7 +628,7 @@ namespace SmartSet {
             objClass.oBis = obis;
             objClass.lstRight = lstRights;
             objClass.Attr5_FixSetHundredsecondsVal = sAttr5_FixSetHundredsecondsVal;
-            objClass.Attr6_FixSetHundredsecondsVal = sAttr5_FixSetHundredsecondsVal;
+            objClass.Attr6_FixSetHundredsecondsVal = sAttr6_FixSetHundredsecondsVal ?? sAttr5_FixSetHundredsecondsVal;
             objClass.Attr2_IsFixSetDeviation = bAttr2_IsFixSetDeviation;
             objClass.Attr2_IsFixSetStatus = bAttr2_IsFixSetStatus;
             objClass.Attr2_FixSetDeviationVal = sAttr2_FixSetDeviationVal;

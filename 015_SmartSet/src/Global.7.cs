@@ -36,11 +36,15 @@ namespace SmartSet
             int iIndex = 0;
             foreach (System.Xml.XmlNode item in Ele.ChildNodes)
             {
+                if (item.NodeType == System.Xml.XmlNodeType.Comment)
+                {
+                    continue;
+                }
                 Struct_ReadItemInfo readItem;
                 readItem = new Struct_ReadItemInfo();
                 readItem.iIndex = iIndex;
-                // Throws NullReferenceException if a child has no name or type attribute, for
-                // example a comment node. Unlike ParseXml, this loop does not skip comments.
+                // Throws NullReferenceException if a child has no name or type attribute. Like
+                // ParseXml, this loop skips comments.
                 readItem.sName = item.Attributes["name"].Value;
                 // Spaces are stripped and the switch lower-cases the value, so "Time Clock" and
                 // "TIMECLOCK" both match "timeclock".

@@ -903,7 +903,7 @@ namespace SmartSet
         {
             if (dbaccess != null)
             {
-                string sql ="Update tb_GroupRight set Reserved1=0 where ID={0}";
+                string sql ="Update tb_GroupRight set Reserved1=0 where GroupID={0}";
                 sql = string.Format(sql, groupid);
                 try
                 {

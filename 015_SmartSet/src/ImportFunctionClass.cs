@@ -1292,9 +1292,13 @@ namespace SmartSet
                     nodeClassList.Add(nc);
                     // The children are dispatched on the kind of the first child only. If the
                     // first child is a Node, any function siblings are dropped. If it is anything
-                    // else, Node siblings are dropped. A leading comment is not a Node, so the
-                    // children are treated as a function list.
+                    // else, Node siblings are dropped. Leading comments are passed over when
+                    // choosing the kind.
                     XmlNode firstChild = node.FirstChild;
+                    while (firstChild != null && firstChild.NodeType == XmlNodeType.Comment)
+                    {
+                        firstChild = firstChild.NextSibling;
+                    }
                     if (firstChild != null)
                     {
                         switch (this.GetNodeType(firstChild))

@@ -59,6 +59,7 @@ namespace SmartSet
         private void btnGenKey_Click(object sender, EventArgs e)
         {
             int index = 0;
+            bool imported = false;
             List<SnKeyModel> list = new List<SnKeyModel>();
 
             if ((txtGenKeyUser.Text == null) || (txtGenKeyUser.Text.Length == 0))
@@ -98,8 +99,8 @@ namespace SmartSet
                             }
                             else
                             {
-                                DataTable dtMT = dsGenKey.Tables["MT"];
-                                DataTable dtCON = dsGenKey.Tables["CON"];
+                                DataTable dtMT = dsGenKey.Tables["MT"] ?? new DataTable();
+                                DataTable dtCON = dsGenKey.Tables["CON"] ?? new DataTable();
 
                                 EN_KeyType uKeyType = EN_KeyType.kt_HLSKey_Unicast;
                                 if (Global.metertype == EN_MeterType.Mt_Opal && Global.meterSubType == EN_MeterSubType.ms_DoryHK)
@@ -117,7 +118,7 @@ namespace SmartSet
                                 #region 相同Sn不同密钥类型的密钥导入
                                 for (int i = 0; i < dtMT.Rows.Count; i++)
                                 {
-                                    if (dtMT.Rows[i]["SN"] != null && dtMT.Rows[i]["KEY"] != null)
+                                    if (!string.IsNullOrEmpty(Convert.ToString(dtMT.Rows[i]["SN"])) && !string.IsNullOrEmpty(Convert.ToString(dtMT.Rows[i]["KEY"])))
                                     {
                                         string Sn = dtMT.Rows[i]["SN"].ToString();
                                         if (Global.metertype == EN_MeterType.Mt_TuNa)
@@ -170,7 +171,7 @@ namespace SmartSet
                                 }
                                 for (int i = 0; i < dtCON.Rows.Count; i++)
                                 {
-                                    if (dtCON.Rows[i]["SN"] != null && dtCON.Rows[i]["KEY"] != null)
+                                    if (!string.IsNullOrEmpty(Convert.ToString(dtCON.Rows[i]["SN"])) && dtCON.Rows[i]["KEY"] != null)
                                     {
                                         string Sn = dtCON.Rows[i]["SN"].ToString();
                                         string eKeyvalue = dtCON.Rows[i]["KEY"].ToString();
@@ -187,7 +188,11 @@ namespace SmartSet
                                         }
                                         catch
                                         {
-                                            eKeyvalue = "Error";
+                                            SnKeyModel failedModel = new SnKeyModel();
+                                            failedModel.Sn = Sn;
+                                            failedModel.Value = eKeyvalue;
+                                            list.Add(failedModel);
+                                            continue;
                                         }
                                         if (!meterKey.SaveKeyToDB(Sn, eKeyvalue, uKeyType))
                                         {
@@ -228,6 +233,7 @@ namespace SmartSet
 
                                     Application.DoEvents();
                                 }
+                                imported = true;
                                 #endregion 相同Sn不同密钥类型的密钥导入
                             }
                         }
@@ -251,12 +257,12 @@ namespace SmartSet
                 btnGenKey.Enabled = true;
             }
 
-            if (list.Count > 0)
+            if (imported && list.Count > 0)
             {
                 MessageBox.Show("import " + index + " Meters success\r\n" +
                         "," + list.Count + " import fialed!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else
+            else if (imported)
             {
                 MessageBox.Show("import " + index + " Meters success!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

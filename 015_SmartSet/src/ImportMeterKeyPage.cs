@@ -427,6 +427,7 @@ namespace SmartSet
             finally
             {
                 SaveParameters();
+                setComponentEnable(true);
             }
 
         }
@@ -482,7 +483,7 @@ namespace SmartSet
                     }
                 }
                 lstFail = new List<int>();
-                progressBar1.Invoke(new Action(() => { progressBar1.Maximum = (totalPage) + 2; }));
+                progressBar1.Invoke(new Action(() => { progressBar1.Value = 0; progressBar1.Maximum = (totalPage) + 2; }));
                 ProgressPos(2); //上一个比较耗时，加2个
 
                 int step = 1;
@@ -522,6 +523,7 @@ namespace SmartSet
                                     int allNum = keyData.PageData.Count;
                                     showInformation("All Key Row Count = " + allNum.ToString() + " , Save Key to DB ......", en_state.en_normal, 2);
                                     pb_SaveKey.Invoke(new Action(() => { pb_SaveKey.Maximum = (allNum); }));
+                                    bool bSaveFail = false;
                                     foreach (var item in keyData.PageData)
                                     {
                                         string meterNo = item.DeviceNo;
@@ -569,7 +571,8 @@ namespace SmartSet
                                             }
 
 
-                                            keyBLL.SaveKeyToDB(meterNo, key, akey, ekey, kek);
+                                            if (!keyBLL.SaveKeyToDB(meterNo, key, akey, ekey, kek))
+                                                bSaveFail = true;
                                             //进度条
                                             this.Invoke(new Action(() => { pb_SaveKey.PerformStep(); }));
                                         }
@@ -577,7 +580,13 @@ namespace SmartSet
                                     //进度条归零
                                     Thread.Sleep(500);
                                     this.Invoke(new Action(() => { pb_SaveKey.Value = 0; }));
-                                    showInformation("Save Key to DB success", en_state.en_normal, 1);
+                                    if (bSaveFail)
+                                    {
+                                        lstFail.Add(pageNo);
+                                        showInformation(flag + "Page " + pageNo.ToString() + " save key to DB failed", en_state.en_error, 0);
+                                    }
+                                    else
+                                        showInformation("Save Key to DB success", en_state.en_normal, 1);
                                 }
                             }
                             this.Invoke(new Action(() => { progressBar1.PerformStep(); }));
@@ -600,10 +609,6 @@ namespace SmartSet
             catch (Exception ex)
             {
                 showInformation(flag + "DownloadKey Exception:" + ex.Message, en_state.en_error, 0);
-            }
-            finally
-            {
-                setComponentEnable(true);
             }
         }
 
@@ -905,6 +910,7 @@ namespace SmartSet
             finally
             {
                 SaveParameters();
+                setComponentEnable(true);
             }
         } 
 

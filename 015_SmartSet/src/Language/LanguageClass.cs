@@ -258,8 +258,8 @@ namespace Language
                     || ctrl is System.Windows.Forms.SplitContainer || ctrl is SmartSet.Forms.Read.AccessSelectorCtrl)
                 {
                     // Example: a button named btnOk inside a selector named Sel1 is looked up as
-                    // "btnok_Sel1"; only the control name part is lowercased here.
-                    languageStruce_Search.sItem_Name = ctrl.Name.ToLower() + (string.IsNullOrEmpty(suffix) ? "" : "_" + suffix);
+                    // "btnok_sel1"; the whole key is lowercased here.
+                    languageStruce_Search.sItem_Name = ctrl.Name.ToLower() + (string.IsNullOrEmpty(suffix) ? "" : "_" + suffix.ToLower());
                     languageStruce_Search.sItem_Value = null;
 
                     // The lookup works because both lists are filled in pairs in
@@ -336,19 +336,20 @@ namespace Language
                     System.Windows.Forms.MenuStrip mStripGeneral = ctrl as System.Windows.Forms.MenuStrip;
                     foreach (object oItem in mStripGeneral.Items)
                     {
-                        // Every top-level item is cast to ToolStripMenuItem; a separator or other
-                        // item type throws here and ends this control's translation through the
-                        // catch below.
-                        LoadLanguage((System.Windows.Forms.ToolStripMenuItem)oItem, sFormName);
+                        // Only ToolStripMenuItem entries are walked; separators and other item
+                        // types are skipped.
+                        if (oItem is System.Windows.Forms.ToolStripMenuItem)
+                        {
+                            LoadLanguage((System.Windows.Forms.ToolStripMenuItem)oItem, sFormName);
+                        }
                     }
                 }
                 else if (ctrl is System.Windows.Forms.ToolStrip)
                 {
                     System.Windows.Forms.ToolStrip ts_temp = ctrl as System.Windows.Forms.ToolStrip;
 
-                    // The loop variable forces each item to be a ToolStripButton; any other item
-                    // kind throws and stops the remaining items of this strip.
-                    foreach (System.Windows.Forms.ToolStripButton oItem in ts_temp.Items)
+                    // Every item kind is walked, since all of them carry a name, text and tooltip.
+                    foreach (System.Windows.Forms.ToolStripItem oItem in ts_temp.Items)
                     {
                         languageStruce_Search.sItem_Name = oItem.Name.ToLower();
                         languageStruce_Search.sItem_Value = null;
@@ -513,12 +514,15 @@ namespace Language
                 #endregion
 
                 // The context menu is checked for every control type, after its own caption and
-                // children; as with menu strips, each item must be a ToolStripMenuItem.
+                // children; as with menu strips, only ToolStripMenuItem entries are walked.
                 if (ctrl.ContextMenuStrip != null)
                 {
                     foreach (object oItem in ctrl.ContextMenuStrip.Items)
                     {
-                        LoadLanguage((System.Windows.Forms.ToolStripMenuItem)oItem, sFormName);
+                        if (oItem is System.Windows.Forms.ToolStripMenuItem)
+                        {
+                            LoadLanguage((System.Windows.Forms.ToolStripMenuItem)oItem, sFormName);
+                        }
                     }
                 }
             }
@@ -775,6 +779,10 @@ namespace Language
                     System.Windows.Forms.MenuStrip mStripGeneral = ctrl as System.Windows.Forms.MenuStrip;
                     foreach (object oItem in mStripGeneral.Items)
                     {
+                        if (!(oItem is System.Windows.Forms.ToolStripMenuItem))
+                        {
+                            continue;
+                        }
                         foreach (LanguageStruct lng in SaveLanguage((System.Windows.Forms.ToolStripMenuItem)oItem, sFormName))
                         {
                             if (lstResult.IndexOf(lng) < 0)
@@ -788,7 +796,7 @@ namespace Language
                 {
                     System.Windows.Forms.ToolStrip ts_temp = ctrl as System.Windows.Forms.ToolStrip;
 
-                    foreach (System.Windows.Forms.ToolStripButton oItem in ts_temp.Items)
+                    foreach (System.Windows.Forms.ToolStripItem oItem in ts_temp.Items)
                     {
                         LanguageStruct languageStruce_Item = new LanguageStruct();
                         languageStruce_Item.eLanguageType = eLanguageType;
@@ -1005,6 +1013,10 @@ namespace Language
                 {
                     foreach (object oItem in ctrl.ContextMenuStrip.Items)
                     {
+                        if (!(oItem is System.Windows.Forms.ToolStripMenuItem))
+                        {
+                            continue;
+                        }
                         foreach (LanguageStruct lng in SaveLanguage((System.Windows.Forms.ToolStripMenuItem)oItem, sFormName))
                         {
                             if (lstResult.IndexOf(lng) < 0)

@@ -152,9 +152,10 @@ namespace SmartSet.SelfControl
             txSC.Text = protectedAttributes.Substring(0, 2);
             txIC.Text = protectedAttributes.Substring(2, 8);
             // The protected string is split as SC (2 hex chars), IC (8 hex chars), ciphertext,
-            // then a 24-char (12-byte) tag. The tag is dropped here, and strings under 34 chars
+            // then a 24-char (12-byte) tag. The tag is kept for checking after decryption, and strings under 34 chars
             // make Substring throw. For example, 40 chars leave a 6-char ciphertext.
             String cipherdata_wt_authenticationtag = protectedAttributes.Substring(10, protectedAttributes.Length - 10 - 24);
+            String receivedTag = protectedAttributes.Substring(protectedAttributes.Length - 24);
 
             // A missing title or key stops here, leaving the old plain text and tag in their
             // boxes.
@@ -177,6 +178,13 @@ namespace SmartSet.SelfControl
 
             String plainData = encryptObj.GCMDecryptData(plan_data_octets, KEY_octets,
                 authenticationData_ceiling, notEncrypt_data_ceiling, ref cipherTag);
+
+            if (!String.Equals(cipherTag, receivedTag, StringComparison.OrdinalIgnoreCase))
+            {
+                txUnCipherData.Text = "";
+                txCipherTag.Text = "";
+                return;
+            }
 
             txUnCipherData.Text = plainData;
             txCipherTag.Text = cipherTag;

@@ -219,13 +219,15 @@ namespace SmartSet.SelfControl
             //检查输入的内容是否合法
             if (CheckValid() == false) { return; }
 
+            Melsazo.DLMS.object_definition info = Get_object_definition();
+
             //创建item
             ListViewItem item = new ListViewItem();
             // The row is added before it is filled so that it gets numbered; see
             // Set_list_object_definition.
             lvList.Items.Add(item);
 
-            FillListItem(item, Get_object_definition());
+            FillListItem(item, info);
         }
 
         private Melsazo.DLMS.object_definition Get_object_definition()

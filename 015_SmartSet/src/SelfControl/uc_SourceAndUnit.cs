@@ -326,14 +326,14 @@ namespace SmartSet.SelfControl
                 {
                     string sValue = "";
                     // In enum mode the value comes from the checked radio button, otherwise from
-                    // rtb_Value rather than tb_value.
+                    // tb_value.
                     if (bShowEnumInfo)
                     {
                         sValue = Get_lstEnumInfo_Value();
                     }
                     else
                     {
-                        sValue = rtb_Value.Text;
+                        sValue = tb_value.Text;
                     }
                     if (dataItemClass.Set(dlmsOper, sValue, true))
                     {

@@ -28,7 +28,7 @@ namespace SmartSet
             sql.Add("Delete from tb_Meter");
             // ConcentratorID starts at 0 and keeps it when the next update finds no matching
             // concentrator.
-            sql.Add("Insert into tb_Meter(DeviceNo, AccountNo,Address,MeterName,ConcentratorID,AreaID,SapId) select a.DeviceNo,a.AccountNo,a.Address,a.Name,0,c.ID,a.SapId from tb_DeviceList a, tb_Area c where a.DeviceType=1 and a.AreaName=c.AreaName order by a.ID");
+            sql.Add("Insert into tb_Meter(DeviceNo, AccountNo,Address,MeterName,ConcentratorNo,ConcentratorID,AreaID,SapId) select a.DeviceNo,a.AccountNo,a.Address,a.Name,a.ConcentratorNo,0,c.ID,a.SapId from tb_DeviceList a, tb_Area c where a.DeviceType=1 and a.AreaName=c.AreaName order by a.ID");
             sql.Add("Update tb_Meter a, tb_Concentrator b set a.ConcentratorID=b.ID where b.DeviceNo=a.ConcentratorNo");
 
             return dbAccess.ExecuteSQL(sql) > 0;

@@ -83,6 +83,7 @@ namespace SmartSet.Tests
             DataRow dcu = Rows(db, "Select * from tb_Concentrator").Rows[0];
             Assert.Equal(Convert.ToInt32(dcu["ID"]), Convert.ToInt32(dcu["ConcentratorID"]));
             Assert.Equal("Meter 1", Rows(db, "Select * from tb_Meter").Rows[0]["MeterName"]);
+            Assert.Equal(Convert.ToInt32(dcu["ID"]), Convert.ToInt32(Rows(db, "Select * from tb_Meter").Rows[0]["ConcentratorID"])); // the meter hangs under its DCU
             // A failing statement rolls the whole list back.
             Assert.Equal(-1, db.ExecuteSQL(new List<string> { "Delete from tb_Meter", "Delete from tb_NoSuchTable" }));
             Assert.Single(Rows(db, "Select * from tb_Meter").Rows);

@@ -276,7 +276,11 @@ namespace SmartSet.Tools
                     sw.Flush();
                     sw.Close(); fs.Close();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    showInformation("Exception:" + ex.ToString(), en_state.en_error, 0);
+                    return;
+                }
             }
             showInformation("Encrypt Key Success. Save file path:" + sfDlg.FileName, en_state.en_normal, 1);
         }
@@ -436,7 +440,11 @@ namespace SmartSet.Tools
                     sw.Flush();
                     sw.Close(); fs.Close();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    showInformation("Exception:" + ex.ToString(), en_state.en_error, 0);
+                    return;
+                }
             }
             showInformation("Encrypt Key Success. Save file path:" + sfDlg.FileName, en_state.en_normal, 1);
         }
@@ -501,7 +509,11 @@ namespace SmartSet.Tools
                     sw.Flush();
                     sw.Close(); fs.Close();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    showInformation("Exception:" + ex.ToString(), en_state.en_error, 0);
+                    return;
+                }
                 showInformation("Decrypt Key Success. Save file path:" + sfDlg.FileName, en_state.en_normal, 1);
                 // This opens the saved file with the program associated with .txt. It only runs
                 // when the user has confirmed a save path.

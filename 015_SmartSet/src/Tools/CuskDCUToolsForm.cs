@@ -418,8 +418,8 @@ namespace SmartSet.Tools
 
         /// <summary>
         /// Only sections whose checkbox is ticked are validated. Text is trimmed first, so
-        /// whitespace-only input counts as empty. The first empty field stops the check and is
-        /// reported as a warning.
+        /// whitespace-only input counts as empty. The first empty field, or a port outside
+        /// 0–65535, stops the check and is reported as a warning.
         /// </summary>
         private bool CheckValid()
         {
@@ -438,6 +438,12 @@ namespace SmartSet.Tools
                 if (tb_GPRSPort.Text.Trim() == string.Empty)
                 {
                     showInformation("HES port is null", en_state.en_warning, 0);
+                    return false;
+                }
+                UInt16 hesPort;
+                if (!UInt16.TryParse(tb_GPRSPort.Text, out hesPort))
+                {
+                    showInformation("HES port is invalid", en_state.en_warning, 0);
                     return false;
                 }
                 if (tb_backupSeverIP.Text.Trim() == string.Empty)
@@ -464,6 +470,12 @@ namespace SmartSet.Tools
                 if (tb_FTPPort.Text.Trim() == string.Empty)
                 {
                     showInformation("FTP port is null", en_state.en_warning, 0);
+                    return false;
+                }
+                UInt16 ftpPort;
+                if (!UInt16.TryParse(tb_FTPPort.Text, out ftpPort))
+                {
+                    showInformation("FTP port is invalid", en_state.en_warning, 0);
                     return false;
                 }
                 if (tb_UserName.Text.Trim() == string.Empty)
@@ -511,8 +523,7 @@ namespace SmartSet.Tools
             {
                 cuskDcuXml.CuskDcuCfg.gPRSCommunicationParameterClass.gprsCommunicationParameter.Mast_station_IP_address = Global.StringToOctetString(tb_GPRSIP.Text);
                 cuskDcuXml.CuskDcuCfg.BakeupSeverAddress = this.tb_backupSeverIP.Text;
-                // The port must parse as 0–65535. Non-numeric or larger text throws from
-                // Convert.ToUInt16.
+                // CheckValid has already checked that the port parses as 0–65535.
                 cuskDcuXml.CuskDcuCfg.gPRSCommunicationParameterClass.gprsCommunicationParameter.Mast_station_port = Convert.ToUInt16(tb_GPRSPort.Text);
                 // This reverses the 1-based mapping used at load: index 0 is stored as channel 1,
                 // and index 1 as channel 2.
@@ -587,10 +598,24 @@ namespace SmartSet.Tools
                 }
                 if (!CheckValid()) { return; }
                 // The controls are locked while writing and restored to view mode afterwards. If
-                // RunSetMeter throws, EnableComponent(2) is skipped.
+                // RunSetMeter throws, the device is disconnected and view mode is still restored.
                 EnableComponent(0);
-                RunSetMeter(sender, e);
-                EnableComponent(2);
+                try
+                {
+                    RunSetMeter(sender, e);
+                }
+                catch
+                {
+                    if (((DeviceClass)CurrentItem.Tag).connected == ConnectResult.ConnectOk)
+                    {
+                        Menu_Disconn_Click(sender, e);
+                    }
+                    throw;
+                }
+                finally
+                {
+                    EnableComponent(2);
+                }
             }
             catch (Exception ex)
             {

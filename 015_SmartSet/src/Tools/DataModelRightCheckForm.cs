@@ -40,6 +40,7 @@ namespace SmartSet.Tools
         private GeneralProtection tmpGeneralProtectionType;
         private bool tmpIsGeneralSigning = false;
         private bool bStop = false;
+        private bool bCloseAfterStop = false;
 
         public DataModelRightCheckForm()
         {
@@ -341,9 +342,14 @@ namespace SmartSet.Tools
         #region Form事件
         private void btn_Exit_Click(object sender, EventArgs e)
         {
-            // Exit only raises the stop flag. The worker may still be finishing an item when the
-            // form closes.
+            // Exit raises the stop flag. While the worker is still finishing an item, the form
+            // closes once the worker re-enables the controls.
             this.btn_Stop.PerformClick();
+            if (this.thread != null && this.thread.IsAlive)
+            {
+                this.bCloseAfterStop = true;
+                return;
+            }
             this.Close();
         }
 
@@ -368,6 +374,11 @@ namespace SmartSet.Tools
 
             btn_Start.Enabled = isEnable;
             btn_Stop.Enabled = !isEnable;
+
+            if (isEnable && this.bCloseAfterStop)
+            {
+                this.Close();
+            }
         }
 
         private void showInformation(string msg, en_state status = en_state.en_normal, int iType = 2)
@@ -474,8 +485,13 @@ namespace SmartSet.Tools
                 {
                     //当前的
                     item.Tag = stru;
-                    // A freshly loaded row holds 8 cells (No. plus 7 columns), so the three added
-                    // here land at indexes 8, 9 and 10, the result columns.
+                    // A freshly loaded row holds 8 cells (No. plus 7 columns). Cells of an earlier
+                    // run are dropped first, so the three added here land at indexes 8, 9 and 10,
+                    // the result columns.
+                    while (item.SubItems.Count > 8)
+                    {
+                        item.SubItems.RemoveAt(8);
+                    }
                     item.SubItems.Add(stru.CheckResult.ToString());
                     item.SubItems.Add(stru.CheckResultDetail.ToString());
                     item.SubItems.Add(stru.CheckDateTime.ToString("yyyy-MM-dd HH:mm:ss"));

@@ -572,7 +572,7 @@ namespace SmartSet.Tools
             {
                 // A new worker is started only when none exists or the last one has finished, so a
                 // second click while a check is running does nothing.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || !thread.IsAlive)
                 {
                     thread = new Thread(ThreadStart);
                     thread.IsBackground = true;
@@ -747,11 +747,12 @@ namespace SmartSet.Tools
                         // ClockStatus_Or is parsed as a hex byte, and its top bit (0x80) is
                         // reported as the daylight saving flag.
                         r_Daylight = (Convert.ToByte(cdt.ClockStatus_Or, 16) & 0x80) == 0x80 ? "True" : "False";
-                        // Builds a local DateTime from the device clock fields; a field that
-                        // cannot form a valid date throws, and the catch marks both the clock and
-                        // the daylight rows as failed.
+                        // Builds a local DateTime from the device clock fields in the device
+                        // calendar; a field that cannot form a valid date throws, and the catch
+                        // marks both the clock and the daylight rows as failed.
                         DateTime time_Dcu = new DateTime(Convert.ToInt32(cdt.Year), Convert.ToInt32(cdt.Month), Convert.ToInt32(cdt.Dayofmonth),
-                            Convert.ToInt32(cdt.Hour), Convert.ToInt32(cdt.Minute), Convert.ToInt32(cdt.Seconds));
+                            Convert.ToInt32(cdt.Hour), Convert.ToInt32(cdt.Minute), Convert.ToInt32(cdt.Seconds),
+                            device.calendar == 1 ? (Calendar)new PersianCalendar() : new GregorianCalendar());
                         TimeSpan ts = time_Dcu - dt;
                         // The clock passes only when it is within three whole minutes of this PC's
                         // clock. The cast truncates, so a drift of 3 min 59 s still passes.
@@ -1825,9 +1826,9 @@ namespace SmartSet.Tools
                         return true;
                     }
 
-                    // On a failed read the count is reset to zero, which shows the record count as
-                    // passing even though nothing was read.
-                    this.ShowRecordCnt(0, obis);
+                    // On a failed read the count is shown as -1, which marks the event log as
+                    // failed since nothing was read.
+                    this.ShowRecordCnt(-1, obis);
                     this.showInformation("Read failed.", en_state.en_error, 0);
                 }
             }

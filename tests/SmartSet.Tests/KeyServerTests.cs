@@ -112,6 +112,15 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void CustomerAKeySignature_WithAShortR_IsTurnedIntoR_S()
+        {
+            // About 1 in 256 signatures: r has a leading zero byte, so DER carries it in 31 bytes.
+            byte[] r = Enumerable.Range(1, 31).Select(i => (byte)i).ToArray(), s = Enumerable.Repeat((byte)0x55, 32).ToArray();
+            byte[] der = new byte[] { 0x30, 0x43, 0x02, 31 }.Concat(r).Concat(new byte[] { 0x02, 32 }).Concat(s).ToArray();
+            Assert.Equal(new byte[] { 0 }.Concat(r).Concat(s).ToArray(), Cetus02GetHesKey_A_Meldatia_OnLine_Form.Handlingdifferences(der));
+        }
+
+        [Fact]
         public void ImportMeterKey_StoresTheConcentratorKeysThatTheVendingServerGives()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);

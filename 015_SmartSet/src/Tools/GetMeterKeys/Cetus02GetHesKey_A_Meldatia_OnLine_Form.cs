@@ -406,6 +406,11 @@ namespace SmartSet.Tools.GetMeterKeys
                 System.Array.Copy(signature, index + 2, r, 0, 32);
                 index = index + 3 + 32;
             }
+            else if (signature[index] < 32)
+            {
+                System.Array.Copy(signature, index + 1, r, 32 - signature[index], signature[index]);
+                index = index + 2 + signature[index];
+            }
             if (signature[index] == 32)
             {
                 System.Array.Copy(signature, index + 1, s, 0, 32);
@@ -413,6 +418,10 @@ namespace SmartSet.Tools.GetMeterKeys
             else if (signature[index] == 33)
             {
                 System.Array.Copy(signature, index + 2, s, 0, 32);
+            }
+            else if (signature[index] < 32)
+            {
+                System.Array.Copy(signature, index + 1, s, 32 - signature[index], signature[index]);
             }
             signature = new byte[64];
             System.Array.Copy(r, signature, 32);

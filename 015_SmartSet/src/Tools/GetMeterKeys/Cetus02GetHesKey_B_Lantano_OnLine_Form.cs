@@ -149,9 +149,9 @@ namespace SmartSet.Tools.GetMeterKeys
             string environmentInfo = cb_Environment.Text.Trim() + ";" + tb_serverport.Text.Trim() + ";" + cb_KeyLabel.Text.Trim() + ";" + tb_UserName.Text.Trim() + ";" + EncryDecry.AES128Encrypt(tb_Password.Text.Trim()) + "\r\n";
             for (int i = 0; i < EnvironmentInfoContent.Count(); i++)
             {
-                // Only the first line that begins with the environment name is replaced. If none
-                // matches, the new line is appended instead.
-                if (EnvironmentInfoContent[i].StartsWith(cb_Environment.Text.Trim()))
+                // Only the first line whose name field equals the environment name is replaced. If
+                // none matches, the new line is appended instead.
+                if (EnvironmentInfoContent[i].StartsWith(cb_Environment.Text.Trim() + ";"))
                 {
                     isExists = true;
                     EnvironmentInfoContent[i] = environmentInfo;

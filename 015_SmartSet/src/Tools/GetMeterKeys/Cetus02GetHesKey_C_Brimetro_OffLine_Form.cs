@@ -214,9 +214,9 @@ namespace SmartSet.Tools.GetMeterKeys
             string NewRow = cb_Environment.Text.Trim() + ";" + tb_serverport.Text.Trim() + ";" + cb_KeyLabel.Text.Trim() + ";" + tb_UserName.Text.Trim() + ";" + EncryDecryLib.EncryDecry.AES128Encrypt(tb_Password.Text.Trim()) + "\r\n";
             for (int row = 0; row < EnvironmentInfoContent.Count(); row++)
             {
-                // The first line that begins with the environment name is replaced. When no line
+                // The first line whose first field is the environment name is replaced. When no line
                 // matches, the new row is appended instead.
-                if (EnvironmentInfoContent[row].StartsWith(cb_Environment.Text.Trim()))
+                if (EnvironmentInfoContent[row].StartsWith(cb_Environment.Text.Trim() + ";"))
                 {
                     flag = true;
                     EnvironmentInfoContent[row] = NewRow;

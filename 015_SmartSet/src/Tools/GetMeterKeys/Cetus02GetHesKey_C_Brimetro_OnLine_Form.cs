@@ -166,9 +166,9 @@ namespace SmartSet.Tools.GetMeterKeys
             string content = cb_Environment.Text.Trim() + ";" + tb_serverport.Text.Trim() + ";" + cb_KeyLabel.Text.Trim() + ";" + tb_UserName.Text.Trim() + ";" + EncryDecryLib.EncryDecry.AES128Encrypt(tb_Password.Text.Trim()) + "\r\n";
             for (int i = 0; i < EnvironmentInfoContent.Count(); i++)
             {
-                // Only the first line that begins with the environment name is replaced. If none
+                // Only the first line whose first field is the environment name is replaced. If none
                 // does, the new line is appended.
-                if (EnvironmentInfoContent[i].StartsWith(cb_Environment.Text.Trim()))
+                if (EnvironmentInfoContent[i].StartsWith(cb_Environment.Text.Trim() + ";"))
                 {
                     ishave = true;
                     EnvironmentInfoContent[i] = content;

@@ -52,7 +52,16 @@ namespace SmartSet.Tools.GetMeterKeys
             }
             // The stored key is the XOR of the two shares, so changing either share changes the
             // result.
-            transportkey = Melsazo.DLMS.EncryptAlgorithm.XOR(txkeyShare1.Text, txkeyShare2.Text);
+            try
+            {
+                transportkey = Melsazo.DLMS.EncryptAlgorithm.XOR(txkeyShare1.Text, txkeyShare2.Text);
+            }
+            catch (Exception ex)
+            {
+                richTextBox2.SelectionColor = System.Drawing.Color.Red;
+                richTextBox2.AppendText("Original error. Exception:" + ex + "\r\n");
+                return;
+            }
 
             string SaveTransfer_WrapKey2 = "";
             // The wrapping key depends on the customer chosen in ChooseABCForm. Any other customer
@@ -111,7 +120,10 @@ namespace SmartSet.Tools.GetMeterKeys
                     {
                         // The in-memory cache holds the clear key, while the table holds the
                         // wrapped one.
-                        Global.Keylable_TransportKey_dic[cb_exportKeyLabel.Text] = transportkey;
+                        if (Global.Keylable_TransportKey_dic != null)
+                        {
+                            Global.Keylable_TransportKey_dic[cb_exportKeyLabel.Text] = transportkey;
+                        }
                         richTextBox2.SelectionColor = System.Drawing.Color.Green;
                         richTextBox2.AppendText("Update Success:" + cb_exportKeyLabel.Text + "\r\n");
                         return;
@@ -130,7 +142,7 @@ namespace SmartSet.Tools.GetMeterKeys
             }
             else
             {
-                Global.Keylable_TransportKey_dic.Add(cb_exportKeyLabel.Text, transportkey);
+                Global.Keylable_TransportKey_dic?.Add(cb_exportKeyLabel.Text, transportkey);
                 richTextBox2.SelectionColor = System.Drawing.Color.Green;
                 richTextBox2.AppendText("Save Success" + "\r\n");
             }
@@ -286,9 +298,19 @@ namespace SmartSet.Tools.GetMeterKeys
                 richTextBox2.AppendText("Please fill in key Share 2" + "\r\n");
                 return;
             }
-            transportkey = Melsazo.DLMS.EncryptAlgorithm.XOR(txkeyShare1.Text, txkeyShare2.Text);
+            byte[] keyBytes;
+            try
+            {
+                transportkey = Melsazo.DLMS.EncryptAlgorithm.XOR(txkeyShare1.Text, txkeyShare2.Text);
+                keyBytes = Melsazo.DLMS.UsefulFunction.OctetStringToByteArray(transportkey);
+            }
+            catch (Exception ex)
+            {
+                richTextBox2.SelectionColor = System.Drawing.Color.Red;
+                richTextBox2.AppendText("Original error. Exception:" + ex + "\r\n");
+                return;
+            }
             Melsazo.DLMS.EncryptAlgorithm al = new Melsazo.DLMS.EncryptAlgorithm();
-            byte[] keyBytes = Melsazo.DLMS.UsefulFunction.OctetStringToByteArray(transportkey);
             byte[] result = Global.OctetStringToByteArray(al.SHA1Compute(keyBytes));
             keyBytes = new byte[result.Length];
             Array.Copy(result, keyBytes, result.Length);

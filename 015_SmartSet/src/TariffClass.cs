@@ -312,24 +312,31 @@ namespace SmartSet
                     dlmsoper.GetClassDLMS.classActivityCalendar.DayProfileStartTimeDataType = dayProfileStartTimeDataType;
                     // In bin-file mode, Set only builds the request PDU and does not send it. The
                     // PDU is then appended to the bin file, and the flag is reset so that later
-                    // Sets talk to the meter again. On failure the flag stays set.
+                    // Sets talk to the meter again. The flag is reset on failure or exception too.
                     if (IsDoSaveToBinFile == true)
                     {
                         // IsJustReturnSetPdu is shared state on the DLMS object, so it must be
                         // switched off again before any normal write.
                         dlmsoper.GetClassDLMS.IsJustReturnSetPdu = IsDoSaveToBinFile;
-                        if (dlmsoper.GetClassDLMS.classActivityCalendar.Set())
+                        try
                         {
-                            Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsoper.GetClassDLMS.JustReturnSetPduValue);
-                            dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
-                            ShowStatusText(Const.S_SaveToBinFile + "day profile table passive " + Const.S_Succ,en_state.en_normal);
-                            return true;
+                            if (dlmsoper.GetClassDLMS.classActivityCalendar.Set())
+                            {
+                                Common.BinFileClass.Refresh_Cetus02_P2P_BinFile(dlmsoper.GetClassDLMS.JustReturnSetPduValue);
+                                dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
+                                ShowStatusText(Const.S_SaveToBinFile + "day profile table passive " + Const.S_Succ,en_state.en_normal);
+                                return true;
+                            }
+                            else
+                            {
+                                dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
+                                ShowStatusText(Const.S_SaveToBinFile + "day profile table passive Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
+                                return false;
+                            }
                         }
-                        else
+                        finally
                         {
                             dlmsoper.GetClassDLMS.IsJustReturnSetPdu = false;
-                            ShowStatusText(Const.S_SaveToBinFile + "day profile table passive Failed:" + dlmsoper.GetClassDLMS.ErrorMessage, en_state.en_normal);
-                            return false;
                         }
                     }
                     else
@@ -1547,6 +1554,7 @@ namespace SmartSet
                     }
                     else
                     {
+                        dlmsOper.GetClassDLMS.IsJustReturnSetPdu = false;
                         ShowStatusText(Const.S_SaveToBinFile + "calendar Failed:" + dlmsOper.GetClassDLMS.ErrorMessage, en_state.en_normal);
                         return false;
                         

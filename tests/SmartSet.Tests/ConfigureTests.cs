@@ -373,6 +373,16 @@ namespace SmartSet.Tests
                 calendar.PassiveTariff.DayList.Clear();
                 read.PerformClick();
                 Assert.Equal(new[] { "0: 1 3", "1: 1" }, calendar.PassiveTariff.DayList.Select(d => d.Id + ": " + string.Join(" ", d.Schedule.Select(a => a.scriptSelector))));
+                action.scriptSelector = 2;
+                calendar.PassiveTariff.DayList[0].Schedule[1] = action;
+                string bin = BinFileClass.Cetus02_P2P_BinFilePath;
+                BinFileClass.Cetus02_P2P_BinFilePath = Dir + "no such folder/Cetus02_P2P.bin"; // the bin file's folder is gone
+                try { Assert.ThrowsAny<Exception>(() => typeof(TariffForm).GetMethod("tsSetOption_SaveToBinFile_9_DayProfileTblePassive_Click", Any).Invoke(editor, new object[] { null, EventArgs.Empty })); }
+                finally { BinFileClass.Cetus02_P2P_BinFilePath = bin; }
+                Field<Button>(editor, typeof(TariffForm), "btn_Set").PerformClick(); // sent to the meter again
+                calendar.PassiveTariff.DayList.Clear();
+                read.PerformClick();
+                Assert.Equal(new[] { "0: 1 2", "1: 1" }, calendar.PassiveTariff.DayList.Select(d => d.Id + ": " + string.Join(" ", d.Schedule.Select(a => a.scriptSelector))));
             });
         }
 

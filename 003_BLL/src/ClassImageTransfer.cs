@@ -1557,11 +1557,6 @@ namespace BLL
         }
 
         /// <summary>
-        /// 根据读取缺少块的升级
-        /// </summary>
-        /// <param name="fileName"></param>
-        /// <returns></returns>
-        /// <summary>
         /// Sets the activation time where the project type keeps it (no time: nothing to set); 0 when set, 9 when refused.
         /// </summary>
         private Int32 SetActivatingTime(CustomDateTime activatingTime)
@@ -1588,24 +1583,9 @@ namespace BLL
                     return 9;
                 }
             }
-            else if (ProjectType == 5 || ProjectType == 6)
-            {
-                DLMS._classDLMS.ClassData.OBISCode = "010060322AFF";
-                DLMS._classDLMS.ClassData.AttributeID = 2;
-                DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
-                DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
-                if (DLMS._classDLMS.ClassData.SetRequest())
-                {
-                    return 0;
-                }
-                else
-                {
-                    return 9;
-                }
-            }
             else
             {
-                DLMS._classDLMS.ClassData.OBISCode = "01005E622AFF";
+                DLMS._classDLMS.ClassData.OBISCode = (ProjectType == 5 || ProjectType == 6) ? "010060322AFF" : "01005E622AFF";
                 DLMS._classDLMS.ClassData.AttributeID = 2;
                 DLMS._classDLMS.ClassData.DataType = RegisterType.DateTime;
                 DLMS._classDLMS.ClassData.Value = activatingTime.ToString();
@@ -1620,6 +1600,11 @@ namespace BLL
             }
         }
 
+        /// <summary>
+        /// 根据读取缺少块的升级
+        /// </summary>
+        /// <param name="fileName"></param>
+        /// <returns></returns>
         public Int32 ContinueLastUpdate(string fileName, string imageId, bool bImageVerify, bool onlyMissingBlock = false, bool noResponse = false)
         {
 

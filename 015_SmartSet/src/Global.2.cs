@@ -878,6 +878,23 @@ namespace SmartSet
             return c == form;
         }
 
+        /// <summary>
+        /// Runs a tool form's worker thread. Once the form is closed its handle is gone, and the
+        /// worker's next call to the form throws: that ends the run, not the program.
+        /// </summary>
+        public static void RunWhileOpen(Control form, System.Threading.ThreadStart work)
+        {
+            try
+            {
+                work();
+            }
+            catch (InvalidOperationException)
+            {
+                if (form.IsHandleCreated)
+                    throw;
+            }
+        }
+
         public static void LoadEventType(XMLConfig xmlconfig, Dictionary<string, string> eventtypes)
         {
             try

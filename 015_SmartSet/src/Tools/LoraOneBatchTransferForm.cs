@@ -470,7 +470,7 @@ namespace SmartSet.Tools
                 // Only one worker runs at a time. While a thread is alive, this call does nothing.
                 if (this.thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
                 {
-                    thread = new System.Threading.Thread(BatchTransfer);
+                    thread = new System.Threading.Thread(() => Global.RunWhileOpen(this, BatchTransfer));
                     // A background thread, so closing the app does not wait for the transfer to
                     // finish.
                     thread.IsBackground = true;
@@ -636,6 +636,8 @@ namespace SmartSet.Tools
                     }
                 }
                 showInformation("Start broadcast upgrade");
+                try
+                {
                 // The image is sent once to every meter at the same time. The false argument
                 // selects the overload without a bitmap, so every block is sent.
                 if (connect(Broadcast) == ConnectResult.ConnectOk)
@@ -668,8 +670,23 @@ namespace SmartSet.Tools
                         showInformation("Broadcast upgrade Success");
                     }
                 }
-                // Runs whether or not the connect succeeded.
-                Global.Disconnect(Broadcast.loraOneTransferClass.dlmsOper);
+                }
+                catch (Exception ex)
+                {
+                    showInformation("Broadcast Exception:" + ex, en_state.en_warning);
+                }
+                finally
+                {
+                    // Runs whether or not the connect succeeded.
+                    try
+                    {
+                        Global.Disconnect(Broadcast.loraOneTransferClass.dlmsOper);
+                    }
+                    catch (Exception ex)
+                    {
+                        showInformation("Disconnect Exception:" + ex, en_state.en_warning);
+                    }
+                }
             }
 
             try
@@ -947,14 +964,15 @@ namespace SmartSet.Tools
 
                 showInformation("------ Finished ------");
 
-                // The controls are re-enabled only on this path. If an exception escapes to the
-                // catch below, they stay disabled.
+                // The controls are re-enabled on this path, and also in the catch below if an
+                // exception escapes.
                 setComponentEnable(true);
             }
             catch (Exception e)
             {
                 showInformation("Exception:" + e, en_state.en_warning);
                 Global.SaveExceptionLog("Exception - " + e.Message + "\r\n" + e.StackTrace);
+                setComponentEnable(true);
             }
         }
 
@@ -981,8 +999,8 @@ namespace SmartSet.Tools
         }
 
         /// <summary>
-        /// Swaps in a new entry holding only Addr, the result and the detail.
-        /// ImageTransferredBlocksStatus and loraOneTransferClass are not carried over. iIndex is
+        /// Swaps in a new entry holding Addr, the result, the detail and the session.
+        /// ImageTransferredBlocksStatus is not carried over. iIndex is
         /// 0-based, but the list view numbers from 1, hence iIndex + 1.
         /// </summary>
         private void RefreshResult(Struct_CuskTransferInfo stru, Enum_DataModelCheckResult CheckResult, string CheckResultDetail, int iIndex)
@@ -991,6 +1009,7 @@ namespace SmartSet.Tools
             item.Addr = stru.Addr;
             item.TransferResult = CheckResult;
             item.ResultDetail = CheckResultDetail;
+            item.loraOneTransferClass = stru.loraOneTransferClass;
             RefreshListItem(item, iIndex + 1);
             lstNumber.Remove(stru);
             lstNumber.Insert(iIndex, item);
@@ -1037,8 +1056,9 @@ namespace SmartSet.Tools
 
         private void MeterResumeTransferForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Pushes ResumeCount past ResumeMaxCount when the form is closing.
+            // Pushes ResumeCount past ResumeMaxCount and stops the run when the form is closing.
             ResumeCount = ResumeMaxCount + 10;
+            bStop = true;
         }
 
         private void btn_Start_Click(object sender, EventArgs e)
@@ -1299,6 +1319,8 @@ namespace SmartSet.Tools
                 }
                 // Not Success, so the reads below are skipped unless connect succeeds.
                 ConnectResult connectResult = 0;
+                try
+                {
                 connectResult = connect(lstNumber[i1]);
                 
                     if (rb_SP.Checked)
@@ -1353,6 +1375,19 @@ namespace SmartSet.Tools
                         Global.Disconnect(lstNumber[i1].loraOneTransferClass.dlmsOper);
                         RefreshResult(lstNumber[i1], lstNumber[i1].TransferResult, "ModVer:" + lstNumber[i1].ResultDetail + ";   MeterVer:" + lstNumber[i1].ImageTransferredBlocksStatus, i1);
                     }
+                }
+                catch (Exception ex)
+                {
+                    showInformation("Read version Exception:" + ex, en_state.en_warning);
+                    try
+                    {
+                        Global.Disconnect(lstNumber[i1].loraOneTransferClass.dlmsOper);
+                    }
+                    catch (Exception ex2)
+                    {
+                        showInformation("Disconnect Exception:" + ex2, en_state.en_warning);
+                    }
+                }
 
             }
         }

@@ -698,7 +698,7 @@ namespace SmartSet.Tools
                       || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
 
-                    thread = new Thread(new ThreadStart(AutoConnectAndRepeatedlyRead));
+                    thread = new Thread(() => Global.RunWhileOpen(this, AutoConnectAndRepeatedlyRead));
                     thread.IsBackground = true;
                     thread.Start();
                 }

@@ -807,7 +807,7 @@ namespace SmartSet.Tools
                 // aborted, so repeated clicks never run two transfers at once.
                 if ((thread == null) ||
                     (thread.ThreadState == System.Threading.ThreadState.Stopped) ||
-                    (thread.ThreadState == System.Threading.ThreadState.Aborted))
+                    (thread.ThreadState == System.Threading.ThreadState.Aborted) || !thread.IsAlive)
                 {
                     thread = new Thread(new ThreadStart(StartBlockTransfer));
                     // It is a background thread, so an unfinished transfer does not keep the

@@ -637,7 +637,7 @@ namespace SmartSet.Tools
                 if (this.thread == null || this.thread.ThreadState == System.Threading.ThreadState.Stopped ||
                     this.thread.ThreadState == System.Threading.ThreadState.Aborted || !this.thread.IsAlive)
                 {
-                    this.thread = new Thread(AutoConnectAndRepeatedlyRead);
+                    this.thread = new Thread(() => Global.RunWhileOpen(this, AutoConnectAndRepeatedlyRead));
                     // A background thread does not keep the process alive after the form's
                     // application exits.
                     this.thread.IsBackground = true;
@@ -1146,6 +1146,7 @@ namespace SmartSet.Tools
             {
                 if (!this.GetParameters())
                 {
+                    this.setComponentEnable(true);
                     return;
                 }
 

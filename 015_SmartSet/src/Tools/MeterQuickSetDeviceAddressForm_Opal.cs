@@ -579,7 +579,19 @@ namespace SmartSet.Tools
                 // during a run does nothing.
                 if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || thread.IsAlive == false)
                 {
-                    thread = new Thread(DoSetDeviceAddress);
+                    thread = new Thread(() => Global.RunWhileOpen(this, () =>
+                    {
+                        try
+                        {
+                            DoSetDeviceAddress();
+                        }
+                        catch (Exception ex)
+                        {
+                            showInformation("Error." + ex.Message, en_state.en_error, 0);
+                            Disonnectmeter(device);
+                            setComponentEnable(true);
+                        }
+                    }));
                     // As a background thread, the worker does not keep the process alive after the
                     // form and application close.
                     thread.IsBackground = true;//创建后台线程

@@ -567,7 +567,7 @@ namespace SmartSet.Tools
                 // creates no second reader thread.
                 if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
-                    thread = new Thread(new ThreadStart(AutoConnectAndRepeatedlyRead));
+                    thread = new Thread(() => Global.RunWhileOpen(this, AutoConnectAndRepeatedlyRead));
                     // A background thread does not keep the process alive after the window closes.
                     thread.IsBackground = true;
                     thread.Start();
@@ -1185,12 +1185,13 @@ namespace SmartSet.Tools
         private void btn_Start_Click(object sender, EventArgs e)
         {
             // Controls are locked before the parameters are checked. The worker re-enables them
-            // when it finishes.
+            // when it finishes, or this handler does when the parameters are rejected.
             setComponentEnable(false);
             try
             {
                 if (!GetParameters())
                 {
+                    setComponentEnable(true);
                     return;
                 }
                 // The list is redrawn from lstReadItem, which GetParameters has just rebuilt with

@@ -620,7 +620,7 @@ namespace SmartSet.Tools
                     || thread.ThreadState == ThreadState.Aborted
                     || thread.IsAlive == false)
                 {
-                    thread = new Thread(new ThreadStart(AutoConnectAndRepeatedlyRead));
+                    thread = new Thread(() => Global.RunWhileOpen(this, AutoConnectAndRepeatedlyRead));
                     thread.IsBackground = true;
                     thread.Start();
                 }
@@ -963,6 +963,7 @@ namespace SmartSet.Tools
         private void MeterResumeTransferForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.RepeatCount = this.RepeatMaxCount + 10;
+            bStop = true;
         }
 
         private void rbRepeatCount_CheckedChanged(object sender, EventArgs e)

@@ -560,9 +560,9 @@ namespace SmartSet.Tools
         {
             try
             {
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || !thread.IsAlive)
                 {
-                    thread = new System.Threading.Thread(RepeatedlyTransfer);
+                    thread = new System.Threading.Thread(() => Global.RunWhileOpen(this, RepeatedlyTransfer));
                     thread.IsBackground = true;
                     thread.Start();
                 }
@@ -1069,6 +1069,7 @@ namespace SmartSet.Tools
             // The margin of 10 keeps the stop condition true even if AutoConnectAndResumeTransfer
             // increments ResumeCount once more before it sees the check.
             ResumeCount = ResumeMaxCount + 10;
+            bStop = true;
         }
 
         /// <summary>

@@ -531,7 +531,7 @@ namespace SmartSet.Tools
             {
                 if (this.thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || thread.IsAlive == false)
                 {
-                    this.thread = new System.Threading.Thread(StartDataModelCheck);
+                    this.thread = new System.Threading.Thread(() => Global.RunWhileOpen(this, StartDataModelCheck));
                     // As a background thread it does not keep the process alive after the form
                     // closes.
                     this.thread.IsBackground = true;

@@ -441,7 +441,7 @@ namespace SmartSet.Tools
             {
                 if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
                 {
-                    thread = new Thread(new ThreadStart(BatchTransfer));
+                    thread = new Thread(() => Global.RunWhileOpen(this, BatchTransfer));
                     thread.IsBackground = true;
                     thread.Start();
                 }

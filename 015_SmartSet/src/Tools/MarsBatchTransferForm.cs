@@ -478,7 +478,7 @@ namespace SmartSet.Tools
                 if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped
                                         || thread.ThreadState == ThreadState.Aborted)
                 {
-                    thread = new Thread(BatchTransfer);
+                    thread = new Thread(() => Global.RunWhileOpen(this, BatchTransfer));
                     thread.IsBackground = true;
                     thread.Start();
                 }

@@ -518,11 +518,10 @@ namespace SmartSet.Tools
 		{
 			try
 			{
-				// Only one worker may run. A second click while a worker is alive does nothing,
-				// because the thread is neither Stopped nor Aborted.
-				if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+				// Only one worker may run. A second click while a worker is alive does nothing.
+				if (thread == null || !thread.IsAlive)
 				{
-					thread = new Thread(new ThreadStart(AutoConnectAndResumeTransfer));
+					thread = new Thread(() => Global.RunWhileOpen(this, AutoConnectAndResumeTransfer));
 					thread.IsBackground = true;
 					thread.Start();
 				}

@@ -618,7 +618,7 @@ namespace SmartSet.Tools
                 // Initial thread
                 if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
                 {
-                    thread = new Thread(new ThreadStart(StartTransferMany));
+                    thread = new Thread(() => Global.RunWhileOpen(this, StartTransferMany));
                     thread.IsBackground = true;
                     thread.Start();
                 }

@@ -40,7 +40,7 @@ namespace SmartSet.Tests
                 domain.SetData("port", meter.Port);
                 domain.DoCallBack(TransferAnImage);
                 Assert.True(domain.GetData("failed") == null, (string)domain.GetData("failed"));
-                Assert.Equal(new[] { "Block Transfer(No.=1) OK", "Image transfer OK, meter will disconnect for upgrading." }, (string[])domain.GetData("results"));
+                Assert.Equal(new[] { "Block Transfer(No.=1) OK", "GetBlockCount OK.(6)", "Image transfer OK, meter will disconnect for upgrading." }, (string[])domain.GetData("results"));
             }
             finally
             {
@@ -86,10 +86,22 @@ namespace SmartSet.Tests
                         Find<TextBox>(f, "txBlockNumberStart").Text = "0";
                         Find<TextBox>(f, "txBlockNumberEnd").Text = "1";
                         Button send = Find<Button>(f, "btn_4_BlockTransfer");
+                        Action sent = () =>
+                        {
+                            for (DateTime until = DateTime.Now.AddSeconds(60); !send.Enabled && DateTime.Now < until; Thread.Sleep(50))
+                                Application.DoEvents(); // it sends on a thread of its own
+                        };
                         send.PerformClick();
-                        for (DateTime until = DateTime.Now.AddSeconds(60); !send.Enabled && DateTime.Now < until; Thread.Sleep(50))
-                            Application.DoEvents(); // it sends on a thread of its own
+                        sent();
                         results.Add(LastLine(Find<RichTextBox>(f, "txtMemo"), "Block Transfer"));
+                        // Blocks 2 to 5, stopped at once: the steps after a Stop still connect.
+                        Find<TextBox>(f, "txBlockNumberStart").Text = "2";
+                        Find<TextBox>(f, "txBlockNumberEnd").Text = "5";
+                        send.PerformClick();
+                        Find<Button>(f, "btn_4_StopBlockTransfer").PerformClick();
+                        sent();
+                        Find<Button>(f, "btn_3_GetBlockCount").PerformClick();
+                        results.Add(LastLine(Find<RichTextBox>(f, "txtMemo"), "GetBlockCount"));
                         f.Close();
                     });
                     form.Tool("tsbtn_MeterTransferBlock");

@@ -677,6 +677,7 @@ namespace SmartSet.Tools
             setComponentEnable(false);
             try
             {
+                bStop = false;
                 if (!CheckValid())
                 {
                     return;
@@ -741,6 +742,7 @@ namespace SmartSet.Tools
             setComponentEnable(false);
             try
             {
+                bStop = false;
                 if (!CheckValid())
                 {
                     return;
@@ -789,6 +791,7 @@ namespace SmartSet.Tools
             setComponentEnable(false);
             try
             {
+                bStop = false;
                 if (!CheckValid())
                 {
                     return;
@@ -917,6 +920,7 @@ namespace SmartSet.Tools
             catch (Exception ex)
             {
                 ShowStatusText(ex.Message, en_state.en_error);
+                setComponentEnable(true);
             }
         }
 
@@ -929,7 +933,7 @@ namespace SmartSet.Tools
                 // alive does nothing, and a finished or aborted thread is replaced.
                 if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
                 {
-                    thread = new Thread(new ThreadStart(StartBlockTransfer));
+                    thread = new Thread(() => Global.RunWhileOpen(this, StartBlockTransfer));
                     // A background thread does not keep the process alive, so closing the
                     // application ends a transfer that is still running.
                     thread.IsBackground = true;//将线程声明为后台线程
@@ -944,11 +948,12 @@ namespace SmartSet.Tools
 
         public void StartBlockTransfer()
         {
+            FileStream fs = null;
             try
             {
                 // One read stream serves every block in the range. Each block is located by its
                 // number and imageBlockSize inside TransferSpecifyBlock.
-                FileStream fs = imageFileInfo.OpenRead();
+                fs = imageFileInfo.OpenRead();
                 // Block numbers are inclusive at both ends. When start is not below end the range
                 // is sent counting down, so start 5 and end 2 sends 5, 4, 3, 2; otherwise it
                 // counts up. Equal values send that one block.
@@ -980,6 +985,10 @@ namespace SmartSet.Tools
                 // The worker thread re-enables the controls here, because the click handler that
                 // started it has no finally block. Without this the buttons would stay disabled
                 // after a transfer.
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 setComponentEnable(true);
             }
         }
@@ -1157,6 +1166,7 @@ namespace SmartSet.Tools
             setComponentEnable(false);
             try
             {
+                bStop = false;
                 if (!CheckValid())
                 {
                     return;

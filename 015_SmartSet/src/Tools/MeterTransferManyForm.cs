@@ -597,6 +597,8 @@ namespace SmartSet.Tools
         /// </summary>
         public void StartTransferMany()
         {
+            try
+            {
             if (!string.IsNullOrEmpty(transferParam))
             {
                 // Each record is split into 11 '|' fields in this order: identifier, octet flag,
@@ -621,7 +623,7 @@ namespace SmartSet.Tools
                             filepath = sp[2];
                             bImageActivate = (sp[3] == "0") ? false : true;
                             // An empty numeric field becomes 0. A non-numeric field throws, which
-                            // ends the worker thread's loop.
+                            // ends the run with its message.
                             if (string.IsNullOrEmpty(sp[4]))
                             {
                                 waitTime = 0;
@@ -687,6 +689,15 @@ namespace SmartSet.Tools
 
                     }
                 }
+            }
+            }
+            catch (FormatException ex)
+            {
+                showInformation("Error:" + ex.Message, en_state.en_error, 0);
+            }
+            catch (OverflowException ex)
+            {
+                showInformation("Error:" + ex.Message, en_state.en_error, 0);
             }
 
             setComponentEnable(true);

@@ -589,7 +589,7 @@ namespace SmartSet.Tools
         {
             try
             {
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || !thread.IsAlive)
                 {
                     this.thread = new Thread(StartTransferMany);
                     thread.IsBackground = true;
@@ -718,6 +718,8 @@ namespace SmartSet.Tools
         /// </summary>
         public void StartTransferMany()
         {
+            try
+            {
             if (!string.IsNullOrEmpty(transferParam))
             {
                 string[] param = transferParam.Split(new char[] { ';' });
@@ -833,6 +835,15 @@ namespace SmartSet.Tools
 
                     ReadFirmwareVersionRefreshResult();
                 }
+            }
+            }
+            catch (FormatException ex)
+            {
+                showInformation("Error:" + ex.Message, false, en_state.en_error, 0);
+            }
+            catch (OverflowException ex)
+            {
+                showInformation("Error:" + ex.Message, false, en_state.en_error, 0);
             }
 
             setComponentEnable(true);
@@ -1380,6 +1391,7 @@ namespace SmartSet.Tools
 
                     strFile += value + ";";
                 }
+                transferParam = strFile;
 
                 // The expected version comes from the last list entry's file name: the folder,
                 // ".bin" and every '.' are removed. Example: "C:\fw\V1.2.3.bin" gives "V123".

@@ -609,7 +609,7 @@ namespace SmartSet.Tools
                     // the previous one has ended, so a second Start while a run is alive does
                     // nothing. It is a background thread, so it never keeps the process alive
                     // after the form closes.
-                    thread = new Thread(new ThreadStart(this.AutoConnectAndRepeatedlyRead));
+                    thread = new Thread(() => Global.RunWhileOpen(this, this.AutoConnectAndRepeatedlyRead));
                     thread.IsBackground = true;
                     thread.Start();
                 }
@@ -834,9 +834,9 @@ namespace SmartSet.Tools
         {
             // Pushing RepeatCount ten past the limit makes every "RepeatCount >= RepeatMaxCount"
             // check in the worker loops true, so a counted run stops at its next check. bStop is
-            // not set here, so a repeat-always run depends on the Exit button, which clicks Stop
-            // first.
+            // also set, so a repeat-always run stops too.
             RepeatCount = RepeatMaxCount + 10;
+            bStop = true;
         }
 
         private void rbRepeatCount_CheckedChanged(object sender, EventArgs e)

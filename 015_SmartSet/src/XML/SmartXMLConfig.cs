@@ -42,14 +42,14 @@ namespace SmartSet.XML
         {
             if (File.Exists(_xml_path))
             {
+                FileStream fw = null;
                 try
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(SmartMarsConfig));
                     // FileMode.Open needs the file to exist, so the File.Exists check above keeps
                     // this step from failing on a missing file.
-                    FileStream fw = new FileStream(_xml_path, FileMode.Open);
+                    fw = new FileStream(_xml_path, FileMode.Open);
                     _marsConfig = (SmartMarsConfig)xs.Deserialize(fw);
-                    fw.Close();
                 }
                 catch (System.SystemException ex)
                 {
@@ -59,6 +59,11 @@ namespace SmartSet.XML
                     // Callers see the failure. _marsConfig stays null, so a later Save writes
                     // nothing.
                     throw ex;
+                }
+                finally
+                {
+                    if (fw != null)
+                        fw.Close();
                 }
             }
         }
@@ -354,16 +359,21 @@ namespace SmartSet.XML
 
             if (File.Exists(_xml_path))
             {
+                FileStream fw = null;
                 try
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(SmartConfigRose));
-                    FileStream fw = new FileStream(_xml_path, FileMode.Open);
+                    fw = new FileStream(_xml_path, FileMode.Open);
                     _Config = (SmartConfigRose)xs.Deserialize(fw);
-                    fw.Close();
                 }
                 catch (System.SystemException )
                 {
                     _Config = new SmartConfigRose();
+                }
+                finally
+                {
+                    if (fw != null)
+                        fw.Close();
                 }
             }
             else
@@ -611,18 +621,23 @@ namespace SmartSet.XML
         {
             if (File.Exists(_xml_path))
             {
+                FileStream fw = null;
                 try
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(SmartOctopusConfig));
-                    FileStream fw = new FileStream(_xml_path, FileMode.Open);
+                    fw = new FileStream(_xml_path, FileMode.Open);
                     _OctopusCfg = (SmartOctopusConfig)xs.Deserialize(fw);
-                    fw.Close();
                 }
                 catch (System.SystemException ex)
                 {
                     _OctopusCfg = null;
 
                     throw ex;
+                }
+                finally
+                {
+                    if (fw != null)
+                        fw.Close();
                 }
             }
         }
@@ -726,18 +741,23 @@ namespace SmartSet.XML
         {
             if (File.Exists(_xml_path))
             {
+                FileStream fw = null;
                 try
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(SmartOctopusConfig));
-                    FileStream fw = new FileStream(_xml_path, FileMode.Open);
+                    fw = new FileStream(_xml_path, FileMode.Open);
                     _OctopusCfg = (SmartOctopusConfig)xs.Deserialize(fw);
-                    fw.Close();
                 }
                 catch (System.SystemException ex)
                 {
                     _OctopusCfg = null;
 
                     throw ex;
+                }
+                finally
+                {
+                    if (fw != null)
+                        fw.Close();
                 }
             }
         }

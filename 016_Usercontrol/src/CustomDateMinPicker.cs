@@ -90,6 +90,14 @@ namespace Usercontrol
                             this.MaxDay = DateTime.DaysInMonth(year, i);
                         }
                     }
+                    else if (this.maxday != 0x1f)
+                    {
+                        this.MaxDay = 0x1f;
+                    }
+                }
+                else if (!this._date.ispersion && (this.maxday != 0x1f))
+                {
+                    this.MaxDay = 0x1f;
                 }
             }
             catch (Exception exception)

@@ -84,13 +84,24 @@ namespace Usercontrol {
                             int month = ((ComboBoxItem)cb_month.SelectedItem).value;
                             // Setting MaxDay rebuilds cb_day and resets it to index 0, so the
                             // chosen day is lost whenever the year or month changes.
-                            this.MaxDay = DateTime.DaysInMonth(year, month);
+                            if (month <= 12) {
+                                this.MaxDay = DateTime.DaysInMonth(year, month);
+                            }
+                            else if (this.maxday != 31) {
+                                this.MaxDay = 31;
+                            }
                         }
                         catch {
                             int num3 = Convert.ToInt32(cb_month.SelectedItem.ToString());
                             this.MaxDay = DateTime.DaysInMonth(year, num3);
                         }
                     }
+                    else if (this.maxday != 31) {
+                        this.MaxDay = 31;
+                    }
+                }
+                else if (!_date.ispersion && (this.maxday != 31)) {
+                    this.MaxDay = 31;
                 }
             }
             catch (Exception exception) {

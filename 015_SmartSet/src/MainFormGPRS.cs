@@ -2240,7 +2240,7 @@ namespace SmartSet
             {
                 // A new heartbeat thread is started only when none exists or the last one has
                 // ended, so at most one runs.
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(SendHeartWrap_ThreadStart);
                     // Background thread, so it does not keep the process alive on exit.

@@ -519,7 +519,7 @@ namespace SmartSet.BatchSetting
             string strErr = string.Empty;
             try
             {
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadStart));
                     thread.IsBackground = true;
@@ -769,7 +769,7 @@ namespace SmartSet.BatchSetting
             string strErr = string.Empty;
             try
             {
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadStart_SetWithList));
                     thread.IsBackground = true;

@@ -2405,7 +2405,7 @@ namespace SmartSet.BatchSetting
 
             try
             {
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(ThreadStartRead);
                     thread.IsBackground = true;
@@ -2923,7 +2923,7 @@ namespace SmartSet.BatchSetting
 
             try
             {
-                if (threadSet == null || threadSet.ThreadState == ThreadState.Stopped || threadSet.ThreadState == ThreadState.Aborted)
+                if (threadSet == null || threadSet.ThreadState == ThreadState.Stopped || threadSet.ThreadState == ThreadState.Aborted || !threadSet.IsAlive)
                 {
                     threadSet = new Thread(ThreadStartSet);
                     threadSet.IsBackground = true;

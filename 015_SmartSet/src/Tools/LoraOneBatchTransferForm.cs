@@ -468,7 +468,7 @@ namespace SmartSet.Tools
             try
             {
                 // Only one worker runs at a time. While a thread is alive, this call does nothing.
-                if (this.thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (this.thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new System.Threading.Thread(() => Global.RunWhileOpen(this, BatchTransfer));
                     // A background thread, so closing the app does not wait for the transfer to

@@ -439,7 +439,7 @@ namespace SmartSet.Tools
         {
             try
             {
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(() => Global.RunWhileOpen(this, BatchTransfer));
                     thread.IsBackground = true;

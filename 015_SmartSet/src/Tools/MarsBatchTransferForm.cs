@@ -476,7 +476,7 @@ namespace SmartSet.Tools
             try
             {
                 if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped
-                                        || thread.ThreadState == ThreadState.Aborted)
+                                        || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(() => Global.RunWhileOpen(this, BatchTransfer));
                     thread.IsBackground = true;

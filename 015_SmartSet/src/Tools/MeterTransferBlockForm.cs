@@ -931,7 +931,7 @@ namespace SmartSet.Tools
 
                 // Only one transfer thread may run at a time. A click while a thread is still
                 // alive does nothing, and a finished or aborted thread is replaced.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(() => Global.RunWhileOpen(this, StartBlockTransfer));
                     // A background thread does not keep the process alive, so closing the

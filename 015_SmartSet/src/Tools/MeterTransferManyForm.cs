@@ -491,7 +491,7 @@ namespace SmartSet.Tools
             {
                 // A new worker starts only when none exists or the previous one has finished. A
                 // second click while a run is active does nothing.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(StartTransferMany);
                     thread.IsBackground = true;

@@ -616,7 +616,7 @@ namespace SmartSet.Tools
             try
             {
                 // Initial thread
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(() => Global.RunWhileOpen(this, StartTransferMany));
                     thread.IsBackground = true;

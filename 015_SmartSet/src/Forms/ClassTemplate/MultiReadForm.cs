@@ -227,7 +227,7 @@ namespace SmartSet.Forms.ClassTemplate
                 // Only one read thread at a time: a new thread is started only when none exists or
                 // the previous one has stopped or aborted, so a second click while reading does
                 // nothing.
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ThreadStart));
                     thread.IsBackground = true;

@@ -281,7 +281,7 @@ namespace SmartSet.Forms.ClassTemplate
             try
             {
                 //建立单独一个线程读取
-                if (this.thread == null || this.thread.ThreadState == ThreadState.Stopped || this.thread.ThreadState == ThreadState.Aborted)
+                if (this.thread == null || this.thread.ThreadState == ThreadState.Stopped || this.thread.ThreadState == ThreadState.Aborted || !this.thread.IsAlive)
                 {
                     this.thread = new Thread(new ThreadStart(ThreadStart));
                     this.thread.IsBackground = true;

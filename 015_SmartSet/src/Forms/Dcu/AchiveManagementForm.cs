@@ -391,7 +391,7 @@ namespace SmartSet.Forms.Dcu
             {
                 // When thread is null, the check still passes, and the next line throws
                 // NullReferenceException. The catch below reports it.
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread.IsBackground = true;
                     thread.Start(GetSelectedMeterParamList());

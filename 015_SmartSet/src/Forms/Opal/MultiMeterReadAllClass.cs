@@ -352,7 +352,7 @@ namespace SmartSet.Forms.Opal
             try
             {
                 if (thread == null || thread.ThreadState == ThreadState.Stopped
-                    || thread.ThreadState == ThreadState.Aborted)
+                    || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(new ThreadStart(AutoConnectAndRead));
                     thread.IsBackground = true;

@@ -291,7 +291,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new thread is created only when none exists or the previous one has finished,
                 // so repeated Start calls do not run two loops at once.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(AutoConnectAndRead);
                     // Background thread, so it does not keep the process alive when the

@@ -307,7 +307,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new worker thread is started only when none exists or the previous one has
                 // finished. Calling Start while a read is running does nothing.
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new System.Threading.Thread(new System.Threading.ThreadStart(AutoConnectAndRead));
                     // A background thread, so it does not keep the process alive after the form

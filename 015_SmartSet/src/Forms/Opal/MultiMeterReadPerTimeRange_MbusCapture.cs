@@ -354,7 +354,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new thread is created only when none exists or the previous one has finished,
                 // so calling Start twice never runs two read loops for the same meter.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(AutoConnectAndRead);
                     thread.IsBackground = true; // 设置为后台线程，主窗体关闭时抄表线程也停止

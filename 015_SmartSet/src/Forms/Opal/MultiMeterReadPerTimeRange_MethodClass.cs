@@ -295,7 +295,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new worker thread starts only when none exists or the previous one has
                 // finished, so calling Start again while a run is in progress does nothing.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(AutoConnectAndRead);
                     thread.IsBackground = true;

@@ -299,7 +299,7 @@ namespace SmartSet.Forms.Opal
             _log = LogManager.GetInstance(path1); 
             try
             {
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(new ThreadStart(AutoConnectAndRead));
                     thread.IsBackground = true;

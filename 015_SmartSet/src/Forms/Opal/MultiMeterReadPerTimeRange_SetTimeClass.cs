@@ -378,7 +378,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new thread is only created when none exists or the last one has finished, so
                 // repeated Start calls never run two clock writes for one meter at once.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(new ThreadStart(AutoConnectAndRead));
                     thread.IsBackground = true;

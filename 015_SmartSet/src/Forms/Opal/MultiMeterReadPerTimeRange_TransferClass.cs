@@ -315,7 +315,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new worker is created only when none exists or the previous one has finished,
                 // so calling Start again while a run is active does nothing.
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new System.Threading.Thread(new System.Threading.ThreadStart(AutoConnectAndRead));
                     thread.IsBackground = true;

@@ -349,7 +349,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new thread is created only if none exists or the last one has ended, so
                 // calling Start while a test is running does nothing.
-                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == System.Threading.ThreadState.Stopped || thread.ThreadState == System.Threading.ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new System.Threading.Thread(() =>
                     {

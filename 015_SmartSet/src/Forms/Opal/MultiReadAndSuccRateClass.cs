@@ -280,7 +280,7 @@ namespace SmartSet.Forms.Opal
             lstReadDetail = new List<Struct_ReadItemInfo_ResultDetail>();
             try
             {
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(new ThreadStart(ReadInTime));//新建一个线程
                     thread.IsBackground = true;

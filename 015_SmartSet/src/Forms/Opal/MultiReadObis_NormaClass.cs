@@ -675,7 +675,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new worker is started only when none exists or the previous one has ended. A
                 // call while a read is running is ignored.
-                if ((this.thread == null) || (this.thread.ThreadState == System.Threading.ThreadState.Stopped) || (this.thread.ThreadState == System.Threading.ThreadState.Aborted))
+                if ((this.thread == null) || (this.thread.ThreadState == System.Threading.ThreadState.Stopped) || (this.thread.ThreadState == System.Threading.ThreadState.Aborted) || !this.thread.IsAlive)
                 {
                     thread = new Thread(new ThreadStart(this.AutoConnectAndRead));
                     // As a background thread it does not keep the process alive when the form

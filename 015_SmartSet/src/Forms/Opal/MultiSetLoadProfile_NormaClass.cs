@@ -613,7 +613,7 @@ namespace SmartSet.Forms.Opal
             {
                 // A new worker is started only if none exists or the previous one has ended. A
                 // call while a worker is running does nothing.
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(new ThreadStart(this.AutoConnectAndSet));
                     thread.IsBackground = true;

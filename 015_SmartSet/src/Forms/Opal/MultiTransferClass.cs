@@ -780,7 +780,7 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
-                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted)
+                if (thread == null || thread.ThreadState == ThreadState.Stopped || thread.ThreadState == ThreadState.Aborted || !thread.IsAlive)
                 {
                     thread = new Thread(AutoConnectAndResumeTransfer);
                     thread.IsBackground = true;

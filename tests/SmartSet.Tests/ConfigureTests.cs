@@ -44,6 +44,16 @@ namespace SmartSet.Tests
             return form;
         }
 
+        /// <summary>MeterAllForm over the Command tree of SmartSet.exe.config (it reads the running exe's .config: here the test host's), shown.</summary>
+        static MeterAllForm OpenCommandTree(BLL.DLMSOperator oper)
+        {
+            XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
+            MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null);
+            typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig);
+            form.Show();
+            return form;
+        }
+
         [Fact]
         public void ConfigTree_EveryNodeOpensItsEditor()
         {
@@ -412,11 +422,8 @@ namespace SmartSet.Tests
             BLL.DLMSOperator oper = Connect();
             try
             {
-                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
-                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                using (MeterAllForm form = OpenCommandTree(oper))
                 {
-                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig);
-                    form.Show();
                     TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
                     TreeNode capture = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Capture Monthly Billing Data");
                     int rows = Convert.ToInt32(Global.GetOBISValue(oper, "1.0.98.1.1.255", "7", 7)); // entries in use
@@ -451,11 +458,8 @@ namespace SmartSet.Tests
             timer.Tick += (s, e) => { Form d = Application.OpenForms.OfType<DialogForm>().FirstOrDefault(f => f.Visible); if (d != null) d.DialogResult = DialogResult.Yes; };
             try
             {
-                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
-                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                using (MeterAllForm form = OpenCommandTree(oper))
                 {
-                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig);
-                    form.Show();
                     TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
                     timer.Start();
                     foreach (string command in new[] { "Capture Monthly Billing Data", "Reset Load Profile" })
@@ -479,11 +483,8 @@ namespace SmartSet.Tests
             BLL.DLMSOperator oper = Connect();
             try
             {
-                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
-                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                using (MeterAllForm form = OpenCommandTree(oper))
                 {
-                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig); // it reads the running exe's .config: here the test host's
-                    form.Show();
                     TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
                     Assert.Equal(30, tree.Nodes.Count); // the Command section's nodes
                     TreeNode relay = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "22");
@@ -515,11 +516,8 @@ namespace SmartSet.Tests
             string bin = BinFileClass.Cetus02_P2P_BinFilePath;
             try
             {
-                XMLConfig appconfig = new XMLConfig(Dir + "SmartSet.exe.config");
-                using (MeterAllForm form = new MeterAllForm(new DeviceClass(appconfig), oper, null))
+                using (MeterAllForm form = OpenCommandTree(oper))
                 {
-                    typeof(MeterAllForm).GetField("treeconfig", Any).SetValue(form, appconfig);
-                    form.Show();
                     TreeView tree = Field<TreeView>(form, typeof(ContainForm), "treeView1");
                     TreeNode relay = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "22");
                     typeof(MeterAllForm).GetMethod("treeView1_NodeMouseClick", Any).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(relay, MouseButtons.Left, 1, 0, 0) });

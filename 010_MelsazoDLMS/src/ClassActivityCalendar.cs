@@ -107,7 +107,7 @@ namespace Melsazo.DLMS
         {
             // Interface class 20 is sent as the class id in every get, set and action request this
             // object builds.
-            classId = 20;
+            classId = (ushort)CosemClassId.ActivityCalendar;
 
             activeSeasonProfileTable = new List<SeasonProfile>();
             activeWeekProfileTable   = new List<WeekProfile>();

@@ -77,7 +77,7 @@ namespace Melsazo.DLMS
         #region constructor
         public ClassClock(ClassDLMS DLMS):base(DLMS)
         {
-            this.classId = 8;
+            this.classId = (ushort)CosemClassId.Clock;
         }
         #endregion
 

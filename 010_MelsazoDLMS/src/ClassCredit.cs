@@ -97,7 +97,7 @@ namespace Melsazo.DLMS
         public ClassCredit(ClassDLMS cdlms)
             : base(cdlms)
         {
-            classId = 112;
+            classId = (ushort)CosemClassId.Credit;
         }
 
         public ClassCredit()

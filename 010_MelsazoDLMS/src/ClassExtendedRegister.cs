@@ -23,7 +23,7 @@ namespace Melsazo.DLMS
         {
             // Sent as CLSID in every request built here, so the meter resolves the OBIS code under
             // class 4.
-            classId = 4;
+            classId = (ushort)CosemClassId.ExtendRegister;
         }
 
         public CustomDateTime CaptureTime

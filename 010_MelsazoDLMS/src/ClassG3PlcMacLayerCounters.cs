@@ -80,7 +80,7 @@ namespace Melsazo.DLMS
         public ClassG3PlcMacLayerCounters(ClassDLMS dlms)
             : base(dlms)
         {
-            classId = 90;
+            classId = (ushort)CosemClassId.G3PlcMacLayerCounters;
         }
         #endregion
 

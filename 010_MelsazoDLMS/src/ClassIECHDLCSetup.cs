@@ -66,7 +66,7 @@ namespace Melsazo.DLMS
 
         public ClassIECHDLCSetup(ClassDLMS DLMS) : base(DLMS)
         {
-            classId = 23;
+            classId = (ushort)CosemClassId.IecHdlcSetup;
         }
 
         public override bool GetRequest()

@@ -50,7 +50,7 @@ namespace Melsazo.DLMS
         }
         public ClassImageTransfer(ClassDLMS DLMS) : base(DLMS)
         {
-            classId = 18;
+            classId = (ushort)CosemClassId.ImageTransfer;
         }
 
         public override bool GetRequest()

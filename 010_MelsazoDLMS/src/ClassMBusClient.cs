@@ -15,7 +15,7 @@ namespace Melsazo.DLMS
         {
             // The class id goes into every request, so it must stay in step with the attribute and
             // method numbers used below.
-            classId = 72;
+            classId = (ushort)CosemClassId.MBusClient;
         }
 
         internal ClassMBusClient()

@@ -75,7 +75,7 @@ namespace Melsazo.DLMS
         {
             // Class id 77 is sent with every request, so a wrong value addresses a different
             // interface class on the meter.
-            classId = 77;
+            classId = (ushort)CosemClassId.MBusDiagnostic;
         }
 
         internal ClassMBusDiagnostic()

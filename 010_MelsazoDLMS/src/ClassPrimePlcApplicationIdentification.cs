@@ -33,7 +33,7 @@ namespace Melsazo.DLMS
         public ClassPrimePlcApplicationIdentification(ClassDLMS cDlms)
             : base(cDlms)
         {
-            classId = 86;
+            classId = (ushort)CosemClassId.Prime_Plc_Application_Identification;
         }
 
         public override bool GetRequest()

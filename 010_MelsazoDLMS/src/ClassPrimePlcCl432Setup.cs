@@ -29,7 +29,7 @@ namespace Melsazo.DLMS
         public ClassPrimePlcCl432Setup(ClassDLMS cDlms)
             : base(cDlms)
         {
-            classId = 80;
+            classId = (ushort)CosemClassId.Prime_Plc_Cl432_Setup_Class;
         }
         internal ClassPrimePlcCl432Setup()
         {

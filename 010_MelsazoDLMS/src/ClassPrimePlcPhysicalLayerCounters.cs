@@ -45,7 +45,7 @@ namespace Melsazo.DLMS
         public ClassPrimePlcPhysicalLayerCounters(ClassDLMS cDlms)
             : base(cDlms)
         {
-            classId = 81;
+            classId = (ushort)CosemClassId.Prime_Plc_Physical_Layer_Counters_Class;
         }
 
         /// <summary>

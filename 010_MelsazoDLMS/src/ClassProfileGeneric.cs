@@ -222,7 +222,7 @@ namespace Melsazo.DLMS
 		{
 			// Class id 7 is sent in every request this object builds, so it must be set before any
 			// Get or Set.
-			classId = 7;
+			classId = (ushort)CosemClassId.ProfileGeneric;
 			buffer = new List<List<string>>();
 			captureObjs = new List<CaptureObject>();
 		}

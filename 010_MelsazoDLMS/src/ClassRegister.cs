@@ -27,7 +27,7 @@ namespace Melsazo.DLMS
             : base(DLMS)
         {
             // Class id 3 is sent as the CLSID of every request this instance builds.
-            this.classId = 3;
+            this.classId = (ushort)CosemClassId.Register;
         }
 
         /// <summary>

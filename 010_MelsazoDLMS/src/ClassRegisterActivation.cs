@@ -30,7 +30,7 @@ namespace Melsazo.DLMS
             : base(DLMS)
         {
             // Class id 6 is sent as the CLSID of every request this instance builds.
-            this.classId = 6;
+            this.classId = (ushort)CosemClassId.RegisterActivation;
         }
 
         /// <summary>

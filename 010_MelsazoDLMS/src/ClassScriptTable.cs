@@ -26,7 +26,7 @@ namespace Melsazo.DLMS
 
         public ClassScriptTable(ClassDLMS DLMS) : base(DLMS)
         {
-            base.classId = 9;
+            base.classId = (ushort)CosemClassId.ScriptTable;
         }
 
         public ClassScriptTable()

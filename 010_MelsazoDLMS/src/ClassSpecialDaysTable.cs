@@ -50,7 +50,7 @@ namespace Melsazo.DLMS
         public ClassSpecialDaysTable(ClassDLMS DLMS)
             : base(DLMS)
         {
-            classId = 11;
+            classId = (ushort)CosemClassId.SpecialDaysTable;
             this.specialDays = new List<SpecialDay>();
             this.singleSpecialDay = new SpecialDay();
         }

@@ -652,10 +652,8 @@ namespace Melsazo.DLMS
             xmlA_t.Value = list.Count.ToString("X4");
             xmlE_t.SetAttributeNode(xmlA_t);
 
-            foreach (UsersAndActionsElement temp in list)
+            foreach (UsersAndActionsElement usersAndActions in list)
             {
-                // The alias refers to the same element, so nothing is copied.
-                UsersAndActionsElement usersAndActions = temp;
                 XmlElement xmlE_a = xmlDoc.CreateElement("Structure");
                 XmlAttribute xmlA_a = xmlDoc.CreateAttribute("Qty");
                 xmlA_a.Value = "0002"; //2个元素

@@ -142,13 +142,13 @@ namespace Melsazo.DLMS
             ArrayElement.AppendChild(ee_ele);
 
             
-            byte ConfirmService_ = 0x00;
+            byte invokeId = 0x00;
             if (clDLMS.CommunicationParam.AARQParam.ConfirmService)
             {
-                ConfirmService_ = (byte)0xC1;
+                invokeId = 0xC1;
             }
             else
-            { ConfirmService_ = (byte)0x81; }            
+            { invokeId = 0x81; }            
             // xmlText is set only for SetRequestNormal and ActionRequestNormal. For any other XmlType
             // it keeps the caller's value, yet the method still returns true.
             if(buildType==XmlType.SetRequestNormal)
@@ -160,7 +160,7 @@ namespace Melsazo.DLMS
                 objInstance.CLSID = classId;
                 objInstance.OBISCode = obISCode;
                 objInstance.AttrID = attributeID;
-                xmlText = Melsazo.DLMS.ParseXML.BuildSetRequestNormal(ConfirmService_, objInstance, xmlDoc_Send, ArrayElement);
+                xmlText = Melsazo.DLMS.ParseXML.BuildSetRequestNormal(invokeId, objInstance, xmlDoc_Send, ArrayElement);
             }
             else if (buildType == XmlType.ActionRequestNormal)
             {
@@ -168,7 +168,7 @@ namespace Melsazo.DLMS
                 objInstance.CLSID = classId;
                 objInstance.OBISCode = obISCode;
                 objInstance.MethodID = methodid;
-                xmlText = Melsazo.DLMS.ParseXML.BuildActionRequestNormal(ConfirmService_, objInstance, xmlDoc_Send, ArrayElement);
+                xmlText = Melsazo.DLMS.ParseXML.BuildActionRequestNormal(invokeId, objInstance, xmlDoc_Send, ArrayElement);
             }
             return true;
         }
@@ -196,20 +196,20 @@ namespace Melsazo.DLMS
             tmpEle.SetAttributeNode(att_ConfirmationInterval);
             ee_ele.AppendChild(tmpEle);
 
-            byte ConfirmService_ = 0x00;
+            byte invokeId = 0x00;
             if (clDLMS.CommunicationParam.AARQParam.ConfirmService)
             {
-                ConfirmService_ = (byte)0xC1;
+                invokeId = 0xC1;
             }
             else
-            { ConfirmService_ = (byte)0x81; }            
+            { invokeId = 0x81; }            
             if(buildType==XmlType.SetRequestNormal)
             {
                 Melsazo.DLMS.ObjectInstance objInstance = new ObjectInstance();
                 objInstance.CLSID = classId;
                 objInstance.OBISCode = obISCode;
                 objInstance.AttrID = attributeID;
-                xmlText = Melsazo.DLMS.ParseXML.BuildSetRequestNormal(ConfirmService_, objInstance, xmlDoc_Send, ee_ele);
+                xmlText = Melsazo.DLMS.ParseXML.BuildSetRequestNormal(invokeId, objInstance, xmlDoc_Send, ee_ele);
             }
             else if (buildType == XmlType.ActionRequestNormal)
             {
@@ -217,7 +217,7 @@ namespace Melsazo.DLMS
                 objInstance.CLSID = classId;
                 objInstance.OBISCode = obISCode;
                 objInstance.MethodID = methodid;
-                xmlText = Melsazo.DLMS.ParseXML.BuildActionRequestNormal(ConfirmService_, objInstance, xmlDoc_Send, ee_ele);
+                xmlText = Melsazo.DLMS.ParseXML.BuildActionRequestNormal(invokeId, objInstance, xmlDoc_Send, ee_ele);
             }
             return true;
         }
@@ -245,20 +245,20 @@ namespace Melsazo.DLMS
             tmpEle.SetAttributeNode(att_een);
             ee_ele.AppendChild(tmpEle);
 
-            byte ConfirmService_ = 0x00;
+            byte invokeId = 0x00;
             if (clDLMS.CommunicationParam.AARQParam.ConfirmService)
             {
-                ConfirmService_ = (byte)0xC1;
+                invokeId = 0xC1;
             }
             else
-            { ConfirmService_ = (byte)0x81; }            
+            { invokeId = 0x81; }            
             if(buildType==XmlType.SetRequestNormal)
             {
                 Melsazo.DLMS.ObjectInstance objInstance = new ObjectInstance();
                 objInstance.CLSID = classId;
                 objInstance.OBISCode = obISCode;
                 objInstance.AttrID = attributeID;
-                xmlText = Melsazo.DLMS.ParseXML.BuildSetRequestNormal(ConfirmService_, objInstance, xmlDoc_Send, ee_ele);
+                xmlText = Melsazo.DLMS.ParseXML.BuildSetRequestNormal(invokeId, objInstance, xmlDoc_Send, ee_ele);
             }
             else if (buildType == XmlType.ActionRequestNormal)
             {
@@ -266,7 +266,7 @@ namespace Melsazo.DLMS
                 objInstance.CLSID = classId;
                 objInstance.OBISCode = obISCode;
                 objInstance.MethodID = methodid;
-                xmlText = Melsazo.DLMS.ParseXML.BuildActionRequestNormal(ConfirmService_, objInstance, xmlDoc_Send, ee_ele);
+                xmlText = Melsazo.DLMS.ParseXML.BuildActionRequestNormal(invokeId, objInstance, xmlDoc_Send, ee_ele);
             }
             return true;
         }
@@ -287,14 +287,14 @@ namespace Melsazo.DLMS
                 objInstance.OBISCode = obISCode;
                 objInstance.AttrID = attributeID;
 
-                byte ConfirmService_ = 0x00;
+                byte invokeId = 0x00;
                 if (ClDLMS.CommunicationParam.AARQParam.ConfirmService)
                 {
-                    ConfirmService_ = (byte)0xC1;
+                    invokeId = 0xC1;
                 }
                 else
-                { ConfirmService_ = (byte)0x81; }
-                string strGetRequest = Melsazo.DLMS.ParseXML.BuildGetRequestNormal(ConfirmService_, objInstance);
+                { invokeId = 0x81; }
+                string strGetRequest = Melsazo.DLMS.ParseXML.BuildGetRequestNormal(invokeId, objInstance);
                 string strGetRespond = ClDLMS.DirectlySendAndRecvXml(strGetRequest);
                 // A null or empty reply from the transport counts as a failure here. Callers get
                 // an exception, not an empty list.
@@ -369,20 +369,20 @@ namespace Melsazo.DLMS
         {
             try
             {
-                byte ConfirmService_ = 0x00;
+                byte invokeId = 0x00;
                 if (ClDLMS.CommunicationParam.AARQParam.ConfirmService)
                 {
-                    ConfirmService_ = (byte)0xC1;
+                    invokeId = 0xC1;
                 }
                 else
-                { ConfirmService_ = (byte)0x81; } 
+                { invokeId = 0x81; } 
 
                 XmlElement eleSetRequestNormal = xmldoc.CreateElement("SetRequest");
                 XmlElement ele = xmldoc.CreateElement("SetRequestNormal");
                 eleSetRequestNormal.AppendChild(ele);
 
                 XmlElement eleInvokeIdAndPriority = xmldoc.CreateElement("InvokeIdAndPriority");
-                eleInvokeIdAndPriority.SetAttribute("Value", ConfirmService_.ToString("X2"));
+                eleInvokeIdAndPriority.SetAttribute("Value", invokeId.ToString("X2"));
                 ele.AppendChild(eleInvokeIdAndPriority);
 
                 XmlElement eleAttributeDescriptor = xmldoc.CreateElement("AttributeDescriptor");
@@ -425,20 +425,20 @@ namespace Melsazo.DLMS
         {
             try
             {
-                byte ConfirmService_ = 0x00;
+                byte invokeId = 0x00;
                 if (ClDLMS.CommunicationParam.AARQParam.ConfirmService)
                 {
-                    ConfirmService_ = (byte)0xC1;
+                    invokeId = 0xC1;
                 }
                 else
-                { ConfirmService_ = (byte)0x81; } 
+                { invokeId = 0x81; } 
 
                 XmlElement eleSetRequestNormal = xmldoc.CreateElement("ActionRequest");
                 XmlElement ele = xmldoc.CreateElement("ActionRequestNormal");
                 eleSetRequestNormal.AppendChild(ele);
 
                 XmlElement eleInvokeIdAndPriority = xmldoc.CreateElement("InvokeIdAndPriority");
-                eleInvokeIdAndPriority.SetAttribute("Value", ConfirmService_.ToString("X2"));
+                eleInvokeIdAndPriority.SetAttribute("Value", invokeId.ToString("X2"));
                 ele.AppendChild(eleInvokeIdAndPriority);
                 XmlElement eleAttributeDescriptor = xmldoc.CreateElement("MethodDescriptor");
                 XmlElement ele1 = xmldoc.CreateElement("ClassId");

@@ -58,8 +58,8 @@ namespace Melsazo.DLMS
             byte invokeID;
             // The invoke id byte differs only by the top bit: 0xC1 when the association uses
             // confirmed service, 0x81 otherwise.
-            if (ClDLMS.CommunicationParam.AARQParam.ConfirmService) invokeID = (byte)0xC1;
-            else invokeID = (byte)0x81;
+            if (ClDLMS.CommunicationParam.AARQParam.ConfirmService) invokeID = 0xC1;
+            else invokeID = 0x81;
 
             string reqText = ParseXML.BuildGetRequestNormal(invokeID, objInst);
             string recvText = "";

@@ -110,7 +110,6 @@ namespace Melsazo.DLMS.Layer.ProtocolLayer
             SaveLog_SendRecvPDU(pData, iSize, true);
             if (dlSentData != null && pData != null)
             {
-                byte[] buff = (byte[])pData;
                 DateTime dt = DateTime.Now;
                 StringBuilder sb = new StringBuilder();
                 sb.Append("Send:" + dt.ToString("HH:mm:ss.fff]"));
@@ -118,7 +117,7 @@ namespace Melsazo.DLMS.Layer.ProtocolLayer
                 // The whole array is formatted, and iSize does not limit it. For bytes 7E A0 the
                 // text is "Send:12:34:56.789]7E A0 \r\n". The "]" is a literal in the time format,
                 // and each byte keeps a trailing space.
-                foreach (byte b in buff)
+                foreach (byte b in pData)
                 {
                     sb.Append(b.ToString("X2"));
                     sb.Append(" ");
@@ -187,13 +186,12 @@ namespace Melsazo.DLMS.Layer.ProtocolLayer
             SaveLog_SendRecvPDU(pData, iSize, false);
             if (dlRecData != null && pData != null)
             {
-                byte[] buff = (byte[])pData;
                 DateTime dt = DateTime.Now;
                 StringBuilder sb = new StringBuilder();
                 // Same format as the send text, with a "Recv:" prefix.
                 sb.Append("Recv:" + dt.ToString("HH:mm:ss.fff]"));
 
-                foreach (byte b in buff)
+                foreach (byte b in pData)
                 {
                     sb.Append(b.ToString("X2"));
                     sb.Append(" ");

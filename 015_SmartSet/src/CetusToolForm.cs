@@ -275,14 +275,12 @@ namespace SmartSet
 
         protected virtual UserManForm GetGroupManForm()
         {
-            UserManForm frmmanagemeter = new UserManForm(3200);
-            return frmmanagemeter;
+            return new UserManForm(3200);
         }
 
         protected virtual UserManForm GetUserManForm()
         {
-            UserManForm frmmanagemeter = new UserManForm(3100);
-            return frmmanagemeter;
+            return new UserManForm(3100);
         }
 
         protected void AddLog(string cmdData)

@@ -540,8 +540,7 @@ namespace SmartSet
                 wc.Credentials = System.Net.CredentialCache.DefaultCredentials;
                 string url = string.Format("http://{0}/KPTariffApi/GetToken?user={1}", addr, user);
                 byte[] resByte = wc.DownloadData(url);
-                string resJson = System.Text.Encoding.UTF8.GetString(resByte);
-                return resJson;
+                return System.Text.Encoding.UTF8.GetString(resByte);
             }
             catch (System.Net.WebException webEx)
             {

@@ -195,8 +195,7 @@ namespace SmartSet.SelfControl
         }
         private bool CheckValid()
         {
-            bool Isvlaid = true;
-            return Isvlaid;
+            return true;
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {

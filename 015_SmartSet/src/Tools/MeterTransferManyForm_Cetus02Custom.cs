@@ -1084,8 +1084,7 @@ namespace SmartSet.Tools
                 else
                 {
                     // A failed connect uses up one attempt and tries again through the same path.
-                    bool bNmae = AutoConnectAndResumeTransfer();
-                    return bNmae;
+                    return AutoConnectAndResumeTransfer();
                 }
             }
             else
@@ -1230,8 +1229,7 @@ namespace SmartSet.Tools
                     showInformation("Image transfer" + Const.S_Fail + ":" + strMsg, true, en_state.en_error, 0);
                     if (ResumeCount < ResumeMaxCount)
                     {
-                        bool bRlt = AutoConnectAndResumeTransfer();
-                        return bRlt;
+                        return AutoConnectAndResumeTransfer();
                     }
                 }
             }

@@ -159,12 +159,12 @@ namespace SmartSet
             string sql = "Select * from tb_MeterKey where MeterNo=@MeterNo";
             List<OleDbParameter> dataParams = new List<OleDbParameter>();
             dataParams.Add(new OleDbParameter("@MeterNo", OleDbType.VarWChar));
-            dataParams[0].Value = (object)meterno ?? string.Empty;
+            dataParams[0].Value = meterno ?? string.Empty;
             if (Global.IsLoadKeyByUser == true)
             {
                 sql = "Select * from tb_MeterKey where MeterNo=@MeterNo and ClientMacAddress=@ClientMac";
                 dataParams.Add(new OleDbParameter("@ClientMac", OleDbType.VarWChar));
-                dataParams[1].Value = (object)clientmac ?? string.Empty;
+                dataParams[1].Value = clientmac ?? string.Empty;
             }
             return dbaccess.GetDataSetBySQL(sql, "tb_MeterKey", dataParams.ToArray());
         }
@@ -759,7 +759,7 @@ namespace SmartSet
                     OleDbParameter[] dataParams = new OleDbParameter[] {
                                             new OleDbParameter("@UserName", OleDbType.VarWChar),
                                             new OleDbParameter("@Data", OleDbType.VarBinary)};
-                    dataParams[0].Value = (object)username ?? string.Empty;
+                    dataParams[0].Value = username ?? string.Empty;
                     dataParams[1].Value = Global.EncryptString(password);
                     DataSet ds = dbaccess.GetDataSetBySQL(sql, "tb_User", dataParams);
                     #endregion
@@ -1280,7 +1280,7 @@ namespace SmartSet
                 OleDbParameter[] dataParams = new OleDbParameter[] {
                                         new OleDbParameter("@ProductCode", OleDbType.VarWChar),
                                         new OleDbParameter("@ProjectCode", OleDbType.Integer)};
-                dataParams[0].Value = (object)productcode ?? string.Empty;
+                dataParams[0].Value = productcode ?? string.Empty;
                 dataParams[1].Value = projectcode;
                 DataSet ds = dbaccess.GetDataSetBySQL(sql, "tb_Product", dataParams);
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -1408,9 +1408,9 @@ namespace SmartSet
                                         new OleDbParameter("@ProjectCode", OleDbType.VarWChar),
                                         new OleDbParameter("@ParentFunctionCode", OleDbType.VarWChar)};
                 dataParams[0].Value = userid;
-                dataParams[1].Value = (object)productcode ?? string.Empty;
-                dataParams[2].Value = (object)projectcode ?? string.Empty;
-                dataParams[3].Value = (object)parentfunctioncode ?? string.Empty;
+                dataParams[1].Value = productcode ?? string.Empty;
+                dataParams[2].Value = projectcode ?? string.Empty;
+                dataParams[3].Value = parentfunctioncode ?? string.Empty;
                 DataSet ds = dbaccess.GetDataSetBySQL(sql, "v_GetAuthorizedUserFunction", dataParams);
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {

@@ -87,10 +87,10 @@ namespace SmartSet
             // One Increment per meter, so the bar is full when every meter is processed.
             pb_collect.Maximum = meterlist.Count;
             ShowProgressLab("Saving meter list...");
-            MeterHistory help1 = MeterHistory.GetInstance(Global.dbaccess);
+            MeterHistory history = MeterHistory.GetInstance(Global.dbaccess);
             foreach (MeterData md in meterlist)
             {
-                if (!help1.Add(md))
+                if (!history.Add(md))
                 {
                     AddListBox(string.Format("Save Meter {0} failed", md.meterParamData.sMeterSerialNumber), en_state.en_normal);
                     // Stops at the first failure. Meters saved before it stay saved.

@@ -1981,9 +1981,9 @@ namespace SmartSet.Forms
 
         protected void ShowMeterTariffForm()
         {
-            // A subtype value of 0 on India meters uses the single tariff form. Every other meter
+            // Subtype ms_Ivory on India meters uses the single tariff form. Every other meter
             // goes to ShowTariffForm.
-            if (Global.metertype == EN_MeterType.Mt_India && (int)Global.meterSubType == 0)
+            if (Global.metertype == EN_MeterType.Mt_India && Global.meterSubType == EN_MeterSubType.ms_Ivory)
             {
                 this.ShowSingleTariffForm(EN_ShowType.ST_Read);
                 return;
@@ -3143,8 +3143,8 @@ namespace SmartSet.Forms
                         billingform = new IvoryHKBillingDataForm(dlmsOper, this.meter.billingprofile);
                         break;
                     case EN_MeterType.Mt_DoryHK:
-                        // A prepay mode of 0 selects the Croatia billing form for DoryHK.
-                        if ((int)Global.prepayMode == 0)
+                        // Prepay mode pm_Prepay selects the Croatia billing form for DoryHK.
+                        if (Global.prepayMode == EN_PrepayMode.pm_Prepay)
                         {
                             billingform = new Forms.Read.Croatia.CrotBillingFormIIForm(dlmsOper, this.meter.billingprofile);
                         }
@@ -3279,7 +3279,7 @@ namespace SmartSet.Forms
             if (this.meter != null)
             {
                 // The branches are checked in order: the meter type wins over prepay mode. Prepay
-                // mode 0 picks the prepay tariff form only for types not matched above.
+                // mode pm_Prepay picks the prepay tariff form only for types not matched above.
                 if (Global.metertype == EN_MeterType.Mt_Amber || Global.metertype == EN_MeterType.Mt_Mars)
                 {
                     this.tariffform = new Forms.Configure.Amber.AmberTariffForm(this.dlmsOper, this.meter.tariff);
@@ -3292,7 +3292,7 @@ namespace SmartSet.Forms
                 {
                     this.tariffform = new Forms.Configure.DiB.LionTariffForm(this.dlmsOper, this.meter.tariff);
                 }
-                else if ((int)Global.prepayMode == 0)
+                else if (Global.prepayMode == EN_PrepayMode.pm_Prepay)
                 {
                     this.tariffform = new Forms.Configure.DiB.PrepayTariffForm(this.dlmsOper, this.meter.tariff);
                 }
@@ -3321,9 +3321,9 @@ namespace SmartSet.Forms
         {
             if (this.meter != null)
             {
-                // A subtype value of 0 selects BillingDataForm. Any other subtype uses the
+                // Subtype ms_Ivory selects BillingDataForm. Any other subtype uses the
                 // Pakistan billing form.
-                if ((int)Global.meterSubType == 0)
+                if (Global.meterSubType == EN_MeterSubType.ms_Ivory)
                 {
                     this.billingdataform = new BillingDataForm(this.dlmsOper, this.meter.billingprofile);
                 }

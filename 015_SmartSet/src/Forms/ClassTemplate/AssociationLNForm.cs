@@ -651,10 +651,10 @@ namespace SmartSet.Forms.ClassTemplate
             {
                 foreach (RightInfo Associationrit in this.associationLNClass.lstRight)
                 {
-                    // Rights entries of type 0 with Id 7 govern the secret row: label, textbox and
+                    // Attribute rights entries with Id 7 govern the secret row: label, textbox and
                     // the Read and Set buttons are shown or hidden together per EN_ShowType.
                     // Without such an entry the designer defaults stay, with everything visible.
-                    if ((int)Associationrit.Type == 0 && Associationrit.Id == 7)//7对应secret属性
+                    if (Associationrit.Type == en_AttrMethod.en_Attribute && Associationrit.Id == 7)//7对应secret属性
                     {
                         switch (Associationrit.Right)
                         {

@@ -1226,8 +1226,8 @@ namespace SmartSet.Forms.Configure
                     fnode.SelectedImageIndex = 3;
                     treenodes.Add(fnode);
                     // Blue highlighting from SetTreeNodeColor is applied only when the meter type
-                    // has enum value 0. For every other model the nodes keep the default colour.
-                    if ((int)Global.metertype == 0)
+                    // is Mt_DiB. For every other model the nodes keep the default colour.
+                    if (Global.metertype == EN_MeterType.Mt_DiB)
                     {
                         SetTreeNodeColor(fnode);
                     }
@@ -2066,7 +2066,7 @@ namespace SmartSet.Forms.Configure
             ShowTimeSetupForm(0);
         }
         /// <summary>
-        /// Parameter editor by model: India, Amber, meter-type value 0 or Tallenor. Other models get
+        /// Parameter editor by model: India, Amber, Mt_DiB or Tallenor. Other models get
         /// nothing.
         /// </summary>
         protected void ShowParmSetForm()
@@ -2079,7 +2079,7 @@ namespace SmartSet.Forms.Configure
             {
                 ShowAmberParamForm();
             }
-            else if ((int)Global.metertype == 0)//Lion
+            else if (Global.metertype == EN_MeterType.Mt_DiB)//Lion
             {
                 ShowDiBlParamSetForm();
             }
@@ -2265,14 +2265,14 @@ namespace SmartSet.Forms.Configure
             }
         }
         /// <summary>
-        /// India sub-type value 0 uses the single-tariff form. Other India sub-types use the shared
+        /// India sub-type ms_Ivory uses the single-tariff form. Other India sub-types use the shared
         /// tariff form on tab 0, Tallenor uses its own tariff form, and everyone else the shared form.
         /// </summary>
         protected void ShowTariffSchedule()
         {
             if (Global.metertype == EN_MeterType.Mt_India)
             {
-                if ((int)Global.meterSubType == 0) //Omega
+                if (Global.meterSubType == EN_MeterSubType.ms_Ivory) //Omega
                 {
                     ShowSingleTariffForm();
                 }
@@ -2690,7 +2690,7 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// The field is cleared first so that the check below sees only the instance just created.
-        /// Meter-type value 0, IvoryHK and DoryHK get the DiB variant; all other models get the
+        /// Mt_DiB, IvoryHK and DoryHK get the DiB variant; all other models get the
         /// generic editor. Both branches assign the field, so the null check always passes.
         /// </summary>
         protected void NewIecHdlcForm()
@@ -2698,7 +2698,7 @@ namespace SmartSet.Forms.Configure
             if (meter != null)
             {
                 iecHdlcForm = null;
-                if ((int)Global.metertype == 0 || Global.metertype == EN_MeterType.Mt_IvoryHK || Global.metertype == EN_MeterType.Mt_DoryHK)
+                if (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_IvoryHK || Global.metertype == EN_MeterType.Mt_DoryHK)
                 {
                     iecHdlcForm = new DiBIECHDLCSetupForm(meter.IecHdlcSetupClass, dlmsoper);
                 }
@@ -2748,9 +2748,9 @@ namespace SmartSet.Forms.Configure
         {
             if (meter != null)
             {
-                // Meter-type value 0 uses the DiB variant. Both variants receive the four M-Bus
+                // Mt_DiB uses the DiB variant. Both variants receive the four M-Bus
                 // client channels in order, 1 to 4.
-                if ((int)Global.metertype == 0)
+                if (Global.metertype == EN_MeterType.Mt_DiB)
                 {
                     mBusClientSetupForm = new DiBMBusClientSetupForm(dlmsoper, meter.MBusClientSetupClass_Ch1, meter.MBusClientSetupClass_Ch2,
                         meter.MBusClientSetupClass_Ch3, meter.MBusClientSetupClass_Ch4);
@@ -2776,14 +2776,14 @@ namespace SmartSet.Forms.Configure
         }
 
         /// <summary>
-        /// The plain batch form is used only for issp meters with sub-type value 0. Every other
+        /// The plain batch form is used only for issp meters with sub-type ms_Ivory. Every other
         /// meter, including all non-issp ones, gets the Diamond sync form.
         /// </summary>
         protected void NewBatchSettingForm()
         {
             if (meter != null)
             {
-                if (meter.issp && (int)Global.meterSubType == 0)
+                if (meter.issp && Global.meterSubType == EN_MeterSubType.ms_Ivory)
                 {
                     batchSettingForm = new BatchSettingForm(dlmsoper, meter.BatchSettingClass);
                 }
@@ -2892,7 +2892,7 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// IvoryHK and DoryHK have dedicated forms. For other models, issp meters pick the Ivory-N
-        /// form when sub-type value 0 is paired with the IvoryN type, otherwise the SP form.
+        /// form when sub-type ms_Ivory is paired with the IvoryN type, otherwise the SP form.
         /// Non-issp meters pick the HVCT form or the PP form from PpMeterType.
         /// </summary>
         protected void NewConfigLogFileForm()
@@ -2910,7 +2910,7 @@ namespace SmartSet.Forms.Configure
                     default:
                         if (meter.issp)
                         {
-                            if ((int)Global.meterSubType == 0 && Global.ivoryType == EN_IvoryType.it_IvoryN)
+                            if (Global.meterSubType == EN_MeterSubType.ms_Ivory && Global.ivoryType == EN_IvoryType.it_IvoryN)
                             {
                                 configLogFileForm = new Ivory_NConfigureFileForm(dlmsoper, meter.ConfigLogFileClass);
                             }
@@ -3113,8 +3113,8 @@ namespace SmartSet.Forms.Configure
         }
 
         /// <summary>
-        /// issp meters use the standard metrology form. Others use the PP form when PpMeterType has
-        /// value 0 and the CT form otherwise.
+        /// issp meters use the standard metrology form. Others use the PP form when PpMeterType is
+        /// pmt_PPDC and the CT form otherwise.
         /// </summary>
         protected void NewMetrologyForm()
         {
@@ -3126,7 +3126,7 @@ namespace SmartSet.Forms.Configure
                 }
                 else
                 {
-                    if ((int)meter.PpMeterType == 0)
+                    if (meter.PpMeterType == EN_PPMeterType.pmt_PPDC)
                     {
                         metrologyForm = new PPMeterologyForm(dlmsoper, meter.MetrologyConfig);
                     }
@@ -3398,14 +3398,14 @@ namespace SmartSet.Forms.Configure
         }
 
         /// <summary>
-        /// Sub-type value 0 uses the India parameter form; any other India sub-type uses the
+        /// Sub-type ms_Ivory uses the India parameter form; any other India sub-type uses the
         /// Pakistan form.
         /// </summary>
         protected void NewProgParamForm()
         {
             if (meter != null)
             {
-                if ((int)Global.meterSubType == 0) //India
+                if (Global.meterSubType == EN_MeterSubType.ms_Ivory) //India
                 {
                     programparamform = new ProgramParamForm(dlmsoper, meter.meterparam);
                 }
@@ -3602,7 +3602,7 @@ namespace SmartSet.Forms.Configure
         }
 
         /// <summary>
-        /// Puts the meter serial number in the status label. For meter-type value 0, the parameter
+        /// Puts the meter serial number in the status label. For Mt_DiB, the parameter
         /// version is also appended to the window title. Appending is cumulative, so calling this
         /// twice would add the version twice.
         /// </summary>
@@ -3611,7 +3611,7 @@ namespace SmartSet.Forms.Configure
             if (meter != null)
             {
                 sl_meter.Text = "Meter:" + meter.serialno;
-                if ((int)Global.metertype == 0 && meter.meterparam != null && meter.meterparam.DataParameterVersion != null)
+                if (Global.metertype == EN_MeterType.Mt_DiB && meter.meterparam != null && meter.meterparam.DataParameterVersion != null)
                 {
                     this.Text += " " + meter.meterparam.DataParameterVersion.Result;
                 }
@@ -3673,11 +3673,11 @@ namespace SmartSet.Forms.Configure
                 {
                     tariffform = new TunaTariffForm(dlmsoper, meter.tariff);
                 }
-                else if ((int)Global.metertype == 0)//Lion
+                else if (Global.metertype == EN_MeterType.Mt_DiB)//Lion
                 {
                     tariffform = new LionTariffForm(dlmsoper, meter.tariff);
                 }
-                else if ((int)Global.prepayMode == 0)
+                else if (Global.prepayMode == EN_PrepayMode.pm_Prepay)
                 {
                     tariffform = new PrepayTariffForm(dlmsoper, meter.tariff);
                 }

@@ -414,8 +414,8 @@ namespace SmartSet.Forms.Dcu
                 }
 
                 this.lv_meterinfo.Items.Add(itme);
-                // The calendar row is added only when metertype is 0.
-                if ((int)Global.metertype == 0)
+                // The calendar row is added only for Mt_DiB meters.
+                if (Global.metertype == EN_MeterType.Mt_DiB)
                 {
                     this.lv_meterinfo.Items.Add(new ListViewItem(new string[] { 
                 "DCU calendar", 

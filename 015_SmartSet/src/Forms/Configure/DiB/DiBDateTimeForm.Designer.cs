@@ -28,24 +28,24 @@ namespace SmartSet.Forms.Configure.DiB
                 tabControl1.TabPages.Remove(tab_daylight);
                 this.lab_datefmt.Text = "(" + Global.datedmy + ")";
             }
-            if (Global.metertype == EN_MeterType.Mt_India || ((int)Global.metertype == 0 && (int)Global.meterSubType == 0))
+            if (Global.metertype == EN_MeterType.Mt_India || (Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.ms_Ivory))
             {
                 tabControl1.TabPages.Remove(tab_PresetTime);
             }
             btn_iran.Visible = Global.metertype == EN_MeterType.Mt_DiB;
 
-            this.pnl_cal.Visible = ((int)Global.metertype == 0 || Global.metertype == EN_MeterType.Mt_TuNa);
+            this.pnl_cal.Visible = (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa);
 
             this.pnl_calendar.Visible = (Global.metertype == EN_MeterType.Mt_DiB);
 
-            this.btn_datetime.Visible = ((int)Global.metertype == 0 || Global.metertype == EN_MeterType.Mt_TuNa);
+            this.btn_datetime.Visible = (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa);
 
-            this.pnl_ckstatus.Visible = ((int)Global.metertype == 0 || Global.metertype == EN_MeterType.Mt_TuNa);
+            this.pnl_ckstatus.Visible = (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa);
 
-            this.pnl_status.Visible = ((int)Global.metertype == 0 || Global.metertype == EN_MeterType.Mt_TuNa);
-            this.pnl_SyncLimit.Visible = ((int)Global.metertype == 0 && (int)Global.meterSubType == 0 || Global.metertype == EN_MeterType.Mt_TuNa);
+            this.pnl_status.Visible = (Global.metertype == EN_MeterType.Mt_DiB || Global.metertype == EN_MeterType.Mt_TuNa);
+            this.pnl_SyncLimit.Visible = (Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.ms_Ivory || Global.metertype == EN_MeterType.Mt_TuNa);
 
-            if ((int)Global.metertype == 0 && (int)Global.meterSubType == 0)
+            if (Global.metertype == EN_MeterType.Mt_DiB && Global.meterSubType == EN_MeterSubType.ms_Ivory)
             {
                 int itemIndex = -1;
                 foreach (ComboBoxItem item in this.cb_timezone.Items)

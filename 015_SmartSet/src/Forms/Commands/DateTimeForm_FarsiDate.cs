@@ -128,7 +128,7 @@ namespace SmartSet.Forms.Commands
                 FillDateTime();
                 SelectTimeZone(timeclock.timezone);
 
-                if ((int)Global.metertype == (int)EN_MeterType.Mt_DiB)
+                if (Global.metertype == EN_MeterType.Mt_DiB)
                 {
                     cb_calendar.SelectedIndex = timeclock.calendar;
                     ShowSyncLimit();
@@ -1008,8 +1008,8 @@ namespace SmartSet.Forms.Commands
                 {
                     ComboBoxItem cbi = (ComboBoxItem)cb_timezone.SelectedItem;
 
-                    if ((int)Global.metertype != (int)EN_MeterType.Mt_DiB ||
-                        (int)Global.meterSubType != (int)EN_MeterSubType.ms_Standard)
+                    if (Global.metertype != EN_MeterType.Mt_DiB ||
+                        Global.meterSubType != EN_MeterSubType.ms_Standard)
                     {
                         timeclock.timezone = 0 - (int)cbi.value;
                     }
@@ -1377,7 +1377,7 @@ namespace SmartSet.Forms.Commands
         /// </summary>
         private void DateTimeForm_Leave(object sender, EventArgs e)
         {
-            if ((int)Global.metertype == (int)EN_MeterType.Mt_DiB)
+            if (Global.metertype == EN_MeterType.Mt_DiB)
             {
                 FillCalendar();
                 try

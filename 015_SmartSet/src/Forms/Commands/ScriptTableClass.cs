@@ -42,9 +42,9 @@ namespace SmartSet.Forms.Commands
         {
             if (dlmsOper != null)
             {
-                (dlmsOper.GetClassDLMS.classScriptTable as BLL.ClassScriptTable).OBISCode = this.oBis;
-                (dlmsOper.GetClassDLMS.classScriptTable as BLL.ClassScriptTable).AttributeID = 2;
-                if ((dlmsOper.GetClassDLMS.classScriptTable as BLL.ClassScriptTable).Get())
+                dlmsOper.GetClassDLMS.classScriptTable.OBISCode = this.oBis;
+                dlmsOper.GetClassDLMS.classScriptTable.AttributeID = 2;
+                if (dlmsOper.GetClassDLMS.classScriptTable.Get())
                 {
                     // The list from the shared operator is kept by reference rather than copied.
                     this.Scripts = dlmsOper.GetClassDLMS.classScriptTable.Scripts;
@@ -60,12 +60,12 @@ namespace SmartSet.Forms.Commands
         {
             if (dlmsOper != null)
             {
-                (dlmsOper.GetClassDLMS.classScriptTable as BLL.ClassScriptTable).OBISCode = this.oBis;
-                (dlmsOper.GetClassDLMS.classScriptTable as BLL.ClassScriptTable).AttributeID = 2;
+                dlmsOper.GetClassDLMS.classScriptTable.OBISCode = this.oBis;
+                dlmsOper.GetClassDLMS.classScriptTable.AttributeID = 2;
                 // Assigns this object's list to the shared operator before Set, so the table
                 // written is whatever Scripts holds now.
                 dlmsOper.GetClassDLMS.classScriptTable.Scripts = this.Scripts;
-                return (dlmsOper.GetClassDLMS.classScriptTable as BLL.ClassScriptTable).Set();
+                return dlmsOper.GetClassDLMS.classScriptTable.Set();
             }
             return false;
         }

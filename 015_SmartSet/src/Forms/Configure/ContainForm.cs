@@ -440,12 +440,12 @@ namespace SmartSet.Forms.Configure
         public void RecvUpdateProcess(int val)
         {
             bool visible = false;
-            if ((int)val < 100)
+            if (val < 100)
             {
                 visible=true;
             }
             this.sb_rgbar.Visible = visible;
-            this.sb_rgbar.Value = (int)val;
+            this.sb_rgbar.Value = val;
             this.sl_text.Visible = visible;
             if (visible)
             {

@@ -524,16 +524,15 @@ namespace SmartSet.Forms.Cydelin04Gprs {
         {
             if (null != dlmsOperator)
             {
-                MeterClass meter = (MeterClass)device;
-                dlmsOperator.GetClassDLMS.CurrentUsingKey = this.GetCurrentUsingKey(meter);
+                dlmsOperator.GetClassDLMS.CurrentUsingKey = this.GetCurrentUsingKey(device);
 
-                dlmsOperator.GetClassDLMS.DefaultAKey = this.GetMeterKey(meter, EN_KeyType.kt_AKey);
-                dlmsOperator.GetClassDLMS.DefaultBKey = this.GetMeterKey(meter, EN_KeyType.kt_BKey);
-                dlmsOperator.GetClassDLMS.DefaultEKey = this.GetMeterKey(meter, EN_KeyType.kt_EKey);
-                dlmsOperator.GetClassDLMS.DefaultHlsKey = this.GetMeterKey(meter, EN_KeyType.kt_HLSKey_Unicast);
-                dlmsOperator.GetClassDLMS.DefaultLlsKey = this.GetMeterKey(meter, EN_KeyType.kt_LLSKey);
-                dlmsOperator.GetClassDLMS.DefaultMasterKey = this.GetMeterKey(meter, EN_KeyType.kt_KEK);
-                dlmsOperator.GetClassDLMS.DefaultUKey = this.GetMeterKey(meter, EN_KeyType.kt_UpgradeKey);
+                dlmsOperator.GetClassDLMS.DefaultAKey = this.GetMeterKey(device, EN_KeyType.kt_AKey);
+                dlmsOperator.GetClassDLMS.DefaultBKey = this.GetMeterKey(device, EN_KeyType.kt_BKey);
+                dlmsOperator.GetClassDLMS.DefaultEKey = this.GetMeterKey(device, EN_KeyType.kt_EKey);
+                dlmsOperator.GetClassDLMS.DefaultHlsKey = this.GetMeterKey(device, EN_KeyType.kt_HLSKey_Unicast);
+                dlmsOperator.GetClassDLMS.DefaultLlsKey = this.GetMeterKey(device, EN_KeyType.kt_LLSKey);
+                dlmsOperator.GetClassDLMS.DefaultMasterKey = this.GetMeterKey(device, EN_KeyType.kt_KEK);
+                dlmsOperator.GetClassDLMS.DefaultUKey = this.GetMeterKey(device, EN_KeyType.kt_UpgradeKey);
             }
         }
 

@@ -106,9 +106,9 @@ namespace SmartSet.Forms.CydelinGprs
         {
             this.toolbtn_GetDevices.Enabled = (((Global.commType == EN_CommType.ct_GPRS) && this.selRoot) && this.connectServer);
             this.ConfigToolBtnEnable();
-            // A device type cast to 0 counts as eligible for commands, as does direct meter mode,
+            // A concentrator counts as eligible for commands, as does direct meter mode,
             // provided the device is connected.
-            this.toolbtn_command.Enabled = (((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter)));
+            this.toolbtn_command.Enabled = (((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && ((this.selDevice.DeviceType == EN_DeviceType.dt_Concentrator) || (Global.connectType == EN_ConnectType.ct_Meter)));
             // Connect is offered for a disconnected device, or on the root node when not yet
             // attached to the GPRS server. Disconnect below mirrors this.
             this.toolbtn_conn.Enabled = ((this.selDevice != null) && (this.selDevice.connected != ConnectResult.ConnectOk)) || ((this.selRoot && !this.connectServer) && (Global.commType == EN_CommType.ct_GPRS));
@@ -153,7 +153,7 @@ namespace SmartSet.Forms.CydelinGprs
                 this.Menu_ReadConfiguration.Visible = false;
                 this.Menu_Read.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
                 this.Menu_Config.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
-                this.Menu_Command.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && (((byte)this.selDevice.DeviceType == 0) || (Global.connectType == EN_ConnectType.ct_Meter));
+                this.Menu_Command.Enabled = ((this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk)) && ((this.selDevice.DeviceType == EN_DeviceType.dt_Concentrator) || (Global.connectType == EN_ConnectType.ct_Meter));
 
                 // Batch setting needs a selected device, but not a live connection.
                 this.tsmi_BatchSetting.Enabled = ((this.selDevice != null) && (Global.connectType == EN_ConnectType.ct_Meter));

@@ -1,4 +1,4 @@
-// ExcelWrite: the program's own workbook writer (missing from the source), written on NPOI; app, wb and ws are the Excel stand-in's types over the same NPOI workbook.
+// ExcelWrite: the program's own workbook writer, written on NPOI; app, wb and ws are the Excel stand-in's types over the same NPOI workbook.
 using System;
 using System.IO;
 using iTextSharp.text;

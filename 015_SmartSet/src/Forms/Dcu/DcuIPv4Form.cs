@@ -19,8 +19,8 @@ namespace SmartSet.Forms.Dcu
     public class DcuIPv4Form : IPv4SetupForm
     {
         private System.ComponentModel.IContainer components = null;
-        // IPv4SetupForm now lays its items out in its own body panel; the tab and group of its
-        // former layout that this form trims are kept here on their own.
+        // IPv4SetupForm lays its items out in its own body panel and has no tab or group; this
+        // form declares the tab and group that its InitializeComponent and Load handler use.
         private TabControl tabControl2 = new TabControl();
         private TabPage tab_General = new TabPage();
         private GroupBox gb_General = new GroupBox();

@@ -445,8 +445,7 @@ namespace SmartSet.Forms.ClassTemplate
             // The request is sent as raw XML. Any response other than a Result of Success makes
             // this method return false instead of throwing.
             string strSetResponse = dlmsOper.DirectlySendAndRecvXml(SetRequest_Element.OuterXml);
-            bool bResult = getSetResponseResult(strSetResponse);
-            return bResult;
+            return getSetResponseResult(strSetResponse);
         }
 
         internal bool Set_tariff_name_passive()
@@ -488,8 +487,7 @@ namespace SmartSet.Forms.ClassTemplate
             SetRequestNormal_Element.AppendChild(Value_Element);
 
             string strSetResponse = dlmsOper.DirectlySendAndRecvXml(SetRequest_Element.OuterXml);
-            bool bResult = getSetResponseResult(strSetResponse);
-            return bResult;
+            return getSetResponseResult(strSetResponse);
         }
 
         internal bool Set_activate_passive_value_time()
@@ -530,8 +528,7 @@ namespace SmartSet.Forms.ClassTemplate
             SetRequestNormal_Element.AppendChild(Value_Element);
 
             string strSetResponse = dlmsOper.DirectlySendAndRecvXml(SetRequest_Element.OuterXml);
-            bool bResult = getSetResponseResult(strSetResponse);
-            return bResult;
+            return getSetResponseResult(strSetResponse);
         }
 
         #endregion

@@ -193,8 +193,7 @@ namespace SmartSet.Forms.ClassTemplate
         public override object GetMultiBatchData()
         {
             // A new list, but the Data objects inside are shared with DataList.
-            List<Data> list = new List<Data>(DataList);
-            return list;
+            return new List<Data>(DataList);
         }
 
         public override void SetMultiBatchData(object data)

@@ -110,8 +110,7 @@ namespace SmartSet.Forms.Configure
 
         protected virtual bool SetStatusWord()
         {
-            bool success = false;
-            return success;
+            return false;
         } 
     }
 }

@@ -808,8 +808,7 @@ namespace SmartSet.Forms.Cydelin04Gprs {
 
 		public int ImportMeterDataToDB(DataTable source) {
 			string tableTempName="tb_SimNo";
-			int val=ImportToDB(source, tableTempName);
-			return val;
+			return ImportToDB(source, tableTempName);
 		}
 
 		public DataTable GetDataTableFromExcel(string filePath) {

@@ -1165,8 +1165,7 @@ namespace SmartSet.Forms.Dcu
 
         protected virtual NewMeterParameterForm GetNewMeterParamForm()
         {
-            NewMeterParameterForm form = new NewMeterParameterForm();
-            return form;
+            return new NewMeterParameterForm();
         }
 
         private void tsmi_EditMeterParamEntry_Click(object sender, EventArgs e)

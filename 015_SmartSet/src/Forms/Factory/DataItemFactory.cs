@@ -11,8 +11,7 @@ namespace SmartSet.Forms.Factory
     {
         public override BaseClass ObjectCreate(string xmlValue, MeterClass meterclass)
         {
-            BaseClass dataItem = Global.ParseXmlToDataItem(xmlValue);
-            return dataItem;
+            return Global.ParseXmlToDataItem(xmlValue);
         }
 
     }

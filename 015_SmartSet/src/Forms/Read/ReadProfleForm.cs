@@ -627,8 +627,7 @@ namespace SmartSet.Forms.Read
                     ddd = this.fdp_from.SelectedDateTime.Day.ToString();
                 }
             }
-            CustomDateTime dt = new CustomDateTime(yyyy, mm, ddd, "FF", "0", "0", "0");
-            return dt;
+            return new CustomDateTime(yyyy, mm, ddd, "FF", "0", "0", "0");
         }
 
         /// <summary>
@@ -655,8 +654,7 @@ namespace SmartSet.Forms.Read
                     ddd = this.fdp_to.SelectedDateTime.Day.ToString();
                 }
             }
-            CustomDateTime dt = new CustomDateTime(yyyy, mm, ddd, "FF", "23", "59", "59");
-            return dt;
+            return new CustomDateTime(yyyy, mm, ddd, "FF", "23", "59", "59");
         }
 
         protected virtual bool ReadOtherLoadProfile(BLL.DLMSOperator dlmsOper, bool IsSelectAllChannel)

@@ -99,16 +99,16 @@ namespace SmartSet.Forms.Configure
         public void GetLCP_Option_Data_TypeAndData(LCP_options_type_element info, ref string strType, ref string strData)
         {
             strType = ((byte)info.LCP_Option_Type).ToString() + ": " + info.LCP_Option_Type.ToString();
-            switch ((byte)info.LCP_Option_Type)
+            switch (info.LCP_Option_Type)
             {
-                case 1:
-                case 3: strData = info.LCP_Option_Data_UInt16.ToString(); break;
-                case 2:
-                case 5: strData = info.LCP_Option_Data_UInt32.ToString(); break;
-                case 7:
-                case 8: strData = info.LCP_Option_Data_Bool.ToString(); break;
-                case 9: strData = info.LCP_Option_Data_Byte.ToString(); break;
-                case 13:
+                case Enum_PPPSetup_LCP_Option_Type.e1_Maximum_Receive_Unit:
+                case Enum_PPPSetup_LCP_Option_Type.e3_Authentication_Protocol: strData = info.LCP_Option_Data_UInt16.ToString(); break;
+                case Enum_PPPSetup_LCP_Option_Type.e2_Async_Control_Character_Map:
+                case Enum_PPPSetup_LCP_Option_Type.e5_Magic_Number: strData = info.LCP_Option_Data_UInt32.ToString(); break;
+                case Enum_PPPSetup_LCP_Option_Type.e7_Protocol_Field_Compression:
+                case Enum_PPPSetup_LCP_Option_Type.e8_Address_and_Control_Field_Compression: strData = info.LCP_Option_Data_Bool.ToString(); break;
+                case Enum_PPPSetup_LCP_Option_Type.e9_FCS_Alternatives: strData = info.LCP_Option_Data_Byte.ToString(); break;
+                case Enum_PPPSetup_LCP_Option_Type.e13_Callback:
                     Struct_PPPSetup_LCP_Option_Data_Callback cb = info.LCP_Option_Data_Callback;
                     strData = cb.callback_active ? cb.callback_operation.ToString() + ", " + cb.callback_message : cb.callback_active.ToString();
                     break;
@@ -119,13 +119,13 @@ namespace SmartSet.Forms.Configure
         public void GetIPCP_Option_Data_TypeAndData(IPCP_options_type_element info, ref string strType, ref string strData)
         {
             strType = ((byte)info.IPCP_Option_Type).ToString() + ": " + info.IPCP_Option_Type.ToString();
-            switch ((byte)info.IPCP_Option_Type)
+            switch (info.IPCP_Option_Type)
             {
-                case 2: strData = "0x" + info.IPCP_Option_Data_UInt16.ToString("X4"); break;
-                case 3: strData = info.IPCP_Option_Data_UInt32.ToString(); break;
-                case 20: strData = info.IPCP_Option_Data_Array == null ? string.Empty : string.Join(",", info.IPCP_Option_Data_Array); break;
-                case 21:
-                case 22: strData = info.IPCP_Option_Data_Bool.ToString(); break;
+                case Enum_PPPSetup_IPCP_Option_Type.e2_IP_Compression_Protocol: strData = "0x" + info.IPCP_Option_Data_UInt16.ToString("X4"); break;
+                case Enum_PPPSetup_IPCP_Option_Type.e3_Preferred_Local_IP_Address: strData = info.IPCP_Option_Data_UInt32.ToString(); break;
+                case Enum_PPPSetup_IPCP_Option_Type.e20_Preferred_Peer_IP_Addresses: strData = info.IPCP_Option_Data_Array == null ? string.Empty : string.Join(",", info.IPCP_Option_Data_Array); break;
+                case Enum_PPPSetup_IPCP_Option_Type.e21_Grant_Access_Only_to_Pref_Peer_on_List:
+                case Enum_PPPSetup_IPCP_Option_Type.e22_Use_Static_IP_Pool: strData = info.IPCP_Option_Data_Bool.ToString(); break;
                 default: strData = string.Empty; break;
             }
         }

@@ -54,8 +54,8 @@ namespace SmartSet
             {
                 MeterReadAll form = new MeterReadAll(((ListObject)CurrentItem.Tag).meter, dlmsOper, appconfig);
                 OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
-                aau = new CommunicationLog(form.OnSendData);
-                aav = new CommunicationLog(form.OnReceiveData);
+                OnSendData = new CommunicationLog(form.OnSendData);
+                OnReceiveData = new CommunicationLog(form.OnReceiveData);
                 form.MonitorLog = false;
                 form.ShowDialog();
             }

@@ -942,8 +942,8 @@ namespace SmartSet
                 Mars02BatchTransferForm form = new Mars02BatchTransferForm(dlmsOper, meter);
                 OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                 form.MonitorLog = false;
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                 form.ShowDialog();
             }
             else
@@ -2860,8 +2860,8 @@ namespace SmartSet
                 // Callers must ensure connectType is one of the three handled cases, as form is
                 // used right after the switch.
                 form.MonitorLog = false;
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
             }
             return form;
         }
@@ -2896,8 +2896,8 @@ namespace SmartSet
                     }
                 }
                 form.MonitorLog = false;
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
             }
             return form;
         }
@@ -2969,8 +2969,8 @@ namespace SmartSet
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
                     form.Text = Common.Lang.Get("Meter") + "-- (" + device.DeviceNo + ") " + Common.Lang.Get("Configuration");
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
             }
@@ -3009,8 +3009,8 @@ namespace SmartSet
                 OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                 form.MonitorLog = false;
                 form.Text = Common.Lang.Get("DCU") + "-- (" + device.DeviceNo + ") " + Common.Lang.Get("Configuration");
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
             }
             return form;
         }
@@ -3051,8 +3051,8 @@ namespace SmartSet
                 }
                 form.MonitorLog = false;
 
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
             }
             return form;
         }
@@ -3142,8 +3142,8 @@ namespace SmartSet
 
                         form.MonitorLog = false;
                         form.Text = "(" + device.DeviceNo + ") " + "Command";
-                        this.aau = new CommunicationLog(form.OnSendData);
-                        this.aav = new CommunicationLog(form.OnReceiveData);
+                        this.OnSendData = new CommunicationLog(form.OnSendData);
+                        this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                         break;
                     case SmartSet.EN_ConnectType.ct_PLCModule:
                         break;
@@ -3174,8 +3174,8 @@ namespace SmartSet
 
                         form.MonitorLog = false;
                         form.Text = "(" + device.DeviceNo + ") " + "Command";
-                        this.aau = new CommunicationLog(form.OnSendData);
-                        this.aav = new CommunicationLog(form.OnReceiveData);
+                        this.OnSendData = new CommunicationLog(form.OnSendData);
+                        this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                         break;
                     case SmartSet.EN_ConnectType.ct_PLCModule:
                         break;
@@ -4288,8 +4288,8 @@ namespace SmartSet
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
                     form.Text = "(" + ((DeviceClass)this.CurrentItem.Tag).DeviceNo + ") " + "Read";
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
             }
@@ -4317,8 +4317,8 @@ namespace SmartSet
                         OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                         form.MonitorLog = false;
                         form.Text = Lang.Get("DCU") + " -- (" + device.DeviceNo + ") " + Lang.Get("Configuration By Xml");
-                        this.aau = new CommunicationLog(form.OnSendData);
-                        this.aav = new CommunicationLog(form.OnReceiveData);
+                        this.OnSendData = new CommunicationLog(form.OnSendData);
+                        this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     }
                     if (form != null)
                     {
@@ -4346,8 +4346,8 @@ namespace SmartSet
                 if (form != null)
                 {
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
             }

@@ -38,8 +38,8 @@ namespace SmartSet
         #region UI control components
 
         //data communication
-        protected Melsazo.DLMS.CommunicationLog aau;
-        protected Melsazo.DLMS.CommunicationLog aav;
+        protected Melsazo.DLMS.CommunicationLog OnSendData;
+        protected Melsazo.DLMS.CommunicationLog OnReceiveData;
 
         #region Define ImageList const values
         /// <summary>
@@ -1716,14 +1716,14 @@ namespace SmartSet
                     ContainForm cf = null;
 
                     // Sent and received frames and progress are routed into the open ConfigForm
-                    // through aau, aav and OnShowProgress. They are not unhooked when the dialog
+                    // through OnSendData, OnReceiveData and OnShowProgress. They are not unhooked when the dialog
                     // closes.
                     cf = new ConfigForm(((ListObject)CurrentItem.Tag).meter, dlmsOper, _log, pcconfigmanager, appconfig, dataexchange);
                     if (cf != null)
                     {
                         OnShowProgress = new ShowPrgress(cf.RecvShowPrgress);
-                        aau = new CommunicationLog(cf.OnSendData);
-                        aav = new CommunicationLog(cf.OnReceiveData);
+                        OnSendData = new CommunicationLog(cf.OnSendData);
+                        OnReceiveData = new CommunicationLog(cf.OnReceiveData);
                         cf.MonitorLog = false;
                         cf.ShowDialog();
                         // The form may have read a different serial number from the meter. That
@@ -2422,9 +2422,9 @@ namespace SmartSet
                     OnShowProgress();
                 }
 
-                if (aau != null)
+                if (OnSendData != null)
                 {
-                    aau(cmdData);
+                    OnSendData(cmdData);
                 }
             }
             catch (Exception ex)
@@ -2442,9 +2442,9 @@ namespace SmartSet
                 {
                     OnShowProgress();
                 }
-                if (aav != null)
+                if (OnReceiveData != null)
                 {
-                    aav(cmdData);
+                    OnReceiveData(cmdData);
                 }
 
                 // The frame counter is saved after every received frame, so a crash loses at most
@@ -2726,8 +2726,8 @@ namespace SmartSet
                 if (meterReadform != null)
                 {
                     OnShowProgress = new ShowPrgress(meterReadform.RecvShowPrgress);
-                    aau = new CommunicationLog(meterReadform.OnSendData);
-                    aav = new CommunicationLog(meterReadform.OnReceiveData);
+                    OnSendData = new CommunicationLog(meterReadform.OnSendData);
+                    OnReceiveData = new CommunicationLog(meterReadform.OnReceiveData);
                     meterReadform.MonitorLog = false;
                     meterReadform.ShowDialog();
                     SynMeterno(CurrentItem);

@@ -307,11 +307,11 @@ namespace SmartSet.Forms.Camel
             // 
             this.lab_EntriesInUse.Location = new System.Drawing.Point(7, 78);
             // 
-            // aft
+            // panel4
             // 
-            this.aft.Dock = System.Windows.Forms.DockStyle.None;
-            this.aft.Location = new System.Drawing.Point(155, 186);
-            this.aft.Size = new System.Drawing.Size(83, 55);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.None;
+            this.panel4.Location = new System.Drawing.Point(155, 186);
+            this.panel4.Size = new System.Drawing.Size(83, 55);
             // 
             // btn_ReadProfileEntries
             // 

@@ -79,7 +79,7 @@ namespace SmartSet.Forms.Configure
         protected LoadProfileExtend loadProfile;
         public Button btn_SetSortObject;
         protected CheckBox ck_Hex;
-        protected Panel aft;
+        protected Panel panel4;
         protected ComboBox comboBoxDescript;
         protected Button btnLoadFromXML;
         protected Button btn_ReadCapObj;
@@ -1968,7 +1968,7 @@ namespace SmartSet.Forms.Configure
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
-            this.aft = new System.Windows.Forms.Panel();
+            this.panel4 = new System.Windows.Forms.Panel();
             this.pnlCaptureObjects = new System.Windows.Forms.Panel();
             this.btn_ReadCapObj = new System.Windows.Forms.Button();
             this.comboBoxDescript = new System.Windows.Forms.ComboBox();
@@ -2092,7 +2092,7 @@ namespace SmartSet.Forms.Configure
             // gbCaptureObjects
             // 
             this.gbCaptureObjects.Controls.Add(this.panel5);
-            this.gbCaptureObjects.Controls.Add(this.aft);
+            this.gbCaptureObjects.Controls.Add(this.panel4);
             this.gbCaptureObjects.Controls.Add(this.pnlCaptureObjects);
             this.gbCaptureObjects.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbCaptureObjects.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2164,13 +2164,13 @@ namespace SmartSet.Forms.Configure
             this.columnHeader3.Text = "Description";
             this.columnHeader3.Width = 300;
             // 
-            // aft
+            // panel4
             // 
-            this.aft.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.aft.Location = new System.Drawing.Point(3, 336);
-            this.aft.Name = "panel4";
-            this.aft.Size = new System.Drawing.Size(613, 39);
-            this.aft.TabIndex = 51;
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel4.Location = new System.Drawing.Point(3, 336);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(613, 39);
+            this.panel4.TabIndex = 51;
             // 
             // pnlCaptureObjects
             // 

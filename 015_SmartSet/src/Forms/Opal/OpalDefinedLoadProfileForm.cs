@@ -232,10 +232,10 @@ namespace SmartSet.Forms.Opal
             this.btn_SetSortObject.Location = new Point(244, 22);
             this.btn_SetSortObject.Size = new Size(72, 27);
             // 
-            // aft
+            // panel4
             // 
-            this.aft.Location = new Point(3, 362);
-            this.aft.Size = new Size(664, 34);
+            this.panel4.Location = new Point(3, 362);
+            this.panel4.Size = new Size(664, 34);
             // 
             // btn_ReadCapObj
             // 

@@ -463,7 +463,7 @@ namespace SmartSet.Forms.Opal
                         // Set a second time after the form is built. The form constructor is
                         // therefore free to overwrite the delegate.
                         device.onDelegateRecState = new DelegateRecvState(RecvSubFormMessageState);
-                        // OnShowProgress, aau and aav are shared base-class hooks. Each tool
+                        // OnShowProgress, OnSendData and OnReceiveData are shared base-class hooks. Each tool
                         // repoints them at its own form, so only the most recently opened tool
                         // receives progress and traffic.
                         OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
@@ -471,8 +471,8 @@ namespace SmartSet.Forms.Opal
                         // This is the only tool here that opens with MonitorLog on. The others set
                         // it to false.
                         form.MonitorLog = true;
-                        aau = new CommunicationLog(form.OnSendData);
-                        aav = new CommunicationLog(form.OnReceiveData);
+                        OnSendData = new CommunicationLog(form.OnSendData);
+                        OnReceiveData = new CommunicationLog(form.OnReceiveData);
                         form.ShowDialog();
                     }
 
@@ -572,8 +572,8 @@ namespace SmartSet.Forms.Opal
             SmartSet.Tools.IvyMeterGprsQuickSetForm form = new SmartSet.Tools.IvyMeterGprsQuickSetForm(dlmsOper, this);
             OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
             form.MonitorLog = false;
-            aau = new CommunicationLog(form.OnSendData);
-            aav = new CommunicationLog(form.OnReceiveData);
+            OnSendData = new CommunicationLog(form.OnSendData);
+            OnReceiveData = new CommunicationLog(form.OnReceiveData);
             form.ShowDialog();
         }
 
@@ -616,8 +616,8 @@ namespace SmartSet.Forms.Opal
             SmartSet.Tools.MeterQuickSetDeviceAddressForm form = new SmartSet.Tools.MeterQuickSetDeviceAddressForm(dlmsOper, this);
             OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
             form.MonitorLog = false;
-            aau = new CommunicationLog(form.OnSendData);
-            aav = new CommunicationLog(form.OnReceiveData);
+            OnSendData = new CommunicationLog(form.OnSendData);
+            OnReceiveData = new CommunicationLog(form.OnReceiveData);
             form.ShowDialog();
         }
         /// <summary>
@@ -667,8 +667,8 @@ namespace SmartSet.Forms.Opal
             SmartSet.Tools.MeterQuickSetDeviceAddressForm_Opal form = new SmartSet.Tools.MeterQuickSetDeviceAddressForm_Opal(dlmsOper, this);
             OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
             form.MonitorLog = false;
-            aau = new CommunicationLog(form.OnSendData);
-            aav = new CommunicationLog(form.OnReceiveData);
+            OnSendData = new CommunicationLog(form.OnSendData);
+            OnReceiveData = new CommunicationLog(form.OnReceiveData);
             form.ShowDialog();
         }
 
@@ -747,8 +747,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterTransferManyForm form = new SmartSet.Tools.MeterTransferManyForm(dlmsOper, this, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    aau = new CommunicationLog(form.OnSendData);
-                    aav = new CommunicationLog(form.OnReceiveData);
+                    OnSendData = new CommunicationLog(form.OnSendData);
+                    OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -833,8 +833,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterTransferManyForm_Cetus02Custom form = new SmartSet.Tools.MeterTransferManyForm_Cetus02Custom(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    aau = new CommunicationLog(form.OnSendData);
-                    aav = new CommunicationLog(form.OnReceiveData);
+                    OnSendData = new CommunicationLog(form.OnSendData);
+                    OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -916,8 +916,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterTransferManyForm3309_Cetus02Custom form = new SmartSet.Tools.MeterTransferManyForm3309_Cetus02Custom(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    aau = new CommunicationLog(form.OnSendData);
-                    aav = new CommunicationLog(form.OnReceiveData);
+                    OnSendData = new CommunicationLog(form.OnSendData);
+                    OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -997,8 +997,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterResumeTransferForm form = new SmartSet.Tools.MeterResumeTransferForm(dlmsOper, this, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -1078,8 +1078,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterTransferBlockForm form = new SmartSet.Tools.MeterTransferBlockForm(dlmsOper, this, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -1154,8 +1154,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterRepeatedlyReadForm form = new SmartSet.Tools.MeterRepeatedlyReadForm(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -1257,8 +1257,8 @@ namespace SmartSet.Forms.Opal
                 SmartSet.Tools.MeterCommunicationTestForm form = new SmartSet.Tools.MeterCommunicationTestForm(dlmsOper, device);
                 OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                 form.MonitorLog = false;
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                 form.ShowDialog();
             }
             else
@@ -1372,8 +1372,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterReadCompareTestForm form = new SmartSet.Tools.MeterReadCompareTestForm(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -1445,8 +1445,8 @@ namespace SmartSet.Forms.Opal
                 SmartSet.Tools.NormaPduTestForm form = new SmartSet.Tools.NormaPduTestForm(dlmsOper, device);
                 OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                 form.MonitorLog = false;
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                 form.ShowDialog();
             }
             else
@@ -1513,8 +1513,8 @@ namespace SmartSet.Forms.Opal
                 SmartSet.Tools.DataModelRightCheckForm form = new SmartSet.Tools.DataModelRightCheckForm(dlmsOper, device);
                 OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                 form.MonitorLog = false;
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                 form.ShowDialog();
             }
             else
@@ -1893,8 +1893,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterMBusClientCaptureForm form = new SmartSet.Tools.MeterMBusClientCaptureForm(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -1973,8 +1973,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterRepeatedlyTransferForm form = new SmartSet.Tools.MeterRepeatedlyTransferForm(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -2106,8 +2106,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.MeterENCSForm form = new SmartSet.Tools.MeterENCSForm(dlmsOper, this, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                     dlmsOper.GetClassDLMS.iConnectType = 0;
                 }
@@ -2180,8 +2180,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.Tools.NormaPduTestForm form = new SmartSet.Tools.NormaPduTestForm(dlmsOper, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -2557,8 +2557,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.BatchSetting.BatchSettingParamExportForm form = new SmartSet.BatchSetting.BatchSettingParamExportForm(dlmsOper, device, _treeNodeType, _readType);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.btnSet.Visible = bShowSet;
                     form.IsSaveToBin = issavetobin;
                     form.ShowDialog();
@@ -2684,8 +2684,8 @@ namespace SmartSet.Forms.Opal
                     form.MonitorLog = false;
                     form.Text = "Meter -- (" + device.DeviceNo + ") Configuration";
                     form.ShowType = eNShowType;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else if (device.DeviceType == EN_DeviceType.dt_Concentrator)
@@ -2710,8 +2710,8 @@ namespace SmartSet.Forms.Opal
                     form.MonitorLog = false;
                     form.Text = "DCU -- (" + device.DeviceNo + ") Configuration";
                     form.ShowType = eNShowType;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -2761,8 +2761,8 @@ namespace SmartSet.Forms.Opal
                     SmartSet.BatchSetting.BatchSettingParamSetForm form = new SmartSet.BatchSetting.BatchSettingParamSetForm(dlmsOper, this, device);
                     OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                     form.MonitorLog = false;
-                    this.aau = new CommunicationLog(form.OnSendData);
-                    this.aav = new CommunicationLog(form.OnReceiveData);
+                    this.OnSendData = new CommunicationLog(form.OnSendData);
+                    this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                     form.ShowDialog();
                 }
                 else
@@ -3024,8 +3024,8 @@ namespace SmartSet.Forms.Opal
                 SmartSet.Tools.MeterENCSForm form = new SmartSet.Tools.MeterENCSForm(dlmsOper, this, device);
                 OnShowProgress = new ShowPrgress(form.RecvShowPrgress);
                 form.MonitorLog = false;
-                this.aau = new CommunicationLog(form.OnSendData);
-                this.aav = new CommunicationLog(form.OnReceiveData);
+                this.OnSendData = new CommunicationLog(form.OnSendData);
+                this.OnReceiveData = new CommunicationLog(form.OnReceiveData);
                 form.ShowDialog();
             }
             else
@@ -3988,8 +3988,8 @@ namespace SmartSet.Forms.Opal
                             form = new OpalConfigForm(opalMeterClass, dlmsOper);
                             form.MonitorLog = false;
                             form.Text = "(" + opalMeterClass.DeviceNo + ") Configuration";
-                            aau = new CommunicationLog(form.OnSendData);
-                            aav = new CommunicationLog(form.OnReceiveData);
+                            OnSendData = new CommunicationLog(form.OnSendData);
+                            OnReceiveData = new CommunicationLog(form.OnReceiveData);
                         }
                         else
                         {
@@ -4004,8 +4004,8 @@ namespace SmartSet.Forms.Opal
                     form = new OpalConfigForm(opalMeterClass, dlmsOper);
                     form.MonitorLog = false;
                     form.Text = "(" + opalMeterClass.DeviceNo + ") Configuration";
-                    aau = new CommunicationLog(form.OnSendData);
-                    aav = new CommunicationLog(form.OnReceiveData);
+                    OnSendData = new CommunicationLog(form.OnSendData);
+                    OnReceiveData = new CommunicationLog(form.OnReceiveData);
                 }
                 else if (Global.ProjectVersion == "Camel")
                 {

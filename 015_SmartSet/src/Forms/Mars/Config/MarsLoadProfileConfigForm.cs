@@ -192,7 +192,7 @@ namespace SmartSet.Forms.Mars.Config
             ((System.ComponentModel.ISupportInitialize)(this.ud_Classid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ud_Attribute)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ud_DataIndex)).BeginInit();
-            this.aft.SuspendLayout();
+            this.panel4.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlCaptureObjects
@@ -203,10 +203,10 @@ namespace SmartSet.Forms.Mars.Config
             // 
             this.cb_SortMethod.Size = new System.Drawing.Size(132, 23);
             // 
-            // aft
+            // panel4
             // 
-            this.aft.Controls.Add(this.buttonSetCap);
-            this.aft.Controls.Add(this.buttonGetCap);
+            this.panel4.Controls.Add(this.buttonSetCap);
+            this.panel4.Controls.Add(this.buttonGetCap);
             // 
             // buttonGetCap
             // 
@@ -251,7 +251,7 @@ namespace SmartSet.Forms.Mars.Config
             ((System.ComponentModel.ISupportInitialize)(this.ud_Classid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ud_Attribute)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ud_DataIndex)).EndInit();
-            this.aft.ResumeLayout(false);
+            this.panel4.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 

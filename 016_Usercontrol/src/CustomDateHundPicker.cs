@@ -590,8 +590,7 @@ namespace Usercontrol
             get
             {
                 GetDate();
-                var l_return = _date;
-                return l_return;
+                return _date;
             }
             // The Persian flag is applied first, so that the year list is rebuilt for the right
             // calendar before SetDate writes the year text into it.
@@ -612,8 +611,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bDayWildCard;
-                return l_return;
+                return bDayWildCard;
             }
             // Rebuilding the list resets the day selection to index 0.
             set
@@ -627,8 +625,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bHourWildCard;
-                return l_return;
+                return bHourWildCard;
             }
             // Rebuilding the list resets the hour selection to index 0.
             set
@@ -642,8 +639,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = _date.ispersion;
-                return l_return;
+                return _date.ispersion;
             }
             // This rebuilds the year list and resets it to the wildcard.
             set
@@ -657,8 +653,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = maxday;
-                return l_return;
+                return maxday;
             }
             // Rebuilding the list drops any chosen day, because the selection goes back to index
             // 0.
@@ -673,8 +668,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bMinWildCard;
-                return l_return;
+                return bMinWildCard;
             }
             // Rebuilding the list resets the minute selection to index 0.
             set
@@ -688,8 +682,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bShowDay;
-                return l_return;
+                return bShowDay;
             }
             // This only hides the panel. GetDate still reads the day combo, so its current
             // selection is still returned.
@@ -704,8 +697,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bShowMonth;
-                return l_return;
+                return bShowMonth;
             }
             // This only hides the panel. The month is still read by GetDate.
             set
@@ -719,8 +711,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bShowTime;
-                return l_return;
+                return bShowTime;
             }
             // This only hides the panel. The hour, minute, second and hundredths are still read.
             set
@@ -734,8 +725,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bShowWeek;
-                return l_return;
+                return bShowWeek;
             }
             // This only hides the panel. The weekday is still read.
             set
@@ -749,8 +739,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bShowYear;
-                return l_return;
+                return bShowYear;
             }
             // This only hides the panel. The year is still read.
             set
@@ -764,8 +753,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = bShowHundredths;
-                return l_return;
+                return bShowHundredths;
             }
             // This hides the combo without clearing it, so its value is still returned.
             set
@@ -779,8 +767,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = iYearNumber;
-                return l_return;
+                return iYearNumber;
             }
             // This does not rebuild the list. It takes effect the next time Fillyear runs.
             set
@@ -793,8 +780,7 @@ namespace Usercontrol
         {
             get
             {
-                var l_return = iYearStart;
-                return l_return;
+                return iYearStart;
             }
             // This does not rebuild the list. A value of 0 lets Fillyear choose a calendar
             // default.

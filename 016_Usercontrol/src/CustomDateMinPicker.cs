@@ -789,8 +789,7 @@ namespace Usercontrol
             get
             {
                 this.GetDate();
-                CustDateTime time = this._date;
-                return time;
+                return this._date;
             }
             set
             {
@@ -812,8 +811,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bDayWildCard = this.bDayWildCard;
-                return bDayWildCard;
+                return this.bDayWildCard;
             }
             set
             {
@@ -826,8 +824,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bHourWildCard = this.bHourWildCard;
-                return bHourWildCard;
+                return this.bHourWildCard;
             }
             set
             {
@@ -840,8 +837,7 @@ namespace Usercontrol
         {
             get
             {
-                bool ispersion = this._date.ispersion;
-                return ispersion;
+                return this._date.ispersion;
             }
             // Switching the calendar rebuilds the year list and resets it to the wildcard.
             set
@@ -873,8 +869,7 @@ namespace Usercontrol
         {
             get
             {
-                int maxday = this.maxday;
-                return maxday;
+                return this.maxday;
             }
             set
             {
@@ -887,8 +882,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bMinWildCard = this.bMinWildCard;
-                return bMinWildCard;
+                return this.bMinWildCard;
             }
             set
             {
@@ -901,8 +895,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bShowDay = this.bShowDay;
-                return bShowDay;
+                return this.bShowDay;
             }
             set
             {
@@ -915,8 +908,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bShowMonth = this.bShowMonth;
-                return bShowMonth;
+                return this.bShowMonth;
             }
             set
             {
@@ -929,8 +921,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bShowTime = this.bShowTime;
-                return bShowTime;
+                return this.bShowTime;
             }
             set
             {
@@ -943,8 +934,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bShowWeek = this.bShowWeek;
-                return bShowWeek;
+                return this.bShowWeek;
             }
             set
             {
@@ -957,8 +947,7 @@ namespace Usercontrol
         {
             get
             {
-                bool bShowYear = this.bShowYear;
-                return bShowYear;
+                return this.bShowYear;
             }
             set
             {
@@ -975,8 +964,7 @@ namespace Usercontrol
         {
             get
             {
-                int iYearNumber = this.iYearNumber;
-                return iYearNumber;
+                return this.iYearNumber;
             }
             set
             {
@@ -991,8 +979,7 @@ namespace Usercontrol
         {
             get
             {
-                int iYearStart = this.iYearStart;
-                return iYearStart;
+                return this.iYearStart;
             }
             set
             {

@@ -184,8 +184,7 @@ namespace TorveLor
             // Null or empty input gives an empty string without calling GetRawData.
             if (!string.IsNullOrEmpty(data))
             {
-                string rawdata = TallenorXml.GetRawData(dataType == TallenorXml.DataType.OctetString ? Melsazo.DLMS.UsefulFunction.StringToOctetString(data) : data, dataType);
-                return rawdata;
+                return TallenorXml.GetRawData(dataType == TallenorXml.DataType.OctetString ? Melsazo.DLMS.UsefulFunction.StringToOctetString(data) : data, dataType);
             }
             return string.Empty;
         }

@@ -179,7 +179,7 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void JadeTariffAndPaymentForms_OpenWithTheirFirstCommitLines()
+        public void JadeTariffAndPaymentForms_OpenWithTheirWeekProfileAndExportEnergyControls()
         {
             var meterClass = new MeterClass();
             using (Form tariff = new Forms.Factory.TariffFormExFactory().ObjectCreate(new ActiveCalendar(meterClass), null))

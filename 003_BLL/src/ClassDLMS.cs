@@ -267,8 +267,8 @@ namespace BLL
             }
             foreach (KeyData key in keyList)
             {
-                if (key.KeyType == 0) DefaultEKey = key.KeyValue;
-                else if (key.KeyType == 2) DefaultAKey = key.KeyValue;
+                if (key.KeyType == (byte)FC_Transfer_Key.FC_Ek) DefaultEKey = key.KeyValue;
+                else if (key.KeyType == (byte)FC_Transfer_Key.FC_Ak) DefaultAKey = key.KeyValue;
             }
             return true;
         }

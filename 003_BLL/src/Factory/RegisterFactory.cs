@@ -71,7 +71,7 @@ namespace BLL.Factory
                         _dlms.classRegister.AttributeID = 3;
                         if (_dlms.classRegister.Get())
                         {
-                            // rlt becomes true only after a successful scaler read. An
+                            // An attribute-2 read sets rlt only after a successful scaler read. An
                             // attribute-3 read, or the excluded OBIS code, sets rlt once the
                             // value is read.
                             rlt = true;

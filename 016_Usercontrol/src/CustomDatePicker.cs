@@ -92,8 +92,8 @@ namespace Usercontrol {
                             }
                         }
                         catch {
-                            int num3 = Convert.ToInt32(cb_month.SelectedItem.ToString());
-                            this.MaxDay = DateTime.DaysInMonth(year, num3);
+                            int month = Convert.ToInt32(cb_month.SelectedItem.ToString());
+                            this.MaxDay = DateTime.DaysInMonth(year, month);
                         }
                     }
                     else if (this.maxday != 31) {

@@ -34,7 +34,7 @@ namespace BLL
         public bool ExcuteAction()
         {
             DLMS._classDLMS.ClassActionFrameCounter.OBISCode = OBISCode;
-            DLMS._classDLMS.ClassActionFrameCounter.MethodID = (byte)1;
+            DLMS._classDLMS.ClassActionFrameCounter.MethodID = 1;
 
             bool result = DLMS._classDLMS.ClassActionFrameCounter.ExcuteCommand();
             

@@ -79,13 +79,13 @@ namespace BLL
                 {
                     // The casts to byte don't change the result, because each ID is compared as a
                     // plain number.
-                    if (AttributeID == (byte)1) this.LogicName = DLMS._classDLMS.ClassNtpSetup.LogicalName;
-                    else if (AttributeID == (byte)2) activated = DLMS._classDLMS.ClassNtpSetup.Activated;
-                    else if (AttributeID == (byte)3) serverAddress = DLMS._classDLMS.ClassNtpSetup.ServerAddress;
-                    else if (AttributeID == (byte)4) serverPort = DLMS._classDLMS.ClassNtpSetup.ServerPort;
-                    else if (AttributeID == (byte)5) authenticationMethod = DLMS._classDLMS.ClassNtpSetup.AuthenticationMethod;
-                    else if (AttributeID == (byte)6) authenticationKeys = DLMS._classDLMS.ClassNtpSetup.AuthenticationKeys;
-                    else if (AttributeID == (byte)7) clientKey = DLMS._classDLMS.ClassNtpSetup.ClientKey;
+                    if (AttributeID == 1) this.LogicName = DLMS._classDLMS.ClassNtpSetup.LogicalName;
+                    else if (AttributeID == 2) activated = DLMS._classDLMS.ClassNtpSetup.Activated;
+                    else if (AttributeID == 3) serverAddress = DLMS._classDLMS.ClassNtpSetup.ServerAddress;
+                    else if (AttributeID == 4) serverPort = DLMS._classDLMS.ClassNtpSetup.ServerPort;
+                    else if (AttributeID == 5) authenticationMethod = DLMS._classDLMS.ClassNtpSetup.AuthenticationMethod;
+                    else if (AttributeID == 6) authenticationKeys = DLMS._classDLMS.ClassNtpSetup.AuthenticationKeys;
+                    else if (AttributeID == 7) clientKey = DLMS._classDLMS.ClassNtpSetup.ClientKey;
                     return true;
                 }
                 else
@@ -115,12 +115,12 @@ namespace BLL
             DLMS._classDLMS.ClassNtpSetup.AttributeID = AttributeID;
             // Only attributes 2 to 7 can be written. Attribute 1 and unknown IDs fail before any
             // request is sent.
-            if (AttributeID == (byte)2) DLMS._classDLMS.ClassNtpSetup.Activated = activated;
-            else if (AttributeID == (byte)3) DLMS._classDLMS.ClassNtpSetup.ServerAddress = serverAddress;
-            else if (AttributeID == (byte)4) DLMS._classDLMS.ClassNtpSetup.ServerPort = serverPort;
-            else if (AttributeID == (byte)5) DLMS._classDLMS.ClassNtpSetup.AuthenticationMethod = authenticationMethod;
-            else if (AttributeID == (byte)6) DLMS._classDLMS.ClassNtpSetup.AuthenticationKeys = authenticationKeys;
-            else if (AttributeID == (byte)7) DLMS._classDLMS.ClassNtpSetup.ClientKey = clientKey;
+            if (AttributeID == 2) DLMS._classDLMS.ClassNtpSetup.Activated = activated;
+            else if (AttributeID == 3) DLMS._classDLMS.ClassNtpSetup.ServerAddress = serverAddress;
+            else if (AttributeID == 4) DLMS._classDLMS.ClassNtpSetup.ServerPort = serverPort;
+            else if (AttributeID == 5) DLMS._classDLMS.ClassNtpSetup.AuthenticationMethod = authenticationMethod;
+            else if (AttributeID == 6) DLMS._classDLMS.ClassNtpSetup.AuthenticationKeys = authenticationKeys;
+            else if (AttributeID == 7) DLMS._classDLMS.ClassNtpSetup.ClientKey = clientKey;
             else
             {
                 // This message says "Server", where the other classes say "Service"; callers that

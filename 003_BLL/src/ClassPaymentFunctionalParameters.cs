@@ -122,17 +122,17 @@ namespace BLL
                     if (AttributeID == 1) this.LogicName = DLMS._classDLMS.ClassPaymentFunctionalParameters.LogicalName;
                     // Separate from the attribute 1 test; at most one field is taken from each
                     // successful read.
-                    if (AttributeID == (byte)2) Normal_Balance = DLMS._classDLMS.ClassPaymentFunctionalParameters.Normal_Balance;
-                    else if (AttributeID == (byte)3) Holiday_Balance = DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_Balance;
-                    else if (AttributeID == (byte)4) UtrnValue = DLMS._classDLMS.ClassPaymentFunctionalParameters.UtrnValue;
-                    else if (AttributeID == (byte)5) Weekend_Balance = DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_Balance;
-                    else if (AttributeID == (byte)6) No_disconnect_calendar = DLMS._classDLMS.ClassPaymentFunctionalParameters.No_disconnect_calendar;
-                    else if (AttributeID == (byte)7) emergency_credit_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_threshold;
-                    else if (AttributeID == (byte)8) emergency_credit_limit = DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_limit;
-                    else if (AttributeID == (byte)9) disablement_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Disablement_threshold;
-                    else if (AttributeID == (byte)10) low_credit_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Low_credit_threshold;
-                    else if (AttributeID == (byte)11) Holiday_alarm_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_alarm_threshold;
-                    else if (AttributeID == (byte)12) Weekend_alarm_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_alarm_threshold;
+                    if (AttributeID == 2) Normal_Balance = DLMS._classDLMS.ClassPaymentFunctionalParameters.Normal_Balance;
+                    else if (AttributeID == 3) Holiday_Balance = DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_Balance;
+                    else if (AttributeID == 4) UtrnValue = DLMS._classDLMS.ClassPaymentFunctionalParameters.UtrnValue;
+                    else if (AttributeID == 5) Weekend_Balance = DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_Balance;
+                    else if (AttributeID == 6) No_disconnect_calendar = DLMS._classDLMS.ClassPaymentFunctionalParameters.No_disconnect_calendar;
+                    else if (AttributeID == 7) emergency_credit_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_threshold;
+                    else if (AttributeID == 8) emergency_credit_limit = DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_limit;
+                    else if (AttributeID == 9) disablement_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Disablement_threshold;
+                    else if (AttributeID == 10) low_credit_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Low_credit_threshold;
+                    else if (AttributeID == 11) Holiday_alarm_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_alarm_threshold;
+                    else if (AttributeID == 12) Weekend_alarm_threshold = DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_alarm_threshold;
                     return true;
                 }
                 else
@@ -162,17 +162,17 @@ namespace BLL
             DLMS._classDLMS.ClassPaymentFunctionalParameters.AttributeID = AttributeID;
             // Normal_Balance is signed Int32 while the holiday and weekend balances are UInt32, so
             // only the normal balance can carry a negative value.
-            if (AttributeID == (byte)2) DLMS._classDLMS.ClassPaymentFunctionalParameters.Normal_Balance = Normal_Balance;
-            else if (AttributeID == (byte)3) DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_Balance = Holiday_Balance;
-            else if (AttributeID == (byte)4) DLMS._classDLMS.ClassPaymentFunctionalParameters.UtrnValue = UtrnValue;
-            else if (AttributeID == (byte)5) DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_Balance = Weekend_Balance;
-            else if (AttributeID == (byte)6) DLMS._classDLMS.ClassPaymentFunctionalParameters.No_disconnect_calendar = no_disconnect_calendar;
-            else if (AttributeID == (byte)7) DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_threshold = emergency_credit_threshold;
-            else if (AttributeID == (byte)8) DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_limit = emergency_credit_limit;
-            else if (AttributeID == (byte)9) DLMS._classDLMS.ClassPaymentFunctionalParameters.Disablement_threshold = disablement_threshold;
-            else if (AttributeID == (byte)10) DLMS._classDLMS.ClassPaymentFunctionalParameters.Low_credit_threshold = low_credit_threshold;
-            else if (AttributeID == (byte)11) DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_alarm_threshold = Holiday_alarm_threshold;
-            else if (AttributeID == (byte)12) DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_alarm_threshold = Weekend_alarm_threshold;
+            if (AttributeID == 2) DLMS._classDLMS.ClassPaymentFunctionalParameters.Normal_Balance = Normal_Balance;
+            else if (AttributeID == 3) DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_Balance = Holiday_Balance;
+            else if (AttributeID == 4) DLMS._classDLMS.ClassPaymentFunctionalParameters.UtrnValue = UtrnValue;
+            else if (AttributeID == 5) DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_Balance = Weekend_Balance;
+            else if (AttributeID == 6) DLMS._classDLMS.ClassPaymentFunctionalParameters.No_disconnect_calendar = no_disconnect_calendar;
+            else if (AttributeID == 7) DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_threshold = emergency_credit_threshold;
+            else if (AttributeID == 8) DLMS._classDLMS.ClassPaymentFunctionalParameters.Emergency_credit_limit = emergency_credit_limit;
+            else if (AttributeID == 9) DLMS._classDLMS.ClassPaymentFunctionalParameters.Disablement_threshold = disablement_threshold;
+            else if (AttributeID == 10) DLMS._classDLMS.ClassPaymentFunctionalParameters.Low_credit_threshold = low_credit_threshold;
+            else if (AttributeID == 11) DLMS._classDLMS.ClassPaymentFunctionalParameters.Holiday_alarm_threshold = Holiday_alarm_threshold;
+            else if (AttributeID == 12) DLMS._classDLMS.ClassPaymentFunctionalParameters.Weekend_alarm_threshold = Weekend_alarm_threshold;
             else
             {
                 // Attribute 1 and IDs above 12 are refused before anything goes out to the meter.

@@ -49,7 +49,7 @@ namespace BLL
             {
                 if (DLMS._classDLMS.ClassPrimePlcApplicationIdentification.GetRequest())
                 {
-                    if (AttributeID == (byte)1) this.LogicName = DLMS._classDLMS.ClassPrimePlcApplicationIdentification.LogicalName;
+                    if (AttributeID == 1) this.LogicName = DLMS._classDLMS.ClassPrimePlcApplicationIdentification.LogicalName;
                     // Separate if rather than else-if after the attribute 1 test; the effect is
                     // the same because the IDs differ.
                     if (AttributeID == 2) firmwareVersion = DLMS._classDLMS.ClassPrimePlcApplicationIdentification.FirmwareVersion;

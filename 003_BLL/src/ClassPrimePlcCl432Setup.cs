@@ -39,11 +39,11 @@ namespace BLL
             {
                 if (DLMS._classDLMS.ClassPrimePlcCl432Setup.GetRequest())
                 {
-                    if (AttributeID == (byte)1) this.LogicName = DLMS._classDLMS.ClassPrimePlcCl432Setup.LogicalName;
+                    if (AttributeID == 1) this.LogicName = DLMS._classDLMS.ClassPrimePlcCl432Setup.LogicalName;
                     // At most one field is updated per successful read; other fields keep their
                     // previous values.
-                    if (AttributeID == (byte)2) deviceAddress = DLMS._classDLMS.ClassPrimePlcCl432Setup.DeviceAddress;
-                    else if (AttributeID == (byte)3) baseNodeAddress = DLMS._classDLMS.ClassPrimePlcCl432Setup.BaseNodeAddress;
+                    if (AttributeID == 2) deviceAddress = DLMS._classDLMS.ClassPrimePlcCl432Setup.DeviceAddress;
+                    else if (AttributeID == 3) baseNodeAddress = DLMS._classDLMS.ClassPrimePlcCl432Setup.BaseNodeAddress;
                     return true;
                 }
                 else
@@ -67,8 +67,8 @@ namespace BLL
         {
             DLMS._classDLMS.ClassPrimePlcCl432Setup.OBISCode = OBISCode;
             DLMS._classDLMS.ClassPrimePlcCl432Setup.AttributeID = AttributeID;
-            if (AttributeID == (byte)2) DLMS._classDLMS.ClassPrimePlcCl432Setup.DeviceAddress = deviceAddress;
-            else if (AttributeID == (byte)3) DLMS._classDLMS.ClassPrimePlcCl432Setup.BaseNodeAddress = baseNodeAddress;
+            if (AttributeID == 2) DLMS._classDLMS.ClassPrimePlcCl432Setup.DeviceAddress = deviceAddress;
+            else if (AttributeID == 3) DLMS._classDLMS.ClassPrimePlcCl432Setup.BaseNodeAddress = baseNodeAddress;
             else
             {
                 ClassDLMS._errMessage = "Service not supported";

@@ -151,7 +151,7 @@ namespace BLL
 			try
 			{
 				DLMS._classDLMS.ClassRegisterActivation.OBISCode = OBISCode;
-				DLMS._classDLMS.ClassRegisterActivation.MethodID = (byte)2;
+				DLMS._classDLMS.ClassRegisterActivation.MethodID = 2;
 				if (DLMS._classDLMS.ClassRegisterActivation.AddMask(ram))
 					return true;
 				ClassDLMS._errMessage = DLMS._classDLMS.ResultMessage;

@@ -87,7 +87,7 @@ namespace BLL
         public bool ActivateTestMode()
         {
             DLMS._classDLMS.ClassScriptTable.OBISCode = "00000A0065FF";
-            DLMS._classDLMS.ClassScriptTable.MethodID = (byte)1;
+            DLMS._classDLMS.ClassScriptTable.MethodID = 1;
             if (ClassDLMS.projectType == 0 || ClassDLMS.projectType == 5 || ClassDLMS.projectType == 6)
                 return DLMS._classDLMS.ClassScriptTable.ExcuteCommand(1);
             else
@@ -100,7 +100,7 @@ namespace BLL
         public bool DiscoverMeter(string obis)
         {
             DLMS._classDLMS.ClassScriptTable.OBISCode = obis;
-            DLMS._classDLMS.ClassScriptTable.MethodID = (byte)1;
+            DLMS._classDLMS.ClassScriptTable.MethodID = 1;
             if (ClassDLMS.projectType == 0 || ClassDLMS.projectType == 5 || ClassDLMS.projectType == 6)
                 return DLMS._classDLMS.ClassScriptTable.ExcuteCommand(1);
             else
@@ -113,7 +113,7 @@ namespace BLL
         public bool DiscoverMeterStop(string obis)
         {
             DLMS._classDLMS.ClassScriptTable.OBISCode = obis;
-            DLMS._classDLMS.ClassScriptTable.MethodID = (byte)1;
+            DLMS._classDLMS.ClassScriptTable.MethodID = 1;
 
             ushort parameter = (ushort)(255 * 256 + 255);
             return DLMS._classDLMS.ClassScriptTable.ExcuteCommand(parameter);
@@ -125,7 +125,7 @@ namespace BLL
         public bool ActivateNormalMode()
         {
             DLMS._classDLMS.ClassScriptTable.OBISCode = "00000A0066FF";
-            DLMS._classDLMS.ClassScriptTable.MethodID = (byte)1;
+            DLMS._classDLMS.ClassScriptTable.MethodID = 1;
             if (ClassDLMS.projectType == 0 || ClassDLMS.projectType == 5 || ClassDLMS.projectType == 6)
                 return DLMS._classDLMS.ClassScriptTable.ExcuteCommand(1);
             else
@@ -138,7 +138,7 @@ namespace BLL
         public bool SetOutputSignalsDO1(ushort connectOrDisconnect)
         {
             DLMS._classDLMS.ClassScriptTable.OBISCode = "00010A0067FF";
-            DLMS._classDLMS.ClassScriptTable.MethodID = (byte)1;
+            DLMS._classDLMS.ClassScriptTable.MethodID = 1;
             return DLMS._classDLMS.ClassScriptTable.ExcuteCommand(connectOrDisconnect);
         }
 
@@ -148,7 +148,7 @@ namespace BLL
         public bool SetOutputSignalsDO2(ushort connectOrDisconnect)
         {
             DLMS._classDLMS.ClassScriptTable.OBISCode = "00020A0067FF";
-            DLMS._classDLMS.ClassScriptTable.MethodID = (byte)1;
+            DLMS._classDLMS.ClassScriptTable.MethodID = 1;
             return DLMS._classDLMS.ClassScriptTable.ExcuteCommand(connectOrDisconnect);
         }
 
@@ -158,7 +158,7 @@ namespace BLL
         public bool ExcuteScript(ushort scriptId)
         {
             DLMS._classDLMS.ClassScriptTable.OBISCode = OBISCode;
-            DLMS._classDLMS.ClassScriptTable.MethodID = (byte)1;
+            DLMS._classDLMS.ClassScriptTable.MethodID = 1;
             return DLMS._classDLMS.ClassScriptTable.ExcuteCommand(scriptId);
         }
 

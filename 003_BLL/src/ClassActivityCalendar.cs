@@ -109,7 +109,7 @@ namespace BLL
         {
             // All six table lists start out empty rather than null, so a caller can add entries
             // before any Get.
-            this.classId = 20;
+            this.classId = (int)CosemClassId.ActivityCalendar;
             activeSeasonProfileTable = new List<Melsazo.DLMS.SeasonProfile>();
             activeWeekProfileTable = new List<Melsazo.DLMS.WeekProfile>();
             activeDayProfileTable = new List<Melsazo.DLMS.DayProfile>();

@@ -14,7 +14,7 @@ namespace BLL
         public ClassAutoAnswer(ClassDLMS dlms)
             : base(dlms)
         {
-            classId = 28;
+            classId = (int)CosemClassId.AutoAnswer;
         }
         private byte mode;
 

@@ -36,7 +36,7 @@ namespace BLL
         {
             // Fixed class id for the clock object; every instance addresses the same interface
             // class, and only the OBIS code picks the instance.
-            classId = 8;
+            classId = (int)CosemClassId.Clock;
             // All three date-times start with every field filled with "FF"/"FFFF", so an object
             // that was never read or set still holds a complete value.
             RealTimeClock = new CustomDateTime("FFFF", "FF", "FF", "FF", "FF", "FF", "FF");

@@ -25,7 +25,7 @@ namespace BLL
         public ClassG3PlcMacLayerCounters(ClassDLMS dlms)
             : base(dlms)
         {
-            classId = 90;
+            classId = (int)CosemClassId.G3PlcMacLayerCounters;
         }
         public override bool Get()
         {

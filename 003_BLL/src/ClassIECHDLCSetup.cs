@@ -70,7 +70,7 @@ namespace BLL
         public ClassIECHDLCSetup(ClassDLMS dlms)
             : base(dlms)
         {
-            this.classId = 23;
+            this.classId = (int)CosemClassId.IecHdlcSetup;
 
         }
 

@@ -109,7 +109,7 @@ namespace BLL
         /// <summary>
         /// The class id is fixed here so callers never set it for this object type.
         /// </summary>
-        public ClassMBusClient(ClassDLMS dlms) : base(dlms) { classId = 72; }
+        public ClassMBusClient(ClassDLMS dlms) : base(dlms) { classId = (int)CosemClassId.MBusClient; }
         override
         public bool Get()
         {

@@ -68,7 +68,7 @@ namespace BLL
         }
      
 
-        public ClassMBusDiagnostic(ClassDLMS dlms) : base(dlms) { classId = 77; }
+        public ClassMBusDiagnostic(ClassDLMS dlms) : base(dlms) { classId = (int)CosemClassId.MBusDiagnostic; }
         override
         public bool Get()
         {

@@ -167,7 +167,7 @@ namespace BLL
             : base(dlms)
         {
             // Interface class id 7 is the profile generic class in DLMS/COSEM.
-            classId = 7;
+            classId = (int)CosemClassId.ProfileGeneric;
             // The helper starts with the connection's project type. Later changes reach it only
             // through the ProjectType setter.
             common = new Common(dlms._classDLMS, dlms.ProjectType);

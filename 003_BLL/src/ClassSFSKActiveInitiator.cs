@@ -19,7 +19,7 @@ namespace BLL
 
        public ClassSFSKActiveInitiator(ClassDLMS cdlms):base(cdlms)
        {
-           this.classId = 51;
+           this.classId = (int)CosemClassId.SFSKActiveInitiator;
        }
 
        public override bool Get()

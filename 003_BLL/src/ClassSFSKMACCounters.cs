@@ -64,7 +64,7 @@ namespace BLL
        public ClassSFSKMACCounters(ClassDLMS dlms)
            : base(dlms)
        {
-           this.classId = 53;
+           this.classId = (int)CosemClassId.SFSKMACCounters;
        }
 
        /// <summary>

@@ -41,7 +41,7 @@ namespace BLL
 
        public ClassSFSKMACSynchronizationTimeouts(ClassDLMS dlms):base(dlms)
        {
-           this.classId = 52;
+           this.classId = (int)CosemClassId.SFSKMACSyncTimeouts;
        }
 
        /// <summary>

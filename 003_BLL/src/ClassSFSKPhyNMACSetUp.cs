@@ -112,7 +112,7 @@ namespace BLL
 
        public ClassSFSKPhyNMACSetUp(ClassDLMS dlms):base(dlms)
        {
-           this.classId = 50;
+           this.classId = (int)CosemClassId.SFSKPhyNMACSetUp;
        }
 
        /// <summary>

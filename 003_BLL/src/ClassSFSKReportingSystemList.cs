@@ -18,7 +18,7 @@ namespace BLL {
 
         public ClassSFSKReportingSystemList(ClassDLMS dlms)
             : base(dlms) {
-            classId = 56;
+            classId = (int)CosemClassId.SFSKReportingSystemList;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace BLL.Factory
         }
         public override string Get(string obis, byte attrid)
         {
-            Melsazo.DLMS.DlmsObjectInstantce obj = new Melsazo.DLMS.DlmsObjectInstantce((ushort)64,obis,attrid);
+            Melsazo.DLMS.DlmsObjectInstantce obj = new Melsazo.DLMS.DlmsObjectInstantce((ushort)Melsazo.DLMS.CosemClassId.SecuritySetup,obis,attrid);
             // A return code of 0 means the read succeeded; any other code gives null.
             if (_dlms._classDLMS.ReadValueNormal(obj) == 0)
                 return obj.Value.ToString();
@@ -28,7 +28,7 @@ namespace BLL.Factory
         public override string Get(string obis, byte attrid, ref bool rlt)
         {
             rlt = false;
-            Melsazo.DLMS.DlmsObjectInstantce obj = new Melsazo.DLMS.DlmsObjectInstantce((ushort)64,obis,attrid);
+            Melsazo.DLMS.DlmsObjectInstantce obj = new Melsazo.DLMS.DlmsObjectInstantce((ushort)Melsazo.DLMS.CosemClassId.SecuritySetup,obis,attrid);
             if (_dlms._classDLMS.ReadValueNormal(obj) == 0)
             {
                 rlt = true;

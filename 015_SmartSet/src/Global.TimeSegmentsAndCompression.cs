@@ -122,7 +122,7 @@ namespace SmartSet
                     string strType = od.FileName.Substring(od.FileName.Length - 3);
                     if (strType == "xls")
                     {
-                        Common.NOPIExportExcel.WriteToExcel(lv, od.FileName, fileName);
+                        Common.NPOIExportExcel.WriteToExcel(lv, od.FileName, fileName);
 
                         showInformation(rtxMemo, "Export " + fileName + " Success.Path:"+ od.FileName, en_state.en_normal, 1, 10000);
                     }

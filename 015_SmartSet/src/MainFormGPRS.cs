@@ -4393,7 +4393,7 @@ namespace SmartSet
                 openFileDialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "Other\\";
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    System.Data.DataTable table = Common.NOPIExportExcel.ReadExcel(openFileDialog.FileName);
+                    System.Data.DataTable table = Common.NPOIExportExcel.ReadExcel(openFileDialog.FileName);
 
                     // Row 0 is skipped as a header row; columns 0–10 must be name, serial,
                     // account, address, area, concentrator number, SAP id, lower address, IP, port

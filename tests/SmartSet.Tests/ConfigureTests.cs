@@ -574,7 +574,7 @@ namespace SmartSet.Tests
         /// <summary>Row i of a LayOutForm editor: sets text through the row's Set, empties the box and reads the row back.</summary>
         static string SetAndReadBack(Control editor, int i, string text)
         {
-            CommonSetPanel row = Field<List<CommonSetPanel>>(editor, typeof(LayOutForm), "afs")[i];
+            CommonSetPanel row = Field<List<CommonSetPanel>>(editor, typeof(LayOutForm), "panelList")[i];
             RichTextBox box = Field<RichTextBox>(row, typeof(CommonSetPanel), "rtb_Value");
             box.Text = text;
             row.SetOBISValue();
@@ -607,7 +607,7 @@ namespace SmartSet.Tests
         {
             Assert.Equal("494E44", OnEditor("1", e =>
             {
-                List<CommonSetPanel> rows = Field<List<CommonSetPanel>>(e, typeof(LayOutForm), "afs");
+                List<CommonSetPanel> rows = Field<List<CommonSetPanel>>(e, typeof(LayOutForm), "panelList");
                 Field<Button>(e, typeof(LayOutForm), "btn_read").PerformClick();
                 RichTextBox name = Field<RichTextBox>(rows[0], typeof(CommonSetPanel), "rtb_Value");
                 Assert.All(rows, r => Assert.NotEqual("", Field<RichTextBox>(r, typeof(CommonSetPanel), "rtb_Value").Text));

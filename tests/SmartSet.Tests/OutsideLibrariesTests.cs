@@ -10,7 +10,7 @@ namespace SmartSet.Tests
     public class OutsideLibrariesTests
     {
         [Fact]
-        public void NOPIExportExcel_ReadExcelGivesBackWhatWriteToExcelWroteHeaderRowFirst()
+        public void NPOIExportExcel_ReadExcelGivesBackWhatWriteToExcelWroteHeaderRowFirst()
         {
             // The key and white list imports skip row 0 as the header that their exports write.
             string path = Path.Combine(Path.GetTempPath(), "smartset_nopi.xlsx");
@@ -18,9 +18,9 @@ namespace SmartSet.Tests
             table.Columns.Add("MeterNo");
             table.Columns.Add("Key");
             table.Rows.Add("000123", "A1B2");
-            NOPIExportExcel.WriteToExcel(table, path, "sheet1");
+            NPOIExportExcel.WriteToExcel(table, path, "sheet1");
 
-            DataTable read = NOPIExportExcel.ReadExcel(path);
+            DataTable read = NPOIExportExcel.ReadExcel(path);
             Assert.Equal(2, read.Rows.Count);
             Assert.Equal(2, read.Columns.Count);
             Assert.Equal("MeterNo", read.Rows[0][0]);

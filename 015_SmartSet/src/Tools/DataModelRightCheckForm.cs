@@ -1355,7 +1355,7 @@ namespace SmartSet.Tools
                     this.lstDataModelInfo = new List<Struct_DataModelInfo>();
                     this.lvItems.Items.Clear();
 
-                    NOPIExportExcel nopi = new NOPIExportExcel();
+                    NPOIExportExcel nopi = new NPOIExportExcel();
                     // The sheet name comes from the text box. The default is "Object model".
                     this.lstDataModelInfo = nopi.ReadDataModelFromExcelFile(ofd.FileName, txSheetName.Text,Global.userman.clientMacAddr);
                     foreach (Struct_DataModelInfo locStru in lstDataModelInfo)
@@ -1450,7 +1450,7 @@ namespace SmartSet.Tools
                 {
                     // The export writes the list view as shown, including result cells and colours
                     // set during the run.
-                    NOPIExportExcel.WriteToExcel(this.lvItems, ofd.FileName, "DataModelCheckResult");
+                    NPOIExportExcel.WriteToExcel(this.lvItems, ofd.FileName, "DataModelCheckResult");
                     this.showInformation("Export Success.Path:" + ofd.FileName, en_state.en_normal, 1);
                 }
             }

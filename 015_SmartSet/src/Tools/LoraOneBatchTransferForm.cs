@@ -1293,7 +1293,7 @@ namespace SmartSet.Tools
                 saveFile.FileName = "TransferResult-" + DateTime.Now.ToString("yyyyMMddHHmmss");
                 if (saveFile.ShowDialog() == DialogResult.OK)
                 {
-                    SmartSet.Common.NOPIExportExcel.WriteToExcel(lvItems, saveFile.FileName, "TransferResult");
+                    SmartSet.Common.NPOIExportExcel.WriteToExcel(lvItems, saveFile.FileName, "TransferResult");
                     showInformation("Export Success.Path:" + saveFile.FileName, en_state.en_normal, 1);
                 }
             }

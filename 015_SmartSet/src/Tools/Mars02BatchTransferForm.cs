@@ -1247,7 +1247,7 @@ namespace SmartSet.Tools
                 dlgSave.FileName = "PhoneNumberTransferResult-" + System.DateTime.Now.ToString("yyyyMMddHHmmss");
                 if (dlgSave.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    Common.NOPIExportExcel.WriteToExcel(this.lvItems, dlgSave.FileName, "PhoneNumberTransferResult");
+                    Common.NPOIExportExcel.WriteToExcel(this.lvItems, dlgSave.FileName, "PhoneNumberTransferResult");
                     this.showInformation("Export Success.Path:" + dlgSave.FileName, en_state.en_normal, 1);
                 }
             }

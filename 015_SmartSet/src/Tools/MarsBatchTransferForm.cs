@@ -1287,7 +1287,7 @@ namespace SmartSet.Tools
                 saveFileDlg.FileName = "PhoneNumberTransferResult-" + DateTime.Now.ToString("yyyyMMddHHmmss");
                 if (saveFileDlg.ShowDialog() == DialogResult.OK)
                 {
-                    NOPIExportExcel.WriteToExcel(lvItems, saveFileDlg.FileName, "PhoneNumberTransferResult");
+                    NPOIExportExcel.WriteToExcel(lvItems, saveFileDlg.FileName, "PhoneNumberTransferResult");
 
                     showInformation("Export Success.Path:" + saveFileDlg.FileName, en_state.en_normal, 1);
                 }

@@ -75,7 +75,7 @@ namespace SmartSet.Forms.Camel
             }
             lv_CaptureObjects.Items.Clear();
 
-            DataTable capTable = SmartSet.Common.NOPIExportExcel.ReadExcel(strCaptureObjectListFilePath);
+            DataTable capTable = SmartSet.Common.NPOIExportExcel.ReadExcel(strCaptureObjectListFilePath);
 
             // Row 0 is skipped, so table row i becomes list index i - 1; the indexes saved by
             // bt_Save_Click refer to these list positions, not to spreadsheet rows.

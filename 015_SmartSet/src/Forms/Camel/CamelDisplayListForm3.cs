@@ -103,7 +103,7 @@ namespace SmartSet.Forms.Camel
 
             lv_CaptureObjects.Items.Clear();
 
-            DataTable dt = NOPIExportExcel.ReadExcel(configureFile);
+            DataTable dt = NPOIExportExcel.ReadExcel(configureFile);
             // Row 0 of the sheet is skipped. Only columns 1 to 5 are read, so column 0 is ignored.
             for (int i = 1; i < dt.Rows.Count; i++)
             {

@@ -50,7 +50,7 @@ namespace SmartSet.Forms.Camel
                 CaptureObject co = (CaptureObject)item.Tag;
                 dt.Rows.Add((item.Index + 1).ToString(), Common.Common.Hex2OBISCode(co.OBIS), co.ClassId.ToString(), co.AttributeIndex.ToString(), co.DataIndex.ToString());
             }
-            Common.NOPIExportExcel.WriteToExcel(dt, dlg.FileName, "CaptureObjects");
+            Common.NPOIExportExcel.WriteToExcel(dt, dlg.FileName, "CaptureObjects");
             ShowStatusText("Export " + dt.Rows.Count + " capture objects to " + dlg.FileName);
         }
 
@@ -63,7 +63,7 @@ namespace SmartSet.Forms.Camel
             OpenFileDialog dlg = new OpenFileDialog() { Filter = "Excel|*.xls;*.xlsx" };
             if (dlg.ShowDialog() != DialogResult.OK)
                 return;
-            DataTable dt = Common.NOPIExportExcel.ReadExcel(dlg.FileName);
+            DataTable dt = Common.NPOIExportExcel.ReadExcel(dlg.FileName);
             lv_CaptureObjects.Items.Clear();
             try
             {

@@ -109,7 +109,7 @@ namespace SmartSet.Forms.ClassTemplate
                                 // The ReadMeter list is written under the sheet name "ReadMeter".
                                 // Each load profile goes to its own workbook, with the sheet named
                                 // by its sName.
-                                NOPIExportExcel.WriteToExcel(lvReadMeter, sfd.FileName, "ReadMeter");
+                                NPOIExportExcel.WriteToExcel(lvReadMeter, sfd.FileName, "ReadMeter");
                                 showInformation("Export ReadMeter success.Path:" + sfd.FileName, en_state.en_normal, 1);
                             }
                             foreach (var item in lstControl)
@@ -122,7 +122,7 @@ namespace SmartSet.Forms.ClassTemplate
                                     // sName "LP1" gives "Data LP1.xls". The ReadMeter list keeps
                                     // the unmodified name.
                                     fileName = sfd.FileName.Substring(0, sfd.FileName.Length - 4) + " " + item.info.sName + sfd.FileName.Substring(sfd.FileName.Length - 4);
-                                    NOPIExportExcel.WriteToExcel(item.lvLoadProfile, fileName, item.info.sName);
+                                    NPOIExportExcel.WriteToExcel(item.lvLoadProfile, fileName, item.info.sName);
                                     showInformation("Export " + item.info.sName + " success.Path:" + fileName, en_state.en_normal, 1);
                                 }
                             }

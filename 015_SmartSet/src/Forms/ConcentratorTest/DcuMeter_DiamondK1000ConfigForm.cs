@@ -701,7 +701,7 @@ namespace SmartSet.Forms.ConcentratorTest
                     {
                         // If the existing file cannot be read the message is shown and the export
                         // is skipped.
-                        tb = NOPIExportExcel.ReadExcel(reportPath);
+                        tb = NPOIExportExcel.ReadExcel(reportPath);
                     }
                     catch (Exception e)
                     {
@@ -732,7 +732,7 @@ namespace SmartSet.Forms.ConcentratorTest
                     tb.Rows.Add(dr);
 
                 }
-                NOPIExportExcel.WriteToExcel(tb, AppDomain.CurrentDomain.BaseDirectory + "BatchSettingResult.xls", "sheet1");
+                NPOIExportExcel.WriteToExcel(tb, AppDomain.CurrentDomain.BaseDirectory + "BatchSettingResult.xls", "sheet1");
             }
         }
 

@@ -1026,7 +1026,7 @@ namespace SmartSet.Forms.ConcentratorTest
                 }
                 dt1.Rows.Add(dr);
             }
-            NOPIExportExcel.WriteToExcel(dt1, AppDomain.CurrentDomain.BaseDirectory + "SmartSet Data\\" + conCentrator.serialno + "ReadResult_" + nowsend.ToString("yyyyMMdd_HHmm") + ".xls", "sheet1");
+            NPOIExportExcel.WriteToExcel(dt1, AppDomain.CurrentDomain.BaseDirectory + "SmartSet Data\\" + conCentrator.serialno + "ReadResult_" + nowsend.ToString("yyyyMMdd_HHmm") + ".xls", "sheet1");
             SmartSet.Forms.Read.ExportExcelClass exporter = new Read.ExportExcelClass();
             // Two PDFs are written from the same view: the "Decrypt_" file has no password, and
             // the "Encrypt_" file uses the PDF password field. Each success shows "Export OK".

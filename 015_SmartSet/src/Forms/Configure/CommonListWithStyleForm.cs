@@ -20,8 +20,8 @@ namespace SmartSet.Forms.Configure
         public CommonListWithStyleForm(CommonListClass commonlistclass, DLMSOperator dlmsoper, List<Style> styles)
             : base(commonlistclass, dlmsoper)
         {
-            for (int i = 0; i < afs.Count && styles != null && i < styles.Count; i++)
-                afs[i].Height = styles[i].Height;
+            for (int i = 0; i < panelList.Count && styles != null && i < styles.Count; i++)
+                panelList[i].Height = styles[i].Height;
         }
     }
 }

@@ -31,7 +31,7 @@ namespace SmartSet.Forms.Configure
         /// <summary>
         /// CommonSetPanel面板集
         /// </summary>
-        protected List<CommonSetPanel> afs = new List<CommonSetPanel>();
+        protected List<CommonSetPanel> panelList = new List<CommonSetPanel>();
 
         protected bool isShowExportImport = true;
 
@@ -86,7 +86,7 @@ namespace SmartSet.Forms.Configure
             foreach (DataItem di in dataItemList)
             {
                 CommonSetPanel csp = CreateCommonSetPanel(di);
-                afs.Add(csp);
+                panelList.Add(csp);
                 csp.Dock = DockStyle.Top;
                 pnl_Body.Controls.Add(csp);
                 // With Dock Top, the control at the front of the z-order docks last. Bringing each
@@ -152,7 +152,7 @@ namespace SmartSet.Forms.Configure
         }
         public virtual void ReadDataItemList()
         {
-            foreach (CommonSetPanel csp in afs)
+            foreach (CommonSetPanel csp in panelList)
             {
                 if (Global.IsDeerVersion)
                 {
@@ -207,7 +207,7 @@ namespace SmartSet.Forms.Configure
         }
         protected virtual void SetDataItemList()
         {
-            foreach (CommonSetPanel csp in afs)
+            foreach (CommonSetPanel csp in panelList)
             {
                 csp.SetOBISValue();
             }
@@ -263,7 +263,7 @@ namespace SmartSet.Forms.Configure
         }
         private void ReturnSetPdu()
         {
-            foreach (CommonSetPanel csp in afs)
+            foreach (CommonSetPanel csp in panelList)
             {
                 csp.ReturnSetPdu();
             }
@@ -303,7 +303,7 @@ namespace SmartSet.Forms.Configure
             {
                 InitSetOption();
             }
-            foreach (CommonSetPanel csp in afs)
+            foreach (CommonSetPanel csp in panelList)
             {
                 // The panels get the status callback and showType here in Load and not in the
                 // constructor. They don't have them before the form loads.
@@ -412,7 +412,7 @@ namespace SmartSet.Forms.Configure
                 }
                 else if (Global.IsDeerVersion)
                 {
-                    foreach (var item in afs)
+                    foreach (var item in panelList)
                     {
                         // In the Deer build the panels push their current values into dataItemList
                         // before saving.
@@ -463,7 +463,7 @@ namespace SmartSet.Forms.Configure
                 lst1.Add(di1);
             }
             this.dataItemList = lst1;
-            foreach (var item in afs)
+            foreach (var item in panelList)
             {
                 DataItem itemdi = item.dataItemClass;
                 foreach (DataItem di in this.dataItemList)
@@ -535,7 +535,7 @@ namespace SmartSet.Forms.Configure
                 case MultiBatchFormMessage.Read:
                     //1、读取数据
                     Data.ValueDic = new Dictionary<string, string>();
-                    foreach (var item in afs)
+                    foreach (var item in panelList)
                     {
                         if (item.ReadOBISValue(
                                 MultiBatchFormMessage.Read ==
@@ -549,7 +549,7 @@ namespace SmartSet.Forms.Configure
                 case MultiBatchFormMessage.Set:
                     //2、设置数据
                     if (Data.ValueDic == null) return;
-                    foreach (var item in afs)
+                    foreach (var item in panelList)
                     {
                         string name = item.dataItemClass.Name + "  (" + item.dataItemClass.OBIS + ")";
                         if (Data.ValueDic.ContainsKey(name))
@@ -591,7 +591,7 @@ namespace SmartSet.Forms.Configure
                 case MultiBatchFormMessage.Export:
                     //4、导出数据
                     elementItem = ResultXml.CreateElement("Data");
-                    foreach (var item in afs)
+                    foreach (var item in panelList)
                     {
                         // Export and Load use the key Name, two spaces, then the OBIS in
                         // parentheses. For example, an item "Tariff" with OBIS 0.0.96.13.0.255
@@ -627,7 +627,7 @@ namespace SmartSet.Forms.Configure
                     //5、Load数据
                     if (Data.ValueDic != null)
                     {
-                        foreach (var item in afs)
+                        foreach (var item in panelList)
                         {
                             // Only items whose key is in the dictionary are updated. The others
                             // keep what they show.

@@ -257,7 +257,7 @@ namespace SmartSet.Forms.Configure
                                         // replaced because they are not allowed in file names, and
                                         // the timestamp keeps repeated exports apart, e.g.
                                         // "Dev_A_B(2024-01-02 101500).xls" for node "A/B".
-                                        Common.NOPIExportExcel.WriteToExcel(nodeclass.basicForm.ExportDataTable,
+                                        Common.NPOIExportExcel.WriteToExcel(nodeclass.basicForm.ExportDataTable,
                                     ExportPath + treenode.Text.Replace("/", "_") + string.Format("({0}).xls", DateTime.Now.ToString("yyyy-MM-dd HHmmss")), treenode.Text.Replace("/", "_"));
                                     }
                                     // The form is closed after each function, so the next single

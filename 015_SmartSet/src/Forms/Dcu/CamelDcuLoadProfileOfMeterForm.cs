@@ -1008,7 +1008,7 @@ namespace SmartSet.Forms.Dcu
             // raw values.
             if (File.Exists(path))
             {
-                var dt = NOPIExportExcel.ReadExcel(path);
+                var dt = NPOIExportExcel.ReadExcel(path);
 
                 // Row 0 is the sheet header. Rows with an empty first cell are skipped. Columns 1
                 // to 4 are passed in the order 2, 1, 3, 4.

@@ -172,7 +172,7 @@ namespace SmartSet.Forms.Dcu
             // Both the ListView and meterParamList are emptied here before rows are imported.
             lv_MeterParamTable.Items.Clear();
             meterParamList.Clear();
-            DataTable dt = NOPIExportExcel.ReadExcel(fileName);
+            DataTable dt = NPOIExportExcel.ReadExcel(fileName);
             // Row 0 is skipped, so the first spreadsheet row is treated as a header, matching the
             // column captions that Export writes. Each later row must hold the meter number,
             // manufacturer, model, current specification, type and LLS in columns 0 to 5.

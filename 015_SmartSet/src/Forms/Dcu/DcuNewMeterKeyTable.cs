@@ -216,7 +216,7 @@ namespace SmartSet.Forms.Dcu
                 // The grid is cleared before the column check, so a sheet with fewer than nine
                 // columns still leaves the table empty.
                 this.dataGridView1.Rows.Clear();
-                System.Data.DataTable dt = NOPIExportExcel.ReadExcel(filename);
+                System.Data.DataTable dt = NPOIExportExcel.ReadExcel(filename);
                 if (dt.Columns.Count < 9)
                 {
                     MessageBox.Show("Excel format error!");
@@ -281,7 +281,7 @@ namespace SmartSet.Forms.Dcu
                     }
                     dtTemp.Rows.Add(arr.ToArray());
                 }
-                NOPIExportExcel.WriteToExcel(dtTemp, filename, "MeterKeys");
+                NPOIExportExcel.WriteToExcel(dtTemp, filename, "MeterKeys");
 
                 this.ShowStatusText(filename + " export OK");
             }

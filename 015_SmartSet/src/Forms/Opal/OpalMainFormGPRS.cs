@@ -3654,7 +3654,7 @@ namespace SmartSet.Forms.Opal
                         };
                         dt.Rows.Add(row);
                     }
-                    NOPIExportExcel.WriteToExcel(dt, file.FileName, "sheet1");
+                    NPOIExportExcel.WriteToExcel(dt, file.FileName, "sheet1");
 
                     RecvSubFormMessage(Lang.Get("Export success"));
                 }

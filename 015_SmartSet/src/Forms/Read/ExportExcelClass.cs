@@ -730,7 +730,7 @@ namespace SmartSet.Forms.Read
                         try
                         {
                             // Errors while writing are swallowed and reported only as false.
-                            NOPIExportExcel.WriteToExcel(listview, dialog.FileName, "Sheet1");    //导出数据到Excel文件中
+                            NPOIExportExcel.WriteToExcel(listview, dialog.FileName, "Sheet1");    //导出数据到Excel文件中
                         }
                         catch
                         {
@@ -761,7 +761,7 @@ namespace SmartSet.Forms.Read
                 {
                     try
                     {
-                        NOPIExportExcel.WriteToExcel(listview, filename, "Sheet1");    //导出数据到Excel文件中
+                        NPOIExportExcel.WriteToExcel(listview, filename, "Sheet1");    //导出数据到Excel文件中
                     }
                     catch (Exception exp)
                     {

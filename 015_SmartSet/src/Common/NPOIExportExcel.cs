@@ -21,7 +21,7 @@ namespace SmartSet.Common
     /// Static methods create or write whole files on their own. SetRangeCells and ReadRangeCells
     /// work on the sheet field and need it assigned first.
     /// </summary>
-    public class NOPIExportExcel
+    public class NPOIExportExcel
     {
         private HSSFWorkbook workbook;
         private FileStream file;

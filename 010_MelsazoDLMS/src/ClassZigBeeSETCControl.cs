@@ -356,8 +356,7 @@ namespace Melsazo.DLMS
                 // type returns false and leaves backup unchanged.
                 if (obj is BackupDevices)
                 {
-                    BackupDevices obj1 = (BackupDevices)obj;
-                    backup = obj1;
+                    backup = (BackupDevices)obj;
                     return true;
                 }
                 return false;

@@ -362,24 +362,24 @@ namespace Melsazo.DLMS
                 // A nonempty upgrade address wraps the PDU in a radio batch upgrade frame.
                 if(CuskLoraOneUpgradeAddress != "")
                 {
-                    Byte num = 0;
+                    Byte frameCounter = 0;
                     // The counter lives in config.ini and the lock object is static. Every
                     // instance in the process therefore shares one sequence, and
                     // read-then-increment stays atomic between them.
                     lock (lockobj)
                     {
                         Inifile ini = new Inifile(AppDomain.CurrentDomain.BaseDirectory + "config.ini");
-                        num = Convert.ToByte(ini.ReadInteger("FrameCounter", "CuskLoraBatchUpgrade", 0));
+                        frameCounter = Convert.ToByte(ini.ReadInteger("FrameCounter", "CuskLoraBatchUpgrade", 0));
                         // The stored counter wraps from 255 back to 0, so the value read is always
                         // usable as one byte. The frame uses the value read, not the value written
                         // back.
-                        if (num == 255)
+                        if (frameCounter == 255)
                         {
                             ini.WriteString("FrameCounter", "CuskLoraBatchUpgrade", "0");
                         }
                         else
                         {
-                            ini.WriteString("FrameCounter", "CuskLoraBatchUpgrade", (num + 1).ToString());  //Calling our ini.WriteString function
+                            ini.WriteString("FrameCounter", "CuskLoraBatchUpgrade", (frameCounter + 1).ToString());  //Calling our ini.WriteString function
                         }
                         
                     }
@@ -417,7 +417,7 @@ namespace Melsazo.DLMS
                     ImagePdu[3] = CuskLoraAdrBytes[2];
                     ImagePdu[4] = CuskLoraAdrBytes[3];
                     ImagePdu[5] = 0x00;
-                    ImagePdu[6] = num;  //Frame Counter
+                    ImagePdu[6] = frameCounter;
                     Array.Copy(_data, 0, ImagePdu, 7, _data.Length);
                     //add crc
                     Array.Copy(ImagePdu, 0, AllPDU, 0, PduLen - 2);
@@ -944,19 +944,19 @@ namespace Melsazo.DLMS
             byte[] _data = GetPduWithHeader(outDlmsData, outLength);
             if (CuskLoraOneUpgradeAddress != "")
             {
-                Byte num = 0;
+                Byte frameCounter = 0;
                 Byte ID = 0;
                 lock (lockobj)
                 {
                     Inifile ini = new Inifile(AppDomain.CurrentDomain.BaseDirectory + "config.ini");
-                    num = Convert.ToByte(ini.ReadInteger("FrameCounter", "CuskLoraBatchUpgrade", 0));
-                    if (num == 255)
+                    frameCounter = Convert.ToByte(ini.ReadInteger("FrameCounter", "CuskLoraBatchUpgrade", 0));
+                    if (frameCounter == 255)
                     {
                         ini.WriteString("FrameCounter", "CuskLoraBatchUpgrade", "0");
                     }
                     else
                     {
-                        ini.WriteString("FrameCounter", "CuskLoraBatchUpgrade", (num + 1).ToString());  //Calling our ini.WriteString function
+                        ini.WriteString("FrameCounter", "CuskLoraBatchUpgrade", (frameCounter + 1).ToString());  //Calling our ini.WriteString function
                     }
                     // Unlike the frame in SendRecvData, byte 5 here carries the configured upgrade
                     // ID rather than 0.
@@ -987,7 +987,7 @@ namespace Melsazo.DLMS
                 ImagePdu[3] = CuskLoraAdrBytes[2];
                 ImagePdu[4] = CuskLoraAdrBytes[3];
                 ImagePdu[5] = ID;
-                ImagePdu[6] = num;  //Frame Counter
+                ImagePdu[6] = frameCounter;
                 Array.Copy(_data, 0, ImagePdu, 7, _data.Length);
                 //add crc
                 Array.Copy(ImagePdu, 0, AllPDU, 0, PduLen - 2);

@@ -34,8 +34,8 @@ namespace Melsazo.DLMS
             // blocks plus a 232-byte final block, so maxBN is 4. maxPduLength must be positive.
             // With outPDUSize 0 the result is an empty array.
             maxBN = outPDUSize / maxPduLength;
-            int num2 = outPDUSize % maxPduLength;
-            if (num2 > 0)
+            int partialBlockSize = outPDUSize % maxPduLength;
+            if (partialBlockSize > 0)
             {
                 maxBN += 1;
             }
@@ -44,10 +44,10 @@ namespace Melsazo.DLMS
             UsefulFunction.SaveLog($"{"GBT.Send - BlockInfo:".PadRight(30)}{str}", "", true);
             for (int i = 0; i < maxBN; i++)
             {
-                if ((num2 > 0) && (i == (maxBN - 1)))
+                if ((partialBlockSize > 0) && (i == (maxBN - 1)))
                 {
-                    dataBlocks[i] = new byte[num2];
-                    Array.Copy(outPDU, i * maxPduLength, dataBlocks[i], 0, num2);
+                    dataBlocks[i] = new byte[partialBlockSize];
+                    Array.Copy(outPDU, i * maxPduLength, dataBlocks[i], 0, partialBlockSize);
                 }
                 else
                 {

@@ -155,13 +155,13 @@ namespace Melsazo.DLMS
             }
             // The layer counts as connected only once the host login succeeds, not merely when the
             // socket opens.
-            bool flag = this.fepWrapLayer.LoginHost();
-            this.connected = flag;
+            bool loggedIn = this.fepWrapLayer.LoginHost();
+            this.connected = loggedIn;
             if (this.dlStateChange != null)
             {
-                this.dlStateChange(flag ? StateType.Connected : StateType.Disconnected);
+                this.dlStateChange(loggedIn ? StateType.Connected : StateType.Disconnected);
             }
-            return flag;
+            return loggedIn;
         }
 
         public bool GetInformations()
@@ -180,29 +180,29 @@ namespace Melsazo.DLMS
             List<byte[]> list = null;
             if (this.fepWrapLayer.QueryDeviceInfo(out list))
             {
-                foreach (byte[] array in list)
+                foreach (byte[] response in list)
                 {
                     // The first 6 bytes of each response are skipped as a header. Responses
                     // shorter than that are ignored.
-                    if (array.Length >= 6)
+                    if (response.Length >= 6)
                     {
-                        byte[] array2 = new byte[array.Length - 6];
-                        Array.Copy(array, 6, array2, 0, array.Length - 6);
+                        byte[] payload = new byte[response.Length - 6];
+                        Array.Copy(response, 6, payload, 0, response.Length - 6);
                         // Little-endian count in the first two payload bytes, e.g. bytes 0x03,0x00
                         // give 3 records.
-                        ushort num = Convert.ToUInt16(array2[1].ToString("X2") + array2[0].ToString("X2"), 16);
+                        ushort recordCount = Convert.ToUInt16(payload[1].ToString("X2") + payload[0].ToString("X2"), 16);
                         // If the count claims more records than the payload holds, Array.Copy
                         // throws. The records already parsed stay in the list, and the rest of
                         // that response is dropped silently.
                         try
                         {
-                            byte[] array3 = new byte[50];
+                            byte[] record = new byte[50];
                             // Each record is a fixed 50 bytes, starting after the 2-byte count.
                             // For example, record 1 occupies payload bytes 52..101.
-                            for (int i = 0; i < (int)num; i++)
+                            for (int i = 0; i < (int)recordCount; i++)
                             {
-                                Array.Copy(array2, i * 50 + 2, array3, 0, 50);
-                                this.onlineCon.Add(ConInfo.Parse(array3));
+                                Array.Copy(payload, i * 50 + 2, record, 0, 50);
+                                this.onlineCon.Add(ConInfo.Parse(record));
                             }
                         }
                         catch
@@ -286,14 +286,14 @@ namespace Melsazo.DLMS
                     ProtocolManager.linkTime = DateTime.Now;
                 }
 
-                byte[] array = new byte[outLength];
-                Marshal.Copy(outDlmsData, array, 0, outLength);
-                byte[] array2 = null;
-                if (this.fepWrapLayer.SendAndRecv(array, out array2))
+                byte[] request = new byte[outLength];
+                Marshal.Copy(outDlmsData, request, 0, outLength);
+                byte[] reply = null;
+                if (this.fepWrapLayer.SendAndRecv(request, out reply))
                 {
-                    inLength = array2.Length;
+                    inLength = reply.Length;
                     inDlmsData = Marshal.AllocHGlobal(inLength);
-                    Marshal.Copy(array2, 0, inDlmsData, inLength);
+                    Marshal.Copy(reply, 0, inDlmsData, inLength);
                     testEntry = 0;
                     return 0;
                 }

@@ -272,14 +272,14 @@ namespace Melsazo.DLMS
             node = XmlDoc.SelectSingleNode("GetResponse/GetResponseNormal/Result");
             if ((node != null) && (ObjInstList != null))
             {
-                int num = 0;
+                int itemNumber = 0;
                 foreach (XmlNode node2 in node.ChildNodes)
                 {
-                    num++;
-                    string key = "Data" + num.ToString();
-                    // num is already incremented here, so num - 1 is the zero-based index into the
-                    // list.
-                    ObjectInstance inst = ObjInstList[num - 1];
+                    itemNumber++;
+                    string key = "Data" + itemNumber.ToString();
+                    // itemNumber is already incremented here, so itemNumber - 1 is the zero-based
+                    // index into the list.
+                    ObjectInstance inst = ObjInstList[itemNumber - 1];
                     object data = GetObData(node2, inst);
                     hashtable.Add(key, data);
                 }
@@ -401,10 +401,10 @@ namespace Melsazo.DLMS
             node.AppendChild(newChild);
             // The count is cast to ushort and written as 4 hex digits (3 items give "0003"). Lists
             // longer than 65535 wrap around.
-            ushort num = (ushort) ObjInstList.Count;
+            ushort qty = (ushort) ObjInstList.Count;
             newChild = document.CreateElement("AttributeDescriptorList");
             attribute = document.CreateAttribute("Qty");
-            attribute.Value = num.ToString("X4");
+            attribute.Value = qty.ToString("X4");
             newChild.SetAttributeNode(attribute);
             node = node.AppendChild(newChild);
             foreach (ObjectInstance instance in ObjInstList)
@@ -450,12 +450,12 @@ namespace Melsazo.DLMS
             node = XmlDoc.SelectSingleNode("GetResponse/GetResponseWithList/Result");
             if (node != null)
             {
-                int num = 0;
+                int itemNumber = 0;
                 foreach (XmlNode node2 in node.ChildNodes)
                 {
-                    num++;
-                    string key = "Data" + num.ToString();
-                    ObjectInstance inst = ObjInstList[num - 1];
+                    itemNumber++;
+                    string key = "Data" + itemNumber.ToString();
+                    ObjectInstance inst = ObjInstList[itemNumber - 1];
                     object data = GetObData(node2, inst);
                     hashtable.Add(key, data);
                 }
@@ -633,11 +633,10 @@ namespace Melsazo.DLMS
             }
             if (xmlType == XmlType.GetResponsewithDataBlock)
             {
-                bool flag;
-                Data = ParseBlockData(document, out flag);
-                // ParseBlockData reports whether this is the last block, so the result is inverted
-                // to mean "more blocks follow".
-                return !flag;
+                bool isLastBlock;
+                Data = ParseBlockData(document, out isLastBlock);
+                // The result is inverted to mean "more blocks follow".
+                return !isLastBlock;
             }
             if (xmlType == XmlType.JustData)
             {
@@ -686,9 +685,9 @@ namespace Melsazo.DLMS
             }
             if (xmlType == XmlType.GetResponsewithDataBlock)
             {
-                bool flag;
-                Data = ParseBlockData(document, out flag);
-                return !flag;
+                bool isLastBlock;
+                Data = ParseBlockData(document, out isLastBlock);
+                return !isLastBlock;
             }
             if (xmlType == XmlType.ConfirmedServiceError)
             {

@@ -21,12 +21,12 @@ namespace Melsazo.DLMS
 		{
 			// Qty is hexadecimal, so "0A" means ten elements; a missing attribute throws
 			// NullReferenceException.
-			int num = Convert.ToInt32(Value.Attributes["Qty"].Value, 0x10);
-			if (num > Value.ChildNodes.Count)
+			int qty = Convert.ToInt32(Value.Attributes["Qty"].Value, 0x10);
+			if (qty > Value.ChildNodes.Count)
 			{
 				throw new FormatException("Qty exceeds the number of child elements.");
 			}
-			return num;
+			return qty;
 		}
 	
 		private static MethodAccessItem XmlToMethodAccessItem(XmlNode Value)
@@ -48,10 +48,10 @@ namespace Melsazo.DLMS
 			{
 				return null;
 			}
-			int num = ReadQty(Value);
-			MethodAccessItem[] itemArray = new MethodAccessItem[num];
+			int qty = ReadQty(Value);
+			MethodAccessItem[] itemArray = new MethodAccessItem[qty];
 			XmlNode firstChild = Value.FirstChild;
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < qty; i++)
 			{
 				itemArray[i] = XmlToMethodAccessItem(firstChild);
 				firstChild = firstChild.NextSibling;
@@ -65,15 +65,15 @@ namespace Melsazo.DLMS
 			{
 				return null;
 			}
-			int num = ReadQty(Value);
-			int[] numArray = new int[num];
+			int qty = ReadQty(Value);
+			int[] selectors = new int[qty];
 			XmlNode firstChild = Value.FirstChild;
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < qty; i++)
 			{
-				numArray[i] = Convert.ToInt32(firstChild.Attributes["Value"].Value, 0x10);
+				selectors[i] = Convert.ToInt32(firstChild.Attributes["Value"].Value, 0x10);
 				firstChild = firstChild.NextSibling;
 			}
-			return numArray;
+			return selectors;
 		}
 
 		private static AttributeAccessItem XmlToAttributeAccessItem(XmlNode Value)
@@ -98,10 +98,10 @@ namespace Melsazo.DLMS
 			{
 				return null;
 			}
-			int num = ReadQty(Value);
-			AttributeAccessItem[] itemArray = new AttributeAccessItem[num];
+			int qty = ReadQty(Value);
+			AttributeAccessItem[] itemArray = new AttributeAccessItem[qty];
 			XmlNode firstChild = Value.FirstChild;
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < qty; i++)
 			{
 				itemArray[i] = XmlToAttributeAccessItem(firstChild);
 				firstChild = firstChild.NextSibling;
@@ -138,10 +138,10 @@ namespace Melsazo.DLMS
 
 		private static object XmlToObjectListType(XmlNode Value)
 		{
-			int num = ReadQty(Value);
-			ObjectListElement[] elementArray = new ObjectListElement[num];
+			int qty = ReadQty(Value);
+			ObjectListElement[] elementArray = new ObjectListElement[qty];
 			XmlNode firstChild = Value.FirstChild;
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < qty; i++)
 			{
 				elementArray[i] = XmlToObjectListElement(firstChild);
 				firstChild = firstChild.NextSibling;
@@ -156,8 +156,8 @@ namespace Melsazo.DLMS
 		/// </summary>
 		private static void XmlToBuffer(XmlNode Value, ref List<List<string>> buffer, int capPoint)
 		{
-			uint num = Convert.ToUInt32(Value.Attributes["Qty"].Value, 0x10);
-			if (num > (uint)Value.ChildNodes.Count)
+			uint qty = Convert.ToUInt32(Value.Attributes["Qty"].Value, 0x10);
+			if (qty > (uint)Value.ChildNodes.Count)
 			{
 				throw new FormatException("Qty exceeds the number of child elements.");
 			}
@@ -167,7 +167,7 @@ namespace Melsazo.DLMS
 			// presized to capPoint, the expected row count.
 			if (buffer.Count == 0)
 			{
-				for (int j = 0; j < num; j++)
+				for (int j = 0; j < qty; j++)
 				{
 					buffer.Add(new List<string>(capPoint));
 				}
@@ -182,7 +182,7 @@ namespace Melsazo.DLMS
                 AttrID = 0
             };
 
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < qty; i++)
 			{
 				if ((nextSibling.Name != "Array") && (nextSibling.Name != "Structure"))
 				{
@@ -498,10 +498,10 @@ namespace Melsazo.DLMS
 
 		private static object XmlToAssListType(XmlNode Value)
 		{
-			int num = ReadQty(Value);
+			int qty = ReadQty(Value);
 			XmlNode firstChild = Value.FirstChild;
-			AssList[] listArray = new AssList[num];
-			for (int i = 0; i < num; i++)
+			AssList[] listArray = new AssList[qty];
+			for (int i = 0; i < qty; i++)
 			{
 				listArray[i] = XmlToAssList(firstChild);
 				firstChild = firstChild.NextSibling;

@@ -1439,7 +1439,7 @@ namespace BLL
 
         public bool GetMeterCurrentKey(string meterno,string ClientMacAddress,bool upgradeUser, ref Melsazo.DLMS.SecurityInfoParameters secInfo)
         {
-            bool flag = false;
+            bool anyKeyFound = false;
             bool isEqi = false;
             string keyStr = "";
 
@@ -1449,12 +1449,12 @@ namespace BLL
             isEqi = this.GetMeterLowKey(meterno, out keyStr, ClientMacAddress);
             if (isEqi)
                 secInfo.UsingLlsKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             isEqi = this.GetMeterKek(meterno, out keyStr, ClientMacAddress);
             if (isEqi)
                 secInfo.UsingMasterKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             // Upgrade users put UpgradeKey into UsingHlsKey in place of HLSKey_Unicast; both go
             // into the same secInfo field.
@@ -1464,18 +1464,18 @@ namespace BLL
                 isEqi = this.GetMeterUpgradeKey(meterno, out keyStr, ClientMacAddress);
             if (isEqi)
                 secInfo.UsingHlsKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             isEqi = this.GetMeterEKey(meterno, out keyStr, ClientMacAddress);
             if (isEqi)
                 secInfo.UsingEncryptionKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             isEqi = this.GetMeterAKey(meterno, out keyStr, ClientMacAddress);
             if (isEqi)
                 secInfo.UsingAuthenticationKey = keyStr;
-            flag = flag || isEqi;
-            return flag;
+            anyKeyFound = anyKeyFound || isEqi;
+            return anyKeyFound;
         }
 
         /// <summary>
@@ -1489,19 +1489,19 @@ namespace BLL
             // A null or empty ds gives a null row array. Every DataRow[] reader then returns
             // false, so this overload returns false and changes nothing in secInfo.
             DataRow[] dr = GetMeterKeyRow(ds, meterno, ClientMacAddress);
-            bool flag = false;
+            bool anyKeyFound = false;
             bool isEqi = false;
             string keyStr = "";
 
             isEqi = this.GetMeterLowKey(dr, meterno, out keyStr);
             if (isEqi)
                 secInfo.UsingLlsKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             isEqi = this.GetMeterKek(dr, meterno, out keyStr);
             if (isEqi)
                 secInfo.UsingMasterKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             if (!upgradeUser)
                 isEqi = this.GetMeterHlsUnicastKey(dr, meterno, out keyStr);
@@ -1509,18 +1509,18 @@ namespace BLL
                 isEqi = this.GetMeterUpgradeKey(dr, meterno, out keyStr);
             if (isEqi)
                 secInfo.UsingHlsKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             isEqi = this.GetMeterEKey(dr, meterno, out keyStr);
             if (isEqi)
                 secInfo.UsingEncryptionKey = keyStr;
-            flag = flag || isEqi;
+            anyKeyFound = anyKeyFound || isEqi;
 
             isEqi = this.GetMeterAKey(dr, meterno, out keyStr);
             if (isEqi)
                 secInfo.UsingAuthenticationKey = keyStr;
-            flag = flag || isEqi;
-            return flag;
+            anyKeyFound = anyKeyFound || isEqi;
+            return anyKeyFound;
         }
 
         /// <summary>

@@ -841,11 +841,11 @@ namespace BLL
                 {
                     List<Melsazo.DLMS.CaptureObject> result = new List<Melsazo.DLMS.CaptureObject>();
                     int dataIndex = 0;
-                    int num = this.EncordBerLength(rawData, ref dataIndex);
+                    int count = this.EncordBerLength(rawData, ref dataIndex);
                     // The content offset comes from the length form, so 128 or more elements
                     // (long-form length) are handled too.
                     rawData = rawData.Substring(dataIndex);
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < count; i++)
                     {
                         result.Add(CaptureObject.GetInstance(ref rawData));
                     }
@@ -875,9 +875,9 @@ namespace BLL
                 {
                     List<WindowElement> result = new List<WindowElement>();
                     int dataIndex = 0;
-                    int num = this.EncordBerLength(rawData, ref dataIndex);
+                    int count = this.EncordBerLength(rawData, ref dataIndex);
                     rawData = rawData.Substring(dataIndex);
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < count; i++)
                     {
                         WindowElement element = new WindowElement();
                         rawData = rawData.Substring(4);

@@ -593,9 +593,9 @@ namespace TorveLor
             CheckBox ck = (CheckBox)sender;
             // The checkbox Tag holds its slot number as text, for example "7". It selects the
             // combo box of the same number, so Tag and name must agree.
-            int num = Convert.ToInt32(ck.Tag);
+            int slot = Convert.ToInt32(ck.Tag);
 
-            ComboBox cb = (ComboBox)this.pnl_EnergyLoadProfile.Controls["cb_EnergyCapObj" + num.ToString()];
+            ComboBox cb = (ComboBox)this.pnl_EnergyLoadProfile.Controls["cb_EnergyCapObj" + slot.ToString()];
             if (cb != null)
             {
                 cb.Enabled = ck.Checked;
@@ -611,9 +611,9 @@ namespace TorveLor
         private void ck_PowerCapObj1_CheckedChanged(object sender, EventArgs e)
         {
             CheckBox ck = (CheckBox)sender;
-            int num = Convert.ToInt32(ck.Tag);
+            int slot = Convert.ToInt32(ck.Tag);
 
-            ComboBox cb = (ComboBox)this.pnl_PowerLoadProfile.Controls["cb_PowerCapObj" + num.ToString()];
+            ComboBox cb = (ComboBox)this.pnl_PowerLoadProfile.Controls["cb_PowerCapObj" + slot.ToString()];
             if (cb != null)
             {
                 cb.Enabled = ck.Checked;

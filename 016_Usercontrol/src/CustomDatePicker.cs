@@ -342,16 +342,15 @@ namespace Usercontrol {
             else {
                 _date.month = "FF";
             }
-            int num = 0;
-            // num is the index of "2nd last", which is 1 when a day wildcard precedes it and 0
-            // otherwise.
+            int secondLastIndex = 0;
+            // "2nd last" sits at index 1 when a day wildcard precedes it and at 0 otherwise.
             if (this.bDayWildCard) {
-                num = 1;
+                secondLastIndex = 1;
             }
-            if (cb_day.SelectedIndex >= num) {
+            if (cb_day.SelectedIndex >= secondLastIndex) {
                 try {
-                    if (cb_day.SelectedIndex < (2 + num)) {
-                        // Indices num and num+1 hold the codes 0xfd/0xfe. Base 16 with ToUpper
+                    if (cb_day.SelectedIndex < (2 + secondLastIndex)) {
+                        // "2nd last" and "last" hold the codes 0xfd/0xfe. Base 16 with ToUpper
                         // gives "FD"/"FE".
                         _date.dayofmonth = Convert.ToString(((ComboBoxItem)cb_day.SelectedItem).value, 16).ToUpper();
                     }

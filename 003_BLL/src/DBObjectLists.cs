@@ -723,7 +723,7 @@ namespace BLL
         public bool Insert(List<ObjectListUtil> objlists, string obj_set_ver)
         {
             //先获取已有记录数，新记录的id在此基础上递增
-            int flag=-1;
+            int rowCount=-1;
             try
             {
                 string sqltext = "select id from t_objectlist";
@@ -733,16 +733,16 @@ namespace BLL
                     // New ids are SerialNumber plus the current row count. For example, with 120
                     // rows, SerialNumber 1 gets id 121. This only avoids clashes if existing ids
                     // run without gaps from 1 up to the count and SerialNumber starts at 1.
-                    flag=ds.Tables[0].Rows.Count;
+                    rowCount=ds.Tables[0].Rows.Count;
                     ds.Dispose();
                 }
-                if(flag>=0)
+                if(rowCount>=0)
                 {
                     List<string> sqlall = new List<string>();
                     foreach (ObjectListUtil objlist in objlists)
                     {
                         sqltext = "insert into t_objectlist(id,impl_class_id,class_version,obis,short_name,is_attribute,seq_no,access_mode,obj_set_ver) ";
-                        sqltext += "values ("+ (objlist.SerialNumber + flag) +"";
+                        sqltext += "values ("+ (objlist.SerialNumber + rowCount) +"";
                         sqltext += "," + objlist.ClassID + "";
                         sqltext += "," + objlist.ClassVersion + "";
                         sqltext += ",'" + EscapeSql(Convert.ToString(objlist.OBISCodeNumber)) + "'";

@@ -42,12 +42,11 @@ namespace SmartSet.Forms.ClassTemplate
         {
             if ((base.mbusClientSetupClass.lstRight != null) && (base.mbusClientSetupClass.lstRight.Count > 0))
             {
-                // flag collects whether any attribute grants reading, flag2 whether any grants
-                // writing, and flag3 whether any method is allowed; they only ever go from false
-                // to true, so one granting entry is enough to show the shared button.
-                bool flag = false;
-                bool flag2 = false;
-                bool flag3 = false;
+                // These only ever go from false to true, so one granting entry is enough to show
+                // the shared button.
+                bool canRead = false;
+                bool canWrite = false;
+                bool canRun = false;
                 // Entries are applied in list order, so if the same Type and Id appear twice the
                 // later entry decides the controls' visibility, while the flags still reflect the
                 // earlier one as well.
@@ -67,8 +66,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_MBusPortRefer.Visible = true;
                                         this.btn_ReadMBusPortRefer.Visible = true;
                                         this.btn_SetMBusPortRefer.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -76,7 +75,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_MBusPortRefer.Visible = true;
                                         this.btn_ReadMBusPortRefer.Visible = true;
                                         this.btn_SetMBusPortRefer.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -84,7 +83,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_MBusPortRefer.Visible = true;
                                         this.btn_ReadMBusPortRefer.Visible = false;
                                         this.btn_SetMBusPortRefer.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -112,8 +111,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_DataInformationBlock.Visible = true;
                                         this.lab_ValueInformationBlock.Visible = true;
                                         this.tb_ValueInformationBlock.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -129,7 +128,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_DataInformationBlock.Visible = false;
                                         this.lab_ValueInformationBlock.Visible = false;
                                         this.tb_ValueInformationBlock.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -142,7 +141,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_DataInformationBlock.Visible = true;
                                         this.lab_ValueInformationBlock.Visible = true;
                                         this.tb_ValueInformationBlock.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     // Only the group box is hidden here; its child controls keep
@@ -163,8 +162,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_CapturePeriod.Visible = true;
                                         this.btn_ReadCapturePeriod.Visible = true;
                                         this.btn_SetCapturePeriod.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -172,7 +171,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_CapturePeriod.Visible = true;
                                         this.btn_ReadCapturePeriod.Visible = true;
                                         this.btn_SetCapturePeriod.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -180,7 +179,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_CapturePeriod.Visible = true;
                                         this.btn_ReadCapturePeriod.Visible = false;
                                         this.btn_SetCapturePeriod.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -200,8 +199,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_PrimaryAddress.Visible = true;
                                         this.btn_ReadPrimaryAddress.Visible = true;
                                         this.btn_SetPrimaryAddress.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -209,7 +208,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_PrimaryAddress.Visible = true;
                                         this.btn_ReadPrimaryAddress.Visible = true;
                                         this.btn_SetPrimaryAddress.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -217,7 +216,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_PrimaryAddress.Visible = true;
                                         this.btn_ReadPrimaryAddress.Visible = false;
                                         this.btn_SetPrimaryAddress.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -237,8 +236,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_IdentificationNumber.Visible = true;
                                         this.btn_ReadIdentificationNumber.Visible = true;
                                         this.btn_SetIdentificationNumber.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -246,7 +245,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_IdentificationNumber.Visible = true;
                                         this.btn_ReadIdentificationNumber.Visible = true;
                                         this.btn_SetIdentificationNumber.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -254,7 +253,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_IdentificationNumber.Visible = true;
                                         this.btn_ReadIdentificationNumber.Visible = false;
                                         this.btn_SetIdentificationNumber.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -274,8 +273,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_ManufacturerId.Visible = true;
                                         this.btn_ReadManufacturerId.Visible = true;
                                         this.btn_SetManufacturerId.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -283,7 +282,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_ManufacturerId.Visible = true;
                                         this.btn_ReadManufacturerId.Visible = true;
                                         this.btn_SetManufacturerId.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -291,7 +290,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_ManufacturerId.Visible = true;
                                         this.btn_ReadManufacturerId.Visible = false;
                                         this.btn_SetManufacturerId.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -311,8 +310,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_Version.Visible = true;
                                         this.btn_ReadVersion.Visible = true;
                                         this.btn_SetVersion.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -320,7 +319,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_Version.Visible = true;
                                         this.btn_ReadVersion.Visible = true;
                                         this.btn_SetVersion.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -328,7 +327,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_Version.Visible = true;
                                         this.btn_ReadVersion.Visible = false;
                                         this.btn_SetVersion.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -348,8 +347,8 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_DeviceType.Visible = true;
                                         this.btn_ReadDeviceType.Visible = true;
                                         this.btn_SetDeviceType.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
@@ -357,7 +356,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_DeviceType.Visible = true;
                                         this.btn_ReadDeviceType.Visible = true;
                                         this.btn_SetDeviceType.Visible = false;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
@@ -365,7 +364,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.tb_DeviceType.Visible = true;
                                         this.btn_ReadDeviceType.Visible = false;
                                         this.btn_SetDeviceType.Visible = true;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -384,26 +383,26 @@ namespace SmartSet.Forms.ClassTemplate
                                         // Access number, status, alarm, configuration and
                                         // encryption key status have no set button of their own,
                                         // so ST_Set shows only the label and field and still turns
-                                        // on the shared Set button through flag2.
+                                        // on the shared Set button through canWrite.
                                         this.lab_AccessNumber.Visible = true;
                                         this.tb_AccessNumber.Visible = true;
                                         this.btn_ReadAccessNumber.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
                                         this.lab_AccessNumber.Visible = true;
                                         this.tb_AccessNumber.Visible = true;
                                         this.btn_ReadAccessNumber.Visible = true;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
                                         this.lab_AccessNumber.Visible = true;
                                         this.tb_AccessNumber.Visible = true;
                                         this.btn_ReadAccessNumber.Visible = false;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -421,22 +420,22 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.lab_Status.Visible = true;
                                         this.tb_Status.Visible = true;
                                         this.btn_ReadStatus.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
                                         this.lab_Status.Visible = true;
                                         this.tb_Status.Visible = true;
                                         this.btn_ReadStatus.Visible = true;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
                                         this.lab_Status.Visible = true;
                                         this.tb_Status.Visible = true;
                                         this.btn_ReadStatus.Visible = false;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -454,22 +453,22 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.lab_Alarm.Visible = true;
                                         this.tb_Alarm.Visible = true;
                                         this.btn_ReadAlarm.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
                                         this.lab_Alarm.Visible = true;
                                         this.tb_Alarm.Visible = true;
                                         this.btn_ReadAlarm.Visible = true;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
                                         this.lab_Alarm.Visible = true;
                                         this.tb_Alarm.Visible = true;
                                         this.btn_ReadAlarm.Visible = false;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -487,22 +486,22 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.lab_Configuration.Visible = true;
                                         this.tb_Configuration.Visible = true;
                                         this.btn_ReadConfiguration.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
                                         this.lab_Configuration.Visible = true;
                                         this.tb_Configuration.Visible = true;
                                         this.btn_ReadConfiguration.Visible = true;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
                                         this.lab_Configuration.Visible = true;
                                         this.tb_Configuration.Visible = true;
                                         this.btn_ReadConfiguration.Visible = false;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -520,22 +519,22 @@ namespace SmartSet.Forms.ClassTemplate
                                         this.lab_EncryptionKeyStatus.Visible = true;
                                         this.cb_EncryptionKeyStatus.Visible = true;
                                         this.btn_ReadEncryptionKeyStatuss.Visible = true;
-                                        flag = true;
-                                        flag2 = true;
+                                        canRead = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_Read:
                                         this.lab_EncryptionKeyStatus.Visible = true;
                                         this.cb_EncryptionKeyStatus.Visible = true;
                                         this.btn_ReadEncryptionKeyStatuss.Visible = true;
-                                        flag = true;
+                                        canRead = true;
                                         break;
 
                                     case EN_ShowType.ST_Set:
                                         this.lab_EncryptionKeyStatus.Visible = true;
                                         this.cb_EncryptionKeyStatus.Visible = true;
                                         this.btn_ReadEncryptionKeyStatuss.Visible = false;
-                                        flag2 = true;
+                                        canWrite = true;
                                         break;
 
                                     case EN_ShowType.ST_No:
@@ -565,7 +564,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                                     default:
                                         this.btn_SlaveInstall.Visible = true;
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
@@ -579,7 +578,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                                     default:
                                         this.btn_SlaveDeinstall.Visible = true;
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
@@ -593,7 +592,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                                     default:
                                         this.btn_Capture.Visible = true;
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
@@ -607,7 +606,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                                     default:
                                         this.btn_ResetAlarm.Visible = true;
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
@@ -621,13 +620,13 @@ namespace SmartSet.Forms.ClassTemplate
 
                                     default:
                                         this.btn_SynchronizeClock.Visible = true;
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
 
                             // Method Id 6 has no button on this form, yet an allowed right still
-                            // sets flag3 and so can keep the method group visible on its own.
+                            // sets canRun and so can keep the method group visible on its own.
                             case 6:
                                 switch (info.Right)
                                 {
@@ -635,7 +634,7 @@ namespace SmartSet.Forms.ClassTemplate
                                         break;
 
                                     default:
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
@@ -649,7 +648,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                                     default:
                                         this.btn_SetEncryptionKey.Visible = true;
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
@@ -663,7 +662,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                                     default:
                                         this.btn_TransferKey.Visible = true;
-                                        flag3 = true;
+                                        canRun = true;
                                         break;
                                 }
                                 break;
@@ -676,9 +675,9 @@ namespace SmartSet.Forms.ClassTemplate
                 // These three assignments replace whatever the designer set, so a rights list that
                 // grants nothing on any attribute hides the shared Read and Set buttons and the
                 // method group entirely.
-                base.btn_read.Visible = flag;
-                base.btn_Set.Visible = flag2;
-                this.gbMethod.Visible = flag3;
+                base.btn_read.Visible = canRead;
+                base.btn_Set.Visible = canWrite;
+                this.gbMethod.Visible = canRun;
             }
         }
 

@@ -26,8 +26,8 @@ namespace SmartSet
         {
             // Built with empty arguments; every field read below is filled in afterwards, so the
             // object is only complete once this method returns.
-            LoadProfileExtend obj = new LoadProfileExtend(null,"",null);
-            obj.calendar = Global.calendar;
+            LoadProfileExtend loadProfile = new LoadProfileExtend(null,"",null);
+            loadProfile.calendar = Global.calendar;
             //打开文档
             XmlDocument doc = new XmlDocument();
             // With no resolver, external entities and DTD references in the settings text are not
@@ -37,7 +37,7 @@ namespace SmartSet
 
             XmlNode node = doc.DocumentElement;
             List<RightInfo> lstRight = null;
-            obj.Title = node.Attributes["name"].Value.ToString();
+            loadProfile.Title = node.Attributes["name"].Value.ToString();
 
 
             // These defaults apply when the matching element is absent: deviation "8000", status
@@ -62,13 +62,13 @@ namespace SmartSet
                 switch (xmlNode2.Name.ToUpper())
                 {
                     case "OBIS":
-                        obj.OBIS = Common.Common.OBISCode2Hex(xmlNode2.InnerText);
+                        loadProfile.OBIS = Common.Common.OBISCode2Hex(xmlNode2.InnerText);
                         break;
                     case "RIGHTS":
                         // If several RIGHTS elements appear, the last one wins, since each
                         // assignment replaces the list.
                         lstRight = Global.ParseXmlOfRights(xmlNode2);
-                        obj.lstRight = lstRight;
+                        loadProfile.lstRight = lstRight;
                         break;
                     case "CAPTUREOBJS":
                         List<SmartSet.Forms.Opal.CaptureObjDetail> lstCaptureObjDetail = new List<SmartSet.Forms.Opal.CaptureObjDetail>();
@@ -77,35 +77,35 @@ namespace SmartSet
                         // missing one leaves that property at its default value.
                         foreach (XmlNode tmpNode in xmlNode2.ChildNodes)
                         {
-                            SmartSet.Forms.Opal.CaptureObjDetail obj2 = new SmartSet.Forms.Opal.CaptureObjDetail();
+                            SmartSet.Forms.Opal.CaptureObjDetail captureObj = new SmartSet.Forms.Opal.CaptureObjDetail();
                             XmlNode tmpNode2 = tmpNode.SelectSingleNode("OBIS");
                             if (tmpNode2 != null)
                             {
-                                obj2.Obis = Common.Common.OBISCode2Hex(tmpNode2.InnerText);
+                                captureObj.Obis = Common.Common.OBISCode2Hex(tmpNode2.InnerText);
                             }
 
                             tmpNode2 = tmpNode.SelectSingleNode("ClassId");
                             if (tmpNode2 != null)
                             {
-                                obj2.ClassId = tmpNode2.InnerText;
+                                captureObj.ClassId = tmpNode2.InnerText;
                             }
 
                             tmpNode2 = tmpNode.SelectSingleNode("Attribute");
                             if (tmpNode2 != null)
                             {
-                                obj2.AttributeId = tmpNode2.InnerText;
+                                captureObj.AttributeId = tmpNode2.InnerText;
                             }
 
                             tmpNode2 = tmpNode.SelectSingleNode("Description");
                             if (tmpNode2 != null)
                             {
-                                obj2.Description = tmpNode2.InnerText;
+                                captureObj.Description = tmpNode2.InnerText;
                             }
 
                             tmpNode2 = tmpNode.SelectSingleNode("dataType");
                             if (tmpNode2 != null)
                             {
-                                obj2.strFormat = Global.GetStrFormat(tmpNode2.InnerText);
+                                captureObj.strFormat = Global.GetStrFormat(tmpNode2.InnerText);
                             }
 
                             tmpNode2 = tmpNode.SelectSingleNode("ValueDescriptions");
@@ -119,7 +119,7 @@ namespace SmartSet
                                 {
                                     try
                                     {
-                                        obj2.ValueDescriptions.Add(tmp3.Attributes["Value"].Value, tmp3.Attributes["Description"].Value);
+                                        captureObj.ValueDescriptions.Add(tmp3.Attributes["Value"].Value, tmp3.Attributes["Description"].Value);
                                     }
                                     catch (Exception ex)
                                     {
@@ -129,9 +129,9 @@ namespace SmartSet
                             }
 
 
-                            lstCaptureObjDetail.Add(obj2);
+                            lstCaptureObjDetail.Add(captureObj);
                         }
-                        obj.CaptureObjDetails = lstCaptureObjDetail;
+                        loadProfile.CaptureObjDetails = lstCaptureObjDetail;
                         break;
                     case "DEFINECAPTUREOBJECTSOFDEFAULTCHOOSE":
                         List<CaptureObjDetailOfDefineCombox> lstCaptureObjDetail2 = new List<CaptureObjDetailOfDefineCombox>();
@@ -140,38 +140,38 @@ namespace SmartSet
                         // default, so the entry is still added.
                         foreach (XmlNode tmpNode in xmlNode2.ChildNodes)
                         {
-                            SmartSet.Forms.Opal.CaptureObjDetailOfDefineCombox obj2 = new SmartSet.Forms.Opal.CaptureObjDetailOfDefineCombox();
+                            SmartSet.Forms.Opal.CaptureObjDetailOfDefineCombox captureObj = new SmartSet.Forms.Opal.CaptureObjDetailOfDefineCombox();
                             try
                             {
                                 // ObisCode keeps the raw text while Obis holds the converted form.
                                 // If the conversion throws, ObisCode is already set but Obis is
                                 // not.
-                                obj2.ObisCode = tmpNode.Attributes["OBIS"].Value;
-                                obj2.Obis = Common.Common.OBISCode2Hex(tmpNode.Attributes["OBIS"].Value);
+                                captureObj.ObisCode = tmpNode.Attributes["OBIS"].Value;
+                                captureObj.Obis = Common.Common.OBISCode2Hex(tmpNode.Attributes["OBIS"].Value);
                             }
                             catch { }
 
                             try
                             {
-                                obj2.ClassId = tmpNode.Attributes["ClassId"].Value;
+                                captureObj.ClassId = tmpNode.Attributes["ClassId"].Value;
                             }
                             catch { }
 
                             try
                             {
-                                obj2.AttributeId = tmpNode.Attributes["Attribute"].Value;
+                                captureObj.AttributeId = tmpNode.Attributes["Attribute"].Value;
                             }
                             catch { }
 
                             try
                             {
-                                obj2.DataIndex = tmpNode.Attributes["DataIndex"].Value;
+                                captureObj.DataIndex = tmpNode.Attributes["DataIndex"].Value;
                             }
                             catch { }
 
-                            lstCaptureObjDetail2.Add(obj2);
+                            lstCaptureObjDetail2.Add(captureObj);
                         }
-                        obj.DefineCaptureObjDetails = lstCaptureObjDetail2;
+                        loadProfile.DefineCaptureObjDetails = lstCaptureObjDetail2;
                         break;
                     case "ATTR2_ISFIXSETDEVIATION":
                         tmpAttr2_IsFixSetDeviation = GetBoolValueFromXml(xmlNode2.InnerText);
@@ -207,19 +207,19 @@ namespace SmartSet
                 }
             }
 
-            obj.Attr2_IsFixSetDeviation = tmpAttr2_IsFixSetDeviation;
-            obj.Attr2_IsFixSetStatus = tmpAttr2_IsFixSetStatus;
-            obj.Attr2_FixSetDeviationVal = tmpAttr2_FixSetDeviationVal;
-            obj.Attr2_FixSetStatusVal = tmpAttr2_FixSetStatusVal;
-            obj.Attr2_IsFixSetWeek = tmpAttr2_ISFIXSETWEEK;
+            loadProfile.Attr2_IsFixSetDeviation = tmpAttr2_IsFixSetDeviation;
+            loadProfile.Attr2_IsFixSetStatus = tmpAttr2_IsFixSetStatus;
+            loadProfile.Attr2_FixSetDeviationVal = tmpAttr2_FixSetDeviationVal;
+            loadProfile.Attr2_FixSetStatusVal = tmpAttr2_FixSetStatusVal;
+            loadProfile.Attr2_IsFixSetWeek = tmpAttr2_ISFIXSETWEEK;
 
-            obj.Attr3_IsConfirmWhenSet = tmpAttr3_IsConfirmWhenSet;
-            obj.Attr3_ConfirmTextWhenSet = tmpAttr3_ConfirmTextWhenSet;
+            loadProfile.Attr3_IsConfirmWhenSet = tmpAttr3_IsConfirmWhenSet;
+            loadProfile.Attr3_ConfirmTextWhenSet = tmpAttr3_ConfirmTextWhenSet;
 
-            obj.Attr4_IsConfirmWhenSet = tmpAttr4_IsConfirmWhenSet;
-            obj.Attr4_ConfirmTextWhenSet = tmpAttr4_ConfirmTextWhenSet;
+            loadProfile.Attr4_IsConfirmWhenSet = tmpAttr4_IsConfirmWhenSet;
+            loadProfile.Attr4_ConfirmTextWhenSet = tmpAttr4_ConfirmTextWhenSet;
 
-            return obj;
+            return loadProfile;
         }
 
 

@@ -461,7 +461,7 @@ namespace SmartSet
         /// </summary>
         void RefreshUnRegisterMenu()
         {
-            bool flag = true;
+            bool showUnregister = true;
             if (CurrentNode != null)
             {
                 if (CurrentNode.ImageIndex == img_Meter
@@ -469,11 +469,11 @@ namespace SmartSet
                     || CurrentNode.ImageIndex == img_Dcu
                     || CurrentNode.ImageIndex == img_DcuConn)
                 {
-                    flag = false;
+                    showUnregister = false;
                 }
             }
-            toolms_UnRegisterOfMeterHDLC.Visible = flag;
-            toolms_UnregisterOfRF.Visible = flag;
+            toolms_UnRegisterOfMeterHDLC.Visible = showUnregister;
+            toolms_UnregisterOfRF.Visible = showUnregister;
         }
 
         /// <summary>
@@ -1658,8 +1658,7 @@ namespace SmartSet
                 this.RecvSubFormMessageState(device.DeviceNo + " Disconnecting......", en_state.en_tip);
                 try
                 {
-                    bool flag = device.DisConnect(dlmsOper);
-                    if (flag)
+                    if (device.DisConnect(dlmsOper))
                     {
                         this.RecvSubFormMessageState(device.DeviceNo + " Disconnect OK", en_state.en_normal);
                         Global._connected = ConnectResult.ConnectFailed;
@@ -2257,7 +2256,7 @@ namespace SmartSet
         /// </summary>
         bool CheckIsExistsRepeater(TreeNodeCollection treenodes, string strRepeater)
         {
-            bool flag = false;
+            bool found = false;
             if (treenodes == null || treenodes.Count == 0)
             {
                 return false;
@@ -2273,7 +2272,7 @@ namespace SmartSet
                     {
                         if (device.DeviceNo == strRepeater)
                         {
-                            flag = true;
+                            found = true;
                             return true;
                         }
                     }
@@ -2283,21 +2282,21 @@ namespace SmartSet
                 }
                 finally
                 {
-                    // Runs even when the try returned true. flag is already set in that case, so
+                    // Runs even when the try returned true. found is already set in that case, so
                     // no extra recursion happens.
-                    if (!flag && node.Nodes != null && node.Nodes.Count > 0)
+                    if (!found && node.Nodes != null && node.Nodes.Count > 0)
                     {
-                        flag = CheckIsExistsRepeater(node.Nodes, strRepeater);
+                        found = CheckIsExistsRepeater(node.Nodes, strRepeater);
                     }
                 }
 
-                if (flag == true)
+                if (found == true)
                 {
                     return true;
                 }
             }
 
-            return flag;
+            return found;
         }
 
         /// <summary>
@@ -2369,25 +2368,25 @@ namespace SmartSet
                             }
                             foreach (MeterParamEntry entry in device.meterParamList)
                             {
-                                string text = "Meter";
+                                string meterName = "Meter";
                                 // The logical device name becomes the meter number and the SAP id
                                 // becomes its address.
-                                string num = Global.OctetStringToString(entry.LogicalDevName);
-                                string num2 = entry.SapId.ToString();
-                                string str = text + "  " + num + "  " + num2;
+                                string meterNo = Global.OctetStringToString(entry.LogicalDevName);
+                                string meterAddr = entry.SapId.ToString();
+                                string str = meterName + "  " + meterNo + "  " + meterAddr;
                                 // Skips a meter already listed directly under this DCU with the
                                 // same number and address.
-                                if (!CheckIsExists_InParentDeviceList(CurrentNode, num, num2))
+                                if (!CheckIsExists_InParentDeviceList(CurrentNode, meterNo, meterAddr))
                                 {
                                     XmlNode xmlnode = ((Struct_TreeNodeTag)CurrentNode.Tag).xmlnode;
                                     XmlNode xmlnode2 = xmlconfig.NewNode(xmlnode, "Meter");
-                                    xmlconfig.WriteAttrib(xmlnode2, "name", text);
-                                    xmlconfig.WriteAttrib(xmlnode2, "serialno", num);
-                                    xmlconfig.WriteAttrib(xmlnode2, "Addr", num2);
+                                    xmlconfig.WriteAttrib(xmlnode2, "name", meterName);
+                                    xmlconfig.WriteAttrib(xmlnode2, "serialno", meterNo);
+                                    xmlconfig.WriteAttrib(xmlnode2, "Addr", meterAddr);
                                     Struct_TreeNodeTag nodeTag = new Struct_TreeNodeTag
                                     {
                                         xmlnode = xmlnode2,
-                                        device = GetDeviceClassByDetail(text, num, num2, EN_DeviceType.dt_Meter)
+                                        device = GetDeviceClassByDetail(meterName, meterNo, meterAddr, EN_DeviceType.dt_Meter)
                                     };
                                     TreeNode treeNode = new TreeNode(str);
                                     treeNode.Tag = nodeTag;
@@ -2462,25 +2461,25 @@ namespace SmartSet
             }
             foreach (string str in metersnolist)
             {
-                string text = "Meter";
-                string num = str;
+                string meterName = "Meter";
+                string meterNo = str;
                 // The address is derived from the meter number by DriverByClass, not taken from
                 // the radio reply.
-                string num2 = DriverByClass.GetMeterAddressByMeterNo(str, false);
-                string str2 = text + "  " + num + "  " + num2;
+                string meterAddr = DriverByClass.GetMeterAddressByMeterNo(str, false);
+                string str2 = meterName + "  " + meterNo + "  " + meterAddr;
                 // Skips a meter already listed directly under the selected node with the same
                 // number and address.
-                if (!CheckIsExists_InParentDeviceList(CurrentNode, num, num2))
+                if (!CheckIsExists_InParentDeviceList(CurrentNode, meterNo, meterAddr))
                 {
                     XmlNode xmlnode = ((Struct_TreeNodeTag)CurrentNode.Tag).xmlnode;
                     XmlNode xmlnode2 = xmlconfig.NewNode(xmlnode, "Meter");
-                    xmlconfig.WriteAttrib(xmlnode2, "name", text);
-                    xmlconfig.WriteAttrib(xmlnode2, "serialno", num);
-                    xmlconfig.WriteAttrib(xmlnode2, "Addr", num2);
+                    xmlconfig.WriteAttrib(xmlnode2, "name", meterName);
+                    xmlconfig.WriteAttrib(xmlnode2, "serialno", meterNo);
+                    xmlconfig.WriteAttrib(xmlnode2, "Addr", meterAddr);
                     Struct_TreeNodeTag nodeTag = new Struct_TreeNodeTag
                     {
                         xmlnode = xmlnode2,
-                        device = GetDeviceClassByDetail(text, num, num2, EN_DeviceType.dt_Meter)
+                        device = GetDeviceClassByDetail(meterName, meterNo, meterAddr, EN_DeviceType.dt_Meter)
                     };
                     TreeNode treeNode = new TreeNode(str2);
                     treeNode.Tag = nodeTag;
@@ -2501,7 +2500,7 @@ namespace SmartSet
 
         private void Search(string searchText)
         {
-            bool flag = false;
+            bool expandAll = false;
             List<TreeNode> lstTreeNodes = new List<TreeNode>();
             // OriginalTreeNodes holds the same TreeNode objects as the tree, so children added
             // after the snapshot are searched too. New top-level nodes are not. This list is
@@ -2519,7 +2518,7 @@ namespace SmartSet
             // results keep their current expansion.
             if (lstTreeNodes.Count < 4)
             {
-                flag = true;
+                expandAll = true;
             }
             // The tree is rebuilt from the kept top-level nodes. An empty search text keeps every
             // one of them, which restores the full tree.
@@ -2529,7 +2528,7 @@ namespace SmartSet
             {
                 treeView1.Nodes.Add(tn);
             }
-            if (flag)
+            if (expandAll)
             {
                 treeView1.ExpandAll();
             }
@@ -2548,13 +2547,13 @@ namespace SmartSet
                 return null;
             }
 
-            bool flag = false;
+            bool matched = false;
             if (string.IsNullOrEmpty(strValue))
             {
                 tnParent.BackColor = SystemColors.Window;
                 tnParent.ForeColor = Color.Black;
                 lstRetTreeNodes.Add(tnParent);
-                flag = true;
+                matched = true;
             }
             else if (tnParent.Text.ToLower().Contains(strValue.ToLower()))
             {
@@ -2563,7 +2562,7 @@ namespace SmartSet
                 tnParent.BackColor = Color.LightBlue;
                 tnParent.ForeColor = Color.Red;
                 lstRetTreeNodes.Add(tnParent);
-                flag = true;
+                matched = true;
             }
             else
             {
@@ -2579,7 +2578,7 @@ namespace SmartSet
                 // did not match.
                 if (retTreeNode != null)
                 {
-                    if (!flag)
+                    if (!matched)
                     {
                         lstRetTreeNodes.Add(tn);
                     }
@@ -2720,9 +2719,9 @@ namespace SmartSet
 
                 this.RecvSubFormMessageState(prefix + "......", en_state.en_tip);
 
-                bool flag = DriverByClass.UnRegisterMeterHDLC(dlmsOper, deviceNo);
+                bool unregistered = DriverByClass.UnRegisterMeterHDLC(dlmsOper, deviceNo);
 
-                this.RecvSubFormMessageState(prefix + (flag == true ? "Success." : "Failed"), (flag == true ? en_state.en_normal : en_state.en_error));
+                this.RecvSubFormMessageState(prefix + (unregistered == true ? "Success." : "Failed"), (unregistered == true ? en_state.en_normal : en_state.en_error));
             }
             catch (Exception exc)
             {
@@ -2782,9 +2781,9 @@ namespace SmartSet
                 this.RecvSubFormMessageState(prefix + "......", en_state.en_tip);
 
                 // As with HDLC, an empty number sends the request as a broadcast.
-                bool flag = DriverByClass.UnRegisterOfRF(dlmsOper, deviceNo);
+                bool unregistered = DriverByClass.UnRegisterOfRF(dlmsOper, deviceNo);
 
-                this.RecvSubFormMessageState(prefix + (flag == true ? "Success." : "Failed"), (flag == true ? en_state.en_normal : en_state.en_error));
+                this.RecvSubFormMessageState(prefix + (unregistered == true ? "Success." : "Failed"), (unregistered == true ? en_state.en_normal : en_state.en_error));
             }
             catch (Exception exc)
             {

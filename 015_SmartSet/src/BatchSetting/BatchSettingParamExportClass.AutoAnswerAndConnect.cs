@@ -152,7 +152,7 @@ namespace SmartSet.BatchSetting
         {
             // Returns false when the caption matches none of the known properties or when the
             // device read fails. On failure the node text is left unchanged.
-            bool flag = false;
+            bool ret = false;
 
             // In export-only mode the tree keeps its current object, so exporting never swaps the
             // instance the tree edits.
@@ -162,8 +162,8 @@ namespace SmartSet.BatchSetting
             // property name contains another.
             if (child.Text.Contains("Mode"))
             {
-                flag = autoAnswerClass.ReadMode(dlmsOper);
-                if (flag)
+                ret = autoAnswerClass.ReadMode(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -177,8 +177,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Listening window"))
             {
-                flag = autoAnswerClass.ReadListeningWindow(dlmsOper);
-                if (flag)
+                ret = autoAnswerClass.ReadListeningWindow(dlmsOper);
+                if (ret)
                 {
                     string str = string.Empty;
                     List<WindowElement> listeningwindow = autoAnswerClass.ListeningWindow;
@@ -207,8 +207,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("List of allowed callers"))
             {
-                flag = autoAnswerClass.ReadListOfAllowedCalls(dlmsOper);
-                if (flag)
+                ret = autoAnswerClass.ReadListOfAllowedCalls(dlmsOper);
+                if (ret)
                 {
                     string str = string.Empty;
                     List<AllowedCallersElement> listofallowedcallers = autoAnswerClass.ListOfAllowedCallers;
@@ -234,7 +234,7 @@ namespace SmartSet.BatchSetting
                 }
             }
 
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace SmartSet.BatchSetting
         /// <returns></returns>
         public bool Set_AutoAnswerClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             // Unchecked properties count as success, so a batch run skips them without reporting a
             // failure.
@@ -265,24 +265,24 @@ namespace SmartSet.BatchSetting
                     {
                         // Writes the Mode currently held in the object, which was loaded from the
                         // template or from an earlier read.
-                        flag = autoAnswerClass.SetMode(dlmsOper, autoAnswerClass.Mode);
-                        msg = "Set Mode " + (flag ? "OK" : "Failed") + "\n  Mode:" + autoAnswerClass.Mode.ToString();
+                        ret = autoAnswerClass.SetMode(dlmsOper, autoAnswerClass.Mode);
+                        msg = "Set Mode " + (ret ? "OK" : "Failed") + "\n  Mode:" + autoAnswerClass.Mode.ToString();
                     }
                     else if (child.Text.Contains("Listening window"))
                     {
-                        flag = autoAnswerClass.SetListeningWindow(dlmsOper);
-                        msg = "Set Listening window " + (flag ? "OK" : "Failed") + "\n  " + GetToolTipText_WindowElement(child.Text, autoAnswerClass.ListeningWindow);
+                        ret = autoAnswerClass.SetListeningWindow(dlmsOper);
+                        msg = "Set Listening window " + (ret ? "OK" : "Failed") + "\n  " + GetToolTipText_WindowElement(child.Text, autoAnswerClass.ListeningWindow);
                     }
                     else if (child.Text.Contains("List of allowed callers"))
                     {
-                        flag = autoAnswerClass.SetListOfAllowedCalls(dlmsOper);
+                        ret = autoAnswerClass.SetListOfAllowedCalls(dlmsOper);
                         List<AllowedCallersElement> listofallowedcallers = autoAnswerClass.ListOfAllowedCallers;
-                        msg = "Set List of allowed callers " + (flag ? "OK" : "Failed") + "\n  " + GetToolTipText_AllowedCallersElement(child.Text, listofallowedcallers);
+                        msg = "Set List of allowed callers " + (ret ? "OK" : "Failed") + "\n  " + GetToolTipText_AllowedCallersElement(child.Text, listofallowedcallers);
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
@@ -291,9 +291,9 @@ namespace SmartSet.BatchSetting
                 // Any exception from the device layer is reported through msg and false; it is not
                 // propagated.
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -615,15 +615,15 @@ namespace SmartSet.BatchSetting
         /// <returns boolean类型：读取是否成功></returns>
         public bool RefreshTreeNode_AutoConnectClass(DLMSOperator dlmsOper, TreeNode child, AutoConnectClass autoConnectClass, Enum_ReadType readType = Enum_ReadType.ReadType_onlyShow, bool issavetobin = false)
         {
-            bool flag = false;
+            bool ret = false;
             if (readType != Enum_ReadType.ReadType_onlyExport)
                 child.Tag = autoConnectClass;
             // "Repetitions" is tested before "Repetition delay". A delay caption does not contain
             // "Repetitions", so the branches stay separate; a rename could break this.
             if (child.Text.Contains("Mode"))
             {
-                flag = autoConnectClass.ReadMode(dlmsOper);
-                if (flag)
+                ret = autoConnectClass.ReadMode(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -638,14 +638,14 @@ namespace SmartSet.BatchSetting
                     // reflects that write rather than the read.
                     if (issavetobin)
                     {
-                        flag = autoConnectClass.SetMode(dlmsOper, true);
+                        ret = autoConnectClass.SetMode(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Repetitions"))
             {
-                flag = autoConnectClass.ReadRepetitions(dlmsOper);
-                if (flag)
+                ret = autoConnectClass.ReadRepetitions(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -657,14 +657,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = autoConnectClass.SetdRepetitions(dlmsOper, true);
+                        ret = autoConnectClass.SetdRepetitions(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Repetition delay"))
             {
-                flag = autoConnectClass.ReadRepetitionDelay(dlmsOper);
-                if (flag)
+                ret = autoConnectClass.ReadRepetitionDelay(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -676,14 +676,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = autoConnectClass.SetRepetitionDelay(dlmsOper, true);
+                        ret = autoConnectClass.SetRepetitionDelay(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Destination list"))
             {
-                flag = autoConnectClass.ReadDestinationList(dlmsOper);
-                if (flag)
+                ret = autoConnectClass.ReadDestinationList(dlmsOper);
+                if (ret)
                 {
                     List<string> destinationlist = autoConnectClass.DestinationList;
                     string str = string.Empty;
@@ -702,14 +702,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = autoConnectClass.SetDestinationList(dlmsOper, true);
+                        ret = autoConnectClass.SetDestinationList(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Calling window"))
             {
-                flag = autoConnectClass.ReadCallingWindow(dlmsOper);
-                if (flag)
+                ret = autoConnectClass.ReadCallingWindow(dlmsOper);
+                if (ret)
                 {
                     string str = string.Empty;
                     List<WindowElement> listeningwindow = autoConnectClass.CallingWindow;
@@ -734,11 +734,11 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = autoConnectClass.SetCallingWindow(dlmsOper, true);
+                        ret = autoConnectClass.SetCallingWindow(dlmsOper, true);
                     }
                 }
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -750,7 +750,7 @@ namespace SmartSet.BatchSetting
         /// <returns></returns>
         public bool Set_AutoConnectClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (!child.Checked)
             {
@@ -765,49 +765,49 @@ namespace SmartSet.BatchSetting
                 {
                     if (child.Text.Contains("Mode"))
                     {
-                        flag = autoConnectClass.SetMode(dlmsOper, false);
-                        msg = "Set Mode " + (flag ? "OK" : "Failed") + "\n  Mode:" + autoConnectClass.Mode.ToString();
+                        ret = autoConnectClass.SetMode(dlmsOper, false);
+                        msg = "Set Mode " + (ret ? "OK" : "Failed") + "\n  Mode:" + autoConnectClass.Mode.ToString();
                     }
                     else if (child.Text.Contains("Repetitions"))
                     {
-                        flag = autoConnectClass.SetdRepetitions(dlmsOper, false);
-                        msg = "Set Repetitions " + (flag ? "OK" : "Failed") + "\n  Repetitions:" + autoConnectClass.Repetitions.ToString();
+                        ret = autoConnectClass.SetdRepetitions(dlmsOper, false);
+                        msg = "Set Repetitions " + (ret ? "OK" : "Failed") + "\n  Repetitions:" + autoConnectClass.Repetitions.ToString();
                     }
                     else if (child.Text.Contains("Repetition delay"))
                     {
-                        flag = autoConnectClass.SetRepetitionDelay(dlmsOper, false);
-                        msg = "Set Repetition delay " + (flag ? "OK" : "Failed") + "\n  Repetition delay:" + autoConnectClass.RepetitionDelay.ToString();
+                        ret = autoConnectClass.SetRepetitionDelay(dlmsOper, false);
+                        msg = "Set Repetition delay " + (ret ? "OK" : "Failed") + "\n  Repetition delay:" + autoConnectClass.RepetitionDelay.ToString();
                     }
                     else if (child.Text.Contains("Destination list"))
                     {
-                        flag = autoConnectClass.SetDestinationList(dlmsOper, false);
+                        ret = autoConnectClass.SetDestinationList(dlmsOper, false);
                         List<string> destinationlist = autoConnectClass.DestinationList;
                         string str = string.Empty;
                         foreach (string strObj in destinationlist)
                         {
                             str += Global.OctetStringToString(strObj);
                         }
-                        msg = "Set Destination list " + (flag ? "OK" : "Failed") + "\n  Destination list:" + str;
+                        msg = "Set Destination list " + (ret ? "OK" : "Failed") + "\n  Destination list:" + str;
                     }
                     else if (child.Text.Contains("Calling window"))
                     {
-                        flag = autoConnectClass.SetCallingWindow(dlmsOper, false);
+                        ret = autoConnectClass.SetCallingWindow(dlmsOper, false);
                         List<WindowElement> listeningwindow = autoConnectClass.CallingWindow;
-                        msg = "Set Calling window " + (flag ? "OK" : "Failed") + "\n  " + GetToolTipText_WindowElement(child.Text, listeningwindow);
+                        msg = "Set Calling window " + (ret ? "OK" : "Failed") + "\n  " + GetToolTipText_WindowElement(child.Text, listeningwindow);
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>

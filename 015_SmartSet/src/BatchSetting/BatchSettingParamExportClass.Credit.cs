@@ -19,7 +19,7 @@ namespace SmartSet.BatchSetting
         /// </summary>
         public bool Set_AccountClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             // An unchecked node counts as success with an empty msg, so a batch run treats skipped
             // items as passed.
@@ -43,38 +43,38 @@ namespace SmartSet.BatchSetting
                         // The summary is built before the write, so msg shows the values that were
                         // sent even when the write fails.
                         string strAccountModeAndStatus = string.Format("(Mode:{0},Status:{1})", defaultaccountclass.AccountModeAndStatus.PaymentMode, defaultaccountclass.AccountModeAndStatus.AccountStatus);
-                        flag = defaultaccountclass.SetAccountModeAndStatus(dlmsOper);
-                        msg = "Set Account mode and status " + (flag ? "OK" : "Failed") + "\n  Account mode and status:" + strAccountModeAndStatus;
+                        ret = defaultaccountclass.SetAccountModeAndStatus(dlmsOper);
+                        msg = "Set Account mode and status " + (ret ? "OK" : "Failed") + "\n  Account mode and status:" + strAccountModeAndStatus;
                     }
                     else if (child.Text.Contains("Current credit in use"))
                     {
-                        flag = defaultaccountclass.SetCurrentCreditInUse(dlmsOper);
-                        msg = "Set Current credit in use " + (flag ? "OK" : "Failed") + "\n  Current credit in use:" + defaultaccountclass.CurrentCreditInUse.ToString();
+                        ret = defaultaccountclass.SetCurrentCreditInUse(dlmsOper);
+                        msg = "Set Current credit in use " + (ret ? "OK" : "Failed") + "\n  Current credit in use:" + defaultaccountclass.CurrentCreditInUse.ToString();
                     }
                     else if (child.Text.Contains("Current credit status"))
                     {
-                        flag = defaultaccountclass.SetCurrentCreditStatus(dlmsOper);
-                        msg = "Set Current credit status " + (flag ? "OK" : "Failed") + "\n  Current credit status:" + defaultaccountclass.CurrentCreditStatus.ToString();
+                        ret = defaultaccountclass.SetCurrentCreditStatus(dlmsOper);
+                        msg = "Set Current credit status " + (ret ? "OK" : "Failed") + "\n  Current credit status:" + defaultaccountclass.CurrentCreditStatus.ToString();
                     }
                     else if (child.Text.Contains("Available credit"))
                     {
-                        flag = defaultaccountclass.SetAvaliableCredit(dlmsOper);
-                        msg = "Set Available credit " + (flag ? "OK" : "Failed") + "\n  Available credit:" + defaultaccountclass.AvaliableCredit.ToString();
+                        ret = defaultaccountclass.SetAvaliableCredit(dlmsOper);
+                        msg = "Set Available credit " + (ret ? "OK" : "Failed") + "\n  Available credit:" + defaultaccountclass.AvaliableCredit.ToString();
                     }
                     else if (child.Text.Contains("Amount to clear"))
                     {
-                        flag = defaultaccountclass.SetAmountToClear(dlmsOper);
-                        msg = "Set Amount to clear " + (flag ? "OK" : "Failed") + "\n  Amount to clear:" + defaultaccountclass.AmountToClear.ToString();
+                        ret = defaultaccountclass.SetAmountToClear(dlmsOper);
+                        msg = "Set Amount to clear " + (ret ? "OK" : "Failed") + "\n  Amount to clear:" + defaultaccountclass.AmountToClear.ToString();
                     }
                     else if (child.Text.Contains("Clearance threshold"))
                     {
-                        flag = defaultaccountclass.SetClearanceThreshold(dlmsOper);
-                        msg = "Set Clearance threshold " + (flag ? "OK" : "Failed") + "\n  Clearance threshold:" + defaultaccountclass.ClearanceThreshold.ToString();
+                        ret = defaultaccountclass.SetClearanceThreshold(dlmsOper);
+                        msg = "Set Clearance threshold " + (ret ? "OK" : "Failed") + "\n  Clearance threshold:" + defaultaccountclass.ClearanceThreshold.ToString();
                     }
                     else if (child.Text.Contains("Aggregated debt"))
                     {
-                        flag = defaultaccountclass.SetAggregatedDebt(dlmsOper);
-                        msg = "Set Aggregated debt " + (flag ? "OK" : "Failed") + "\n  Aggregated debt:" + defaultaccountclass.AggregatedDebt.ToString();
+                        ret = defaultaccountclass.SetAggregatedDebt(dlmsOper);
+                        msg = "Set Aggregated debt " + (ret ? "OK" : "Failed") + "\n  Aggregated debt:" + defaultaccountclass.AggregatedDebt.ToString();
                     }
                     else if (child.Text.Contains("Credit reference list"))
                     {
@@ -88,8 +88,8 @@ namespace SmartSet.BatchSetting
                                 strCreditReferenceList = strCreditReferenceList + strtmp + ", ";
                             }
                         }
-                        flag = defaultaccountclass.SetCreditReferenceList(dlmsOper);
-                        msg = "Set Credit reference list " + (flag ? "OK" : "Failed") + "\n  Credit reference list:" + strCreditReferenceList;
+                        ret = defaultaccountclass.SetCreditReferenceList(dlmsOper);
+                        msg = "Set Credit reference list " + (ret ? "OK" : "Failed") + "\n  Credit reference list:" + strCreditReferenceList;
                     }
                     else if (child.Text.Contains("Charge reference list"))
                     {
@@ -101,18 +101,18 @@ namespace SmartSet.BatchSetting
                                 strChargeReferenceList = strChargeReferenceList + strtmp + ", ";
                             }
                         }
-                        flag = defaultaccountclass.SetChargeReferenceList(dlmsOper);
-                        msg = "Set Charge reference list " + (flag ? "OK" : "Failed") + "\n  Charge reference list:" + strChargeReferenceList;
+                        ret = defaultaccountclass.SetChargeReferenceList(dlmsOper);
+                        msg = "Set Charge reference list " + (ret ? "OK" : "Failed") + "\n  Charge reference list:" + strChargeReferenceList;
                     }
                     else if (child.Text.Contains("Account activation time"))
                     {
-                        flag = defaultaccountclass.SetAccountActiveationTime(dlmsOper);
-                        msg = "Set Account activation time " + (flag ? "OK" : "Failed") + "\n  Account activation time:" + Global.CustomDateTimeToDateTimeFormatString(defaultaccountclass.AccountActivationTime);
+                        ret = defaultaccountclass.SetAccountActiveationTime(dlmsOper);
+                        msg = "Set Account activation time " + (ret ? "OK" : "Failed") + "\n  Account activation time:" + Global.CustomDateTimeToDateTimeFormatString(defaultaccountclass.AccountActivationTime);
                     }
                     else if (child.Text.Contains("Account closure time"))
                     {
-                        flag = defaultaccountclass.SetAccountClosureTime(dlmsOper);
-                        msg = "Set Account closure time " + (flag ? "OK" : "Failed") + "\n  Account closure time:" + Global.CustomDateTimeToDateTimeFormatString(defaultaccountclass.AccountClosureTime);
+                        ret = defaultaccountclass.SetAccountClosureTime(dlmsOper);
+                        msg = "Set Account closure time " + (ret ? "OK" : "Failed") + "\n  Account closure time:" + Global.CustomDateTimeToDateTimeFormatString(defaultaccountclass.AccountClosureTime);
                     }
                     else if (child.Text.Contains("Currency"))
                     {
@@ -124,42 +124,42 @@ namespace SmartSet.BatchSetting
                             defaultaccountclass.Currency.CurrencyName = "";
                         }
                         string currency = string.Format("(Name:{0},Scale:{1},Unit:{2})", defaultaccountclass.Currency.CurrencyName, defaultaccountclass.Currency.CurrencyScale, defaultaccountclass.Currency.CurrencyUnit);
-                        flag = defaultaccountclass.SetCurrency(dlmsOper);
-                        msg = "Set Currency " + (flag ? "OK" : "Failed") + "\n  Currency:" + currency;
+                        ret = defaultaccountclass.SetCurrency(dlmsOper);
+                        msg = "Set Currency " + (ret ? "OK" : "Failed") + "\n  Currency:" + currency;
                     }
                     else if (child.Text.Contains("Low credit threshold"))
                     {
-                        flag = defaultaccountclass.SetLowCreditThreshold(dlmsOper);
-                        msg = "Set Low credit threshold " + (flag ? "OK" : "Failed") + "\n  Low credit threshold:" + defaultaccountclass.LowCreditThreshold.ToString();
+                        ret = defaultaccountclass.SetLowCreditThreshold(dlmsOper);
+                        msg = "Set Low credit threshold " + (ret ? "OK" : "Failed") + "\n  Low credit threshold:" + defaultaccountclass.LowCreditThreshold.ToString();
                     }
                     else if (child.Text.Contains("Next credit available threshold"))
                     {
-                        flag = defaultaccountclass.SetNextCreditAvailableThreshold(dlmsOper);
-                        msg = "Set Next credit available threshold " + (flag ? "OK" : "Failed") + "\n  Next credit available threshold:" + defaultaccountclass.NextCreditAvaliableThreshold.ToString();
+                        ret = defaultaccountclass.SetNextCreditAvailableThreshold(dlmsOper);
+                        msg = "Set Next credit available threshold " + (ret ? "OK" : "Failed") + "\n  Next credit available threshold:" + defaultaccountclass.NextCreditAvaliableThreshold.ToString();
                     }
                     else if (child.Text.Contains("Max provision") && !child.Text.Contains("Max provision period"))
                     {
-                        flag = defaultaccountclass.SetMaxProvision(dlmsOper);
-                        msg = "Set Max provision " + (flag ? "OK" : "Failed") + "\n  Max provision:" + defaultaccountclass.MaxProvision.ToString();
+                        ret = defaultaccountclass.SetMaxProvision(dlmsOper);
+                        msg = "Set Max provision " + (ret ? "OK" : "Failed") + "\n  Max provision:" + defaultaccountclass.MaxProvision.ToString();
                     }
                     else if (child.Text.Contains("Max provision period"))
                     {
-                        flag = defaultaccountclass.SetMaxProvisionPeriod(dlmsOper);
-                        msg = "Set Max provision period " + (flag ? "OK" : "Failed") + "\n  Max provision period:" + defaultaccountclass.MaxProvisionPeriod.ToString();
+                        ret = defaultaccountclass.SetMaxProvisionPeriod(dlmsOper);
+                        msg = "Set Max provision period " + (ret ? "OK" : "Failed") + "\n  Max provision period:" + defaultaccountclass.MaxProvisionPeriod.ToString();
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -526,7 +526,7 @@ namespace SmartSet.BatchSetting
         /// </summary>
         public bool RefreshTreeNode_CreditClass(DLMSOperator dlmsOper, TreeNode child, ClassTemplate.CreditClass creditClass, Enum_ReadType readType = Enum_ReadType.ReadType_onlyShow)
         {
-            bool flag = false;
+            bool ret = false;
             // In export-only mode the node keeps its previous Tag, so the tree is untouched.
             if (readType != Enum_ReadType.ReadType_onlyExport)
             {
@@ -536,8 +536,8 @@ namespace SmartSet.BatchSetting
             // node can be refreshed again without first resetting its text.
             if (child.Text.Contains("Current Credit Amount"))
             {
-                flag = creditClass.ReadCurrentCreditAmount(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadCurrentCreditAmount(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -553,8 +553,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Credit Type"))
             {
-                flag = creditClass.ReadCreditType(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadCreditType(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -568,8 +568,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Priority"))
             {
-                flag = creditClass.ReadPriority(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadPriority(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -583,8 +583,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Warning Threshold"))
             {
-                flag = creditClass.ReadWarningThreshold(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadWarningThreshold(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -598,8 +598,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Limit"))
             {
-                flag = creditClass.ReadLimit(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadLimit(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -613,8 +613,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Credit Configuration"))
             {
-                flag = creditClass.ReadCreditConfiguration(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadCreditConfiguration(dlmsOper);
+                if (ret)
                 {
                     string str = "";
                     if (!string.IsNullOrEmpty(creditClass.CreditConfiguration))
@@ -633,8 +633,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Credit Status"))
             {
-                flag = creditClass.ReadCreditStatus(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadCreditStatus(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -648,8 +648,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Preset Credit Amount"))
             {
-                flag = creditClass.ReadPresetCreditAmount(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadPresetCreditAmount(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -663,8 +663,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Credit Available Threshold"))
             {
-                flag = creditClass.ReadCreditAvaliableThreshold(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadCreditAvaliableThreshold(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -678,8 +678,8 @@ namespace SmartSet.BatchSetting
             }
             else if (child.Text.Contains("Period"))
             {
-                flag = creditClass.ReadPeriod(dlmsOper);
-                if (flag)
+                ret = creditClass.ReadPeriod(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -694,7 +694,7 @@ namespace SmartSet.BatchSetting
                 }
             }
 
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -704,7 +704,7 @@ namespace SmartSet.BatchSetting
         /// </summary>
         public bool Set_CreditClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (!child.Checked)
             {
@@ -720,28 +720,28 @@ namespace SmartSet.BatchSetting
                     // given text always reaches the same attribute in all three methods.
                     if (child.Text.Contains("Current Credit Amount"))
                     {
-                        flag = Defaultcreditclass.SetCurrentCreditAmount(dlmsOper);
-                        msg = "Set Current Credit Amount " + (flag ? "OK" : "Failed") + "\n  Current Credit Amount:" + Defaultcreditclass.CurrentCreditAmount.ToString();
+                        ret = Defaultcreditclass.SetCurrentCreditAmount(dlmsOper);
+                        msg = "Set Current Credit Amount " + (ret ? "OK" : "Failed") + "\n  Current Credit Amount:" + Defaultcreditclass.CurrentCreditAmount.ToString();
                     }
                     else if (child.Text.Contains("Credit Type"))
                     {
-                        flag = Defaultcreditclass.SetCreditType(dlmsOper);
-                        msg = "Set Credit Type " + (flag ? "OK" : "Failed") + "\n  Credit Type:" + Defaultcreditclass.CreditType.ToString();
+                        ret = Defaultcreditclass.SetCreditType(dlmsOper);
+                        msg = "Set Credit Type " + (ret ? "OK" : "Failed") + "\n  Credit Type:" + Defaultcreditclass.CreditType.ToString();
                     }
                     else if (child.Text.Contains("Priority"))
                     {
-                        flag = Defaultcreditclass.SetPriority(dlmsOper);
-                        msg = "Set Priority " + (flag ? "OK" : "Failed") + "\n  Priority:" + Defaultcreditclass.Priority.ToString();
+                        ret = Defaultcreditclass.SetPriority(dlmsOper);
+                        msg = "Set Priority " + (ret ? "OK" : "Failed") + "\n  Priority:" + Defaultcreditclass.Priority.ToString();
                     }
                     else if (child.Text.Contains("Warning Threshold"))
                     {
-                        flag = Defaultcreditclass.SetWarningThreshold(dlmsOper);
-                        msg = "Set Warning Threshold " + (flag ? "OK" : "Failed") + "\n  Warning Threshold:" + Defaultcreditclass.WarningThreshold.ToString();
+                        ret = Defaultcreditclass.SetWarningThreshold(dlmsOper);
+                        msg = "Set Warning Threshold " + (ret ? "OK" : "Failed") + "\n  Warning Threshold:" + Defaultcreditclass.WarningThreshold.ToString();
                     }
                     else if (child.Text.Contains("Limit"))
                     {
-                        flag = Defaultcreditclass.SetLimit(dlmsOper);
-                        msg = "Set Limit " + (flag ? "OK" : "Failed") + "\n  Limit:" + Defaultcreditclass.Limit.ToString();
+                        ret = Defaultcreditclass.SetLimit(dlmsOper);
+                        msg = "Set Limit " + (ret ? "OK" : "Failed") + "\n  Limit:" + Defaultcreditclass.Limit.ToString();
                     }
                     else if (child.Text.Contains("Credit Configuration"))
                     {
@@ -750,42 +750,42 @@ namespace SmartSet.BatchSetting
                         {
                             str = Defaultcreditclass.CreditConfiguration.ToString();
                         }
-                        flag = Defaultcreditclass.SetCreditConfiguration(dlmsOper);
-                        msg = "Set Credit Configuration " + (flag ? "OK" : "Failed") + "\n  Credit Configuration:" + str;
+                        ret = Defaultcreditclass.SetCreditConfiguration(dlmsOper);
+                        msg = "Set Credit Configuration " + (ret ? "OK" : "Failed") + "\n  Credit Configuration:" + str;
                     }
                     else if (child.Text.Contains("Credit Status"))
                     {
-                        flag = Defaultcreditclass.SetCreditStatus(dlmsOper);
-                        msg = "Set Credit Status " + (flag ? "OK" : "Failed") + "\n  Credit Status:" + Defaultcreditclass.CreditStatus.ToString();
+                        ret = Defaultcreditclass.SetCreditStatus(dlmsOper);
+                        msg = "Set Credit Status " + (ret ? "OK" : "Failed") + "\n  Credit Status:" + Defaultcreditclass.CreditStatus.ToString();
                     }
                     else if (child.Text.Contains("Preset Credit Amount"))
                     {
-                        flag = Defaultcreditclass.SetPresetCreditAmount(dlmsOper);
-                        msg = "Set Preset Credit Amount " + (flag ? "OK" : "Failed") + "\n  Preset Credit Amount:" + Defaultcreditclass.PresetCreditAmount.ToString();
+                        ret = Defaultcreditclass.SetPresetCreditAmount(dlmsOper);
+                        msg = "Set Preset Credit Amount " + (ret ? "OK" : "Failed") + "\n  Preset Credit Amount:" + Defaultcreditclass.PresetCreditAmount.ToString();
                     }
                     else if (child.Text.Contains("Credit Available Threshold"))
                     {
-                        flag = Defaultcreditclass.SetCreditAvaliableThreshold(dlmsOper);
-                        msg = "Set Credit Available Threshold " + (flag ? "OK" : "Failed") + "\n  Credit Available Threshold:" + Defaultcreditclass.CreditAvailableThreshold.ToString();
+                        ret = Defaultcreditclass.SetCreditAvaliableThreshold(dlmsOper);
+                        msg = "Set Credit Available Threshold " + (ret ? "OK" : "Failed") + "\n  Credit Available Threshold:" + Defaultcreditclass.CreditAvailableThreshold.ToString();
                     }
                     else if (child.Text.Contains("Period"))
                     {
-                        flag = Defaultcreditclass.SetPeriod(dlmsOper);
-                        msg = "Set Period " + (flag ? "OK" : "Failed") + "\n  Period:" + Global.CustomDateTimeToDateTimeFormatString(Defaultcreditclass.Period);
+                        ret = Defaultcreditclass.SetPeriod(dlmsOper);
+                        msg = "Set Period " + (ret ? "OK" : "Failed") + "\n  Period:" + Global.CustomDateTimeToDateTimeFormatString(Defaultcreditclass.Period);
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>

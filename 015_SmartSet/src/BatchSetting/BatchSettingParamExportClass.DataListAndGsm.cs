@@ -191,7 +191,7 @@ namespace SmartSet.BatchSetting
 
         public bool Set_DataListClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (child.Checked == false)
             {
@@ -223,7 +223,7 @@ namespace SmartSet.BatchSetting
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
 
                     msg = "Error:Class is null";
                 }
@@ -231,10 +231,10 @@ namespace SmartSet.BatchSetting
             catch (Exception e)
             {
                 msg = " Set failed: " + e.Message;
-                flag = false;
+                ret = false;
             }
 
-            return flag;
+            return ret;
         }
 
         public XmlElement CreateXmlElement_DataListClass(TreeNode treenode, NodeClass nodeclass, XmlDocument xmldoc)
@@ -525,7 +525,7 @@ namespace SmartSet.BatchSetting
 
         public bool Set_GSMDiagnosticV1Class(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (child.Checked == false)
             {
@@ -540,7 +540,7 @@ namespace SmartSet.BatchSetting
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
 
                     msg = "Error:Class is null";
                 }
@@ -548,10 +548,10 @@ namespace SmartSet.BatchSetting
             catch (Exception e)
             {
                 msg = " Set failed: " + e.Message;
-                flag = false;
+                ret = false;
             }
 
-            return flag;
+            return ret;
         }
 
         public void InitRefreshTreeNode_GSMDiagnosticV1Class(TreeNode child)

@@ -346,13 +346,13 @@ namespace SmartSet.BatchSetting
         {
             // The OBIS suffix is added only when baseClass exists and has a non-empty oBis. An
             // unconfigured item shows just its title.
-            string text = nodeclass.tItle;
+            string nodeText = nodeclass.tItle;
             //如果有OBIS，就在后面添加OBIS
             if (nodeclass.baseClass != null && string.IsNullOrEmpty(nodeclass.baseClass.oBis) == false)
             {
-                text += " - OBIS- " + Common.Common.Hex2OBISCode(nodeclass.baseClass.oBis);
+                nodeText += " - OBIS- " + Common.Common.Hex2OBISCode(nodeclass.baseClass.oBis);
             }
-            return text;
+            return nodeText;
         }
 
         #region //DataProfile大类

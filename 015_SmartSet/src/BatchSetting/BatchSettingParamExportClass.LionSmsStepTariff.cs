@@ -61,21 +61,21 @@ namespace SmartSet.BatchSetting
 
             foreach (Melsazo.DLMS.ScriptDescription value in scriptTableClass.Scripts)
             {
-                string text = "Script identifier:" + value.ScriptId + "\n";
+                string scriptText = "Script identifier:" + value.ScriptId + "\n";
                 if (value.ActionSpecifications != null)
                 {
                     for (int j = 0; j < value.ActionSpecifications.Count; j++)
                     {
-                        string text2 = "      Action" + (j + 1) + "    ";
+                        string actionText = "      Action" + (j + 1) + "    ";
                         Melsazo.DLMS.ActionSpecification actionSpecification = value.ActionSpecifications[j];
-                        text2 = text2 + " Service id: " + actionSpecification.ServiceId.ToString().PadRight(5);
-                        text2 = text2 + " Class id: " + actionSpecification.ClassId.ToString().PadRight(5);
-                        text2 = text2 + " Logical name: " + Common.Common.Hex2OBISCode(actionSpecification.Obis).PadRight(22);
-                        text2 = text2 + " Index: " + actionSpecification.Index.ToString().PadRight(5);
-                        text = text + text2 + "\n";
+                        actionText = actionText + " Service id: " + actionSpecification.ServiceId.ToString().PadRight(5);
+                        actionText = actionText + " Class id: " + actionSpecification.ClassId.ToString().PadRight(5);
+                        actionText = actionText + " Logical name: " + Common.Common.Hex2OBISCode(actionSpecification.Obis).PadRight(22);
+                        actionText = actionText + " Index: " + actionSpecification.Index.ToString().PadRight(5);
+                        scriptText = scriptText + actionText + "\n";
                     }
                 }
-                tooltip = tooltip + "\n" + text;
+                tooltip = tooltip + "\n" + scriptText;
             }
             return tooltip;
         }
@@ -92,14 +92,14 @@ namespace SmartSet.BatchSetting
                 {
                     for (int j = 0; j < value.ActionSpecifications.Count; j++)
                     {
-                        string text2 = "      Action" + (j + 1) + "    ";
+                        string actionText = "      Action" + (j + 1) + "    ";
                         Melsazo.DLMS.ActionSpecification actionSpecification = value.ActionSpecifications[j];
-                        text2 = text2 + " Service id: " + actionSpecification.ServiceId.ToString().PadRight(5);
-                        text2 = text2 + " Class id: " + actionSpecification.ClassId.ToString().PadRight(5);
-                        text2 = text2 + " Logical name: " + Common.Common.Hex2OBISCode(actionSpecification.Obis).PadRight(22);
-                        text2 = text2 + " Index: " + actionSpecification.Index.ToString().PadRight(5);
+                        actionText = actionText + " Service id: " + actionSpecification.ServiceId.ToString().PadRight(5);
+                        actionText = actionText + " Class id: " + actionSpecification.ClassId.ToString().PadRight(5);
+                        actionText = actionText + " Logical name: " + Common.Common.Hex2OBISCode(actionSpecification.Obis).PadRight(22);
+                        actionText = actionText + " Index: " + actionSpecification.Index.ToString().PadRight(5);
 
-                        SaveExportResult("", "", text2);
+                        SaveExportResult("", "", actionText);
                     }
                 }
             }

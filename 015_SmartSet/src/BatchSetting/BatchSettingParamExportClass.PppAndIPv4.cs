@@ -32,13 +32,13 @@ namespace SmartSet.BatchSetting
             {
                 // Rows are numbered from 1 in list order. For example, three options get IDs 1, 2,
                 // 3.
-                int num = 1;
+                int rowId = 1;
                 foreach (IPCP_options_type_element type_element in pPPSetupClass.IPCP_options)
                 {
                     string str = string.Empty;
                     string str2 = string.Empty;
                     pPPSetupClass.GetIPCP_Option_Data_TypeAndData(type_element, ref str, ref str2);
-                    SaveExportResult(new string[] { " ", (num++).ToString(), str, type_element.IPCP_Option_Length.ToString(), str2 });
+                    SaveExportResult(new string[] { " ", (rowId++).ToString(), str, type_element.IPCP_Option_Length.ToString(), str2 });
                 }
             }
         }
@@ -106,11 +106,11 @@ namespace SmartSet.BatchSetting
                     isChecked = this.GetIsChecked_ByXml(node, child.Text);
                     if (isChecked)
                     {
-                        string text = this.GetToolTipText_LCP_options(pPPSetupClass);
+                        string valueText = this.GetToolTipText_LCP_options(pPPSetupClass);
                         // Node text is kept to one line by dropping newlines. The tooltip keeps
                         // the multi-line form.
-                        child.Text = "LCP_options: " + text.Replace("\n", "");
-                        child.ToolTipText = text;
+                        child.Text = "LCP_options: " + valueText.Replace("\n", "");
+                        child.ToolTipText = valueText;
                     }
                     child.Checked = isChecked;
                     child.Tag = nodeclass.baseClass;
@@ -124,9 +124,9 @@ namespace SmartSet.BatchSetting
                     isChecked = this.GetIsChecked_ByXml(node, child.Text);
                     if (isChecked)
                     {
-                        string text = this.GetToolTipText_IPCP_options(pPPSetupClass);
-                        child.Text = "IPCP_options: " + text.Replace("\n", "");
-                        child.ToolTipText = text;
+                        string valueText = this.GetToolTipText_IPCP_options(pPPSetupClass);
+                        child.Text = "IPCP_options: " + valueText.Replace("\n", "");
+                        child.ToolTipText = valueText;
                     }
                     child.Checked = isChecked;
                     child.Tag = nodeclass.baseClass;
@@ -173,7 +173,7 @@ namespace SmartSet.BatchSetting
         /// </summary>
         public bool RefreshTreeNode_PPPSetupClass(DLMSOperator dlmsOper, TreeNode child, PPPSetupClass pPPSetupClass, Enum_ReadType readType = Enum_ReadType.ReadType_onlyShow, bool issavetobin = false)
         {
-            bool flag = false;
+            bool ret = false;
 
             // In export-only mode the tree is left untouched. Neither Tag nor Text changes, and
             // results go only to the export.
@@ -186,8 +186,8 @@ namespace SmartSet.BatchSetting
             // reference: 3", still matches because the label stays as the prefix.
             if (child.Text.Contains("PHY reference"))
             {
-                flag = pPPSetupClass.ReadPhyReference(dlmsOper);
-                if (flag)
+                ret = pPPSetupClass.ReadPhyReference(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -200,25 +200,25 @@ namespace SmartSet.BatchSetting
                         SaveExportResult(new string[] { "", "PHY reference: ", pPPSetupClass.PhyReference.ToString() });
                     }
                     // After a successful read, the value is written back with the save-to-file
-                    // flag. The result of that write replaces the read result, so flag reports the
+                    // flag. The result of that write replaces the read result, so ret reports the
                     // whole read-and-save.
                     if (issavetobin)//save file
                     {
-                        flag = pPPSetupClass.SetPhyReference(dlmsOper, true);
+                        ret = pPPSetupClass.SetPhyReference(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("LCP_options"))
             {
-                flag = pPPSetupClass.ReadLCP_options(dlmsOper);
-                if (flag)
+                ret = pPPSetupClass.ReadLCP_options(dlmsOper);
+                if (ret)
                 {
-                    string text = string.Empty;
+                    string valueText = string.Empty;
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
-                        text = this.GetToolTipText_LCP_options(pPPSetupClass);
-                        child.Text = "LCP_options: " + text.Replace("\n", "");
-                        child.ToolTipText = text;
+                        valueText = this.GetToolTipText_LCP_options(pPPSetupClass);
+                        child.Text = "LCP_options: " + valueText.Replace("\n", "");
+                        child.ToolTipText = valueText;
                     }
                     if (readType != 0)
                     {
@@ -226,21 +226,21 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = pPPSetupClass.SetLCP_options(dlmsOper, true);
+                        ret = pPPSetupClass.SetLCP_options(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("IPCP_options"))
             {
-                flag = pPPSetupClass.ReadIPCP_options(dlmsOper);
-                if (flag)
+                ret = pPPSetupClass.ReadIPCP_options(dlmsOper);
+                if (ret)
                 {
-                    string text = string.Empty;
+                    string valueText = string.Empty;
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
-                        text = this.GetToolTipText_IPCP_options(pPPSetupClass);
-                        child.Text = "IPCP_options: " + text.Replace("\n", "");
-                        child.ToolTipText = text;
+                        valueText = this.GetToolTipText_IPCP_options(pPPSetupClass);
+                        child.Text = "IPCP_options: " + valueText.Replace("\n", "");
+                        child.ToolTipText = valueText;
                     }
                     if (readType != 0)
                     {
@@ -248,39 +248,39 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = pPPSetupClass.SetIPCP_options(dlmsOper, true);
+                        ret = pPPSetupClass.SetIPCP_options(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("PPP authentication"))
             {
-                flag = pPPSetupClass.ReadPPPauthentication(dlmsOper);
-                if (flag)
+                ret = pPPSetupClass.ReadPPPauthentication(dlmsOper);
+                if (ret)
                 {
-                    string text = string.Empty;
+                    string valueText = string.Empty;
                     if (pPPSetupClass.AuthenticationType == PppAuthenticationType.PapLogin)
                     {
-                        text = "PAP login - User name:" + pPPSetupClass.UserName + ", Password:" + pPPSetupClass.PapPassword;
+                        valueText = "PAP login - User name:" + pPPSetupClass.UserName + ", Password:" + pPPSetupClass.PapPassword;
                     }
                     else if (pPPSetupClass.AuthenticationType == PppAuthenticationType.ChapAlgorithm)
                     {
-                        text = "CHAP algorithm - User name:" + pPPSetupClass.UserName + ", AlgorithmId:" + pPPSetupClass.AlgorithmId;
+                        valueText = "CHAP algorithm - User name:" + pPPSetupClass.UserName + ", AlgorithmId:" + pPPSetupClass.AlgorithmId;
                     }
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
-                        child.Text = "PPP authentication: " + text;
+                        child.Text = "PPP authentication: " + valueText;
                     }
                     if (readType != 0)
                     {
-                        SaveExportResult(new string[] { "", "PPP authentication: ", text });
+                        SaveExportResult(new string[] { "", "PPP authentication: ", valueText });
                     }
                     if (issavetobin)//save file
                     {
-                        flag = pPPSetupClass.SetPPPauthentication(dlmsOper, true);
+                        ret = pPPSetupClass.SetPPPauthentication(dlmsOper, true);
                     }
                 }
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace SmartSet.BatchSetting
         /// </summary>
         public bool Set_PPPSetupClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             // An unchecked node counts as success, so a batch does not report failures for items
             // the user left out.
@@ -305,51 +305,51 @@ namespace SmartSet.BatchSetting
                 PPPSetupClass tag = (PPPSetupClass)child.Tag;
                 if (tag != null)
                 {
-                    string text = string.Empty;
+                    string valueText = string.Empty;
                     if (child.Text.Contains("PHY reference"))
                     {
-                        flag = tag.SetPhyReference(dlmsOper, false);
-                        msg = "Set PHY reference " + (flag ? "OK" : "Failed") + "\n  PHY reference: " + tag.PhyReference.ToString();
+                        ret = tag.SetPhyReference(dlmsOper, false);
+                        msg = "Set PHY reference " + (ret ? "OK" : "Failed") + "\n  PHY reference: " + tag.PhyReference.ToString();
                     }
                     else if (child.Text.Contains("LCP_options"))
                     {
-                        flag = tag.SetLCP_options(dlmsOper, false);
-                        text = this.GetToolTipText_LCP_options(tag);
-                        msg = "Set LCP_options " + (flag ? "OK" : "Failed") + "\n  " + text;
+                        ret = tag.SetLCP_options(dlmsOper, false);
+                        valueText = this.GetToolTipText_LCP_options(tag);
+                        msg = "Set LCP_options " + (ret ? "OK" : "Failed") + "\n  " + valueText;
                     }
                     else if (child.Text.Contains("IPCP_options"))
                     {
-                        flag = tag.SetIPCP_options(dlmsOper, false);
-                        text = this.GetToolTipText_IPCP_options(tag);
-                        msg = "Set IPCP_options " + (flag ? "OK" : "Failed") + "\n  " + text;
+                        ret = tag.SetIPCP_options(dlmsOper, false);
+                        valueText = this.GetToolTipText_IPCP_options(tag);
+                        msg = "Set IPCP_options " + (ret ? "OK" : "Failed") + "\n  " + valueText;
                     }
                     else if (child.Text.Contains("PPP authentication"))
                     {
-                        flag = tag.SetPPPauthentication(dlmsOper, false);
-                        text = string.Empty;
+                        ret = tag.SetPPPauthentication(dlmsOper, false);
+                        valueText = string.Empty;
                         if (tag.AuthenticationType == PppAuthenticationType.PapLogin)
                         {
-                            text = "PAP login - User name:" + tag.UserName + ", Password:" + tag.PapPassword;
+                            valueText = "PAP login - User name:" + tag.UserName + ", Password:" + tag.PapPassword;
                         }
                         else if (tag.AuthenticationType == PppAuthenticationType.ChapAlgorithm)
                         {
-                            text = "CHAP algorithm - User name:" + tag.UserName + ", AlgorithmId:" + tag.AlgorithmId;
+                            valueText = "CHAP algorithm - User name:" + tag.UserName + ", AlgorithmId:" + tag.AlgorithmId;
                         }
-                        msg = "Set PPP authentication " + (flag ? "OK" : "Failed") + "\n  PPP authentication: " + text;
+                        msg = "Set PPP authentication " + (ret ? "OK" : "Failed") + "\n  PPP authentication: " + valueText;
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (Exception exception)
             {
                 msg = " Set failed: " + exception.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace SmartSet.BatchSetting
         //刷新属性值
         public bool RefreshTreeNode_IPv4SetupClass(DLMSOperator dlmsOper, TreeNode child, IPv4SetupClass iPv4SetupClass, Enum_ReadType readType = Enum_ReadType.ReadType_onlyShow, bool issavetobin = false)
         {
-            bool flag = false;
+            bool ret = false;
             if (readType != Enum_ReadType.ReadType_onlyExport)
             {
                 child.Tag = iPv4SetupClass;
@@ -618,8 +618,8 @@ namespace SmartSet.BatchSetting
 
             if (child.Text.Contains("DL reference"))
             {
-                flag = iPv4SetupClass.ReadDLReference(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadDLReference(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -631,14 +631,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetDLReference(dlmsOper, true);
+                        ret = iPv4SetupClass.SetDLReference(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.StartsWith("IP address"))
             {
-                flag = iPv4SetupClass.ReadIPAddress(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadIPAddress(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -650,14 +650,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetIPAddress(dlmsOper, true);
+                        ret = iPv4SetupClass.SetIPAddress(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Subnet mask"))
             {
-                flag = iPv4SetupClass.ReadSubnetMask(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadSubnetMask(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -669,14 +669,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetSubnetMask(dlmsOper, true);
+                        ret = iPv4SetupClass.SetSubnetMask(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Gateway IP address"))
             {
-                flag = iPv4SetupClass.ReadGatewayIPAddress(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadGatewayIPAddress(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -688,14 +688,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetGatewayIPAddress(dlmsOper, true);
+                        ret = iPv4SetupClass.SetGatewayIPAddress(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Use DHCP flag"))
             {
-                flag = iPv4SetupClass.ReadUseDHCPFlag(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadUseDHCPFlag(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -707,14 +707,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetUseDHCPFlag(dlmsOper, true);
+                        ret = iPv4SetupClass.SetUseDHCPFlag(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Primary DNS address"))
             {
-                flag = iPv4SetupClass.ReadPrimaryDNSAddress(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadPrimaryDNSAddress(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -726,14 +726,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetPrimaryDNSAddress(dlmsOper, true);
+                        ret = iPv4SetupClass.SetPrimaryDNSAddress(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Secondary DNS address"))
             {
-                flag = iPv4SetupClass.ReadSecondaryDNSAddress(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadSecondaryDNSAddress(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -745,14 +745,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetSecondaryDNSAddress(dlmsOper, true);
+                        ret = iPv4SetupClass.SetSecondaryDNSAddress(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Multicast IP address"))
             {
-                flag = iPv4SetupClass.ReadMulticastIPAddress(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadMulticastIPAddress(dlmsOper);
+                if (ret)
                 {
                     
                     // Built once so the node text and the export row show the same "a,b," form.
@@ -772,14 +772,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetMulticastIPAddress(dlmsOper, true);
+                        ret = iPv4SetupClass.SetMulticastIPAddress(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("IP options"))
             {
-                flag = iPv4SetupClass.ReadIPOptions(dlmsOper);
-                if (flag)
+                ret = iPv4SetupClass.ReadIPOptions(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -794,7 +794,7 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)//save file
                     {
-                        flag = iPv4SetupClass.SetIPOptions(dlmsOper, true);
+                        ret = iPv4SetupClass.SetIPOptions(dlmsOper, true);
                     }
                 }
 
@@ -802,13 +802,13 @@ namespace SmartSet.BatchSetting
 
 
 
-            return flag;
+            return ret;
         }
 
         //批量设置参数
         public bool Set_IPv4SetupClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (!child.Checked)
             {
@@ -825,69 +825,69 @@ namespace SmartSet.BatchSetting
 
                     if (child.Text.Contains("DL reference"))
                     {
-                        flag = tag.SetDLReference(dlmsOper, false);
-                        msg = "Set DL reference " + (flag ? "OK" : "Failed") + "\n  DL reference:" + tag.DlReference;
+                        ret = tag.SetDLReference(dlmsOper, false);
+                        msg = "Set DL reference " + (ret ? "OK" : "Failed") + "\n  DL reference:" + tag.DlReference;
                     }
                     else if (child.Text.StartsWith("IP address"))
                     {
-                        flag = tag.SetIPAddress(dlmsOper, false);
-                        msg = "Set IP address " + (flag ? "OK" : "Failed") + "\n  IP address:" + tag.IpAddress;
+                        ret = tag.SetIPAddress(dlmsOper, false);
+                        msg = "Set IP address " + (ret ? "OK" : "Failed") + "\n  IP address:" + tag.IpAddress;
                     }
                     else if (child.Text.Contains("Subnet mask"))
                     {
-                        flag = tag.SetSubnetMask(dlmsOper, false);
-                        msg = "Set Subnet mask " + (flag ? "OK" : "Failed") + "\n  Subnet mask:" + tag.SubnetMask;
+                        ret = tag.SetSubnetMask(dlmsOper, false);
+                        msg = "Set Subnet mask " + (ret ? "OK" : "Failed") + "\n  Subnet mask:" + tag.SubnetMask;
                     }
                     else if (child.Text.Contains("Gateway IP address"))
                     {
-                        flag = tag.SetGatewayIPAddress(dlmsOper, false);
-                        msg = "Set Gateway IP address " + (flag ? "OK" : "Failed") + "\n  Gateway IP address:" + tag.GatewayIpAddress;
+                        ret = tag.SetGatewayIPAddress(dlmsOper, false);
+                        msg = "Set Gateway IP address " + (ret ? "OK" : "Failed") + "\n  Gateway IP address:" + tag.GatewayIpAddress;
                     }
                     else if (child.Text.Contains("Use DHCP flag"))
                     {
-                        flag = tag.SetUseDHCPFlag(dlmsOper, false);
-                        msg = "Set Use DHCP flag " + (flag ? "OK" : "Failed") + "\n  Use DHCP flag:" + (tag.UseDhcpFlag ? "True" : "False");
+                        ret = tag.SetUseDHCPFlag(dlmsOper, false);
+                        msg = "Set Use DHCP flag " + (ret ? "OK" : "Failed") + "\n  Use DHCP flag:" + (tag.UseDhcpFlag ? "True" : "False");
                     }
                     else if (child.Text.Contains("Primary DNS address"))
                     {
-                        flag = tag.SetPrimaryDNSAddress(dlmsOper, false);
-                        msg = "Set Primary DNS address " + (flag ? "OK" : "Failed") + "\n  Primary DNS address:" + tag.PrimaryDnsAddress;
+                        ret = tag.SetPrimaryDNSAddress(dlmsOper, false);
+                        msg = "Set Primary DNS address " + (ret ? "OK" : "Failed") + "\n  Primary DNS address:" + tag.PrimaryDnsAddress;
                     }
                     else if (child.Text.Contains("Secondary DNS address"))
                     {
-                        flag = tag.SetSecondaryDNSAddress(dlmsOper, false);
-                        msg = "Set Secondary DNS address " + (flag ? "OK" : "Failed") + "\n  Secondary DNS address:" + tag.SecondaryDnsAddress;
+                        ret = tag.SetSecondaryDNSAddress(dlmsOper, false);
+                        msg = "Set Secondary DNS address " + (ret ? "OK" : "Failed") + "\n  Secondary DNS address:" + tag.SecondaryDnsAddress;
                     }
                     else if (child.Text.Contains("Multicast IP address"))
                     {
-                        flag = tag.SetMulticastIPAddress(dlmsOper, false);
+                        ret = tag.SetMulticastIPAddress(dlmsOper, false);
                         string str1 = string.Empty;
                         foreach (string str in tag.MulticastIPAddress)
                         {
                             str1 += str + ",";
                         }
-                        msg = "Set Multicast IP address " + (flag ? "OK" : "Failed") + "\n  Multicast IP address:" + (str1);
+                        msg = "Set Multicast IP address " + (ret ? "OK" : "Failed") + "\n  Multicast IP address:" + (str1);
                     }
                     else if (child.Text.Contains("IP options"))
                     {
-                        flag = tag.SetIPOptions(dlmsOper, false);
+                        ret = tag.SetIPOptions(dlmsOper, false);
                         // The message reuses the tooltip text, built from the node's current text
                         // and the Tag object.
-                        msg = "Set IP options " + (flag ? "OK" : "Failed") + "\n  " + this.GetToolTipText_IPv4SetupClass_IpOptions(child.Text, tag);
+                        msg = "Set IP options " + (ret ? "OK" : "Failed") + "\n  " + this.GetToolTipText_IPv4SetupClass_IpOptions(child.Text, tag);
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         ///初始化刷新结点

@@ -28,7 +28,7 @@ namespace SmartSet.BatchSetting
         /// </summary>
         public bool RefreshTreeNode_PushSetupClass(DLMSOperator dlmsOper, TreeNode child, PushSetupClass pushSetupClass, Enum_ReadType readType = Enum_ReadType.ReadType_onlyShow, bool issavetobin = false)
         {
-            bool flag = false;
+            bool ret = false;
 
             // In export-only mode the tree node is left untouched, so the Tag and Text shown on
             // screen stay at their previous values.
@@ -39,23 +39,23 @@ namespace SmartSet.BatchSetting
 
             if (child.Text.Contains("Communication window"))
             {
-                flag = pushSetupClass.ReadCommunicationWindow(dlmsOper);
-                if (flag)
+                ret = pushSetupClass.ReadCommunicationWindow(dlmsOper);
+                if (ret)
                 {
-                    string text = string.Empty;
+                    string countText = string.Empty;
                     List<WindowElement> list = pushSetupClass.CommunicationWindow;
                     // A null list and an empty list both display as Count:0.
                     if (list == null || list.Count == 0)
                     {
-                        text = "Count:0";
+                        countText = "Count:0";
                     }
                     else
                     {
-                        text = "Count:" + list.Count.ToString();
+                        countText = "Count:" + list.Count.ToString();
                     }
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
-                        child.Text = "Communication window    " + text;
+                        child.Text = "Communication window    " + countText;
                         child.ToolTipText = GetToolTipText_WindowElement(child.Text, list);
                     }
                     // The export rows and the tree text come from the same values. The summary row
@@ -67,7 +67,7 @@ namespace SmartSet.BatchSetting
                         {
                             "",
                             "Communication window    " ,
-                            text
+                            countText
                         });
                         // child.Text is passed in here. In export-only mode that is the old node
                         // text, not the refreshed text with the count.
@@ -78,14 +78,14 @@ namespace SmartSet.BatchSetting
                     // of the read.
                     if (issavetobin)
                     {
-                        flag = pushSetupClass.SetCommunicationWindow(dlmsOper, true);
+                        ret = pushSetupClass.SetCommunicationWindow(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Push object list"))
             {
-                flag = pushSetupClass.ReadPushObjectList(dlmsOper);
-                if (flag)
+                ret = pushSetupClass.ReadPushObjectList(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -104,14 +104,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = pushSetupClass.SetPushObjectList(dlmsOper, true);
+                        ret = pushSetupClass.SetPushObjectList(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Send destination and method"))
             {
-                flag = pushSetupClass.ReadSendDestAndMeth(dlmsOper);
-                if (flag)
+                ret = pushSetupClass.ReadSendDestAndMeth(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -148,14 +148,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = pushSetupClass.SetSendDestAndMeth(dlmsOper, true);
+                        ret = pushSetupClass.SetSendDestAndMeth(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Randomisation start interval"))
             {
-                flag = pushSetupClass.ReadRandStartIntvl(dlmsOper);
-                if (flag)
+                ret = pushSetupClass.ReadRandStartIntvl(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -172,14 +172,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = pushSetupClass.SetRandStartIntvl(dlmsOper, true);
+                        ret = pushSetupClass.SetRandStartIntvl(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Repetition delay"))
             {
-                flag = pushSetupClass.ReadRepetitionDelay(dlmsOper);
-                if (flag)
+                ret = pushSetupClass.ReadRepetitionDelay(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -196,14 +196,14 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = pushSetupClass.SetRepetitionDelay(dlmsOper, true);
+                        ret = pushSetupClass.SetRepetitionDelay(dlmsOper, true);
                     }
                 }
             }
             else if (child.Text.Contains("Number of retries"))
             {
-                flag = pushSetupClass.ReadNumberOfRetries(dlmsOper);
-                if (flag)
+                ret = pushSetupClass.ReadNumberOfRetries(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -220,11 +220,11 @@ namespace SmartSet.BatchSetting
                     }
                     if (issavetobin)
                     {
-                        flag = pushSetupClass.SetNumberOfRetries(dlmsOper, true);
+                        ret = pushSetupClass.SetNumberOfRetries(dlmsOper, true);
                     }
                 }
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace SmartSet.BatchSetting
         /// </summary>
         public bool Set_PushSetupClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (!child.Checked)
             {
@@ -249,54 +249,54 @@ namespace SmartSet.BatchSetting
                     {
                         // Here false is passed as the flag argument, while the save-to-bin path in
                         // the refresh method passes true.
-                        flag = pushSetupClass.SetCommunicationWindow(dlmsOper, false);
+                        ret = pushSetupClass.SetCommunicationWindow(dlmsOper, false);
                         List<WindowElement> list = pushSetupClass.CommunicationWindow;
                         msg = string.Concat(new string[]
                         {
                             "Set Communication window ",
-                            flag ? "OK" : "Failed",
+                            ret ? "OK" : "Failed",
                             "\n  ",
                             GetToolTipText_WindowElement(child.Text, list)
                         });
                     }
                     else if (child.Text.Contains("Push object list"))
                     {
-                        flag = pushSetupClass.SetPushObjectList(dlmsOper, false);
-                        msg = "Set Push object list " + (flag ? "OK" : "Failed") + "\n  " + GetToolTipText_CaptureObjects(child.Text, pushSetupClass.PushObjectList);
+                        ret = pushSetupClass.SetPushObjectList(dlmsOper, false);
+                        msg = "Set Push object list " + (ret ? "OK" : "Failed") + "\n  " + GetToolTipText_CaptureObjects(child.Text, pushSetupClass.PushObjectList);
                     }
                     else if (child.Text.Contains("Send destination and method"))
                     {
-                        flag = pushSetupClass.SetSendDestAndMeth(dlmsOper, false);
-                        msg = "Set Send destination and method " + (flag ? "OK" : "Failed") + "\n  " + ("Send destination and method: " + string.Format("Service:{0}, Destination:{1}, Message:{2}", pushSetupClass.SendDestinationAndMethod.ServiceType, Global.OctetStringToString(pushSetupClass.SendDestinationAndMethod.Destination), pushSetupClass.SendDestinationAndMethod.MessageType));
+                        ret = pushSetupClass.SetSendDestAndMeth(dlmsOper, false);
+                        msg = "Set Send destination and method " + (ret ? "OK" : "Failed") + "\n  " + ("Send destination and method: " + string.Format("Service:{0}, Destination:{1}, Message:{2}", pushSetupClass.SendDestinationAndMethod.ServiceType, Global.OctetStringToString(pushSetupClass.SendDestinationAndMethod.Destination), pushSetupClass.SendDestinationAndMethod.MessageType));
                     }
                     else if (child.Text.Contains("Randomisation start interval"))
                     {
-                        flag = pushSetupClass.SetRandStartIntvl(dlmsOper, false);
-                        msg = "Set Randomisation start interval " + (flag ? "OK" : "Failed") + "\n  " + ("Randomisation start interval:" + pushSetupClass.RandomisationStartInterval.ToString());
+                        ret = pushSetupClass.SetRandStartIntvl(dlmsOper, false);
+                        msg = "Set Randomisation start interval " + (ret ? "OK" : "Failed") + "\n  " + ("Randomisation start interval:" + pushSetupClass.RandomisationStartInterval.ToString());
                     }
                     else if (child.Text.Contains("Repetition delay"))
                     {
-                        flag = pushSetupClass.SetRepetitionDelay(dlmsOper, false);
-                        msg = "Set Repetition delay " + (flag ? "OK" : "Failed") + "\n  " + ("Repetition delay:" + pushSetupClass.RepetitionDelay.ToString());
+                        ret = pushSetupClass.SetRepetitionDelay(dlmsOper, false);
+                        msg = "Set Repetition delay " + (ret ? "OK" : "Failed") + "\n  " + ("Repetition delay:" + pushSetupClass.RepetitionDelay.ToString());
                     }
                     else if (child.Text.Contains("Number of retries"))
                     {
-                        flag = pushSetupClass.SetNumberOfRetries(dlmsOper, false);
-                        msg = "Set Number of retries " + (flag ? "OK" : "Failed") + "\n  " + ("Number of retries:" + pushSetupClass.NumberOfRetries.ToString());
+                        ret = pushSetupClass.SetNumberOfRetries(dlmsOper, false);
+                        msg = "Set Number of retries " + (ret ? "OK" : "Failed") + "\n  " + ("Number of retries:" + pushSetupClass.NumberOfRetries.ToString());
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (System.Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -455,7 +455,7 @@ namespace SmartSet.BatchSetting
 
         public bool RefreshTreeNode_MacAddressSetupClass(DLMSOperator dlmsOper, TreeNode child, MacAddressSetupClass macAddressSetupClass, Enum_ReadType readType = Enum_ReadType.ReadType_onlyShow)
         {
-            bool flag = false;
+            bool ret = false;
 
             if (readType != Enum_ReadType.ReadType_onlyExport)
             {
@@ -466,8 +466,8 @@ namespace SmartSet.BatchSetting
             // both labels is read twice, and the second read decides the result.
             if (child.Text.Contains("MAC_address"))
             {
-                flag = macAddressSetupClass.ReadMACAddress(dlmsOper);
-                if (flag)
+                ret = macAddressSetupClass.ReadMACAddress(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -488,8 +488,8 @@ namespace SmartSet.BatchSetting
             // is left unread and the method returns false.
             if (Global.IsAllClassAttribute && child.Text.Contains("logical_name"))
             {
-                flag = macAddressSetupClass.ReadLogicalName(dlmsOper);
-                if (flag)
+                ret = macAddressSetupClass.ReadLogicalName(dlmsOper);
+                if (ret)
                 {
                     if (readType != Enum_ReadType.ReadType_onlyExport)
                     {
@@ -506,12 +506,12 @@ namespace SmartSet.BatchSetting
                     }
                 }
             }
-            return flag;
+            return ret;
         }
 
         public bool Set_MacAddressSetupClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (!child.Checked)
             {
@@ -526,22 +526,22 @@ namespace SmartSet.BatchSetting
                 {
                     if (child.Text.Contains("MAC_address"))
                     {
-                        flag = macAddressSetupClass.SetMACAddress(dlmsOper);
-                        msg = "Set MAC_address " + (flag ? "OK" : "Failed") + "\n  " + ("MAC_address:" + macAddressSetupClass.MacAddress.ToString());
+                        ret = macAddressSetupClass.SetMACAddress(dlmsOper);
+                        msg = "Set MAC_address " + (ret ? "OK" : "Failed") + "\n  " + ("MAC_address:" + macAddressSetupClass.MacAddress.ToString());
                     }
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (System.Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         public void InitRefreshTreeNode_MacAddressSetupClass(TreeNode child)
@@ -638,7 +638,7 @@ namespace SmartSet.BatchSetting
 
         public bool Set_StatusWordsClassEx(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (!child.Checked)
             {
@@ -652,21 +652,21 @@ namespace SmartSet.BatchSetting
                 StatusWordsClassEx gprsStateWordClass = (StatusWordsClassEx)nodeclass.baseClass;
                 if (gprsStateWordClass != null)
                 {
-                    flag = gprsStateWordClass.Set(dlmsOper);
-                    msg = "Set " + child.Text + " " + (flag ? "OK" : "Failed") + "\n  " + GetToolTipText_StatusWordsClassEx(child.Text, gprsStateWordClass);
+                    ret = gprsStateWordClass.Set(dlmsOper);
+                    msg = "Set " + child.Text + " " + (ret ? "OK" : "Failed") + "\n  " + GetToolTipText_StatusWordsClassEx(child.Text, gprsStateWordClass);
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (System.Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         public bool LoadXmlCreateTreeNode_StatusWordsClassEx(TreeNode treenode, XmlNode xmlnode, NodeClass nodeclass)
@@ -729,17 +729,17 @@ namespace SmartSet.BatchSetting
 
         private string GetToolTipText_StatusWordsClassEx(string title, StatusWordsClassEx gprsStateWordClass)
         {
-            string text = title + "\nDetails:\n";
+            string toolTip = title + "\nDetails:\n";
             if (gprsStateWordClass != null && gprsStateWordClass != null && gprsStateWordClass.stateWordList != null)
             {
                 foreach (StateWordRec stateWordRec in gprsStateWordClass.stateWordList)
                 {
                     // Only the character '1' counts as set. Any other value, including '0',
                     // displays as False. PadRight(8) lines up the names in a column.
-                    text = text + ((stateWordRec.Value == '1') ? "True" : "False").PadRight(8) + stateWordRec.Name + "\n";
+                    toolTip = toolTip + ((stateWordRec.Value == '1') ? "True" : "False").PadRight(8) + stateWordRec.Name + "\n";
                 }
             }
-            return text;
+            return toolTip;
         }
         private void Export_StatusWordsClassEx(StatusWordsClassEx gprsStateWordClass)
         {
@@ -841,7 +841,7 @@ namespace SmartSet.BatchSetting
 
         public bool Set_EventLogFilterDetailClass(DLMSOperator dlmsOper, TreeNode child, ref string msg)
         {
-            bool flag = false;
+            bool ret = false;
             msg = string.Empty;
             if (!child.Checked)
             {
@@ -858,38 +858,38 @@ namespace SmartSet.BatchSetting
                 if (dataClass != null)
                 {
                     List<string> list = new List<string>();
-                    string text = string.Empty;
-                    string text2 = string.Empty;
+                    string occurBits = string.Empty;
+                    string sentBits = string.Empty;
                     // The occur string is built in array order, so character k of the written
                     // value comes from arrEvnetOccur[k]. This matches the index-to-bit mapping
                     // used when reading.
                     foreach (StateWordRec stateWordRec in eventLogFilterDetailClass.arrEvnetOccur)
                     {
-                        text += stateWordRec.Value.ToString();
+                        occurBits += stateWordRec.Value.ToString();
                     }
                     foreach (StateWordRec stateWordRec2 in eventLogFilterDetailClass.arrEvnetSent)
                     {
-                        text2 += stateWordRec2.Value.ToString();
+                        sentBits += stateWordRec2.Value.ToString();
                     }
                     // The order must stay occur, then sent, to match the list[0] and list[1]
                     // layout used in RefreshTreeNode_EventLogFilterDetailClass.
-                    list.Add(text);
-                    list.Add(text2);
-                    flag = dataClass.SetEventLogFilter(dlmsOper, list);
-                    msg = "Set " + child.Text + " " + (flag ? "OK" : "Failed") + "\n  " + GetToolTipText_EventLogFilterDetailClass_Normal(child.Text, eventLogFilterDetailClass.arrEvnetOccur, eventLogFilterDetailClass.arrEvnetSent);
+                    list.Add(occurBits);
+                    list.Add(sentBits);
+                    ret = dataClass.SetEventLogFilter(dlmsOper, list);
+                    msg = "Set " + child.Text + " " + (ret ? "OK" : "Failed") + "\n  " + GetToolTipText_EventLogFilterDetailClass_Normal(child.Text, eventLogFilterDetailClass.arrEvnetOccur, eventLogFilterDetailClass.arrEvnetSent);
                 }
                 else
                 {
-                    flag = false;
+                    ret = false;
                     msg = "Error:Class is null";
                 }
             }
             catch (System.Exception ex)
             {
                 msg = " Set failed: " + ex.Message;
-                flag = false;
+                ret = false;
             }
-            return flag;
+            return ret;
         }
 
         /// <summary>
@@ -954,12 +954,12 @@ namespace SmartSet.BatchSetting
         /// </summary>
         private string GetToolTipText_EventLogFilterDetailClass(string title, StateWordRec[] list)
         {
-            string text = title + "\nDetails:\n";
+            string toolTip = title + "\nDetails:\n";
             foreach (StateWordRec stateWordRec in list)
             {
-                text += string.Format("{0} Bit:{1}  Description:{2}\n", ((stateWordRec.Value == '1') ? "True" : "False").PadRight(8), stateWordRec.Bit.ToString().PadRight(4), stateWordRec.Name);
+                toolTip += string.Format("{0} Bit:{1}  Description:{2}\n", ((stateWordRec.Value == '1') ? "True" : "False").PadRight(8), stateWordRec.Bit.ToString().PadRight(4), stateWordRec.Name);
             }
-            return text;
+            return toolTip;
         }
 
         private void Export_EventLogFilterDetailClass(StateWordRec[] list)

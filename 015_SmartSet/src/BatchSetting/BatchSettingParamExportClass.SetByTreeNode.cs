@@ -27,7 +27,7 @@ namespace SmartSet.BatchSetting {
             // Each handler is expected to fill it for its own item. Only a non-empty message is
             // logged.
             String mesg = string.Empty;
-            bool flag = false;
+            bool setOk = false;
             //是否成功设置
             bool bflag = true;
             //是否终止设置
@@ -49,9 +49,9 @@ namespace SmartSet.BatchSetting {
                         // CommonListClass children go through the same Set_DataItem handler as the
                         // DataItem branch further down. Only the log label differs: the child's
                         // text here, the group's text there.
-                        flag = Set_DataItem(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, item.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_DataItem(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, item.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -65,9 +65,9 @@ namespace SmartSet.BatchSetting {
                         if (bstop) break;
                         // Rose threshold children are sent one by one. Each log line carries that
                         // child's own text, as in the common list branch.
-                        flag = Set_RoseThresholdClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, item.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_RoseThresholdClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, item.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -86,11 +86,11 @@ namespace SmartSet.BatchSetting {
                             // register's settings. The outer loop then moves on and checks again
                             // for each following register.
                             if (bstop) break;
-                            flag = Set_DemandRegisterClass(Dlmsoper, item2, ref mesg);
+                            setOk = Set_DemandRegisterClass(Dlmsoper, item2, ref mesg);
                             // The label is the middle node's text, not the grandchild's. All
                             // settings of one register are logged under that register's name.
-                            if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, item.Text + " " + mesg, flag);
-                            bflag &= flag;
+                            if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, item.Text + " " + mesg, setOk);
+                            bflag &= setOk;
                         }
                     }
                 }
@@ -103,12 +103,12 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_TimeClock(Dlmsoper, item, ref mesg);
+                        setOk = Set_TimeClock(Dlmsoper, item, ref mesg);
                         // From this branch on, list handlers log under the group's text instead of
                         // the child's. Several lines for one group share the same label and differ
                         // only in message.
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -120,9 +120,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_LoadProfileExtend(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_LoadProfileExtend(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -133,9 +133,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_ActiveCalendar(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_ActiveCalendar(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -146,9 +146,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_SingleActionSchedule(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_SingleActionSchedule(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -160,9 +160,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_DisconnectClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_DisconnectClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -174,9 +174,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_LimiterClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_LimiterClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -188,9 +188,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_RegisterMonitorClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_RegisterMonitorClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -202,9 +202,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_IecHdlcSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_IecHdlcSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -216,9 +216,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_IECLocalPortSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_IECLocalPortSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -230,9 +230,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_UnbalanceLoadDetectionClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_UnbalanceLoadDetectionClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -244,9 +244,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_LocalAuthProtClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_LocalAuthProtClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -258,9 +258,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_GprsKeepAliveTimeClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_GprsKeepAliveTimeClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -272,9 +272,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_GPRSModernSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_GPRSModernSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -286,9 +286,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Cetus02MessageHandlerClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Cetus02MessageHandlerClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -300,9 +300,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_CDMADiagnosticClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_CDMADiagnosticClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -314,9 +314,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_PPPSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_PPPSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -327,9 +327,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_MacAddressSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_MacAddressSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -340,9 +340,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_IPv4SetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_IPv4SetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -353,9 +353,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_IPv6SetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_IPv6SetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -366,9 +366,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_TcpUdpSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_TcpUdpSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -379,9 +379,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_AccountClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_AccountClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -392,9 +392,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_CreditClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_CreditClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -405,9 +405,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_NormaStatusWordClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_NormaStatusWordClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -418,9 +418,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Cetus02PHYRandomizationClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Cetus02PHYRandomizationClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -431,9 +431,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Cetus02PeriodicPingConfigurationClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Cetus02PeriodicPingConfigurationClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -444,9 +444,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Cetus02NetworkInformationClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Cetus02NetworkInformationClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -457,9 +457,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Cetus02FOTAimageFTPSServerAddressClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Cetus02FOTAimageFTPSServerAddressClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -470,9 +470,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Cetus02FOTAimageFTPSServerAccessCredentialClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Cetus02FOTAimageFTPSServerAccessCredentialClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -483,9 +483,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Cetus02FirmwareUpgradeImageFileNameClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Cetus02FirmwareUpgradeImageFileNameClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -496,9 +496,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_CetusStatusClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_CetusStatusClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -509,9 +509,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Beryl06FriendlyPeriodClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Beryl06FriendlyPeriodClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -522,9 +522,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Beryl06FriendlyWeekClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Beryl06FriendlyWeekClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -535,9 +535,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_Beryl06FriendlySpecialDayClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_Beryl06FriendlySpecialDayClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -548,9 +548,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_RoseLimiterPeriodClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_RoseLimiterPeriodClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -563,9 +563,9 @@ namespace SmartSet.BatchSetting {
                         // DataItem children use the same handler as the CommonListClass branch,
                         // but lines are labelled with the group text.
                         if (bstop) break;
-                        flag = Set_DataItem(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_DataItem(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -576,9 +576,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_AutoAnswerClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_AutoAnswerClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -589,9 +589,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_AutoConnectClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_AutoConnectClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -602,9 +602,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_PushSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_PushSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -615,9 +615,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_SecuritySetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_SecuritySetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -628,9 +628,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_ModemConfiguratioClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_ModemConfiguratioClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -641,9 +641,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_MBusClientSetupClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_MBusClientSetupClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -654,9 +654,9 @@ namespace SmartSet.BatchSetting {
                     foreach (TreeNode item in treenode.Nodes)
                     {
                         if (bstop) break;
-                        flag = Set_RegisterActivationClass(Dlmsoper, item, ref mesg);
-                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, flag);
-                        bflag &= flag;
+                        setOk = Set_RegisterActivationClass(Dlmsoper, item, ref mesg);
+                        if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, treenode.Text + " " + mesg, setOk);
+                        bflag &= setOk;
                     }
                 }
             }
@@ -668,18 +668,18 @@ namespace SmartSet.BatchSetting {
                 // The message is cleared before a whole-node handler runs. If the handler writes
                 // nothing, no line is logged for this group.
                 mesg = string.Empty;
-                flag = Set_Holiday(Dlmsoper, treenode, ref mesg);
+                setOk = Set_Holiday(Dlmsoper, treenode, ref mesg);
                 // No node text is prefixed here, so the handler's message is the whole log line.
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is DataClass && nodeClass.classId.Replace(" ", "").Equals("CetusStatusForm",StringComparison.OrdinalIgnoreCase))
             {
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_CetusStatusForm(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_CetusStatusForm(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is MBusMasterPortSetupClass)
             {
@@ -687,18 +687,18 @@ namespace SmartSet.BatchSetting {
                 // setting together.
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_MBusMasterPortSetupClass(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_MBusMasterPortSetupClass(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is Cetus02OpticalPortLockoutClass)
             {
                 // The optical port lockout group is applied in one call on the whole node.
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_Cetus02OpticalPortLockoutClass(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_Cetus02OpticalPortLockoutClass(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is ScriptTableClass)
             {
@@ -706,9 +706,9 @@ namespace SmartSet.BatchSetting {
                 // order of its entries.
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_ScriptTableClass(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_ScriptTableClass(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is LionSmsStepTariffClass)
             {
@@ -716,27 +716,27 @@ namespace SmartSet.BatchSetting {
                 // children are encoded.
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_LionSmsStepTariffClass(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_LionSmsStepTariffClass(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is StatusWordsClassEx)
             {
                 // Extended status words are applied from the whole node in one call.
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_StatusWordsClassEx(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_StatusWordsClassEx(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is EventLogFilterDetailClass)
             {
                 // Event log filter details are applied in one call on the group node.
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_EventLogFilterDetailClass(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_EventLogFilterDetailClass(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
             else if (nodeClass.baseClass is DataListClass)
             {
@@ -744,9 +744,9 @@ namespace SmartSet.BatchSetting {
                 // this handler.
                 if (bstop) return bflag;
                 mesg = string.Empty;
-                flag = Set_DataListClass(Dlmsoper, treenode, ref mesg);
-                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, flag);
-                bflag &= flag;
+                setOk = Set_DataListClass(Dlmsoper, treenode, ref mesg);
+                if (!string.IsNullOrEmpty(mesg)) ShowSetInformation(txtMemo, mesg, setOk);
+                bflag &= setOk;
             }
 
             // True only if every handler that ran returned true. It is also true when nothing ran,

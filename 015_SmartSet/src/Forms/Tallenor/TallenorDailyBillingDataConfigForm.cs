@@ -84,13 +84,13 @@ namespace SmartSet.Forms.Tallenor
                 // Rows before GetStartIndex() are neither shown nor turned into list items.
                 for (int i = GetStartIndex(); i < loadProfile.CaptureObjects.Count; i++)
                 {
-                    CaptureObject obj = loadProfile.CaptureObjects[i];
+                    CaptureObject captureObj = loadProfile.CaptureObjects[i];
                     ListViewItem item = new ListViewItem();
                     item.ImageIndex = -1;
-                    item.Tag = obj;
+                    item.Tag = captureObj;
                     // Class 4 attribute 2 entries are not listed because FillCaptureObj rebuilds
                     // them from the matching attribute 5 row. The pair shows as a single line.
-                    if (!(obj.ClassId == 4 && obj.AttributeIndex == 2))
+                    if (!(captureObj.ClassId == 4 && captureObj.AttributeIndex == 2))
                     {
                         this.lv_CaptureObjects.Items.Add(item);
                         FillListItem(item);
@@ -103,26 +103,26 @@ namespace SmartSet.Forms.Tallenor
         {
             if (item != null)
             {
-                CaptureObject obj = (CaptureObject)item.Tag;
+                CaptureObject captureObj = (CaptureObject)item.Tag;
                 item.SubItems.Clear();
                 // The row number comes from item.Index, so the item must already be in the list
                 // view when this runs, as ShowCaptureObjects does. Otherwise Index is -1 and the
                 // row shows 0.
                 item.Text = (item.Index + 1).ToString();
-                item.SubItems.Add(GetDispayOBIS(obj.OBIS));
-                item.SubItems.Add(obj.ClassId.ToString());
+                item.SubItems.Add(GetDispayOBIS(captureObj.OBIS));
+                item.SubItems.Add(captureObj.ClassId.ToString());
                 // The "2,5" attribute text marks a row that FillCaptureObj writes out as two
                 // objects.
-                if (obj.ClassId == 4 && obj.AttributeIndex == 5)
+                if (captureObj.ClassId == 4 && captureObj.AttributeIndex == 5)
                 {
-                    item.SubItems.Add("2," + obj.AttributeIndex.ToString());
+                    item.SubItems.Add("2," + captureObj.AttributeIndex.ToString());
                 }
                 else
                 {
-                    item.SubItems.Add(obj.AttributeIndex.ToString());
+                    item.SubItems.Add(captureObj.AttributeIndex.ToString());
                 }
-                item.SubItems.Add(obj.DataIndex.ToString());
-                item.SubItems.Add(this.GetObisDescription(obj.OBIS, obj.ClassId.ToString(), obj.AttributeIndex.ToString(), null));
+                item.SubItems.Add(captureObj.DataIndex.ToString());
+                item.SubItems.Add(this.GetObisDescription(captureObj.OBIS, captureObj.ClassId.ToString(), captureObj.AttributeIndex.ToString(), null));
             }
         }
 
@@ -133,33 +133,33 @@ namespace SmartSet.Forms.Tallenor
                 List<CaptureObject> captureObjects = new List<CaptureObject>();
                 foreach (ListViewItem item in this.lv_CaptureObjects.Items)
                 {
-                    CaptureObject obj = (CaptureObject)item.Tag;
+                    CaptureObject captureObj = (CaptureObject)item.Tag;
                     // Clock, billing-counter and reset entries are dropped from the list here
                     // because the steps below put the clock and two of them back at fixed head
                     // positions. "0000010000FF" is the hex form of 0.0.1.0.0.255, the same code
                     // set at 150. The codes 1.0.0.1.2.255 and 1.0.0.1.0.255 are also dropped, and
                     // nothing below adds them back.
-                    if (obj.OBIS == "0000010000FF" || 
-                        obj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.2.255") ||
-                        obj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.0.255") ||
-                        obj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.3.255") ||
-                        obj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.5.255"))
+                    if (captureObj.OBIS == "0000010000FF" || 
+                        captureObj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.2.255") ||
+                        captureObj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.0.255") ||
+                        captureObj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.3.255") ||
+                        captureObj.OBIS == Common.Common.OBISCode2Hex("1.0.0.1.5.255"))
                     {
                         continue;
                     }
                     // A class 4 row shown with attribute 5 stands for two capture objects. The
                     // attribute 2 object (data index 0) is written first, then the row's own
                     // object, so the pair stays next to each other in the profile.
-                    if (obj.ClassId == 4 && obj.AttributeIndex == 5)
+                    if (captureObj.ClassId == 4 && captureObj.AttributeIndex == 5)
                     {
-                        CaptureObject obj2 = new CaptureObject();
-                        obj2.ClassId = obj.ClassId;
-                        obj2.OBIS = obj.OBIS;
-                        obj2.AttributeIndex = 2;
-                        obj2.DataIndex = 0;
-                        captureObjects.Add(obj2);
+                        CaptureObject attr2Obj = new CaptureObject();
+                        attr2Obj.ClassId = captureObj.ClassId;
+                        attr2Obj.OBIS = captureObj.OBIS;
+                        attr2Obj.AttributeIndex = 2;
+                        attr2Obj.DataIndex = 0;
+                        captureObjects.Add(attr2Obj);
                     }
-                    captureObjects.Add(obj);
+                    captureObjects.Add(captureObj);
                 }
                 //插入时钟序列
                 CaptureObject clockObj = new CaptureObject();

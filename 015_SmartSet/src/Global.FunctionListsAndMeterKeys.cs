@@ -129,7 +129,7 @@ namespace SmartSet
             // (January 0, February 31, March 59 and so on), indexed by Month - 1.
             long[] DayNormal = new long[] { 0L, 0x1fL, 0x3bL, 90L, 120L, 0x97L, 0xb5L, 0xd4L, 0xf3L, 0x111L, 0x130L, 0x14eL };
             long[] DayInYear = new long[] { 0x16dL, 0x16eL };
-            long num9 = 0L;
+            long leapYears = 0L;
             Value += time1.Second;
             Value += time1.Minute * MinInSec;
             Value += time1.Hour * HourInSec;
@@ -144,17 +144,17 @@ namespace SmartSet
             {
                 Value += DayNormal[time1.Month - 1] * DayInSec;
             }
-            long num10 = time1.Year - YearOffset;
-            for (int i = 0; i < num10; i++)
+            long years = time1.Year - YearOffset;
+            for (int i = 0; i < years; i++)
             {
                 if (DateTime.IsLeapYear((int) YearOffset + i))
                 {
-                    num9++;
+                    leapYears++;
                 }
             }
             // Each whole year from the start year up to dt.Year adds 365 or 366 days, using the
             // Gregorian leap rule; the result is returned as decimal text.
-            Value += (((num10 - num9) * DayInYear[0]) + (num9 * DayInYear[1])) * DayInSec;
+            Value += (((years - leapYears) * DayInYear[0]) + (leapYears * DayInYear[1])) * DayInSec;
             return Value.ToString();
         }
 
@@ -1023,7 +1023,7 @@ namespace SmartSet
             {
                 userMacID = userman.clientMacAddr;
             }
-            bool flag = DBObjectLists.GetInstance().GetMeterKey(serialNo, out MasterKey, out LlsKey, out EKey, out AKey, out HLSKey, out BKey, out UpgradeKey, userMacID);
+            bool found = DBObjectLists.GetInstance().GetMeterKey(serialNo, out MasterKey, out LlsKey, out EKey, out AKey, out HLSKey, out BKey, out UpgradeKey, userMacID);
             if (string.IsNullOrEmpty(MasterKey))
             {
                 MasterKey = sKEK;
@@ -1053,7 +1053,7 @@ namespace SmartSet
             {
                 UpgradeKey = sUpgradeKey;
             }
-            return flag;
+            return found;
         }
     }
 }

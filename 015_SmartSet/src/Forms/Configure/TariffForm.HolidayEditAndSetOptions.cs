@@ -92,15 +92,15 @@ namespace SmartSet.Forms.Configure
 								// The index is looked up from the old value before any field
 								// changes, because the struct copy is edited afterwards and would
 								// no longer match the stored entry.
-								int num = this.activecalendar.IndexofHolidays(specialDay);
-								if (num > -1)
+								int holidayIndex = this.activecalendar.IndexofHolidays(specialDay);
+								if (holidayIndex > -1)
 								{
 									specialDay.DayId = Convert.ToByte(this.cb_day.Text);
 									specialDay.Year = date.year;
 									specialDay.Month = date.month;
 									specialDay.DayOfMonth = date.dayofmonth;
 									specialDay.DayOfWeek = date.dayofweek;
-									this.activecalendar.SetHolidayItem(num, specialDay);
+									this.activecalendar.SetHolidayItem(holidayIndex, specialDay);
 									// The Tag holds a boxed copy of the struct, so the edited
 									// value must be written back or the list would keep showing
 									// the old date.
@@ -129,15 +129,15 @@ namespace SmartSet.Forms.Configure
 						}
 						else
 						{
-							int num2 = this.activecalendar.IndexofHolidays(specialDay2);
-							if (num2 > -1)
+							int holidayIndex = this.activecalendar.IndexofHolidays(specialDay2);
+							if (holidayIndex > -1)
 							{
 								specialDay2.DayId = Convert.ToByte(this.cb_day.Text);
 								specialDay2.Year = date2.year;
 								specialDay2.Month = date2.month;
 								specialDay2.DayOfMonth = date2.dayofmonth;
 								specialDay2.DayOfWeek = date2.dayofweek;
-								this.activecalendar.SetHolidayItem(num2, specialDay2);
+								this.activecalendar.SetHolidayItem(holidayIndex, specialDay2);
 								listViewItem2.Tag = specialDay2;
 								this.FillHolidayItem(listViewItem2);
 								this.ShowStatusText(Const.S_ModiHoliday + Const.S_Succ);

@@ -148,8 +148,7 @@ namespace SmartSet.Forms.CydelinGprs
             {
                 this.Menu_Conn.Enabled = (this.selDevice != null) && (this.selDevice.connected != ConnectResult.ConnectOk);
                 this.Menu_Disconn.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
-                bool flag = Global.connectType == EN_ConnectType.ct_Meter;
-                this.Menu_readsetting.Visible = flag;
+                this.Menu_readsetting.Visible = Global.connectType == EN_ConnectType.ct_Meter;
                 this.Menu_ReadConfiguration.Visible = false;
                 this.Menu_Read.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
                 this.Menu_Config.Enabled = (this.selDevice != null) && (this.selDevice.connected == ConnectResult.ConnectOk);
@@ -277,13 +276,13 @@ namespace SmartSet.Forms.CydelinGprs
                             meter.UpperAddr = upperAddress;
 
                             ListViewItem item2 = new ListViewItem();
-                            ListObject obj2 = new ListObject();
-                            obj2.node = item;
-                            obj2.meter = meter;
+                            ListObject listObject = new ListObject();
+                            listObject.node = item;
+                            listObject.meter = meter;
                             // Image index 1 is "disconnect.gif", so a new row shows as not
                             // connected.
                             item2.ImageIndex = 1;
-                            item2.Tag = obj2;
+                            item2.Tag = listObject;
                             this.listView1.Items.Add(item2);
                             this.SetListItem(item2);
                             this.ShowMeterCount(this.listView1.Items.Count.ToString());

@@ -44,7 +44,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Read(DLMSOperator dlmsOper)
         {
-            bool flag = true;
+            bool result = true;
             try
             {
                 XmlNode xn = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, AttrIndex)[0];
@@ -67,10 +67,10 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                flag = false;
+                result = false;
                 throw ex;
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Set(DLMSOperator dlmsOper, bool IsDoSaveToBinFile = false)
         {
-            bool flag = false;
+            bool result = false;
             try
             {
                 XmlDocument xmlDoc = new XmlDocument();
@@ -117,7 +117,7 @@ namespace SmartSet.Forms.Cetus
                 throw ex;
             }
             // Reached only when the set call reports failure without throwing.
-            return flag;
+            return result;
         }
 
         #endregion 讀寫單一屬性

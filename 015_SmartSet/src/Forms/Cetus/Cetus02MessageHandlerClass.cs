@@ -47,7 +47,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Read2_Listening_window(DLMSOperator dlmsOper)
         {
-            bool flag = true;
+            bool result = true;
             try
             {
                 XmlNode xn = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, 2)[0];
@@ -75,10 +75,10 @@ namespace SmartSet.Forms.Cetus
             {
                 // The exception is rethrown, so callers never see a false return from this method.
                 // They only see true or an exception.
-                flag = false;
+                result = false;
                 throw ex;
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Set2_Listening_window(DLMSOperator dlmsOper, bool IsDoSaveToBinFile = false)
         {
-            bool flag = false;
+            bool result = false;
             try
             {
                 XmlDocument xmlDoc = new XmlDocument();
@@ -125,7 +125,7 @@ namespace SmartSet.Forms.Cetus
                 throw ex;
             }
             // The method returns false only when the set call reports failure without throwing.
-            return flag;
+            return result;
         }
         /// <summary>
         /// 讀Message_content
@@ -134,7 +134,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Read3_Message_content(DLMSOperator dlmsOper)
         {
-            bool flag = true;
+            bool result = true;
             try
             {
                 XmlNode xn = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, 3)[0];
@@ -144,10 +144,10 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                flag = false;
+                result = false;
                 throw ex;
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Set3_Message_content(DLMSOperator dlmsOper, bool IsDoSaveToBinFile = false)
         {
-            bool flag = false;
+            bool result = false;
             try
             {
                 XmlDocument xmlDoc = new XmlDocument();
@@ -181,7 +181,7 @@ namespace SmartSet.Forms.Cetus
             {
                 throw ex;
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 讀list_of_senders_and_actions
@@ -190,7 +190,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Read4_list_of_senders_and_actions(DLMSOperator dlmsOper)
         {
-            bool flag = true;
+            bool result = true;
             try
             {
                 XmlNode xn = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, 4)[0];
@@ -242,10 +242,10 @@ namespace SmartSet.Forms.Cetus
             }
             catch (Exception ex)
             {
-                flag = false;
+                result = false;
                 throw ex;
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace SmartSet.Forms.Cetus
         /// <returns></returns>
         public bool Set4_list_of_senders_and_actions(DLMSOperator dlmsOper, bool IsDoSaveToBinFile = false)
         {
-            bool flag = false;
+            bool result = false;
             try
             {
                 XmlDocument xmlDoc = new XmlDocument();
@@ -325,7 +325,7 @@ namespace SmartSet.Forms.Cetus
             {
                 throw ex;
             }
-            return flag;
+            return result;
         }
         #endregion 讀寫單一屬性
 

@@ -835,7 +835,7 @@ namespace SmartSet.Tools
 				return;
 			}
 			ShowStatusText("Connected OK....");
-			bool flag = true;
+			bool allOk = true;
 			string meterType = GetMeterType();
 			string meterSerialNO = GetMeterSerialNO();
 			SetTitleMeterNO("NO:" + meterSerialNO + " Type:" + meterType);
@@ -853,9 +853,9 @@ namespace SmartSet.Tools
 			else
 			{
 				ShowStatusText("Invalid XML instant", en_state.en_error);
-				flag = false;
+				allOk = false;
 			}
-			if (flag)
+			if (allOk)
 			{
 				// DoEvents lets the labels repaint between the blocking meter calls, because this
 				// runs on the UI thread.
@@ -864,7 +864,7 @@ namespace SmartSet.Tools
 			// The steps run in a fixed order: tariff, display list, load profile, power quality.
 			// The first step that fails clears the flag, so every checked step after it is skipped
 			// and keeps its hidden icon.
-			if (flag && checkBox1.Checked)
+			if (allOk && checkBox1.Checked)
 			{
 				ShowStatusText("Set Passive Tariff....");
 				// The passive tariff is written before its activation time. The activation time is
@@ -873,13 +873,13 @@ namespace SmartSet.Tools
 				{
 					ShowStatusText("Set Passive Tariff Error", en_state.en_error);
 					SetOctopusImage(1, isOk: false, isVis: true);
-					flag = false;
+					allOk = false;
 				}
 				else if (!SetActivePassiveTariffTime(smartOctopusConfig))
 				{
 					ShowStatusText("Set Active Passive Tariff Time Error", en_state.en_error);
 					SetOctopusImage(1, isOk: false, isVis: true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -889,7 +889,7 @@ namespace SmartSet.Tools
 			}
 			// The preset display list replaces the device's own list before the standard list is
 			// written and then the scroll list.
-			if (flag && checkBox2.Checked)
+			if (allOk && checkBox2.Checked)
 			{
 				deviceClass.DisplayListClass = smartOctopusConfig._DisplayListClass;
 				ShowStatusText("Set Display List....");
@@ -897,13 +897,13 @@ namespace SmartSet.Tools
 				{
 					ShowStatusText("Set Standard Display List Error", en_state.en_error);
 					SetOctopusImage(2, false, true);
-					flag = false;
+					allOk = false;
 				}
 				else if (!deviceClass.DisplayListClass.SetScrollDisplayList(dlmsOper))
 				{
 					ShowStatusText("Set Scroll Display List Error", en_state.en_error);
 					SetOctopusImage(2, false, true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -911,14 +911,14 @@ namespace SmartSet.Tools
 					Application.DoEvents();
 				}
 			}
-			if (flag && checkBox3.Checked)
+			if (allOk && checkBox3.Checked)
 			{
 				ShowStatusText("Set Load Prifile Parameter....");
 				if (!SetCaptureObject(smartOctopusConfig))
 				{
 					ShowStatusText("Set Load Prifile Parameter Error", en_state.en_error);
 					SetOctopusImage(3, false, true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -926,14 +926,14 @@ namespace SmartSet.Tools
 					Application.DoEvents();
 				}
 			}
-			if (flag && checkBox4.Checked)
+			if (allOk && checkBox4.Checked)
 			{
 				ShowStatusText("Set Power Quality Prifile Parameter....");
 				if (!SetPowerCaptureObject(smartOctopusConfig))
 				{
 					ShowStatusText("Set Power Quality Prifile Parameter Error", en_state.en_error);
 					SetOctopusImage(4, false, true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -943,7 +943,7 @@ namespace SmartSet.Tools
 			}
 			// PASS needs the connection, a known meter type and every checked step to succeed.
 			// With no box checked, a connected meter of a known type still gives PASS.
-			if (flag)
+			if (allOk)
 			{
 				ShowStatusText("Set All Parameter To Meter Success!");
 				SetResultTxt("PASS", Color.Green, isVis: true);
@@ -982,7 +982,7 @@ namespace SmartSet.Tools
 				return;
 			}
 			ShowStatusText("Connected OK....");
-			bool flag = true;
+			bool allOk = true;
 			string meterType = GetMeterType();
 			string meterSerialNO = GetMeterSerialNO();
 			SetTitleMeterNO("NO:" + meterSerialNO + " Type:" + meterType);
@@ -997,26 +997,26 @@ namespace SmartSet.Tools
 			else
 			{
 				ShowStatusText("Invalid XML instant", en_state.en_error);
-				flag = false;
+				allOk = false;
 			}
-			if (flag)
+			if (allOk)
 			{
 				Application.DoEvents();
 			}
-			if (flag && checkBox1.Checked)
+			if (allOk && checkBox1.Checked)
 			{
 				ShowStatusText("Set Passive Tariff....");
 				if (!SetPassiveTariff(smartOctopusConfig))
 				{
 					ShowStatusText("Set Passive Tariff Error", en_state.en_error);
 					SetOctopusImage(1, isOk: false, isVis: true);
-					flag = false;
+					allOk = false;
 				}
 				else if (!SetActivePassiveTariffTime(smartOctopusConfig))
 				{
 					ShowStatusText("Set Active Passive Tariff Time Error", en_state.en_error);
 					SetOctopusImage(1, isOk: false, isVis: true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -1024,7 +1024,7 @@ namespace SmartSet.Tools
 					Application.DoEvents();
 				}
 			}
-			if (flag && checkBox2.Checked)
+			if (allOk && checkBox2.Checked)
 			{
 				deviceClass.DisplayListClass = smartOctopusConfig._DisplayListClass;
 				ShowStatusText("Set Display List....");
@@ -1032,13 +1032,13 @@ namespace SmartSet.Tools
 				{
 					ShowStatusText("Set Standard Display List Error", en_state.en_error);
 					SetOctopusImage(2, isOk: false, isVis: true);
-					flag = false;
+					allOk = false;
 				}
 				else if (!deviceClass.DisplayListClass.SetScrollDisplayList(dlmsOper))
 				{
 					ShowStatusText("Set Scroll Display List Error", en_state.en_error);
 					SetOctopusImage(2, isOk: false, isVis: true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -1046,14 +1046,14 @@ namespace SmartSet.Tools
 					Application.DoEvents();
 				}
 			}
-			if (flag && checkBox3.Checked)
+			if (allOk && checkBox3.Checked)
 			{
 				ShowStatusText("Set Load Prifile Parameter....");
 				if (!SetCaptureObject(smartOctopusConfig))
 				{
 					ShowStatusText("Set Load Prifile Parameter Error", en_state.en_error);
 					SetOctopusImage(3, false, true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -1061,14 +1061,14 @@ namespace SmartSet.Tools
 					Application.DoEvents();
 				}
 			}
-			if (flag && checkBox4.Checked)
+			if (allOk && checkBox4.Checked)
 			{
 				ShowStatusText("Set Power Quality Prifile Parameter....");
 				if (!SetPowerCaptureObject(smartOctopusConfig))
 				{
 					ShowStatusText("Set Power Quality Prifile Parameter Error", en_state.en_error);
 					SetOctopusImage(4, false, true);
-					flag = false;
+					allOk = false;
 				}
 				else
 				{
@@ -1076,7 +1076,7 @@ namespace SmartSet.Tools
 					Application.DoEvents();
 				}
 			}
-			if (flag)
+			if (allOk)
 			{
 				ShowStatusText("Read All Parameter Success!");
 				SetResultTxt("PASS", Color.Green, isVis: true);

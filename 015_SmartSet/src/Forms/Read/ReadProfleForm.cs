@@ -780,7 +780,7 @@ namespace SmartSet.Forms.Read
         /// </summary>
         protected virtual bool FillSelectObjs()
         {
-            bool flag = true;
+            bool allChecked = true;
             // To_select_value is not reset here; it is set by every checked row, so it ends at the
             // last checked one.
             this.From_select_value = 0;
@@ -806,7 +806,7 @@ namespace SmartSet.Forms.Read
                     }
                     else
                     {
-                        flag = false;
+                        allChecked = false;
                     }
                 }
 
@@ -823,7 +823,7 @@ namespace SmartSet.Forms.Read
                     }
                 }
             }
-            return flag;
+            return allChecked;
         }
 
         /// <summary>

@@ -205,7 +205,7 @@ namespace SmartSet.Tools.GetMeterKeys
                 return;
             }
             //Save To EnvironmentInfo.txt
-            bool flag = false;//Check whether is there a line that have this environment
+            bool environmentFound = false;
             // The file is read again instead of reusing the copy from load, so lines written since
             // then are kept. Empty lines are dropped before rewriting.
             EnvironmentInfoContent = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "EnvironmentInfo.txt").Where(s => !string.IsNullOrEmpty(s)).ToArray();
@@ -218,12 +218,12 @@ namespace SmartSet.Tools.GetMeterKeys
                 // matches, the new row is appended instead.
                 if (EnvironmentInfoContent[row].StartsWith(cb_Environment.Text.Trim() + ";"))
                 {
-                    flag = true;
+                    environmentFound = true;
                     EnvironmentInfoContent[row] = NewRow;
                     break;
                 }
             }
-            if (flag)
+            if (environmentFound)
             {
                 File.WriteAllLines(AppDomain.CurrentDomain.BaseDirectory + "EnvironmentInfo.txt", EnvironmentInfoContent);
             }

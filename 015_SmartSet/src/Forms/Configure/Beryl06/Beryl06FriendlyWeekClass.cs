@@ -38,7 +38,7 @@ namespace SmartSet.Forms.Configure.Beryl06
         /// </summary>
         public bool Read(BLL.DLMSOperator dlmsOper)
         {
-            bool flag = true;
+            bool bReturn = true;
             try
             {
                 XmlNodeList nodes = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, AttrIndex);
@@ -76,10 +76,10 @@ namespace SmartSet.Forms.Configure.Beryl06
             }
             catch (Exception ex)
             {
-                flag = false;
+                bReturn = false;
                 throw ex;
             }
-            return flag;
+            return bReturn;
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace SmartSet.Forms.Configure.Beryl06
         /// </summary>
         public bool Set(BLL.DLMSOperator dlmsOper)
         {
-            bool flag = false;
+            bool bReturn = false;
             try
             {
                 // Builds the 14-character hex string in weekday order. For example, with only W1
@@ -124,7 +124,7 @@ namespace SmartSet.Forms.Configure.Beryl06
                 throw ex;
             }
 
-            return flag;
+            return bReturn;
         }
     }
 }

@@ -462,9 +462,9 @@ namespace SmartSet.Forms.Mars.Read
 
             try
             {
-                // flag starts as true, so if no tab matches, the status shows " export OK" with an
+                // exported starts as true, so if no tab matches, the status shows " export OK" with an
                 // empty file name.
-                bool flag = true;
+                bool exported = true;
                 ExportExcelClass exportExcel = new ExportExcelClass(this.onDelegateProgress);
                 string fileName = string.Empty;
                 // The case numbers follow the tab order fixed in the designer: Alarms not
@@ -473,18 +473,18 @@ namespace SmartSet.Forms.Mars.Read
                 {
                     case 0:
                         fileName = "Alarms Not Resettable";
-                        flag = exportExcel.ExportListViewToExcelorCSVorTXT(lv_AlarmsNotResettable, fileName);
+                        exported = exportExcel.ExportListViewToExcelorCSVorTXT(lv_AlarmsNotResettable, fileName);
                         break;
                     case 1:
                         fileName = "Transient Alarms";
-                        flag = exportExcel.ExportListViewToExcelorCSVorTXT(lv_transientAlarms, fileName);
+                        exported = exportExcel.ExportListViewToExcelorCSVorTXT(lv_transientAlarms, fileName);
                         break;
                     case 2:
                         fileName = "Others";
-                        flag = exportExcel.ExportListViewToExcelorCSVorTXT(lv_others, fileName);
+                        exported = exportExcel.ExportListViewToExcelorCSVorTXT(lv_others, fileName);
                         break;
                 }
-                if (flag)
+                if (exported)
                 {
                     ShowStatusText(fileName + " export OK");
                 }

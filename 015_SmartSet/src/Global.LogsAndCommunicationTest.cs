@@ -658,8 +658,7 @@ namespace SmartSet
             {
                 // A missing key or section counts as true, so auto connect/disconnect is on unless
                 // config.ini turns it off.
-                bool flag = ini.ReadBool("CommunicationTest", "IsAutoConnDiscFEP", true);
-                return flag;
+                return ini.ReadBool("CommunicationTest", "IsAutoConnDiscFEP", true);
             }
             finally
             {
@@ -677,8 +676,7 @@ namespace SmartSet
             IniFile ini = new IniFile(Global.ConfigIniFilePath); //系统config.ini文件
             try
             {
-                bool flag = ini.ReadBool("CommunicationTest", "IsAutoConnDiscDCU", true);
-                return flag;
+                return ini.ReadBool("CommunicationTest", "IsAutoConnDiscDCU", true);
             }
             finally
             {

@@ -1778,8 +1778,7 @@ namespace SmartSet.Tools
             {
                 if (obis != "")
                 {
-                    bool flag = this.ReadEventLog(dtFrom, dtTo, obis);
-                    if (flag)
+                    if (this.ReadEventLog(dtFrom, dtTo, obis))
                     {
                         this.ShowEventLog(obis);
                     }
@@ -1819,8 +1818,7 @@ namespace SmartSet.Tools
                 if (eventLogProfile != null)
                 {
                     // The final argument 2 is passed unchanged to GetProfileList.
-                    bool flag = eventLogProfile.GetProfileList(this.dlmsOper, dtfrom, dtto, obis, 2);
-                    if (flag)
+                    if (eventLogProfile.GetProfileList(this.dlmsOper, dtfrom, dtto, obis, 2))
                     {
                         this.showInformation("Read Success.", en_state.en_normal, 1);
                         return true;

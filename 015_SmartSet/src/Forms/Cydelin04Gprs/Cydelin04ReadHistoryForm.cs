@@ -89,8 +89,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
                             var data = (MeterInf)li.Tag;
                             try
                             {
-                                bool flag = mh.DeleteXmlPath(data.ID);
-                                if (!flag)
+                                if (!mh.DeleteXmlPath(data.ID))
                                 {
                                     DialogForm.Msg(((Button)sender).Text + " " + Const.S_Fail);
                                     return;

@@ -3446,7 +3446,7 @@ namespace SmartSet
                 frmEnterKey.Title = "Please enter the password";
                 if (frmEnterKey.ShowDialog() == DialogResult.OK)
                 {
-                    if (frmEnterKey.acskey.CompareTo("29818") == 0)
+                    if (frmEnterKey.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
                     {
                         if (((DeviceClass)CurrentItem.Tag).Unregister(dlmsOper))
                         {
@@ -3473,7 +3473,7 @@ namespace SmartSet
                 frmEnterKey.Title = "Please enter the password";
                 if (frmEnterKey.ShowDialog() == DialogResult.OK)
                 {
-                    if (frmEnterKey.acskey.CompareTo("29818") == 0)
+                    if (frmEnterKey.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         try
@@ -4524,7 +4524,7 @@ namespace SmartSet
                 frmEnterKey.Title = "Please enter the password";
                 if (frmEnterKey.ShowDialog() == DialogResult.OK)
                 {
-                    if (frmEnterKey.acskey.CompareTo("29818") == 0)
+                    if (frmEnterKey.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         try

@@ -476,7 +476,7 @@ namespace SmartSet.Forms
 				{
 					// Cancelling the dialog does nothing; a key that does not match only shows a
 					// message.
-					if (keyForm.acskey.CompareTo("29818") == 0)
+					if (keyForm.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
 					{
 						ClearTable();
 					}

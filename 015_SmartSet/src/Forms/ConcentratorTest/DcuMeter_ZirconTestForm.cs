@@ -418,12 +418,12 @@ namespace SmartSet.Forms.ConcentratorTest
         private void btnStopTest_Click(object sender, EventArgs e)
         {
             // An empty field only shows a message. The operation runs only when the text is
-            // exactly "Admin", and any other text does nothing.
+            // exactly the DcuMeterTestPassword setting, and any other text does nothing.
             if (string.IsNullOrEmpty(tb_ClearPsw.Text.Trim()))
             {
                 MessageBox.Show("Please fill in psw");
             }
-            if (tb_ClearPsw.Text == "Admin")
+            if (tb_ClearPsw.Text == System.Configuration.ConfigurationManager.AppSettings["DcuMeterTestPassword"])
             {
                 ShowStatusText("Start");
                 if (dlmsOper != null)
@@ -1531,7 +1531,7 @@ namespace SmartSet.Forms.ConcentratorTest
             {
                 MessageBox.Show("Please fill in psw");
             }
-            if (tb_ClearPsw.Text == "Admin")
+            if (tb_ClearPsw.Text == System.Configuration.ConfigurationManager.AppSettings["DcuMeterTestPassword"])
             {
                 ShowStatusText("Start");
                 if (dlmsOper != null)
@@ -1591,7 +1591,7 @@ namespace SmartSet.Forms.ConcentratorTest
             {
                 MessageBox.Show("Please fill in psw");
             }
-            if (tb_ClearPsw.Text == "Admin")
+            if (tb_ClearPsw.Text == System.Configuration.ConfigurationManager.AppSettings["DcuMeterTestPassword"])
             {
                 ShowStatusText("Start");
                 if (dlmsOper != null)

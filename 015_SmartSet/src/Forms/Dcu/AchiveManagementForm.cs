@@ -1785,9 +1785,9 @@ namespace SmartSet.Forms.Dcu
                 enterKeyForm.Title = "Please enter the password";
                 if (enterKeyForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    // Both clear actions require this fixed code in addition to the Yes/No
+                    // Both clear actions require the OperationPassword setting in addition to the Yes/No
                     // confirmation.
-                    if (enterKeyForm.acskey.CompareTo("29818") == 0)
+                    if (enterKeyForm.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
                     {
                         ClearTable();
                     }
@@ -1828,7 +1828,7 @@ namespace SmartSet.Forms.Dcu
                 enterKeyForm.Title = "Please enter the password";
                 if (enterKeyForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    if (enterKeyForm.acskey.CompareTo("29818") == 0)
+                    if (enterKeyForm.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
                     {
                         SetMeterParameterTable_Delete();
                     }

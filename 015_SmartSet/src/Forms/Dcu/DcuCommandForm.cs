@@ -123,7 +123,7 @@ namespace SmartSet.Forms.Dcu
             form.Title = "Please enter the password";
             if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                if (form.acskey.CompareTo("29818") == 0)
+                if (form.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
                 {
 
                     dlmsOper.GetClassDLMS.classScriptTable.OBISCode  = Common.Common.OBISCode2Hex("0.0.10.0.125.255");
@@ -263,7 +263,7 @@ namespace SmartSet.Forms.Dcu
     form.Title = "Please enter the password";
     if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
     {
-        if (form.acskey.CompareTo("29818") == 0)
+        if (form.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["OperationPassword"]) == 0)
         {
             dlmsOper.GetClassDLMS.classScriptTable.OBISCode = "00000A0000FF";
             if (dlmsOper.GetClassDLMS.classScriptTable.ExcuteScript(0xFF))

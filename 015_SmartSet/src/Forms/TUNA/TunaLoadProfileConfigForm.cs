@@ -328,7 +328,7 @@ namespace SmartSet.Forms.TUNA
                         // The entered key must match exactly; CompareTo returns 0 only for an
                         // identical string, so any other input, including an empty one, gets the
                         // invalid-password message and nothing is written.
-                        if (form.acskey.CompareTo("<ACCESS_KEY>") == 0)
+                        if (form.acskey.CompareTo(System.Configuration.ConfigurationManager.AppSettings["ClearCapturedDataPassword"]) == 0)
                         {
                             // The meter is written only after both the password and this
                             // confirmation; answering No leaves the meter untouched.

@@ -154,7 +154,7 @@ namespace SmartSet.Forms
 
             string str_return = client.Execute(request).Content;
             Newtonsoft.Json.Linq.JObject functionJson = Newtonsoft.Json.Linq.JObject.Parse(str_return);
-            string aac = "AES_KEY_16_CHARS";//hard code
+            string aac = System.Configuration.ConfigurationManager.AppSettings["MeterKeysFromHesKey"];
             SmartSet.Common.MeterKeysFromInterface paramList = new SmartSet.Common.MeterKeysFromInterface();
             // Only the first pageData entry is read. If data, pageData or that entry is missing,
             // an exception is thrown, and bt_SaveToDB_Click aborts the whole batch.

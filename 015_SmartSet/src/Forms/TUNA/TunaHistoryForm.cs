@@ -64,7 +64,7 @@ namespace SmartSet.Forms.TUNA
 
                 // The whole XML file is read into memory as text and written back as one encrypted
                 // string; the .enc name shares the chosen file's folder and base name.
-                string s_encry = EncryDecry.Encrypt(File.ReadAllText(fileName), "0123456789012345");
+                string s_encry = EncryDecry.Encrypt(File.ReadAllText(fileName), System.Configuration.ConfigurationManager.AppSettings["HistoryFileKey"]);
                 File.WriteAllText(enfilename, s_encry);
 
                 if (File.Exists(enfilename))

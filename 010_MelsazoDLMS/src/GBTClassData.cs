@@ -272,9 +272,9 @@ namespace Melsazo.DLMS
                     delt++;
                 }
 
-                // When every block is in order, delt equals GBTs.Count and this index is outside
-                // the list.
-                gbt = GBTs[delt];
+                // When every block is in order, the last one decides below whether the reply is
+                // complete, the window is done or the rest of the window is asked for again.
+                gbt = GBTs[GBTs.Count - 1];
                 
                 if (!r_inorder)
                 {
@@ -293,13 +293,13 @@ namespace Melsazo.DLMS
                 }
                 else if (gbt.STR == 0x00)
                 {//一窗口结束
-                    this._GbtDataRevcs.AddRange(GBTs.ToArray()); return GBTConst.FST_Part;
+                    this._GbtDataRevcs.AddRange(GBTs.ToArray()); this._BNA_SET += delt; return GBTConst.FST_Part;
                 }
                 else
                 {
                     this._ACK_W = (byte)(this._W_SET - delt);
-                    this._ACK_BN = GBTs[delt].BlockNumberAck;
-                    this._ACK_BNA = GBTs[delt].BlockNumber;
+                    this._ACK_BN = gbt.BlockNumberAck;
+                    this._ACK_BNA = gbt.BlockNumber;
                     return GBTConst.FST_ReAck;
                 }
             }            

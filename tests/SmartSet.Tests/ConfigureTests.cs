@@ -233,6 +233,16 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ArrayOfSimpleData_ShowsASignedElementWithItsSign()
+        {
+            BLL.DLMSOperator oper = Connect();
+            var array = new SmartSet.Forms.ClassTemplate.Class1_ArrayOfSimpleDataClass(null, new SmartSet.Forms.Read.DataItem("Signed", "0.0.96.50.9.255", 1, 2, RegisterType.Integer));
+            Assert.True(array.Read(oper));
+            Assert.Equal(new[] { "-1", "5" }, array.lstRlt); // integers FF and 05
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void SetupConfigurationEditor_SetsTheModemsApn_AndItReadsBack()
         {
             BLL.DLMSOperator oper = Connect();

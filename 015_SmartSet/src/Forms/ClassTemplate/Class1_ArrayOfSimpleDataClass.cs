@@ -58,10 +58,10 @@ namespace SmartSet.Forms.ClassTemplate
                            case RegisterType.Long64:
                            case RegisterType.Long:
                            case RegisterType.DoubleLong:
-                               // Signed types are read as hex into Int64, so "FF" becomes 255, not
-                               // -1, because Convert.ToInt64 with base 16 only gives a negative
-                               // result for a full 16-digit value.
-                               sValue = Convert.ToInt64(sValue, 16).ToString();
+                               // Signed types are read as two's complement at the width of their
+                               // hex, so "FF" becomes -1 and "00FF" 255.
+                               int shift = 64 - 4 * sValue.Length;
+                               sValue = (Convert.ToInt64(sValue, 16) << shift >> shift).ToString();
                                sValue = Global.LoadProfile_ParseValue(dataItem.oBis, dataItem.ClassID.ToString(), dataItem.Attribute.ToString(), sValue, "DataItem");
                                break;
                            case RegisterType.Unsigned:

@@ -219,7 +219,7 @@ namespace SmartSet.Forms.Configure
 
         /// <summary>
         /// Turns a hex string from the meter into decimal text for the listed types, so "FF"
-        /// becomes "255" for Integer. Invalid hex throws, and ReadStruct catches it. Other types
+        /// becomes "-1" for Integer. Invalid hex throws, and ReadStruct catches it. Other types
         /// pass through unchanged.
         /// </summary>
         private string ConvertRegisterType(string v, RegisterType dataType)
@@ -228,8 +228,8 @@ namespace SmartSet.Forms.Configure
             switch (dataType)
             {
                 case RegisterType.Integer:
-                    // Integer is parsed as an unsigned byte, so "FF" shows as 255, not -1.
-                    rt = Convert.ToByte(v, 16).ToString();
+                    // Integer is parsed as a signed byte, so "FF" shows as -1.
+                    rt = Convert.ToSByte(v, 16).ToString();
                     break;
                 case RegisterType.LongUnsigned:
                     rt = Convert.ToUInt16(v, 16).ToString();

@@ -243,6 +243,21 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MultiRead_CertificateStatus_ShowsTheLedRate()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (var form = new SmartSet.Forms.ClassTemplate.MultiReadForm())
+            {
+                Type t = typeof(SmartSet.Forms.ClassTemplate.MultiReadForm);
+                t.GetField("dlmsOper", Any).SetValue(form, oper);
+                Assert.True((bool)t.GetMethod("ReadCetusStatus", Any).Invoke(form, new object[] { new SmartSet.Forms.ClassTemplate.DataClass(null, "00005E2B01FF") }));
+                ListViewItem rate = Field<ListView>(form, t, "lvReadMeter").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "LED_rate");
+                Assert.Equal("4000", rate.SubItems[2].Text);
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void SetupConfigurationEditor_SetsTheModemsApn_AndItReadsBack()
         {
             BLL.DLMSOperator oper = Connect();

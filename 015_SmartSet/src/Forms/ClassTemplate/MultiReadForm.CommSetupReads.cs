@@ -1267,9 +1267,7 @@ namespace SmartSet.Forms.ClassTemplate
                     // guarded, so a null DataClass throws here rather than returning false.
                     Melsazo.DLMS.CertificateType cetusStatus = (CertificateType)DataClass.Value;
                     ListViewAddDetail("LED_source", GetCetusStatusLED_source((int)cetusStatus.certification_LED_source), this.lvReadMeter);
-                    // The "LED_rate" row shows the Demand field as a raw number, so it matches the
-                    // "Demand" row's code rather than a separate rate value.
-                    ListViewAddDetail("LED_rate", cetusStatus.Demand.ToString(), this.lvReadMeter);
+                    ListViewAddDetail("LED_rate", cetusStatus.certification_LED_rate.ToString(), this.lvReadMeter);
                     ListViewAddDetail("Status", cetusStatus.certification_status.ToString(), this.lvReadMeter);
                     // Demand and Engergy share the 0..5 decimal-place coding, e.g. 3 is shown as
                     // "2 Decimal = x.12 kW"; codes outside 0..5 are shown as the bare number.

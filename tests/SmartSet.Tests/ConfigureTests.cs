@@ -258,6 +258,28 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MultiReadExportPdu_StopPressedDuringTheRead_IsTakenBeforeTheNextItem()
+        {
+            using (var form = new SmartSet.Forms.ClassTemplate.MultiRead_ExportPDUForm())
+            {
+                Type t = typeof(SmartSet.Forms.ClassTemplate.MultiRead_ExportPDUForm);
+                var clock = new SmartSet.Forms.ClassTemplate.Struct_ReadItemInfo { sName = "Clock", sType = "timeclock" };
+                var items = new SmartSet.Forms.ClassTemplate.MultiReadClass();
+                items.lstReadItem.Add(clock);
+                t.GetField("multiReadClass", Any).SetValue(form, items);
+                Field<ListView>(form, t, "lvMultiInfo").Items.Add(new ListViewItem { Tag = clock, Checked = true });
+                form.Show();
+                form.BeginInvoke((MethodInvoker)(() =>
+                {
+                    MainFormsTests.Answer<DialogForm>(f => MainFormsTests.Click(f, "Yes"));
+                    t.GetMethod("btnStop_Click", Any).Invoke(form, new object[] { form.btnStop, EventArgs.Empty });
+                }));
+                t.GetMethod("MultiRead", Any).Invoke(form, null); // as the read thread has it run on the form's thread
+                Assert.Empty(Field<ListView>(form, t, "lvReadMeter").Items); // the clock is not read
+            }
+        }
+
+        [Fact]
         public void SetupConfigurationEditor_SetsTheModemsApn_AndItReadsBack()
         {
             BLL.DLMSOperator oper = Connect();

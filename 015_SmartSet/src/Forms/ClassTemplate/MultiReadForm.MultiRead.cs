@@ -46,6 +46,9 @@ namespace SmartSet.Forms.ClassTemplate
                 bool bRet = true;
                 foreach (Struct_ReadItemInfo structInfo in multiReadClass.lstReadItem)
                 {
+                    // Lets the form handle its waiting messages, so a Stop pressed during the read
+                    // sets bStop before this item.
+                    Application.DoEvents();
                     LoadProfileExtend loadProfileEx = null;
                     // Type names are matched in lower case, so the configured casing does not
                     // matter. A type not listed here falls to default and produces no output at

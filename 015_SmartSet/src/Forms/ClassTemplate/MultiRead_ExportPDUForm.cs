@@ -526,7 +526,8 @@ namespace SmartSet.Forms.ClassTemplate
 
                     // The body runs on the form's own thread through Invoke, so the worker thread
                     // waits here until every item is read, and the bStop checks only take effect
-                    // between steps.
+                    // between steps. Each item first lets the form handle its waiting messages, so
+                    // a Stop pressed during the read sets bStop.
                     foreach (Struct_ReadItemInfo info in this.multiReadClass.lstReadItem)
                     {
                         // Resets each group title from an earlier run's count or "(Not Checked)"
@@ -538,6 +539,7 @@ namespace SmartSet.Forms.ClassTemplate
 
                     foreach (ListViewItem lvitem in this.lvMultiInfo.Items)
                     {
+                        Application.DoEvents();
                         // An untagged row falls back to a default item.
                         Struct_ReadItemInfo info =
                         new Struct_ReadItemInfo();

@@ -18,9 +18,9 @@ namespace BLL
             DLMS.CommunicationParam.AARQParam.ClientMaxReceivePDUSize = aarq.ClientMaxReceivePDUSize;
             DLMS.CommunicationParam.AARQParam.MechanismName =aarq.MechanismName;
             DLMS.CommunicationParam.AARQParam.SenderACSERequirements = aarq.SenderACSEReq;
-            // The conformance flags are copied into a new local object here, but this method never
-            // assigns that object to the client.
-            ConformanceDLMS conf = new ConformanceDLMS();
+            // The conformance flags start from the client's own, so the bits these settings do not
+            // hold (general protection and block transfer, data notification, access) are kept.
+            ConformanceDLMS conf = DLMS.CommunicationParam.AARQParam.DlmsConformance;
             conf.Action = aarq.Action;
             conf.Attribute0SupportedWithGet = aarq.Attribute0SupportedWithGet;
             conf.Attribute0SupportedWithSet = aarq.Attribute0SupportedWithSet;
@@ -38,6 +38,7 @@ namespace BLL
             conf.Set = aarq.Set;
             conf.UnconfirmedWrite = aarq.UnconfirmedWrite;
             conf.Write = aarq.Write;
+            DLMS.CommunicationParam.AARQParam.DlmsConformance = conf;
             // The HDLC addressing and timeout values are taken directly from the HDLC settings;
             // this method does no unit conversion.
             DLMS.CommunicationParam.HDLCParam.Baud = hdlc.Baudrate;

@@ -31,6 +31,8 @@ namespace SmartSet.Tests
                 Melsazo.DLMS.CommunicationParameters param = dlms._classDLMS.CommunicationParam;
                 Assert.Equal("LN", param.AARQParam.ApplicationContextName);
                 Assert.Equal(512, param.AARQParam.ClientMaxReceivePDUSize);
+                // The file's conformance flags (AARQUtil's: only Get and Set) replace the client's defaults.
+                Assert.False(param.AARQParam.DlmsConformance.BlockTransferWithGet);
                 Assert.Equal(4, param.CommPortParam.PortNumber);
                 Assert.True(param.CommPortParam.Echoing);
                 Assert.Equal(9600, param.HDLCParam.Baud);

@@ -49,7 +49,8 @@ namespace Melsazo.DLMS
         }
         /// <summary>
         /// Filled only when attribute 7 comes back as plain strings. The public property exposes
-        /// the element form, and only that form is ever written.
+        /// the element form (plain callers with call type 0, a normal call), and only that form is
+        /// ever written.
         /// </summary>
         private List<string> listOfAllowedCallers = new List<string>();
         private List<AllowedCallersElement> listOfAllowedCallersEx = new List<AllowedCallersElement>();
@@ -155,10 +156,11 @@ namespace Melsazo.DLMS
                 else if(aObject.AttrID==7) {
                     object dList=returnNoBlockData["Data1"];
                     // The meter may send attribute 7 either as plain caller numbers or as
-                    // structured elements. Each form goes into its own list.
+                    // structured elements. Plain numbers are also given as elements of call type 0.
                     if (dList is List<string>)
                     {
                         listOfAllowedCallers = (List<string>)dList;
+                        listOfAllowedCallersEx = listOfAllowedCallers.ConvertAll(c => new AllowedCallersElement { CallerId = c });
                     }
                     else {
                         listOfAllowedCallersEx=(List<AllowedCallersElement>)dList;

@@ -100,6 +100,22 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void AutoAnswer_GivesAllowedCallersSentAsPlainNumbers()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassAutoAnswer autoAnswer = oper.GetClassDLMS._classDLMS.ClassAutoAnswer;
+            autoAnswer.OBISCode = "0000020200FF";
+            autoAnswer.AttributeID = 7;
+            // The first version of the class holds the allowed callers as an array of octet strings
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml("<Array Qty=\"0001\"><OctetString Value=\"3132\" /></Array>");
+            Assert.True(autoAnswer.Set_DirectlySendAndRecvXml(doc, doc.DocumentElement));
+            Assert.True(autoAnswer.GetRequest());
+            Assert.Equal("3132", Assert.Single(autoAnswer.ListOfAllowedCallers).CallerId);
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void AttributeAboveNine_IsReadByTheDataModelCheck()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);

@@ -95,7 +95,7 @@ namespace Melsazo.DLMS
             get { return macBeaconTxFrequency; }
             set { macBeaconTxFrequency = value; }
         }
-        // This 40-bit bitmap register provides information about device capabilities    
+        // This bitmap register (long-unsigned) provides information about device capabilities
         private UInt64 macCapabilities;
         public UInt64 MacCapabilities
         {
@@ -268,8 +268,8 @@ namespace Melsazo.DLMS
 
         /// <summary>
         /// Each field is sent with the data type its size suggests: Long for the Int16 fields,
-        /// Unsigned for the byte fields. Attribute 1 and unknown ids return false without setting a
-        /// message.
+        /// Unsigned for the byte fields, LongUnsigned for the capabilities bitmap. Attribute 1 and
+        /// unknown ids return false without setting a message.
         /// </summary>
         public override bool SetRequest()
         {
@@ -323,9 +323,8 @@ namespace Melsazo.DLMS
             }
             else if (this.AttributeID == 0x0E)
             {
-                // The 64-bit bitmap is sent with the same Unsigned type used for the one-byte
-                // fields.
-                return SetIntegerRequest(macCapabilities, RegisterType.Unsigned);
+                // The bitmap is a long-unsigned, so bits above the lowest eight are sent too.
+                return SetIntegerRequest(macCapabilities, RegisterType.LongUnsigned);
             }
             return false;
         }

@@ -149,6 +149,22 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void PrimeMacCapabilities_AreSetAsALongUnsigned()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
+            string sent = "";
+            dlms.OnSentData = frame => sent += frame;
+            ClassPrimePlcMacFunctionalParameters mac = dlms.ClassPrimePlcMacFunctionalParameters;
+            mac.OBISCode = "00001C0300FF";
+            mac.AttributeID = 14;
+            mac.MacCapabilities = 0x0A01; // the stand-in has no such object: only the request is looked at
+            mac.SetRequest();
+            Assert.Contains(" 0E 00 12 0A 01 ", sent); // attribute 14, long-unsigned 0A01
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);

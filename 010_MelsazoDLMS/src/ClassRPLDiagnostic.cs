@@ -176,8 +176,8 @@ namespace Melsazo.DLMS
 
             if (AttributeID == 2)
             {
-                // Attributes 2 to 4 and 7 to 8 go out as unsigned. Attribute 6 is encoded as an
-                // enum, 5 as a boolean and 9 as an octet string.
+                // Attributes 2, 3, 7 and 8 go out as unsigned and the rank, 4, as a long, as it is
+                // read. Attribute 6 is encoded as an enum, 5 as a boolean and 9 as an octet string.
                 return SetIntegerRequest(RplInstanceId, RegisterType.Unsigned);
             }
             else if (AttributeID == 3)
@@ -186,7 +186,7 @@ namespace Melsazo.DLMS
             }
             else if (AttributeID == 4)
             {
-                return SetIntegerRequest(DodagRank, RegisterType.Unsigned);
+                return SetIntegerRequest(DodagRank, RegisterType.Long);
             }
             else if (AttributeID == 5)
             {

@@ -185,7 +185,7 @@ namespace Melsazo.DLMS
             if (this.AttributeID == 0x03)//RoutingMethod
                 return this.SetIntegerRequest(this.RoutingMethod, RegisterType.Enum);
             if (this.AttributeID == 0x04)//PanId
-                return this.SetIntegerRequest(this.PanId, RegisterType.Unsigned);
+                return this.SetIntegerRequest(this.PanId, RegisterType.LongUnsigned);
             if (this.AttributeID == 0x05)//DiscImin
                 return this.SetIntegerRequest(this.DiscImin, RegisterType.Unsigned);
             if (this.AttributeID == 0x06)//DiscImax

@@ -165,6 +165,29 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void WiSunPanIdAndRplRank_AreSetAsTwoByteValues()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
+            string sent = "";
+            dlms.OnSentData = frame => sent += frame;
+            // The stand-in has neither object: only the requests are looked at
+            ClassWiSUNSetup wiSun = dlms.ClassWiSUNSetup;
+            wiSun.OBISCode = "00001C0400FF";
+            wiSun.AttributeID = 4;
+            wiSun.PanId = 0x1234;
+            wiSun.SetRequest();
+            Assert.Contains(" 04 00 12 12 34 ", sent); // attribute 4, long-unsigned 1234
+            ClassRPLDiagnostic rpl = dlms.ClassRPLDiagnostic;
+            rpl.OBISCode = "00001C0500FF";
+            rpl.AttributeID = 4;
+            rpl.DodagRank = 0x0123;
+            rpl.SetRequest();
+            Assert.Contains(" 04 00 10 01 23 ", sent); // attribute 4, long 0123, as the rank is read
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);

@@ -78,6 +78,22 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void CgiConnect_AConnectThatThrows_GivesBackTheUsersLevel()
+        {
+            WithSavedIni(() =>
+            {
+                Global.commType = EN_CommType.ct_Ethernet; // nothing listens on port 1: the connect throws
+                using (var form = new Forms.CGI.GGIForm(new BLL.DLMSOperator(), new DeviceClass { ipAddr = "127.0.0.1", port = "1" }))
+                {
+                    form.Show();
+                    ((ComboBox)All(form).Single(c => c.Name == "cb_Client")).SelectedIndex = 0; // Public: level 0
+                    Assert.ThrowsAny<Exception>(() => typeof(Forms.CGI.GGIForm).GetMethod("ConnectDevice", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+                }
+                Assert.Equal(3, Global.userman.UserLevel); // admin's
+            });
+        }
+
+        [Fact]
         public void CgiOptions_ANonNumericResponseTimeout_KeepsTheStoredOne()
         {
             WithSavedIni(() =>

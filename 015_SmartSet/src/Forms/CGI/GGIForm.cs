@@ -152,29 +152,34 @@ namespace SmartSet.Forms.CGI
                     UserLevel = Global.userman.UserLevel;
                 }
 
-                // Order matters: UpdateMacAddr sets the user level that
-                // UpdateApplicationContextName reads, so it must run first.
-                UpdateMacAddr();
-                UpdateSapId();
-                UpdateApplicationContextName(dlmsOper);
-
-                deviceClass.CGIConnect(dlmsOper, Global.commType);
-                // Global state is taken from the DLMS layer's own Connected flag, not from
-                // deviceClass.connected; a failed link is recorded as ConnectFailed whatever the cause.
-                Global._connected = dlmsOper.GetClassDLMS.Connected ? ConnectResult.ConnectOk : ConnectResult.ConnectFailed;
-
-                if (deviceClass.connected == ConnectResult.ConnectOk)
+                try
                 {
-                    ShowStatusText(Const.S_ConnSucc);
+                    // Order matters: UpdateMacAddr sets the user level that
+                    // UpdateApplicationContextName reads, so it must run first.
+                    UpdateMacAddr();
+                    UpdateSapId();
+                    UpdateApplicationContextName(dlmsOper);
+
+                    deviceClass.CGIConnect(dlmsOper, Global.commType);
+                    // Global state is taken from the DLMS layer's own Connected flag, not from
+                    // deviceClass.connected; a failed link is recorded as ConnectFailed whatever the cause.
+                    Global._connected = dlmsOper.GetClassDLMS.Connected ? ConnectResult.ConnectOk : ConnectResult.ConnectFailed;
+
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
+                    {
+                        ShowStatusText(Const.S_ConnSucc);
+                    }
+
+                    ChangeBtnState();
                 }
-
-                ChangeBtnState();
-
-                // Puts back the level the user had before UpdateMacAddr overwrote it for this
-                // connection.
-                if (Global.userman != null && UserLevel != 0xFF)
+                finally
                 {
-                    Global.userman.UserLevel = UserLevel;
+                    // Puts back the level the user had before UpdateMacAddr overwrote it for this
+                    // connection, also when the connect throws.
+                    if (Global.userman != null && UserLevel != 0xFF)
+                    {
+                        Global.userman.UserLevel = UserLevel;
+                    }
                 }
             }
         }

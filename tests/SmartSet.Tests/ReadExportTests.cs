@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -561,6 +562,26 @@ namespace SmartSet.Tests
             Assert.Equal("1.0.81.7.40.255", loaded.OBIS);
             Assert.Equal("", loaded.ResultNoUnit);
             Assert.Equal("\u00b0", loaded.Unit);
+        }
+
+        [Fact]
+        public void CamelProfileWithDescriptions_WithoutAColumnPerPoint_ShowsEachObjectsPointsOnItsRow()
+        {
+            var energy = new BLL.DefineCaptureObject("3", "0100010800FF", "2", "0", "");
+            var profile = new LoadProfileExtend { DefCaptureObjects = new List<BLL.DefineCaptureObject> { energy } };
+            var points = new List<List<BLL.CapturePoint>> { new List<BLL.CapturePoint> { new BLL.CapturePoint("", "100", "", "", ""), new BLL.CapturePoint("", "200", "", "", "") } };
+            using (var form = new Forms.Camel.CamelReadLoadProfileWithDescForm(profile, new BLL.DLMSOperator(), false, false))
+            {
+                form.Show();
+                ListView view = (ListView)form.Controls.Find("lv_loadprofile", true)[0];
+                Func<string> rows = () => string.Join(";", view.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))));
+                // As a read shows its parsed points, and as the list of capture points is filled.
+                typeof(ReadLoadProfileExForm).GetField("ProfileDataList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<List<string>> { new List<string> { "100" }, new List<string> { "200" } });
+                typeof(ReadLoadProfileExForm).GetMethod("DisplayProfileData", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(form, null);
+                Assert.Equal("Active energy import|100|200", rows());
+                Call(form, "FillListView", points, profile.DefCaptureObjects);
+                Assert.Equal("Active energy import|100|200", rows());
+            }
         }
     }
 }

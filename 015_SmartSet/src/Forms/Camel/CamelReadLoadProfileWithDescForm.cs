@@ -21,7 +21,8 @@ namespace SmartSet.Forms.Camel
     /// Windows Forms load-profile view that lists each capture object with its description and
     /// unit. Capture objects whose values nest other objects (a class 7 buffer, or attribute 0 of
     /// class 3 or 4) are spread over several rows. Rows are captured objects and columns are
-    /// capture points when Global.IsInitColumnsByItems is set.
+    /// capture points; with Global.IsInitColumnsByItems set the point numbers head a "No" row
+    /// instead of the columns.
     /// </summary>
     public class CamelReadLoadProfileWithDescForm : CamelReadLoadProfileNoResetNoCaptureWithDBForm
     {
@@ -46,6 +47,12 @@ namespace SmartSet.Forms.Camel
         /// </summary>
         protected override void FillListView(List<List<BLL.CapturePoint>> list, List<BLL.DefineCaptureObject> defcapobj)
         {
+            // Outside column-per-point mode the rows of an earlier display are cleared first; in
+            // both modes the title rows built next are the rows the value pass fills.
+            if (!Global.IsInitColumnsByItems)
+            {
+                lv_loadprofile.Items.Clear();
+            }
             if (loadprofile != null && loadprofile.DefCaptureObjects != null)
             {
                 // Starts at Global.CapObjIndex rather than 0, so capture objects before that index
@@ -107,13 +114,6 @@ namespace SmartSet.Forms.Camel
             }
             if (list != null && defcapobj != null)
             {
-                // In column-per-point mode the title rows built above are kept and filled.
-                // Otherwise they are cleared, and the sub-item writes below expect rows to exist
-                // already.
-                if (!Global.IsInitColumnsByItems)
-                {
-                    lv_loadprofile.Items.Clear();
-                }
                 // list[0].Count is the number of capture points. An empty outer list would throw
                 // here, because only null is checked.
                 for (int j = 0; j < list[0].Count; j++)
@@ -597,8 +597,8 @@ namespace SmartSet.Forms.Camel
 
         /// <summary>
         /// Builds the columns for points start..end-1 plus a header column. It may run off the UI
-        /// thread, so every control access is marshalled with Invoke. In column-per-point mode the
-        /// "No" header row precedes the title rows from ProfileDataTitleList.
+        /// thread, so every control access is marshalled with Invoke. The title rows from
+        /// ProfileDataTitleList follow, in column-per-point mode after the "No" header row.
         /// </summary>
         protected override void InitColumns(int start, int end)
         {
@@ -652,15 +652,15 @@ namespace SmartSet.Forms.Camel
                     lv_loadprofile.Items.Add(headerItem);
                 }
                 ));
+            }
 
-                foreach (string title in ProfileDataTitleList)
+            foreach (string title in ProfileDataTitleList)
+            {
+                lv_loadprofile.Invoke(new Action(() =>
                 {
-                    lv_loadprofile.Invoke(new Action(() =>
-                    {
-                        lv_loadprofile.Items.Add(title);
-                    }
-                  ));
+                    lv_loadprofile.Items.Add(title);
                 }
+              ));
             }
         }
 

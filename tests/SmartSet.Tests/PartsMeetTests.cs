@@ -90,6 +90,9 @@ namespace SmartSet.Tests
                     Assert.ThrowsAny<Exception>(() => typeof(Forms.CGI.GGIForm).GetMethod("ConnectDevice", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
                 }
                 Assert.Equal(3, Global.userman.UserLevel); // admin's
+                using (var test = new Forms.TestForm.CGIConnectionTest(new BLL.DLMSOperator(), new DeviceClass { ipAddr = "127.0.0.1", port = "1" }))
+                    Assert.ThrowsAny<Exception>(() => typeof(Forms.TestForm.CGIConnectionTest).GetMethod("ConnectDevice", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null).Invoke(test, new object[] { 0 })); // the meter: level 0
+                Assert.Equal(3, Global.userman.UserLevel);
             });
         }
 

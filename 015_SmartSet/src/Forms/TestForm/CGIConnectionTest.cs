@@ -260,26 +260,39 @@ namespace SmartSet.Forms.TestForm
         {
             if (deviceClass != null  )
             {
+                int permission = -1;
                 if (Global.userman != null)
                 {
-                    int permission = Global.userman.UserLevel;
+                    permission = Global.userman.UserLevel;
                 }
-                // UpdateMacAddr must run before UpdateApplicationContextName, because it sets the
-                // UserLevel that decides the context name. For example, the meter gets level 0
-                // ("LN"), and gas or hub get level 2 ("LNC").
-                UpdateMacAddr(index);
-                UpdateSapId(index);
-                UpdateApplicationContextName(dlmsOper);
-                deviceClass.CGIConnect(dlmsOper, Global.commType);
-                ShowMessage(index, "Send connection request");
-                // The result stored in Global._connected comes from the DLMS layer, but success
-                // below is judged by deviceClass.connected.
-                Global._connected = dlmsOper.GetClassDLMS.Connected? ConnectResult.ConnectOk : ConnectResult.ConnectFailed ; 
-                if (deviceClass.connected == ConnectResult.ConnectOk)
+                try
                 {
-                    ShowStatusText(Const.S_ConnSucc);
-                    ShowMessage(index,"connection Ok");
-                    return true;
+                    // UpdateMacAddr must run before UpdateApplicationContextName, because it sets the
+                    // UserLevel that decides the context name. For example, the meter gets level 0
+                    // ("LN"), and gas or hub get level 2 ("LNC").
+                    UpdateMacAddr(index);
+                    UpdateSapId(index);
+                    UpdateApplicationContextName(dlmsOper);
+                    deviceClass.CGIConnect(dlmsOper, Global.commType);
+                    ShowMessage(index, "Send connection request");
+                    // The result stored in Global._connected comes from the DLMS layer, but success
+                    // below is judged by deviceClass.connected.
+                    Global._connected = dlmsOper.GetClassDLMS.Connected? ConnectResult.ConnectOk : ConnectResult.ConnectFailed ; 
+                    if (deviceClass.connected == ConnectResult.ConnectOk)
+                    {
+                        ShowStatusText(Const.S_ConnSucc);
+                        ShowMessage(index,"connection Ok");
+                        return true;
+                    }
+                }
+                finally
+                {
+                    // Puts back the level the user had before UpdateMacAddr set the device's one,
+                    // as GGIForm does, also when the connect fails or throws.
+                    if (Global.userman != null && permission != -1)
+                    {
+                        Global.userman.UserLevel = (byte)permission;
+                    }
                 }
             }
             ShowMessage(index, "connection failed");

@@ -581,6 +581,10 @@ namespace SmartSet.Tests
                 Assert.Equal("Active energy import|100|200", rows());
                 Call(form, "FillListView", points, profile.DefCaptureObjects);
                 Assert.Equal("Active energy import|100|200", rows());
+                var status = new List<string>();
+                form.onDelegateRecState = (text, state) => status.Add(text);
+                Call(form, "SaveToDB"); // saves nothing in this mode, so it must not say it did
+                Assert.DoesNotContain("Save to DB Finished!", status);
             }
         }
     }

@@ -396,8 +396,8 @@ namespace SmartSet.Forms.Camel
 
         /// <summary>
         /// Saves every column except column 0 (the "No" header) as one reading. All rows share a
-        /// single InsertDateTime, which later groups them as one batch per save. Nothing is saved
-        /// unless column-per-point mode is on, yet "Finished" is still reported.
+        /// single InsertDateTime, which later groups them as one batch per save. Nothing is saved,
+        /// and nothing reported, unless column-per-point mode is on.
         /// </summary>
         protected override void SaveToDB()
         {
@@ -459,9 +459,9 @@ namespace SmartSet.Forms.Camel
                         }
                     }
                 }
-            }
 
-            ShowStatusText("Save to DB Finished!", en_state.en_normal);
+                ShowStatusText("Save to DB Finished!", en_state.en_normal);
+            }
         }
 
         /// <summary>

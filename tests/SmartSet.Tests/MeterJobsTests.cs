@@ -149,29 +149,19 @@ namespace SmartSet.Tests
         }
 
         [Fact]
-        public void PrimeMacCapabilities_AreSetAsALongUnsigned()
+        public void PrimeMacCapabilitiesWiSunPanIdAndRplRank_AreSetAsTwoByteValues()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
             ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
             string sent = "";
             dlms.OnSentData = frame => sent += frame;
+            // The stand-in has none of these objects: only the requests are looked at
             ClassPrimePlcMacFunctionalParameters mac = dlms.ClassPrimePlcMacFunctionalParameters;
             mac.OBISCode = "00001C0300FF";
             mac.AttributeID = 14;
-            mac.MacCapabilities = 0x0A01; // the stand-in has no such object: only the request is looked at
+            mac.MacCapabilities = 0x0A01;
             mac.SetRequest();
             Assert.Contains(" 0E 00 12 0A 01 ", sent); // attribute 14, long-unsigned 0A01
-            oper.GprsDirectlyDisconnect();
-        }
-
-        [Fact]
-        public void WiSunPanIdAndRplRank_AreSetAsTwoByteValues()
-        {
-            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
-            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
-            string sent = "";
-            dlms.OnSentData = frame => sent += frame;
-            // The stand-in has neither object: only the requests are looked at
             ClassWiSUNSetup wiSun = dlms.ClassWiSUNSetup;
             wiSun.OBISCode = "00001C0400FF";
             wiSun.AttributeID = 4;

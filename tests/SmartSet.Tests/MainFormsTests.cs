@@ -349,6 +349,40 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void Cydelin04HistoryForm_DeletingAReadingThatIsGone_ShowsTheFailureAndNoSuccess()
+        {
+            LogIn();
+            MeterHistory history = MeterHistory.GetInstance(Global.dbaccess);
+            var read = new PublicClass.MeterData { XmlFile = "c04.xml" };
+            read.meterParamData.sMeterSerialNumber = "C04-9";
+            Assert.True(history.SaveXmlPath(read));
+            var shown = new System.Collections.Generic.List<string>();
+            using (var form = new Forms.Cydelin04Gprs.Cydelin04ReadHistoryForm(null, null))
+            {
+                form.Show();
+                Func<string, object> field = name => typeof(Forms.Read.QueryHistoryForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ((RadioButton)field("rb_total")).Checked = true;
+                ((Button)field("btn_read")).PerformClick();
+                ListViewItem row = ((ListView)field("lv_meter")).Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "C04-9");
+                row.Selected = true;
+                Assert.True(history.DeleteXmlPath(((MeterInf)row.Tag).ID)); // gone before Delete is pressed
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (DialogForm d in Application.OpenForms.OfType<DialogForm>().Where(d => d.Visible && d.DialogResult == DialogResult.None).ToList())
+                    {
+                        shown.Add(d.Controls[0].Text);
+                        d.DialogResult = DialogResult.Yes;
+                    }
+                };
+                timer.Start();
+                ((Button)field("btn_del")).PerformClick();
+                timer.Dispose();
+            }
+            Assert.Equal(new[] { Const.S_DelItem, "Delete " + Const.S_Fail }, shown);
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;

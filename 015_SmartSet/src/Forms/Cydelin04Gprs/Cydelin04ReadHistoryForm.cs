@@ -101,6 +101,7 @@ namespace SmartSet.Forms.Cydelin04Gprs
                                 return;
                             }
                         }
+                        DialogForm.Msg(((Button)sender).Text + " " + Const.S_Succ);
                     }
                     catch
                     {
@@ -109,7 +110,6 @@ namespace SmartSet.Forms.Cydelin04Gprs
                     {
                         // Finally runs on every path, including the early returns, so the list is
                         // always reloaded from storage.
-                        DialogForm.Msg(((Button)sender).Text + " " + Const.S_Succ);
                         this.btn_read_Click(sender, e);
                         Global.End((Button)sender, this);
                     }

@@ -387,7 +387,7 @@ namespace SmartSet.Tests
         [Fact]
         public void ConcentratorSetWindow_SetsItsClock_DcuReset_IPv4Gateway_AFilter_AndItsWhiteList()
         {
-            Assert.Equal(new[] { "2031-05-06 07:08", "01", "127.0.0.1", "10.1.2.254", "Bit 0,Bit 2,Bit 3,Bit 5,Bit 31", "STND0000018" },
+            Assert.Equal(new[] { "2031-05-06 07:08", "01", "127.0.0.1", "10.1.2.254", "Bit 0,Bit 2,Bit 3,Bit 5,Bit 31", "STND0000016,STND0000018" },
                 OnConcentrator(SetTheConcentrator));
         }
 
@@ -463,6 +463,7 @@ namespace SmartSet.Tests
                         string ticked = string.Join(",", bits.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells[0].Value)).Select(r => r.Cells[1].Value));
                         tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "50"); // the white list
                         Control white = Find<SplitContainer>(f, "splitContainer1").Panel2.Controls[0];
+                        Find<Button>(white, "btn_ReadReportList").PerformClick(); // the concentrator's STND0000016 and STND0000017
                         MainFormsTests.Answer<SmartSet.Forms.Dcu.NewWhiteListForm>(w =>
                         {
                             Find<TextBox>(w, "txt_MeterNo").Text = "STND0000018";
@@ -472,7 +473,7 @@ namespace SmartSet.Tests
                         });
                         white.GetType().GetMethod("tsmi_AddMeterParamEntry_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(white, new object[] { null, EventArgs.Empty });
                         ListView list = Find<ListView>(white, "lv_MeterParamTable");
-                        foreach (ListViewItem item in list.Items) item.Checked = true;
+                        foreach (ListViewItem item in list.Items) item.Checked = item.Text != "STND0000017"; // only the ticked rows are written
                         MainFormsTests.Answer<DialogForm>(d => d.DialogResult = DialogResult.Yes); // Are you sure to set?
                         Find<Button>(white, "btn_SetReportList").PerformClick();
                         list.Items.Clear();

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
+using System.Linq;
 using Melsazo.DLMS;
 using BLL;
 using SmartSet.Forms.Read;
@@ -436,9 +437,8 @@ namespace SmartSet.Forms.Dcu
         {
             if (deviceClass != null)
             {
-                // The device list is rebuilt from meterParamList, not from the ListView or the
-                // checked rows. The checked-row test only decides whether writing is allowed.
-                FillMeterParamList(meterParamList);
+                // The device list is rebuilt from the checked rows of the ListView.
+                FillMeterParamList(lv_MeterParamTable.CheckedItems.Cast<ListViewItem>().Select(i => (WhiteListParam)i.Tag).ToList());
                 if (deviceClass.SetWhiteLists(dlmsOper))
                 {
                     ShowStatusText(Const.S_SetWhiteListsSucc, en_state.en_normal);

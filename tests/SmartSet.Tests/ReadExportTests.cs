@@ -120,6 +120,36 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MultiMeterReadPerTimeRange_AProfileThatFailsBeforeTheLastIsRead_FailsTheRead()
+        {
+            var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
+            ImageList images = new ImageList();
+            for (int i = 0; i < 6; i++)
+                images.Images.Add(new System.Drawing.Bitmap(16, 16));
+            string dir = Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N"));
+            // No time left for the re-read: the first result stands.
+            var read = new MultiMeterReadPerTimeRangeClass(new Struct_MeterReadPerTimeRangeInfo { DeviceNo = "STND0000001", IP = "127.0.0.1", Port = meter.Port.ToString(), TimeRange = "00-24" },
+                com, DateTime.Now.AddSeconds(4), images) { iReadType = 2, entryFrom = 2, ReadResultSavePath = dir };
+            read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            Global.connectkey = Global.GetEncryptKey(); // as the main form keeps it: the profile reads check the link with it
+            read.deviceClass.connected = ConnectResult.ConnectOk;
+            // A profile the meter lacks, then the load profile, which is read.
+            read.obis_item = new[] { "0100636300FF", "0100630100FF" }.Select(obis => new Struct_ObisLoadProfileInfo
+                { obis = obis, description = obis, loadprofile = new LoadProfileExtend(null, obis, null) }).ToList();
+            try
+            {
+                read.AutoConnectAndRead();
+                Assert.StartsWith("Read 0100630100FF Success", read.info.ResultMessage);
+                Assert.False(read.info.ReadResult);
+            }
+            finally
+            {
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void MarsReport_OnTheShippedRdlc_SavesItsParametersAndTablesToExcel()
         {
             // As MarsAllReadForm's read-all makes its report: the shipped DB\SmartReport.rdlc, parameters, then a table.

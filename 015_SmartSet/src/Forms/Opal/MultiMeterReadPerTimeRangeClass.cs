@@ -401,9 +401,10 @@ namespace SmartSet.Forms.Opal
                     item.loadprofile.DefCaptureObjects.Clear();
                     item.loadprofile.profilelists.Clear();
                     RecvSubFormMessageState("Read " + item.description + " ...", en_state.en_normal);
-                    // bAllSucc is overwritten on each pass, so after the loop it holds only the
-                    // result of the last item read.
-                    bAllSucc = ReadDataByObis(item);
+                    // Every item is read; bAllSucc stays true only while each item read so far
+                    // succeeded, so one failed item fails the run and, time allowing, brings the
+                    // re-read below.
+                    bAllSucc = ReadDataByObis(item) && (i == 0 || bAllSucc);
                 }
                 info.ReadResult = bAllSucc;
                 SetItemImage_ReadResult(bAllSucc);

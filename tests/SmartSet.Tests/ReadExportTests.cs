@@ -120,6 +120,39 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ExportExcelClass_PdfShowsTheRowsOfAListWithAHiddenColumnAndAShortRow()
+        {
+            // As the load profile lists have them: a zero-width column, and a row without its last cells.
+            ListView list = ReadResult();
+            list.Columns.Insert(1, "Id", 0);
+            list.Items[0].SubItems.Insert(1, new ListViewItem.ListViewSubItem(list.Items[0], "7"));
+            list.Items.Add(new ListViewItem(new[] { "0.0.1.0.0.255", "8", "20261213" }));
+            string pdf = Temp(".pdf");
+            try
+            {
+                Assert.True(new ExportExcelClass().ExportListViewToPDF(list, pdf));
+                iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pdf);
+                string page = Encoding.GetEncoding(28591).GetString(reader.GetPageContent(1));
+                iTextSharp.text.pdf.PdfDictionary fonts = reader.GetPageN(1).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Font);
+                Assert.NotNull(fonts);
+                iTextSharp.text.pdf.PdfDictionary font = fonts.GetAsDict(fonts.Keys.Cast<iTextSharp.text.pdf.PdfName>().First());
+                string toUnicode = Encoding.ASCII.GetString(iTextSharp.text.pdf.PdfReader.GetStreamBytes(
+                    (iTextSharp.text.pdf.PrStream)iTextSharp.text.pdf.PdfReader.GetPdfObject(font.Get(iTextSharp.text.pdf.PdfName.Tounicode))));
+                reader.Close();
+                Func<string, string> glyphs = text => "(" + string.Concat(text.Select(c => "\0" + (char)Convert.ToInt32(
+                    Regex.Match(toUnicode, "<([0-9a-f]{4})><[0-9a-f]{4}><" + ((int)c).ToString("x4") + ">").Groups[1].Value, 16))) + ")Tj";
+                // The header, a full row and the short one are all drawn.
+                Assert.Contains(glyphs("Unit"), page);
+                Assert.Contains(glyphs("00012.500"), page);
+                Assert.Contains(glyphs("20261213"), page);
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
+        [Fact]
         public void MultiMeterReadPerTimeRange_AProfileThatFailsBeforeTheLastIsRead_FailsTheRead()
         {
             var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };

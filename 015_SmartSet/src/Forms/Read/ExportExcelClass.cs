@@ -671,8 +671,10 @@ namespace SmartSet.Forms.Read
                     writer.SetEncryption(true, password, "OWNER_PASSWORD_PLACEHOLDER", itextsharp.text.pdf.PdfWriter.ALLOW_COPY);
                 document.Open();
                 // The header and each data row are added as separate one-row tables, all sized for
-                // the full column count.
-                itextsharp.text.pdf.PdfPTable table = new itextsharp.text.pdf.PdfPTable(listview.Columns.Count);
+                // the visible columns (zero-width ones are left out, as in the CSV); a row short of
+                // sub-items is completed with empty cells.
+                int visibleColumns = listview.Columns.Cast<ColumnHeader>().Count(c => c.Width > 0);
+                itextsharp.text.pdf.PdfPTable table = new itextsharp.text.pdf.PdfPTable(visibleColumns);
 
                 for (int h = 0; h < listview.Columns.Count; h++)
                 {
@@ -687,7 +689,7 @@ namespace SmartSet.Forms.Read
 
                 for (int i = 0; i < listview.Items.Count; i++)
                 {
-                    itextsharp.text.pdf.PdfPTable table1 = new itextsharp.text.pdf.PdfPTable(listview.Columns.Count);
+                    itextsharp.text.pdf.PdfPTable table1 = new itextsharp.text.pdf.PdfPTable(visibleColumns);
                     for (int j = 0; j < listview.Columns.Count; j++)
                     {
                         if (listview.Columns[j].Width > 0 && listview.Items[i].SubItems.Count > j)
@@ -696,6 +698,7 @@ namespace SmartSet.Forms.Read
                             table1.AddCell(cell);
                         }
                     }
+                    table1.CompleteRow();
 
                     document.Add(table1);
                 }

@@ -570,7 +570,7 @@ namespace SmartSet.Forms.Opal
         {
             if (imageTransferClass != null)
             {
-                return imageTransferClass.ResumeUpdateImage(path, ImageIdentifier, CustomDateTime.Zero, dlmsOper, true);
+                return imageTransferClass.ResumeUpdateImage(transferpath, ImageIdentifier, CustomDateTime.Zero, dlmsOper, true);
             }
             return -2;
         }
@@ -586,7 +586,7 @@ namespace SmartSet.Forms.Opal
                     imageTransferClass.onUpdateProcess = OnUpdateProcess;
                     if (bActivateImage)
                     {
-                        result = imageTransferClass.ResumeUpdateImage(path, this.ImageIdentifier, dlmsOper, true);
+                        result = imageTransferClass.ResumeUpdateImage(transferpath, this.ImageIdentifier, dlmsOper, true);
                     }
                     else
                     {

@@ -186,6 +186,49 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MultiTransfer_TheTransferThreadsStatusProgressAndIconReachTheMetersRow()
+        {
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true; // as .NET has it under a debugger: a control touched off its thread throws
+            try
+            {
+                using (Form form = new Form())
+                {
+                    var com = new Struct_MeterComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Ip = new TextBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
+                    form.Controls.AddRange(new Control[] { com.imgConn, com.imgRlt, com.tx_Ip, com.tx_Percentage, com.sl_text });
+                    form.Show();
+                    ImageList images = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+                    foreach (System.Drawing.Color color in new[] { System.Drawing.Color.Gray, System.Drawing.Color.Red, System.Drawing.Color.Green, System.Drawing.Color.Gray, System.Drawing.Color.Red, System.Drawing.Color.Blue })
+                    {
+                        var bitmap = new System.Drawing.Bitmap(16, 16);
+                        using (var g = System.Drawing.Graphics.FromImage(bitmap))
+                            g.Clear(color);
+                        images.Images.Add(bitmap);
+                    }
+                    var transfer = new MultiTransferClass(new Struct_MeterInfo { DeviceNo = "M-1", IP = "127.0.0.1", Port = "4059" }, com, 3, 1, 1, true, false, "", "image.bin", images);
+                    // As StartTransfer's thread reports: a status line, the progress, and the result icon.
+                    var thread = new System.Threading.Thread(() =>
+                    {
+                        Type t = typeof(MultiTransferClass);
+                        t.GetMethod("RecvSubFormMessageState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(transfer, new object[] { "Start transfer......", en_state.en_normal });
+                        t.GetMethod("RecvUpdateProcess", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(transfer, new object[] { 42 });
+                        t.GetMethod("SetItemImage_TransferResult", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(transfer, new object[] { true });
+                    });
+                    thread.Start();
+                    thread.Join();
+                    Application.DoEvents();
+                    Assert.Equal("Start transfer......", com.sl_text.Text);
+                    Assert.Equal("42%", com.tx_Percentage.Text);
+                    Assert.Equal(System.Drawing.Color.Blue.ToArgb(), ((System.Drawing.Bitmap)com.imgRlt.Image).GetPixel(8, 8).ToArgb());
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
+
+        [Fact]
         public void LogsOperate_ShowsTheSimpleEditionsKeyOperationLogDecrypted()
         {
             InDomain(nameof(LogsOperate_ShowsTheSimpleEditionsKeyOperationLogDecrypted_));

@@ -450,18 +450,27 @@ namespace SmartSet.Forms.Opal
         }
 
         /// <summary>
-        /// DoEvents lets the form repaint between the blocking steps of the transfer.
+        /// DoEvents lets the form repaint between the blocking steps of the transfer. Calls from
+        /// the transfer thread are posted to the UI thread, which repaints by itself.
         /// </summary>
         protected void RecvSubFormMessageState(string message, en_state state)
         {
             ShowStatusMessage(message, state);
-            Application.DoEvents();
+            if (!com.sl_text.InvokeRequired)
+            {
+                Application.DoEvents();
+            }
         }
 
         protected void RecvUpdateProcess(int val)
         {
             try
             {
+                if (com.tx_Percentage.InvokeRequired)
+                {
+                    com.tx_Percentage.BeginInvoke(new MethodInvoker(() => RecvUpdateProcess(val)));
+                    return;
+                }
                 com.tx_Percentage.Text = val.ToString() + "%";
                 Application.DoEvents();
             }
@@ -475,6 +484,11 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
+                if (com.sl_text.InvokeRequired)
+                {
+                    com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -515,8 +529,16 @@ namespace SmartSet.Forms.Opal
                     info.iConnected = 0;
                 }
 
-                com.imgConn.Image = info.iConnected == -1 ? imageMultiTransfer.Images[0] :
+                Image image = info.iConnected == -1 ? imageMultiTransfer.Images[0] :
                     info.iConnected == 0 ? imageMultiTransfer.Images[1] : imageMultiTransfer.Images[2];
+                if (com.imgConn.InvokeRequired)
+                {
+                    com.imgConn.BeginInvoke(new MethodInvoker(() => com.imgConn.Image = image));
+                }
+                else
+                {
+                    com.imgConn.Image = image;
+                }
             }
             catch (InvalidOperationException InvalidOpEx)
             {
@@ -542,8 +564,16 @@ namespace SmartSet.Forms.Opal
                     info.iTransferRlt = 0;
                 }
 
-                com.imgRlt.Image = info.iTransferRlt == -1 ? imageMultiTransfer.Images[3] :
+                Image image = info.iTransferRlt == -1 ? imageMultiTransfer.Images[3] :
                     info.iTransferRlt == 0 ? imageMultiTransfer.Images[4] : imageMultiTransfer.Images[5];
+                if (com.imgRlt.InvokeRequired)
+                {
+                    com.imgRlt.BeginInvoke(new MethodInvoker(() => com.imgRlt.Image = image));
+                }
+                else
+                {
+                    com.imgRlt.Image = image;
+                }
             }
             catch (InvalidOperationException InvalidOpEx)
             {

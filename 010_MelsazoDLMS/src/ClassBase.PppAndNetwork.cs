@@ -477,7 +477,7 @@ namespace Melsazo.DLMS
 
                 attrElement = doc.CreateElement("DoubleLongUnsigned");
                 objAttr = doc.CreateAttribute("Value");
-                objAttr.Value = item.Ifinoctets.ToString("X8");
+                objAttr.Value = item.IfoutQlen.ToString("X8");
                 attrElement.SetAttributeNode(objAttr);
                 apduElement.AppendChild(attrElement);
 

@@ -178,6 +178,23 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void WiSunIfTable_IsSetWithEachCounterInItsOwnSlot()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            ClassDLMS dlms = oper.GetClassDLMS._classDLMS;
+            string sent = "";
+            dlms.OnSentData = frame => sent += frame;
+            // The stand-in has no such object: only the request is looked at
+            ClassWiSUNDiagnostic diagnostic = dlms.ClassWiSUNDiagnostic;
+            diagnostic.OBISCode = "00001C0600FF";
+            diagnostic.AttributeID = 4;
+            diagnostic.Iftable = new System.Collections.Generic.List<Ifentry> { new Ifentry { Ifdescr = "41", Ifphysaddress = "0102", Ifinoctets = 1, Ifouterrors = 11, IfoutQlen = 12 } };
+            diagnostic.SetRequest();
+            Assert.Contains(" 06 00 00 00 0B 06 00 00 00 0C ", sent); // if-out-errors 11, then if-out-qlen 12
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);

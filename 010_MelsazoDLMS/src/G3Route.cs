@@ -78,8 +78,8 @@ namespace Melsazo.DLMS
         }
 
         /// <summary>
-        /// Parses a path structure into hop names only. Qty sizes the array, and each child's Value
-        /// text fills the next slot in order.
+        /// Parses a path structure: the validity time and the lock mode, then the hop names. Qty less
+        /// the first two sizes the array, and each later child's Value text fills the next slot in order.
         /// </summary>
         public static MeterPathStruct LoadFromXML(string xmlText)
         {
@@ -103,11 +103,18 @@ namespace Melsazo.DLMS
             {
                 if (xmlNode.ChildNodes.Count > 0)
                 {
-                    path.meter_device_name = new String[count];
+                    path.meter_device_name = new String[Math.Max(count - 2, 0)];
                     foreach (XmlNode tmpNoe in xmlNode.ChildNodes)
                     {
-                        // More children than Qty makes this index run past the array and throw.
-                        path.meter_device_name[i++] = tmpNoe.Attributes["Value"].Value;
+                        string value = tmpNoe.Attributes["Value"].Value;
+                        if (i == 0)
+                            path.validtimeinmin = System.Convert.ToUInt16(value, 16);
+                        else if (i == 1)
+                            path.lockmodu = System.Convert.ToByte(value, 16);
+                        else
+                            // More children than Qty makes this index run past the array and throw.
+                            path.meter_device_name[i - 2] = value;
+                        i++;
                     }
                 }
             }

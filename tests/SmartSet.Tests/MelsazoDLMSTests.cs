@@ -46,6 +46,15 @@ namespace SmartSet.Tests
             Assert.Equal(16, ReadMeterStatusConfig.LoadFromXml(ReadMeterStatusConfig.ToXmlString(config)).StatusAttribute);
         }
 
+        [Fact]
+        public void G3RoutePath_IsReadWithItsValidityTimeAndLockModeBeforeTheHops()
+        {
+            MeterPathStruct path = G3Route.LoadFromXML("<Structure Qty=\"0003\"><LongUnsigned Value=\"001E\" /><Unsigned Value=\"01\" /><OctetString Value=\"4142\" /></Structure>");
+            Assert.Equal(30, path.validtimeinmin);
+            Assert.Equal(1, path.lockmodu);
+            Assert.Equal(new[] { "4142" }, path.meter_device_name);
+        }
+
         private static bool Connect(byte[] reply)
         {
             AnsweringPort port = new AnsweringPort(reply);

@@ -222,9 +222,8 @@ namespace Melsazo.DLMS
                 // block.
                 SecurityAPI.KFCosem_Encrypt(ref securityParams, bArrPtr, ref rArrPtr, length);
                 byte[] rArr = new byte[length];
-                // Exactly 16 bytes are read back from the native output buffer, one AES block,
-                // whatever the input length.
-                Marshal.Copy(rArrPtr, rArr, 0, 16);
+                // As many bytes are read back from the native output buffer as the input holds.
+                Marshal.Copy(rArrPtr, rArr, 0, length);
                 bool re = ByteArrayToGraphicString(rArr, ref cipherString);
                 UsefulFunction.SaveLog("EncryptWithAES-CipherStr: ",cipherString, true);
                 return re;
@@ -260,7 +259,7 @@ namespace Melsazo.DLMS
                 Marshal.Copy(bArr, 0, bArrPtr, length);
                 SecurityAPI.KFCosem_Encrypt(ref securityParams, bArrPtr, ref rArrPtr, length);
                 byte[] rArr = new byte[length];
-                Marshal.Copy(rArrPtr, rArr, 0, 16);
+                Marshal.Copy(rArrPtr, rArr, 0, length);
                 bool re = ByteArrayToGraphicString(rArr, ref cipherString);
                 UsefulFunction.SaveLog("EncryptWithAES-CipherStr: ", cipherString, true);
                 return re;
@@ -296,7 +295,7 @@ namespace Melsazo.DLMS
                 Marshal.Copy(bArr, 0, rArrPtr, length);
                 SecurityAPI.KFCosem_Decrypt(ref securityParams, rArrPtr, ref bArrPtr, length);
                 byte[] rArr = new byte[length];
-                Marshal.Copy(bArrPtr, rArr, 0, 16);
+                Marshal.Copy(bArrPtr, rArr, 0, length);
                 bool re = ByteArrayToGraphicString(rArr, ref plainString);
                 return re;
             }

@@ -55,6 +55,24 @@ namespace SmartSet.Tests
             Assert.Equal(new[] { "4142" }, path.meter_device_name);
         }
 
+        [Fact]
+        public void AesEncrypt_OfTwoBlocks_GivesBothCipherBlocks()
+        {
+            string key = "00112233445566778899AABBCCDDEEFF", plain = "000102030405060708090A0B0C0D0E0F101112131415161718191A1B1C1D1E1F";
+            Security security = new Security(key, EncryptType.AES);
+            Assert.True(security.Init());
+            string cipher = "";
+            Assert.True(security.EncryptWithAES(plain, ref cipher));
+            security.Destroy();
+            using (System.Security.Cryptography.Aes aes = System.Security.Cryptography.Aes.Create())
+            {
+                aes.Mode = System.Security.Cryptography.CipherMode.ECB;
+                aes.Padding = System.Security.Cryptography.PaddingMode.None;
+                aes.Key = UsefulFunction.OctetStringToByteArray(key);
+                Assert.Equal(BitConverter.ToString(aes.CreateEncryptor().TransformFinalBlock(UsefulFunction.OctetStringToByteArray(plain), 0, 32)).Replace("-", ""), cipher);
+            }
+        }
+
         private static bool Connect(byte[] reply)
         {
             AnsweringPort port = new AnsweringPort(reply);

@@ -867,7 +867,7 @@ namespace Melsazo.DLMS
             strTransactionId = UsefulFunction.ByteArrayToOctetString(tmpId);
             UsefulFunction.SaveLog("1e1s - TransactionId:".PadRight(40) + strTransactionId, "", true);
 
-            string strEKey = AlgKdf.CalculateKey_KDF(UsefulFunction.OctetStringToByteArray(keyPair_Agreement.PrivateKeyClient),
+            string strEKey = AlgKdf.CalculateKey_KDF(privateKey,
                                                        UsefulFunction.OctetStringToByteArray(keyPair_Agreement.PublicKeyServer),
                                                        "60857405080300", systemTitleClient, "", systemTitleServer);
 

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
+using Melsazo.DLMS.Algorithm;
 using Melsazo.DLMS;
 using Melsazo.DLMS.Layer.PhysicalLayer;
 using Melsazo.DLMS.Layer.ProtocolLayer;
@@ -71,6 +73,33 @@ namespace SmartSet.Tests
                 aes.Key = UsefulFunction.OctetStringToByteArray(key);
                 Assert.Equal(BitConverter.ToString(aes.CreateEncryptor().TransformFinalBlock(UsefulFunction.OctetStringToByteArray(plain), 0, 32)).Replace("-", ""), cipher);
             }
+        }
+
+        [Fact]
+        public void GeneralCiphering1e1s_IsCipheredUnderTheKeyTheMeterAgreesFromTheSentEphemeralKey()
+        {
+            byte[] clientPublic = null, clientPrivate = null, meterPublic = null, meterPrivate = null;
+            new AlgKeyPairWithEccP256().CreateKeyPair(ref clientPublic, ref clientPrivate);
+            new AlgKeyPairWithEccP256().CreateKeyPair(ref meterPublic, ref meterPrivate);
+            KeyPairInfo agreement = new KeyPairInfo { PrivateKeyClient = UsefulFunction.ByteArrayToOctetString(clientPrivate), PublicKeyServer = UsefulFunction.ByteArrayToOctetString(meterPublic) };
+            string titleClient = "4D454C0000000001", titleMeter = "4D454C0000000002";
+            byte[] plain = { 0xC0, 0x01, 0xC1, 0x00, 0x08, 0x00, 0x00, 0x01, 0x00, 0x00, 0xFF, 0x02, 0x00 }; // get the clock's time
+            IntPtr apdu = Marshal.AllocHGlobal(plain.Length);
+            Marshal.Copy(plain, 0, apdu, plain.Length);
+            object context = Activator.CreateInstance(typeof(ClassDLMS).Assembly.GetType("Melsazo.DLMS.SecurityContext"));
+            object[] args = { agreement, agreement, new KeyPairInfo(), "", titleClient, titleMeter, apdu, plain.Length, (byte)0x30, IntPtr.Zero, (byte)0 };
+            int length = (int)context.GetType().GetMethod("CipheringApdu_GeneralCiphering_1e1s").Invoke(context, args);
+            Marshal.FreeHGlobal(apdu);
+            byte[] sent = new byte[length];
+            Marshal.Copy((IntPtr)args[9], sent, 0, length);
+            Marshal.FreeHGlobal((IntPtr)args[9]);
+            // The meter agrees the key from its own agreement key and the ephemeral public key sent in the key info (bytes 36 to 99)
+            byte[] ephemeral = new byte[64];
+            Array.Copy(sent, 36, ephemeral, 0, 64);
+            byte[] key = UsefulFunction.OctetStringToByteArray(AlgKdf.CalculateKey_KDF(meterPrivate, ephemeral, "60857405080300", titleClient, "", titleMeter));
+            string tag = "";
+            string cipher = new EncryptAlgorithm().GCMEncryptData(plain, key, UsefulFunction.OctetStringToByteArray(titleClient + "00000000"), null, ref tag);
+            Assert.Equal(cipher, UsefulFunction.ByteArrayToOctetString(sent).Substring(170 * 2, plain.Length * 2));
         }
 
         private static bool Connect(byte[] reply)

@@ -195,6 +195,20 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void TallenorPersistenceTimesGivenAsFloats_AreSetAsTwoByteValues()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            string sent = "";
+            oper.GetClassDLMS._classDLMS.OnSentData = frame => sent += frame;
+            var parameters = new Forms.Tallenor.ClassLib.TallenorMeterParameter();
+            parameters.SetCurrentReversalPersistenceTime(oper, 30f); // a float or int argument takes the Single overload
+            Assert.Contains(" 02 00 12 00 1E ", sent); // attribute 2, long-unsigned 001E, as the register is read
+            parameters.SetUnauthorisedExportOfEnergyPersistenceTime(oper, 45f);
+            Assert.Contains(" 02 00 12 00 2D ", sent);
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ProfileBuffer_IsReadForATimeRange()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);

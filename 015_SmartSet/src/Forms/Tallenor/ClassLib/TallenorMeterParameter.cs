@@ -1095,7 +1095,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.7.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {
@@ -1137,7 +1137,7 @@ namespace SmartSet.Forms.Tallenor.ClassLib
             {
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.OBISCode = Common.Common.OBISCode2Hex("1.0.96.128.5.255");
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.AttributeID = (byte)2;
-                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.Float32;
+                dlmsOper.GetClassDLMS._classDLMS.ClassRegister.DataType = RegisterType.LongUnsigned;
                 dlmsOper.GetClassDLMS._classDLMS.ClassRegister.Value = value;
                 if (dlmsOper.GetClassDLMS._classDLMS.ClassRegister.SetRequest())
                 {

@@ -613,6 +613,36 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void BatchSettingFile_ADemandRegisterIsReadBackWithTheAttributeNodesItWasMadeWith()
+        {
+            DemandRegisterClass register = new DemandRegisterClass { Name = "Demand A+", oBis = "0100010400FF" };
+            // An Item as DCUMeter_BatchSettingParamExportForm writes it: the flags and the serialized register.
+            XmlDocument doc = new XmlDocument();
+            using (StringWriter text = new StringWriter())
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(DemandRegisterClass)).Serialize(text, register);
+                doc.LoadXml(text.ToString());
+            }
+            XmlElement item = doc.CreateElement("Item");
+            item.SetAttribute("IsChecked", "1");
+            item.AppendChild(doc.DocumentElement);
+            bool all = Global.IsAllClassAttribute;
+            Global.IsAllClassAttribute = true; // config.ini's [Other] IsAllClassAttribute
+            try
+            {
+                TreeNode made = new TreeNode(), loaded = new TreeNode();
+                new BatchSettingParamExportClass().CreateTreeNode_DemandRegisterClass(made, register);
+                new BatchSettingParamExportClass().LoadXmlCreateTreeNode_DemandRegisterClass(loaded, item);
+                Func<TreeNode, string[]> names = n => n.Nodes[0].Nodes.Cast<TreeNode>().Select(c => c.Text).ToArray();
+                Assert.Equal(names(made), names(loaded));
+            }
+            finally
+            {
+                Global.IsAllClassAttribute = all;
+            }
+        }
+
+        [Fact]
         public void BatchSettingFile_AnAngleItemWithAnEmptyValueKeepsItsDegreeUnit()
         {
             DataItem angle = new DataItem("AngleL1", "1.0.81.7.40.255", 3, 2, RegisterType.LongUnsigned) { ResultNoUnit = "", Unit = "\u00b0" };

@@ -772,11 +772,44 @@ namespace SmartSet.BatchSetting
                 parentNode.Nodes.Add(childNode);
 
                 childNode = new TreeNode();
-                childNode.Text = "last_average_value";
+                childNode.Text = "scaler_unit";
                 isChecked_Main = GetIsChecked_ByXml(xmlitem, childNode.Text);
                 if (isChecked_Main)
                 {
-                    childNode.Text = "last_average_value:" + demandRegisterClass.LastAverageValue.ToString();
+                    childNode.Text = "scaler_unit:Scaler:" + demandRegisterClass.Scaler + "    Unit:" + demandRegisterClass.Unit;
+                }
+                childNode.Checked = isChecked_Main;
+                childNode.Tag = (object)demandRegisterClass;
+                parentNode.Nodes.Add(childNode);
+
+                childNode = new TreeNode();
+                childNode.Text = "status";
+                isChecked_Main = GetIsChecked_ByXml(xmlitem, childNode.Text);
+                if (isChecked_Main)
+                {
+                    childNode.Text = "status:" + demandRegisterClass.Status.ToString();
+                }
+                childNode.Checked = isChecked_Main;
+                childNode.Tag = (object)demandRegisterClass;
+                parentNode.Nodes.Add(childNode);
+
+                childNode = new TreeNode();
+                childNode.Text = "capture_time";
+                isChecked_Main = GetIsChecked_ByXml(xmlitem, childNode.Text);
+                if (isChecked_Main)
+                {
+                    childNode.Text = "capture_time:" + demandRegisterClass.CaptureTime.ToString();
+                }
+                childNode.Checked = isChecked_Main;
+                childNode.Tag = (object)demandRegisterClass;
+                parentNode.Nodes.Add(childNode);
+
+                childNode = new TreeNode();
+                childNode.Text = "start_time_current";
+                isChecked_Main = GetIsChecked_ByXml(xmlitem, childNode.Text);
+                if (isChecked_Main)
+                {
+                    childNode.Text = "start_time_current:" + demandRegisterClass.StartTimeCurrent.ToString();
                 }
                 childNode.Checked = isChecked_Main;
                 childNode.Tag = (object)demandRegisterClass;

@@ -873,13 +873,13 @@ namespace SmartSet
                 // 5-6, day at 8-9).
                 try
                 {
-                    // Only the first three space-separated tokens are rebuilt, so anything after
-                    // the third token in the original value is dropped here.
-                    value = Convert.ToDateTime(vTempString[0]).ToString("dd-MM-yyyy") + " " + vTempString[1] + " " + vTempString[2].Replace("ClockStatus", Lang.Get("ClockStatus")).Replace("Deviation", Lang.Get("Deviation"));
+                    // The tokens after the date are kept as they are, with the ClockStatus and
+                    // Deviation labels in them translated.
+                    value = Convert.ToDateTime(vTempString[0]).ToString("dd-MM-yyyy") + " " + string.Join(" ", vTempString, 1, vTempString.Length - 1).Replace("ClockStatus", Lang.Get("ClockStatus")).Replace("Deviation", Lang.Get("Deviation"));
                 }
                 catch
                 {
-                    value = vTempString[0].Substring(8, 2) + "-" + vTempString[0].Substring(5, 2) + "-" + vTempString[0].Substring(0, 4) + " " + vTempString[1] + " " + vTempString[2].Replace("ClockStatus", Lang.Get("ClockStatus")).Replace("Deviation", Lang.Get("Deviation"));
+                    value = vTempString[0].Substring(8, 2) + "-" + vTempString[0].Substring(5, 2) + "-" + vTempString[0].Substring(0, 4) + " " + string.Join(" ", vTempString, 1, vTempString.Length - 1).Replace("ClockStatus", Lang.Get("ClockStatus")).Replace("Deviation", Lang.Get("Deviation"));
 
 
                 }

@@ -365,6 +365,29 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void LoadProfileValue_InRussian_TranslatesTheClockStatusAndKeepsTheDeviation()
+        {
+            string path = AppDomain.CurrentDomain.BaseDirectory + "Language_Russian.xml";
+            File.WriteAllText(path, "<language><node name=\"Main\"><item name=\"ClockStatus\" value=\"SostoyanieChasov\"/><item name=\"Deviation\" value=\"Otklonenie\"/></node></language>");
+            bool use = Global.IsUseLanguage;
+            string language = Global.LanguageType;
+            try
+            {
+                Global.IsUseLanguage = true; // config.ini's [Language], as the login takes it
+                Global.LanguageType = SmartSet.Common.Lang.Language = "Russian";
+                Assert.Equal("01-02-2000 00:07:37[SostoyanieChasov:8/ClockAdjusted] Otklonenie: -60",
+                    Global.LoadProfile_ParseValue("0.0.1.0.0.255", "8", "2", "2000-02-01 00:07:37[ClockStatus:8/ClockAdjusted] Deviation: -60"));
+            }
+            finally
+            {
+                Global.IsUseLanguage = use;
+                Global.LanguageType = language;
+                SmartSet.Common.Lang.Language = null;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void ReadTree_Registers_ListsTheShippedDatabasesRegistersAndReadsTheTickedOnes()
         {
             new DAL.DBAccess(); // the first start's database, from the shipped script

@@ -56,7 +56,7 @@ namespace Usercontrol
                 {
                     // The year combo can be typed into, so its SelectedIndex can be -1 with a
                     // typed value. The text is parsed instead of the item. Non-numeric text makes
-                    // Convert.ToInt32 throw, and the exception propagates.
+                    // Convert.ToInt32 throw, and the catch below leaves the day list as it is.
                     if (cb_year.SelectedIndex != 0 && string.IsNullOrEmpty(cb_year.Text.Trim()) == false)
                     {
                         int temp = Convert.ToInt32(cb_year.Text.Trim());
@@ -69,9 +69,9 @@ namespace Usercontrol
                     }
                 }
             }
-            catch (Exception Exc)
+            catch (Exception)
             {
-                throw Exc;
+                // A year box holding no valid year keeps the day list; GetDate still refuses it.
             }
         }
 

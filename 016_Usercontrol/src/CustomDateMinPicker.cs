@@ -100,9 +100,9 @@ namespace Usercontrol
                     this.MaxDay = 0x1f;
                 }
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                throw exception;
+                // A year box holding no valid year keeps the day list; GetDate still refuses it.
             }
         }
 

@@ -76,7 +76,7 @@ namespace Usercontrol {
         private void cb_month_SelectedIndexChanged(object sender, EventArgs e) {
             try {
                 // cb_year accepts typed text, so a non-numeric entry makes Convert.ToInt32 throw
-                // here.
+                // here, and the catch below leaves the day list as it is.
                 if (!_date.ispersion && (cb_year.SelectedIndex != 0) && (!string.IsNullOrEmpty(cb_year.Text.Trim()))) {
                     int year = Convert.ToInt32(cb_year.Text.Trim());
                     if (cb_month.SelectedIndex > 0) {
@@ -104,8 +104,8 @@ namespace Usercontrol {
                     this.MaxDay = 31;
                 }
             }
-            catch (Exception exception) {
-                throw exception;
+            catch (Exception) {
+                // A year box holding no valid year keeps the day list; GetDate still refuses it.
             }
         }
 

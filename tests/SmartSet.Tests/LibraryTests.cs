@@ -1,6 +1,8 @@
 using System.IO;
+using System.Windows.Forms;
 using EncryDecryLib;
 using Licence;
+using Usercontrol;
 using Xunit;
 
 // Several tests use the files beside the program (config.ini, DB), so they run one at a time.
@@ -36,6 +38,21 @@ namespace SmartSet.Tests
             Assert.Equal(LicState.LIC_NOEXISTED, new LicenceClass().ReadLicenceFile(path));
             File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
             Assert.Equal(LicState.LIC_INVALID, new LicenceClass().ReadLicenceFile(path));
+        }
+
+        [Fact]
+        public void DatePickers_AYearTypedThatIsNoNumber_LeaveTheDayListWhenAMonthIsPicked()
+        {
+            foreach (UserControl picker in new UserControl[] { new CustomDatePicker(), new CustomDateMinPicker(), new CustomDateHundPicker() })
+                using (picker)
+                {
+                    ComboBox year = (ComboBox)picker.Controls.Find("cb_year", true)[0], day = (ComboBox)picker.Controls.Find("cb_day", true)[0];
+                    int days = day.Items.Count;
+                    year.SelectedIndex = -1; // typed into: no year of the list is picked
+                    year.Text = "20x6";
+                    ((ComboBox)picker.Controls.Find("cb_month", true)[0]).SelectedIndex = 2; // February
+                    Assert.Equal(days, day.Items.Count);
+                }
         }
     }
 }

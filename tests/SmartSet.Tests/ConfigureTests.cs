@@ -462,6 +462,26 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void DeerSettingsFile_SavesATariffPutInBeforeTheSettingsWereAskedForAgain()
+        {
+            bool deer = Global.IsDeerVersion;
+            Global.IsDeerVersion = true; // the Deer project's SmartXMLConfig.xml, which the tariff editor's Save to XML writes
+            string path = XML.SmartSetXMLDeer.GetDefXMLPath();
+            try
+            {
+                XML.SmartSetXMLDeer.GetInstant().dConfig._PassiveTariff = new XML.PassiveTariffClass { oBis = "00000D0000FF" };
+                XML.SmartSetXMLDeer.GetInstant(); // another page asks for the settings before the save
+                XML.SmartSetXMLDeer.Save();
+                Assert.Equal("00000D0000FF", XML.SmartSetXMLDeer.LoadXml(new MeterClass()).dConfig._PassiveTariff?.oBis);
+            }
+            finally
+            {
+                Global.IsDeerVersion = deer;
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void CommandTree_DiBCaptureMonthlyBillingData_AddsARow()
         {
             EN_MeterType type = Global.metertype;

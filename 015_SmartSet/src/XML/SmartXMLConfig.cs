@@ -292,11 +292,15 @@ namespace SmartSet.XML
             }
         }
         /// <summary>
-        /// Every call builds a new instance with a fresh MeterClass and reads the file again.
-        /// Unsaved changes held by the old instance are therefore lost.
+        /// Like the Rose holder, this creates and loads the instance on first use and later gives
+        /// the same one, so edits made through it stay until Save.
         /// </summary>
         public static SmartSetXMLDeer GetInstant()
         {
+            if (_instSmartXML != null)
+            {
+                return _instSmartXML;
+            }
             return LoadXml(new MeterClass());
         }
 

@@ -243,6 +243,21 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ArrayStructPage_ShownReadOnly_HidesSet_AndShownForSet_KeepsIt()
+        {
+            Func<EN_ShowType, bool> setShown = type =>
+            {
+                using (var page = new ArrayStructForm(null, new ArrayStructClass("0.0.96.50.9.255", "Array", new Dictionary<string, string>())) { showType = type })
+                {
+                    page.Show();
+                    return Field<Button>(page, typeof(SmartSet.Forms.Read.TabPageForm), "btn_Set").Visible;
+                }
+            };
+            Assert.False(setShown(EN_ShowType.ST_Read));
+            Assert.True(setShown(EN_ShowType.ST_Set));
+        }
+
+        [Fact]
         public void MultiRead_CertificateStatus_ShowsTheLedRate()
         {
             BLL.DLMSOperator oper = Connect();

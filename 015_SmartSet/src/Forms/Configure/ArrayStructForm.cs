@@ -40,9 +40,9 @@ namespace SmartSet.Forms.Configure
 
         private void ArrayStructForm_Load(object sender, EventArgs e)
         {
-            // Only ST_All and ST_Read keep the Set button; otherwise it is hidden and Read moves
+            // Only ST_All and ST_Set keep the Set button; otherwise it is hidden and Read moves
             // into its place.
-            if (showType != EN_ShowType.ST_All && showType != EN_ShowType.ST_Read)
+            if (showType != EN_ShowType.ST_All && showType != EN_ShowType.ST_Set)
             {
                 this.btn_Set.Visible = false;
                 this.btn_read.Location = this.btn_Set.Location;

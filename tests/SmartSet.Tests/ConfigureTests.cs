@@ -258,6 +258,19 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void IPv6SetupEditor_ReadsTheTrafficClass()
+        {
+            BLL.DLMSOperator oper = Connect();
+            using (var editor = new IPv6SetupForm(new IPv6SetupClass(null, SmartSet.Common.Common.OBISCode2Hex("0.0.25.7.0.255")), oper))
+            {
+                editor.Show();
+                Field<Button>(editor, typeof(IPv6SetupForm), "btn_ReadTrafficClass").PerformClick();
+                Assert.Equal("46", Field<TextBox>(editor, typeof(IPv6SetupForm), "tb_TrafficClass").Text); // the stand-in's traffic class 2E, not its address config mode
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void MultiRead_CertificateStatus_ShowsTheLedRate()
         {
             BLL.DLMSOperator oper = Connect();

@@ -1701,14 +1701,13 @@ namespace SmartSet.Forms.Configure
         }
 
         /// <summary>
-        /// The traffic class value is cached only after the address-config-mode read succeeds; this
-        /// shares the success check and error text of that read.
+        /// Reads attribute 9, the traffic class, and caches it in Data on success.
         /// </summary>
         private bool ReadTrafficClass()
         {
             if (iPv6SetupClass != null)
             {
-                if (iPv6SetupClass.ReadAddressConfigMode(dlmsOper))
+                if (iPv6SetupClass.ReadTrafficClass(dlmsOper))
                 {
                     Data.TrafficClass = iPv6SetupClass.TrafficClass;
                     ShowStatusText(Const.S_Read + lab_TrafficClass.Text + " " + Const.S_Succ);

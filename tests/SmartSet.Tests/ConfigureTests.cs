@@ -258,6 +258,27 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ArrayStructPage_SetsTheEditedNumbers_AndTheyReadBack()
+        {
+            BLL.DLMSOperator oper = Connect();
+            var fields = new Dictionary<string, string> { { "Period", "LongUnsigned" }, { "Offset", "Integer" }, { "Level", "Unsigned" } };
+            using (var page = new ArrayStructForm(oper, new ArrayStructClass("0.0.96.50.90.255", "Array", fields)) { showType = EN_ShowType.ST_All })
+            {
+                page.Show();
+                Type t = typeof(SmartSet.Forms.Read.TabPageForm);
+                DataGridView grid = Field<DataGridView>(page, typeof(ArrayStructForm), "dataGridView1");
+                Field<Button>(page, t, "btn_read").PerformClick();
+                Func<object[]> row = () => grid.Rows[0].Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value).ToArray();
+                Assert.Equal(new object[] { "900", "-1", "200" }, row());
+                grid.Rows[0].Cells[1].Value = "600";
+                Field<Button>(page, t, "btn_Set").PerformClick();
+                Field<Button>(page, t, "btn_read").PerformClick();
+                Assert.Equal(new object[] { "600", "-1", "200" }, row());
+            }
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void IPv6SetupEditor_ReadsTheTrafficClass()
         {
             BLL.DLMSOperator oper = Connect();

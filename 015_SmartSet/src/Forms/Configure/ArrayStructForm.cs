@@ -186,11 +186,26 @@ namespace SmartSet.Forms.Configure
                     // button handler.
                     string value = this.dataGridView1.Rows[i].Cells[j].Value.ToString();
                     j++;
-                    if (type == "Unsigned")
+                    // The number types that ReadStruct shows in decimal are sent back as hex, for
+                    // example Unsigned "200" becomes "C8" and Integer "-1" becomes "FF"; other types
+                    // are sent as typed.
+                    switch (Global.GetDateType(type))
                     {
-                        // Unsigned fields are sent as hex, for example "200" becomes "C8"; values
-                        // above 255 give more than two digits, and other types are sent as typed.
-                        value = Convert.ToInt16(value).ToString("X2");
+                        case RegisterType.Unsigned:
+                            value = Convert.ToByte(value).ToString("X2");
+                            break;
+                        case RegisterType.Integer:
+                            value = Convert.ToSByte(value).ToString("X2");
+                            break;
+                        case RegisterType.LongUnsigned:
+                            value = Convert.ToUInt16(value).ToString("X4");
+                            break;
+                        case RegisterType.Long:
+                            value = Convert.ToInt16(value).ToString("X4");
+                            break;
+                        case RegisterType.DoubleLongUnsigned:
+                            value = Convert.ToUInt32(value).ToString("X8");
+                            break;
                     }
                     itemEle.SetAttribute("Value", value);
                     structEle.AppendChild(itemEle);
@@ -227,6 +242,9 @@ namespace SmartSet.Forms.Configure
             string rt = "";
             switch (dataType)
             {
+                case RegisterType.Unsigned:
+                    rt = Convert.ToByte(v, 16).ToString();
+                    break;
                 case RegisterType.Integer:
                     // Integer is parsed as a signed byte, so "FF" shows as -1.
                     rt = Convert.ToSByte(v, 16).ToString();

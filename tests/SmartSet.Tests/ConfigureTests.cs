@@ -292,6 +292,13 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void IPv6SetupEditor_OpenedFirstByTheBatchForm_TakesNoData()
+        {
+            using (var editor = new IPv6SetupForm(new IPv6SetupClass(null, SmartSet.Common.Common.OBISCode2Hex("0.0.25.7.0.255")), null))
+                editor.SetMultiBatchData(null); // as MultiBatchForm's ExecuteMethod hands a page that it opens for the first time
+        }
+
+        [Fact]
         public void MultiRead_CertificateStatus_ShowsTheLedRate()
         {
             BLL.DLMSOperator oper = Connect();

@@ -1051,8 +1051,10 @@ namespace SmartSet.Forms.Configure
 
         public override void SetMultiBatchData(object data)
         {
-            // Unboxing cast: the object must be a DataStruct produced by GetMultiBatchData, or an
+            // Null (a page the batch form opens for the first time) keeps the current snapshot.
+            // Otherwise the object must be a DataStruct produced by GetMultiBatchData, or an
             // InvalidCastException is thrown.
+            if (data == null) return;
             Data = (DataStruct)data;
         }
 

@@ -264,6 +264,43 @@ namespace SmartSet.Tests
             }
         }
 
+        class Tuna : Forms.TUNA.TunaMainForm
+        {
+            public Melsazo.DLMS.ConnectResult Connect(int i) { CurrentItem = listView1.Items[i]; return Connectmeter(CurrentItem, ""); }
+            public void NewMeter() { toolbtn_newmeter_Click(null, EventArgs.Empty); }
+        }
+
+        [Fact]
+        public void TunaMainForm_MeterOfAnotherSerial_WhenTheUserKeepsTheRecord_IsNotReportedConnected()
+        {
+            System.Diagnostics.Process hdlc;
+            string line = MeterStandInFixture.Start("--hdlc", out hdlc);
+            try
+            {
+                WithSavedFiles(() =>
+                {
+                    Environment.SetEnvironmentVariable("SMARTSET_COM7", line.Substring(line.IndexOf("/dev/")));
+                    new BLL.IniFile(Base + "config.ini").WriteInteger("ComPortParams", "ComPortNumber", 7);
+                    LogIn();
+                    Global.commType = EN_CommType.ct_Comport;
+                    Melsazo.DLMS.ClassDLMS.IsCheckedLic = true; // the tests begin behind the licence check
+                    using (var form = new Tuna())
+                    {
+                        form.Show();
+                        Answer<MeterForm>(f => { f.MeterName = "Tuna"; f.MeterSerialNumber = "1001"; Click(f, "OK"); });
+                        form.NewMeter();
+                        Answer<DialogForm>(f => f.DialogResult = DialogResult.No); // the stand-in reports STND0000001: Cancel, no new record
+                        Assert.NotEqual(Melsazo.DLMS.ConnectResult.ConnectOk, form.Connect(0)); // the public association is dropped
+                    }
+                }, "config.ini", "Setting");
+            }
+            finally
+            {
+                hdlc.Kill();
+                hdlc.WaitForExit();
+            }
+        }
+
         [Fact]
         public void MainFormNew_CollectsAMeterFromTheHandheldThatQueryHistoryThenLists()
         {

@@ -157,6 +157,9 @@ namespace SmartSet.Forms.TUNA
                         // offers to open that record or to create a new one.
                         ListViewItem settingMeterItem = FindItem(obj.meter.SerialInMeter);
                         String message = "The actual meter serial number is different from the selected meter serial number ,\r\n\r\n Click [OK] to " + ((settingMeterItem == null) ? "add a new meter archives." : "connect the corresponding archives.");
+                        // The public association is dropped on either answer, so only a keyed
+                        // connect to the matching record below can report success.
+                        res = ConnectResult.ConnectFailed;
                         if (SmartSet.Global.GetAnswered("Warning", message, "OK", "Cancel"))
                         {
                             Disonnectmeter(obj);

@@ -1343,7 +1343,7 @@ namespace SmartSet
         /// </summary>
         protected virtual void SetAllItemDiscon()
         {
-            Global._connected = ConnectResult.ConnectOk;
+            Global._connected = ConnectResult.ConnectFailed;
             if (CurrentNode != null)
             {
                 Struct_TreeNodeTag nodetags = (Struct_TreeNodeTag)CurrentNode.Tag;

@@ -82,6 +82,25 @@ namespace SmartSet.Tests
                 Assert.True(File.Exists(Base + "SettingRF"));
             }, "config.ini", "SettingRF");
         }
+
+        [Fact]
+        public void RfMainForm_LinkReportedDown_LeavesTheProgramDisconnected()
+        {
+            WithSaved(() =>
+            {
+                BLL.IniFile ini = new BLL.IniFile(Base + "config.ini");
+                ini.WriteString("Other", "IsShowChooseMainForm", "true");
+                ini.WriteString("Other", "MainFormType", "1");
+                using (Form main = ProgramStartTests.StartMainForm())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    Global._connected = Melsazo.DLMS.ConnectResult.ConnectOk; // as a connect left it
+                    Field<BLL.DLMSOperator>(main, typeof(MainFormRF), "dlmsOper").GetClassDLMS.OnStateChange(Melsazo.DLMS.StateType.Disconnected);
+                    Assert.Equal(Melsazo.DLMS.ConnectResult.ConnectFailed, Global._connected);
+                }
+            }, "config.ini", "SettingRF");
+        }
         [Fact]
         public void ReadWindow_EventLog_ListsTheEventTypes()
         {

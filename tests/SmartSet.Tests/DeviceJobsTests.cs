@@ -133,6 +133,86 @@ namespace SmartSet.Tests
             }
         }
 
+        [Theory]
+        [InlineData("Mars02BatchTransferForm")]
+        [InlineData("MarsBatchTransferForm")]
+        public void MarsBatchUpgrade_DialsEachNumberOfTheList_ThoughTheMeterBeforeIsStillConnected(string window)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                domain.SetData("port", meter.Port);
+                domain.SetData("window", window);
+                domain.DoCallBack(UpgradeTwoNumbers);
+                Assert.True(domain.GetData("failed") == null, (string)domain.GetData("failed"));
+                Assert.Equal(new[] { "[111] Connect to Meter OK", "[222] Connect to Meter OK" }, (string[])domain.GetData("results")); // what each image went over
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+            }
+        }
+
+        static void UpgradeTwoNumbers()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "image_" + Guid.NewGuid().ToString("N") + ".bin"), list = Path.ChangeExtension(file, ".txt");
+            string name = (string)AppDomain.CurrentDomain.GetData("window");
+            Type window = typeof(SmartSet.Tools.MarsBatchTransferForm).Assembly.GetType("SmartSet.Tools." + name);
+            try
+            {
+                File.WriteAllBytes(file, Enumerable.Range(0, 1000).Select(i => (byte)i).ToArray());
+                string batch = Guid.NewGuid().ToString("N").Substring(0, 8); // a meter whose upgrade is recorded done is skipped by later batches
+                File.WriteAllText(list, window == typeof(SmartSet.Tools.Mars02BatchTransferForm) ? "A" + batch + ",111\r\nB" + batch + ",222\r\n" : "111,222\r\n"); // meter and phone numbers; the earlier window's phone numbers alone
+                new BLL.IniFile(AppDomain.CurrentDomain.BaseDirectory + "config.ini").WriteString("Version", "IsMars02Version", "true"); // the Upgrade button
+                using (Opal form = StartOpal(EN_UserLevel.PublicLevel, 2))
+                {
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = name; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea(name);
+                    MainFormsTests.Answer<EditMeterForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "U-1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = AppDomain.CurrentDomain.GetData("port").ToString();
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_newmeter_Click");
+                    form.PickArea(name);
+                    form.RightClickFirst();
+                    ((MeterClass)form.Dcu).connect(form.Operator); // as the batch dials a number on the GPRS link, here without a modem
+                    Assert.True(form.Connected); // the meter the batch window is opened on
+                    MainFormsTests.Answer<BasicForm>(f =>
+                    {
+                        PickFile(f, list, "btnPhoneNumberImport");
+                        PickFile(f, file);
+                        window.GetField("WaitTime_Activate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 0); // the stand-in activates at once
+                        Find<Button>(f, "btn_Start").PerformClick();
+                        RichTextBox memo = Find<RichTextBox>(f, "txtMemo");
+                        for (DateTime until = DateTime.Now.AddSeconds(120); !memo.Text.Contains("------ Finished ------") && DateTime.Now < until; Thread.Sleep(50))
+                            Application.DoEvents(); // it runs on a thread of its own
+                        string[] lines = memo.Lines.Select(l => l.Split(new[] { "  " }, 2, StringSplitOptions.None).Last().Trim()).ToArray(); // its lines begin with the time
+                        AppDomain.CurrentDomain.SetData("results", lines.Where((l, i) => i + 1 < lines.Length && lines[i + 1] == "Start image transfer...").ToArray());
+                        f.Close();
+                    });
+                    if (window == typeof(SmartSet.Tools.Mars02BatchTransferForm))
+                        ((ToolStrip)typeof(MainFormNew).GetField("toolStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Items["toolbtn_BatchTransfer"].PerformClick();
+                    else
+                        using (Form earlier = (Form)Activator.CreateInstance(window, form.Operator, (MeterClass)form.Dcu)) // no menu opens the earlier window: as the Upgrade button opens its successor
+                            earlier.ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(list);
+            }
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -536,8 +616,8 @@ namespace SmartSet.Tests
             return memo.Text.Split('\n').Last(l => l.Contains(what)).Split(new[] { "  " }, 2, StringSplitOptions.None)[1].Trim(); // its lines begin with the time
         }
 
-        /// <summary>Picks the file through the form's "..." button and the file dialog it opens.</summary>
-        static void PickFile(Form owner, string file)
+        /// <summary>Picks the file through the form's "..." button (or the one named) and the file dialog it opens.</summary>
+        static void PickFile(Form owner, string file, string button = "btnPathProfile")
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -550,7 +630,7 @@ namespace SmartSet.Tests
                 All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
             };
             timer.Start();
-            Find<Button>(owner, "btnPathProfile").PerformClick();
+            Find<Button>(owner, button).PerformClick();
         }
 
         static T Find<T>(Control parent, string name) where T : Control

@@ -631,7 +631,9 @@ namespace SmartSet.Tools
 
                 this.ResumeCount++;
                 ConnectResult conn = ConnectResult.NotConnected;
-                if (meter.connected != ConnectResult.ConnectOk)
+                // The first try of a number always dials it: a session still open then belongs to
+                // the meter before it.
+                if (meter.connected != ConnectResult.ConnectOk || ResumeCount == 0)
                 {
                     conn = ConnectMeter_ResumeTransfer(stru.PhoneNumber);
                 }

@@ -702,7 +702,9 @@ namespace SmartSet.Tools
                 ResumeCount++;
 
                 ConnectResult connectResult = ConnectResult.NotConnected;
-                if (meter.connected != ConnectResult.ConnectOk)
+                // The first try of a number always dials it: a session still open then belongs to
+                // the meter before it.
+                if (meter.connected != ConnectResult.ConnectOk || ResumeCount == 0)
                 {
                     connectResult = ConnectMeter_ResumeTransfer(stru.PhoneNumber);
                 }

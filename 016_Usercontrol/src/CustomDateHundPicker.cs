@@ -243,21 +243,22 @@ namespace Usercontrol
         }
 
         /// <summary>
-        /// The start year falls back to a calendar default only while YearStart is 0. Once it is
-        /// non-zero, switching calendars keeps that start. The list runs from YearStart to
-        /// YearStart + YearNumber - 1, for example 2012..2031 for the defaults.
+        /// The start year falls back to the current calendar's default, not stored, while YearStart
+        /// is 0. Once it is non-zero, switching calendars keeps that start. The list runs from the
+        /// start to start + YearNumber - 1, for example 2012..2031 for the Gregorian defaults.
         /// </summary>
         private void Fillyear()
         {
-            if (iYearStart == 0)
+            var yearStart = iYearStart;
+            if (yearStart == 0)
             {
                 if (_date.ispersion == true)
                 {
-                    iYearStart = 1389;
+                    yearStart = 1389;
                 }
                 else
                 {
-                    iYearStart = 2012;
+                    yearStart = 2012;
                 }
             }
 
@@ -277,7 +278,7 @@ namespace Usercontrol
             ComboBoxItem item = new ComboBoxItem { text = s_wildcard, value = 65535 };
             cb_year.Items.Add(item);
 
-            for (var i = iYearStart; i < (iYearStart + iYearNumber); i++)
+            for (var i = yearStart; i < (yearStart + iYearNumber); i++)
             {
                 item = new ComboBoxItem { text = i.ToString(), value = i };
                 cb_year.Items.Add(item);

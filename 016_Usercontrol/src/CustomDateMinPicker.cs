@@ -301,17 +301,19 @@ namespace Usercontrol
 
         private void Fillyear()
         {
-            // A YearStart of 0 means no start year has been set, so a default is chosen for the
-            // current calendar. Once set, the start is kept when the calendar is switched.
-            if (this.iYearStart == 0)
+            // A YearStart of 0 means no start year has been set, so the current calendar's default
+            // is listed. It is not stored, so a later switch of calendar lists that calendar's
+            // default. A start that is set is kept when the calendar is switched.
+            int yearStart = this.iYearStart;
+            if (yearStart == 0)
             {
                 if (this._date.ispersion)
                 {
-                    this.iYearStart = 0x56d;
+                    yearStart = 0x56d;
                 }
                 else
                 {
-                    this.iYearStart = 0x7dc;
+                    yearStart = 0x7dc;
                 }
             }
             if (this._date.ispersion)
@@ -331,7 +333,7 @@ namespace Usercontrol
             this.cb_year.Items.Add(item);
             // The list covers YearNumber years from the start, after the wildcard. For example, a
             // start of 2012 with 20 years lists 2012 to 2031.
-            for (int i = this.iYearStart; i < (this.iYearStart + this.iYearNumber); i++)
+            for (int i = yearStart; i < (yearStart + this.iYearNumber); i++)
             {
                 item = new ComboBoxItem
                 {

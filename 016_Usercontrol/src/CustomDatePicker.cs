@@ -52,8 +52,8 @@ namespace Usercontrol {
         public const string s_lastday = "last";
         public const string s_wildcard = " * ";
         /// <summary>
-        /// 0 means "use the default for the current calendar". Fillyear replaces it only while it
-        /// is still 0.
+        /// 0 means "use the default for the current calendar". Fillyear lists from that default
+        /// without storing it.
         /// </summary>
         private int iYearStart = 0;
         private int maxday = 31;
@@ -276,14 +276,15 @@ namespace Usercontrol {
         /// </summary>
         private void Fillyear() {
             ComboBoxItem item;
-            // A start that is already set, including an earlier default, is kept when the calendar
-            // switches.
-            if (this.iYearStart == 0) {
+            // A start that is set is kept when the calendar switches. The default is not stored,
+            // so a switch lists the new calendar's default.
+            int yearStart = this.iYearStart;
+            if (yearStart == 0) {
                 if (_date.ispersion) {
-                    this.iYearStart = 0x56d;
+                    yearStart = 0x56d;
                 }
                 else {
-                    this.iYearStart = 0x7dc;
+                    yearStart = 0x7dc;
                 }
             }
             if (_date.ispersion) {
@@ -299,7 +300,7 @@ namespace Usercontrol {
             // GetDate.
             item.value = 0xffff;
             this.cb_year.Items.Add(item);
-            for (int i = this.iYearStart; i < (this.iYearStart + this.iYearNumber); i++) {
+            for (int i = yearStart; i < (yearStart + this.iYearNumber); i++) {
                 item = new ComboBoxItem();
                 item.text = i.ToString();
                 item.value = i;

@@ -54,5 +54,20 @@ namespace SmartSet.Tests
                     Assert.Equal(days, day.Items.Count);
                 }
         }
+
+        [Fact]
+        public void DatePickers_SwitchedToPersianAfterTheyAreMade_ListThePersianYears()
+        {
+            foreach (UserControl picker in new UserControl[] { new CustomDatePicker(), new CustomDateMinPicker(), new CustomDateHundPicker() })
+                using (picker)
+                {
+                    ComboBox year = (ComboBox)picker.Controls.Find("cb_year", true)[0];
+                    Assert.Equal("2012", year.Items[1].ToString());
+                    picker.GetType().GetProperty("ispersion").SetValue(picker, true); // as TariffForm's holiday picker on a Persian calendar
+                    Assert.Equal("1389", year.Items[1].ToString());
+                    picker.GetType().GetProperty("ispersion").SetValue(picker, false);
+                    Assert.Equal("2012", year.Items[1].ToString());
+                }
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace Melsazo.DLMS
         public List<ushort> ReperterValueList;
         
         /// <summary>
-        /// Expects a Structure with Qty exactly 6 (hex); children are read by position, so their
+        /// Expects a Structure with Qty exactly 5 (hex); children are read by position, so their
         /// order must match the assignments below, and a missing Value attribute throws.
         /// </summary>
         public static G3TopologyExType LoadFromXml(string xmlText)
@@ -33,10 +33,10 @@ namespace Melsazo.DLMS
             {
                 throw new System.Exception("Parse fail, expected Structure");
             }
-            // Qty is parsed as hex, so "0006" passes and "6" passes too.
-            if (System.Convert.ToInt32(node.Attributes["Qty"].Value, 16) != 6)
+            // Qty is parsed as hex, so "0005" passes and "5" passes too.
+            if (System.Convert.ToInt32(node.Attributes["Qty"].Value, 16) != 5)
             {
-                throw new System.Exception("Parse fail, expected Qty=6");
+                throw new System.Exception("Parse fail, expected Qty=5");
             }
             G3TopologyExType gnt = new G3TopologyExType();
             node = node.FirstChild;
@@ -87,8 +87,8 @@ namespace Melsazo.DLMS
         }
 
         /// <summary>
-        /// Writes Qty 0005 and five children, so the result is not read back by LoadFromXml, which
-        /// requires Qty 6 and two-child repeater entries.
+        /// Writes Qty 0005 and five children, each repeater as a structure of its address and value,
+        /// as LoadFromXml reads them.
         /// </summary>
         public static string ToXmlString(G3TopologyExType gnt)
         {
@@ -123,13 +123,21 @@ namespace Melsazo.DLMS
             xmlAttr.Value = gnt.RepeaterShortAddrList.Count.ToString("X4");
             node.SetAttributeNode(xmlAttr);
 			System.Xml.XmlNode RepeaterShortAddrListNode = structElt.AppendChild(node);
-            foreach (ushort usv in gnt.RepeaterShortAddrList)
+            for (int i = 0; i < gnt.RepeaterShortAddrList.Count; i++)
             {
+                System.Xml.XmlElement repeaterElt = xmlDoc.CreateElement("Structure");
+                repeaterElt.SetAttribute("Qty", "0002");
                 node = xmlDoc.CreateElement("LongUnsigned");
                 xmlAttr = xmlDoc.CreateAttribute("Value");
-                xmlAttr.Value = usv.ToString("X4");
+                xmlAttr.Value = gnt.RepeaterShortAddrList[i].ToString("X4");
                 node.SetAttributeNode(xmlAttr);
-                RepeaterShortAddrListNode.AppendChild(node);
+                repeaterElt.AppendChild(node);
+                node = xmlDoc.CreateElement("LongUnsigned");
+                xmlAttr = xmlDoc.CreateAttribute("Value");
+                xmlAttr.Value = gnt.ReperterValueList[i].ToString("X4");
+                node.SetAttributeNode(xmlAttr);
+                repeaterElt.AppendChild(node);
+                RepeaterShortAddrListNode.AppendChild(repeaterElt);
             }
             return structElt.OuterXml;
         }
@@ -169,13 +177,21 @@ namespace Melsazo.DLMS
             xmlAttr.Value = gnt.RepeaterShortAddrList.Count.ToString("X4");
             node.SetAttributeNode(xmlAttr);
 			System.Xml.XmlNode RepeaterShortAddrListNode = structElt.AppendChild(node);
-            foreach (ushort usv in gnt.RepeaterShortAddrList)
+            for (int i = 0; i < gnt.RepeaterShortAddrList.Count; i++)
             {
+                System.Xml.XmlElement repeaterElt = xmlDoc.CreateElement("Structure");
+                repeaterElt.SetAttribute("Qty", "0002");
                 node = xmlDoc.CreateElement("LongUnsigned");
                 xmlAttr = xmlDoc.CreateAttribute("Value");
-                xmlAttr.Value = usv.ToString("X4");
+                xmlAttr.Value = gnt.RepeaterShortAddrList[i].ToString("X4");
                 node.SetAttributeNode(xmlAttr);
-                RepeaterShortAddrListNode.AppendChild(node);
+                repeaterElt.AppendChild(node);
+                node = xmlDoc.CreateElement("LongUnsigned");
+                xmlAttr = xmlDoc.CreateAttribute("Value");
+                xmlAttr.Value = gnt.ReperterValueList[i].ToString("X4");
+                node.SetAttributeNode(xmlAttr);
+                repeaterElt.AppendChild(node);
+                RepeaterShortAddrListNode.AppendChild(repeaterElt);
             }
             return structElt;
 		}

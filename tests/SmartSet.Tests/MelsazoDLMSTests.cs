@@ -58,6 +58,18 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void G3TopologyEx_ANodeListItWrites_IsReadBackWithEachRepeaterAndItsValue()
+        {
+            G3TopologyExType node = new G3TopologyExType { ShortAddr = 0x12, NodeDeviceName = "4142", RegisterTime = CustomDateTime.Parse("07E801010100000000800000"), Phase = 1,
+                RepeaterShortAddrList = new System.Collections.Generic.List<ushort> { 3, 4 }, ReperterValueList = new System.Collections.Generic.List<ushort> { 7, 8 } };
+            G3TopologyExType loaded = G3TopologyExType.ListLoadFromXml(G3TopologyExType.ListToXmlString(new System.Collections.Generic.List<G3TopologyExType> { node }))[0];
+            Assert.Equal(0x12, loaded.ShortAddr);
+            Assert.Equal(new ushort[] { 3, 4 }, loaded.RepeaterShortAddrList);
+            Assert.Equal(new ushort[] { 7, 8 }, loaded.ReperterValueList);
+            Assert.Equal(new ushort[] { 3, 4 }, G3TopologyExType.LoadFromXml(G3TopologyExType.ToXmlString(node)).RepeaterShortAddrList);
+        }
+
+        [Fact]
         public void AesEncrypt_OfTwoBlocks_GivesBothCipherBlocks()
         {
             string key = "00112233445566778899AABBCCDDEEFF", plain = "000102030405060708090A0B0C0D0E0F101112131415161718191A1B1C1D1E1F";

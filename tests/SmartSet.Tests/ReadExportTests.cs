@@ -666,6 +666,38 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void BatchSettingRefresh_ADemandRegistersAverageAndStatusNodesKeepTheirKeyForTheNextRefresh()
+        {
+            DemandRegisterClass register = new DemandRegisterClass { Name = "Demand A+", oBis = "0100010400FF" };
+            bool all = Global.IsAllClassAttribute;
+            Global.IsAllClassAttribute = true;
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            try
+            {
+                TreeNode made = new TreeNode();
+                BatchSettingParamExportClass export = new BatchSettingParamExportClass();
+                export.CreateTreeNode_DemandRegisterClass(made, register);
+                TreeNode parent = made.Nodes[0];
+                string msg = "";
+                // Each refresh stops at the first attribute it reads: the current average value, 1200 on the stand-in.
+                Assert.True(export.RefreshTreeNode_DemandRegisterClass(oper, parent, register, ref msg));
+                Assert.True(export.RefreshTreeNode_DemandRegisterClass(oper, parent, register, ref msg));
+                Assert.Equal("current_average_value : 1200", parent.Nodes[1].Text);
+                // Without the average value nodes, status is the first one read.
+                parent.Nodes.RemoveAt(1);
+                parent.Nodes.RemoveAt(1);
+                Assert.True(export.RefreshTreeNode_DemandRegisterClass(oper, parent, register, ref msg));
+                Assert.True(export.RefreshTreeNode_DemandRegisterClass(oper, parent, register, ref msg));
+                Assert.Equal("Read Status Success.status : 0", msg);
+            }
+            finally
+            {
+                Global.IsAllClassAttribute = all;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
         public void BatchSettingFile_AnAngleItemWithAnEmptyValueKeepsItsDegreeUnit()
         {
             DataItem angle = new DataItem("AngleL1", "1.0.81.7.40.255", 3, 2, RegisterType.LongUnsigned) { ResultNoUnit = "", Unit = "\u00b0" };

@@ -524,7 +524,7 @@ namespace SmartSet.BatchSetting
                     if (demandRegisterClass.ReadCurrentAverageValue(dlmsOper))
                     {
                         if (readType != Enum_ReadType.ReadType_onlyExport)
-                        { child.Text = "CurrentAverageValue : " + demandRegisterClass.CurrentAverageValue.ToString(); }
+                        { child.Text = "current_average_value : " + demandRegisterClass.CurrentAverageValue.ToString(); }
                         if (readType != Enum_ReadType.ReadType_onlyShow)
                         { SaveExportResult(new string[] { "CurrentAverageValue :", demandRegisterClass.CurrentAverageValue.ToString() }); }
                         msg = "Read CurrentAverageValue Success." + child.Text;
@@ -567,7 +567,7 @@ namespace SmartSet.BatchSetting
                     if (demandRegisterClass.ReadStatus(dlmsOper))
                     {
                         if (readType != Enum_ReadType.ReadType_onlyExport)
-                        { child.Text = "Status : " + demandRegisterClass.Status.ToString(); }
+                        { child.Text = "status : " + demandRegisterClass.Status.ToString(); }
                         if (readType != Enum_ReadType.ReadType_onlyShow)
                         { SaveExportResult(new string[] { "Status :", demandRegisterClass.Status.ToString() }); }
                         msg = "Read Status Success." + child.Text;

@@ -153,6 +153,22 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ExportExcelClass_TallenorExportWithThePdfFlag_SavesAPdf()
+        {
+            XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+            string pdf = Temp(".pdf");
+            try
+            {
+                Assert.True(new ExportExcelClass().ExportTallenorToExcel(null, new Forms.Tallenor.ClassLib.TallenorMeterClass(appconfig), new Forms.Export.ExportOptionClass(), pdf, true));
+                Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
+        [Fact]
         public void MultiMeterReadPerTimeRange_AProfileThatFailsBeforeTheLastIsRead_FailsTheRead()
         {
             var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };

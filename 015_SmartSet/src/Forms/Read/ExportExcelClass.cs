@@ -1681,7 +1681,10 @@ namespace SmartSet.Forms.Read
                         InitTallenorEventColumnsHead(excelWrite, tallenorFraudEventLog, dlmsoper);
                         WriteEventToExcel(excelWrite, tallenorFraudEventLog, dlmsoper);
 
-                        excelWrite.SaveAs(fileName);
+                        if (toPDF)
+                            excelWrite.ConvertToPDF(fileName);
+                        else
+                            excelWrite.SaveAs(fileName);
                     }
                     catch (Exception exp)
                     {

@@ -113,6 +113,33 @@ namespace SmartSet.Tests
             });
         }
 
+        [Fact]
+        public void CgiOptionsEx_AbeleEdition_KeepsTheGlobalKey_OverASavedDedicatedKey()
+        {
+            WithSavedIni(() =>
+            {
+                var ini = new BLL.IniFile(Base + "config.ini");
+                ini.WriteString("AARQParams", "ApplicationContextName", "LNC");
+                Global.bDedicatedKey = true; // as saved
+                bool abele = Global.IsAbeleVersion;
+                Global.IsAbeleVersion = true;
+                try
+                {
+                    using (var form = new Forms.CGI.CGIOptionFormEx(new BLL.DLMSOperator()))
+                    {
+                        form.Show();
+                        MainFormsTests.Click(form, "OK");
+                    }
+                }
+                finally
+                {
+                    Global.IsAbeleVersion = abele;
+                }
+                Assert.False(Global.bDedicatedKey);
+                Assert.False(new BLL.IniFile(Base + "config.ini").ReadBool("DedicatedKey", "isDedicatedKey", true));
+            });
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -122,6 +122,11 @@ namespace SmartSet.Forms.CGI
             groupBox12.Visible = false;
             groupBox13.Visible = false;
 
+            // This runs before the edition branches, so the Abele branch's forced global key
+            // replaces the saved key choice.
+            rbDedicatedKey.Checked = Global.bDedicatedKey;
+            rbGlobalKey.Checked = !Global.bDedicatedKey;
+
             if (Global.IsDeerVersion)
             {
                 rb_LNC.Checked = true;
@@ -158,12 +163,6 @@ namespace SmartSet.Forms.CGI
                 rbGlobalKey.Checked = true;
                 gbGlobalDedicatedKey.Visible = false;
             }
-
-            // This runs after the edition branches, so the saved key choice replaces the global
-            // key forced in the Abele branch. Only the group's visibility stays as that branch set
-            // it.
-            rbDedicatedKey.Checked = Global.bDedicatedKey;
-            rbGlobalKey.Checked = !Global.bDedicatedKey;
 
             ck_bGeneral_glo_ded_ciphering.Checked = Global.GeneralProtectionType == GeneralProtection.General_Glo_Ciphering;
             ckPreEstablished.Checked = Global.bPreEstablished;

@@ -243,6 +243,18 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ArrayOfSimpleData_SetsOctetStringsBackAsRead()
+        {
+            BLL.DLMSOperator oper = Connect();
+            var array = new SmartSet.Forms.ClassTemplate.Class1_ArrayOfSimpleDataClass(null, new SmartSet.Forms.Read.DataItem("Names", "0.0.96.50.91.255", 1, 2, RegisterType.OctetString));
+            Assert.True(array.Read(oper));
+            Assert.True(array.Set(oper));
+            Assert.True(array.Read(oper));
+            Assert.Equal(new[] { "5331", "5732" }, array.lstRlt);
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ArrayStructPage_ShownReadOnly_HidesSet_AndShownForSet_KeepsIt()
         {
             Func<EN_ShowType, bool> setShown = type =>

@@ -98,8 +98,8 @@ namespace SmartSet.Forms.ClassTemplate
                 {
                     foreach (string stritem in lstRlt)
                     {
-                        // Any register type not matched below, with no parse class, passes a bare
-                        // object to GetObjValueString.
+                        // Any register type not matched below, with no parse class, is sent as
+                        // the hex text that Read left unchanged.
                         object obj = new object();
                         if (dataItem.ParseClass != null)
                         {
@@ -122,6 +122,9 @@ namespace SmartSet.Forms.ClassTemplate
                                 case RegisterType.DoubleLongUnsigned:
                                     obj = Convert.ToUInt64(stritem);
                                     break;
+                                default:
+                                    values.Add(stritem);
+                                    continue;
                             }
                         string sValue = UsefulFunction.GetObjValueString(obj, dataItem.RegisterType);
                         values.Add(sValue);

@@ -255,6 +255,24 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ArrayStructPage_ForAnObjectWithNoStructInfo_Opens()
+        {
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => error = e.Exception;
+            Application.ThreadException += onError; // where Mono reports an error on load
+            try
+            {
+                using (var page = new ArrayStructForm(null, new ArrayStructClass("0.0.96.50.9.255", "Array")))
+                    page.Show();
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+            Assert.Null(error);
+        }
+
+        [Fact]
         public void ArrayStructPage_ShownReadOnly_HidesSet_AndShownForSet_KeepsIt()
         {
             Func<EN_ShowType, bool> setShown = type =>

@@ -8,7 +8,7 @@ using Melsazo.DLMS;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// Describes an array of structures; StructInfo may be null when not given.
+    /// Describes an array of structures; StructInfo is empty when not given.
     /// </summary>
     public class ArrayStructClass : BaseClass
     {
@@ -18,7 +18,7 @@ namespace SmartSet.Forms.Configure
         public string name;
         public string OBIS;
         public EN_ShowType ShowType;
-        public Dictionary<string, string> StructInfo;
+        public Dictionary<string, string> StructInfo = new Dictionary<string, string>();
         //构造方法
 
         public ArrayStructClass() { }
@@ -29,7 +29,7 @@ namespace SmartSet.Forms.Configure
             this.name = _name;
             this.Classid = classid;
             this.AttrIndex = attrindex;
-            this.StructInfo = structInfo;
+            this.StructInfo = structInfo ?? new Dictionary<string, string>();
         }
 
 

@@ -751,5 +751,26 @@ namespace SmartSet.Tests
                 Assert.DoesNotContain("Save to DB Finished!", status);
             }
         }
+
+        [Fact]
+        public void TallenorCumulativeEnergy_Read_ShowsTheClockAsADateAndReadsTheEnergyRows()
+        {
+            BLL.DLMSOperator oper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+            using (var form = new Forms.Tallenor.TallenorCumulativeEnergyForm(oper, new Forms.Tallenor.ClassLib.TallenorMeterClass(appconfig)))
+            {
+                var status = new List<string>();
+                form.SetDelegateRecState((text, state) => status.Add(text));
+                form.SetDelegateProgress(value => { });
+                form.Show();
+                ((Button)form.Controls.Find("btn_read", true)[0]).PerformClick();
+                ListView rows = (ListView)form.Controls.Find("lv_DataItems", true)[0];
+                Func<string, string> value = obis => rows.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == obis).SubItems[3].Text;
+                // The clock is read first (as spaced hex), then the energy registers below it.
+                Assert.True(value("0.0.1.0.0.255").StartsWith(DateTime.Now.Year.ToString()), string.Join("\n", status));
+                Assert.Equal("74617 Wh", value("1.0.15.8.1.255"));
+                oper.GprsDirectlyDisconnect();
+            }
+        }
     }
 }

@@ -219,11 +219,12 @@ namespace SmartSet.Forms.Tallenor
                     item.SubItems.Add(data.ClassID.ToString());
                     string result = data.Result;
 
-                    // Only the clock register's value is converted to a date-time string. The "--"
-                    // placeholder and empty results are shown unchanged.
+                    // Only the clock register's value is converted to a date-time string; its hex comes
+                    // split by spaces, which are dropped first. The "--" placeholder and empty results
+                    // are shown unchanged.
                     if (data.OBIS == "0.0.1.0.0.255" && data.Result != "--" && !string.IsNullOrEmpty(data.Result))
                     {
-                        result = Global.OctStringToDateTimeString(data.Result);
+                        result = Global.OctStringToDateTimeString(data.Result.Replace(" ", ""));
                     }
 
                     item.SubItems.Add(result);

@@ -772,5 +772,21 @@ namespace SmartSet.Tests
                 oper.GprsDirectlyDisconnect();
             }
         }
+
+        [Fact]
+        public void TallenorCumulativeEnergy_AReadThatThrows_LeavesItsErrorShown()
+        {
+            XMLConfig appconfig = new XMLConfig(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartSet.exe.config"));
+            // No meter link: the clock row, read first, throws.
+            using (var form = new Forms.Tallenor.TallenorCumulativeEnergyForm(null, new Forms.Tallenor.ClassLib.TallenorMeterClass(appconfig)))
+            {
+                var status = new List<en_state>();
+                form.SetDelegateRecState((text, state) => status.Add(state));
+                form.SetDelegateProgress(value => { });
+                form.Show();
+                ((Button)form.Controls.Find("btn_read", true)[0]).PerformClick();
+                Assert.Equal(en_state.en_error, status.Last());
+            }
+        }
     }
 }

@@ -271,6 +271,7 @@ namespace SmartSet.Forms.Tallenor
                 {
                     ReadCumulativeEnergyUserSelected();
                 }
+                ShowStatusText(Const.S_Finish);
             }
             catch (Exception ex)
             {
@@ -279,7 +280,6 @@ namespace SmartSet.Forms.Tallenor
             finally
             {
                 Global.End((Button)sender, this);
-                ShowStatusText(Const.S_Finish);
                 UpdateProgress(0);
             }
         }

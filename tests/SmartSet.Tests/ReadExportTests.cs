@@ -788,5 +788,31 @@ namespace SmartSet.Tests
                 Assert.Equal(en_state.en_error, status.Last());
             }
         }
+
+        [Fact]
+        public void CyclicRefreshing_DiagramOutsideLeo01_PlacesUL3AndTheL2L3CurrentsFromUL1()
+        {
+            // A cycle's angles: UL1-UL2 120, UL2-UL3 120, and each current 30 after its own phase voltage.
+            var list = new CommonListClass();
+            foreach (var angle in new[] { new[] { "10", "120" }, new[] { "21", "120" }, new[] { "40", "30" }, new[] { "51", "30" }, new[] { "62", "30" } })
+                list.dataItemList.Add(new DataItem("Angle " + angle[0], "1.0.81.7." + angle[0] + ".255", 3, 2, RegisterType.LongUnsigned) { ResultNoUnit = angle[1] });
+            string version = Global.ProjectVersion;
+            Global.ProjectVersion = "";
+            try
+            {
+                using (var form = new SmartSet.Forms.Aries.CyclicRefreshingForm(list, new BLL.DLMSOperator()))
+                {
+                    form.Show();
+                    Call(form, "ShowDiagram", false);
+                    var diagram = (SmartSet.Forms.Mars.MeterControl)form.Controls.Find("meterControl1", true)[0];
+                    Assert.Equal(new double[] { 0, 120, 240, 30, 150, 270 }, new[] { diagram.UAChangeValue, diagram.UBChangeValue, diagram.UCChangeValue,
+                        diagram.IAChangeValue, diagram.IBChangeValue, diagram.ICChangeValue });
+                }
+            }
+            finally
+            {
+                Global.ProjectVersion = version;
+            }
+        }
     }
 }

@@ -325,17 +325,19 @@ namespace SmartSet.Forms.Aries
                         meterControl1.IC = GetDataitemValue("1.0.71.7.0.255");
                         //Angles
                         meterControl1.UAChangeValue = 0;
-                        // In this branch each angle is read directly as an absolute value from
-                        // UL1, so no sums are needed.
-                        meterControl1.UBChangeValue = GetDataitemValue("1.0.81.7.10.255");
+                        // Here too UL2-UL3 is the angle between neighbours and each current's angle
+                        // is from its own phase voltage, so the angles from UL1 are built by summing.
+                        var uab = GetDataitemValue("1.0.81.7.10.255");
+                        var ubc = GetDataitemValue("1.0.81.7.21.255");
+                        meterControl1.UBChangeValue = uab;
 
-                        meterControl1.UCChangeValue = GetDataitemValue("1.0.81.7.21.255");
+                        meterControl1.UCChangeValue = uab + ubc;
 
                         meterControl1.IAChangeValue = GetDataitemValue("1.0.81.7.40.255");
 
-                        meterControl1.IBChangeValue = GetDataitemValue("1.0.81.7.51.255");
+                        meterControl1.IBChangeValue = uab + GetDataitemValue("1.0.81.7.51.255");
 
-                        meterControl1.ICChangeValue = GetDataitemValue("1.0.81.7.62.255");
+                        meterControl1.ICChangeValue = uab + ubc + GetDataitemValue("1.0.81.7.62.255");
                     }
                 }));
            

@@ -400,6 +400,35 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void CepehusModemSetupEditor_SavesThePinToTheBinFile_AndLeavesTheMetersPin()
+        {
+            BLL.DLMSOperator oper = Connect();
+            string bin = BinFileClass.Cetus02_P2P_BinFilePath;
+            BinFileClass.Cetus02_P2P_BinFilePath = Dir + "CepehusPin" + Guid.NewGuid().ToString("N") + ".bin";
+            try
+            {
+                GPRSModernSetupClass modem = new GPRSModernSetupClass(null, "0000190400FF");
+                using (var editor = new SmartSet.Forms.ClassTemplate.CepehusGPRSModemSetupForm(modem, oper))
+                {
+                    Type t = typeof(SmartSet.Forms.ClassTemplate.CepehusGPRSModemSetupForm);
+                    editor.Show();
+                    Field<TextBox>(editor, t, "tb_PinCode").Text = "5678";
+                    t.GetMethod("tsSetOption_SaveToBinFile_3_PIN_code_Click", Any).Invoke(editor, new object[] { null, EventArgs.Empty }); // the PIN's Save to Bin File
+                    Assert.True(System.IO.File.Exists(BinFileClass.Cetus02_P2P_BinFilePath), editor.StatusText);
+                    Assert.EndsWith("090435363738", BitConverter.ToString(System.IO.File.ReadAllBytes(BinFileClass.Cetus02_P2P_BinFilePath)).Replace("-", "")); // the set request's PIN "5678"
+                    Assert.True(modem.ReadPinCode(oper), oper.GetClassDLMS.ErrorMessage);
+                    Assert.Equal(1234, modem.PINCode); // the meter's PIN stays
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(BinFileClass.Cetus02_P2P_BinFilePath);
+                BinFileClass.Cetus02_P2P_BinFilePath = bin;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
         public void LoadControlEditor_AfterADirectPduRead_ReadsTheSwitchesAndTheAlgorithmConfiguration()
         {
             BLL.DLMSOperator oper = Connect();

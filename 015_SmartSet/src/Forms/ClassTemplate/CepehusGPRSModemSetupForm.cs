@@ -503,11 +503,9 @@ namespace SmartSet.Forms.ClassTemplate
             // written is the value read back.
             string str_data = @"<SetRequest><SetRequestNormal><InvokeIdAndPriority Value=""C1""/><AttributeDescriptor> <ClassId Value=""002D""/><InstanceId Value=""0000190400FF""/><AttributeId Value=""03""/></AttributeDescriptor><Value><OctetString Value=""" + Global.StringToOctetString(tb_PinCode.Text) + @"""/> </Value></SetRequestNormal></SetRequest>";
 
-            string resultStr = dlmsOper.DirectlySendAndRecvXml(str_data);
-
-            // The bin-file flag only changes the status wording here; the request is always sent
-            // to the meter directly.
-            if (getSetResponseResult(resultStr))
+            // With the bin-file flag the request is only built and added to the bin file, as the
+            // setup object's sets do; else it is sent to the meter.
+            if (SetRequestHelper.Send(dlmsOper, () => getSetResponseResult(dlmsOper.DirectlySendAndRecvXml(str_data)), IsDoSaveToBinFile))
             {
                 ShowStatusText((IsDoSaveToBinFile ? Const.S_SaveToBinFile : Const.S_Set) + "Pincode Success", en_state.en_normal);
             }

@@ -429,6 +429,41 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ExtendedDataEditor_OnADoryHKMeter_SetsThePassiveScalerWithoutARead()
+        {
+            EN_MeterType type = Global.metertype;
+            EN_MeterSubType sub = Global.meterSubType;
+            Global.metertype = EN_MeterType.Mt_Opal;
+            Global.meterSubType = EN_MeterSubType.ms_DoryHK; // the unit combo is hidden, "(KWh)" shown
+            BLL.DLMSOperator oper = Connect();
+            int dialogs = 0;
+            var timer = new Timer { Interval = 50 }; // answers a dialog, as a user can only do
+            timer.Tick += (s, e) => { Form d = Application.OpenForms.OfType<DialogForm>().FirstOrDefault(f => f.Visible); if (d != null) { dialogs++; d.DialogResult = DialogResult.OK; } };
+            try
+            {
+                var data = new SmartSet.Forms.ClassTemplate.ExtendedDataClass(null, "00005E2C83FF");
+                using (var editor = new SmartSet.Forms.ClassTemplate.ExtendedDataForm(data, oper))
+                {
+                    Type t = typeof(SmartSet.Forms.ClassTemplate.ExtendedDataForm);
+                    editor.Show();
+                    timer.Start();
+                    Field<TextBox>(editor, t, "tb_ScalerPassive").Text = "-3";
+                    Field<Button>(editor, t, "btn_SetScalerUnitPassive").PerformClick();
+                    Assert.Equal(0, dialogs);
+                    Assert.True(data.ReadScalerUnitPassive(oper), oper.GetClassDLMS.ErrorMessage);
+                    Assert.Equal(-3, data.ScalerUnitPassive.Scaler);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                Global.metertype = type;
+                Global.meterSubType = sub;
+                oper.GprsDirectlyDisconnect();
+            }
+        }
+
+        [Fact]
         public void LoadControlEditor_AfterADirectPduRead_ReadsTheSwitchesAndTheAlgorithmConfiguration()
         {
             BLL.DLMSOperator oper = Connect();

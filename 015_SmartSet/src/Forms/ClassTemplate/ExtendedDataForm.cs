@@ -576,8 +576,8 @@ namespace SmartSet.Forms.ClassTemplate
         }
 
         /// <summary>
-        /// Only the displayed text of cb_UnitPassive is checked. The id that is actually sent comes
-        /// from Global.GetUnitId in FillScalerUnitPassive.
+        /// Only the displayed text of cb_UnitPassive is checked, and only while it is shown. The id
+        /// that is actually sent comes from Global.GetUnitId in FillScalerUnitPassive.
         /// </summary>
         private bool CheckScalerUnitPassiveValid()
         {
@@ -587,7 +587,7 @@ namespace SmartSet.Forms.ClassTemplate
                 tb_ScalerPassive.Focus();
                 return false;
             }
-            else if (string.IsNullOrEmpty(cb_UnitPassive.Text))
+            else if (cb_UnitPassive.Visible && string.IsNullOrEmpty(cb_UnitPassive.Text))
             {
                 Common.Forms.DialogForm.Msg("Please select " + lab_UnitPassive.Text);
                 cb_UnitPassive.Focus();
@@ -882,7 +882,8 @@ namespace SmartSet.Forms.ClassTemplate
 
             // On this model the unit combo and unit box are hidden, and the fixed "(KWh)" labels
             // are shown in their place. The read and write paths still use cb_UnitPassive and
-            // tb_UnitActive as if visible.
+            // tb_UnitActive; a passive set without a read sends unit 0, as Global.GetUnitId gives
+            // it for the empty combo.
             if (Global.metertype == EN_MeterType.Mt_Opal && Global.meterSubType == EN_MeterSubType.ms_DoryHK)
             {
                 lab_ValueActiveType.Visible = false;

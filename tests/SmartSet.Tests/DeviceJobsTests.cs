@@ -213,6 +213,76 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void Mars02BatchUpgrade_RunTwice_KeepsTheRowsPhoneNumber_AndShowsTheResultInTheResultColumns()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                string meterNo = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                domain.SetData("meterNo", meterNo);
+                domain.DoCallBack(RunABatchTwice);
+                Assert.True(domain.GetData("failed") == null, (string)domain.GetData("failed"));
+                Assert.Equal(new[] { "1", meterNo, "111", "Success (green)", "Completed (green)" }, (string[])domain.GetData("results")); // No., Meter No, Phone Number, Result, Result Info
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+            }
+        }
+
+        static void RunABatchTwice()
+        {
+            string list = Path.Combine(Path.GetTempPath(), "numbers_" + Guid.NewGuid().ToString("N") + ".txt"), meterNo = (string)AppDomain.CurrentDomain.GetData("meterNo");
+            try
+            {
+                File.WriteAllText(list, meterNo + ",111\r\n");
+                new BLL.IniFile(AppDomain.CurrentDomain.BaseDirectory + "config.ini").WriteString("Version", "IsMars02Version", "true"); // the Upgrade button
+                using (Opal form = StartOpal(EN_UserLevel.PublicLevel, 2))
+                {
+                    DAL.AccessDB.GetInstance().Update_MultiTransfer_MeterNoInfo(meterNo, 1); // as an earlier batch records the meter upgraded: each run shows it done
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Mars02"; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea("Mars02");
+                    MainFormsTests.Answer<EditMeterForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "R-1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1";
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_newmeter_Click");
+                    form.PickArea("Mars02");
+                    form.RightClickFirst();
+                    MainFormsTests.Answer<SmartSet.Tools.Mars02BatchTransferForm>(f =>
+                    {
+                        PickFile(f, list, "btnPhoneNumberImport");
+                        Find<TextBox>(f, "tb_path").Text = "image.bin"; // not sent: the meter is done
+                        Button start = Find<Button>(f, "btn_Start");
+                        for (int run = 0; run < 2; run++)
+                        {
+                            start.PerformClick();
+                            for (DateTime until = DateTime.Now.AddSeconds(60); !start.Enabled && DateTime.Now < until; Thread.Sleep(50))
+                                Application.DoEvents(); // it runs on a thread of its own, and enables Start again when it ends
+                        }
+                        AppDomain.CurrentDomain.SetData("results", Find<ListView>(f, "lvItems").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>()
+                            .Select(c => c.Text + (c.BackColor == System.Drawing.Color.LightGreen ? " (green)" : "")).ToArray());
+                        f.Close();
+                    });
+                    ((ToolStrip)typeof(MainFormNew).GetField("toolStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Items["toolbtn_BatchTransfer"].PerformClick();
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
+            finally
+            {
+                File.Delete(list);
+            }
+        }
+
         class Opal : Forms.Opal.OpalMainFormGPRS
         {
             const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -1202,12 +1202,11 @@ namespace SmartSet.Tools
                     && ((Struct_MarsPhoneNumberTransferInfo)this.lvItems.Items[i].Tag).PhoneNumber == stru.PhoneNumber)
                 {
                     this.lvItems.Items[i].Tag = stru;
-                    if (this.lvItems.Items[i].SubItems.Count >= 4)
+                    if (this.lvItems.Items[i].SubItems.Count >= 5)
                     {
-                        // Result and Result Info are columns 3 and 4, but the code writes to
-                        // sub-items 2 and 3. Sub-item 2 is the phone number column.
-                        this.lvItems.Items[i].SubItems[2].Text = stru.TransferResult == Enum_DataModelCheckResult.UnCheck ? "Not Upgrade" : stru.TransferResult.ToString();
-                        this.lvItems.Items[i].SubItems[3].Text = stru.ResultDetail.ToString();
+                        // Result and Result Info are sub-items 3 and 4, after the meter and phone numbers.
+                        this.lvItems.Items[i].SubItems[3].Text = stru.TransferResult == Enum_DataModelCheckResult.UnCheck ? "Not Upgrade" : stru.TransferResult.ToString();
+                        this.lvItems.Items[i].SubItems[4].Text = stru.ResultDetail.ToString();
                     }
                     else
                     {
@@ -1218,16 +1217,16 @@ namespace SmartSet.Tools
                     switch (stru.TransferResult)
                     {
                         case Enum_DataModelCheckResult.Failed:
-                            this.lvItems.Items[i].SubItems[2].BackColor = Color.LightSalmon;
                             this.lvItems.Items[i].SubItems[3].BackColor = Color.LightSalmon;
+                            this.lvItems.Items[i].SubItems[4].BackColor = Color.LightSalmon;
                             break;
                         case Enum_DataModelCheckResult.Success:
-                            this.lvItems.Items[i].SubItems[2].BackColor = Color.LightGreen;
                             this.lvItems.Items[i].SubItems[3].BackColor = Color.LightGreen;
+                            this.lvItems.Items[i].SubItems[4].BackColor = Color.LightGreen;
                             break;
                         default:
-                            this.lvItems.Items[i].SubItems[2].BackColor = Color.LemonChiffon;
                             this.lvItems.Items[i].SubItems[3].BackColor = Color.LemonChiffon;
+                            this.lvItems.Items[i].SubItems[4].BackColor = Color.LemonChiffon;
                             break;
                     }
 

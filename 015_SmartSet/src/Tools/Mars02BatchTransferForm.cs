@@ -979,9 +979,10 @@ namespace SmartSet.Tools
 
         private void MeterResumeTransferForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // There is no separate cancel flag here. Pushing ResumeCount past ResumeMaxCount makes
-            // the worker's retry and wait loops exit.
+            // Pushing ResumeCount past ResumeMaxCount makes the worker's retry and wait loops exit;
+            // Stop keeps the batch from going on to the next meter, which starts its count afresh.
             ResumeCount = ResumeMaxCount + 10;//stop operation
+            bStop = true;
         }
 
         /// <summary>

@@ -1037,8 +1037,10 @@ namespace SmartSet.Tools
         private void MeterResumeTransferForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Pushes the counter past the limit so that running waits, dial loops and the transfer
-            // recursion all end on the worker thread soon after closing.
+            // recursion all end on the worker thread soon after closing; Stop keeps the batch from
+            // going on to the next number, which starts its count afresh.
             ResumeCount = ResumeMaxCount + 10;
+            bStop = true;
         }
 
         /// <summary>

@@ -941,14 +941,21 @@ namespace SmartSet.Tools
         }
 
         /// <summary>
-        /// Continues the transfer with a zero start time. This path is used when the image is not
-        /// to be activated right away.
+        /// Continues the transfer when the image is not to be activated right away. As in
+        /// UpdateImageLater, the chosen date and time go as the activation start time when
+        /// "activate later" is checked, and a zero start time otherwise.
         /// </summary>
         protected virtual int ResumeUpdateImageLater()
         {
             if (imageTransferClass != null)
             {
                 CustomDateTime startDateTime = CustomDateTime.Zero;
+                if (ck_ActivateImageLater.Checked)
+                {
+                    DateTime dt = fdp_date_new.SelectedDateTime;
+                    startDateTime = new CustomDateTime(dt.Year.ToString(), dt.Month.ToString(), dt.Day.ToString(), Global.GetDayOfWeekByDlms(dt.DayOfWeek).ToString("X2"),
+                        this.dtp_time.Value.Hour.ToString(), this.dtp_time.Value.Minute.ToString(), this.dtp_time.Value.Second.ToString());
+                }
                 return imageTransferClass.ResumeUpdateImage(filepath, ImageIdentifier, startDateTime, dlmsOper, true);
             }
 

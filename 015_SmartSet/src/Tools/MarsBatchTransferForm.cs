@@ -1001,14 +1001,22 @@ namespace SmartSet.Tools
         }
 
         /// <summary>
-        /// Resume without activating now. This always passes CustomDateTime.Zero, including when
-        /// "later" is ticked.
+        /// Resume without activating now. As in UpdateImageLater, the picked date and time go as the
+        /// activation time when "later" is ticked, and CustomDateTime.Zero otherwise.
         /// </summary>
         protected virtual int ResumeUpdateImageLater()
         {
             if (imageTransferClass != null)
             {
-                return imageTransferClass.ResumeUpdateImage(filepath, ImageIdentifier, CustomDateTime.Zero
+                CustomDateTime dlmsDt = CustomDateTime.Zero;
+                if (ck_ActivateImageLater.Checked)
+                {
+                    DateTime dt = this.fdp_date_new.SelectedDateTime;
+                    dlmsDt = new CustomDateTime(dt.Year.ToString(), dt.Month.ToString(), dt.Day.ToString(),
+                                    Global.GetDayOfWeekByDlms(dt.DayOfWeek).ToString("X2"),
+                                    dtp_time.Value.Hour.ToString(), dtp_time.Value.Minute.ToString(), dtp_time.Value.Second.ToString());
+                }
+                return imageTransferClass.ResumeUpdateImage(filepath, ImageIdentifier, dlmsDt
                                             , dlmsOper, true);
             }
             return -2;

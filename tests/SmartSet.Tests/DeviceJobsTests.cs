@@ -133,6 +133,64 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void MeterStepTransfer_BuiltWithNoMainForm_ConnectsTheMeterForAStep()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");
+            AppDomain domain = AppDomain.CreateDomain("SmartSet.exe", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                domain.SetData("port", meter.Port);
+                domain.DoCallBack(StepWithNoMainForm);
+                Assert.True(domain.GetData("failed") == null, (string)domain.GetData("failed"));
+                Assert.Equal(new[] { "Connect......", "Connect to Meter OK", "Check Image Transfer Status ......" }, (string[])domain.GetData("results"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.WriteAllText(dir + "config.ini", config);
+            }
+        }
+
+        static void StepWithNoMainForm()
+        {
+            try
+            {
+                using (Opal form = StartOpal(EN_UserLevel.PublicLevel))
+                {
+                    MainFormsTests.Answer<EditAreaForm>(f => { f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().First().Text = "Steps"; MainFormsTests.Click(f, "OK"); });
+                    form.Run("toolbtn_newsite_Click");
+                    form.PickArea("Steps");
+                    MainFormsTests.Answer<EditMeterForm>(f =>
+                    {
+                        TextBox[] boxes = f.Controls.Find("tab_Edit", true)[0].Controls.OfType<TextBox>().ToArray(); // name, number, account, address, SAP, lower address, IP, port
+                        boxes[1].Text = "S-1"; boxes[5].Text = "1"; boxes[6].Text = "127.0.0.1"; boxes[7].Text = AppDomain.CurrentDomain.GetData("port").ToString();
+                        MainFormsTests.Click(f, "OK");
+                    });
+                    form.Run("toolbtn_newmeter_Click");
+                    form.PickArea("Steps");
+                    form.RightClickFirst();
+                    Assert.False(form.Connected);
+                    using (var step = new SmartSet.Tools.MeterTransferBlockForm(form.Operator, (DeviceClass)form.Dcu)) // the constructor without the main form
+                    {
+                        MainFormsTests.Answer<SmartSet.Tools.MeterTransferBlockForm>(f =>
+                        {
+                            Find<TextBox>(f, "tb_path").Text = "image.bin"; // the step reads only the meter
+                            Find<Button>(f, "btn_2_CheckImageTransferStatus").PerformClick();
+                            RichTextBox memo = Find<RichTextBox>(f, "txtMemo");
+                            AppDomain.CurrentDomain.SetData("results", memo.Lines.Take(3).Select(l => l.Split(new[] { "  " }, 2, StringSplitOptions.None).Last().Trim()).ToArray()); // its lines begin with the time
+                            f.Close();
+                        });
+                        step.ShowDialog();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failed", ex.ToString()); // the test framework's exceptions don't cross domains
+            }
+        }
+
         [Theory]
         [InlineData("Mars02BatchTransferForm")]
         [InlineData("MarsBatchTransferForm")]

@@ -558,8 +558,16 @@ namespace SmartSet.Tools
 
                     showInformation("Connect......");
                     // form.Connect runs on this form's UI thread, so a call from the worker thread
-                    // is marshalled through Invoke.
-                    if (form.InvokeRequired)
+                    // is marshalled through Invoke. Built without a main form, the form connects
+                    // the device itself, with its client address and keys, as form.Connect does.
+                    if (form == null)
+                    {
+                        Global.PopulateMacAddrToBLLLayer(dlmsOper, device.DeviceType);
+                        Global.MainForm_PopulateMeterKeys(device.DeviceNo, dlmsOper, true);
+                        device.connect(dlmsOper, Global.commType);
+                        bRes = device.connected;
+                    }
+                    else if (form.InvokeRequired)
                     {
                         this.Invoke(new MethodInvoker(delegate()
                         {

@@ -199,6 +199,42 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MultiMeterReadPerTimeRange_AProfileThatKeepsFailing_IsReadAgainWithoutDeepeningTheStack()
+        {
+            var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
+            ImageList images = new ImageList();
+            for (int i = 0; i < 6; i++)
+                images.Images.Add(new System.Drawing.Bitmap(16, 16));
+            string dir = Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N"));
+            // A deadline well ahead: the failed read is read again until it passes.
+            var read = new MultiMeterReadPerTimeRangeClass(new Struct_MeterReadPerTimeRangeInfo { DeviceNo = "STND0000001", IP = "127.0.0.1", Port = meter.Port.ToString(), TimeRange = "00-24" },
+                com, DateTime.Now.AddMinutes(1), images) { iReadType = 2, entryFrom = 2, ReadResultSavePath = dir };
+            read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            Global.connectkey = Global.GetEncryptKey();
+            read.deviceClass.connected = ConnectResult.ConnectOk;
+            read.obis_item = new List<Struct_ObisLoadProfileInfo> { new Struct_ObisLoadProfileInfo { obis = "0100636300FF", description = "0100636300FF", loadprofile = new LoadProfileExtend(null, "0100636300FF", null) } };
+            // At each request to the meter: how many runs of AutoConnectAndRead are on the stack. The deadline passes after 20.
+            var runs = new List<int>();
+            read.dlmsOper.GetClassDLMS.OnSendData = data =>
+            {
+                runs.Add(new System.Diagnostics.StackTrace().GetFrames().Count(f => f.GetMethod().Name == "AutoConnectAndRead"));
+                if (runs.Count == 20)
+                    read.endTime = DateTime.Now;
+            };
+            try
+            {
+                read.AutoConnectAndRead();
+                Assert.True(runs.Count >= 20);
+                Assert.All(runs, n => Assert.Equal(1, n));
+            }
+            finally
+            {
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void MarsReport_OnTheShippedRdlc_SavesItsParametersAndTablesToExcel()
         {
             // As MarsAllReadForm's read-all makes its report: the shipped DB\SmartReport.rdlc, parameters, then a table.

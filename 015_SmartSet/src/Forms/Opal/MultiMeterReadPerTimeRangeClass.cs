@@ -373,6 +373,7 @@ namespace SmartSet.Forms.Opal
         {
             // All work is bounded by endTime. Once it has passed, or bEnd is set, the meter is
             // released and the run is reported as failed.
+        retry:
             if (DateTime.Now < endTime && info.bEnd == false)
             {
                 bool bAllSucc = false;
@@ -384,11 +385,9 @@ namespace SmartSet.Forms.Opal
                 if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ConnectMeter();
-                    // Retries by calling itself after each connect round. This repeats until the
-                    // meter is connected, bEnd is set, or endTime passes, and every retry adds one
-                    // level of stack depth.
-                    AutoConnectAndRead();
-                    return;
+                    // Starts over after each connect round. This repeats until the meter is
+                    // connected, bEnd is set, or endTime passes.
+                    goto retry;
                 }
 
                 for (int i = 0; i < obis_item.Count; i++)
@@ -417,8 +416,7 @@ namespace SmartSet.Forms.Opal
                     info.ReadTime_Start = "";
                     info.ReadTime_End = "";
                     info.ReadTime_UsedTotal = 0;
-                    AutoConnectAndRead();
-                    return;
+                    goto retry;
                 }
                 else
                 {

@@ -409,7 +409,7 @@ namespace SmartSet.Forms.Opal
 
                 // The two-second margin stops a new connection attempt that could not finish
                 // before the deadline; once it trips, bEnd is set so every later pass and the
-                // recursive caller stop as well.
+                // caller's retries stop as well.
                 if (DateTime.Now.AddSeconds(2) > endTime) //大于等于测试时间倒计时结束
                 {
                     info.bEnd = true;
@@ -450,8 +450,9 @@ namespace SmartSet.Forms.Opal
         public void AutoConnectAndRead()
         {
             // The deadline and bEnd are checked on entry, which makes them the stop condition for
-            // both recursive calls below; the bEnd test inside this branch can only be reached if
+            // both retries below; the bEnd test inside this branch can only be reached if
             // another thread sets it in between.
+        retry:
             if (DateTime.Now < endTime && info.bEnd == false)
             {
                 bool bSetTimeOK = false;
@@ -464,11 +465,9 @@ namespace SmartSet.Forms.Opal
                 if (deviceClass != null && deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     ConnectMeter();
-                    // Recursion rather than a loop: each failed round of up to three attempts adds
-                    // a stack frame, so the depth grows with the number of rounds until endTime
-                    // passes or bEnd is set.
-                    AutoConnectAndRead();
-                    return;
+                    // Each failed round of up to three attempts starts over, until endTime passes
+                    // or bEnd is set.
+                    goto retry;
                 }
 
                 // 开始设置时钟
@@ -487,8 +486,7 @@ namespace SmartSet.Forms.Opal
                         info.ReadTime_Start = "";
                         info.ReadTime_End = "";
                         info.ReadTime_UsedTotal = 0;
-                        AutoConnectAndRead();
-                        return;
+                        goto retry;
                     }
                 }
 

@@ -382,9 +382,10 @@ namespace SmartSet.Forms.Opal
 
         public void AutoConnectAndRead()
         {
-            // Runs on the background thread started by Start. It loops by calling itself: once
-            // after each connect attempt and once after each failed transfer, until a transfer
-            // succeeds, info.bEnd is set or the deadline is reached.
+            // Runs on the background thread started by Start. It starts over: once after each
+            // connect attempt and once after each failed transfer, until a transfer succeeds,
+            // info.bEnd is set or the deadline is reached.
+        retry:
             if (DateTime.Now < endTime && !info.bEnd)
             {
                 bool readResult = false;
@@ -394,13 +395,12 @@ namespace SmartSet.Forms.Opal
                     return;
                 }
                 // While the meter is not connected, this tries up to three connects and then
-                // re-enters this method, so the deadline and info.bEnd checks run again before the
-                // next try. Once deviceClass is null after Release, this branch is skipped.
+                // starts over, so the deadline and info.bEnd checks run again before the next
+                // try. Once deviceClass is null after Release, this branch is skipped.
                 if (this.deviceClass != null && this.deviceClass.connected != ConnectResult.ConnectOk)
                 {
                     this.ConnectMeter();
-                    AutoConnectAndRead();
-                    return;
+                    goto retry;
                 }
 
                 // A successful status check picks the resume path. Any other result, including a
@@ -428,8 +428,7 @@ namespace SmartSet.Forms.Opal
                 {
                     if (DateTime.Now.AddSeconds(5) < endTime)
                     {
-                        AutoConnectAndRead();
-                        return;
+                        goto retry;
                     }
                 }
                 Release();

@@ -234,6 +234,57 @@ namespace SmartSet.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(MultiMeterReadPerTimeRangeClass))]
+        [InlineData(typeof(MultiMeterReadPerTimeRange_MethodClass))]
+        [InlineData(typeof(MultiMeterReadPerTimeRange_SetTimeClass))]
+        [InlineData(typeof(MultiMeterReadPerTimeRange_TransferClass))]
+        [InlineData(typeof(MultiMeterReadPerTimeRange_ReadSimpleDataClass))]
+        [InlineData(typeof(MultiMeterReadPerTimeRange_MbusCapture))]
+        public void MultiMeterReadPerTimeRange_TheWorkerThreadsStatusAndIconsReachTheMetersRow(Type job)
+        {
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true; // as .NET has it under a debugger: a control touched off its thread throws
+            try
+            {
+                using (Form form = new Form())
+                {
+                    var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
+                    form.Controls.AddRange(new Control[] { com.imgConn, com.imgRlt, com.tx_Percentage, com.sl_text });
+                    form.Show();
+                    ImageList images = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+                    foreach (System.Drawing.Color color in new[] { System.Drawing.Color.Gray, System.Drawing.Color.Red, System.Drawing.Color.Green, System.Drawing.Color.Gray, System.Drawing.Color.Red, System.Drawing.Color.Blue })
+                    {
+                        var bitmap = new System.Drawing.Bitmap(16, 16);
+                        using (var g = System.Drawing.Graphics.FromImage(bitmap))
+                            g.Clear(color);
+                        images.Images.Add(bitmap);
+                    }
+                    object run = Activator.CreateInstance(job, new Struct_MeterReadPerTimeRangeInfo { DeviceNo = "M-1", IP = "127.0.0.1", Port = "4059", TimeRange = "00-24" }, com, DateTime.Now.AddMinutes(1), images);
+                    string log = (string)job.GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(run);
+                    // As AutoConnectAndRead's thread reports: a status line and the connection and result icons.
+                    var thread = new System.Threading.Thread(() =>
+                    {
+                        job.GetMethod("RecvSubFormMessageState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { "Connect to Meter OK", en_state.en_normal });
+                        job.GetMethod("SetItemImage_Connect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, null);
+                        job.GetMethod("SetItemImage_ReadResult", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { true });
+                    });
+                    thread.Start();
+                    thread.Join();
+                    Application.DoEvents();
+                    Assert.Equal("Connect to Meter OK", com.sl_text.Text);
+                    Assert.Equal(System.Drawing.Color.Red.ToArgb(), ((System.Drawing.Bitmap)com.imgConn.Image).GetPixel(8, 8).ToArgb()); // not connected
+                    Assert.Equal(System.Drawing.Color.Blue.ToArgb(), ((System.Drawing.Bitmap)com.imgRlt.Image).GetPixel(8, 8).ToArgb());
+                    Assert.Contains("Connect to Meter OK", File.ReadAllText(log)); // and the run's log line
+                    File.Delete(log);
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
+
         [Fact]
         public void MarsReport_OnTheShippedRdlc_SavesItsParametersAndTablesToExcel()
         {

@@ -215,7 +215,11 @@ namespace SmartSet.Forms.Opal
         {
             ShowStatusMessage(message, state);
             // Pumps the message queue so the status text repaints while a long read is running.
-            System.Windows.Forms.Application.DoEvents();
+            // Calls from the worker thread are posted to the UI thread, which repaints by itself.
+            if (!com.sl_text.InvokeRequired)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
         }
 
         /// <summary>
@@ -227,6 +231,11 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
+                if (com.sl_text.InvokeRequired)
+                {
+                    com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -266,9 +275,17 @@ namespace SmartSet.Forms.Opal
                     }
                     // Image 0 is Unknown, image 1 is NotConnected, image 2 is ConnectOk. Because iConnected
                     // is set just above to ConnectOk or NotConnected, image 0 is not chosen here.
-                    com.imgConn.Image = (info.iConnected == (int)ConnectResult.Unknown) ? imageMulti.Images[0] :
+                    Image image = (info.iConnected == (int)ConnectResult.Unknown) ? imageMulti.Images[0] :
                                         ((info.iConnected == (int)ConnectResult.NotConnected) ? imageMulti.Images[1] :
                                          imageMulti.Images[2]);
+                    if (com.imgConn.InvokeRequired)
+                    {
+                        com.imgConn.BeginInvoke(new MethodInvoker(() => com.imgConn.Image = image));
+                    }
+                    else
+                    {
+                        com.imgConn.Image = image;
+                    }
                 }
             }
             catch (System.InvalidOperationException)
@@ -282,8 +299,16 @@ namespace SmartSet.Forms.Opal
             {
                 // Image 5 means success. Image 3 means failed with no read started (ReadTime_Start
                 // empty). Image 4 means failed after a read had started.
-                com.imgRlt.Image = bSucc ? imageMulti.Images[5] : (string.IsNullOrEmpty(info.ReadTime_Start) ?
+                Image image = bSucc ? imageMulti.Images[5] : (string.IsNullOrEmpty(info.ReadTime_Start) ?
                                         imageMulti.Images[3] : imageMulti.Images[4]);
+                if (com.imgRlt.InvokeRequired)
+                {
+                    com.imgRlt.BeginInvoke(new MethodInvoker(() => com.imgRlt.Image = image));
+                }
+                else
+                {
+                    com.imgRlt.Image = image;
+                }
             }
             catch (System.InvalidOperationException)
             {

@@ -256,15 +256,24 @@ namespace SmartSet.Forms.Opal
         protected void RecvSubFormMessageState(string message, en_state state)
         {
             ShowStatusMessage(message, state);
-            // DoEvents is called for each status message, including from the worker thread, so the
-            // status text refreshes while long DLMS calls are running.
-            Application.DoEvents();
+            // DoEvents is called for each status message on the UI thread, so the status text
+            // refreshes while long DLMS calls are running. Messages from the worker thread are
+            // posted to the UI thread, which repaints by itself.
+            if (!com.sl_text.InvokeRequired)
+            {
+                Application.DoEvents();
+            }
         }
 
         private void ShowStatusMessage(string message, en_state state)
         {
             try
             {
+                if (com.sl_text.InvokeRequired)
+                {
+                    com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -302,7 +311,15 @@ namespace SmartSet.Forms.Opal
                     // iConnected becomes only 0 or 1 here. So image 0, which stands for -1, is
                     // never picked by this method.
                     info.iConnected = deviceClass.connected == ConnectResult.ConnectOk ? 1 : 0;
-                    com.imgConn.Image = (info.iConnected == -1) ? imageMulti.Images[0] : ((info.iConnected == 0) ? imageMulti.Images[1] : imageMulti.Images[2]);
+                    System.Drawing.Image image = (info.iConnected == -1) ? imageMulti.Images[0] : ((info.iConnected == 0) ? imageMulti.Images[1] : imageMulti.Images[2]);
+                    if (com.imgConn.InvokeRequired)
+                    {
+                        com.imgConn.BeginInvoke(new MethodInvoker(() => com.imgConn.Image = image));
+                    }
+                    else
+                    {
+                        com.imgConn.Image = image;
+                    }
                 }
             }
             catch (InvalidOperationException)
@@ -323,7 +340,15 @@ namespace SmartSet.Forms.Opal
                 // Image 5 means success. Image 3 means not read yet (no start time) and image 4
                 // means read and failed. That is why AutoConnectAndRead clears ReadTime_Start
                 // before a retry.
-                com.imgRlt.Image = (bSucc) ? imageMulti.Images[5] : ((string.IsNullOrEmpty(info.ReadTime_Start)) ? imageMulti.Images[3] : imageMulti.Images[4]);
+                System.Drawing.Image image = (bSucc) ? imageMulti.Images[5] : ((string.IsNullOrEmpty(info.ReadTime_Start)) ? imageMulti.Images[3] : imageMulti.Images[4]);
+                if (com.imgRlt.InvokeRequired)
+                {
+                    com.imgRlt.BeginInvoke(new MethodInvoker(() => com.imgRlt.Image = image));
+                }
+                else
+                {
+                    com.imgRlt.Image = image;
+                }
             }
             catch (InvalidOperationException)
             {

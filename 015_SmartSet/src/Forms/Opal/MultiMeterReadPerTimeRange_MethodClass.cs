@@ -210,14 +210,23 @@ namespace SmartSet.Forms.Opal
         protected void RecvSubFormMessageState(string message, en_state state)
         {
             ShowStatusMessage(message, state);
-            // DoEvents lets the status label repaint between long protocol steps.
-            Application.DoEvents();
+            // DoEvents lets the status label repaint between long protocol steps. Calls from the
+            // worker thread are posted to the UI thread, which repaints by itself.
+            if (!com.sl_text.InvokeRequired)
+            {
+                Application.DoEvents();
+            }
         }
 
         private void ShowStatusMessage(string message, en_state state)
         {
             try
             {
+                if (com.sl_text.InvokeRequired)
+                {
+                    com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -259,7 +268,15 @@ namespace SmartSet.Forms.Opal
 
                     // Images 0, 1 and 2 stand for iConnected values -1, 0 and 1. This method
                     // always sets iConnected to 0 or 1 first, so it never selects image 0 itself.
-                    com.imgConn.Image = info.iConnected == -1 ? imageMulti.Images[0] : info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2];
+                    System.Drawing.Image image = info.iConnected == -1 ? imageMulti.Images[0] : info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2];
+                    if (com.imgConn.InvokeRequired)
+                    {
+                        com.imgConn.BeginInvoke(new MethodInvoker(() => com.imgConn.Image = image));
+                    }
+                    else
+                    {
+                        com.imgConn.Image = image;
+                    }
                 }
             }
             catch (System.InvalidOperationException)
@@ -272,8 +289,16 @@ namespace SmartSet.Forms.Opal
             {
                 // Image 5 means success, image 3 means no read has started yet (ReadTime_Start is
                 // empty), and image 4 means a read ran and failed.
-                com.imgRlt.Image = bSucc ? imageMulti.Images[5] : string.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] :
+                System.Drawing.Image image = bSucc ? imageMulti.Images[5] : string.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] :
                     imageMulti.Images[4];
+                if (com.imgRlt.InvokeRequired)
+                {
+                    com.imgRlt.BeginInvoke(new MethodInvoker(() => com.imgRlt.Image = image));
+                }
+                else
+                {
+                    com.imgRlt.Image = image;
+                }
             }
             catch (System.InvalidOperationException)
             { }

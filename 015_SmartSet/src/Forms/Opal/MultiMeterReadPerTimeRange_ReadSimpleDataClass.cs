@@ -207,12 +207,16 @@ namespace SmartSet.Forms.Opal
         }
 
         /// <summary>
-        /// DoEvents lets the form repaint the status text while a long read is in progress.
+        /// DoEvents lets the form repaint the status text while a long read is in progress. Calls
+        /// from the worker thread are posted to the UI thread, which repaints by itself.
         /// </summary>
         protected void RecvSubFormMessageState(string message, en_state state)
         {
             ShowStatusMessage(message, state);
-            Application.DoEvents();
+            if (!com.sl_text.InvokeRequired)
+            {
+                Application.DoEvents();
+            }
         }
 
         /// <summary>
@@ -223,6 +227,11 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
+                if (com.sl_text.InvokeRequired)
+                {
+                    com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -262,7 +271,15 @@ namespace SmartSet.Forms.Opal
                     }
                     // Index 0 is meant for iConnected == -1, but this method sets only 0 or 1, so
                     // only index 1 (not connected) or 2 (connected) is shown from here.
-                    com.imgConn.Image = info.iConnected == -1 ? imageMulti.Images[0] : info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2];
+                    Image image = info.iConnected == -1 ? imageMulti.Images[0] : info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2];
+                    if (com.imgConn.InvokeRequired)
+                    {
+                        com.imgConn.BeginInvoke(new MethodInvoker(() => com.imgConn.Image = image));
+                    }
+                    else
+                    {
+                        com.imgConn.Image = image;
+                    }
                 }
             }
             catch (InvalidOperationException)
@@ -276,7 +293,15 @@ namespace SmartSet.Forms.Opal
             {
                 // Index 5 means success, 3 means no read has started (ReadTime_Start empty), and 4
                 // means a read ran and failed.
-                com.imgRlt.Image = bSucc ? imageMulti.Images[5] : string.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] : imageMulti.Images[4];
+                Image image = bSucc ? imageMulti.Images[5] : string.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] : imageMulti.Images[4];
+                if (com.imgRlt.InvokeRequired)
+                {
+                    com.imgRlt.BeginInvoke(new MethodInvoker(() => com.imgRlt.Image = image));
+                }
+                else
+                {
+                    com.imgRlt.Image = image;
+                }
             }
             catch (InvalidOperationException)
             {

@@ -277,8 +277,12 @@ namespace SmartSet.Forms.Opal
         protected void RecvSubFormMessageState(string message, en_state state)
         {
             ShowStatusMessage(message, state);
-            // DoEvents lets the form repaint while the caller is still busy.
-            Application.DoEvents();
+            // DoEvents lets the form repaint while the caller is still busy. Calls from the worker
+            // thread are posted to the UI thread, which repaints by itself.
+            if (!com.sl_text.InvokeRequired)
+            {
+                Application.DoEvents();
+            }
         }
         /// <summary>
         /// 显示状态消息并记录日志
@@ -288,6 +292,11 @@ namespace SmartSet.Forms.Opal
             // 在连接到数据库的时候出现InvalidOperationException异常时捕捉
             try
             {
+                if (com.sl_text.InvokeRequired)
+                {
+                    com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -336,7 +345,15 @@ namespace SmartSet.Forms.Opal
 
                     // iConnected is only ever set to 0 or 1 here, so the -1 case (image 0) appears
                     // only if the caller's info starts with -1.
-                    com.imgConn.Image = (info.iConnected == -1 ? imageMulti.Images[0] : (info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2]));
+                    Image image = (info.iConnected == -1 ? imageMulti.Images[0] : (info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2]));
+                    if (com.imgConn.InvokeRequired)
+                    {
+                        com.imgConn.BeginInvoke(new MethodInvoker(() => com.imgConn.Image = image));
+                    }
+                    else
+                    {
+                        com.imgConn.Image = image;
+                    }
                 }
             }
             catch (System.InvalidOperationException)
@@ -353,7 +370,15 @@ namespace SmartSet.Forms.Opal
             {
                 // Three result images: index 5 for success, index 3 when no attempt has begun
                 // (ReadTime_Start empty), index 4 for a failed attempt.
-                com.imgRlt.Image = (bSucc ? imageMulti.Images[5] : (string.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] : imageMulti.Images[4]));
+                Image image = (bSucc ? imageMulti.Images[5] : (string.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] : imageMulti.Images[4]));
+                if (com.imgRlt.InvokeRequired)
+                {
+                    com.imgRlt.BeginInvoke(new MethodInvoker(() => com.imgRlt.Image = image));
+                }
+                else
+                {
+                    com.imgRlt.Image = image;
+                }
             }
             catch (System.InvalidOperationException)
             {

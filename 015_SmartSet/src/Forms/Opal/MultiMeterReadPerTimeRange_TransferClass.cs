@@ -164,7 +164,13 @@ namespace SmartSet.Forms.Opal
             try
             {
                 // Progress is shown as a percentage, for example 42 is shown as "42%". DoEvents
-                // keeps the form repainting during a long transfer.
+                // keeps the form repainting during a long transfer. Calls from the worker thread
+                // are posted to the UI thread.
+                if (this.com.sl_text.InvokeRequired)
+                {
+                    this.com.sl_text.BeginInvoke(new MethodInvoker(() => RecvUpdateProcess(val)));
+                    return;
+                }
                 this.com.sl_text.Text = val.ToString() + "%";
                 System.Windows.Forms.Application.DoEvents();
             }
@@ -224,14 +230,23 @@ namespace SmartSet.Forms.Opal
         {
             ShowStatusMessage(message, state);
             // DoEvents pumps the UI message queue so each status change shows up at once, even
-            // during long blocking steps.
-            System.Windows.Forms.Application.DoEvents();
+            // during long blocking steps. Calls from the worker thread are posted to the UI
+            // thread, which repaints by itself.
+            if (!this.com.sl_text.InvokeRequired)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
         }
 
         private void ShowStatusMessage(string message, en_state state)
         {
             try
             {
+                if (this.com.sl_text.InvokeRequired)
+                {
+                    this.com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -273,7 +288,15 @@ namespace SmartSet.Forms.Opal
                     // Image slots: 0 means never tried, 1 means disconnected and 2 means
                     // connected. Slot 0 can appear only if iConnected is -1 on entry, because this
                     // method sets it to 0 or 1 just before.
-                    this.com.imgConn.Image = info.iConnected == -1 ? imageMulti.Images[0] : (info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2]);
+                    System.Drawing.Image image = info.iConnected == -1 ? imageMulti.Images[0] : (info.iConnected == 0 ? imageMulti.Images[1] : imageMulti.Images[2]);
+                    if (this.com.imgConn.InvokeRequired)
+                    {
+                        this.com.imgConn.BeginInvoke(new MethodInvoker(() => this.com.imgConn.Image = image));
+                    }
+                    else
+                    {
+                        this.com.imgConn.Image = image;
+                    }
                 }
             }
             catch (InvalidOperationException) { }
@@ -285,7 +308,15 @@ namespace SmartSet.Forms.Opal
             {
                 // Image slots: 5 means success, 3 means no transfer started yet (empty
                 // ReadTime_Start) and 4 means started but not successful.
-                this.com.imgRlt.Image = bSucc ? imageMulti.Images[5] : (String.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] : imageMulti.Images[4]);
+                System.Drawing.Image image = bSucc ? imageMulti.Images[5] : (String.IsNullOrEmpty(info.ReadTime_Start) ? imageMulti.Images[3] : imageMulti.Images[4]);
+                if (this.com.imgRlt.InvokeRequired)
+                {
+                    this.com.imgRlt.BeginInvoke(new MethodInvoker(() => this.com.imgRlt.Image = image));
+                }
+                else
+                {
+                    this.com.imgRlt.Image = image;
+                }
             }
             catch (InvalidOperationException) { }
         }

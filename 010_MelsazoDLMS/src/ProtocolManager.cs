@@ -1489,7 +1489,7 @@ namespace Melsazo.DLMS
                 bool usingGbtTrans_Old = usingGbtTrans;
                 usingGbtTrans = false;
 
-                if (SendRecvPDU(outPdu, relData.Length, ref inPdu, ref inLength, false) >= 0)
+                if (SendRecvPDU(outPdu, relData.Length, ref inPdu, ref inLength, false) >= 0 && inPdu != IntPtr.Zero)
                 {
                     byte[] recvDataBuf = new byte[inLength];
                     Marshal.Copy(inPdu, recvDataBuf, 0, inLength);

@@ -288,6 +288,14 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void Release_WithTheUnconfirmedService_NeedsNoReply()
+        {
+            BLL.DLMSOperator oper = Connect("LOW SECURITY", MeterStandInFixture.Password);
+            oper.GetClassDLMS._classDLMS.CommunicationParam.AARQParam.ConfirmService = false; // as an image transfer without confirmation sets it while it runs
+            Assert.True(oper.GprsDirectlyDisconnect());
+        }
+
+        [Fact]
         public void WrongLlsPassword_IsRefused()
         {
             BLL.DLMSOperator oper = Connect("LOW SECURITY", "WRONG999", ConnectResult.DlmsConnectFail);

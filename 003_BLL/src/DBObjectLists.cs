@@ -1247,9 +1247,7 @@ namespace BLL
                     {
                         if (obj.ToString().Length == 0)
                             return false;
-                        // BKey is always decoded with DecryptStrToStr, even when Aes256EncryptKey
-                        // is set.
-                        key = EncryDecry.DecryptStrToStr(obj.ToString());   // 解密密钥
+                        key = DecryptKey(obj.ToString());   // 解密密钥
                         mkds.Dispose();
                         return true;
                     }
@@ -1334,6 +1332,15 @@ namespace BLL
                 return false;
             }
         }
+        /// <summary>
+        /// Decodes a stored key as the single-key readers do: RFC 3394 unwrapped with Aes256EncryptKey
+        /// when that is set and the unwrap gives a key, else with DecryptStrToStr.
+        /// </summary>
+        private string DecryptKey(string storedKey)
+        {
+            string key = string.IsNullOrEmpty(Aes256EncryptKey) ? "" : Melsazo.DLMS.EncryptAlgorithm.RFC3394_UnwrapKey(storedKey, Aes256EncryptKey);
+            return !string.IsNullOrEmpty(key) ? key : EncryDecry.DecryptStrToStr(storedKey);
+        }
         public bool GetMeterKey(string meterno, out string EKey, out string AKey, out string HLSKey, string ClientMacAddress="")
         {
             EKey = ""; AKey = ""; HLSKey = "";
@@ -1356,13 +1363,13 @@ namespace BLL
                     // long as a row exists.
                     object obj = mkds.Tables[0].Rows[0]["EKey"];
                     if (obj is string && obj.ToString().Length > 0)
-                        EKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        EKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["AKey"];
                     if (obj is string && obj.ToString().Length > 0)
-                        AKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        AKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["HLSKey_Unicast"];
                     if (obj is string && obj.ToString().Length > 0)
-                        HLSKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        HLSKey = DecryptKey(obj.ToString());
                     mkds.Dispose();
                     return true;
                 }
@@ -1398,29 +1405,28 @@ namespace BLL
                 DataSet mkds = dbAccess.GetDataSetBySQL(allkeyStr, "tb_MeterKey");
                 if (mkds != null && mkds.Tables[0].Rows.Count > 0)
                 {
-                    // The KEK column is returned as MasterKey. None of these values go through the
-                    // RFC 3394 unwrap path.
+                    // The KEK column is returned as MasterKey.
                     object obj = mkds.Tables[0].Rows[0]["KEK"];
                     if (obj is string && obj.ToString().Length > 0)
-                        MasterKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        MasterKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["LLSKey"];
                     if (obj is string && obj.ToString().Length > 0)
-                        LlsKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        LlsKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["EKey"];
                     if (obj is string && obj.ToString().Length > 0)
-                        EKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        EKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["AKey"];
                     if (obj is string && obj.ToString().Length > 0)
-                        AKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        AKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["HLSKey_Unicast"];
                     if (obj is string && obj.ToString().Length > 0)
-                        HLSKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        HLSKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["BKey"];
                     if (obj is string && obj.ToString().Length > 0)
-                        BKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        BKey = DecryptKey(obj.ToString());
                     obj = mkds.Tables[0].Rows[0]["UpgradeKey"];
                     if (obj is string && obj.ToString().Length > 0)
-                        UpgradeKey = EncryDecry.DecryptStrToStr(obj.ToString());
+                        UpgradeKey = DecryptKey(obj.ToString());
                     mkds.Dispose();
                     return true;
                 }

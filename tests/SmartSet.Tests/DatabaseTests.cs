@@ -105,6 +105,29 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MeterKeys_StoredWrappedUnderTheAes256Key_AreReadUnwrappedTogether()
+        {
+            new DBAccess();
+            string aes = "00112233445566778899AABBCCDDEEFF00112233445566778899AABBCCDDEEFF", ekey = "000102030405060708090A0B0C0D0E0F";
+            var db = AccessDB.GetInstance();
+            db.ExecuteSQL("Insert into tb_MeterKey(MeterNo,EKey,ClientMacAddress) Values(?,?,?)", new[] { new OleDbParameter("@MeterNo", "M-3003"),
+                new OleDbParameter("@EKey", Melsazo.DLMS.EncryptAlgorithm.RFC3394_WrapKey(ekey, aes)), new OleDbParameter("@ClientMacAddress", "") });
+            BLL.DBObjectLists lists = BLL.DBObjectLists.GetInstance();
+            lists.Aes256EncryptKey = aes;
+            string e, a, hls;
+            try
+            {
+                Assert.True(lists.GetMeterKey("M-3003", out e, out a, out hls));
+                Assert.Equal(ekey, e);
+            }
+            finally
+            {
+                lists.Aes256EncryptKey = "";
+                db.ExecuteSQL("Delete from tb_MeterKey where MeterNo=?", new[] { new OleDbParameter("@MeterNo", "M-3003") });
+            }
+        }
+
+        [Fact]
         public void AuthorizeDBAccess_KeepsProductsAndFunctions()
         {
             var access = new AuthorizeDBAccessClass(FirstStartDatabase.File, "unused");

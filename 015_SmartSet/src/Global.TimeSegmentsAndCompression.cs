@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Management;
 using System.Data;
+using OleDbSqlite;
 using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
@@ -664,18 +665,17 @@ namespace SmartSet
         /// <param name="Result"></param>
         internal static bool SaveToDB_tb_Beryl06SetMeterKeyLog(string MeterNo, string KeyClientMacAddr, string KeyValue, string Result)
         {
-            // The date is written as an Access date literal between '#' signs. It uses
-            // DateTime.Now formatted by the current culture.
-            string sql = @"Insert into tb_Beryl06SetMeterKeyLog(UserName,MeterNo,KeyClientMacAddr,KeyValue,Result,DTime) Values('{0}','{1}','{2}','{3}','{4}',#{5}#)";
+            // The date goes as a parameter, so no culture's date text is read back by the database.
+            string sql = @"Insert into tb_Beryl06SetMeterKeyLog(UserName,MeterNo,KeyClientMacAddr,KeyValue,Result,DTime) Values('{0}','{1}','{2}','{3}','{4}',?)";
             try
             {
                 // Single quotes in every text value are doubled by EscapeSqlText before being
                 // placed inside the quoted literals.
-                string sql1 = string.Format(sql, EscapeSqlText(Global.userman.UserName), EscapeSqlText(MeterNo), EscapeSqlText(KeyClientMacAddr), EscapeSqlText(EncryDecry.AES128Encrypt(KeyValue)), EscapeSqlText(Result), DateTime.Now);
+                string sql1 = string.Format(sql, EscapeSqlText(Global.userman.UserName), EscapeSqlText(MeterNo), EscapeSqlText(KeyClientMacAddr), EscapeSqlText(EncryDecry.AES128Encrypt(KeyValue)), EscapeSqlText(Result));
 
                 // Returns true only if at least one row was inserted. Any exception is reported as
                 // false.
-                if (dbaccess.ExecuteSQL(sql1) > 0)
+                if (dbaccess.ExecuteSQL(sql1, new IDataParameter[] { new OleDbParameter("@DTime", OleDbType.Date) { Value = DateTime.Now } }) > 0)
                 {
                     return true;
                 }

@@ -128,6 +128,25 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void Beryl06KeyLog_SavedUnderAnEstonianCultureKeepsTheTimeOfTheSet()
+        {
+            new DBAccess();
+            Global.InitDbInstance();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("et-EE"); // shows times as 9:04.06
+            try
+            {
+                Assert.True(Global.SaveToDB_tb_Beryl06SetMeterKeyLog("B6-01", "01", "000102030405060708090A0B0C0D0E0F", "Success"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            DataRow row = Rows(AccessDB.GetInstance(), "Select * from tb_Beryl06SetMeterKeyLog where MeterNo=?", new OleDbParameter("@MeterNo", "B6-01")).Rows[0];
+            Assert.InRange(Convert.ToDateTime(row["DTime"]), DateTime.Now.AddMinutes(-1), DateTime.Now);
+        }
+
+        [Fact]
         public void AuthorizeDBAccess_KeepsProductsAndFunctions()
         {
             var access = new AuthorizeDBAccessClass(FirstStartDatabase.File, "unused");

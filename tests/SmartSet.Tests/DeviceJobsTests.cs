@@ -593,6 +593,30 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ConcentratorSelfConfig_AddWithALetterForTheClassIdShowsAnErrorAndAddsNothing()
+        {
+            new DAL.DBAccess();
+            Global.InitDbInstance();
+            Assert.True(Global.userman.FindUserFromList("admin", "admin"));
+            int messages = 0;
+            using (var form = new DcuMeter_SelfConfigForm(new DeviceClass(), new BLL.DLMSOperator()))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { messages++; f.Close(); } };
+                timer.Start();
+                form.Show();
+                int items = Find<ListView>(form, "lvItems").Items.Count;
+                Find<TextBox>(form, "txClassID").Text = "x3"; // a slip of the finger
+                Find<TextBox>(form, "txObis").Text = "1.0.99.99.1.255";
+                Find<TextBox>(form, "txAttrID").Text = "2";
+                Find<TextBox>(form, "txDesc").Text = "Energy";
+                Find<Button>(form, "btnAdd").PerformClick();
+                Assert.Equal(1, messages);
+                Assert.Equal(items, Find<ListView>(form, "lvItems").Items.Count);
+            }
+        }
+
+        [Fact]
         public void ConcentratorSetWindow_SetsItsClock_DcuReset_IPv4Gateway_AFilter_AndItsWhiteList()
         {
             Assert.Equal(new[] { "2031-05-06 07:08", "01", "127.0.0.1", "10.1.2.254", "Bit 0,Bit 2,Bit 3,Bit 5,Bit 31", "STND0000016,STND0000018" },

@@ -1278,9 +1278,15 @@ namespace SmartSet.Forms.ConcentratorTest
                 return;
             }
 
-            // Convert.ToInt32 throws on non-numeric ClassID or AttrID; those fields are checked
-            // only for being empty.
-            di = new DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), RegisterType.Undefined, "");
+            try
+            {
+                di = new DataItem(txDesc.Text, txObis.Text.Trim(), Convert.ToInt32(txClassID.Text.Trim()), Convert.ToInt32(txAttrID.Text.Trim()), RegisterType.Undefined, "");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("ClassID or AttrID is error:" + ex.Message, "Add", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.FillListItem(di);
 
         }

@@ -445,7 +445,7 @@ namespace SmartSet.Tools
             this.filepath = this.tb_path.Text;
 
             // Convert.ToInt32 throws on non-numeric text. In the click handlers that exception is
-            // caught and shown, and the controls stay disabled.
+            // caught and shown, and the controls are enabled again.
             this.ResumeMaxCount = Convert.ToInt32(this.txResumeCount.Text);
             this.ResumeWaitTime = Convert.ToInt32(this.txResumeWaitTime.Text);
 
@@ -1089,6 +1089,7 @@ namespace SmartSet.Tools
             catch (Exception ex)
             {
                 ShowStatusText(ex.Message, en_state.en_error);
+                setComponentEnable(true);
             }
         }
 
@@ -1417,6 +1418,7 @@ namespace SmartSet.Tools
             catch (Exception ex)
             {
                 ShowStatusText(ex.Message, en_state.en_error);
+                setComponentEnable(true);
             }
 
         }

@@ -286,6 +286,55 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MultiMeterReadAll_TheWorkerThreadsStatusIconAndCountsReachTheMetersRow()
+        {
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true; // a control touched off its thread throws
+            try
+            {
+                using (Form form = new Form())
+                {
+                    var com = new Struct_MeterReadAllComponent { imgConn = new PictureBox(), tx_Rlt = new TextBox(), sl_text = new RichTextBox() };
+                    form.Controls.AddRange(new Control[] { com.imgConn, com.tx_Rlt, com.sl_text });
+                    form.Show();
+                    ImageList images = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+                    foreach (System.Drawing.Color color in new[] { System.Drawing.Color.Gray, System.Drawing.Color.Red, System.Drawing.Color.Green })
+                    {
+                        var bitmap = new System.Drawing.Bitmap(16, 16);
+                        using (var g = System.Drawing.Graphics.FromImage(bitmap))
+                            g.Clear(color);
+                        images.Images.Add(bitmap);
+                    }
+                    var run = new MultiMeterReadAllClass(new Struct_MeterReadAllInfo { DeviceNo = "M-1", IP = "127.0.0.1", Port = "4059", UpperAddr = 1, LowerAddr = 17 },
+                        com, null, 5, DateTime.Now.AddMinutes(1), images, Path.GetTempPath());
+                    string log = (string)typeof(MultiMeterReadAllClass).GetField("path_InfoLog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(run);
+                    // As AutoConnectAndRead's thread reports after a connect and two cycles, one read in full.
+                    run.deviceClass.connected = ConnectResult.ConnectOk;
+                    run.info.iReadTotal = 2;
+                    run.info.iReadSucc = 1;
+                    var thread = new System.Threading.Thread(() =>
+                    {
+                        typeof(MultiMeterReadAllClass).GetMethod("RecvSubFormMessageState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { "Connect to Meter OK", en_state.en_normal });
+                        typeof(MultiMeterReadAllClass).GetMethod("SetItemImage_ReadResult", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { true });
+                    });
+                    thread.Start();
+                    thread.Join();
+                    Application.DoEvents();
+                    Assert.Equal("Connect to Meter OK", com.sl_text.Text);
+                    Assert.Equal(System.Drawing.Color.Green.ToArgb(), ((System.Drawing.Bitmap)com.imgConn.Image).GetPixel(8, 8).ToArgb()); // connected
+                    Assert.Equal("Total:2,Succ:1,SuccRate:50%", com.tx_Rlt.Text);
+                    Assert.Contains("Connect to Meter OK", File.ReadAllText(log)); // and the run's log line
+                    File.Delete(log);
+                    Directory.Delete(log.Substring(0, log.LastIndexOf('\\')));
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
+
+        [Fact]
         public void MarsReport_OnTheShippedRdlc_SavesItsParametersAndTablesToExcel()
         {
             // As MarsAllReadForm's read-all makes its report: the shipped DB\SmartReport.rdlc, parameters, then a table.

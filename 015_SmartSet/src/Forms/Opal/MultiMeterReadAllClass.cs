@@ -247,12 +247,16 @@ namespace SmartSet.Forms.Opal
         }
         /// <summary>
         /// Shows the message and logs it, then pumps the message queue so the text is painted while
-        /// a long read is running.
+        /// a long read is running. Calls from the worker thread are posted to the UI thread, which
+        /// repaints by itself.
         /// </summary>
         protected void RecvSubFormMessageState(string message, en_state state)
         {
             ShowStatusMessage(message, state);
-            Application.DoEvents();
+            if (!com.sl_text.InvokeRequired)
+            {
+                Application.DoEvents();
+            }
         }
         /// <summary>
         /// Colours by state: error is red, warning is blue, everything else is black. Only
@@ -262,6 +266,11 @@ namespace SmartSet.Forms.Opal
         {
             try
             {
+                if (com.sl_text.InvokeRequired)
+                {
+                    com.sl_text.BeginInvoke(new MethodInvoker(() => ShowStatusMessage(message, state)));
+                    return;
+                }
                 switch (state)
                 {
                     case en_state.en_error:
@@ -307,7 +316,15 @@ namespace SmartSet.Forms.Opal
                     this.info.iConnected = 0;
                 }
 
-                this.com.imgConn.Image = this.info.iConnected == -1 ? this.imageMulti.Images[0] : this.info.iConnected == 0 ? this.imageMulti.Images[1] : this.imageMulti.Images[2];
+                Image image = this.info.iConnected == -1 ? this.imageMulti.Images[0] : this.info.iConnected == 0 ? this.imageMulti.Images[1] : this.imageMulti.Images[2];
+                if (this.com.imgConn.InvokeRequired)
+                {
+                    this.com.imgConn.BeginInvoke(new MethodInvoker(() => this.com.imgConn.Image = image));
+                }
+                else
+                {
+                    this.com.imgConn.Image = image;
+                }
             }
             catch (System.InvalidOperationException) { }
         }
@@ -316,6 +333,7 @@ namespace SmartSet.Forms.Opal
             try
             {
                 SetItemImage_Connect();
+                string text;
                 if (this.bCalcSuccRate)
                 {
                     // Guarded by iReadTotal > 0 so the rate is never computed as 0/0 before the
@@ -325,17 +343,25 @@ namespace SmartSet.Forms.Opal
                         // Example: 7 of 9 reads gives 7/9 = 0.7777…, rounded to 4 places = 0.7778,
                         // then ×100 = 77.78%.
                         string s_SuccRate = (Math.Round((double)this.info.iReadSucc / (double)this.info.iReadTotal, 4) * 100).ToString() + "%";
-                        this.com.tx_Rlt.Text = string.Format("Total:{0},Succ:{1},SuccRate:{2}", this.info.iReadTotal, this.info.iReadSucc, s_SuccRate);
+                        text = string.Format("Total:{0},Succ:{1},SuccRate:{2}", this.info.iReadTotal, this.info.iReadSucc, s_SuccRate);
                     }
                     else
                     {
-                        this.com.tx_Rlt.Text = "";
+                        text = "";
                     }
                 }
                 else
                 {
                     // "Doing" is always Done + 1, the cycle now under way.
-                    this.com.tx_Rlt.Text = string.Format("Done:{0},Doing:{1}...", this.info.iReadTotal, this.info.iReadTotal + 1);
+                    text = string.Format("Done:{0},Doing:{1}...", this.info.iReadTotal, this.info.iReadTotal + 1);
+                }
+                if (this.com.tx_Rlt.InvokeRequired)
+                {
+                    this.com.tx_Rlt.BeginInvoke(new MethodInvoker(() => this.com.tx_Rlt.Text = text));
+                }
+                else
+                {
+                    this.com.tx_Rlt.Text = text;
                 }
             }
             catch (System.InvalidOperationException) { }

@@ -234,6 +234,45 @@ namespace SmartSet.Tests
             }
         }
 
+        [Fact]
+        public void MultiMeterReadPerTimeRange_StoppedWhileAProfileIsRead_EndsTheRunWithoutAnError()
+        {
+            var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
+            ImageList images = new ImageList();
+            for (int i = 0; i < 6; i++)
+                images.Images.Add(new System.Drawing.Bitmap(16, 16));
+            string dir = Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N"));
+            var read = new MultiMeterReadPerTimeRangeClass(new Struct_MeterReadPerTimeRangeInfo { DeviceNo = "STND0000001", IP = "127.0.0.1", Port = meter.Port.ToString(), TimeRange = "00-24" },
+                com, DateTime.Now.AddMinutes(1), images) { iReadType = 2, entryFrom = 2, ReadResultSavePath = dir };
+            read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            Global.connectkey = Global.GetEncryptKey();
+            read.deviceClass.connected = ConnectResult.ConnectOk;
+            read.obis_item = new[] { "0100630100FF", "0100630100FF" }.Select(obis => new Struct_ObisLoadProfileInfo
+                { obis = obis, description = obis, loadprofile = new LoadProfileExtend(null, obis, null) }).ToList();
+            // The user stops the run from the UI thread as the first profile's request goes out.
+            bool stopped = false;
+            read.dlmsOper.GetClassDLMS.OnSendData = data =>
+            {
+                if (stopped)
+                    return;
+                stopped = true;
+                var ui = new System.Threading.Thread(read.Release);
+                ui.Start();
+                ui.Join();
+            };
+            try
+            {
+                read.AutoConnectAndRead();
+                Assert.True(read.info.bEnd);
+                Assert.Null(read.deviceClass);
+            }
+            finally
+            {
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+            }
+        }
+
         [Theory]
         [InlineData(typeof(MultiMeterReadPerTimeRangeClass))]
         [InlineData(typeof(MultiMeterReadPerTimeRange_MethodClass))]

@@ -415,7 +415,9 @@ namespace SmartSet.Forms.Opal
                     goto retry;
                 }
 
-                for (int i = 0; i < obis_item.Count; i++)
+                // bEnd is checked before obis_item, which Release nulls when the UI stops the run
+                // while an item is being read.
+                for (int i = 0; !info.bEnd && i < obis_item.Count; i++)
                 {
                     if (info.bEnd)
                     {

@@ -374,6 +374,46 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void MultiMeterReadAll_ReadsCycleAfterCycleWithoutDeepeningTheStack()
+        {
+            var com = new Struct_MeterReadAllComponent { imgConn = new PictureBox(), tx_Rlt = new TextBox(), sl_text = new RichTextBox() };
+            ImageList images = new ImageList();
+            for (int i = 0; i < 3; i++)
+                images.Images.Add(new System.Drawing.Bitmap(16, 16));
+            TreeView tree = new TreeView();
+            TreeNode clock = tree.Nodes.Add("Clock");
+            clock.Tag = new NodeClass { tItle = "Clock", baseClass = new CommonListClass() };
+            clock.Nodes.Add(new TreeNode("Clock") { Tag = new DataItem("Clock", "0.0.1.0.0.255", 8, 2, RegisterType.OctetString), Checked = true });
+            string name = "smartset_read_" + Guid.NewGuid().ToString("N");
+            // No wait between cycles and a deadline well ahead: the clock is read again and again.
+            var read = new MultiMeterReadAllClass(new Struct_MeterReadAllInfo { DeviceNo = "STND0000001", IP = "127.0.0.1", Port = meter.Port.ToString(), UpperAddr = 1, LowerAddr = 17 },
+                com, tree.Nodes, 0, DateTime.Now.AddMinutes(1), images, Path.Combine(Path.GetTempPath(), name));
+            read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
+            read.deviceClass.connected = ConnectResult.ConnectOk;
+            // At each request to the meter: how many runs of AutoConnectAndRead are on the stack. The deadline passes after 20.
+            var runs = new List<int>();
+            read.dlmsOper.GetClassDLMS.OnSendData = data =>
+            {
+                runs.Add(new System.Diagnostics.StackTrace().GetFrames().Count(f => f.GetMethod().Name == "AutoConnectAndRead"));
+                if (runs.Count == 20)
+                    read.endTime = DateTime.Now;
+            };
+            try
+            {
+                read.AutoConnectAndRead();
+                Assert.True(read.info.iReadSucc >= 20);
+                Assert.All(runs, n => Assert.Equal(1, n));
+            }
+            finally
+            {
+                foreach (string file in Directory.GetFiles(Path.GetTempPath(), name + "*"))
+                    File.Delete(file);
+                foreach (string folder in Directory.GetDirectories(Path.GetTempPath(), name + "*"))
+                    Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void MarsReport_OnTheShippedRdlc_SavesItsParametersAndTablesToExcel()
         {
             // As MarsAllReadForm's read-all makes its report: the shipped DB\SmartReport.rdlc, parameters, then a table.

@@ -458,12 +458,13 @@ namespace SmartSet.Forms.Opal
             }
         }
         /// <summary>
-        /// One read cycle per call. After a cycle it calls itself again, so the loop keeps going
+        /// One read cycle per pass. After a cycle it starts over, so the loop keeps going
         /// until DateTime.Now reaches endTime or bStop is set. Both are checked on entry, and bStop
         /// is checked again after the wait.
         /// </summary>
         public void AutoConnectAndRead()
         {
+        retry:
             if (DateTime.Now < this.endTime)
             {
                 if (this.bStop)
@@ -496,7 +497,7 @@ namespace SmartSet.Forms.Opal
                 // When the meter is not connected, this cycle only tries to connect. A failed
                 // attempt is counted in iReadTotal but never in iReadSucc. It writes a "Connected
                 // Failed." row to this cycle's CSV. Either way the tree is read on the next
-                // recursive call, not in this one.
+                // pass, not in this one.
                 if (this.deviceClass.connected != Melsazo.DLMS.ConnectResult.ConnectOk)
                 {
                     if (ConnectMeter() != Melsazo.DLMS.ConnectResult.ConnectOk)
@@ -505,8 +506,7 @@ namespace SmartSet.Forms.Opal
                         this.info.iReadTotal++;
                         SetItemImage_ReadResult(false);
                     }
-                    AutoConnectAndRead();
-                    return;
+                    goto retry;
                 }
 
                 // A pass counts as one attempt in iReadTotal no matter how many objects it reads.
@@ -521,7 +521,7 @@ namespace SmartSet.Forms.Opal
                 }
                 SetItemImage_ReadResult(result);
 
-                AutoConnectAndRead();
+                goto retry;
             }
             else
             {

@@ -273,6 +273,19 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void ArrayStruct_SetsTheStructuresBackAsRead()
+        {
+            BLL.DLMSOperator oper = Connect();
+            var array = new ArrayStructClass("0.0.96.50.90.255", "Array");
+            Func<string> stored = () => Global.Read_GetXmlNodeList_BySendXML(oper, array.oBis, 1, 2)[0].OuterXml;
+            string before = stored();
+            Assert.True(array.Read(oper));
+            Assert.True(array.Set(oper));
+            Assert.Equal(before, stored());
+            oper.GprsDirectlyDisconnect();
+        }
+
+        [Fact]
         public void ArrayStructPage_ShownReadOnly_HidesSet_AndShownForSet_KeepsIt()
         {
             Func<EN_ShowType, bool> setShown = type =>

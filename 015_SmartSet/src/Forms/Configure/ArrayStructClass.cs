@@ -8,7 +8,8 @@ using Melsazo.DLMS;
 namespace SmartSet.Forms.Configure
 {
     /// <summary>
-    /// Describes an array of structures; StructInfo is empty when not given.
+    /// Describes an array of structures; StructInfo is empty when not given. Rows holds the
+    /// structures' members (type, value) as last read or to be written.
     /// </summary>
     public class ArrayStructClass : BaseClass
     {
@@ -19,6 +20,7 @@ namespace SmartSet.Forms.Configure
         public string OBIS;
         public EN_ShowType ShowType;
         public Dictionary<string, string> StructInfo = new Dictionary<string, string>();
+        public List<List<KeyValuePair<string, string>>> Rows = new List<List<KeyValuePair<string, string>>>();
         //构造方法
 
         public ArrayStructClass() { }
@@ -38,9 +40,12 @@ namespace SmartSet.Forms.Configure
             bool ret = true;
             try
             {                
-                // The first returned node is taken and not used yet. An empty result throws, so
+                // The first returned node, the array, gives Rows. An empty result throws, so
                 // the method then fails instead of returning false.
                 XmlNode nodeAttrVal = Global.Read_GetXmlNodeList_BySendXML(dlmsOper, oBis, Classid, AttrIndex )[0];
+                Rows.Clear();
+                foreach (XmlNode element in nodeAttrVal.ChildNodes)
+                    Rows.Add(StructValues.Members(element));
             }
             catch (Exception exc)
             {
@@ -58,10 +63,11 @@ namespace SmartSet.Forms.Configure
             try
             {
                 XmlDocument docDlms = new XmlDocument();
-                XmlElement xeSet = docDlms.CreateElement("Structure");
-                // The structure sent always declares a count of two and has no child elements
-                // added.
-                xeSet.SetAttribute("Qty", "0002");               
+                XmlElement xeSet = docDlms.CreateElement("Array");
+                // An array of one structure for each of Rows.
+                xeSet.SetAttribute("Qty", Rows.Count.ToString("X4"));
+                foreach (List<KeyValuePair<string, string>> row in Rows)
+                    xeSet.AppendChild(StructValues.Build(docDlms, row));
                 if (Global.Set_DirectlySendAndRecvXml(docDlms,dlmsOper,oBis,Classid,AttrIndex,xeSet))
                 {
                     // Returns false only when the send reports failure; exceptions go to the

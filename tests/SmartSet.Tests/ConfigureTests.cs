@@ -322,6 +322,21 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void DemandRegisterZirconPage_APanelsReadThatFails_IsReportedOnTheForm()
+        {
+            var list = new SmartSet.Forms.ClassTemplate.DemandRegisterListClass();
+            list.demandRegisterList.Add(new SmartSet.Forms.ClassTemplate.DemandRegisterClass { Name = "Demand A+", oBis = "0100010400FF" });
+            var errors = new List<string>();
+            using (var form = new SmartSet.Forms.ClassTemplate.DemandRegisterZirconForm(list, new BLL.DLMSOperator())) // no meter connected
+            {
+                form.onDelegateRecState = (text, state) => { if (state == en_state.en_error) errors.Add(text); }; // as ContainForm hands it the status bar
+                form.Show();
+                ((Button)form.Controls.Find("btn_ReadI", true).Single(b => b.Parent.Parent is SmartSet.Forms.ClassTemplate.DemandRegisterZirconPanel)).PerformClick(); // the panel's own Read
+            }
+            Assert.NotEmpty(errors);
+        }
+
+        [Fact]
         public void IPv6SetupEditor_ReadsTheTrafficClass()
         {
             BLL.DLMSOperator oper = Connect();

@@ -49,6 +49,8 @@ namespace SmartSet.Forms.ClassTemplate
             foreach (DemandRegisterClass obj in demandRegisterList)
             {
                 DemandRegisterZirconPanel panel = new DemandRegisterZirconPanel(obj, dlmsOper);
+                // The panel's and its register's messages go to this form's status bar.
+                panel.DelegateRecvState = ShowStatusText;
 
                 commonPanelList.Add(panel);
 

@@ -944,6 +944,25 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void LoadProfileBatchReadByRange_TakesTheRangeFromTheIni()
+        {
+            string ini = Temp(".ini");
+            File.WriteAllText(ini, "[ProfileMutliBatchRead]\r\nType=2\r\nCaptureObject=1\r\nFromValue=1\r\nToValue=5\r\n");
+            try
+            {
+                using (var form = new ReadLoadProfileExForm())
+                {
+                    object range = Call(form, "GetByRangeDataStructFromIni", new BLL.IniFile(ini)); // as the batch read of Type 2 takes it
+                    Assert.Equal(new object[] { "1", "5" }, new[] { "FromValue", "ToValue" }.Select(f => range.GetType().GetField(f).GetValue(range)).ToArray());
+                }
+            }
+            finally
+            {
+                File.Delete(ini);
+            }
+        }
+
+        [Fact]
         public void CamelProfileWithDescriptions_WithoutAColumnPerPoint_ShowsEachObjectsPointsOnItsRow()
         {
             var energy = new BLL.DefineCaptureObject("3", "0100010800FF", "2", "0", "");

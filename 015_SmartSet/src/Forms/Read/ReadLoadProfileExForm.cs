@@ -2067,7 +2067,7 @@ namespace SmartSet.Forms.Read
                 ClassID = file.ReadString(Const.S_ProfileMutliBatchRead, Const.S_ClassID, ""),
                 DataIndex = file.ReadString(Const.S_ProfileMutliBatchRead, Const.S_DataIndex, ""),
                 FromValue = file.ReadString(Const.S_ProfileMutliBatchRead, Const.S_FromValue, ""),
-                ToValue = file.ReadString(Const.S_ProfileMutliBatchRead, "FroToValuemValue", "")
+                ToValue = file.ReadString(Const.S_ProfileMutliBatchRead, "ToValue", "")
             };
             return _ByRangeDataStruct;
         }

@@ -573,13 +573,13 @@ namespace SmartSet.Common
                             try
                             {
                                 // Any failure while picking the color leaves the cell with its
-                                // default style but keeps its text. This includes a palette match
-                                // at an index this loop did not set.
+                                // default style but keeps its text.
                                 HSSFColor mycolor = palette.FindColor(colorR, colorG, colorB);
-                                if (mycolor == null)
+                                if (mycolor == null || mycolor.Indexed >= colormin)
                                 {
-                                    // Each new color takes the next index and gets exactly one
-                                    // style, so lstCellStyle[k] belongs to palette index 8 + k.
+                                    // Each new color, a built-in one this loop did not set too,
+                                    // takes the next index and gets exactly one style, so
+                                    // lstCellStyle[k] belongs to palette index 8 + k.
                                     palette.SetColorAtIndex(colormin++, colorR, colorG, colorB);
                                     mycolor = palette.FindColor(colorR, colorG, colorB);
                                     ICellStyle style = workbook.CreateCellStyle();

@@ -321,17 +321,20 @@ namespace SmartSet.Tests
             oper.GprsDirectlyDisconnect();
         }
 
-        [Fact]
-        public void DemandRegisterZirconPage_APanelsReadThatFails_IsReportedOnTheForm()
+        [Theory]
+        [InlineData(typeof(SmartSet.Forms.ClassTemplate.DemandRegisterZirconForm))]
+        [InlineData(typeof(SmartSet.Forms.ClassTemplate.DemandRegisterDeerForm))]
+        [InlineData(typeof(SmartSet.Forms.ClassTemplate.DemandRegisterSimpleForm))]
+        public void DemandRegisterPages_APanelsReadThatFails_IsReportedOnTheForm(Type formType)
         {
             var list = new SmartSet.Forms.ClassTemplate.DemandRegisterListClass();
-            list.demandRegisterList.Add(new SmartSet.Forms.ClassTemplate.DemandRegisterClass { Name = "Demand A+", oBis = "0100010400FF" });
+            list.demandRegisterList.Add(new SmartSet.Forms.ClassTemplate.DemandRegisterClass { Name = "Demand A+", oBis = "0100010400FF", Xml = "<Object />" });
             var errors = new List<string>();
-            using (var form = new SmartSet.Forms.ClassTemplate.DemandRegisterZirconForm(list, new BLL.DLMSOperator())) // no meter connected
+            using (var form = (SmartSet.Common.Forms.BasicForm)Activator.CreateInstance(formType, list, new BLL.DLMSOperator())) // no meter connected
             {
                 form.onDelegateRecState = (text, state) => { if (state == en_state.en_error) errors.Add(text); }; // as ContainForm hands it the status bar
                 form.Show();
-                ((Button)form.Controls.Find("btn_ReadI", true).Single(b => b.Parent.Parent is SmartSet.Forms.ClassTemplate.DemandRegisterZirconPanel)).PerformClick(); // the panel's own Read
+                ((Button)form.Controls.Find("btn_ReadI", true).First()).PerformClick(); // the panel's own Read
             }
             Assert.NotEmpty(errors);
         }

@@ -51,6 +51,8 @@ namespace SmartSet.Forms.ClassTemplate
             foreach (DemandRegisterClass obj in demandRegisterList)
             {
                 DemandRegisterDeerPanel panel = new DemandRegisterDeerPanel(obj, dlmsOper);
+                // The panel's and its register's messages go to this form's status bar.
+                panel.DelegateRecvState = ShowStatusText;
 
                 commonPanelList.Add(panel);
 

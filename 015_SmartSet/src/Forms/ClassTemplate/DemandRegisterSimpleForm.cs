@@ -47,6 +47,8 @@ namespace SmartSet.Forms.ClassTemplate
             foreach (DemandRegisterClass demandRegisterClass in demandRegisterList)
             {
                 DemandRegisterSimplePanel panel = new DemandRegisterSimplePanel(demandRegisterClass, dlmsOper);
+                // The panel's and its register's messages go to this form's status bar.
+                panel.DelegateRecvState = ShowStatusText;
                 commonPanelList.Add(panel);
                 panel.Dock = DockStyle.Top;
                 this.pnl_Body.Controls.Add(panel);

@@ -296,6 +296,30 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void Mars02BatchUpgrade_StartWithALetterForTheResumeCount_LeavesStartAndExitUsable()
+        {
+            string list = Path.Combine(Path.GetTempPath(), "numbers_" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.WriteAllText(list, "M-1,111\r\n");
+                using (var form = new SmartSet.Tools.Mars02BatchTransferForm(new BLL.DLMSOperator(), new MeterClass()))
+                {
+                    form.Show();
+                    PickFile(form, list, "btnPhoneNumberImport");
+                    Find<TextBox>(form, "tb_path").Text = "image.bin";
+                    Find<TextBox>(form, "txResumeCount").Text = "ten"; // a slip of the finger
+                    Find<Button>(form, "btn_Start").PerformClick();
+                    Assert.True(Find<Button>(form, "btn_Start").Enabled);
+                    Assert.True(Find<Button>(form, "btn_Exit").Enabled);
+                }
+            }
+            finally
+            {
+                File.Delete(list);
+            }
+        }
+
+        [Fact]
         public void Mars02BatchUpgrade_RunTwice_KeepsTheRowsPhoneNumber_AndShowsTheResultInTheResultColumns()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory, config = File.ReadAllText(dir + "config.ini");

@@ -994,7 +994,8 @@ namespace SmartSet.Tools
 
         /// <summary>
         /// The controls are disabled before validation so that Start cannot be clicked twice. They
-        /// are enabled again only when validation fails, or by BatchTransfer when the batch ends.
+        /// are enabled again when validation or the parameters fail, or by BatchTransfer when the
+        /// batch ends.
         /// </summary>
         private void btn_Start_Click(object sender, EventArgs e)
         {
@@ -1005,8 +1006,8 @@ namespace SmartSet.Tools
                 if (CheckValid())
                 {
                     // GetParameters parses the resume count and wait time with Convert.ToInt32.
-                    // Text that is not a number throws into the catch below, and the controls stay
-                    // disabled.
+                    // Text that is not a number throws into the catch below, and the controls are
+                    // enabled again.
                     GetParameters();
                     this.txtMemo.Clear();
                     ResumeCount = -1;
@@ -1021,6 +1022,7 @@ namespace SmartSet.Tools
             catch (System.Exception ex)
             {
                 ShowStatusText(ex.Message, en_state.en_error);
+                setComponentEnable(true);
             }
         }
 

@@ -112,6 +112,65 @@ namespace SmartSet.Tests
         }
 
         [Fact]
+        public void DolphinKeys_SavedTwiceUnderAnEstonianCulture_KeepTheTimesOfTheImportAndItsExpiry()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var http = new HttpListener(); // the HES: a token, then a meter with no keys to hand over
+            http.Prefixes.Add("http://127.0.0.1:" + port + "/api/");
+            http.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext call = http.GetContext();
+                        byte[] answer = System.Text.Encoding.UTF8.GetBytes(call.Request.Url.AbsolutePath.EndsWith("tokens.json") ? "{\"desc\":\"OK\",\"data\":{\"access_token\":\"t\"}}"
+                            : "{\"data\":{\"pageData\":[{\"bkey\":\"\",\"devAk\":\"\",\"devEk\":\"\",\"masterKey\":\"\",\"passwordH\":\"\"}]}}");
+                        call.Response.OutputStream.Write(answer, 0, answer.Length);
+                        call.Response.Close();
+                    }
+                }
+                catch (Exception) { } // stopped
+            }) { IsBackground = true }.Start();
+            new DAL.DBAccess();
+            Global.InitDbInstance();
+            DAL.AccessDB db = DAL.AccessDB.GetInstance();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("et-EE"); // shows times as 9:04.06
+            try
+            {
+                using (var form = new SmartSet.Forms.DolphinGetMeterKeys())
+                {
+                    form.Show();
+                    ((CheckBox)form.Controls.Find("cb_GetMeterKey", true)[0]).Checked = true;
+                    form.Controls.Find("tb_HESAddress", true)[0].Text = "http://127.0.0.1:" + port;
+                    form.Controls.Find("tb_user", true)[0].Text = "admin";
+                    form.Controls.Find("tb_psw", true)[0].Text = "admin";
+                    ((ListView)form.Controls.Find("listView1", true)[0]).Items.Add("DG-01");
+                    for (int run = 0; run < 2; run++) // the meter's expiry added, then updated
+                    {
+                        Click(form, "bt_SaveToDB");
+                        Assert.Equal("Save meterkeys success.", ((StatusStrip)form.Controls.Find("statusStrip1", true)[0]).Items["lb_hint"].Text);
+                    }
+                }
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                var row = db.GetDataSetBySQL("Select * from tb_MeterKeyExpiryTime where MeterNo=?", "t", new[] { new OleDbParameter("@MeterNo", "DG-01") }).Tables[0].Rows[0];
+                Assert.InRange(Convert.ToDateTime(row["ImportTime"]), DateTime.Now.AddMinutes(-1), DateTime.Now);
+                Assert.Equal(14, (Convert.ToDateTime(row["ExpiryTime"]) - Convert.ToDateTime(row["ImportTime"])).TotalDays, 3);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                http.Stop();
+                db.ExecuteSQL("Delete from tb_MeterKeyExpiryTime where MeterNo=?", new[] { new OleDbParameter("@MeterNo", "DG-01") });
+            }
+        }
+
+        [Fact]
         public void CustomerAKeySignature_WithAShortR_IsTurnedIntoR_S()
         {
             // About 1 in 256 signatures: r has a leading zero byte, so DER carries it in 31 bytes.

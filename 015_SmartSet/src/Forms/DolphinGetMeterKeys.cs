@@ -2,6 +2,7 @@ using System;
 using DAL;
 using System.Collections.Generic;
 using System.Data;
+using OleDbSqlite;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -390,11 +391,11 @@ namespace SmartSet.Forms
                 //update
                 foreach(MeterKeyExpiryTime para in updatelist)
                 {
-                    sql = string.Format("update tb_MeterKeyExpiryTime set ImportTime=#{0}#,ExpiryDay='{1}',ExpiryTime=#{2}# where MeterNo='{3}'",
-                        para.ImportTime, para.ExpiryDay, para.ExpiryTime, para.MeterNo.Replace("'", "''"));
+                    sql = string.Format("update tb_MeterKeyExpiryTime set ImportTime=?,ExpiryDay='{0}',ExpiryTime=? where MeterNo='{1}'",
+                        para.ExpiryDay, para.MeterNo.Replace("'", "''"));
                     // Any result other than 1 stops here. Updates already run are kept, and no
                     // inserts are attempted.
-                    if(access.ExecuteSQL(sql)!=1)
+                    if(access.ExecuteSQL(sql, new IDataParameter[] { new OleDbParameter("@ImportTime", OleDbType.Date) { Value = para.ImportTime }, new OleDbParameter("@ExpiryTime", OleDbType.Date) { Value = para.ExpiryTime } })!=1)
                     {
                         ShowHint("Update tb_tb_MeterKeyExpiryTime fail:" + para.MeterNo, -1);
                         return;
@@ -403,9 +404,9 @@ namespace SmartSet.Forms
                 //add
                 foreach (MeterKeyExpiryTime para in addlist)
                 {
-                    sql = string.Format("insert into tb_MeterKeyExpiryTime(MeterNo,ImportTime,ExpiryDay,ExpiryTime) values ('{0}',#{1}#,'{2}',#{3}#)",
-                        para.MeterNo.Replace("'", "''"), para.ImportTime, para.ExpiryDay, para.ExpiryTime);
-                    if (access.ExecuteSQL(sql) != 1)
+                    sql = string.Format("insert into tb_MeterKeyExpiryTime(MeterNo,ImportTime,ExpiryDay,ExpiryTime) values ('{0}',?,'{1}',?)",
+                        para.MeterNo.Replace("'", "''"), para.ExpiryDay);
+                    if (access.ExecuteSQL(sql, new IDataParameter[] { new OleDbParameter("@ImportTime", OleDbType.Date) { Value = para.ImportTime }, new OleDbParameter("@ExpiryTime", OleDbType.Date) { Value = para.ExpiryTime } }) != 1)
                     {
                         ShowHint("Add to tb_tb_MeterKeyExpiryTime fail:" + para.MeterNo, -1);
                         return;

@@ -271,38 +271,16 @@ namespace SmartSet.Tests
             }
         }
 
-        [Fact]
-        public void LoraOneBatchUpgrade_StartWithALetterForTheResumeCount_LeavesStartAndExitUsable()
+        [Theory]
+        [InlineData(typeof(SmartSet.Tools.LoraOneBatchTransferForm), "111")]
+        [InlineData(typeof(SmartSet.Tools.Mars02BatchTransferForm), "M-1,111")]
+        public void BatchUpgrades_StartWithALetterForTheResumeCount_LeaveStartAndExitUsable(Type formType, string numbers)
         {
             string list = Path.Combine(Path.GetTempPath(), "numbers_" + Guid.NewGuid().ToString("N") + ".txt");
             try
             {
-                File.WriteAllText(list, "111\r\n");
-                using (var form = new SmartSet.Tools.LoraOneBatchTransferForm())
-                {
-                    form.Show();
-                    PickFile(form, list, "btnPhoneNumberImport");
-                    Find<TextBox>(form, "tb_path").Text = "image.bin";
-                    Find<TextBox>(form, "txResumeCount").Text = "ten"; // a slip of the finger
-                    Find<Button>(form, "btn_Start").PerformClick();
-                    Assert.True(Find<Button>(form, "btn_Start").Enabled);
-                    Assert.True(Find<Button>(form, "btn_Exit").Enabled);
-                }
-            }
-            finally
-            {
-                File.Delete(list);
-            }
-        }
-
-        [Fact]
-        public void Mars02BatchUpgrade_StartWithALetterForTheResumeCount_LeavesStartAndExitUsable()
-        {
-            string list = Path.Combine(Path.GetTempPath(), "numbers_" + Guid.NewGuid().ToString("N") + ".txt");
-            try
-            {
-                File.WriteAllText(list, "M-1,111\r\n");
-                using (var form = new SmartSet.Tools.Mars02BatchTransferForm(new BLL.DLMSOperator(), new MeterClass()))
+                File.WriteAllText(list, numbers + "\r\n");
+                using (var form = formType == typeof(SmartSet.Tools.Mars02BatchTransferForm) ? new SmartSet.Tools.Mars02BatchTransferForm(new BLL.DLMSOperator(), new MeterClass()) : (Form)Activator.CreateInstance(formType))
                 {
                     form.Show();
                     PickFile(form, list, "btnPhoneNumberImport");

@@ -22,6 +22,33 @@ namespace SmartSet.Tests
             ((Button)form.Controls.Find(button, true)[0]).PerformClick();
         }
 
+        // A stand-in server on a free loopback port under the path given: each call is answered by the text for its path, until the listener stops.
+        static HttpListener Serve(string path, Func<string, string> answer, out int port)
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + port + path);
+            http.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext call = http.GetContext();
+                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes(answer(call.Request.Url.AbsolutePath));
+                        call.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        call.Response.Close();
+                    }
+                }
+                catch (Exception) { } // stopped
+            }) { IsBackground = true }.Start();
+            return http;
+        }
+
         [Fact]
         public void CustomerKeyForms_FetchTheKeysOfADeviceAndStoreThem()
         {
@@ -114,28 +141,9 @@ namespace SmartSet.Tests
         [Fact]
         public void DolphinKeys_SavedTwiceUnderAnEstonianCulture_KeepTheTimesOfTheImportAndItsExpiry()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var http = new HttpListener(); // the HES: a token, then a meter with no keys to hand over
-            http.Prefixes.Add("http://127.0.0.1:" + port + "/api/");
-            http.Start();
-            new System.Threading.Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext call = http.GetContext();
-                        byte[] answer = System.Text.Encoding.UTF8.GetBytes(call.Request.Url.AbsolutePath.EndsWith("tokens.json") ? "{\"desc\":\"OK\",\"data\":{\"access_token\":\"t\"}}"
-                            : "{\"data\":{\"pageData\":[{\"bkey\":\"\",\"devAk\":\"\",\"devEk\":\"\",\"masterKey\":\"\",\"passwordH\":\"\"}]}}");
-                        call.Response.OutputStream.Write(answer, 0, answer.Length);
-                        call.Response.Close();
-                    }
-                }
-                catch (Exception) { } // stopped
-            }) { IsBackground = true }.Start();
+            int port;
+            HttpListener http = Serve("/api/", path => path.EndsWith("tokens.json") ? "{\"desc\":\"OK\",\"data\":{\"access_token\":\"t\"}}"
+                : "{\"data\":{\"pageData\":[{\"bkey\":\"\",\"devAk\":\"\",\"devEk\":\"\",\"masterKey\":\"\",\"passwordH\":\"\"}]}}", out port); // the HES: a token, then a meter with no keys to hand over
             new DAL.DBAccess();
             Global.InitDbInstance();
             DAL.AccessDB db = DAL.AccessDB.GetInstance();
@@ -182,10 +190,6 @@ namespace SmartSet.Tests
         [Fact]
         public void ImportMeterKey_StoresTheConcentratorKeysThatTheVendingServerGives()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
             // The vending server's reply: its result, and the meters' and concentrators' keys
             var keys = new System.Data.DataSet("DATA");
             keys.Tables.Add("OUT").Columns.Add("Result");
@@ -196,23 +200,8 @@ namespace SmartSet.Tests
             keys.Tables["CON"].Rows.Add("D-88", "", "41414141414141414141414141414141", "45454545454545454545454545454545", "4B4B4B4B4B4B4B4B4B4B4B4B4B4B4B4B");
             var reply = new StringWriter();
             keys.WriteXml(reply, System.Data.XmlWriteMode.WriteSchema);
-            var http = new HttpListener();
-            http.Prefixes.Add("http://127.0.0.1:" + port + "/KPTariffApi/");
-            http.Start();
-            new System.Threading.Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext call = http.GetContext();
-                        byte[] answer = System.Text.Encoding.UTF8.GetBytes(call.Request.Url.AbsolutePath.EndsWith("GetToken") ? "token" : reply.ToString());
-                        call.Response.OutputStream.Write(answer, 0, answer.Length);
-                        call.Response.Close();
-                    }
-                }
-                catch (Exception) { } // stopped
-            }) { IsBackground = true }.Start();
+            int port;
+            HttpListener http = Serve("/KPTariffApi/", path => path.EndsWith("GetToken") ? "token" : reply.ToString(), out port);
             string ini = Base + "config.ini", config = File.ReadAllText(ini);
             var ok = new Timer { Interval = 50 }; // "import 1 Meters success!"
             ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };

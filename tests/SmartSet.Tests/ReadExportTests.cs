@@ -168,23 +168,41 @@ namespace SmartSet.Tests
             }
         }
 
-        [Fact]
-        public void MultiMeterReadPerTimeRange_AProfileThatFailsBeforeTheLastIsRead_FailsTheRead()
+        // At each request to the meter: how many runs of AutoConnectAndRead are on the stack. The deadline passes (endNow) after 20.
+        static List<int> StackDepthsPerRequest(BLL.DLMSOperator oper, Action endNow)
+        {
+            var runs = new List<int>();
+            oper.GetClassDLMS.OnSendData = data =>
+            {
+                runs.Add(new System.Diagnostics.StackTrace().GetFrames().Count(f => f.GetMethod().Name == "AutoConnectAndRead"));
+                if (runs.Count == 20)
+                    endNow();
+            };
+            return runs;
+        }
+
+        // A per-time-range read of the stand-in's profiles until the deadline, on a meter already connected.
+        MultiMeterReadPerTimeRangeClass ConnectedProfileRead(string dir, DateTime endTime, params string[] profiles)
         {
             var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
             ImageList images = new ImageList();
             for (int i = 0; i < 6; i++)
                 images.Images.Add(new System.Drawing.Bitmap(16, 16));
-            string dir = Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N"));
-            // No time left for the re-read: the first result stands.
             var read = new MultiMeterReadPerTimeRangeClass(new Struct_MeterReadPerTimeRangeInfo { DeviceNo = "STND0000001", IP = "127.0.0.1", Port = meter.Port.ToString(), TimeRange = "00-24" },
-                com, DateTime.Now.AddSeconds(4), images) { iReadType = 2, entryFrom = 2, ReadResultSavePath = dir };
+                com, endTime, images) { iReadType = 2, entryFrom = 2, ReadResultSavePath = dir };
             read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
             Global.connectkey = Global.GetEncryptKey(); // as the main form keeps it: the profile reads check the link with it
             read.deviceClass.connected = ConnectResult.ConnectOk;
-            // A profile the meter lacks, then the load profile, which is read.
-            read.obis_item = new[] { "0100636300FF", "0100630100FF" }.Select(obis => new Struct_ObisLoadProfileInfo
-                { obis = obis, description = obis, loadprofile = new LoadProfileExtend(null, obis, null) }).ToList();
+            read.obis_item = profiles.Select(obis => new Struct_ObisLoadProfileInfo { obis = obis, description = obis, loadprofile = new LoadProfileExtend(null, obis, null) }).ToList();
+            return read;
+        }
+
+        [Fact]
+        public void MultiMeterReadPerTimeRange_AProfileThatFailsBeforeTheLastIsRead_FailsTheRead()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N"));
+            // No time left for the re-read: the first result stands. A profile the meter lacks, then the load profile, which is read.
+            var read = ConnectedProfileRead(dir, DateTime.Now.AddSeconds(4), "0100636300FF", "0100630100FF");
             try
             {
                 read.AutoConnectAndRead();
@@ -201,26 +219,10 @@ namespace SmartSet.Tests
         [Fact]
         public void MultiMeterReadPerTimeRange_AProfileThatKeepsFailing_IsReadAgainWithoutDeepeningTheStack()
         {
-            var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
-            ImageList images = new ImageList();
-            for (int i = 0; i < 6; i++)
-                images.Images.Add(new System.Drawing.Bitmap(16, 16));
             string dir = Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N"));
             // A deadline well ahead: the failed read is read again until it passes.
-            var read = new MultiMeterReadPerTimeRangeClass(new Struct_MeterReadPerTimeRangeInfo { DeviceNo = "STND0000001", IP = "127.0.0.1", Port = meter.Port.ToString(), TimeRange = "00-24" },
-                com, DateTime.Now.AddMinutes(1), images) { iReadType = 2, entryFrom = 2, ReadResultSavePath = dir };
-            read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
-            Global.connectkey = Global.GetEncryptKey();
-            read.deviceClass.connected = ConnectResult.ConnectOk;
-            read.obis_item = new List<Struct_ObisLoadProfileInfo> { new Struct_ObisLoadProfileInfo { obis = "0100636300FF", description = "0100636300FF", loadprofile = new LoadProfileExtend(null, "0100636300FF", null) } };
-            // At each request to the meter: how many runs of AutoConnectAndRead are on the stack. The deadline passes after 20.
-            var runs = new List<int>();
-            read.dlmsOper.GetClassDLMS.OnSendData = data =>
-            {
-                runs.Add(new System.Diagnostics.StackTrace().GetFrames().Count(f => f.GetMethod().Name == "AutoConnectAndRead"));
-                if (runs.Count == 20)
-                    read.endTime = DateTime.Now;
-            };
+            var read = ConnectedProfileRead(dir, DateTime.Now.AddMinutes(1), "0100636300FF");
+            var runs = StackDepthsPerRequest(read.dlmsOper, () => read.endTime = DateTime.Now);
             try
             {
                 read.AutoConnectAndRead();
@@ -237,18 +239,8 @@ namespace SmartSet.Tests
         [Fact]
         public void MultiMeterReadPerTimeRange_StoppedWhileAProfileIsRead_EndsTheRunWithoutAnError()
         {
-            var com = new Struct_MeterReadComponent { imgConn = new PictureBox(), imgRlt = new PictureBox(), tx_Percentage = new TextBox(), sl_text = new RichTextBox() };
-            ImageList images = new ImageList();
-            for (int i = 0; i < 6; i++)
-                images.Images.Add(new System.Drawing.Bitmap(16, 16));
             string dir = Path.Combine(Path.GetTempPath(), "smartset_read_" + Guid.NewGuid().ToString("N"));
-            var read = new MultiMeterReadPerTimeRangeClass(new Struct_MeterReadPerTimeRangeInfo { DeviceNo = "STND0000001", IP = "127.0.0.1", Port = meter.Port.ToString(), TimeRange = "00-24" },
-                com, DateTime.Now.AddMinutes(1), images) { iReadType = 2, entryFrom = 2, ReadResultSavePath = dir };
-            read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
-            Global.connectkey = Global.GetEncryptKey();
-            read.deviceClass.connected = ConnectResult.ConnectOk;
-            read.obis_item = new[] { "0100630100FF", "0100630100FF" }.Select(obis => new Struct_ObisLoadProfileInfo
-                { obis = obis, description = obis, loadprofile = new LoadProfileExtend(null, obis, null) }).ToList();
+            var read = ConnectedProfileRead(dir, DateTime.Now.AddMinutes(1), "0100630100FF", "0100630100FF");
             // The user stops the run from the UI thread as the first profile's request goes out.
             bool stopped = false;
             read.dlmsOper.GetClassDLMS.OnSendData = data =>
@@ -390,14 +382,7 @@ namespace SmartSet.Tests
                 com, tree.Nodes, 0, DateTime.Now.AddMinutes(1), images, Path.Combine(Path.GetTempPath(), name));
             read.dlmsOper = new MeterJobsTests(meter).Connect("LOW SECURITY", MeterStandInFixture.Password);
             read.deviceClass.connected = ConnectResult.ConnectOk;
-            // At each request to the meter: how many runs of AutoConnectAndRead are on the stack. The deadline passes after 20.
-            var runs = new List<int>();
-            read.dlmsOper.GetClassDLMS.OnSendData = data =>
-            {
-                runs.Add(new System.Diagnostics.StackTrace().GetFrames().Count(f => f.GetMethod().Name == "AutoConnectAndRead"));
-                if (runs.Count == 20)
-                    read.endTime = DateTime.Now;
-            };
+            var runs = StackDepthsPerRequest(read.dlmsOper, () => read.endTime = DateTime.Now);
             try
             {
                 read.AutoConnectAndRead();
